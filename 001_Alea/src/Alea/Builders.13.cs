@@ -1,0 +1,225 @@
+using System;
+using LLVMInterop;
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Quotations;
+
+namespace Alea
+{
+    public static partial class Builders
+    {
+        #region IRCallBuilder
+
+        public sealed partial class IRCallBuilder : OverloadableBuilder<System.Reflection.MethodInfo, ICustomCallBuilder>
+        {
+            /// <summary>
+            /// Translates a call on an array type into IR, or returns null (no option) so the
+            /// caller can try other builders. Each branch checks the method name, the instance and
+            /// the instance's IR type, so a call that fits no shape falls through rather than
+            /// failing.
+            /// </summary>
+            internal FSharpOption<Constructs.IRValue> BuildArrayCall(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, FSharpList<Constructs.IRValue> args)
+            {
+                var arrayType = method.ReflectedType;
+                if (arrayType == null || !arrayType.IsArray)
+                    return null;
+
+                var name = method.Name;
+                var rank = arrayType.GetArrayRank();
+
+                // Multi-dimensional arrays are structs that carry their dimension lengths.
+                if (instance != null && name == Resources2.StringTable.ReadString(68157) && instance.Value.Type.TryStruct != null)
+                {
+                    var array = instance.Value;
+                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, array, Resources2.StringTable.ReadString(58388));
+                    var dims = new Constructs.IRValue[rank];
+                    for (var dim = 0; dim < rank; dim++)
+                        dims[dim] = LoadDimensionLength(ctx, lengths, dim);
+
+                    var indices = ArrayModule.OfList(args);
+                    var indexType = IRTypeBuilder.Instance.Build(ctx, typeof(long));
+                    var terms = new Constructs.IRValue[indices.Length];
+                    for (var k = 0; k < indices.Length; k++)
+                        terms[k] = ConvertIndexToInt64(ctx, indexType, indices[k]);
+
+                    // Row-major flattening: each index is multiplied by the lengths of all later
+                    // dimensions. For lengths {2, 3, 4} and indices (1, 2, 3), the terms become
+                    // 1*3*4 = 12, 2*4 = 8 and 3, and the offset is 23.
+                    for (var k = 0; k < terms.Length; k++)
+                    {
+                        // The last index gets no multiplier, because this inner loop never runs
+                        // for it.
+                        for (var next = k + 1; next < terms.Length; next++)
+                        {
+                            var product = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, terms[k].LLVM, dims[next].LLVM, "");
+                            terms[k] = new Constructs.IRValue(product, indexType);
+                        }
+                    }
+
+                    // Reduce throws on an empty array, so this path needs at least one index.
+                    var offset = ArrayModule.Reduce<Constructs.IRValue>(new IndexValueClosure(ctx, indexType), terms);
+                    return FSharpOption<Constructs.IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildArrayElementGet(ctx, array, offset));
+                }
+
+                // Element write: the same flattening as the read, except that the last argument is
+                // the value to store and only the arguments before it are indices.
+                if (instance != null && name == Resources2.StringTable.ReadString(68179) && instance.Value.Type.TryStruct != null)
+                {
+                    var array = instance.Value;
+                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, array, Resources2.StringTable.ReadString(58388));
+                    var dims = new Constructs.IRValue[rank];
+                    for (var dim = 0; dim < rank; dim++)
+                        dims[dim] = LoadDimensionLengthForSet(ctx, lengths, dim);
+
+                    var values = ArrayModule.OfList(args);
+                    // The setter's argument list ends with the value, so at least two arguments
+                    // are needed here: one index and the value.
+                    var value = values[values.Length - 1];
+                    var indices = ArrayModule.GetSubArray(values, 0, values.Length - 1);
+                    var indexType = IRTypeBuilder.Instance.Build(ctx, typeof(long));
+                    var terms = new Constructs.IRValue[indices.Length];
+                    for (var k = 0; k < indices.Length; k++)
+                        terms[k] = ConvertIndexToInt64ForSet(ctx, indexType, indices[k]);
+
+                    for (var k = 0; k < terms.Length; k++)
+                    {
+                        for (var next = k + 1; next < terms.Length; next++)
+                        {
+                            var product = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, terms[k].LLVM, dims[next].LLVM, "");
+                            terms[k] = new Constructs.IRValue(product, indexType);
+                        }
+                    }
+
+                    var offset = ArrayModule.Reduce<Constructs.IRValue>(new IndexValueAltClosure(ctx, indexType), terms);
+                    return FSharpOption<Constructs.IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildArrayElementSet(ctx, array, offset, value));
+                }
+
+                // Two-dimensional arrays with a fixed layout.
+                if (instance != null && name == Resources2.StringTable.ReadString(68157) && rank == Resources2.Hashing.ReadInt32(116491)
+                    && args.Length == 2 && instance.Value.Type.TryArray2D != null)
+                {
+                    var row = args.Head;
+                    var col = args.Tail.Head;
+                    var array = instance.Value;
+                    var layout = array.Type.Array2D;
+                    var rows = IRCommonInstructionBuilder.Instance.BuildConstant(ctx, layout.Rows);
+                    var cols = IRCommonInstructionBuilder.Instance.BuildConstant(ctx, layout.Cols);
+                    IntPtr scaled;
+                    IntPtr offset;
+                    // The storage-order tag picks the layout. In the first branch the offset is
+                    // col * rows + row. With 3 rows, element (1, 2) is at 2*3+1 = 7. The other
+                    // branch uses row * cols + col.
+                    if (layout.StorageOrder.Tag == Resources2.Hashing.ReadInt32(116519))
+                    {
+                        scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, col.LLVM, rows.LLVM, "");
+                        // Each emitted instruction is tagged with the current debug location, so
+                        // source mapping points at this access.
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116523)));
+                        offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, row.LLVM, "");
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116527)));
+                    }
+                    else
+                    {
+                        scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, cols.LLVM, "");
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116531)));
+                        offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, col.LLVM, "");
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116535)));
+                    }
+
+                    // The flat index takes the type of the rows constant; no widening to 64 bits
+                    // happens on this path.
+                    var index = new Constructs.IRValue(offset, rows.Type);
+                    return FSharpOption<Constructs.IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildArrayElementGet(ctx, array, index));
+                }
+
+                // Write counterpart of the 2D read: three arguments, namely row, column and value.
+                if (instance != null && name == Resources2.StringTable.ReadString(68179) && rank == Resources2.Hashing.ReadInt32(116495)
+                    && args.Length == 3 && instance.Value.Type.TryArray2D != null)
+                {
+                    var row = args.Head;
+                    var col = args.Tail.Head;
+                    var value = args.Tail.Tail.Head;
+                    var array = instance.Value;
+                    var layout = array.Type.Array2D;
+                    var rows = IRCommonInstructionBuilder.Instance.BuildConstant(ctx, layout.Rows);
+                    var cols = IRCommonInstructionBuilder.Instance.BuildConstant(ctx, layout.Cols);
+                    IntPtr scaled;
+                    IntPtr offset;
+                    if (layout.StorageOrder.Tag == Resources2.Hashing.ReadInt32(116499))
+                    {
+                        scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, col.LLVM, rows.LLVM, "");
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116503)));
+                        offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, row.LLVM, "");
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116507)));
+                    }
+                    else
+                    {
+                        scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, cols.LLVM, "");
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116511)));
+                        offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, col.LLVM, "");
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116515)));
+                    }
+
+                    var index = new Constructs.IRValue(offset, rows.Type);
+                    return FSharpOption<Constructs.IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildArrayElementSet(ctx, array, index, value));
+                }
+
+                // Each remaining query takes exactly one argument, the dimension number, and needs
+                // an instance.
+                if (instance == null || args.Length != 1)
+                    return null;
+
+                // Dimension length queries on multi-dimensional arrays.
+                var dimension = args.Head;
+                var target = instance.Value;
+                if (name == Resources2.StringTable.ReadString(61451))
+                {
+                    // Only the struct form keeps its lengths in a field; other array forms are
+                    // left to other builders.
+                    if (target.Type.TryStruct == null)
+                        return null;
+                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, target, Resources2.StringTable.ReadString(58388));
+                    // The dimension argument indexes the stored lengths directly, with no range
+                    // check here.
+                    var length = IRCommonInstructionBuilder.Instance.BuildArrayElementGet(ctx, lengths, dimension);
+                    var intType = IRTypeBuilder.Instance.Build(ctx, typeof(int));
+                    // The stored length is cast to a 32-bit int, because this query returns int.
+                    var converted = IntCastDelegate.Value.Invoke(ctx.IRBuilder.LLVM, length.LLVM, intType.LLVM, "");
+                    return FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(converted, intType));
+                }
+
+                if (name == Resources2.StringTable.ReadString(61340))
+                {
+                    if (target.Type.TryStruct == null)
+                        return null;
+                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, target, Resources2.StringTable.ReadString(58388));
+                    // This query returns the stored length without a cast, in whatever type the
+                    // lengths field holds.
+                    return FSharpOption<Constructs.IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildArrayElementGet(ctx, lengths, dimension));
+                }
+
+                return null;
+            }
+
+            /// <summary>
+            /// Hands the call to a user-supplied builder found in the compile options under a fixed
+            /// key. Returns null when that key is missing or its value is not an
+            /// ICustomCallBuilder.
+            /// </summary>
+            internal FSharpOption<Constructs.IRValue> TryBuildCustomCall(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, FSharpList<Constructs.IRValue> args)
+            {
+                if (!ctx.CompileOptions.CustomOptions.ContainsKey(Resources2.StringTable.ReadString(3255)))
+                    return null;
+
+                var builder = ctx.CompileOptions.CustomOptions[Resources2.StringTable.ReadString(3255)] as ICustomCallBuilder;
+                if (builder == null)
+                    return null;
+
+                // Whatever the custom builder returns, including null, is passed back unchanged.
+                return builder.Build(ctx, instance, method, args);
+            }
+        }
+
+        #endregion
+    }
+}

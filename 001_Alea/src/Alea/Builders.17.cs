@@ -1,0 +1,270 @@
+using System;
+using System.Threading;
+using Alea.Constructs;
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Quotations;
+using IntrinsicFunctions = Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions;
+
+namespace Alea
+{
+  public static partial class Builders
+  {
+  public sealed partial class IRInstructionBuilder
+    {
+        internal IRValue EmitRangeLoop(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpExpr, IRValue>> recur, IRModuleBuildingContext context, FSharpVar irLoopVar, FSharpExpr irStart, FSharpExpr irEnd, FSharpExpr irBody)
+        {
+            var builder = this;
+            // A fresh variable with the same name and type is used as the loop index, leaving the
+            // caller's variable untouched.
+            FSharpVar itVar = new FSharpVar(irLoopVar.Name, irLoopVar.Type, FSharpOption<bool>.Some(Resources2.Hashing.GetValue(116847) != 0));
+
+            return builder.InScopedBlock<IRValue>(context, new ForLoopBuilder(this, recur, context, irStart, irEnd, irBody, itVar));
+        }
+
+        internal IRValue EmitCountedLoop(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpExpr, IRValue>> recur, IRModuleBuildingContext context, FSharpVar irLoopVar, FSharpExpr irStart, FSharpExpr irEnd, FSharpExpr irBody)
+        {
+            var builder = this;
+            FSharpVar itVar = new FSharpVar(irLoopVar.Name, irLoopVar.Type, FSharpOption<bool>.Some(Resources2.Hashing.GetValue(116851) != 0));
+
+            IRValue irStartEval = FSharpFunc<IRModuleBuildingContext, FSharpExpr>.InvokeFast<IRValue>(recur, context, irStart);
+            IRValue irEndEval = FSharpFunc<IRModuleBuildingContext, FSharpExpr>.InvokeFast<IRValue>(recur, context, irEnd);
+
+            // Both bounds must already be LLVM constants, because the body is copied once per
+            // index value and no runtime loop is emitted.
+            bool invalidBounds = !irStartEval.IsConstantLLVM
+                ? Resources2.Hashing.GetValue(116855) != 0
+                : (irEndEval.IsConstantLLVM ? 1 : 0) == Resources2.Hashing.GetValue(116859);
+            if (invalidBounds)
+                throw new Exception("For loop with constant bounds were not eliminated.");
+
+            nint irStartValue0 = irStartEval.LLVM;
+            // The sign-extended 64-bit constant is narrowed to int, so bounds outside the int
+            // range are truncated.
+            int irStartValue = (int)LLVMInterop.LLVMConstIntGetSExtValue.Value.Invoke(irStartValue0);
+            nint irEndValue0 = irEndEval.LLVM;
+            int irEndValue = (int)LLVMInterop.LLVMConstIntGetSExtValue.Value.Invoke(irEndValue0);
+
+            int i = irStartValue;
+            // When end is below start, no copy of the body is emitted and only the nop below is
+            // returned.
+            if (irEndValue >= i)
+            {
+                do
+                {
+                    // Each copy gets its own scoped block, so bindings made in one copy of the
+                    // body are not visible in the next.
+                    builder.InScopedBlock<Unit>(context, new ForLoopIterationThunk(recur, context, irBody, itVar, i));
+                    i = i + Resources2.Hashing.GetValue(116863);
+                } while (i != irEndValue + Resources2.Hashing.GetValue(116867));
+            }
+
+            // The loop has no value of its own, so a nop stands in as its result.
+            return IRCommonInstructionBuilder.Instance.BuildNop(context);
+        }
+
+        internal T ThrowUnsupported<T>(IRModuleBuildingContext context, FSharpExpr expr)
+        {
+            throw new Exception(Resources2.StringTable.GetString(74578));
+        }
+    }
+
+  
+  [Serializable]
+  public sealed partial class IRFunctionBuilder
+    {
+        internal static Lazy<IRFunctionBuilder> lazyInstance;
+        internal static int initState;
+        static IRFunctionBuilder()
+        {
+            Resources2.Bootstrap.Cache = Resources2.Hashing.GetValue(117055);
+            _ = Resources2.Bootstrap.Cache;
+        }
+        public static IRFunctionBuilder Instance
+        {
+            get
+            {
+                // Reading the instance before the static initializer has finished fails instead of
+                // returning a half-built singleton.
+                if (Volatile.Read(ref initState) < Resources2.Hashing.GetValue(116931))
+                    IntrinsicFunctions.FailStaticInit();
+                return lazyInstance.Value;
+            }
+        }
+        public IRValue Declare(IRModuleBuildingContext ctx, string functionName, IRType irFunctionType)
+        {
+           
+            // Declarations are cached by name, so a later call with a different function type
+            // still returns the first value.
+            if (ctx.IRResources.ContainsKey(functionName))
+                return ctx.IRResources[functionName];
+ 
+            // The function is addressed through a pointer in the code address space.
+            var irPointerType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.Target, irFunctionType, new TypeQualifier(Resources2.Hashing.GetValue(116935) != 0, Resources2.Hashing.GetValue(116939) != 0), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
+            var irFunctionPointer = default(IRValue);
+       
+            // A detached context gets a placeholder that carries only the pointer type and has no
+            // LLVM function behind it. It is still cached, so later lookups by this name return
+            // the placeholder.
+            if (!ctx.Attached)
+                irFunctionPointer = new IRValue(irPointerType);
+            else
+            {
+                nint irFunctionPointer0 = LLVMInterop.LLVMAddFunction.Value.Invoke(ctx.IRModule.LLVM, functionName, irFunctionType.LLVM);
+     
+                irFunctionPointer = new IRValue(irFunctionPointer0, irPointerType);
+
+
+            }
+          
+            ctx.IRResources.Add(functionName, irFunctionPointer);
+            return irFunctionPointer;
+        }
+
+    
+        public void AnnotateKernel(IRModuleBuildingContext ctx, IRValue irFunctionPointer)
+        {
+            // Metadata is only emitted for an attached context. Otherwise the call has no effect.
+            if (ctx.Attached)
+            {
+               
+                nint[] nodes =
+                {
+                    irFunctionPointer.LLVM,
+                    LLVMInterop.LLVMMDStringInContext.Value.Invoke(ctx.IRContext.LLVM, Resources2.StringTable.GetString(74603), (uint)Resources2.Hashing.GetValue(116943)),
+                    IRCommonInstructionBuilder.Instance.BuildConstant(ctx, Resources2.Hashing.GetValue(116947)).LLVM
+                };
+                // Each node holds the function, a string key and an integer constant, and it is
+                // appended to the module's named metadata.
+                nint irFunctionAnnotation = LLVMInterop.LLVMMDNodeInContextEx(ctx.IRContext.LLVM,nodes);
+                LLVMInterop.LLVMAddNamedMetadataOperand.Value.Invoke(ctx.IRModule.LLVM, Resources2.StringTable.GetString(74616), irFunctionAnnotation);
+
+              
+              
+            }
+        }
+        public void AnnotateAlign(IRModuleBuildingContext ctx, IRValue irFunctionPointer, int index, int alignment)
+        {
+            if (ctx.Attached)
+            {
+           
+                // The argument index sits above the shift and the alignment in the low bits. An
+                // alignment that does not fit below the shift overlaps the index bits.
+                int tag = index << Resources2.Hashing.GetValue(116951) | alignment;
+                nint[] nodes =
+                {
+                    irFunctionPointer.LLVM,
+                    LLVMInterop.LLVMMDStringInContext.Value.Invoke(ctx.IRContext.LLVM, Resources2.StringTable.GetString(74649), (uint)Resources2.Hashing.GetValue(116955)),
+                    IRCommonInstructionBuilder.Instance.BuildConstant(ctx, tag).LLVM
+                };
+                nint irFunctionAnnotation = LLVMInterop.LLVMMDNodeInContextEx(ctx.IRContext.LLVM,nodes);
+                // This is the same named metadata node that AnnotateKernel appends to.
+                LLVMInterop.LLVMAddNamedMetadataOperand.Value.Invoke(ctx.IRModule.LLVM, Resources2.StringTable.GetString(74616), irFunctionAnnotation);
+
+
+
+            }
+        }
+        public void Define(IRModuleBuildingContext ctx, IRValue irFunctionPointer, FSharpExpr functionExpr, bool isKernel, FSharpOption<bool> isInlined)
+        {
+            var lambdaPattern = DerivedPatternsModule.LambdasPattern(functionExpr);
+         
+
+            Tuple<FSharpList<FSharpList<FSharpVar>>, FSharpExpr> lamdbdaPattern;
+            // The body must be a lambda. Its curried parameter groups become the function's
+            // argument lists, and anything else is rejected.
+            if (lambdaPattern != null)
+                lamdbdaPattern = new Tuple<FSharpList<FSharpList<FSharpVar>>, FSharpExpr>(lambdaPattern.Value.Item1, lambdaPattern.Value.Item2);
+            else
+                throw new Exception("Invalid function body.");
+
+          
+            Define(ctx, irFunctionPointer, lamdbdaPattern.Item1, CreateExpressionConverter<IRBasicBlock, Unit>(ctx, lamdbdaPattern.Item2), isKernel, isInlined, null);
+
+       
+        }
+        public void DefineFunction(IRModuleBuildingContext ctx, IRValue irFunctionPointer, FSharpExpr functionExpr, FSharpOption<bool> isInlined)
+        {
+            Define(ctx, irFunctionPointer, functionExpr, Resources2.Hashing.GetValue(117047) != 0, isInlined);
+        }
+
+        public void DefineKernel(IRModuleBuildingContext ctx, IRValue irFunctionPointer, FSharpExpr functionExpr)
+        {
+            // Kernels are defined with no inlining option.
+            Define(ctx, irFunctionPointer, functionExpr, Resources2.Hashing.GetValue(117051) != 0, null);
+        }
+    }
+
+ [Serializable]
+  public sealed partial class ToUnmanagedMarshaler : OverloadableBuilder<Type, ICustomToUnmanagedMarshaler>
+  {
+        internal FSharpRef<ToUnmanagedMarshaler> @this;
+        internal static Lazy<ToUnmanagedMarshaler> lazyInstance;
+        internal static int initState;
+        internal int initialized;
+        static ToUnmanagedMarshaler()
+        {
+            Resources2.Bootstrap.Cache = Resources2.Hashing.GetValue(117187);
+            _ = Resources2.Bootstrap.Cache;
+        }
+        public static ToUnmanagedMarshaler Instance
+        {
+            get
+            {
+                if (Volatile.Read(ref initState) < Resources2.Hashing.GetValue(117059))
+                    IntrinsicFunctions.FailStaticInit();
+                return lazyInstance.Value;
+            }
+        }
+        public void Marshal<T>(ToUnmanagedMarshalContext ctx, IRType irType, T clrObject, nint buffer)
+        {
+            // Marshalling is refused until this instance has finished initializing.
+            if (Volatile.Read(ref this.initialized) < Resources2.Hashing.GetValue(117063))
+                IntrinsicFunctions.FailInit();
+            FSharpFunc<ToUnmanagedMarshalContext, IRType>.InvokeFast<T, nint, Unit>(new MarshalClosure<T>(this), ctx, irType, clrObject, buffer);
+        }
+        [CompilationArgumentCounts(new[] { 1, 1 })]
+        internal TResult FormatUnsupported<TResult>(IRType irType, object clrObjectOrType)
+        {
+            var format = PrintfModule.PrintFormatToStringThen<TResult, FSharpFunc<Type, FSharpFunc<IRType, TResult>>>(new FailureThrower<TResult>(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<IRType, TResult>>, Unit, string, TResult, Tuple<Type,IRType>>(Resources2.StringTable.GetString(75049)));
+            return FSharpFunc <Type,IRType>.InvokeFast<TResult>(new FormatApplier<TResult>(format), clrObjectOrType.GetType(),irType);
+        }
+        [CompilationArgumentCounts(new[] { 1, 1, 1, 1, 1 })]
+        internal FSharpOption<Unit> TryMarshalCustom(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<nint, Unit>>>> recur, ToUnmanagedMarshalContext ctx, IRType irType, object clrObject, nint buffer)
+        {
+            // Self-referencing types are reported as handled without writing to the buffer.
+            if (irType.TrySelfReference != null)
+                return FSharpOption<Unit>.Some(null);
+            // A null object is also reported as handled and leaves the buffer untouched.
+            if (clrObject != null)
+            {
+                var builder = clrObject as ICustomToUnmanagedMarshaler;
+                if (builder != null)
+                {
+                   
+                    var customMarshaler = builder;
+                    return customMarshaler.Marshal(ctx, irType, clrObject, buffer);
+                }
+                // None lets the caller fall through to the next marshalling strategy.
+                return null;
+            }
+            return FSharpOption<Unit>.Some(null);
+        }
+        [CompilationArgumentCounts(new[] { 1, 1, 1, 1, 1 })]
+        internal FSharpOption<Unit> TryMarshalByAttribute(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<nint, Unit>>>> recur, ToUnmanagedMarshalContext ctx, IRType irType, object clrObject, nint buffer)
+        {
+            // The first marshaler attribute on the object's type that returns Some wins.
+            return ArrayModule.TryPick<object, Unit>(new AttributeMarshalClosure(ctx, irType, clrObject, buffer),  clrObject.GetType().GetCustomAttributes(typeof(ICustomToUnmanagedMarshaler), Resources2.Hashing.GetValue(117071) != 0));
+        }
+        [CompilationArgumentCounts(new[] { 1, 1, 1, 1, 1 })]
+        internal FSharpOption<Unit> TryMarshalByBuilder(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<nint, Unit>>>> recur, ToUnmanagedMarshalContext ctx, IRType irType, object clrObject, nint buffer)
+        {
+            // Lookup uses the exact runtime type, so builders registered for a base type or
+            // interface are not found. Registered builders are tried in list order.
+            if (IntrinsicFunctions.CheckThis(this.@this.contents).customBuilders.ContainsKey(clrObject.GetType()))
+                return ListModule.TryPick<ICustomToUnmanagedMarshaler, Unit>(new BuilderMarshalClosure(ctx, irType, clrObject, buffer), IntrinsicFunctions.CheckThis(this.@this.contents).customBuilders[clrObject.GetType()]);
+            return null;
+        }
+  }
+  }
+}

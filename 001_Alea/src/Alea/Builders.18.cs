@@ -1,0 +1,203 @@
+namespace Alea
+{
+	using System;
+	using System.Reflection;
+	using System.Runtime.InteropServices;
+	using Alea.Constructs;
+	using Microsoft.FSharp.Collections;
+	using Microsoft.FSharp.Core;
+
+	public static partial class Builders
+	{
+		public sealed partial class ToUnmanagedMarshaler
+		{
+			/// <summary>
+			/// Returns None when no case here applies to the value, so the caller can try other
+			/// marshalers; Some(()) means the value was written to pointer.
+			/// </summary>
+			internal FSharpOption<Unit> MarshalValue(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, Unit>>>> marshal, ToUnmanagedMarshalContext context, IRType irType, object value, IntPtr pointer)
+			{
+				// value must be non-null, since GetType is called on it without a check.
+				Type type = value.GetType();
+
+				bool isStruct = BuildFlags.Reflection2.ReflectionUtil.IsSimpleValueType(type)
+					? (object)irType.TryStruct != null
+					: BuildFlags.Constants.ReadInt32(117079) != 0;
+				if (isStruct)
+				{
+					if (BuildFlags.Reflection2.ReflectionUtil.IsBlittable(type))
+					{
+						// Blittable structs skip per-field reflection and are copied in one block
+						// by the runtime.
+						Marshal.StructureToPtr(value, pointer, BuildFlags.Constants.ReadInt32(117083) != 0);
+					}
+					else
+					{
+						// Field values are read by the IR field names, so each name must match a
+						// field on the .NET type or GetField returns null and GetValue throws.
+						IRStructFieldInfo[] fieldInfos = irType.Struct.FieldInfos;
+						if (fieldInfos == null)
+						{
+							throw new ArgumentNullException(BuildFlags.Messages.ReadString(4068));
+						}
+						// fieldValues keeps the IR field order, which is the order
+						// MarshalToUnmanaged receives them in.
+						object[] fieldValues = new object[fieldInfos.Length];
+						int index = BuildFlags.Constants.ReadInt32(117087);
+						int last = fieldInfos.Length - BuildFlags.Constants.ReadInt32(117091);
+						// When there are no fields the loop is skipped and an empty array is still
+						// handed on.
+						if (last >= index)
+						{
+							do
+							{
+								IRStructFieldInfo fieldInfo = fieldInfos[index];
+								fieldValues[index] = type.GetField(fieldInfo.name2, BuildFlags.Reflection2.ReflectionUtil.BindingFlag).GetValue(value);
+								index += BuildFlags.Constants.ReadInt32(117095);
+							}
+							while (index != last + BuildFlags.Constants.ReadInt32(117099));
+						}
+						irType.Struct.MarshalToUnmanaged(context, fieldValues, pointer, marshal);
+					}
+					return FSharpOption<Unit>.Some(null);
+				}
+
+				if (type.IsEnum)
+				{
+					if ((object)irType.TryInteger != null)
+					{
+						// Enums are written as their underlying integer; an enum without an
+						// integer IR type is left to other marshalers.
+						return Builders.MarshalIntegerToUnmanaged(marshal, context, value, pointer, irType, null);
+					}
+					return null;
+				}
+
+				bool isIRArray = type.IsArray
+					? (object)irType.TryArray != null
+					: BuildFlags.Constants.ReadInt32(117103) != 0;
+				bool isFixedArray = isIRArray
+					? BuildFlags.Reflection2.ReflectionUtil.GetArrayRank(value) == BuildFlags.Constants.ReadInt32(117107)
+					: BuildFlags.Constants.ReadInt32(117111) != 0;
+				if (isFixedArray)
+				{
+					// The runtime length must equal the length fixed in the IR type, because the
+					// native buffer is laid out for exactly that many elements.
+					int length = (int)type.GetProperty(BuildFlags.Messages.ReadString(61819)).GetGetMethod().Invoke(value, new object[BuildFlags.Constants.ReadInt32(117115)]);
+					IRType elementType = irType.Array.ElementType;
+					if (length != irType.Array.Length)
+					{
+						throw new Exception(BuildFlags.Messages.ReadString(75152));
+					}
+
+					Type[] getterParameterTypes = new Type[BuildFlags.Constants.ReadInt32(117119)];
+					getterParameterTypes[BuildFlags.Constants.ReadInt32(117123)] = typeof(int);
+					MethodInfo elementGetter = type.GetMethod(BuildFlags.Messages.ReadString(75243), getterParameterTypes);
+
+					int index = BuildFlags.Constants.ReadInt32(117127);
+					int last = length - BuildFlags.Constants.ReadInt32(117131);
+					if (last >= index)
+					{
+						do
+						{
+							// Elements sit back to back at the IR element size, so with a size of
+							// 8, element 3 goes at pointer + 24.
+							IntPtr elementPointer = pointer + index * elementType.SizeInfo.size;
+							object[] arguments = new object[BuildFlags.Constants.ReadInt32(117135)];
+							arguments[BuildFlags.Constants.ReadInt32(117139)] = index;
+							object element = elementGetter.Invoke(value, arguments);
+							// Each element goes back through the full marshal function, so nested
+							// structs and arrays are handled the same way.
+							FSharpFunc<ToUnmanagedMarshalContext, IRType>.InvokeFast<object, IntPtr, Unit>(marshal, context, elementType, element, elementPointer);
+							index += BuildFlags.Constants.ReadInt32(117143);
+						}
+						while (index != last + BuildFlags.Constants.ReadInt32(117147));
+					}
+					return FSharpOption<Unit>.Some(null);
+				}
+
+				bool isStructArray = type.IsArray
+					? (object)irType.TryStruct != null
+					: BuildFlags.Constants.ReadInt32(117151) != 0;
+				if (isStructArray)
+				{
+					Type key = typeof(Array);
+					ToUnmanagedMarshaler self = LanguagePrimitives.IntrinsicFunctions.CheckThis(this.@this.contents);
+					if (self.customBuilders.ContainsKey(key))
+					{
+						// The first registered custom marshaler whose matcher returns Some wins;
+						// if none matches, the result is None.
+						return ListModule.TryPick<ICustomToUnmanagedMarshaler, Unit>(
+							new CustomBuilderMatcher(context, irType, value, pointer),
+							LanguagePrimitives.IntrinsicFunctions.CheckThis(this.@this.contents).customBuilders[key]);
+					}
+					return null;
+				}
+				return null;
+			}
+
+			/// <summary>
+			/// Only a delegate's target object is marshaled, and only when the IR type is a struct.
+			/// A static delegate with no target still counts as handled and writes nothing.
+			/// </summary>
+			internal FSharpOption<Unit> MarshalDelegateTarget(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, Unit>>>> marshal, ToUnmanagedMarshalContext context, IRType irType, object value, IntPtr pointer)
+			{
+				Delegate callback = value as Delegate;
+				if (callback == null)
+				{
+					return null;
+				}
+				if ((object)irType.TryStruct != null)
+				{
+					object target = callback.Target;
+					if (target != null)
+					{
+						return FSharpOption<Unit>.Some(FSharpFunc<ToUnmanagedMarshalContext, IRType>.InvokeFast<object, IntPtr, Unit>(marshal, context, irType, target, pointer));
+					}
+					return FSharpOption<Unit>.Some(null);
+				}
+				return FSharpOption<Unit>.Some(null);
+			}
+
+			/// <summary>
+			/// Handles closure objects: reference types that do not derive directly from a delegate
+			/// type, whose fields are copied by name like a struct's.
+			/// </summary>
+			internal FSharpOption<Unit> MarshalDelegateStruct(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, Unit>>>> marshal, ToUnmanagedMarshalContext context, IRType irType, object value, IntPtr pointer)
+			{
+				Type type = value.GetType();
+				bool isClosureClass = !type.IsValueType
+					? (typeof(MulticastDelegate).IsAssignableFrom(type.BaseType) ? 1 : 0) == BuildFlags.Constants.ReadInt32(117155)
+					: BuildFlags.Constants.ReadInt32(117159) != 0;
+				if (!isClosureClass)
+				{
+					return null;
+				}
+				if ((object)irType.TryStruct != null)
+				{
+					IRStructFieldInfo[] fieldInfos = irType.Struct.FieldInfos;
+					if (fieldInfos == null)
+					{
+						throw new ArgumentNullException(BuildFlags.Messages.ReadString(4068));
+					}
+					object[] fieldValues = new object[fieldInfos.Length];
+					int index = BuildFlags.Constants.ReadInt32(117163);
+					int last = fieldInfos.Length - BuildFlags.Constants.ReadInt32(117167);
+					if (last >= index)
+					{
+						do
+						{
+							IRStructFieldInfo fieldInfo = fieldInfos[index];
+							fieldValues[index] = type.GetField(fieldInfo.name2, (BindingFlags)BuildFlags.Constants.ReadInt32(117171)).GetValue(value);
+							index += BuildFlags.Constants.ReadInt32(117175);
+						}
+						while (index != last + BuildFlags.Constants.ReadInt32(117179));
+					}
+					irType.Struct.MarshalToUnmanaged(context, fieldValues, pointer, marshal);
+					return FSharpOption<Unit>.Some(null);
+				}
+				return FSharpOption<Unit>.Some(null);
+			}
+		}
+	}
+}

@@ -1,0 +1,357 @@
+namespace Alea {
+  using System;
+  using System.Diagnostics;
+  using Microsoft.FSharp.Core;
+
+  public static partial class Builders {
+
+    /// <summary>
+    /// Curried stage that takes the marshal context and returns a typed wrapper around the untyped
+    /// IR-type function. Each Invoke builds a new wrapper, so one binder can serve many contexts.
+    /// </summary>
+    [Serializable]
+    internal class ContextBinder3<TType, TValue> : FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> where TType : Constructs.IRType
+    {
+      /// <summary>
+      /// Hidden from the debugger view; the captured function is the only state, set once in the
+      /// constructor.
+      /// </summary>
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> ContextFunc;
+      internal ContextBinder3 (FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc)
+      {
+        this.ContextFunc = contextFunc;
+      }
+      public override FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> Invoke(ToUnmanagedMarshalContext context)
+      {
+        FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> irTypeFunc = this.ContextFunc.Invoke(context);
+        return new IRTypeValueWrapper<TType, TValue>(irTypeFunc);
+      }
+    }
+
+    /// <summary>
+    /// Entry stage: takes a Unit-returning writer and returns a context-first curried function with
+    /// the typed signature that callers of the generic marshaller expect.
+    /// </summary>
+    [Serializable]
+    internal class MarshalerBinder2<TType, TValue> : FSharpFunc<FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>>, FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>>> where TType : Constructs.IRType
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public ToUnmanagedMarshaler @this;
+      internal MarshalerBinder2 (ToUnmanagedMarshaler marshaler)
+      {
+        this.@this = marshaler;
+      }
+      public override FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> Invoke(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>> writer)
+      {
+        // The writer yields Unit, while the function built from it yields FSharpOption of Unit, so
+        // callers get an optional result. The binder keeps only the marshaler and does no work
+        // until a context arrives.
+        FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc = c009a887b75220fe46bddf1a3773d5b59(this.@this, writer);
+        return new ContextBinder3<TType, TValue>(contextFunc);
+      }
+    }
+
+    /// <summary>
+    /// Holds the writer and marshaler for the four-argument optimized closure, so a full call can
+    /// skip building the intermediate curried objects.
+    /// </summary>
+    [Serializable]
+    internal class MarshalInvoker : OptimizedClosures.FSharpFunc<ToUnmanagedMarshalContext, Constructs.IRType, object, nint, FSharpOption<Microsoft.FSharp.Core.Unit>>
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>> Inner;
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public ToUnmanagedMarshaler @this;
+      internal MarshalInvoker (FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>> inner, ToUnmanagedMarshaler marshaler)
+      {
+        this.Inner = inner;
+        this.@this = marshaler;
+      }
+    }
+
+    /// <summary>
+    /// Last curried stage. nint and IntPtr are the same type in C#, so this forwards the pointer
+    /// unchanged and returns the inner option as is.
+    /// </summary>
+    [Serializable]
+    internal class PointerAdapter : FSharpFunc<nint, FSharpOption<Microsoft.FSharp.Core.Unit>>
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<nint, FSharpOption<Microsoft.FSharp.Core.Unit>> PointerFunc;
+      internal PointerAdapter (FSharpFunc<nint, FSharpOption<Microsoft.FSharp.Core.Unit>> pointerFunc)
+      {
+        this.PointerFunc = pointerFunc;
+      }
+      public override FSharpOption<Microsoft.FSharp.Core.Unit> Invoke(nint pointer)
+      {
+        return PointerFunc.Invoke(pointer);
+      }
+    }
+
+    /// <summary>
+    /// Narrows the Object-taking function to TValue, so the typed signature is kept while the work
+    /// stays shared across all value types.
+    /// </summary>
+    [Serializable]
+    internal class ObjectAdapter<TValue> : FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>> ObjectFunc;
+      internal ObjectAdapter (FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>> objectFunc)
+      {
+        this.ObjectFunc = objectFunc;
+      }
+      public override FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>> Invoke(TValue value)
+      {
+        // A value-type TValue is boxed here, because the shared function takes Object; nested
+        // fields are then read from that holder rather than from the typed value.
+        FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>> pointerFunc = this.ObjectFunc.Invoke(value);
+        return new PointerAdapter(pointerFunc);
+      }
+    }
+
+    /// <summary>
+    /// Takes the concrete IR type and hands it on as the base IRType.
+    /// </summary>
+    [Serializable]
+    internal class IRTypeBinder<TType, TValue> : FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> where TType : Constructs.IRType
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> IRTypeFunc;
+      internal IRTypeBinder (FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> irTypeFunc)
+      {
+        this.IRTypeFunc = irTypeFunc;
+      }
+      public override FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>> Invoke(TType irType)
+      {
+        // The TType to IRType conversion is a plain upcast allowed by the where-constraint, so one
+        // non-generic function can serve every IR type that the generic wrapper exposes.
+        FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>> objectFunc = this.IRTypeFunc.Invoke(irType);
+        return new ObjectAdapter<TValue>(objectFunc);
+      }
+    }
+
+    /// <summary>
+    /// Curried stage that takes the marshal context; the next stage restores the TType and TValue
+    /// types over the untyped function.
+    /// </summary>
+    [Serializable]
+    internal class ContextStepBinder<TType, TValue> : FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> where TType : Constructs.IRType
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> ContextFunc;
+      internal ContextStepBinder (FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc)
+      {
+        this.ContextFunc = contextFunc;
+      }
+      public override FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> Invoke(ToUnmanagedMarshalContext context)
+      {
+        FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> irTypeFunc = this.ContextFunc.Invoke(context);
+        return new IRTypeBinder<TType, TValue>(irTypeFunc);
+      }
+    }
+
+    /// <summary>
+    /// Entry stage: takes a Unit-returning writer and returns a context-first curried function with
+    /// typed arguments.
+    /// </summary>
+    [Serializable]
+    internal class MarshalerStepBinder<TType, TValue> : FSharpFunc<FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>>, FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>>> where TType : Constructs.IRType
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public ToUnmanagedMarshaler @this;
+      internal MarshalerStepBinder (ToUnmanagedMarshaler marshaler)
+      {
+        this.@this = marshaler;
+      }
+      public override FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> Invoke(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>> writer)
+      {
+        // The writer yields Unit, while the function built from it yields FSharpOption of Unit.
+        // The result is wrapped per context, so each stage applies exactly one curried argument.
+        FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc = c3f48d5115bb798eba90d1c8a76a6e4d0(this.@this, writer);
+        return new ContextStepBinder<TType, TValue>(contextFunc);
+      }
+    }
+
+    /// <summary>
+    /// Holds the writer and marshaler for the four-argument optimized closure, so a full call can
+    /// skip building the intermediate curried objects.
+    /// </summary>
+    [Serializable]
+    internal class MarshalStepInvoker : OptimizedClosures.FSharpFunc<ToUnmanagedMarshalContext, Constructs.IRType, object, nint, FSharpOption<Microsoft.FSharp.Core.Unit>>
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>> Inner;
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public ToUnmanagedMarshaler @this;
+      internal MarshalStepInvoker (FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>> inner, ToUnmanagedMarshaler marshaler)
+      {
+        this.Inner = inner;
+        this.@this = marshaler;
+      }
+    }
+
+    /// <summary>
+    /// Last curried stage; forwards the destination pointer and returns the inner option unchanged.
+    /// </summary>
+    [Serializable]
+    internal class PointerStepAdapter : FSharpFunc<nint, FSharpOption<Microsoft.FSharp.Core.Unit>>
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<nint, FSharpOption<Microsoft.FSharp.Core.Unit>> PointerFunc;
+      internal PointerStepAdapter (FSharpFunc<nint, FSharpOption<Microsoft.FSharp.Core.Unit>> pointerFunc)
+      {
+        this.PointerFunc = pointerFunc;
+      }
+      public override FSharpOption<Microsoft.FSharp.Core.Unit> Invoke(nint pointer)
+      {
+        return PointerFunc.Invoke(pointer);
+      }
+    }
+
+    /// <summary>
+    /// Narrows the Object-taking function to TValue, so the typed signature is kept while the work
+    /// stays shared.
+    /// </summary>
+    [Serializable]
+    internal class ObjectStepAdapter<TValue> : FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>> ObjectFunc;
+      internal ObjectStepAdapter (FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>> objectFunc)
+      {
+        this.ObjectFunc = objectFunc;
+      }
+      public override FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>> Invoke(TValue value)
+      {
+        // A value-type TValue is boxed here, because the shared function takes Object; nested
+        // fields are then read from that holder rather than from the typed value.
+        FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>> pointerFunc = this.ObjectFunc.Invoke(value);
+        return new PointerStepAdapter(pointerFunc);
+      }
+    }
+
+    /// <summary>
+    /// Takes the concrete IR type and hands it on as the base IRType.
+    /// </summary>
+    [Serializable]
+    internal class IRTypeStepBinder<TType, TValue> : FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> where TType : Constructs.IRType
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> IRTypeFunc;
+      internal IRTypeStepBinder (FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> irTypeFunc)
+      {
+        this.IRTypeFunc = irTypeFunc;
+      }
+      public override FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>> Invoke(TType irType)
+      {
+        // The TType to IRType conversion is a plain upcast allowed by the where-constraint, so one
+        // non-generic function can serve every IR type that the generic wrapper exposes.
+        FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>> objectFunc = this.IRTypeFunc.Invoke(irType);
+        return new ObjectStepAdapter<TValue>(objectFunc);
+      }
+    }
+
+    /// <summary>
+    /// Curried stage that takes the marshal context; the next stage restores the TType and TValue
+    /// types over the untyped function.
+    /// </summary>
+    [Serializable]
+    internal class ContextChainBinder<TType, TValue> : FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> where TType : Constructs.IRType
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> ContextFunc;
+      internal ContextChainBinder (FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc)
+      {
+        this.ContextFunc = contextFunc;
+      }
+      public override FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> Invoke(ToUnmanagedMarshalContext context)
+      {
+        FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>> irTypeFunc = this.ContextFunc.Invoke(context);
+        return new IRTypeStepBinder<TType, TValue>(irTypeFunc);
+      }
+    }
+
+    /// <summary>
+    /// Entry stage: takes a Unit-returning writer and returns a context-first curried function with
+    /// typed arguments.
+    /// </summary>
+    [Serializable]
+    internal class MarshalerChainBinder<TType, TValue> : FSharpFunc<FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>>, FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>>> where TType : Constructs.IRType
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public ToUnmanagedMarshaler @this;
+      internal MarshalerChainBinder (ToUnmanagedMarshaler marshaler)
+      {
+        this.@this = marshaler;
+      }
+      public override FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<TType, FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> Invoke(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>> writer)
+      {
+        // The writer yields Unit, while the function built from it yields FSharpOption of Unit.
+        // The result is wrapped per context, so each stage applies exactly one curried argument.
+        FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc = c459132a8fd0eab0e3de748eac4f958f5(this.@this, writer);
+        return new ContextChainBinder<TType, TValue>(contextFunc);
+      }
+    }
+
+    /// <summary>
+    /// Holds the writer and marshaler for the four-argument optimized closure, so a full call can
+    /// skip building the intermediate curried objects.
+    /// </summary>
+    [Serializable]
+    internal class MarshalChainInvoker : OptimizedClosures.FSharpFunc<ToUnmanagedMarshalContext, Constructs.IRType, object, nint, FSharpOption<Microsoft.FSharp.Core.Unit>>
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>> Inner;
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public ToUnmanagedMarshaler @this;
+      internal MarshalChainInvoker (FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, Microsoft.FSharp.Core.Unit>>>> inner, ToUnmanagedMarshaler marshaler)
+      {
+        this.Inner = inner;
+        this.@this = marshaler;
+      }
+    }
+
+    /// <summary>
+    /// Last curried stage; forwards the destination pointer and returns the inner option unchanged.
+    /// </summary>
+    [Serializable]
+    internal class PointerChainAdapter : FSharpFunc<nint, FSharpOption<Microsoft.FSharp.Core.Unit>>
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<nint, FSharpOption<Microsoft.FSharp.Core.Unit>> PointerFunc;
+      internal PointerChainAdapter (FSharpFunc<nint, FSharpOption<Microsoft.FSharp.Core.Unit>> pointerFunc)
+      {
+        this.PointerFunc = pointerFunc;
+      }
+      public override FSharpOption<Microsoft.FSharp.Core.Unit> Invoke(nint pointer)
+      {
+        return PointerFunc.Invoke(pointer);
+      }
+    }
+
+    /// <summary>
+    /// Narrows the Object-taking function to TValue, so the typed signature is kept while the work
+    /// stays shared.
+    /// </summary>
+    [Serializable]
+    internal class ObjectBinderClosure<TValue> : FSharpFunc<TValue, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>
+    {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>> ObjectFunc;
+      internal ObjectBinderClosure (FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>> objectFunc)
+      {
+        this.ObjectFunc = objectFunc;
+      }
+      public override FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>> Invoke(TValue value)
+      {
+        // A value-type TValue is boxed here, because the shared function takes Object; nested
+        // fields are then read from that holder rather than from the typed value.
+        FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>> pointerFunc = this.ObjectFunc.Invoke(value);
+        return new PointerChainAdapter(pointerFunc);
+      }
+    }
+
+  }
+}

@@ -1,0 +1,314 @@
+using System;
+using System.Linq;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Collections;
+using Alea.Constructs;
+
+namespace Alea
+{
+  public static partial class Builders
+  {
+    /// Class IRCommonInstructionBuilder for building common instructions. 
+    public sealed partial class IRCommonInstructionBuilder
+    {
+      /// <summary>Tag the current debug location by its begin position when debug info is on and the value is a plain non-constant instruction.</summary>
+      public void TryTagCurrentDebugLocationByBegin(IRModuleBuildingContext ctx, IRValue irValue, FSharpOption<int> col)
+      {
+        if (!ctx.CompileOptions.DebugLevel.IsNone)
+        {
+          // References, lambdas and constants are never tagged; only plain instructions with an
+          // LLVM value get a location.
+          if (irValue.TryReference == null && irValue.TryLambda == null)
+          {
+            if (!irValue.IsConstant && !irValue.IsConstantLLVM)
+            {
+              if (irValue.TryLLVM != null)
+              {
+                TryTagCurrentDebugLocationByBegin(ctx, irValue.LLVM, col);
+              }
+            }
+          }
+        }
+      }
+
+      /// <summary>Tag the current debug location by its end position when debug info is on and the value is a plain non-constant instruction.</summary>
+      public void TryTagCurrentDebugLocationByEnd(IRModuleBuildingContext ctx, IRValue irValue, FSharpOption<int> col)
+      {
+        if (!ctx.CompileOptions.DebugLevel.IsNone)
+        {
+          // Same conditions as tagging by begin, checked in a different order; the tag records the
+          // end position instead.
+          if (irValue.TryLLVM != null)
+          {
+            if (irValue.TryReference == null && irValue.TryLambda == null)
+            {
+              if (!irValue.IsConstant && !irValue.IsConstantLLVM)
+              {
+                TryTagCurrentDebugLocationByEnd(ctx, irValue.LLVM, col);
+              }
+            }
+          }
+        }
+      }
+
+      /// <summary>Build a BitCast instruction.</summary>
+      public IRValue BuildBitCast(IRModuleBuildingContext ctx, IRValue irSrcValue, IRType irDstType)
+      {
+        var llvmValue = LLVMInterop.BuildBitCast(ctx.IRBuilder.LLVM, irSrcValue.LLVM, irDstType.LLVM, "");
+        return new IRValue(llvmValue, irDstType);
+      }
+
+      /// <summary>Build a bitcast instruction to change the pointee type of the source pointer.</summary>
+      public IRValue BuildPointerBitCast(IRModuleBuildingContext ctx, IRValue irSrcPointer, IRType irDstPointeeType)
+      {
+        var irDstPointerType = irSrcPointer.Type.Pointer.NewWith(irDstPointeeType);
+        return BuildBitCast(ctx, irSrcPointer, irDstPointerType);
+      }
+
+      /// <summary>Detect the pointer to the target type by checking whether pointer level is consistent.</summary>
+      public IRValue DetectPointerValue(IRModuleBuildingContext ctx, IRValue irPointer, IRType irTargetPointerType)
+      {
+        var irSrcPointerType = irPointer.Type.Pointer;
+        var irDstPointerType = irTargetPointerType.Pointer;
+        // Pointer levels already match, so the pointer is used as it is.
+        if (irSrcPointerType.Level == irDstPointerType.Level) return irPointer;
+        else if (irSrcPointerType.Level == irDstPointerType.Level + 1) return Instance.BuildReference(ctx, irPointer, null);
+        // Any other level difference cannot be reconciled and raises an error naming both
+        // operands.
+        var raise = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRValue, FSharpFunc<IRType, IRValue>>>(new FailingValueFactory(), new PrintfFormat<FSharpFunc<IRValue, FSharpFunc<IRType, IRValue>>, Unit, string, IRValue, Tuple<IRValue, IRType>>(global::Resources2.StringPool.ReadString(71302)));
+        return FSharpFunc<IRValue, IRType>.InvokeFast(raise, irPointer, irTargetPointerType);
+      }
+
+      /// <summary>Detect the pointer to the target type by checking whether pointer level is consistent.</summary>
+      public IRValue DetectPointerValue(IRModuleBuildingContext ctx, IRValue irPointer, Type ilTargetPointerType)
+      {
+        var irTargetPointerType = IRTypeBuilder.Instance.Build(ctx, ilTargetPointerType);
+        return DetectPointerValue(ctx, irPointer, irTargetPointerType);
+      }
+
+      /// <summary>Convert a pointer from its current address space to a new address space.</summary>
+      public IRValue BuildPointerConvert(IRModuleBuildingContext ctx, IRValue irSrcPointer, AddressSpace irDstPointerAddressSpace)
+      {
+        var irSrcPointerAddressSpace = irSrcPointer.Type.Pointer.AddressSpace;
+        // A conversion function is looked up only when the two address spaces differ. Equal
+        // spaces, or no function found, return the source pointer unchanged.
+        var whatConvert = irSrcPointerAddressSpace.Equals(irDstPointerAddressSpace, LanguagePrimitives.GenericEqualityComparer) ? null : TryFindAddressSpaceValue(ctx, irDstPointerAddressSpace, irSrcPointerAddressSpace, null);
+        if (whatConvert == null) return irSrcPointer;
+        var convertFunction = whatConvert.Value;
+        var irInt8Type = IRTypeBuilder.Instance.Build(ctx, typeof(sbyte));
+        // The conversion function works on byte pointers, so the source is first cast to an sbyte
+        // pointer. For example, a float pointer in one space becomes an sbyte pointer, is
+        // converted, and is cast back to a float pointer in the destination space.
+        var irGenericPtr = BuildPointerBitCast(ctx, irSrcPointer, irInt8Type);
+        // The result is typed as the same byte pointer, now in the destination address space.
+        var irConvertedGenericPtr = new IRValue(LLVMInterop.LLVMBuildCallEx(ctx.IRBuilder.LLVM, convertFunction.LLVM, new [] { irGenericPtr.LLVM }, ""), irSrcPointer.Type.Pointer.NewWith(irInt8Type).Pointer.NewWith(irDstPointerAddressSpace));
+        // Cast back so the caller gets the original pointee type.
+        return BuildPointerBitCast(ctx, irConvertedGenericPtr, irSrcPointer.Type.Pointer.PointeeType);
+      }
+
+      /// <summary>Build a getelementptr instruction.</summary>
+      public IRValue BuildGEP(IRModuleBuildingContext ctx, IRValue irBasePointer, FSharpList<IRValue> irIndices)
+      {
+        // The element type is found by folding over the indices. If the fold yields nothing, the
+        // result keeps the base pointer's type.
+        var irGEPElementType = ListModule.Fold(new ElementTypeResolver(irBasePointer, irIndices), (FSharpOption<IRType>)null, irIndices);
+        var irGEPValuePointerType = irGEPElementType == null ? irBasePointer.Type : irBasePointer.Type.Pointer.NewWith(irGEPElementType.Value);
+        // Indices are converted before emitting, and only their LLVM values are passed on.
+        var irConvertedIndices = ListModule.Map(new GetElementPtrClosure(this, ctx, irBasePointer, irIndices), irIndices);
+        var llvmItems = ArrayModule.OfList(ListModule.Map(new LLVMValueSelector(), irConvertedIndices));
+        // The GEP is emitted as inbounds, so indices must stay within the object the base pointer
+        // addresses.
+        var llvmValue = LLVMInterop.LLVMBuildInBoundsGEPEx(ctx.IRBuilder.LLVM, irBasePointer.LLVM, llvmItems, "");
+        this.TryTagCurrentDebugLocationByEnd(ctx, llvmValue, FSharpOption<int>.Some(949));
+        return new IRValue(llvmValue, irGEPValuePointerType);
+      }
+
+      /// <summary>
+      /// Build a pointer to one field of a struct, selected by the field's IR index.
+      /// </summary>
+      public IRValue BuildStructGEP(IRModuleBuildingContext ctx, IRValue irStructPointer, IRStructFieldInfo irFieldInfo)
+      {
+        var llvmValue = LLVMInterop.BuildStructGEP(ctx.IRBuilder.LLVM, irStructPointer.LLVM, (uint)irFieldInfo.irIndex, "");
+        // The field pointer keeps the struct's pointee type as its second argument, beside the
+        // field type.
+        var irValuePointerType = irStructPointer.Type.Pointer.NewWith(irFieldInfo.fieldType, irStructPointer.Type.Pointer.PointeeType);
+        return new IRValue(llvmValue, irValuePointerType);
+      }
+
+      /// <summary>Build an alloca instruction to allocate a value of a type in the entry block of the current function.</summary>
+      public IRValue BuildAlloca(IRModuleBuildingContext ctx, IRType irType, [OptionalArgument] FSharpOption<TypeQualifier> qualifier, [OptionalArgument] FSharpOption<int> alignment)
+      {
+        // An explicit qualifier wins. Otherwise value types get a fixed qualifier, reference types
+        // take the one from their type hint, and any other type is reported as an error.
+        TypeQualifier qualifier_ = qualifier?.Value ?? (irType.IsValType ? new TypeQualifier(false, true) : irType.IsRefType ? irType.RefTypeHint.Qualifier : PrintfModule.PrintFormatToStringThen<TypeQualifier, FSharpFunc<IRType, TypeQualifier>>(new AllocaQualifierFormatter(), new PrintfFormat<FSharpFunc<IRType, TypeQualifier>, Unit, string, TypeQualifier, IRType>(global::Resources2.StringPool.ReadString(71428))).Invoke(irType));
+
+        uint align = 1;
+        if (alignment != null)
+        {
+          var alignment_ = alignment.Value;
+          // Only power-of-two alignments from 1 to 32 bytes are accepted.
+          if (!(new[] { 1, 2, 4, 8, 16, 32 }).Contains(alignment_)) PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, Unit>>(new FailWithUnit(), new PrintfFormat<FSharpFunc<int, Unit>, Unit, string, Unit, int>(global::Resources2.StringPool.ReadString(8835))).Invoke(alignment_);
+          // A requested alignment may raise the type's natural alignment but never lower it; for
+          // example, 4 for a type whose natural alignment is 8 is rejected.
+          if (alignment_ < irType.SizeInfo.alignment)
+          {
+            var raise = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, FSharpFunc<IRType, FSharpFunc<int, Unit>>>>(new AlignmentTooSmallReporter(), new PrintfFormat<FSharpFunc<int, FSharpFunc<IRType, FSharpFunc<int, Unit>>>, Unit, string, Unit, Tuple<int, IRType, int>>(global::Resources2.StringPool.ReadString(71509)));
+            FSharpFunc<int, IRType>.InvokeFast(raise, alignment_, irType, irType.SizeInfo.alignment);
+          }
+          align = (uint)alignment_;
+        } else
+        {
+          // With no requested alignment, the type's natural alignment is used.
+          align = (uint)irType.SizeInfo.alignment;
+        }
+
+        // Stack slots are always typed as generic address space pointers, whatever the qualifier.
+        var irPointerType = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irType, qualifier_, FSharpOption<AddressSpace>.Some(AddressSpace.Generic), null);
+        var lastAllocaInst = ctx.CurrentIRFunctionBuildingContext.LLVMLastAllocaInst;
+        var irBuilder = ctx.IRBuilder.LLVM;
+        var irCurrentBlock = LLVMInterop.GetInsertBlock(irBuilder);
+        var irFunction = LLVMInterop.GetBasicBlockParent(irCurrentBlock);
+        var irEntryBlock = LLVMInterop.GetEntryBasicBlock(irFunction);
+        nint llvmAllocaInst;
+        // No alloca yet in this function: put the first one before the entry block's terminator,
+        // or at its end if the block is not yet terminated.
+        if (lastAllocaInst == IntPtr.Zero)
+        {
+          var irTerminalInstruction = LLVMInterop.GetBasicBlockTerminator(irEntryBlock);
+          if (irTerminalInstruction != IntPtr.Zero) LLVMInterop.PositionBuilderBefore(irBuilder, irTerminalInstruction);
+          else LLVMInterop.PositionBuilderAtEnd(irBuilder, irEntryBlock);
+        } else
+        {
+          // Insert right after the newest alloca; if it is the last instruction, append to the
+          // entry block instead.
+          var irNextInstruction = LLVMInterop.GetNextInstruction(lastAllocaInst);
+          if (irNextInstruction != IntPtr.Zero) LLVMInterop.PositionBuilderBefore(irBuilder, irNextInstruction);
+          else LLVMInterop.PositionBuilderAtEnd(irBuilder, irEntryBlock);
+        }
+        
+        llvmAllocaInst = LLVMInterop.BuildAlloca(ctx.IRBuilder.LLVM, irType.StorageLLVM, "");
+        LLVMInterop.SetAlignment(llvmAllocaInst, align);
+        // Record this alloca as the newest so the next one is placed right after it, which keeps
+        // every stack slot grouped at the top of the entry block in creation order.
+        ctx.CurrentIRFunctionBuildingContext.LLVMLastAllocaInst = llvmAllocaInst;
+        // Return the builder to the block it was in. It goes back to that block's end, not to its
+        // exact earlier position, so callers must be emitting at the end of the block.
+        LLVMInterop.PositionBuilderAtEnd(irBuilder, irCurrentBlock);
+
+        var irAllocaValue = llvmAllocaInst;
+        return new IRValue(irAllocaValue, irPointerType);
+      }
+
+      /// <summary>
+      /// Emit a call to a no-argument device function returning unit. In debug builds this gives a
+      /// source location something to attach to.
+      /// </summary>
+      public unsafe IRValue BuildNop(IRModuleBuildingContext ctx)
+      {
+        var irUnitType = IRTypeBuilder.Instance.Build(ctx, typeof(Unit));
+        IRValue irNopValue;
+        // The nop function is declared only once per module and cached in the IR resources under
+        // its name; later calls reuse that entry.
+        if (ctx.IRResources.ContainsKey(ProgramStructure.NopFunName))
+          irNopValue = ctx.IRResources[ProgramStructure.NopFunName];
+        else
+        {
+          var irNopType = IRTypeBuilder.Instance.BuildDeviceFunctionType(ctx, irUnitType, FSharpList<IRType>.Empty);
+          var irNopLLVM = LLVMInterop.AddFunction(ctx.IRModule.LLVM, ProgramStructure.NopFunName, irNopType.LLVM);
+          // The nop function is referenced through a pointer in the code address space.
+          var irNopPointerType = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irNopType, new TypeQualifier(false, true), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
+          var irNopValue_ = new IRValue(irNopLLVM, irNopPointerType);
+          ctx.IRResources.Add(ProgramStructure.NopFunName, irNopValue_);
+          irNopValue = irNopValue_;
+        }
+
+        // The nop takes no arguments, so a null argument array with a count of zero is passed.
+        var llvmValue = LLVMInterop.LLVMBuildCall(ctx.IRBuilder.LLVM, irNopValue.LLVM, (nint*)IntPtr.Zero.ToPointer(), 0, "");
+        var irValue = new IRValue(llvmValue, irUnitType);
+        this.TryTagCurrentDebugLocationByEnd(ctx, irValue, FSharpOption<int>.Some(3093));
+        return irValue;
+      }
+
+      /// <summary>
+      /// Nops are emitted only at full debug level; otherwise this returns none and emits nothing.
+      /// </summary>
+      public FSharpOption<IRValue> TryBuildNop(IRModuleBuildingContext ctx)
+      {
+        var self = this;
+        if (ctx.CompileOptions.DebugLevel.IsFull) return FSharpOption<IRValue>.Some(self.BuildNop(ctx));
+        else return null;
+      }
+
+      /// <summary>
+      /// A unit constant has no value to hold, so it is emitted as a nop call.
+      /// </summary>
+      public IRValue BuildConstant(IRModuleBuildingContext ctx, Unit clrValue)
+      {
+        var self = this;
+        return self.BuildNop(ctx);
+      }
+
+      public IRValue BuildConstant(IRModuleBuildingContext ctx, bool clrValue)
+      {
+        var irBoolType = IRTypeBuilder.Instance.Build(ctx, typeof(bool));
+        // True and false become the integers 1 and 0.
+        var llvmValue = LLVMInterop.ConstInt(irBoolType.LLVM, clrValue ? 1UL : 0UL, false);
+        var defaultProperties = Constructs.IRValueProperties.Default;
+        // The CLR value is kept in the value's properties next to the LLVM constant; the other
+        // properties come from the defaults.
+        return new IRValue(llvmValue, irBoolType, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
+      }
+
+      public IRValue BuildConstant(IRModuleBuildingContext ctx, sbyte clrValue)
+      {
+        var irInt8Type = IRTypeBuilder.Instance.Build(ctx, typeof(sbyte));
+        // A negative sbyte widens to ulong with its sign, so -1 becomes all ones. With sign
+        // extension on, LLVM truncates it back to the 8-bit value -1.
+        var llvmValue = LLVMInterop.ConstInt(irInt8Type.LLVM, (ulong)clrValue, true);
+        var defaultProperties = Constructs.IRValueProperties.Default;
+        return new IRValue(llvmValue, irInt8Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
+      }
+
+      public IRValue BuildConstant(IRModuleBuildingContext ctx, short clrValue)
+      {
+        var irInt16Type = IRTypeBuilder.Instance.Build(ctx, typeof(short));
+        var llvmValue = LLVMInterop.ConstInt(irInt16Type.LLVM, (ulong)clrValue, true);
+        var defaultProperties = Constructs.IRValueProperties.Default;
+        return new IRValue(llvmValue, irInt16Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
+      }
+
+      public IRValue BuildConstant(IRModuleBuildingContext ctx, int clrValue)
+      {
+        var irInt32Type = IRTypeBuilder.Instance.Build(ctx, typeof(int));
+        var llvmValue = LLVMInterop.ConstInt(irInt32Type.LLVM, (ulong)clrValue, true);
+        var defaultProperties = Constructs.IRValueProperties.Default;
+        return new IRValue(llvmValue, irInt32Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
+      }
+
+      public IRValue BuildConstant(IRModuleBuildingContext ctx, long clrValue)
+      {
+        var irInt64Type = IRTypeBuilder.Instance.Build(ctx, typeof(long));
+        var llvmValue = LLVMInterop.ConstInt(irInt64Type.LLVM, (ulong)clrValue, true);
+        var defaultProperties = Constructs.IRValueProperties.Default;
+        return new IRValue(llvmValue, irInt64Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
+      }
+
+      public IRValue BuildConstant(IRModuleBuildingContext ctx, byte clrValue)
+      {
+        var irUInt8Type = IRTypeBuilder.Instance.Build(ctx, typeof(byte));
+        // Unsigned values are passed with zero extension, so for example 255 stays 255.
+        var llvmValue = LLVMInterop.ConstInt(irUInt8Type.LLVM, (ulong)clrValue, false);
+        var defaultProperties = Constructs.IRValueProperties.Default;
+        return new IRValue(llvmValue, irUInt8Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
+      }
+
+      public IRValue BuildConstant(IRModuleBuildingContext ctx, ushort clrValue)
+      {
+        var irUInt16Type = IRTypeBuilder.Instance.Build(ctx, typeof(ushort));
+        var llvmValue = LLVMInterop.ConstInt(irUInt16Type.LLVM, (ulong)clrValue, false);
+        var defaultProperties = Constructs.IRValueProperties.Default;
+        return new IRValue(llvmValue, irUInt16Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
+      }
+    }
+  }
+}

@@ -1,0 +1,429 @@
+namespace Alea
+{
+  using dict = System.Collections.Generic.Dictionary<string, object>;
+
+  [System.Serializable]
+  [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.RecordType)]
+  public sealed class CompileOptions : System.IEquatable<CompileOptions>, System.Collections.IStructuralEquatable  {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal string ModuleNameValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal AddressSize AddressSizeValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal DeviceArch MinimalArchValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal bool StickToMinimalArchFlag;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal DiagnosticInfo DiagnosticInfoValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal LibDeviceMode LibDeviceModeValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal bool LinkageGValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal bool LinkageGenerateLineInfoValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal LinkageOpt LinkageOptValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal bool LinkageFTZValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal bool LinkagePrecSqrtValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal bool LinkagePrecDivValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal bool LinkageFMAValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal Microsoft.FSharp.Core.FSharpOption<int> JITMaxRegistersValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal Microsoft.FSharp.Core.FSharpOption<JITCacheMode> JITCacheModeValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal dict ExtensionsValue;
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    internal TargetGPU[] TargetGPUsValue;
+    public CompileOptions (string moduleName, AddressSize addressSize, DeviceArch minimalArch, bool stickToMinimalArch, DiagnosticInfo diagnosticInfo, LibDeviceMode libDeviceMode, bool linkageG, bool linkageGenerateLineInfo, LinkageOpt linkageOpt, bool linkageFTZ, bool linkagePrecSqrt, bool linkagePrecDiv, bool linkageFMA, Microsoft.FSharp.Core.FSharpOption<int> jITMaxRegisters, Microsoft.FSharp.Core.FSharpOption<JITCacheMode> jITCacheMode, dict extensions, TargetGPU[] targetGPUs) {
+      this.ModuleNameValue = moduleName;
+      this.AddressSizeValue = addressSize;
+      this.MinimalArchValue = minimalArch;
+      this.StickToMinimalArchFlag = stickToMinimalArch;
+      this.DiagnosticInfoValue = diagnosticInfo;
+      this.LibDeviceModeValue = libDeviceMode;
+      this.LinkageGValue = linkageG;
+      this.LinkageGenerateLineInfoValue = linkageGenerateLineInfo;
+      this.LinkageOptValue = linkageOpt;
+      this.LinkageFTZValue = linkageFTZ;
+      this.LinkagePrecSqrtValue = linkagePrecSqrt;
+      this.LinkagePrecDivValue = linkagePrecDiv;
+      this.LinkageFMAValue = linkageFMA;
+      this.JITMaxRegistersValue = jITMaxRegisters;
+      this.JITCacheModeValue = jITCacheMode;
+      this.ExtensionsValue = extensions;
+      this.TargetGPUsValue = targetGPUs;
+      return;
+    }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
+    public string ModuleName { get { return this.ModuleNameValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
+    public AddressSize AddressSize { get { return this.AddressSizeValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 2)]
+    public DeviceArch MinimalArch { get { return this.MinimalArchValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 3)]
+    public bool StickToMinimalArch { get { return this.StickToMinimalArchFlag; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 4)]
+    public DiagnosticInfo DiagnosticInfo { get { return this.DiagnosticInfoValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 5)]
+    public LibDeviceMode LibDeviceMode { get { return this.LibDeviceModeValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 6)]
+    public bool LinkageG { get { return this.LinkageGValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 7)]
+    public bool LinkageGenerateLineInfo { get { return this.LinkageGenerateLineInfoValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 8)]
+    public LinkageOpt LinkageOpt { get { return this.LinkageOptValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 9)]
+    public bool LinkageFTZ { get { return this.LinkageFTZValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 10)]
+    public bool LinkagePrecSqrt { get { return this.LinkagePrecSqrtValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 11)]
+    public bool LinkagePrecDiv { get { return this.LinkagePrecDivValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 12)]
+    public bool LinkageFMA { get { return this.LinkageFMAValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 13)]
+    public Microsoft.FSharp.Core.FSharpOption<int> JITMaxRegisters { get { return this.JITMaxRegistersValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 14)]
+    public Microsoft.FSharp.Core.FSharpOption<JITCacheMode> JITCacheMode { get { return this.JITCacheModeValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 15)]
+    public dict Extensions { get { return this.ExtensionsValue; } }
+    [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 16)]
+    public TargetGPU[] TargetGPUs { get { return this.TargetGPUsValue; } }
+    public int GetHashCode(System.Collections.IEqualityComparer comp) {
+      if (this == null)
+      {
+        return 0;
+      }
+      else
+      {
+        var num = 0;
+        num = (
+        (-1640531527 +
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, this.TargetGPUsValue) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, this.ExtensionsValue) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, this.JITCacheModeValue) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, this.JITMaxRegistersValue) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        ((this.LinkageFMAValue ? 1 : 0) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        ((this.LinkagePrecDivValue ? 1 : 0) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        ((this.LinkagePrecSqrtValue ? 1 : 0) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        ((this.LinkageFTZValue ? 1 : 0) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        (this.LinkageOptValue.GetHashCode(comp) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        ((this.LinkageGenerateLineInfoValue ? 1 : 0) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        ((this.LinkageGValue ? 1 : 0) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        (this.LibDeviceModeValue.GetHashCode(comp) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        (this.DiagnosticInfoValue.GetHashCode(comp) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        ((this.StickToMinimalArchFlag ? 1 : 0) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, this.MinimalArchValue) +
+        ((num << 6) +
+        (num >> 2)))));
+        num = (
+        (-1640531527 +
+        (this.AddressSizeValue.GetHashCode(comp) +
+        ((num << 6) +
+        (num >> 2)))));
+        var hash = this.ModuleNameValue;
+        var num2 = (
+        (-1640531527 +
+        (hash != null ?
+        hash.GetHashCode() :
+        0) +
+        ((num << 6) +
+        (num >> 2))));
+        return num2;
+      }
+    }
+    public sealed override int GetHashCode() {
+      return this.GetHashCode(Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+    }
+    public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
+      if (this == null)
+      {
+        return (object)obj == null;
+      }
+      else
+      {
+        var that = obj as CompileOptions;
+        return
+        ((object)that != null ||
+        false ?
+        (System.String.Equals(
+        this.ModuleNameValue,
+        that.ModuleNameValue) ?
+        (this.AddressSizeValue.Equals(
+        that.AddressSizeValue,
+        comp) ?
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
+        comp,
+        this.MinimalArchValue,
+        that.MinimalArchValue) ?
+        (this.StickToMinimalArchFlag == that.StickToMinimalArchFlag ?
+        (this.DiagnosticInfoValue.Equals(
+        that.DiagnosticInfoValue,
+        comp) ?
+        (this.LibDeviceModeValue.Equals(
+        that.LibDeviceModeValue,
+        comp) ?
+        (this.LinkageGValue == that.LinkageGValue ?
+        (this.LinkageGenerateLineInfoValue == that.LinkageGenerateLineInfoValue ?
+        (this.LinkageOptValue.Equals(
+        that.LinkageOptValue,
+        comp) ?
+        (this.LinkageFTZValue == that.LinkageFTZValue ?
+        (this.LinkagePrecSqrtValue == that.LinkagePrecSqrtValue ?
+        (this.LinkagePrecDivValue == that.LinkagePrecDivValue ?
+        (this.LinkageFMAValue == that.LinkageFMAValue ?
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
+        comp,
+        this.JITMaxRegistersValue,
+        that.JITMaxRegistersValue) ?
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
+        comp,
+        this.JITCacheModeValue,
+        that.JITCacheModeValue) ?
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
+        comp,
+        this.ExtensionsValue,
+        that.ExtensionsValue) ?
+        Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(
+        comp,
+        this.TargetGPUsValue,
+        that.TargetGPUsValue) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false);
+      }
+    }
+    public static string ExtensionKeyCustomCallBuilder { get { return "CustomCallBuilder"; } }
+    public static string ExtensionKeyIRBitCodeTransform { get { return "IRBitCodeTransform"; } }
+    public CompileOptions SetModuleName(string name) {
+      var clo146153 = this;
+      return new CompileOptions(name, clo146153.AddressSizeValue, clo146153.MinimalArchValue, clo146153.StickToMinimalArchFlag, clo146153.DiagnosticInfoValue, clo146153.LibDeviceModeValue, clo146153.LinkageGValue, clo146153.LinkageGenerateLineInfoValue, clo146153.LinkageOptValue, clo146153.LinkageFTZValue, clo146153.LinkagePrecSqrtValue, clo146153.LinkagePrecDivValue, clo146153.LinkageFMAValue, clo146153.JITMaxRegistersValue, clo146153.JITCacheModeValue, clo146153.ExtensionsValue, clo146153.TargetGPUsValue);
+    }
+    public CompileOptions SetAddressSize(AddressSize addressSize) {
+      var clo146154 = this;
+      return new CompileOptions(clo146154.ModuleNameValue, addressSize, clo146154.MinimalArchValue, clo146154.StickToMinimalArchFlag, clo146154.DiagnosticInfoValue, clo146154.LibDeviceModeValue, clo146154.LinkageGValue, clo146154.LinkageGenerateLineInfoValue, clo146154.LinkageOptValue, clo146154.LinkageFTZValue, clo146154.LinkagePrecSqrtValue, clo146154.LinkagePrecDivValue, clo146154.LinkageFMAValue, clo146154.JITMaxRegistersValue, clo146154.JITCacheModeValue, clo146154.ExtensionsValue, clo146154.TargetGPUsValue);
+    }
+    public CompileOptions SetMinimalArch(DeviceArch arch) {
+      var clo146155 = this;
+      return new CompileOptions(clo146155.ModuleNameValue, clo146155.AddressSizeValue, arch, clo146155.StickToMinimalArchFlag, clo146155.DiagnosticInfoValue, clo146155.LibDeviceModeValue, clo146155.LinkageGValue, clo146155.LinkageGenerateLineInfoValue, clo146155.LinkageOptValue, clo146155.LinkageFTZValue, clo146155.LinkagePrecSqrtValue, clo146155.LinkagePrecDivValue, clo146155.LinkageFMAValue, clo146155.JITMaxRegistersValue, clo146155.JITCacheModeValue, clo146155.ExtensionsValue, clo146155.TargetGPUsValue);
+    }
+    public CompileOptions SetStickToMinimalArch(bool @switch) {
+      var clo146156 = this;
+      return new CompileOptions(clo146156.ModuleNameValue, clo146156.AddressSizeValue, clo146156.MinimalArchValue, @switch, clo146156.DiagnosticInfoValue, clo146156.LibDeviceModeValue, clo146156.LinkageGValue, clo146156.LinkageGenerateLineInfoValue, clo146156.LinkageOptValue, clo146156.LinkageFTZValue, clo146156.LinkagePrecSqrtValue, clo146156.LinkagePrecDivValue, clo146156.LinkageFMAValue, clo146156.JITMaxRegistersValue, clo146156.JITCacheModeValue, clo146156.ExtensionsValue, clo146156.TargetGPUsValue);
+    }
+    public void InstallExtension(System.Tuple<string, object> extension) {
+      var clo146158 = this;
+      (
+      clo146158.ExtensionsValue)[
+      extension.Item1] =
+      extension.Item2;
+      return;
+    }
+    public CompileOptions InstallExtensions(System.Collections.Generic.IEnumerable<System.Tuple<string, object>> extensions) {
+      var clo169545 = this;
+      Microsoft.FSharp.Collections.SeqModule.Iterate(
+      (Microsoft.FSharp.Core.FSharpFunc<System.Tuple<string, object>, Microsoft.FSharp.Core.Unit>)new Licensing.SourceComparers.CompileOptionsSetter(clo169545),
+      extensions);
+      return clo169545;
+    }
+    public CompileOptions ToDiagnosticConfig() {
+      var clo159344 = this;
+      return new CompileOptions(clo159344.ModuleNameValue, clo159344.AddressSizeValue, clo159344.MinimalArchValue, clo159344.StickToMinimalArchFlag, DiagnosticInfo.DebugInfo, clo159344.LibDeviceModeValue, Licensing.EmbeddedData.ReadInt32(2564) != 0, Licensing.EmbeddedData.ReadInt32(2568) != 0, Alea.LinkageOpt.O0, clo159344.LinkageFTZValue, clo159344.LinkagePrecSqrtValue, clo159344.LinkagePrecDivValue, clo159344.LinkageFMAValue, clo159344.JITMaxRegistersValue, clo159344.JITCacheModeValue, clo159344.ExtensionsValue, clo159344.TargetGPUsValue);
+    }
+    public CompileOptions ToProfilingConfig() {
+      var clo159345 = this;
+      return new CompileOptions(clo159345.ModuleNameValue, clo159345.AddressSizeValue, clo159345.MinimalArchValue, clo159345.StickToMinimalArchFlag, DiagnosticInfo.LineInfo, clo159345.LibDeviceModeValue, Licensing.EmbeddedData.ReadInt32(2572) != 0, Licensing.EmbeddedData.ReadInt32(2576) != 0, Alea.LinkageOpt.O3, clo159345.LinkageFTZValue, clo159345.LinkagePrecSqrtValue, clo159345.LinkagePrecDivValue, clo159345.LinkageFMAValue, clo159345.JITMaxRegistersValue, clo159345.JITCacheModeValue, clo159345.ExtensionsValue, clo159345.TargetGPUsValue);
+    }
+    public CompileOptions ToFastMathConfig() {
+      var clo159346 = this;
+      return new CompileOptions(clo159346.ModuleNameValue, clo159346.AddressSizeValue, clo159346.MinimalArchValue, clo159346.StickToMinimalArchFlag, clo159346.DiagnosticInfoValue, clo159346.LibDeviceModeValue, clo159346.LinkageGValue, clo159346.LinkageGenerateLineInfoValue, clo159346.LinkageOptValue, clo159346.LinkageFTZValue, Licensing.EmbeddedData.ReadInt32(2580) != 0, Licensing.EmbeddedData.ReadInt32(2584) != 0, clo159346.LinkageFMAValue, clo159346.JITMaxRegistersValue, clo159346.JITCacheModeValue, clo159346.ExtensionsValue, clo159346.TargetGPUsValue);
+    }
+    public bool HasModuleName {
+      get {
+        return
+        System.String.Equals(
+        this.ModuleNameValue,
+        "") ==
+        false;
+      }
+    }
+    public void Verify() {
+    }
+    public static CompileOptions CreateOptimizedConfig(AddressSize addressSize) {
+      return new CompileOptions("kernel", addressSize, new DeviceArch(Licensing.EmbeddedData.ReadInt32(2592), Licensing.EmbeddedData.ReadInt32(2596)), Licensing.EmbeddedData.ReadInt32(2600) != 0, DiagnosticInfo.NoInfo, LibDeviceMode.Auto, Licensing.EmbeddedData.ReadInt32(2604) != 0, Licensing.EmbeddedData.ReadInt32(2608) != 0, LinkageOpt.O3, Licensing.EmbeddedData.ReadInt32(2612) != 0, Licensing.EmbeddedData.ReadInt32(2616) != 0, Licensing.EmbeddedData.ReadInt32(2620) != 0, Licensing.EmbeddedData.ReadInt32(2624) != 0, null, null, new dict(), Licensing.LicenseCore.LazyTargetGpus.Value);
+    }
+    public static CompileOptions CreateDiagnosticConfig(AddressSize addressSize) {
+      var clo169547 = CreateOptimizedConfig(addressSize);
+      return clo169547.ToDiagnosticConfig();
+    }
+    public static CompileOptions CreateProfilingConfig(AddressSize addressSize) {
+      var clo169549 = CreateOptimizedConfig(addressSize);
+      return clo169549.ToProfilingConfig();
+    }
+    public static CompileOptions OptimizedConfig {
+      get {
+        var clo169551 = Alea.PlatformUtil.Instance;
+        return CreateOptimizedConfig(clo169551.processBitness);
+      }
+    }
+    public static CompileOptions DiagnosticConfig {
+      get {
+        var clo169553 = Alea.PlatformUtil.Instance;
+        var clo169556 = clo169553.processBitness;
+        return CreateOptimizedConfig(clo169556).ToDiagnosticConfig();
+      }
+    }
+    public static CompileOptions ProfilingConfig {
+      get {
+        var clo169555 = Alea.PlatformUtil.Instance;
+        var clo169558 = clo169555.processBitness;
+        return CreateOptimizedConfig(clo169558).ToProfilingConfig();
+      }
+    }
+    public bool Equals(CompileOptions obj) {
+      if (this == null)
+      {
+        return (object)obj == null;
+      }
+      else
+      {
+        var that = obj;
+        return
+        ((object)that != null ||
+        false ?
+        (System.String.Equals(
+        this.ModuleNameValue,
+        that.ModuleNameValue) ?
+        (this.AddressSizeValue.Equals(
+        that.AddressSizeValue) ?
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
+        this.MinimalArchValue,
+        that.MinimalArchValue) ?
+        (this.StickToMinimalArchFlag == that.StickToMinimalArchFlag ?
+        (this.DiagnosticInfoValue.Equals(
+        that.DiagnosticInfoValue) ?
+        (this.LibDeviceModeValue.Equals(
+        that.LibDeviceModeValue) ?
+        (this.LinkageGValue == that.LinkageGValue ?
+        (this.LinkageGenerateLineInfoValue == that.LinkageGenerateLineInfoValue ?
+        (this.LinkageOptValue.Equals(
+        that.LinkageOptValue) ?
+        (this.LinkageFTZValue == that.LinkageFTZValue ?
+        (this.LinkagePrecSqrtValue == that.LinkagePrecSqrtValue ?
+        (this.LinkagePrecDivValue == that.LinkagePrecDivValue ?
+        (this.LinkageFMAValue == that.LinkageFMAValue ?
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
+        this.JITMaxRegistersValue,
+        that.JITMaxRegistersValue) ?
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
+        this.JITCacheModeValue,
+        that.JITCacheModeValue) ?
+        (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
+        this.ExtensionsValue,
+        that.ExtensionsValue) ?
+        Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(
+        this.TargetGPUsValue,
+        that.TargetGPUsValue) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false) :
+        false);
+      }
+    }
+    public sealed override bool Equals(object obj) {
+      var that = obj as CompileOptions;
+      return
+      ((object)that != null ?
+      this.Equals(
+      that) :
+      false);
+    }
+  }
+}

@@ -1,0 +1,14 @@
+using System;
+using Microsoft.FSharp.Core;
+
+namespace Alea {
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    [HostOnly]
+    public class Entry<T> {
+        /// <summary>
+        /// Maps a Program to the entry's result of type T.
+        /// </summary>
+        internal FSharpFunc<Program, T> Compute;
+    }
+}

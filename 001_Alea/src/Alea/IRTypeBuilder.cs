@@ -1,0 +1,50 @@
+using System;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Collections;
+using Licensing;
+
+namespace Alea
+{
+	using Constructs;
+
+	public static partial class Builders
+    {
+		public sealed partial class IRTypeBuilder : OverloadableBuilder<Type, ICustomTypeBuilder>
+		{
+			/// <summary>
+			/// OfArray keeps the array order, so rules are listed in the order written. Each rule
+			/// returns an option, which lets it decline a type.
+			/// </summary>
+			internal FSharpList<FSharpFunc<FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>>, FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<TType, FSharpOption<IRType>>>>>> CreateOverloadBuilders<TType>()
+				where TType : Type
+			{
+				var builders = new FSharpFunc<FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>>, FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<TType, FSharpOption<IRType>>>>>[]
+				{
+					new GenericBuilderLookup<TType>(this),
+					new ArrayTypeRule<TType>(this),
+					new PointerTypeRule<TType>(this),
+					new FunctionTypeRule<TType>(this),
+					new StructTypeRule<TType>(this),
+					new TypeBuilderBindingStageFour<TType>(this),
+					new DelegateTypeRule<TType>(this),
+					new EnumTypeRule<TType>(this),
+					new ClassTypeRule<TType>(this)
+				};
+				return ListModule.OfArray(builders);
+			}
+
+			internal IRModuleBuildingContext CreateModuleBuildingContext(CompileOptions options)
+			{
+				// Every call gets its own new byte buffer, so contexts never share one.
+				return new IRModuleBuildingContext(options, FSharpOption<byte[]>.Some(new byte[EmbeddedData.ReadInt32(115347)]), null, EmbeddedData.ReadInt32(115351) != 0);
+			}
+
+			internal Lazy<IRModuleBuildingContext> SelectRuntimeContext(AddressSize addressSize)
+			{
+				// Any tag other than the compared value selects the 32-bit context. Each context
+				// is lazy and is only built when first forced.
+				return ((addressSize.Tag == EmbeddedData.ReadInt32(115355)) ? runtimeContext64 : runtimeContext32);
+			}
+		}
+    }
+}

@@ -1,0 +1,404 @@
+namespace Alea
+{
+    using System;
+    using System.Collections.Concurrent;
+    using System.Collections.Generic;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Threading;
+    using global::Alea;
+    using Microsoft.FSharp.Core;
+    using Microsoft.FSharp.Collections;
+
+
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    internal partial class ImplicitMemoryTrackerEntry : DisposableObject
+    {
+        internal FSharpFunc<Unit, Unit> onDisposing;
+        internal bool isHostStale;
+        internal bool areAllDevicesStale;
+        internal Dictionary<int, ImplicitMemoryTrackerDeviceEntry> deviceEntries;
+        internal List<int> deviceIds;
+
+        internal Memory GetDeviceMemory(Context context)
+        {
+            var deviceId = context.Device.deviceId;
+            ImplicitMemoryTrackerDeviceEntry result = null;
+            var exists = deviceEntries.TryGetValue(deviceId, out result);
+            if (exists) { return result.Memory; }
+            else { throw new Exception("Logic error: trying to access a nonexisting device entry."); }
+        }
+
+        internal void CopyToDevice(FSharpFunc<Memory, Unit> setMemory, object targetObject, Context context)
+        {
+            var self = this;
+            // For a new entry the copy already happens inside GetOrAddDeviceEntry. That clears
+            // IsStale, so this second call does nothing. The host stays current.
+            self.CopyHostToDevice(setMemory, targetObject, self.GetOrAddDeviceEntry(setMemory, targetObject, context, true));
+        }
+
+        internal void BeginDeviceWrite(FSharpFunc<Memory, Unit> setMemory, object targetObject, Context context)
+        {
+            var self = this;
+            // Write-only access: no upload is needed, because the kernel overwrites the device
+            // copy.
+            var entry = self.GetOrAddDeviceEntry(setMemory, targetObject, context, false);
+            self.MarkDeviceCurrent(context);
+        }
+
+        internal void BeginDeviceReadWrite(FSharpFunc<Memory, Unit> setMemory, object targetObject, Context context)
+        {
+            var self = this;
+            var entry = self.GetOrAddDeviceEntry(setMemory, targetObject, context, false);
+            self.CopyHostToDevice(setMemory, targetObject, entry);
+            self.MarkDeviceCurrent(context);
+        }
+
+        internal void SyncHostIfStale(FSharpFunc<Memory, Unit> setMemory, object targetObject)
+        {
+            var self = this;
+            if (self.isHostStale)
+                self.CopyDeviceToHost(setMemory, targetObject);
+        }
+
+        internal void MarkHostOwnedWith<TSetMemory>(TSetMemory setMemory, object targetObject)
+        {
+            var self = this;
+            // The arguments are ignored; only the flags change.
+            self.MarkHostOwned();
+        }
+
+        internal void SyncHostThenMarkOwned(FSharpFunc<Memory, Unit> setMemory, object targetObject)
+        {
+            var self = this;
+            // The host must be refreshed before MarkHostOwned marks every device stale. In the
+            // other order, the only current copy would be flagged stale before it was read back.
+            if (self.isHostStale)
+            {
+                self.CopyDeviceToHost(setMemory, targetObject);
+            }
+            self.MarkHostOwned();
+        }
+
+        public override void Dispose(bool disposing)
+        {
+            // This runs on the finalizer path as well. Device entries are released only on an
+            // explicit dispose.
+            onDisposing.Invoke(null);
+            if (disposing)
+            {
+                SeqModule.Iterate<ImplicitMemoryTrackerDeviceEntry>(new Resources2.ClosureHelpers.DisposeDeviceEntry(), deviceEntries.Values);
+            }
+            base.Dispose(disposing);
+        }
+
+        [CompilationArgumentCounts(new int[] { 1, 1 })]
+        internal static Memory CreateDeviceMemory(object targetObject, Context context)
+        {
+            var array = targetObject as Array;
+            if (!(array is null))
+            {
+                var managedArray = array;
+                var elementType = managedArray.GetType().GetElementType();
+                // LongLength keeps arrays of more than int.MaxValue elements. On a 32-bit process,
+                // converting a length that does not fit IntPtr throws OverflowException.
+                var length = (IntPtr)managedArray.LongLength;
+                return new DeviceMemory(elementType, context, length);
+            }
+            // Anything that is not an array takes this error path, which is given the object's
+            // runtime type.
+            return PrintfModule.PrintFormatToStringThen<Memory, FSharpFunc<Type, Memory>>(new Resources2.ClosureHelpers.UnsupportedArrayTypeError(), new PrintfFormat
+                <FSharpFunc<Type, Memory>, Unit, string, Memory, Type>("The arguments in the input array are not supported by the Alea GPU Execution Model")).Invoke(targetObject.GetType());
+        }
+
+        internal static Memory CreateManagedMemory(object targetObject)
+        {
+            var array = targetObject as Array;
+            if (!(array is null))
+            {
+                var managedArray = array;
+                var elementType = managedArray.GetType().GetElementType();
+                return new ManagedArrayMemory(elementType, managedArray);
+            }
+            return PrintfModule.PrintFormatToStringThen<Memory, FSharpFunc<Type, Memory>>(new Resources2.ClosureHelpers.UnsupportedManagedTypeError(), new PrintfFormat
+                <FSharpFunc<Type, Memory>, Unit, string, Memory, Type>("The arguments in the input array are not supported by the Alea GPU Execution Model")).Invoke(targetObject.GetType());
+        }
+
+        [CompilationArgumentCounts(new int[] { 1, 1 })]
+        internal Tuple<Memory, bool> ResolveMemory(FSharpFunc<Memory, Unit> setMemory, FSharpOption<object> targetObject)
+        {
+            var self = this;
+            var isHostStale_0 = isHostStale;
+            // An F# None arrives as null. With None, or with a stale host, the source must be a
+            // device copy.
+            if (targetObject != null && !isHostStale_0)
+            {
+                var request = targetObject.Value;
+                var memory = CreateManagedMemory(request);
+                setMemory.Invoke(memory);
+                return new Tuple<Memory, bool>(memory, true);
+            }
+            FSharpOption<Memory> option;
+            var entries = self.deviceEntries.Values;
+            option = SeqModule.TryPick<ImplicitMemoryTrackerDeviceEntry, Memory>(new Resources2.ClosureHelpers.FindFirstHostMemory(), entries);
+
+            // Neither the host nor any device entry can supply current data.
+            if (option == null) throw new Exception("no useable device copy");
+            return new Tuple<Memory, bool>(option.Value, false);
+        }
+
+        [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
+        internal void CopyHostToDevice(
+            FSharpFunc<Memory, Unit> setMemory, 
+            object targetObject, 
+            ImplicitMemoryTrackerDeviceEntry entry)
+        {
+            var self = this;
+            if (entry.IsStale)
+            {
+                var src = entry.Memory;
+                var hostCopyRes = self.ResolveMemory(setMemory, FSharpOption<object>.Some(targetObject));
+                Memory dst = hostCopyRes.Item1;
+                var shouldDispose = hostCopyRes.Item2;
+                // The other side of the copy comes from ResolveMemory: a temporary wrapper over
+                // the managed array when the host copy is current, otherwise the memory of the
+                // first device entry picked from deviceEntries.
+                Memory.Copy(null, dst, IntPtr.Zero, src, IntPtr.Zero, src.IntPtrLengthOpt);
+                // Only the temporary array wrapper is released here; memory taken from another
+                // device entry stays owned by that entry.
+                if (shouldDispose)
+                {
+                    dst.Dispose(true);
+                    System.GC.SuppressFinalize(dst);
+                }
+                entry.IsStale = false;
+                // At least one device now holds current data, so MarkHostOwned must not take its
+                // early exit on the next call.
+                self.areAllDevicesStale = false;
+            }
+        }
+
+        /// update the stale flag in the device entries
+        internal void MarkDeviceCurrent(Context context)
+        {
+            // The caller must have created the entry for this device first. Otherwise no device is
+            // left current while the host is still marked stale.
+            var self = this;
+            var deviceId = context.Device.deviceId;
+            var deviceIds_0 = self.deviceIds;
+            var _enum = deviceIds_0.GetEnumerator();
+            try
+            {
+                while (_enum.MoveNext())
+                {
+                    var item = _enum.Current;
+                    // deviceIds and deviceEntries must hold the same keys, which
+                    // GetOrAddDeviceEntry keeps by adding to both. A missing key throws
+                    // KeyNotFoundException.
+                    var deviceEntry = self.deviceEntries[item];
+                    if (item != deviceId)
+                        deviceEntry.IsStale = true;
+                    else
+                        deviceEntry.IsStale = false;
+                }
+            }
+            finally
+            {
+                _enum.Dispose();
+            }
+            self.isHostStale = true;
+            self.areAllDevicesStale = false;
+        }
+
+        internal void MarkHostOwned()
+        {
+            var self = this;
+            // areAllDevicesStale is a shortcut that skips the loop. Every path that makes a device
+            // current (CopyHostToDevice, MarkDeviceCurrent) clears it, so the shortcut never hides
+            // a current device copy.
+            if (!self.areAllDevicesStale)
+            {
+                var deviceIds_0 = self.deviceIds;
+                var _enum = deviceIds_0.GetEnumerator();
+                try
+                {
+                    while (_enum.MoveNext())
+                    {
+                        var item = _enum.Current;
+                        self.deviceEntries[item].IsStale = true;
+                    }
+                }
+                finally
+                {
+                    _enum.Dispose();
+                }
+                self.isHostStale = false;
+                self.areAllDevicesStale = true;
+            }
+        }
+
+        /// get or create the device entry for a given Context
+        [CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
+        internal ImplicitMemoryTrackerDeviceEntry GetOrAddDeviceEntry(
+            FSharpFunc<Memory, Unit> setMemory, 
+            object targetObject, 
+            Context context, 
+            bool setHostStale)
+        {
+            var self = this;
+            var deviceId = context.Device.deviceId;
+            ImplicitMemoryTrackerDeviceEntry result = null;
+            var exists = self.deviceEntries.TryGetValue(deviceId, out result);
+            if (exists) return result;
+            var memory = CreateDeviceMemory(targetObject, context);
+            var deviceEntry = new ImplicitMemoryTrackerDeviceEntry(memory);
+            // The copy runs before the entry is added to deviceEntries, so ResolveMemory cannot
+            // pick this new, still unfilled entry as its source. If the copy throws, the entry is
+            // never registered.
+            if (setHostStale)
+                self.CopyHostToDevice(setMemory, targetObject, deviceEntry);
+            self.deviceEntries.Add(deviceId, deviceEntry);
+            self.deviceIds.Add(deviceId);
+            return deviceEntry;
+        }
+    }
+
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    [Sealed]
+    public sealed partial class ImplicitMemoryTracker : DisposableObject
+    {
+        internal bool bringToHostWhenDisposing;
+        internal FSharpRef<ImplicitMemoryTracker> @this;
+        internal ConditionalWeakTable<object, ImplicitMemoryTrackerEntry> tracker;
+        internal HashSet<GCHandle> index;
+        internal ConcurrentDictionary<int, bool> inManagedFlags;
+        internal ConditionalWeakTable<object, ImplicitMemoryTrackerEntry>.CreateValueCallback createEntry;
+        internal static int instanceCount;
+        internal int initState;
+
+        // Internal implementation of IDisposable
+        public override void Dispose(bool disposing)
+        {
+            var self = this;
+            // initState below 1 means construction has not finished; every public member fails in
+            // that case.
+            if (Volatile.Read(ref self.initState) < 1)
+            {
+                LanguagePrimitives.IntrinsicFunctions.FailInit();
+            }
+            if (disposing)
+            {
+                self.FreeAll(true);
+            }
+            base.Dispose(disposing);
+        }
+
+        ///<summary>Checks whether an input object is inside the data structure which is tracking the locations.</summary>
+        public bool IsTracked(object instance)
+        {
+            var self = this;
+            if (Volatile.Read(ref self.initState) < 1)
+            {
+                LanguagePrimitives.IntrinsicFunctions.FailInit();
+            }
+            ImplicitMemoryTrackerEntry result = null;
+            // TryGetValue never runs createEntry, so this check does not start tracking the
+            // object.
+            return self.tracker.TryGetValue(instance, out result);
+        }
+
+        public void HostReadBarrierAll()
+        {
+            var self = this;
+            if (Volatile.Read(ref self.initState) < 1)
+            {
+                LanguagePrimitives.IntrinsicFunctions.FailInit();
+            }
+            self.barrierHelper(new Resources2.ClosureHelpers.ReadBarrierAction(this));
+        }
+
+        public void HostWriteBarrierAll()
+        {
+            var self = this;
+            if (Volatile.Read(ref self.initState) < 1)
+            {
+                LanguagePrimitives.IntrinsicFunctions.FailInit();
+            }
+            self.barrierHelper(new Resources2.ClosureHelpers.WriteBarrierAction(this));
+        }
+
+        public void HostReadWriteBarrierAll()
+        {
+            var self = this;
+            if (Volatile.Read(ref self.initState) < 1)
+            {
+                LanguagePrimitives.IntrinsicFunctions.FailInit();
+            }
+            self.barrierHelper(new Resources2.ClosureHelpers.ReadWriteBarrierAction(this));
+        }
+
+        public void FreeAll(bool waitForGC)
+        {
+            var self = this;
+            if (Volatile.Read(ref self.initState) < 1)
+            {
+                LanguagePrimitives.IntrinsicFunctions.FailInit();
+            }
+            self.freeAllHelper(new Resources2.ClosureHelpers.FreeAllAction(this));
+            // Forcing a collection and waiting for finalizers lets entries whose arrays are no
+            // longer reachable run their disposal before FreeAll returns.
+            if (waitForGC)
+            {
+                System.GC.Collect();
+                System.GC.WaitForPendingFinalizers();
+            }
+        }
+
+        ///<summary>Reset the in-managed flag for the current thread.</summary>
+        ///<returns>The value of the flag BEFORE the reset.</returns>
+        public bool GetInManagedFlag()
+        {
+            if (Volatile.Read(ref initState) < 1)
+            {
+                LanguagePrimitives.IntrinsicFunctions.FailInit();
+            }
+            // The flag changes only if it is currently true. The result is false for a thread with
+            // no flag and for a flag already false, and no key is added.
+            return inManagedFlags.TryUpdate(Thread.CurrentThread.ManagedThreadId, false, true);
+        }
+
+        ///<summary>Set the in-managed flag for the current thread.</summary>
+        public void SetInManagedFlag()
+        {
+            if (Volatile.Read(ref initState) < 1)
+            {
+                LanguagePrimitives.IntrinsicFunctions.FailInit();
+            }
+            var key = Thread.CurrentThread.ManagedThreadId;
+            Func<int, bool, bool> _f = new Func<int, bool, bool>((k, v) => true);
+            // AddOrUpdate adds the key or overwrites it; in both cases the value ends up true.
+            var _discard = inManagedFlags.AddOrUpdate(key, true, _f);
+        }
+
+        [CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
+        internal void SetUnmanagedMarshalContext(bool useOrig, bool freeOrig, Context context, Memory memory)
+        {
+            FSharpFunc<object, IntPtr> getPointer = new Resources2.ClosureHelpers.UnmanagedMarshalFunc(this, useOrig, freeOrig, context);
+            memory.SetMarshalContext(
+                new ToUnmanagedMarshalContext(
+                    FSharpOption<FSharpFunc<object, IntPtr>>.Some(getPointer)));
+        }
+
+        [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
+        internal void SetManagedMarshalContext(bool useOrig, bool freeOrig, Memory memory)
+        {
+            FSharpFunc<object, FSharpOption<OfUnmanagedMarshalResult>> getObject = new Resources2.ClosureHelpers.UnmanagedResultMarshalFunc(this, useOrig, freeOrig);
+            // defaults supplies only the in-place object, so the new context keeps its default
+            // value.
+            var defaults = new OfUnmanagedMarshalContext(null, null);
+            memory.SetMarshalContext(new OfUnmanagedMarshalContext(FSharpOption<FSharpFunc<object, FSharpOption<OfUnmanagedMarshalResult>>>.Some(getObject), defaults.inplaceObject));
+        }
+    }
+}

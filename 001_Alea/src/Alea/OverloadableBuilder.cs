@@ -1,0 +1,25 @@
+using Microsoft.FSharp.Collections;
+using System.Collections.Generic;
+
+namespace Alea
+{
+    public static partial class Builders
+    {
+        [System.Serializable]
+        [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
+        public class OverloadableBuilder<K, CB>
+        {
+            public void Register(K key, CB customBuilder)
+            {
+                // Newer builders are consed onto the head, so each list runs from latest to
+                // earliest registration. An unseen key starts a one-element list.
+                if (customBuilders.ContainsKey(key))
+                    customBuilders[key] = FSharpList<CB>.Cons(customBuilder, customBuilders[key]);
+                else
+                    customBuilders.Add(key, FSharpList<CB>.Cons(customBuilder, FSharpList<CB>.Empty));
+            }
+            internal System.Lazy<Microsoft.FSharp.Core.Unit> activated;
+            internal Dictionary<K, FSharpList<CB>> customBuilders;
+        }
+    }
+}

@@ -1,0 +1,159 @@
+namespace Alea
+{
+    using System;
+    using System.Collections.Generic;
+    using Microsoft.FSharp.Core;
+    using Microsoft.FSharp.Control;
+    using Microsoft.FSharp.Collections;
+    using Native;
+    using Licensing;
+
+    /// <summary>
+    /// The PTXModuleBuilder class takes IR and links in libdevice (if the
+    /// IR has calls to libdevice), and converts the LLVM IR to PTX using
+    /// the device architecture major and minor version number passed in
+    /// as parameters.
+    /// </summary>
+    [Serializable]
+    public sealed partial class PTXModuleBuilder
+    {
+        internal Lazy<FSharpMailboxProcessor<Tuple<FSharpList<IRModule>, LinkOptions, FSharpAsyncReplyChannel<PTXModuleBuildingResult>>>> agent;
+        /// <summary>
+        /// Lazy gives one shared builder, created on the first access to Instance.
+        /// </summary>
+        internal static Lazy<PTXModuleBuilder> InstanceLazy = new Lazy<PTXModuleBuilder>();
+
+        /// <summary>
+        /// PTXModuleBuilder 
+        /// </summary>
+        public static PTXModuleBuilder Instance
+        {
+            get { return InstanceLazy.Value; }
+        }
+
+        /// <summary>
+        /// Converts LLVM-IR to PTX IR for a device architecture (targeted based on the major and minor numbers passed in)
+        /// based on the link options passed.
+        /// </summary>
+        /// <param name="irms">LLVM IR modules.</param>
+        /// <param name="options">The link options, used to describe what should be included in the PTX (libdevice, and what cuda math function names should be used)</param>
+        /// <returns>PTX target code.</returns>
+        public PTXModuleBuildingResult Build(FSharpList<IRModule> irms, LinkOptions options)
+        {
+            // Only macOS and Linux call BuildModule directly on the caller's thread, with no
+            // queueing.
+            switch (PlatformUtil.Instance.operatingSystem.Tag)
+            {
+                case OperatingSystem.Tags.MacOS:
+                case OperatingSystem.Tags.Linux:
+                    {
+                        return BuildModule(irms, options);
+                    }
+            }
+            // On other systems every build goes through one mailbox agent, so requests are handled
+            // one at a time in arrival order and the caller blocks until the reply arrives; the
+            // null argument means no timeout is set.
+            return agent.Value.PostAndReply<PTXModuleBuildingResult>(new ModuleBuilderHelpers.MakeRequestTuple(irms, options), null);
+        }
+
+        /// <summary>
+        /// Obtain LibDevice bytes associated to the provided arch object.
+        /// </summary>
+        /// <param name="arch">The device architecture (major and minor version numbers targeted).</param>
+        /// <returns>LibDevice bytes</returns>
+        internal byte[] GetLibDevice(DeviceArch arch)
+        {
+            // The libdevice bytes depend only on the major and minor numbers of the architecture.
+            return InteropUtil.Instance.LibDevice(arch.major, arch.minor);
+        }
+
+        /// <summary>
+        /// Verifies the program with the configured NVVM options.
+        /// </summary>
+        /// <param name="program">The NVVM program handle.</param>
+        internal void SetNvvmOption(IntPtr program)
+        {
+            // Both the option pointer and the option count come from fixed offsets in the embedded
+            // data; these two reads have to stay paired with each other.
+            var options = (IntPtr)EmbeddedData.ReadInt64(8976);
+            // nvvmSafeCall checks the status returned by the verification call.
+            NVVMInterop.nvvmSafeCall(NVVMInterop.VerifyWithOptions.Value.Invoke(program, EmbeddedData.ReadInt32(8984), options));
+        }
+    }
+
+    /// <summary>
+    /// TemplateExtensions
+    /// </summary>
+    [Serializable]
+    public static class TemplateExtensions
+    {
+        public static Template<R> Select<T, R>(this Template<T> @this, Func<T, R> selector)
+        {
+            // Select lets a template be used in a LINQ query: the selector maps the value that the
+            // template produces.
+            return new Template<R>(new ModuleBuilderHelpers.SelectTemplateResult<R, T>(@this, selector));
+        }
+
+        /// <summary>
+        /// SelectMany supports chained "from" clauses: valueSelector picks the next template, and
+        /// resultSelector joins the two values.
+        /// </summary>
+        public static Template<R> SelectMany<T, V, R>(this Template<T> @this, Func<T, Template<V>> valueSelector, Func<T, V, R> resultSelector)
+        {
+            return new Template<R>(new ModuleBuilderHelpers.SelectManyTemplate<R, T, V>(@this, valueSelector, resultSelector));
+        }
+    }
+
+    /// <summary>
+    /// This is the builder for F#'s computation-expression syntax; each method only wraps its
+    /// arguments in a template node.
+    /// </summary>
+    [Serializable]
+    public class TemplateBuilder
+    {
+        public Template<B> Bind<A, B>(Template<A> x, FSharpFunc<A, Template<B>> res)
+        {
+            return new Template<B>(new ModuleBuilderHelpers.BindTemplate<B, A>(x, res));
+        }
+
+        public Template<A> Return<A>(A x)
+        {
+            return new Template<A>(new ModuleBuilderHelpers.ReturnTemplate<A>(x));
+        }
+
+        public Template<Unit> Zero()
+        {
+            return new Template<Unit>(new ModuleBuilderHelpers.ZeroTemplate());
+        }
+
+        /// <summary>
+        /// Each element's body produces a Unit template.
+        /// </summary>
+        public Template<Unit> For<A>(IEnumerable<A> elements, FSharpFunc<A, Template<Unit>> forBody)
+        {
+            return new Template<Unit>(new ModuleBuilderHelpers.ForEachTemplate<A>(elements, forBody));
+        }
+
+        /// <summary>
+        /// Combine runs partOne only for its effect and keeps the result of partTwo.
+        /// </summary>
+        public Template<A> Combine<A>(Template<Unit> partOne, Template<A> partTwo)
+        {
+            return new Template<A>(new ModuleBuilderHelpers.SequenceTemplate<A>(partOne, partTwo));
+        }
+
+        public Template<A> Delay<A>(FSharpFunc<Unit, Template<A>> restOfComputation)
+        {
+            return new Template<A>(new ModuleBuilderHelpers.DelayTemplate<A>(restOfComputation));
+        }
+
+        /// <summary>
+        /// A is constrained to IDisposable so that the resource can be disposed.
+        /// </summary>
+        public Template<B> Using<A, B>(A x, FSharpFunc<A, Template<B>> res)
+        where A : IDisposable
+        {
+            return new Template<B>(new ModuleBuilderHelpers.UsingTemplate<B, A>(x, res));
+        }
+    }
+}

@@ -1,0 +1,401 @@
+using System;
+using Alea;
+using Alea.cuBLAS;
+using Microsoft.FSharp.Core;
+
+namespace Alea.cuBLAS
+{
+    /// <summary>
+    /// This module is automatically opened, so scripters can use interop functions without explicitly loading it.
+    /// </summary>
+    public static partial class Interop
+    {
+
+        internal partial class GeamVariantLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            /// <summary>
+            /// Invoke ignores its Unit argument. It only exists so the loader can act as an F#
+            /// function value that produces the bound delegate when applied.
+            /// </summary>
+            public override Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(
+                Unit _arg1)
+            {
+                // The type array must list the delegate's parameters in the same order and count
+                // as the generic Func arguments, leaving out the final Status argument. Here the
+                // Func has 14 type arguments, so 13 parameter types are listed and Status is
+                // passed separately as the return type. Reordering or dropping an entry makes the
+                // two descriptions of the call disagree.
+                return InteropUtil.Instance.Delegate<Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasZgemm_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (Operation),
+                    typeof (Operation),
+                    typeof (int),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+        /// <summary>
+        /// Serializable lets the function value travel with objects that are serialized along with
+        /// it. This matters because F# closures that capture it are serialized the same way.
+        /// </summary>
+        [Serializable]
+        internal class GemmOpsLoaderB : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            /// <summary>
+            /// The constructor is internal and empty, so only code in this assembly creates
+            /// loaders. A loader holds no state, and every instance behaves the same.
+            /// </summary>
+            internal GemmOpsLoaderB()
+            {
+            }
+
+            /// <summary>
+            /// The Func signature in the return type, the generic argument to Delegate and the type
+            /// array must stay identical. The compiler only checks the first two against each
+            /// other.
+            /// </summary>
+            public override Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(
+                Unit _arg1)
+            {
+                // The exported name string is the only link to the native routine. Changing it
+                // binds a different export under the same delegate shape, and the shape here is
+                // not checked against the name.
+                return InteropUtil.Instance.Delegate<Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasSgemmEx", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (Operation),
+                    typeof (Operation),
+                    typeof (int),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class GemmOpsLoaderC : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal GemmOpsLoaderC()
+            {
+            }
+
+            public override Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(
+                Unit _arg1)
+            {
+                // This uses the same 13-parameter shape as the other general matrix-product
+                // loaders. Only the exported name differs between them.
+                return InteropUtil.Instance.Delegate<Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasCgemmEx", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (Operation),
+                    typeof (Operation),
+                    typeof (int),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+        /// <summary>
+        /// The StridedLoader classes share one delegate shape and differ only in the exported name
+        /// they bind.
+        /// </summary>
+        [Serializable]
+        internal class StridedLoaderA : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal StridedLoaderA()
+            {
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                // The seven parameter types are a handle pointer, an int, a pointer and int pair,
+                // then two pointers and an int. They map one to one onto the seven Func inputs
+                // before Status.
+                return InteropUtil.Instance.Delegate<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasCaxpy_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+
+        [Serializable]
+        internal class StridedLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal StridedLoaderB()
+            {
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.Delegate<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasZaxpy_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+
+        [Serializable]
+        internal class StridedLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal StridedLoaderC()
+            {
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.Delegate<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasDaxpy_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+
+        [Serializable]
+        internal class StridedLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal StridedLoaderD()
+            {
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.Delegate<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasSaxpy_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+
+        /// <summary>
+        /// The StridedBatchLoader classes share one delegate shape. Two of them name the same
+        /// export, so binding through either yields a delegate for the same native routine.
+        /// </summary>
+        [Serializable]
+        internal class StridedBatchLoaderA : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal StridedBatchLoaderA()
+            {
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                // This shape has nine parameter types, two more than the StridedLoader shape: a
+                // trailing pointer and int pair. Keep the array length at nine to match the Func.
+                return InteropUtil.Instance.Delegate<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasScopy_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+
+        [Serializable]
+        internal class StridedBatchLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal StridedBatchLoaderB()
+            {
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.Delegate<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasDcopy_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+
+        [Serializable]
+        internal class StridedBatchLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal StridedBatchLoaderC()
+            {
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                // The name string here is identical to the one in StridedBatchLoaderA.
+                return InteropUtil.Instance.Delegate<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasScopy_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+
+        [Serializable]
+        internal class StridedBatchLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal StridedBatchLoaderD()
+            {
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.Delegate<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasZcopy_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+
+        /// <summary>
+        /// The MixedOpsLoader classes share this 11-parameter shape and differ only in the exported
+        /// name.
+        /// </summary>
+        [Serializable]
+        internal class MixedOpsLoaderA : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal MixedOpsLoaderA()
+            {
+            }
+
+            public override Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                // The shape has 11 parameters. A single Operation follows the handle, then two
+                // ints, a pointer, an int, two pointers, an int, a pointer and an int.
+                return InteropUtil.Instance.Delegate<Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasCgemm_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (Operation),
+                    typeof (int),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+
+        [Serializable]
+        internal class MixedOpsLoaderB : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal MixedOpsLoaderB()
+            {
+            }
+
+            public override Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.Delegate<Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasDgemm_v2", typeof (Status), new[]
+                {
+                    typeof (IntPtr),
+                    typeof (Operation),
+                    typeof (int),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (IntPtr),
+                    typeof (int),
+                    typeof (IntPtr),
+                    typeof (int)
+                });
+            }
+        }
+
+
+        [Serializable]
+        internal partial class MixedOpsLoaderC : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            /// <summary>
+            /// MixedOpsLoaderC is partial, and this part declares only its internal constructor and
+            /// base type.
+            /// </summary>
+            internal MixedOpsLoaderC()
+            {
+            }
+        }
+    }
+}

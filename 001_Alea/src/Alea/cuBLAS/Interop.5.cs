@@ -1,0 +1,541 @@
+namespace Alea.cuBLAS
+{
+    using System;
+    using System.Security;
+    using Microsoft.FSharp.Core;
+    using Microsoft.FSharp.Quotations;
+
+    public static partial class Interop
+    {
+        internal partial class PtrSeptetIntStatusLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            /// <summary>
+            /// Builds the native binding for the batched double-precision LU solve. The Unit
+            /// argument only defers the lookup until the function is first applied, so nothing is
+            /// resolved while the type is merely created.
+            /// </summary>
+            public override Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                // The export is found by this exact string, so a typo surfaces only when this
+                // loader is invoked. The class name says nothing about precision, so go by this
+                // string.
+                var name = "cudaDgetrsBatched";
+                Type type = typeof(Status);
+                // The array length must equal the delegate's argument count (seven here). Each
+                // entry must match, in order, the corresponding generic argument of the Func
+                // below.
+                var paramTypes = new Type[7];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(IntPtr);
+                paramTypes[4] = typeof(int);
+                paramTypes[5] = typeof(IntPtr);
+                paramTypes[6] = typeof(int);
+                // The element types in paramTypes, the Status return type and the Func type
+                // argument describe one native signature. Changing any one of them without the
+                // others makes the delegate disagree with the export.
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        /// <summary>
+        /// The letter suffixes in these loader names are only sequence markers. This B loader binds
+        /// the single-precision solve, while the double-precision solve sits in the differently
+        /// named loader above.
+        /// </summary>
+        [Serializable]
+        internal class SevenArgFuncLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            /// <summary>
+            /// The constructor is internal, so only code in this assembly can create the loader. It
+            /// does nothing, so all work happens in Invoke.
+            /// </summary>
+            internal SevenArgFuncLoaderB()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                // Same seven-argument shape as the double, complex and double-complex solves. Only
+                // this name selects the precision, so swapping strings between these loaders
+                // silently rebinds another precision.
+                var name = "cudaSgetrsBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[7];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(IntPtr);
+                paramTypes[4] = typeof(int);
+                paramTypes[5] = typeof(IntPtr);
+                paramTypes[6] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class SevenArgFuncLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal SevenArgFuncLoaderC()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                // The double-complex solve shares the seven-argument IntPtr/int shape. Element
+                // data and its size travel behind the IntPtr arguments, so the managed signature
+                // cannot catch a precision mismatch.
+                var name = "cudaZgetrsBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[7];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(IntPtr);
+                paramTypes[4] = typeof(int);
+                paramTypes[5] = typeof(IntPtr);
+                paramTypes[6] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class SevenArgFuncLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal SevenArgFuncLoaderD()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                // Single-complex solve. This loader is D even though it is the third complex
+                // variant listed, so class letters do not follow an S, D, C, Z order.
+                var name = "cudaCgetrsBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[7];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(IntPtr);
+                paramTypes[4] = typeof(int);
+                paramTypes[5] = typeof(IntPtr);
+                paramTypes[6] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        /// <summary>
+        /// The six-argument loaders A to D bind the batched LU-based inverse, and E to H bind the
+        /// batched direct inverse. All eight share one delegate type, so they are interchangeable
+        /// at compile time, and only the name string tells them apart.
+        /// </summary>
+        [Serializable]
+        internal class SixArgFuncLoaderA : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal SixArgFuncLoaderA()
+            {
+                ;
+            }
+
+            /// <summary>
+            /// Returns a delegate whose last int in the Func type is the batch-count-style
+            /// argument. The Status result must be checked by the caller, because nothing here
+            /// inspects it.
+            /// </summary>
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = "cudaSgetriBatched";
+                Type type = typeof(Status);
+                // Six entries, ordered IntPtr, int, IntPtr, int, IntPtr, int. The pattern
+                // alternates pointer and count, which differs from the seven-argument solve, where
+                // two pointers sit together at positions 2 and 3.
+                var paramTypes = new Type[6];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                paramTypes[5] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class SixArgFuncLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal SixArgFuncLoaderB()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = "cudaDgetriBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[6];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                paramTypes[5] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class SixArgFuncLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal SixArgFuncLoaderC()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = "cudaCgetriBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[6];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                paramTypes[5] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class SixArgFuncLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal SixArgFuncLoaderD()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = "cudaZgetriBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[6];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                paramTypes[5] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class SixArgFuncLoaderE : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal SixArgFuncLoaderE()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                // The direct-inverse family begins here with single precision. Its signature is
+                // identical to the LU-inverse family, so a wrong name still compiles and loads.
+                var name = "cudaSmatinvBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[6];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                paramTypes[5] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class SixArgFuncLoaderF : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal SixArgFuncLoaderF()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = "cudaDmatinvBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[6];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                paramTypes[5] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class SixArgFuncLoaderG : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal SixArgFuncLoaderG()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = "cudaCmatinvBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[6];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                paramTypes[5] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class SixArgFuncLoaderH : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal SixArgFuncLoaderH()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = "cudaZmatinvBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[6];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                paramTypes[5] = typeof(int);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        /// <summary>
+        /// The five-argument loaders bind batched least squares. The delegate has no trailing int,
+        /// so this call's last argument is a pointer rather than a count.
+        /// </summary>
+        [Serializable]
+        internal class FiveArgFuncLoaderA : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            internal FiveArgFuncLoaderA()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                // Unversioned double-precision least squares. Loader E below binds the _v2 export
+                // with the same managed signature, so callers choose between them only by which
+                // loader they apply.
+                var name = "cudaDgelsBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class FiveArgFuncLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            internal FiveArgFuncLoaderB()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = "cudaSgelsBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class FiveArgFuncLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            internal FiveArgFuncLoaderC()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = "cudaCgelsBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class FiveArgFuncLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            internal FiveArgFuncLoaderD()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = "cudaZgelsBatched";
+                Type type = typeof(Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class FiveArgFuncLoaderE : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            internal FiveArgFuncLoaderE()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                // The _v2 export keeps the exact five-argument shape of the unversioned one, so
+                // both can feed the same delegate type. Whichever export is absent from the loaded
+                // library fails only when its loader runs.
+                var name = "cudaDgelsBatched_v2";
+                Type type = typeof(Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal class FiveArgFuncLoaderF : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            internal FiveArgFuncLoaderF()
+            {
+                ;
+            }
+
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                // Single-precision _v2 least squares. It pairs with loader B, which binds the
+                // unversioned single-precision export.
+                var name = "cudaSgelsBatched_v2";
+                Type type = typeof(Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = typeof(IntPtr);
+                paramTypes[1] = typeof(int);
+                paramTypes[2] = typeof(IntPtr);
+                paramTypes[3] = typeof(int);
+                paramTypes[4] = typeof(IntPtr);
+                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+            }
+        }
+
+
+
+        [Serializable]
+        internal partial class FiveArgFuncLoaderG : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            /// <summary>
+            /// Like the other loaders, the constructor is internal and empty, so the class can be
+            /// created only inside this assembly and creating it does no work.
+            /// </summary>
+            internal FiveArgFuncLoaderG()
+            {
+                ;
+            }
+        }
+    }
+}

@@ -1,0 +1,459 @@
+using System;
+using Microsoft.FSharp.Core;
+
+namespace Alea.cuBLAS
+{
+    public static partial class Interop
+    {
+        internal partial class FiveArgFuncLoaderG: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        {
+            /// <summary>
+            /// Each call asks the shared helper again for a delegate. Nothing in this class keeps
+            /// the result, so repeated calls are not prevented here.
+            /// </summary>
+            public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
+            {
+                // The helper is fetched on every call rather than stored in a field.
+                var _instance = InteropUtil.Instance;
+                // The resource string with this id selects the routine. Every loader has its own
+                // id. Changing it binds a different entry, while the argument layout below stays
+                // the same.
+                var dllName = Resources2.StringTable.GetString(36366);
+                // Every loader in this file declares Status as the return type. It matches the
+                // last type argument of the Func.
+                var returnType = typeof (Status);
+                // Five slots, indexes 0 to 4. Pointers sit at 0, 2 and 4, and ints at 1 and 3.
+                var paramTypes = new Type[5];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                // The generic delegate type and paramTypes describe the same signature twice, so
+                // they must agree in count and order. At runtime typeof(nint) is System.IntPtr, so
+                // the nint in paramTypes and the IntPtr in the type argument are one type. If one
+                // of them is edited alone, the delegate no longer matches the declared layout.
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        /// <summary>
+        /// SerializableAttribute is not inherited from FSharpFunc, so each subclass has to carry it
+        /// itself.
+        /// </summary>
+        [Serializable]
+        internal class MixedArgsStatusLoaderB: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        {
+            /// <summary>
+            /// The constructor is internal, so only this assembly creates loaders. The class holds
+            /// no fields, so every instance makes the same request.
+            /// </summary>
+            internal MixedArgsStatusLoaderB()
+            {
+            }
+
+            /// <summary>
+            /// Same five-slot layout as FiveArgFuncLoaderG. Only the resource id differs, and the
+            /// same holds for loaders C to F.
+            /// </summary>
+            public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36397);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class MixedArgsStatusLoaderC: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        {
+            internal MixedArgsStatusLoaderC()
+            {
+            }
+
+            public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36428);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class MixedArgsStatusLoaderD: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        {
+            internal MixedArgsStatusLoaderD()
+            {
+            }
+
+            public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36457);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class MixedArgsStatusLoaderE: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        {
+            internal MixedArgsStatusLoaderE()
+            {
+            }
+
+            public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36486);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class MixedArgsStatusLoaderF: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        {
+            internal MixedArgsStatusLoaderF()
+            {
+            }
+
+            public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36517);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class EightArgStatusLoaderA: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        {
+            internal EightArgStatusLoaderA()
+            {
+            }
+
+            /// <summary>
+            /// Adds a pointer/int pair and a trailing pointer to the five-slot mixed layout.
+            /// </summary>
+            public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36548);
+                var returnType = typeof (Status);
+                // Eight slots: pointer/int pairs at 0 to 5, then pointers at 6 and 7. The matching
+                // Func therefore has nine type arguments, the ninth being Status.
+                var paramTypes = new Type[8];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                paramTypes[5] = (typeof(int));
+                paramTypes[6] = (typeof(nint));
+                paramTypes[7] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class EightArgStatusLoaderB: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        {
+            internal EightArgStatusLoaderB()
+            {
+            }
+
+            /// <summary>
+            /// Same eight-slot layout as EightArgStatusLoaderA. Only the resource id differs, and
+            /// the same holds for loaders C to F.
+            /// </summary>
+            public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36575);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[8];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                paramTypes[5] = (typeof(int));
+                paramTypes[6] = (typeof(nint));
+                paramTypes[7] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class EightArgStatusLoaderC: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        {
+            internal EightArgStatusLoaderC()
+            {
+            }
+
+            public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36602);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[8];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                paramTypes[5] = (typeof(int));
+                paramTypes[6] = (typeof(nint));
+                paramTypes[7] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class EightArgStatusLoaderD: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        {
+            internal EightArgStatusLoaderD()
+            {
+            }
+
+            public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36629);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[8];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                paramTypes[5] = (typeof(int));
+                paramTypes[6] = (typeof(nint));
+                paramTypes[7] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class EightArgStatusLoaderE: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        {
+            internal EightArgStatusLoaderE()
+            {
+            }
+
+            public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36658);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[8];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                paramTypes[5] = (typeof(int));
+                paramTypes[6] = (typeof(nint));
+                paramTypes[7] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class EightArgStatusLoaderF: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        {
+            internal EightArgStatusLoaderF()
+            {
+            }
+
+            public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36685);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[8];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                paramTypes[5] = (typeof(int));
+                paramTypes[6] = (typeof(nint));
+                paramTypes[7] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class PointerArgStatusLoaderA: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
+        {
+            internal PointerArgStatusLoaderA()
+            {
+            }
+
+            /// <summary>
+            /// All five arguments are pointer-sized, with no int slots between them.
+            /// </summary>
+            public override Func<nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36714);
+                var returnType = typeof (Status);
+                // Every index 0 to 4 is nint. Changing any one of them to int would need the same
+                // change in the Func type argument.
+                var paramTypes = new Type[5];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(nint));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(nint));
+                paramTypes[4] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class PointerArgStatusLoaderB: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
+        {
+            internal PointerArgStatusLoaderB()
+            {
+            }
+
+            /// <summary>
+            /// Same all-pointer layout as PointerArgStatusLoaderA. Only the resource id differs,
+            /// and the same holds for loaders C and D.
+            /// </summary>
+            public override Func<nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36743);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(nint));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(nint));
+                paramTypes[4] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class PointerArgStatusLoaderC: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
+        {
+            internal PointerArgStatusLoaderC()
+            {
+            }
+
+            public override Func<nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36772);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(nint));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(nint));
+                paramTypes[4] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class PointerArgStatusLoaderD: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
+        {
+            internal PointerArgStatusLoaderD()
+            {
+            }
+
+            public override Func<nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36801);
+                var returnType = typeof (Status);
+                var paramTypes = new Type[5];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(nint));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(nint));
+                paramTypes[4] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal class SevenArgStatusLoaderA: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, Status>>
+        {
+            internal SevenArgStatusLoaderA()
+            {
+            }
+
+            /// <summary>
+            /// Three pointer/int pairs followed by one pointer.
+            /// </summary>
+            public override Func<nint, int, nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
+            {
+                var _instance = InteropUtil.Instance;
+                var dllName = Resources2.StringTable.GetString(36830);
+                var returnType = typeof (Status);
+                // Seven slots: pairs at 0 to 5 and a final pointer at 6. The matching Func has
+                // eight type arguments.
+                var paramTypes = new Type[7];
+                paramTypes[0] = (typeof(nint));
+                paramTypes[1] = (typeof(int));
+                paramTypes[2] = (typeof(nint));
+                paramTypes[3] = (typeof(int));
+                paramTypes[4] = (typeof(nint));
+                paramTypes[5] = (typeof(int));
+                paramTypes[6] = (typeof(nint));
+                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+            }
+        }
+
+        [Serializable]
+        internal partial class IntPtrIntStatusLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, Status>>
+        {
+            /// <summary>
+            /// Same delegate shape as SevenArgStatusLoaderA, with seven arguments and a Status
+            /// result.
+            /// </summary>
+            internal IntPtrIntStatusLoader()
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,288 @@
+namespace Alea.cuBLAS
+{
+    using System;
+    using Microsoft.FSharp.Core;
+    using Alea;
+    using Alea.Interop;
+    using Microsoft.FSharp.Core;
+
+    public static partial class Interop
+    {
+        internal partial class IntPtrIntStatusLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            /// <summary>
+            /// Each call asks InteropUtil for a fresh binding. Any caching or one-time binding has
+            /// to happen in whoever holds this function value, not here. The Unit argument carries
+            /// nothing and exists only so the loader fits the FSharpFunc shape.
+            /// </summary>
+            public override Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                // This string is the exported symbol that gets bound. Changing it binds a
+                // different native routine under the same delegate type, and nothing in this class
+                // checks that the routine really takes these seven arguments.
+                var name = "cublasSsyrk_v2";
+                // Status is the return type for every loader in this file. It has to agree with
+                // the last generic argument of the Func, or the delegate request describes a
+                // signature the Func cannot hold.
+                var returnType = typeof(Status);
+                // The order and count of these types must match the generic arguments of the Func
+                // below, excluding the trailing Status. The library is handed this array next to
+                // the delegate type, so adding, dropping or swapping an entry without changing the
+                // Func the same way describes two different call shapes for one symbol.
+                var parameterTypes = new[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr) };
+                return util.GetDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        /// <summary>
+        /// Serializable lets these function objects travel wherever F# closures are serialized. A
+        /// loader holds no fields, so only its type is carried and the delegate is bound again
+        /// after it is read back.
+        /// </summary>
+        [Serializable]
+        internal class PointerSextetStatusLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        {
+            /// <summary>
+            /// The constructor is internal and empty because a loader has no state. Any instance
+            /// behaves the same, so sharing one instance or creating a new one changes nothing.
+            /// </summary>
+            internal PointerSextetStatusLoader()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                var name = "cublasSside";
+                var returnType = typeof(Status);
+                // Six pointer-sized arguments in this order. The same list is repeated in the Func
+                // type two lines down, and both have to be kept in step.
+                var parameterTypes = new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
+                return util.GetDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class PointerSextetStatusLoaderB : FSharpFunc<Unit, Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        {
+            internal PointerSextetStatusLoaderB()
+            {
+            }
+
+            /// <summary>
+            /// This has the same shape as PointerSextetStatusLoader. Only the symbol name tells the
+            /// two apart, so copying one into the other without changing the name binds the same
+            /// routine twice.
+            /// </summary>
+            public override Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                var name = "cublasStrmm";
+                var returnType = typeof(Status);
+                var parameterTypes = new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
+                return util.GetDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class OperationStridedStatusLoaderA : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal OperationStridedStatusLoaderA()
+            {
+            }
+
+            /// <summary>
+            /// The argument order is handle, Operation, two ints, two pointers, int, pointer, int,
+            /// two pointers, int. The four gemmEx loaders share this exact order, so a change to
+            /// one signature has to be made in all four or their delegates stop being
+            /// interchangeable.
+            /// </summary>
+            public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                var name = "cublasGemmEx";
+                var returnType = typeof(Status);
+                // Twelve entries, matching the twelve inputs of the Func. The line break in the
+                // middle of the list is only layout.
+                var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
+                                           , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class OperationStridedStatusLoaderB : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal OperationStridedStatusLoaderB()
+            {
+            }
+
+            public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                var name = "cublasDgemmEx";
+                var returnType = typeof(Status);
+                var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
+                                           , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) }; 
+                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class OperationStridedStatusLoaderC : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal OperationStridedStatusLoaderC()
+            {
+            }
+
+            public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                var name = "cublasCgemmEx";
+                var returnType = typeof(Status);
+                var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
+                                           , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class OperationStridedStatusLoaderD : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal OperationStridedStatusLoaderD()
+            {
+            }
+
+            public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                var name = "cublasZgemmEx";
+                var returnType = typeof(Status);
+                var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
+                                           , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) }; 
+                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class OperationQuadStatusLoaderA : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal OperationQuadStatusLoaderA()
+            {
+            }
+
+            /// <summary>
+            /// Fourteen inputs: handle, Operation, four ints, then pointer and int groups. The
+            /// batched and strided-batched loaders below all reuse this one delegate type, so they
+            /// must keep the same argument positions.
+            /// </summary>
+            public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                var name = "cublasSgemmBatched";
+                var returnType = typeof(Status);
+                // Six leading entries and eight trailing ones make fourteen, the same as the Func.
+                // Miscounting here is easy because several runs of IntPtr and int repeat.
+                var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
+                                           , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class OperationQuadStatusLoaderB : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal OperationQuadStatusLoaderB()
+            {
+            }
+
+            public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                // The strided variant is bound through the same fourteen-argument shape as the
+                // pointer-array batched routine. Any difference in what the native routine expects
+                // has to be absorbed by the callers, because this signature does not express it.
+                var name = "cublasSgemmStridedBatched";
+                var returnType = typeof(Status);
+                var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
+                                           , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class OperationQuadStatusLoaderC : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal OperationQuadStatusLoaderC()
+            {
+            }
+
+            public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                var name = "cublasDgemmBatched";
+                var returnType = typeof(Status);
+                var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
+                                           , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class OperationQuadStatusLoaderD : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        {
+            internal OperationQuadStatusLoaderD()
+            {
+            }
+
+            public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                var name = "cublasCgemmStridedBatched";
+                var returnType = typeof(Status);
+                var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
+                                           , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        /// <summary>
+        /// This loader adds FillMode and DiagType after the handle. Those enums are passed in the
+        /// delegate as they are, so their underlying values have to be the ones the native side
+        /// reads.
+        /// </summary>
+        [Serializable]
+        internal class FillModeDiagStatusLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal FillModeDiagStatusLoader()
+            {
+            }
+
+            public override Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var util = InteropUtil.Instance;
+                var name = "cublasStrttp";
+                var returnType = typeof(Status);
+                // Nine entries in this order: handle, FillMode, Operation, DiagType, int, pointer,
+                // int, pointer, int. This has to line up exactly with the Func on the return line
+                // below.
+                var parameterTypes = new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int)
+                                           , typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
+                return util.GetDelegate<Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal partial class FillModeDiagStatusLoaderBase : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            /// <summary>
+            /// The base class shares the Func shape of FillModeDiagStatusLoader. It is partial, so
+            /// its Invoke override and symbol name are supplied elsewhere in this class.
+            /// </summary>
+            internal FillModeDiagStatusLoaderBase()
+            {
+            }
+        }
+    }
+}

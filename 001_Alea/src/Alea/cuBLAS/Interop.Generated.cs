@@ -1,0 +1,567 @@
+using System;
+using System.Security;
+using Microsoft.FSharp.Core;
+
+namespace Alea.cuBLAS
+{
+    public static partial class Interop
+    {
+        /// <summary>
+        /// Wrapped in Lazy, so the routine is not resolved until Value is first read, and any
+        /// failure from that resolution shows up at that read. Axpy, Copy and Dot share one
+        /// delegate shape, so the type system cannot tell them apart and only the property name
+        /// selects the routine.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+            AxpyRoutine
+        {
+            get { return Licensing.BlasClosures.AxpyRoutine; }
+        }
+
+        internal static Lazy<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+            CopyRoutine
+        {
+            get { return Licensing.BlasClosures.CopyRoutine; }
+        }
+
+        internal static Lazy<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+            DotRoutine
+        {
+            get { return Licensing.BlasClosures.DotRoutine; }
+        }
+
+        /// <summary>
+        /// Four GEMM variants, A to D, have identical delegate types, so the compiler cannot flag
+        /// picking the wrong one. The Operation argument comes second, right after the leading
+        /// pointer.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, Operation, int, int, int, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status
+            >> GemmOperationRoutineA
+        {
+            get { return Licensing.BlasClosures.GemmOperationRoutineA; }
+        }
+
+        internal static Lazy<Func<IntPtr, Operation, int, int, int, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status
+            >> GemmOperationRoutineB
+        {
+            get { return Licensing.BlasClosures.GemmOperationRoutineB; }
+        }
+
+        internal static Lazy<Func<IntPtr, Operation, int, int, int, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status
+            >> GemmOperationRoutineC
+        {
+            get { return Licensing.BlasClosures.GemmOperationRoutineC; }
+        }
+
+        internal static Lazy<Func<IntPtr, Operation, int, int, int, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status
+            >> GemmOperationRoutineD
+        {
+            get { return Licensing.BlasClosures.GemmOperationRoutineD; }
+        }
+
+        /// <summary>
+        /// Variants A to D share this shape, so only the property name selects the routine.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+            SideModeRoutineA
+        {
+            get { return Licensing.BlasClosures.SideModeRoutineA; }
+        }
+
+        internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+            SideModeRoutineB
+        {
+            get { return Licensing.BlasClosures.SideModeRoutineB; }
+        }
+
+        internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+            SideModeRoutineC
+        {
+            get { return Licensing.BlasClosures.SideModeRoutineC; }
+        }
+
+        internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+            SideModeRoutineD
+        {
+            get { return Licensing.BlasClosures.SideModeRoutineD; }
+        }
+
+        /// <summary>
+        /// The last two parameters are IntPtr then int, the reverse of the FillModeStridedRoutine
+        /// family. Variants A to D share this shape.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineA
+        {
+            get { return Licensing.BlasClosures.FillModeRoutineA; }
+        }
+
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineB
+        {
+            get { return Licensing.BlasClosures.FillModeRoutineB; }
+        }
+
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineC
+        {
+            get { return Licensing.BlasClosures.FillModeRoutineC; }
+        }
+
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineD
+        {
+            get { return Licensing.BlasClosures.FillModeRoutineD; }
+        }
+
+        /// <summary>
+        /// Unlike the FillModeRoutine family, the last two parameters here are int then IntPtr
+        /// rather than IntPtr then int. Keep each family's own argument order when moving a call
+        /// from one to the other.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineA
+        {
+            get { return Licensing.BlasClosures.FillModeStridedRoutineA; }
+        }
+
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineB
+        {
+            get { return Licensing.BlasClosures.FillModeStridedRoutineB; }
+        }
+
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineC
+        {
+            get { return Licensing.BlasClosures.FillModeStridedRoutineC; }
+        }
+
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineD
+        {
+            get { return Licensing.BlasClosures.FillModeStridedRoutineD; }
+        }
+
+        [Serializable]
+        internal class BindingLogger : FSharpFunc<string, Unit>
+        {
+            internal BindingLogger()
+            {
+            }
+        }
+
+        /// <summary>
+        /// A function value from unit to delegate: F# code applies it to () to get the native
+        /// routine as a Func taking one pointer. It is serializable like the other function values
+        /// here, and since it has no instance fields only its type is recorded.
+        /// </summary>
+        [Serializable]
+        internal class StatusFunctionLoaderA : FSharpFunc<Unit, Func<IntPtr, Status>>
+        {
+            internal StatusFunctionLoaderA()
+            {
+            }
+
+            /// <summary>
+            /// Every call does a fresh lookup, because this class stores no result. Any reuse of
+            /// the loaded function has to happen in whatever holds this function value.
+            /// </summary>
+            public override Func<IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                // The native routine's name, read from the string pool. Each loader reads its own
+                // offset, and that offset is what ties the loader to its routine.
+                var name = Licensing.StringPool.ReadString(34698);
+                var returnType = typeof (Status);
+                // The array length and every slot index come from embedded data, not literals.
+                // Together they must give exactly one entry per Func parameter, in the Func's
+                // order. Otherwise the signature handed to LoadFunction disagrees with the
+                // delegate type, and any slot no index reaches stays null.
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34076)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34080)] = typeof (IntPtr);
+                // The generic argument, returnType and parameterTypes describe one signature three
+                // ways. Changing any one of them without the other two makes them disagree.
+                return instance.LoadFunction<Func<IntPtr, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class StatusFunctionLoaderB : FSharpFunc<Unit, Func<IntPtr, Status>>
+        {
+            internal StatusFunctionLoaderB()
+            {
+            }
+
+            public override Func<IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(34729);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34084)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34088)] = typeof (IntPtr);
+                return instance.LoadFunction<Func<IntPtr, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        /// <summary>
+        /// Variants A to E of this loader all yield a two-pointer routine and differ only in the
+        /// name they resolve. The parameter array therefore needs exactly two IntPtr entries.
+        /// </summary>
+        [Serializable]
+        internal class NativePairStatusLoaderA : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
+        {
+            internal NativePairStatusLoaderA()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(34762);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34092)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34096)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34100)] = typeof (IntPtr);
+                return instance.LoadFunction<Func<IntPtr, IntPtr, Status>>(name, returnType,
+                    parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class NativePairStatusLoaderB : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
+        {
+            internal NativePairStatusLoaderB()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(34801);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34104)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34108)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34112)] = typeof (IntPtr);
+                return instance.LoadFunction<Func<IntPtr, IntPtr, Status>>(name, returnType,
+                    parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class NativePairStatusLoaderC : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
+        {
+            internal NativePairStatusLoaderC()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(34838);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34116)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34120)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34124)] = typeof (IntPtr);
+                return instance.LoadFunction<Func<IntPtr, IntPtr, Status>>(name, returnType,
+                    parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class NativePairStatusLoaderD : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
+        {
+            internal NativePairStatusLoaderD()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(34875);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34128)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34132)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34136)] = typeof (IntPtr);
+                return instance.LoadFunction<Func<IntPtr, IntPtr, Status>>(name, returnType,
+                    parameterTypes);
+            }
+        }
+
+        /// <summary>
+        /// Yields a routine taking a pointer followed by a PointerMode. The parameter array must
+        /// hold two entries in that order.
+        /// </summary>
+        [Serializable]
+        internal class PointerModeStatusLoader : FSharpFunc<Unit, Func<IntPtr, PointerMode, Status>>
+        {
+            internal PointerModeStatusLoader()
+            {
+            }
+
+            public override Func<IntPtr, PointerMode, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(34922);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34140)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34144)] = typeof (IntPtr);
+                // The enum is passed by its underlying integer value, so the PointerMode members
+                // must carry the numbers the native routine expects.
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34148)] = typeof (PointerMode);
+                return instance.LoadFunction<Func<IntPtr, PointerMode, Status>>(name, returnType,
+                    parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class NativePairStatusLoaderE : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
+        {
+            internal NativePairStatusLoaderE()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(34969);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34152)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34156)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34160)] = typeof (IntPtr);
+                return instance.LoadFunction<Func<IntPtr, IntPtr, Status>>(name, returnType,
+                    parameterTypes);
+            }
+        }
+
+        /// <summary>
+        /// Yields a routine taking a pointer followed by an AtomicsMode. The parameter array must
+        /// hold two entries in that order.
+        /// </summary>
+        [Serializable]
+        internal class AtomicsModeStatusLoader : FSharpFunc<Unit, Func<IntPtr, AtomicsMode, Status>>
+        {
+            internal AtomicsModeStatusLoader()
+            {
+            }
+
+            public override Func<IntPtr, AtomicsMode, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(35010);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34164)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34168)] = typeof (IntPtr);
+                // The enum is passed by its underlying integer value, so the AtomicsMode members
+                // must carry the numbers the native routine expects.
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34172)] = typeof (AtomicsMode);
+                return instance.LoadFunction<Func<IntPtr, AtomicsMode, Status>>(name, returnType,
+                    parameterTypes);
+            }
+        }
+
+        /// <summary>
+        /// Unlike the loaders above, the first parameter is int, not IntPtr, so this routine has no
+        /// pointer ahead of its leading integers. There are six parameters in all, so the array
+        /// must hold six entries: int, int, IntPtr, int, IntPtr, int. GemmExStatusLoaderB has the
+        /// same shape.
+        /// </summary>
+        [Serializable]
+        internal class GemmExStatusLoaderA : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal GemmExStatusLoaderA()
+            {
+            }
+
+            public override Func<int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(35051);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34176)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34180)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34184)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34188)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34192)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34196)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34200)] = typeof (int);
+                return instance.LoadFunction<Func<int, int, IntPtr, int, IntPtr, int, Status>>(name,
+                    returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class GemmExStatusLoaderB : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal GemmExStatusLoaderB()
+            {
+            }
+
+            public override Func<int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(35082);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34204)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34208)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34212)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34216)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34220)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34224)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34228)] = typeof (int);
+                return instance.LoadFunction<Func<int, int, IntPtr, int, IntPtr, int, Status>>(name,
+                    returnType, parameterTypes);
+            }
+        }
+
+        /// <summary>
+        /// Three leading ints instead of two, otherwise laid out like GemmExStatusLoaderA. That
+        /// makes seven parameters: int, int, int, IntPtr, int, IntPtr, int. The B variant shares
+        /// this shape.
+        /// </summary>
+        [Serializable]
+        internal class BatchedGemmStatusLoaderA : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal BatchedGemmStatusLoaderA()
+            {
+            }
+
+            public override Func<int, int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(35113);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34232)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34236)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34240)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34244)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34248)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34252)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34256)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34260)] = typeof (int);
+                return instance
+                    .LoadFunction<Func<int, int, int, IntPtr, int, IntPtr, int, Status>>(name,
+                        returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class BatchedGemmStatusLoaderB : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, Status>>
+        {
+            internal BatchedGemmStatusLoaderB()
+            {
+            }
+
+            public override Func<int, int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(35144);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34264)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34268)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34272)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34276)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34280)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34284)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34288)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34292)] = typeof (int);
+                return instance
+                    .LoadFunction<Func<int, int, int, IntPtr, int, IntPtr, int, Status>>(name,
+                        returnType, parameterTypes);
+            }
+        }
+
+        /// <summary>
+        /// GemmExStatusLoaderA's layout with a trailing IntPtr added, giving seven parameters. The
+        /// last slot is a pointer where the batched loaders have an int in that position, so these
+        /// two families cannot be swapped.
+        /// </summary>
+        [Serializable]
+        internal class StridedGemmStatusLoaderA : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            internal StridedGemmStatusLoaderA()
+            {
+            }
+
+            public override Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(35175);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34296)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34300)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34304)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34308)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34312)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34316)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34320)] = typeof (int);
+                // The only pointer after the final int; dropping it turns this back into the
+                // GemmExStatusLoader signature.
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34324)] = typeof (IntPtr);
+                return instance
+                    .LoadFunction<Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name,
+                        returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal class StridedGemmStatusLoaderB : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            internal StridedGemmStatusLoaderB()
+            {
+            }
+
+            public override Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(35216);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34328)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34332)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34336)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34340)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34344)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34348)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34352)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34356)] = typeof (IntPtr);
+                return instance
+                    .LoadFunction<Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name,
+                        returnType, parameterTypes);
+            }
+        }
+
+        /// <summary>
+        /// Combines both changes: three leading ints and a trailing IntPtr, giving eight parameters
+        /// (int, int, int, IntPtr, int, IntPtr, int, IntPtr). The array length read from embedded
+        /// data must therefore come out as 8.
+        /// </summary>
+        [Serializable]
+        internal class BatchedStridedGemmStatusLoaderA : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            internal BatchedStridedGemmStatusLoaderA()
+            {
+            }
+
+            public override Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                var instance = InteropUtil.Instance;
+                var name = Licensing.StringPool.ReadString(35257);
+                var returnType = typeof (Status);
+                var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34360)];
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34364)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34368)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34372)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34376)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34380)] = typeof (int);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34384)] = typeof (IntPtr);
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34388)] = typeof (int);
+                // Eighth and last slot; the array must be at least this long or the assignment
+                // throws.
+                parameterTypes[Licensing.EmbeddedData.ReadInt32(34392)] = typeof (IntPtr);
+                return instance
+                    .LoadFunction
+                    <Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name, returnType, parameterTypes);
+            }
+        }
+
+        [Serializable]
+        internal partial class BatchedStridedGemmStatusLoaderB : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        {
+            internal BatchedStridedGemmStatusLoaderB()
+            {
+            }
+        }
+    }
+}

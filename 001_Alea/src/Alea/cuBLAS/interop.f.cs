@@ -1,0 +1,288 @@
+using Alea.CUDA;
+using Alea.CUDA.Utilities;
+using Microsoft.FSharp.Core;
+using System;
+using System.Text;
+
+namespace Alea.cuBLAS
+{
+  public static partial class Interop
+  {
+
+    internal partial class LoadFillOpDiagFuncA : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
+    {
+
+      /// <summary>
+      /// Invoke ignores its Unit argument, which only triggers the load. Every call repeats the
+      /// name lookup and builds a new delegate, because nothing in this method keeps the result.
+      /// </summary>
+      public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        // InteropUtil.Instance does the native binding; this class only supplies the routine name
+        // and its signature.
+        var instance = InteropUtil.Instance;
+        // The routine name is read from the string table by id, so each loader class needs its own
+        // id. A copied class that keeps the old id binds a second loader to the same routine.
+        var methodName = Resources2.StringTable.GetString(37588);
+        // Every routine bound in this file returns Status.
+        var returnType = typeof(Status);
+        // This array must list the same types, in the same order, as the delegate's type arguments
+        // without the trailing Status: nine entries for nine parameters. If the two drift apart,
+        // Create is given a signature that doesn't match the delegate type it is asked to build.
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
+        // The return type is passed separately because Status, the Func type's last argument, is
+        // not part of parameterTypes.
+        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    /// <summary>
+    /// Serializable lets this function object be serialized together with whatever holds it. The
+    /// class has no fields, so only its type is carried.
+    /// </summary>
+    [Serializable]
+    internal class LoadFillOpDiagFuncB : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
+    {
+
+      /// <summary>
+      /// The constructor is internal and empty, so instances are made only inside this assembly and
+      /// hold no state.
+      /// </summary>
+      internal LoadFillOpDiagFuncB()
+      {
+
+      }
+
+      public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37617);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillOpDiagPtrFuncA : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
+    {
+
+      internal LoadFillOpDiagPtrFuncA()
+      {
+
+      }
+      /// <summary>
+      /// This follows the same pattern as the FillOpDiag loaders, but the shape drops the int
+      /// between the two pointers. It has eight parameters, ending IntPtr, IntPtr, int.
+      /// </summary>
+      public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37646);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillOpDiagPtrFuncB : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
+    {
+
+      internal LoadFillOpDiagPtrFuncB()
+      {
+
+      }
+      public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37675);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillOpDiagPtrFuncC : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
+    {
+
+      internal LoadFillOpDiagPtrFuncC()
+      {
+
+      }
+      public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37704);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillOpDiagPtrFuncD : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
+    {
+
+      internal LoadFillOpDiagPtrFuncD()
+      {
+
+      }
+      public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37733);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillOpDiagIntIntFuncA : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
+    {
+
+      internal LoadFillOpDiagIntIntFuncA()
+      {
+
+      }
+      /// <summary>
+      /// This shape takes two ints after DiagType, ten parameters in all. The array below and the
+      /// generic argument list must both keep the int, int pair in that position.
+      /// </summary>
+      public override System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37762);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillOpDiagIntIntFuncB : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
+    {
+
+      internal LoadFillOpDiagIntIntFuncB()
+      {
+
+      }
+      public override System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37791);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillOpDiagIntIntFuncC : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
+    {
+
+      internal LoadFillOpDiagIntIntFuncC()
+      {
+
+      }
+      public override System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37820);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillOpDiagIntIntFuncD : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
+    {
+
+      internal LoadFillOpDiagIntIntFuncD()
+      {
+
+      }
+      public override System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37849);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillModeIntPtrFuncA : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    {
+
+      internal LoadFillModeIntPtrFuncA()
+      {
+
+      }
+      /// <summary>
+      /// This shape takes FillMode with no Operation or DiagType and has eleven parameters. The
+      /// array below has eleven entries to match, with pointer and int arguments alternating in the
+      /// same order as the type arguments.
+      /// </summary>
+      public override System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37878);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillModeIntPtrFuncB : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    {
+
+      internal LoadFillModeIntPtrFuncB()
+      {
+
+      }
+      public override System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37907);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal class LoadFillModeIntPtrFuncC : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    {
+
+      internal LoadFillModeIntPtrFuncC()
+      {
+
+      }
+      public override System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
+      {
+        var instance = InteropUtil.Instance;
+        var methodName = Resources2.StringTable.GetString(37936);
+        var returnType = typeof(Status);
+        var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
+        return instance.Create<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+      }
+    }
+
+    [Serializable]
+    internal partial class EmptyFuncLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    {
+
+      internal EmptyFuncLoader()
+      {
+
+      }
+    }
+  }
+
+}

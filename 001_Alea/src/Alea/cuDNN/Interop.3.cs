@@ -1,0 +1,372 @@
+using System;
+using Microsoft.FSharp.Core;
+using System.Security;
+using Alea.CUDA;
+using Alea.CUDA.Utilities;
+namespace Alea.cuDNN
+{
+	public static partial class Interop
+	{
+		internal partial class ConvolutionForwardLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionFwdPreference, nint, nint, Status>>
+		{
+			/// <summary>
+			/// Runs when the lazy value is first forced; the Unit argument carries nothing and is
+			/// ignored. Each call builds a fresh delegate, so callers are expected to cache the
+			/// result rather than invoke this again.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, ConvolutionFwdPreference, nint, nint, Status> Invoke(Unit _arg1)
+			{
+				// The type array must list the native parameters in the same order and count as
+				// the generic delegate's arguments, with Status as the return type. A mismatch
+				// only surfaces when the delegate is created or called, not at compile time.
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionFwdPreference, nint, nint, Status>>("cudnnGetConvolutionForwardAlgorithm", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(ConvolutionFwdPreference),
+					typeof(nint),
+					typeof(nint)
+				});
+			}
+		}
+		/// <summary>
+		/// Serializable so the thunk can travel with whatever F# closure or lazy value holds it;
+		/// the type has no fields, so there is no state to serialize.
+		/// </summary>
+		[Serializable]
+		internal class ForwardWorkspaceSizeFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, Status>>
+		{
+			/// <summary>
+			/// Internal so only this assembly creates the thunk; nothing needs to be set up before
+			/// Invoke.
+			/// </summary>
+			internal ForwardWorkspaceSizeFactory()
+			{
+			}
+			/// <summary>
+			/// The ConvolutionFwdAlgo enum is passed by value in the sixth slot; the final nint
+			/// receives the size result.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, Status> Invoke(Unit _arg1)
+			{
+				// Seven parameters here against eight for the algorithm query: the preference and
+				// memory-limit pair is replaced by the chosen algorithm.
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, Status>>("cudnnGetConvolutionForwardWorkspaceSize", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(ConvolutionFwdAlgo),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class ForwardConvolutionFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Status>>
+		{
+			internal ForwardConvolutionFactory()
+			{
+			}
+			/// <summary>
+			/// Thirteen arguments. Only the eighth is typed as ConvolutionFwdAlgo; the rest are
+			/// passed as raw nint values.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
+			{
+				// Same native entry point that ForwardExtendedFactory binds, but with a different
+				// delegate shape. The two must not be swapped where a specific signature is
+				// expected.
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Status>>("cudnnConvolutionForward", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(ConvolutionFwdAlgo),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class DescriptorSetupFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, Status>>
+		{
+			internal DescriptorSetupFactory()
+			{
+			}
+			/// <summary>
+			/// This thunk binds the native bias-gradient entry point with seven nint arguments.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
+			{
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, nint, nint, Status>>("cudnnConvolutionBackwardBias", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class ForwardIntParamFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>
+		{
+			internal ForwardIntParamFactory()
+			{
+			}
+			/// <summary>
+			/// The int argument sits sixth and is passed by value; the two trailing nint values
+			/// follow it in native order.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, int, nint, nint, Status> Invoke(Unit _arg1)
+			{
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>("cudnnGetConvolutionNdForwardOutputDim", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(int),
+					typeof(nint),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class ForwardExtendedFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>
+		{
+			internal ForwardExtendedFactory()
+			{
+			}
+			/// <summary>
+			/// The eighth argument is nint and the ninth is int here, whereas
+			/// ForwardConvolutionFactory uses ConvolutionFwdAlgo and nint in those slots.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
+			{
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>("cudnnConvolutionForward", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(int),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class BackwardFilterPreferenceFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterPreference, nint, nint, Status>>
+		{
+			internal BackwardFilterPreferenceFactory()
+			{
+			}
+			/// <summary>
+			/// The preference enum is marshalled by value in the sixth slot, followed by two nint
+			/// arguments.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterPreference, nint, nint, Status> Invoke(Unit _arg1)
+			{
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterPreference, nint, nint, Status>>("cudnnGetConvolutionBackwardFilterAlgorithm", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(ConvolutionBwdFilterPreference),
+					typeof(nint),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class BackwardFilterAlgoFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, Status>>
+		{
+			internal BackwardFilterAlgoFactory()
+			{
+			}
+			/// <summary>
+			/// The ConvolutionBwdFilterAlgo argument takes the sixth slot, followed by one nint for
+			/// the size result.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, Status> Invoke(Unit _arg1)
+			{
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, Status>>("cudnnGetConvolutionBackwardFilterWorkspaceSize", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(ConvolutionBwdFilterAlgo),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class BackwardFilterConvolutionFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Status>>
+		{
+			internal BackwardFilterConvolutionFactory()
+			{
+			}
+			/// <summary>
+			/// Thirteen arguments, with the algorithm enum in eighth place to mirror the forward
+			/// convolution layout.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
+			{
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Status>>("cudnnConvolutionBackwardFilter", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(ConvolutionBwdFilterAlgo),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class BackwardFilterIntParamFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>
+		{
+			internal BackwardFilterIntParamFactory()
+			{
+			}
+			/// <summary>
+			/// This thunk binds the native filter descriptor query; the int argument is sixth.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, int, nint, nint, Status> Invoke(Unit _arg1)
+			{
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>("cudnnGetFilterNdDescriptor", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(int),
+					typeof(nint),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class BackwardFilterExtendedFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>
+		{
+			internal BackwardFilterExtendedFactory()
+			{
+			}
+			/// <summary>
+			/// Same native symbol as BackwardFilterConvolutionFactory, but typed with an nint
+			/// eighth argument and an int ninth argument.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
+			{
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>("cudnnConvolutionBackwardFilter", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(int),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class BackwardDataPreferenceFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdDataPreference, nint, nint, Status>>
+		{
+			internal BackwardDataPreferenceFactory()
+			{
+			}
+			/// <summary>
+			/// The backward-data preference enum sits sixth, followed by two trailing nint
+			/// arguments.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, ConvolutionBwdDataPreference, nint, nint, Status> Invoke(Unit _arg1)
+			{
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionBwdDataPreference, nint, nint, Status>>("cudnnGetConvolutionBackwardDataAlgorithm", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(ConvolutionBwdDataPreference),
+					typeof(nint),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal class BackwardDataAlgoFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, Status>>
+		{
+			internal BackwardDataAlgoFactory()
+			{
+			}
+			/// <summary>
+			/// The backward-data algorithm enum sits sixth, followed by one nint output argument.
+			/// </summary>
+			public override Func<nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, Status> Invoke(Unit _arg1)
+			{
+				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, Status>>("cudnnGetConvolutionBackwardDataWorkspaceSize", typeof(Status), new Type[]
+				{
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(nint),
+					typeof(ConvolutionBwdDataAlgo),
+					typeof(nint)
+				});
+			}
+		}
+		[Serializable]
+		internal partial class BackwardDataConvolutionFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, nint, nint, nint, nint, Status>>
+		{
+			/// <summary>
+			/// Only the constructor is declared in this file; the class is partial.
+			/// </summary>
+			internal BackwardDataConvolutionFactory()
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,422 @@
+using System;
+using Licensing;
+using Microsoft.FSharp.Core;
+
+namespace Alea.cuDNN
+{
+    [AutoOpen]
+    public static partial class Interop
+    {
+        /// <summary>
+        /// Maps a managed element type to the library's data type. Only double and float have a
+        /// mapping, and the check is exact Type identity: int, decimal, Nullable&lt;double&gt; or a
+        /// type derived from neither all take the fallback path. A null ty also takes the fallback
+        /// path, because neither comparison matches it.
+        /// </summary>
+        public static DataType type2dtype(Type ty)
+        {
+            // Double is tested first. The order does not matter, since the two checks cannot both
+            // match.
+            if (ty == typeof(double)) return DataType.DOUBLE;
+            else if (ty == typeof(float)) return DataType.FLOAT;
+            else return PrintfModule.PrintFormatToStringThen<DataType, FSharpFunc<Type, DataType>>(new DataTypeFormatter(), new PrintfFormat<FSharpFunc<Type, DataType>, Unit, string, DataType, Type>("%A has no cuDNN data type")).Invoke(ty);
+        }
+
+        /// <summary>
+        /// Every property below returns a shared Lazy from DnnClosures. Reading the property does
+        /// not touch the native library; only reading .Value on the result does. Any failure to
+        /// bind the entry point therefore shows up at that first .Value, not when the property is
+        /// read. All callers share one Lazy per entry point, so a native binding is resolved at
+        /// most once for the process.
+        /// </summary>
+        internal static Lazy<Func<IntPtr>> GetVersion
+        {
+            get { return DnnClosures.GetVersion; }
+        }
+
+        internal static Lazy<Func<Status, IntPtr>> GetErrorString
+        {
+            get { return DnnClosures.GetErrorString; }
+        }
+
+        /// <summary>
+        /// The delegate type of each property is the contract its callers invoke with. Changing the
+        /// parameter list here without changing the closure it returns will not compile, because
+        /// Lazy&lt;T&gt; is invariant in T.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, Status>> DestroyHandle
+        {
+            get { return DnnClosures.CreateHandle; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> ReleaseDescriptor
+        {
+            get { return DnnClosures.DestroyHandle; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, Status>> BindHandles
+        {
+            get { return DnnClosures.SetStream; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, Status>> AttachDescriptor
+        {
+            get { return DnnClosures.GetStream; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> ResetDescriptor
+        {
+            get { return DnnClosures.DestroyTensorDescriptor; }
+        }
+
+        /// <summary>
+        /// The four ints follow the TensorFormat and DataType arguments. Callers must pass them in
+        /// the order the native entry expects, because nothing here reorders or checks them.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, TensorFormat, DataType, int, int, int, int, Status>> SetTensor4dDescriptor
+        {
+            get { return DnnClosures.SetTensor4dDescriptor; }
+        }
+
+        /// <summary>
+        /// The DataType is followed by eight ints passed straight through. No count or range is
+        /// checked before the native call.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, DataType, int, int, int, int, int, int, int, int, Status>> SetTensorNdDescriptor
+        {
+            get { return DnnClosures.SetTensorNdDescriptor; }
+        }
+
+        /// <summary>
+        /// All ten arguments are raw pointers. Their meaning and the lifetime of the memory they
+        /// point to are fixed by the caller, and nothing here pins or copies that memory.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunTenPointerOperation
+        {
+            get { return DnnClosures.GetTensorNdDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, DataType, int, IntPtr, IntPtr, Status>> SetFilterPointers
+        {
+            get { return DnnClosures.SetReduceTensorDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConfigureLayerBuffers
+        {
+            get { return DnnClosures.GetReduceWorkspaceSize; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> CloseContext
+        {
+            get { return DnnClosures.DestroyReduceTensorDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerOperation
+        {
+            get { return DnnClosures.ReduceTensor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerPlan
+        {
+            get { return DnnClosures.AddTensor; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> ReleaseContext
+        {
+            get { return DnnClosures.DestroyOpTensorDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, OpTensorOp, DataType, NanPropagation, Status>> SetOpTensorDescriptor
+        {
+            get { return DnnClosures.SetOpTensorDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, Status>> ScaleTensorBuffers
+        {
+            get { return DnnClosures.OpTensor; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> FinalizeHandle
+        {
+            get { return DnnClosures.DestroyActivationDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunElevenPointerOperation
+        {
+            get { return DnnClosures.ActivationForward; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, Status>> AddTensorBuffers
+        {
+            get { return DnnClosures.ActivationBackward; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, Status>> TransformTensorBuffers
+        {
+            get { return DnnClosures.SetActivationDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> SynchronizeStream
+        {
+            get { return DnnClosures.CreateActivationDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, DataType, TensorFormat, int, int, int, int, Status>> SetFilter4dDescriptor
+        {
+            get { return DnnClosures.SetFilter4dDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerPlanAlt
+        {
+            get { return DnnClosures.SetFilterNdDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status>> SetFilterNdDescriptor
+        {
+            get { return DnnClosures.GetFilterNdDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>> SetActivationBuffers
+        {
+            get { return DnnClosures.GetFilter4dDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> InitializeTensor
+        {
+            get { return DnnClosures.DestroyFilterDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> ShutdownLibrary
+        {
+            get { return DnnClosures.CreateFilterDescriptor; }
+        }
+
+        /// <summary>
+        /// The six ints are passed unchanged. Zero or negative values reach the native call and are
+        /// reported only through the returned Status.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, Status>> SetConvolution2dDescriptor
+        {
+            get { return DnnClosures.SetConvolution2dDescriptor; }
+        }
+
+        /// <summary>
+        /// This takes the same six ints and mode as SetConvolution2dDescriptor, plus a trailing
+        /// DataType.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, DataType, Status>> SetConvolutionDescriptorWithType
+        {
+            get { return DnnClosures.SetConvolutionNdDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunEightPointerOperation
+        {
+            get { return DnnClosures.CreateConvolutionDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunNinePointerOperation
+        {
+            get { return DnnClosures.DestroyConvolutionDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerOperationAlt
+        {
+            get { return DnnClosures.GetConvolutionNdDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>> SetPoolingBuffers
+        {
+            get { return DnnClosures.GetConvolutionForwardAlgorithm; }
+        }
+
+        internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerPlanB
+        {
+            get { return DnnClosures.GetConvolutionForwardAlgorithmMaxCount; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>> SetDropoutDescriptor
+        {
+            get { return DnnClosures.GetConvolutionForwardWorkspaceSize; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> DisposeStream
+        {
+            get { return DnnClosures.DestroyConvolutionForwardAlgorithmPerf; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>> RunEightPointerPlan
+        {
+            get { return DnnClosures.ConvolutionForwardAlgorithmEx; }
+        }
+
+        /// <summary>
+        /// The single int argument sits between the pointer groups. The other twelve arguments must
+        /// stay in the positions this delegate type declares.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunThirteenPointerOperation
+        {
+            get { return DnnClosures.FindConvolutionForwardAlgorithmEx; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdPreference, IntPtr, IntPtr, Status>> FindConvolutionForwardAlgorithm
+        {
+            get { return DnnClosures.GetConvolutionForwardAlgorithmLimited; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdAlgo, IntPtr, Status>> ConvolutionForwardAlgorithm
+        {
+            get { return DnnClosures.ConvolutionForwardAlgorithmSelect; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConvolutionForwardExecute
+        {
+            get { return DnnClosures.ConvolutionForwardOutput; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerPlanC
+        {
+            get { return DnnClosures.ConvolutionBackwardBias; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>> ConvolutionForwardWorkspace
+        {
+            get { return DnnClosures.ConvolutionBackwardFilterEx; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunThirteenPointerPlan
+        {
+            get { return DnnClosures.FindConvolutionBackwardFilterAlgorithmEx; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterPreference, IntPtr, IntPtr, Status>> FindBackwardFilterAlgorithm
+        {
+            get { return DnnClosures.GetConvolutionBackwardFilterAlgorithm; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterAlgo, IntPtr, Status>> BackwardFilterAlgorithm
+        {
+            get { return DnnClosures.ConvolutionBackwardFilterAlgorithm; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> BackwardFilterExecute
+        {
+            get { return DnnClosures.ConvolutionBackwardFilterWorkspace; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>> BackwardFilterWorkspace
+        {
+            get { return DnnClosures.ConvolutionBackwardDataEx; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunThirteenPointerPlanB
+        {
+            get { return DnnClosures.FindConvolutionBackwardDataAlgorithmEx; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataPreference, IntPtr, IntPtr, Status>> FindBackwardDataAlgorithm
+        {
+            get { return DnnClosures.GetConvolutionBackwardDataAlgorithm; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataAlgo, IntPtr, Status>> BackwardDataAlgorithm
+        {
+            get { return DnnClosures.ConvolutionBackwardDataAlgorithm; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> BackwardDataExecute
+        {
+            get { return DnnClosures.ConvolutionBackwardDataWorkspace; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSixPointerOperation
+        {
+            get { return DnnClosures.ConvolutionBackwardData; }
+        }
+
+        /// <summary>
+        /// The softmax calls take their algorithm and mode as enums, ahead of the pointer
+        /// arguments.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, SoftmaxAlgorithm, SoftmaxMode, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> SoftmaxForward
+        {
+            get { return DnnClosures.SoftmaxForward; }
+        }
+
+        /// <summary>
+        /// This takes two more pointers than SoftmaxForward, with the same leading handle,
+        /// algorithm and mode.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, SoftmaxAlgorithm, SoftmaxMode, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> SoftmaxBackward
+        {
+            get { return DnnClosures.SoftmaxBackward; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> DestroyPoolingDescriptor
+        {
+            get { return DnnClosures.DestroyPoolingDescriptor; }
+        }
+
+        /// <summary>
+        /// The six ints come after the mode and NaN-propagation arguments and are passed through
+        /// without validation.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, PoolingMode, NanPropagation, int, int, int, int, int, int, Status>> SetPooling2dDescriptor
+        {
+            get { return DnnClosures.SetPooling2dDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunNinePointerPlanB
+        {
+            get { return DnnClosures.PoolingForward; }
+        }
+
+        internal static Lazy<Func<IntPtr, PoolingMode, NanPropagation, int, IntPtr, IntPtr, IntPtr, Status>> PoolingForward
+        {
+            get { return DnnClosures.SetPoolingNdDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> PoolingBackward
+        {
+            get { return DnnClosures.PoolingBackward; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, int, IntPtr, Status>> SetScalarBuffer
+        {
+            get { return DnnClosures.GetPoolingNdDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSixPointerPlan
+        {
+            get { return DnnClosures.LrnCrossChannelForward; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> DestroyOpDescriptor
+        {
+            get { return DnnClosures.DestroyLrnDescriptor; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunEightPointerPlanB
+        {
+            get { return DnnClosures.LrnCrossChannelBackward; }
+        }
+
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunTwelvePointerOperation
+        {
+            get { return DnnClosures.DivisiveNormalizationForward; }
+        }
+
+        internal static Lazy<Func<IntPtr, Status>> DestroyActivationDescriptor
+        {
+            get { return DnnClosures.DestroyDropoutDescriptor; }
+        }
+
+        /// <summary>
+        /// The double is the last argument and is passed unchanged, so NaN or infinity reaches the
+        /// native call as is.
+        /// </summary>
+        internal static Lazy<Func<IntPtr, ActivationMode, NanPropagation, double, Status>> SetActivationDescriptor
+        {
+            get { return DnnClosures.SetDropoutDescriptor; }
+        }
+    }
+}

@@ -1,0 +1,196 @@
+using System;
+using Microsoft.FSharp.Core;
+
+namespace GpuKernels
+{
+  internal static partial class ClosureStubs
+  {
+    [Serializable]
+    internal class FailWithValueB<T> : FSharpFunc<string, T>
+    {
+      /// <summary>
+      /// These stubs differ only in the type they claim to return, so a raise can stand where that
+      /// type is expected.
+      /// </summary>
+      internal FailWithValueB()
+      {
+      }
+
+      public override T Invoke(string message)
+      {
+        // Operators.FailWith raises an exception carrying the message, so no value of T is ever
+        // produced.
+        return Operators.FailWith<T>(message);
+      }
+    }
+
+    [Serializable]
+    internal class FailWithValueC<T> : FSharpFunc<string, T>
+    {
+      internal FailWithValueC()
+      {
+      }
+
+      public override T Invoke(string message)
+      {
+        return Operators.FailWith<T>(message);
+      }
+    }
+
+    [Serializable]
+    internal class FailWithRefA<T> : FSharpFunc<string, FSharpRef<T>>
+    {
+      internal FailWithRefA()
+      {
+      }
+
+      /// <summary>
+      /// Returning FSharpRef&lt;T&gt; lets a failure stand where a ref cell is expected. The cell
+      /// is never created.
+      /// </summary>
+      public override FSharpRef<T> Invoke(string message)
+      {
+        return Operators.FailWith<FSharpRef<T>>(message);
+      }
+    }
+
+    [Serializable]
+    internal class FailWithRefB<T> : FSharpFunc<string, FSharpRef<T>>
+    {
+      internal FailWithRefB()
+      {
+      }
+
+      public override FSharpRef<T> Invoke(string message)
+      {
+        return Operators.FailWith<FSharpRef<T>>(message);
+      }
+    }
+
+    [Serializable]
+    internal partial class CompareStep<T> : FSharpFunc<int, Unit>
+    {
+      public int ValueKind;
+
+      public FSharpFunc<T, FSharpFunc<T, bool>> comp;
+
+      public int flags;
+
+      /// <summary>
+      /// Stores valueKind, comp and flags exactly as given, with no range check or null check on
+      /// comp.
+      /// </summary>
+      internal CompareStep(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags)
+      {
+        ValueKind = valueKind;
+        this.comp = comp;
+        this.flags = flags;
+      }
+    }
+
+    [Serializable]
+    internal class FailWithValueD<T> : FSharpFunc<string, T>
+    {
+      internal FailWithValueD()
+      {
+      }
+
+      /// <summary>
+      /// Raises an exception carrying the message and never returns a T.
+      /// </summary>
+      public override T Invoke(string message)
+      {
+        return Operators.FailWith<T>(message);
+      }
+    }
+
+    [Serializable]
+    internal class FailWithValueE<T> : FSharpFunc<string, T>
+    {
+      internal FailWithValueE()
+      {
+      }
+
+      public override T Invoke(string message)
+      {
+        return Operators.FailWith<T>(message);
+      }
+    }
+
+    [Serializable]
+    internal class FailWithRefC<T> : FSharpFunc<string, FSharpRef<T>>
+    {
+      internal FailWithRefC()
+      {
+      }
+
+      public override FSharpRef<T> Invoke(string message)
+      {
+        return Operators.FailWith<FSharpRef<T>>(message);
+      }
+    }
+
+    [Serializable]
+    internal class FailWithRefD<T> : FSharpFunc<string, FSharpRef<T>>
+    {
+      internal FailWithRefD()
+      {
+      }
+
+      public override FSharpRef<T> Invoke(string message)
+      {
+        return Operators.FailWith<FSharpRef<T>>(message);
+      }
+    }
+
+    [Serializable]
+    internal class FailWithRefE<U> : FSharpFunc<string, FSharpRef<U>>
+    {
+      internal FailWithRefE()
+      {
+      }
+
+      /// <summary>
+      /// U only fixes the type of the ref cell this stub claims to return. The call always raises
+      /// instead.
+      /// </summary>
+      public override FSharpRef<U> Invoke(string message)
+      {
+        return Operators.FailWith<FSharpRef<U>>(message);
+      }
+    }
+
+    [Serializable]
+    internal class FailWithRefF<U> : FSharpFunc<string, FSharpRef<U>>
+    {
+      internal FailWithRefF()
+      {
+      }
+
+      public override FSharpRef<U> Invoke(string message)
+      {
+        return Operators.FailWith<FSharpRef<U>>(message);
+      }
+    }
+
+    [Serializable]
+    internal partial class CompareStepPair<T, U> : FSharpFunc<int, Unit>
+    {
+      public int ValueKind;
+
+      public FSharpFunc<T, FSharpFunc<T, bool>> comp;
+
+      public int flags;
+
+      /// <summary>
+      /// Only T appears in comp, so U plays no part in the comparison.
+      /// </summary>
+      internal CompareStepPair(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags)
+      {
+        ValueKind = valueKind;
+        this.comp = comp;
+        this.flags = flags;
+      }
+    }
+  }
+}

@@ -1,0 +1,344 @@
+#pragma warning disable 1591
+
+namespace Licensing
+{
+    internal static partial class DnnClosures
+    {
+        /// <summary>
+        /// Every field here is static readonly, so it is set only while the type initializes and
+        /// the Lazy wrapper never changes afterwards. The delegate inside is created only when
+        /// Value is first read, so a failure to produce an entry point shows up at that first read
+        /// and not when the class loads. DebuggerBrowsable only hides the field from debugger
+        /// windows and changes nothing at run time. GetVersion takes no arguments, and it and
+        /// GetErrorString are the only delegates here whose result is nint rather than
+        /// Alea.cuDNN.Status.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint>> GetVersion;
+        /// <summary>
+        /// This entry yields no Status. A caller cannot read success or failure from its return
+        /// value the way it can for the other entries.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<Alea.cuDNN.Status, nint>> GetErrorString;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateHandle;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyHandle;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.Status>> SetStream;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.Status>> GetStream;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyTensorDescriptor;
+        /// <summary>
+        /// Dimensions are int, which is always 32 bits, while descriptors and buffers are nint,
+        /// which is 4 bytes in a 32-bit process and 8 in a 64-bit one. The type arguments fix the
+        /// call signature, so swapping an int for an nint here changes the width of that argument
+        /// on 64-bit and shifts every argument after it. This descriptor plus four dimensions is 8
+        /// + 4 × 4 = 24 bytes of arguments in a 64-bit process and 20 in a 32-bit one.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.TensorFormat, Alea.cuDNN.DataType, int, int, int, int, Alea.cuDNN.Status>> SetTensor4dDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, int, int, int, int, int, int, int, Alea.cuDNN.Status>> SetTensorNdDescriptor;
+        /// <summary>
+        /// Ten nint parameters and no int, so every argument follows the process width. Changing
+        /// the count must match how the entry point is bound, parameter for parameter.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetTensorNdDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, nint, nint, Alea.cuDNN.Status>> SetReduceTensorDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> GetReduceWorkspaceSize;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyReduceTensorDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ReduceTensor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> AddTensor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyOpTensorDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.OpTensorOp, Alea.cuDNN.DataType, Alea.cuDNN.NanPropagation, Alea.cuDNN.Status>> SetOpTensorDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> OpTensor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyActivationDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationForward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationBackward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> SetActivationDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateActivationDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, int, int, int, Alea.cuDNN.Status>> SetFilter4dDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SetFilterNdDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, nint, Alea.cuDNN.Status>> GetFilterNdDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> GetFilter4dDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyFilterDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateFilterDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, int, int, int, int, int, Alea.cuDNN.ConvolutionMode, Alea.cuDNN.Status>> SetConvolution2dDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, int, int, int, int, int, Alea.cuDNN.ConvolutionMode, Alea.cuDNN.DataType, Alea.cuDNN.Status>> SetConvolutionNdDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> CreateConvolutionDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DestroyConvolutionDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetConvolutionNdDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, Alea.cuDNN.ConvolutionMode, Alea.cuDNN.DataType, Alea.cuDNN.Status>> GetConvolutionForwardAlgorithm;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetConvolutionForwardAlgorithmMaxCount;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, int, nint, Alea.cuDNN.Status>> GetConvolutionForwardWorkspaceSize;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyConvolutionForwardAlgorithmPerf;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> ConvolutionForwardAlgorithmEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> PoolingBackward2;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionFwdPreference, nint, nint, Alea.cuDNN.Status>> GetConvolutionForwardAlgorithmLimited;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionFwdAlgo, nint, Alea.cuDNN.Status>> ConvolutionForwardAlgorithmSelect;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionForwardOutput;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardBias;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardFilterEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> FindConvolutionBackwardFilterAlgorithmEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdFilterPreference, nint, nint, Alea.cuDNN.Status>> GetConvolutionBackwardFilterAlgorithm;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdFilterAlgo, nint, Alea.cuDNN.Status>> ConvolutionBackwardFilterAlgorithm;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardFilterWorkspace;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardDataEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> FindConvolutionBackwardDataAlgorithmEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdDataPreference, nint, nint, Alea.cuDNN.Status>> GetConvolutionBackwardDataAlgorithm;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdDataAlgo, nint, Alea.cuDNN.Status>> ConvolutionBackwardDataAlgorithm;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdDataAlgo, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardDataWorkspace;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardData;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.SoftmaxAlgorithm, Alea.cuDNN.SoftmaxMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SoftmaxForward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.SoftmaxAlgorithm, Alea.cuDNN.SoftmaxMode, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SoftmaxBackward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyPoolingDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, Alea.cuDNN.NanPropagation, int, int, int, int, int, int, Alea.cuDNN.Status>> SetPooling2dDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> PoolingForward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, Alea.cuDNN.NanPropagation, int, nint, nint, nint, Alea.cuDNN.Status>> SetPoolingNdDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> PoolingBackward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, Alea.cuDNN.Status>> GetPoolingNdDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> LrnCrossChannelForward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyLrnDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> LrnCrossChannelBackward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DivisiveNormalizationForward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyDropoutDescriptor;
+        /// <summary>
+        /// The type arguments are the whole contract for this call. The order of the enum,
+        /// NanPropagation and double arguments must stay exactly as declared when the entry point
+        /// is bound.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.ActivationMode, Alea.cuDNN.NanPropagation, double, Alea.cuDNN.Status>> SetDropoutDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> DropoutForward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateDropoutDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationForwardTraining;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationBackward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DeriveBnTensorDescriptor;
+        /// <summary>
+        /// uint is unsigned 32-bit. An int converted to it without a check wraps, so -1 arrives as
+        /// 4294967295. The three doubles are 8 bytes each on every platform.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, uint, double, double, double, Alea.cuDNN.Status>> BatchNormalizationForwardInference;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.Status>> TransformTensor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyRnnDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> LrnCrossChannelBackwardEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DivisiveNormalizationBackward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DivisiveNormalizationBackwardEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DivisiveNormalizationBackwardV2;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.BatchNormMode, Alea.cuDNN.Status>> SetSpatialTransformerDescriptor;
+        /// <summary>
+        /// System.Func stops at 16 parameters plus a result, and this signature has 17: nint,
+        /// BatchNormMode, nine nint, double, two nint, double, two nint. That count is why it uses
+        /// Alea.FuncEx. Any System.Func field here that grows past 16 parameters has to move to
+        /// Alea.FuncEx in the same way.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<Alea.FuncEx<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Alea.cuDNN.Status>> SpatialTransformerSamplerForward;
+        /// <summary>
+        /// This one stays under the 16-parameter limit of System.Func, so it keeps System.Func.
+        /// Adding parameters can push it over that limit.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Alea.cuDNN.Status>> SpatialTransformerSamplerBackward;
+        /// <summary>
+        /// This signature is past 16 parameters as well, which is why it uses Alea.FuncEx.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<Alea.FuncEx<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, Alea.cuDNN.Status>> SpatialTransformerGridForward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroySpatialTransformerDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.SamplerType, Alea.cuDNN.DataType, int, nint, Alea.cuDNN.Status>> SetSamplerDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroySamplerDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> CreateSpatialTransformerDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> SpatialTransformerGridBackward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> CreateRnnDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnForwardTraining;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyPersistentRnnPlan;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> GetRnnWorkspaceSize;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.Status>> SetRnnDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.Status>> GetRnnParamsSize;
+        /// <summary>
+        /// float is a 4-byte single and ulong is 8 bytes in both 32-bit and 64-bit processes,
+        /// unlike the nint arguments beside them. A double value must be narrowed explicitly to fit
+        /// the float parameter.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, float, nint, nint, ulong, Alea.cuDNN.Status>> DropoutGetStatesSize;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnBackwardData;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnBackwardWeights;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> GetRnnTrainingReserveSize;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyRnnDataDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, int, nint, Alea.cuDNN.RNNInputMode, Alea.cuDNN.DirectionMode, Alea.cuDNN.RNNMode, Alea.cuDNN.DataType, Alea.cuDNN.Status>> SetRnnDescriptorV5;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, Alea.cuDNN.Status>> SetRnnProjectionLayers;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, Alea.cuDNN.Status>> GetRnnLinLayerMatrixParams;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.DataType, Alea.cuDNN.Status>> GetRnnLinLayerBiasParams;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> RnnForwardInference;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> RnnForwardInferenceEx;
+        /// <summary>
+        /// More than 16 parameters, so this uses Alea.FuncEx rather than System.Func.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<Alea.FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnBackwardDataEx;
+        /// <summary>
+        /// More than 16 parameters, so this uses Alea.FuncEx rather than System.Func.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<Alea.FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnBackwardWeightsEx;
+        /// <summary>
+        /// This is the longest signature here and well past 16 parameters, so it uses Alea.FuncEx.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<Alea.FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnForwardTrainingEx;
+        /// <summary>
+        /// This stays within System.Func's 16 parameters and keeps System.Func.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetRnnDataDescriptorSize;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, int, int, int, Alea.cuDNN.Status>> SetTensorNdDescriptorEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, int, int, int, Alea.cuDNN.Status>> SetRnnDataDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SetCtcLossDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetCtcLossWorkspaceSize;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, nint, Alea.cuDNN.Status>> SetTensorAddress;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, nint, Alea.cuDNN.Status>> CreateCtcLossDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, Alea.cuDNN.Status>> GetBatchNormWorkspaceSize;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> GetBatchNormTrainingReserveSize;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, int, int, int, int, int, int, Alea.cuDNN.Status>> GetPoolingForwardOutputDim;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, Alea.cuDNN.NanPropagation, int, int, int, int, int, int, Alea.cuDNN.Status>> GetPooling2dForwardOutputDim;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> CtcLoss;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> CtcLossWorkspace;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, int, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationForwardTrainingEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, Alea.cuDNN.NanPropagation, int, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationBackwardEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationBackwardExLegacy;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationForwardInferenceEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.ActivationMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationForwardEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationBackwardEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.ActivationMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SoftmaxBackwardEx;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SoftmaxForwardEx;
+        /// <summary>
+        /// This field is neither readonly nor lazy, so it can change at any time. A single int read
+        /// or write is atomic, but ++ is a separate read, add and write. If delegates are created
+        /// on different threads, each increment must go through Interlocked.Increment, or
+        /// concurrent loads can lose counts. If each entry point counts once, the value stays
+        /// between 0 and 131, the number of Lazy fields declared above.
+        /// </summary>
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static int LoadedCount;
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,169 @@
+using System;
+using Alea;
+
+namespace Alea.Parallel.LibRandom
+{
+    public partial class DeviceXorwow
+    {
+        private const int MaxXorN = 5;
+        private const int SkipaheadBlocksize = 4;
+        private const int SkipaheadMask = ((1 << SkipaheadBlocksize) - 1);
+        private const int PrecalcNumMatrices = 8;
+        private const int PrecalcMatrixSize = (32 * 5 * 5);
+        private const int PrecalcBlockSize = 2;
+        private const int PrecalcBlockMask = ((1 << PrecalcBlockSize) - 1);
+        private const int XorwowSequenceSpacing = 67;
+
+        public static void Initialize(ulong seed, ulong subsequence, ulong offset, ref StateXorwow state)
+        {
+            // Scratch for PrecalcBlockSize matrices of 800 words each plus 10 extra words, giving
+            // 1610 words per thread.
+            var matrix = __local__.Array<uint>(PrecalcBlockSize * PrecalcMatrixSize + 10);
+            InitScratch(seed, subsequence, offset, ref state, matrix.AddressOfArray());
+        }
+
+        public static void SkipAhead(ulong n, StateXorwow state)
+        {
+            var matrix = __local__.Array<uint>(PrecalcBlockSize * PrecalcMatrixSize + 10);
+            SkipAheadScratch(n, ref state, matrix.AddressOfArray());
+        }
+
+        public void SkipAheadSequence(ulong n, StateXorwow state)
+        {
+            var matrix = __local__.Array<uint>(PrecalcBlockSize * PrecalcMatrixSize + 10);
+            SkipAheadSequenceScratch(n, ref state, matrix.AddressOfArray());
+        }
+
+        // Use generate to generate the jump matrix
+        private unsafe static void GenerateSkipAheadMatrix(deviceptr<uint> matrix)
+        {
+            var state = new StateXorwow();
+            // Loop through all the bits
+            for(int i = 0; i < 5 *32; i++) 
+            {
+                // D is cleared so each row depends only on the V words.
+                state.D = 0;
+                for(int j = 0; j < 5; j++) 
+                {
+                    state.V[j] = 0;
+                }
+                // Set one bit
+                state.V[i/32] = (uint)(1 << (i & 31));
+                // Run the state forward by 1
+                Random(ref state);
+                // Write the result to the jump matrix
+                for(int j = 0; j < 5; j++) 
+                {
+                    matrix[i * 5 + j] = state.V[j];
+                }
+            }
+        }
+
+        // These routines used to perform the matrix operations necessary for skipahead.
+        private static void MatrixVectorMultiply(deviceptr<uint> vector, deviceptr<uint> matrix, deviceptr<uint> result, int n)
+        {
+            // Set the result to zero
+            for (int i = 0; i < n; i ++)
+                result[i] = 0;
+            // This loop computes the matrix-vector product result = matrix * vector
+            for(int i = 0; i < n; i++) 
+            {
+                for(int iBit = 0; iBit < 32; iBit++) 
+                {
+                    if((vector[i] & (1 << iBit)) != 0) 
+                    {
+                        for(int j = 0; j < n; j ++) 
+                        {
+                            // Row (i*32 + iBit) of the matrix is the image of input bit iBit of
+                            // word i, so XORing in that row for every set bit gives the product
+                            // over GF(2).
+                            result[j] ^= matrix[n * (i * 32 + iBit) + j];
+                        }
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Row i has a single bit set, bit i % 32 of word i / 32, which places the ones on the
+        /// diagonal.
+        /// </summary>
+        private static void IdentityMatrix(deviceptr<uint> matrix, int n) 
+        {
+            for(int i = 0; i < n * 32; i++) 
+            {
+                for(int j = 0; j < n; j++) 
+                {
+                    int col = i % 32;
+                    if(i / 32 == (j)) 
+                    {
+                        matrix[i * n + j] = (uint)(1 << col);
+                    } 
+                    else 
+                    {
+                        matrix[i * n + j] = 0;
+                    }
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Replaces matrixA with matrixA * matrixB in place, one row at a time; each row is
+        /// computed into result before being written back, so reading the old row stays valid.
+        /// </summary>
+        private static void MatrixMultiply(deviceptr<uint> matrixA, deviceptr<uint> matrixB, int n) 
+        {
+            // Sized for 5 words, so n must not exceed 5.
+            var result = __local__.Array<uint>(5);
+            // This is to make sure intermediate results fit
+            for (int i = 0; i < n * 32; i++) 
+            {
+                MatrixVectorMultiply(matrixA + i*n, matrixB, result.AddressOfArray(), n);
+                for (int j = 0; j < n; j ++) 
+                {
+                    matrixA[i * n + j] = result[j];
+                }
+            }
+        }
+        
+        private static void CopyVector(deviceptr<uint> vector, deviceptr<uint> vectorA, int n) 
+        {
+            for(int i = 0; i < n; i++) 
+            {
+                vector[i] = vectorA[i];
+            }
+        }
+        
+        private static void CopyMatrix(deviceptr<uint> matrix, deviceptr<uint> matrixA, int n) 
+        {
+            // An n-word matrix has n * 32 rows of n words, so n*n*32 words in all.
+            for(int i = 0; i < n*n*32; i++)
+            {
+                matrix[i] = matrixA[i];
+            }
+        }
+        
+        private static void MatrixPower(deviceptr<uint> matrix, deviceptr<uint> matrixA, ulong p, int n) 
+        {
+            // Each scratch matrix holds 32 * 5 * 5 words, enough for n up to 5.
+            var matrixCopy = __local__.Array<uint>(PrecalcMatrixSize);
+            var matrixTemp = __local__.Array<uint>(PrecalcMatrixSize);
+            IdentityMatrix(matrix, n);
+            CopyMatrix(matrixCopy.AddressOfArray(), matrixA, n);
+            // Square-and-multiply: after the loop matrix holds matrixA^p; for p = 6 (binary 110)
+            // it multiplies in A^2 and A^4. With p = 0 the result is the identity.
+            while (p != 0)
+            {
+                if ((p & 1) != 0) 
+                {
+                    MatrixMultiply(matrix, matrixCopy.AddressOfArray(), n);
+                }
+                // Squaring needs a separate copy because MatrixMultiply reads matrixB while
+                // overwriting matrixA.
+                CopyMatrix(matrixTemp.AddressOfArray(), matrixCopy.AddressOfArray(), n);
+                MatrixMultiply(matrixCopy.AddressOfArray(), matrixTemp.AddressOfArray(), n);
+                p >>= 1;
+            }
+        }
+    }
+}
