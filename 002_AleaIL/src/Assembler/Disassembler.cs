@@ -252,7 +252,7 @@ namespace Alea.IL.Assembler
             var existingLabel = disassembly.Labels.FirstOrDefault(any => any.Position == target);
             if (null == existingLabel)
             {
-                existingLabel = new Label(target, Label.SuggestNameFrom(target));
+                existingLabel = new Label(target, Label.L_(target));
                 disassembly.Labels.Add(existingLabel);
             }
         }

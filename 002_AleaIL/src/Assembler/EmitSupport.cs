@@ -7,6 +7,8 @@ using System.Runtime.CompilerServices;
 
 namespace Alea.IL.Assembler
 {
+    using Label = System.Reflection.Emit.Label;
+
     /// <summary>
     /// Extends <see cref="ILGenerator"/> with methods to emit IL code individually.
     /// </summary>

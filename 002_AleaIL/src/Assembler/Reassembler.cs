@@ -7,6 +7,8 @@ using Alea.IL.Reflection;
 
 namespace Alea.IL.Assembler
 {
+    using Label = System.Reflection.Emit.Label;
+
     /// <summary>
     /// Reassembles disassembled methods.
     /// </summary>
