@@ -224,9 +224,9 @@ namespace Alea.IL
             foreach (var block in blocks)
             {
                 var lastInstruction = block.Instructions.Last();
-                // Every instruction except an unconditional branch counts as falling through,
-                // including ret and throw, so the block after them may gain a predecessor.
-                if (lastInstruction.FlowControl != FlowControl.Branch)
+                // Every instruction except an unconditional branch, ret and throw counts as
+                // falling through, so the block after it may gain a predecessor.
+                if (lastInstruction.FlowControl != FlowControl.Branch && lastInstruction.FlowControl != FlowControl.Return && lastInstruction.FlowControl != FlowControl.Throw)
                 {
                     var possiblyTargetedInstruction = FetchAfter(lastInstruction);
                     if (possiblyTargetedInstruction != null &&
@@ -263,7 +263,7 @@ namespace Alea.IL
                 // The outcome depends only on basicBlock; the loop just tests each candidate block
                 // as a target.
                 var lastInstruction = basicBlock.Instructions.Last();
-                if (lastInstruction.FlowControl != FlowControl.Branch)
+                if (lastInstruction.FlowControl != FlowControl.Branch && lastInstruction.FlowControl != FlowControl.Return && lastInstruction.FlowControl != FlowControl.Throw)
                 {
                     var possiblyTargetedInstruction = FetchAfter(lastInstruction);
                     if (possiblyTargetedInstruction != null &&

@@ -53,12 +53,13 @@ namespace Alea.IL.StackAnalysis
             // reversed. Saved [a, b] pushes b, then a, leaving a on top.
             _stack = new Stack<Value>(stackBefore.Reverse());
 
-            // When a state is found, _locals is that stored array itself, not a copy. Otherwise
-            // every local starts as null.
+            // When a state is found, _locals is a copy of it, so stores in this block change no
+            // stored state. Otherwise every local starts as null.
             if (!_localsBefore.TryGetValue(basicBlock, out _locals))
             {
                 _locals = new Value[_methodDisassembly.Locals.Count];
             }
+            _locals = (Value[]) _locals.Clone();
 
             Popped = new List<Value>();
             Pushed = new List<Value>();
@@ -123,9 +124,9 @@ namespace Alea.IL.StackAnalysis
                         .ToList();
                     poppedArguments.Reverse();
 
-                    // Only Callvirt pops a receiver here. It sits below the arguments and goes
-                    // first in Popped.
-                    if (opCode == OpCodes.Callvirt)
+                    // Callvirt and a call of an instance method pop a receiver, Newobj does not. It
+                    // sits below the arguments and goes first in Popped.
+                    if (opCode != OpCodes.Newobj && !((MethodBase) instruction.Operand).IsStatic)
                     {
                         Popped.Add(_stack.Pop());
                     }
@@ -274,8 +275,8 @@ namespace Alea.IL.StackAnalysis
         }
 
         /// <summary>
-        /// On a later arrival each slot is overwritten by the incoming value. If the slot held a
-        /// phi, that phi first gains the value as a predecessor.
+        /// On a later arrival a slot that holds a phi keeps it, and the phi gains the incoming value
+        /// as a predecessor; any other slot is overwritten by the incoming value.
         /// </summary>
         private static void UpdateStateBefore(BasicBlock basicBlock, Value[] update, Dictionary<BasicBlock, Value[]> states)
         {
@@ -292,8 +293,8 @@ namespace Alea.IL.StackAnalysis
                     {
                         phi.Predecessors.Add(newElement);
                     }
-
-                    states[basicBlock][n] = newElement;
+                    else
+                        states[basicBlock][n] = newElement;
                 }
             }
             else

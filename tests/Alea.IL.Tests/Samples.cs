@@ -1,0 +1,46 @@
+namespace Alea.IL.Tests
+{
+    /// <summary>
+    /// Methods whose own IL the tests disassemble, analyse and reassemble.
+    /// </summary>
+    public static class Samples
+    {
+        public static void Doubled(int[] source, int[] target, int count)
+        {
+            for (var i = 0; i < count; i++)
+                target[i] = source[i] * 2;
+        }
+
+        public static int[] Squares(int count)
+        {
+            var result = new int[count];
+            for (var i = 0; i < count; i++)
+                result[i] = i * i;
+            return result;
+        }
+
+        public static int Abs(int x)
+        {
+            if (x < 0)
+                return -x;
+            return x;
+        }
+
+        public static void StoreHash(int[] target, int x)
+        {
+            target[0] = x.GetHashCode();
+        }
+
+        public static void Alternate(int[] first, int[] second, int count)
+        {
+            var current = first;
+            var i = 0;
+            do
+            {
+                current[i] = i;
+                current = second;
+                i++;
+            } while (i < count);
+        }
+    }
+}
