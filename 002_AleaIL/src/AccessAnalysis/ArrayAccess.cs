@@ -36,10 +36,5 @@ namespace Alea.IL.AccessAnalysis
             return Array != null && other.Array != null && Array.Origins != null && other.Array.Origins != null
                    && Array.Origins.Overlaps(other.Array.Origins);
         }
-
-        public override string ToString()
-        {
-            return string.Format("{0} {1}", GetType().Name, Instruction);
-        }
     }
 }

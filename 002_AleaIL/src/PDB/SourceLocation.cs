@@ -19,10 +19,5 @@ namespace Alea.IL.PDB
             EndLine = endLine;
             EndColumn = endColumn;
         }
-
-        public override string ToString()
-        {
-            return string.Format("{0}({1},{2})-({3},{4})", FilePath, BeginLine, BeginColumn, EndLine, EndColumn);
-        }
     }
 }
