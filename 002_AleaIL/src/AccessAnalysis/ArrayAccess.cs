@@ -33,8 +33,7 @@ namespace Alea.IL.AccessAnalysis
         /// </summary>
         internal bool SharesArrayWith(ArrayAccess other)
         {
-            return Array != null && other.Array != null && Array.Origins != null && other.Array.Origins != null
-                   && Array.Origins.Overlaps(other.Array.Origins);
+            return Array.Origins.Overlaps(other.Array.Origins);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace Alea.IL.AccessAnalysis
             else if (opCode.Name.StartsWith("stelem"))
                 _blockAccesses.Add(new ArrayWriteAccess(_stackAnalyzer.Popped.Last(), instruction));
             else if (opCode.MatchesAny(OpCodes.Call, OpCodes.Callvirt, OpCodes.Newobj))
-                foreach (var argument in _stackAnalyzer.Popped.Where(value => value != null && value.Type.IsArray))
+                foreach (var argument in _stackAnalyzer.Popped.Where(value => value.Type.IsArray))
                     _blockAccesses.Add(new ArrayArgumentAccess(argument, instruction));
         }
 
