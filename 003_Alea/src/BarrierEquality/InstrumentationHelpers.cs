@@ -143,7 +143,7 @@ namespace BarrierEquality
                 if (knownAccessOpt != null) {
                     access = knownAccessOpt.Value;
                 }
-                else if (depth >= Common.Param.Get(@this.context.jo.Assembly).depthLimit) {
+                else if (depth >= Common.Param.Get(@this.context.Module.Assembly).depthLimit) {
                     access = new Tuple<bool, bool>(true, true);
                 }
                 else if (methodDefinition.HasBody) {
@@ -721,6 +721,11 @@ namespace BarrierEquality
         {
             public ModuleContext @this;
             
+            internal AssemblyNameLogger(ModuleContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override Unit Invoke(AssemblyNameReference assembly)
             {
                 this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<AssemblyNameReference , string>>(new IdentityStringFuncF(), new PrintfFormat<FSharpFunc<AssemblyNameReference , string> , Unit , string , string , AssemblyNameReference>("%O")).Invoke(assembly));
@@ -759,6 +764,11 @@ namespace BarrierEquality
         {
             public ModuleContext @this;
             
+            internal TypeReferenceLogger(ModuleContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override Unit Invoke(TypeReference ty)
             {
                 this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , string>>(new IdentityStringFuncG(), new PrintfFormat<FSharpFunc<string , string> , Unit , string , string , string>("%s")).Invoke(ty.FullName));
@@ -797,6 +807,11 @@ namespace BarrierEquality
         {
             public ModuleContext @this;
             
+            internal TypeDefinitionLogger(ModuleContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override Unit Invoke(TypeDefinition ty)
             {
                 this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , string>>(new IdentityStringFuncH(), new PrintfFormat<FSharpFunc<string , string> , Unit , string , string , string>("%s")).Invoke(ty.FullName));
@@ -942,6 +957,14 @@ namespace BarrierEquality
             
             public FSharpFunc<Tuple<bool , bool> , FSharpFunc<Tuple<bool , bool> , Tuple<bool , bool>>> tupleOr;
             
+            internal NodeAccessMapper(ModuleContext @this, int depth, MethodDefinition methodDefinition, FSharpFunc<Tuple<bool , bool> , FSharpFunc<Tuple<bool , bool> , Tuple<bool , bool>>> tupleOr) : base()
+            {
+                this.@this = @this;
+                this.depth = depth;
+                this.methodDefinition = methodDefinition;
+                this.tupleOr = tupleOr;
+            }
+
             public override Tuple<bool , bool> Invoke(ILNode node)
             {
                 return InstrumentationHelpers.ComputeNodeAccess(this.@this, depth, methodDefinition, tupleOr, node);
@@ -1257,6 +1280,11 @@ namespace BarrierEquality
         {
             public MethodBuildingContext @this;
             
+            internal BoolVariableFactory(MethodBuildingContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override VariableDefinition Invoke(Unit unitVar)
             {
                 return this.@this.addVariable(this.@this.moduleContext.moduleDefinition.TypeSystem.Boolean);
@@ -1268,6 +1296,11 @@ namespace BarrierEquality
         {
             public MethodBuildingContext @this;
             
+            internal BoolVariableFactoryB(MethodBuildingContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override VariableDefinition Invoke(Unit unitVar)
             {
                 return this.@this.addVariable(this.@this.moduleContext.moduleDefinition.TypeSystem.Boolean);
@@ -1279,6 +1312,11 @@ namespace BarrierEquality
         {
             public MethodBuildingContext @this;
             
+            internal BoolVariableFactoryC(MethodBuildingContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override VariableDefinition Invoke(Unit unitVar)
             {
                 return this.@this.addVariable(this.@this.moduleContext.moduleDefinition.TypeSystem.Boolean);
@@ -1290,6 +1328,11 @@ namespace BarrierEquality
         {
             public MethodBuildingContext @this;
             
+            internal BoolVariableFactoryD(MethodBuildingContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override VariableDefinition Invoke(Unit unitVar)
             {
                 return this.@this.addVariable(this.@this.moduleContext.moduleDefinition.TypeSystem.Boolean);
@@ -1334,6 +1377,13 @@ namespace BarrierEquality
             
             public FSharpRef<FSharpOption<SequencePoint>> currentSequencePointOpt;
             
+            internal SequencePointAction(MethodBuildingContext @this, FSharpFunc<Instruction , FSharpOption<FSharpFunc<MethodBuildingContext , Unit>>> tryGenAction, FSharpRef<FSharpOption<SequencePoint>> currentSequencePointOpt) : base()
+            {
+                this.@this = @this;
+                this.tryGenAction = tryGenAction;
+                this.currentSequencePointOpt = currentSequencePointOpt;
+            }
+
             /// <summary>
             /// Keeps the most recent non-null sequence point, so instructions without one are
             /// reported against the last known source location.
@@ -1369,6 +1419,15 @@ namespace BarrierEquality
             
             public Instruction current;
             
+            internal ResetFlagsSequence(MethodBuildingContext @this, VariableDefinition @var, IEnumerator<VariableDefinition> @enum, int state, Instruction current) : base()
+            {
+                this.@this = @this;
+                this.@var = @var;
+                this.@enum = @enum;
+                this.state = state;
+                this.current = current;
+            }
+
             public override int GenerateNext(ref IEnumerable<Instruction> next)
             {
                 switch (this.state) {
@@ -1632,6 +1691,11 @@ namespace BarrierEquality
         {
             public MethodContext @this;
             
+            internal AttributeLogger(MethodContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override Unit Invoke(CustomAttribute attribute)
             {
                 if (attribute.HasConstructorArguments) {
@@ -1714,6 +1778,11 @@ namespace BarrierEquality
         {
             public MethodContext @this;
             
+            internal VariableLogger(MethodContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override Unit Invoke(VariableDefinition variableDefinition)
             {
                 Context context = this.@this.context;
@@ -1754,6 +1823,11 @@ namespace BarrierEquality
         {
             public MethodContext @this;
             
+            internal InstructionLogger(MethodContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override Unit Invoke(Instruction instruction)
             {
                 this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<Instruction , string>>(new IdentityStringFuncP(), new PrintfFormat<FSharpFunc<Instruction , string> , Unit , string , string , Instruction>("%O")).Invoke(instruction));
@@ -1809,6 +1883,11 @@ namespace BarrierEquality
         {
             public MethodContext @this;
             
+            internal MethodAccessGetter(MethodContext @this) : base()
+            {
+                this.@this = @this;
+            }
+
             public override Tuple<bool , bool> Invoke(MethodReference methodReference)
             {
                 return this.@this.moduleContext.getMethodAccess(Common.resolveMethod(methodReference));
@@ -2576,6 +2655,17 @@ namespace BarrierEquality
             
             public Instruction current;
             
+            internal ResetCacheSequence(MethodBuildingContext ctx, MethodContext @this, Instruction instruction, Instruction currentInstruction, IEnumerator<Instruction> @enum, int state, Instruction current) : base()
+            {
+                this.ctx = ctx;
+                this.@this = @this;
+                this.instruction = instruction;
+                this.currentInstruction = currentInstruction;
+                this.@enum = @enum;
+                this.state = state;
+                this.current = current;
+            }
+
             public override int GenerateNext(ref IEnumerable<Instruction> next)
             {
                 switch (this.state) {
@@ -2664,6 +2754,13 @@ namespace BarrierEquality
             
             public Instruction instruction;
             
+            internal ResetCacheAction(MethodBuildingContext ctx, MethodContext @this, Instruction instruction) : base()
+            {
+                this.ctx = ctx;
+                this.@this = @this;
+                this.instruction = instruction;
+            }
+
             public override Unit Invoke(Unit unit)
             {
                 ctx.ReplaceInstruction(instruction, new ResetCacheSequence(ctx, this.@this, instruction, null, null, 0, null));

@@ -4,7 +4,7 @@ using System.Collections;
 using System.Linq;
 using System.Diagnostics;
 using Microsoft.FSharp.Core;
-using Microsoft.FSharp.Core.OptimizedClosures;
+using static Microsoft.FSharp.Core.OptimizedClosures;
 using Microsoft.FSharp.Collections;
 using Mono.Cecil;
 using Mono.Cecil.Cil;
@@ -550,6 +550,38 @@ namespace Alea.Instrumentation
             yield return TransformExpressionOrEmpty(transform, "condition.condition", symbolTable, true, condition.Condition);
             yield return TransformBlockOrEmpty(transform, "condition.true", symbolTable, true, condition.TrueBlock);
             yield return TransformBlockOrEmpty(transform, "condition.false", symbolTable, true, condition.FalseBlock);
+        }
+
+        internal static void dump(FSharpFunc<int, Mono.Cecil.Cil.Instruction> getInstruction, FSharpFunc<string, Unit> output, BarrierNode node)
+        {
+            WriteNode(getInstruction, output, "    ", 0, node);
+        }
+
+        /// <summary>
+        /// Moves the barriers gathered so far into one new sequence of merged, if there are any.
+        /// </summary>
+        internal static void la(List<BarrierNode> merged, List<Barrier> pending, Unit unitVar)
+        {
+            if (pending.Count > 0)
+            {
+                merged.Add(BarrierNode.NewBarrierSequence("merged", pending.ToArray()));
+                pending.Clear();
+            }
+        }
+
+        internal static BarrierNode optimizeMergeSequences(BarrierNode node)
+        {
+            return MergeNestedBlocks(node);
+        }
+
+        internal static BarrierNode optimizeDeleteBlocksByHostAccess(BarrierNode node)
+        {
+            return MergeRedundantBarriers(node);
+        }
+
+        internal static BarrierNode optimizeDeleteBarriersByHostAccess(BarrierNode node)
+        {
+            return MergeNodeBarriers(node);
         }
 
         [Serializable]

@@ -338,6 +338,52 @@ namespace Alea.Instrumentation
             return PrintfModule.PrintFormatToStringThen<FSharpOption<Tuple<int, ILExpression, ILExpression[], ILExpression>>, FSharpFunc<Type, FSharpOption<Tuple<int, ILExpression, ILExpression[], ILExpression>>>>(new ThrowingArraySetFactory(), new PrintfFormat<FSharpFunc<Type, FSharpOption<Tuple<int, ILExpression, ILExpression[], ILExpression>>>, Unit, string, FSharpOption<Tuple<int, ILExpression, ILExpression[], ILExpression>>, Type>("Unknown method call operand type %O.")).Invoke(expr.Operand.GetType());
         }
 
+        internal static void dump(FSharpFunc<string, Unit> output, ILBlock block)
+        {
+            WriteNode(output, 0, block);
+        }
+
+        /// <summary>
+        /// An element read: an Ldelem code (array, index) or an array type's "Get". Gives the rank,
+        /// the array and the indices.
+        /// </summary>
+        internal static FSharpOption<Tuple<int, ILExpression, ILExpression[]>> lv(ILExpression expr)
+        {
+            if (ilCodesLdelem.Contains(expr.Code))
+                return FSharpOption<Tuple<int, ILExpression, ILExpression[]>>.Some(new Tuple<int, ILExpression, ILExpression[]>(1, expr.Arguments[0], new[] { expr.Arguments[1] }));
+            return ilCodesCall.Contains(expr.Code) ? TryGetArrayGet(expr, null) : null;
+        }
+
+        /// <summary>
+        /// An element write: a Stelem code (array, index, value) or an array type's "Set". Gives
+        /// the rank, the array, the indices and the stored value.
+        /// </summary>
+        internal static FSharpOption<Tuple<int, ILExpression, ILExpression[], ILExpression>> lx(ILExpression expr)
+        {
+            if (ilCodesStelem.Contains(expr.Code))
+                return FSharpOption<Tuple<int, ILExpression, ILExpression[], ILExpression>>.Some(new Tuple<int, ILExpression, ILExpression[], ILExpression>(1, expr.Arguments[0], new[] { expr.Arguments[1] }, expr.Arguments[2]));
+            return ilCodesCall.Contains(expr.Code) ? TryGetArraySet(expr, null) : null;
+        }
+
+        /// <summary>
+        /// A call into host code: a call whose callee is not GPU-managed (an unresolved callee
+        /// counts as host code).
+        /// </summary>
+        internal static FSharpOption<Tuple<MethodReference, List<ILExpression>>> ls(ILExpression expr)
+        {
+            FSharpOption<Tuple<MethodReference, List<ILExpression>>> call = TryGetMethodCall(expr);
+            return call != null && !Common.MethodParam.Get(Common.resolveMethod(call.Value.Item1)).IsGpuManaged ? call : null;
+        }
+
+        /// <summary>
+        /// A call to a GPU-managed method, where device code may run.
+        /// </summary>
+        internal static FSharpOption<Tuple<MethodReference, List<ILExpression>>> lt(ILExpression expr)
+        {
+            FSharpOption<Tuple<MethodReference, List<ILExpression>>> call = TryGetMethodCall(expr);
+            return call != null && Common.MethodParam.Get(Common.resolveMethod(call.Value.Item1)).IsGpuManaged ? call : null;
+        }
+
         // Nested Types
         [Serializable]
         internal class IdentityString : FSharpFunc<string, string>

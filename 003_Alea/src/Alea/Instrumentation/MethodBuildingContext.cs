@@ -26,6 +26,28 @@ namespace Alea.Instrumentation
         internal Lazy<VariableDefinition> localHostWriteFlagVar;
         internal Lazy<VariableDefinition> localHostNoneFlagVar;
 
+        /// <summary>
+        /// The offset map is taken from the body as it is now, so it names the original
+        /// instructions that the ILAst ranges point at.
+        /// </summary>
+        internal MethodBuildingContext(ModuleContext moduleContext, MethodDefinition methodDefinition)
+        {
+            this.moduleContext = moduleContext;
+            this.methodDefinition = methodDefinition;
+            context = moduleContext.context;
+            instructionDictBegin = new Dictionary<Instruction, Instruction>();
+            instructionDictEnd = new Dictionary<Instruction, Instruction>();
+            instructionMapIgnores = new HashSet<Instruction>();
+            variables = new Dictionary<TypeReference, Queue<VariableDefinition>>();
+            ilProcessor = methodDefinition.Body.GetILProcessor();
+            mapOffsetToInstruction = MapModule.OfSeq(SeqModule.Map(new InstrumentationHelpers.InstructionOffsetPair(), methodDefinition.Body.Instructions));
+            localObjectCacheVars = new List<VariableDefinition>();
+            localHostReadFlagVar = Microsoft.FSharp.Control.LazyExtensions.Create(new InstrumentationHelpers.BoolVariableFactory(this));
+            localHostReadWriteFlagVar = Microsoft.FSharp.Control.LazyExtensions.Create(new InstrumentationHelpers.BoolVariableFactoryB(this));
+            localHostWriteFlagVar = Microsoft.FSharp.Control.LazyExtensions.Create(new InstrumentationHelpers.BoolVariableFactoryC(this));
+            localHostNoneFlagVar = Microsoft.FSharp.Control.LazyExtensions.Create(new InstrumentationHelpers.BoolVariableFactoryD(this));
+        }
+
         internal VariableDefinition AcquireVariable(TypeReference typeReference)
         {
             return acquireVariable(typeReference);

@@ -19,6 +19,14 @@ namespace Alea.Instrumentation
         internal Context context;
         internal Common.MethodParam param;
 
+        internal MethodContext(ModuleContext moduleContext, MethodDefinition methodDefinition)
+        {
+            this.moduleContext = moduleContext;
+            this.methodDefinition = methodDefinition;
+            context = moduleContext.context;
+            param = Common.MethodParam.Get(methodDefinition);
+        }
+
         internal void Instrument()
         {
             instrument();

@@ -28,6 +28,33 @@ namespace Alea.Instrumentation
 		internal MethodReference GetInManagedFlagMethod;
 		internal MethodReference SetInManagedFlagMethod;
 
+		/// <summary>
+		/// The module must reference exactly one Alea assembly of this version. The barrier methods
+		/// are taken from its GlobalImplicitMemoryTracker and imported into the module.
+		/// </summary>
+		internal ModuleContext(Context context)
+		{
+			this.context = context;
+			moduleDefinition = context.Module;
+			AssemblyNameReference[] aleaRefNames = Common.findAleaAssemblyNameReferences(moduleDefinition);
+			AssemblyNameReference aleaRefName = aleaRefNames.Length == 1 ? aleaRefNames[0] : FSharpFunc<int, Version>.InvokeFast(new InstrumentationHelpers.IntVersionAssemblyFunc(PrintfModule.PrintFormatToStringThen<AssemblyNameReference, FSharpFunc<int, FSharpFunc<Version, AssemblyNameReference>>>(new InstrumentationHelpers.ThrowingAssemblyFunc(), new PrintfFormat<FSharpFunc<int, FSharpFunc<Version, AssemblyNameReference>>, Unit, string, AssemblyNameReference, Tuple<int, Version>>("Found %d references to Alea %O, expected one."))), aleaRefNames.Length, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version);
+			aleaAssemblyDefinition = moduleDefinition.AssemblyResolver.Resolve(aleaRefName);
+			typeReferences = new Dictionary<Type, TypeReference>();
+			methodAccessDynamic = new Dictionary<string, Tuple<bool, bool>>();
+			methodAccessByAssemblies = new Dictionary<string, Tuple<bool, bool>>();
+			methodAccessByTypes = new Dictionary<string, Tuple<bool, bool>>();
+			methodAccessByMethods = new Dictionary<string, Tuple<bool, bool>>();
+			IEnumerable<MethodDefinition> trackerMethods = aleaAssemblyDefinition.MainModule.GetType("Alea.GlobalImplicitMemoryTracker").Methods;
+			ReadBarrierMethod = moduleDefinition.Import(SeqModule.Find(new InstrumentationHelpers.HostReadBarrierMatcher(), trackerMethods));
+			WriteBarrierMethod = moduleDefinition.Import(SeqModule.Find(new InstrumentationHelpers.HostWriteBarrierMatcher(), trackerMethods));
+			ReadWriteBarrierMethod = moduleDefinition.Import(SeqModule.Find(new InstrumentationHelpers.HostReadWriteBarrierMatcher(), trackerMethods));
+			ReadBarrierAllMethod = moduleDefinition.Import(SeqModule.Find(new InstrumentationHelpers.HostReadBarrierAllMatcher(), trackerMethods));
+			WriteBarrierAllMethod = moduleDefinition.Import(SeqModule.Find(new InstrumentationHelpers.HostWriteBarrierAllMatcher(), trackerMethods));
+			ReadWriteBarrierAllMethod = moduleDefinition.Import(SeqModule.Find(new InstrumentationHelpers.HostReadWriteBarrierAllMatcher(), trackerMethods));
+			GetInManagedFlagMethod = moduleDefinition.Import(SeqModule.Find(new InstrumentationHelpers.GetInManagedFlagMatcher(), trackerMethods));
+			SetInManagedFlagMethod = moduleDefinition.Import(SeqModule.Find(new InstrumentationHelpers.SetInManagedFlagMatcher(), trackerMethods));
+		}
+
 		internal MethodReference MethodGlobalHostReadBarrier
 		{
 			get { return ReadBarrierMethod; }
@@ -121,7 +148,7 @@ namespace Alea.Instrumentation
 			{
 				return cached;
 			}
-			TypeReference imported = moduleDefinition.ImportReference(ty);
+			TypeReference imported = moduleDefinition.Import(ty);
 			typeReferences.Add(ty, imported);
 			return imported;
 		}
@@ -220,7 +247,7 @@ namespace Alea.Instrumentation
 			TypeDefinition attributeType = aleaAssemblyDefinition.MainModule.GetType("Alea.__GpuManagedInstrumentedAttribute");
 			// SeqModule.Find throws if the attribute type has no parameterless constructor.
 			MethodDefinition constructor = SeqModule.Find<MethodDefinition>(new InstrumentationHelpers.CtorWithoutParamsMatcher(), attributeType.GetConstructors());
-			MethodReference constructorReference = moduleDefinition.ImportReference(constructor);
+			MethodReference constructorReference = moduleDefinition.Import(constructor);
 			CustomAttribute attribute = new CustomAttribute(constructorReference);
 			moduleDefinition.Assembly.CustomAttributes.Add(attribute);
 			return attribute;
@@ -239,7 +266,7 @@ namespace Alea.Instrumentation
 			}
 			TypeDefinition attributeType = aleaAssemblyDefinition.MainModule.GetType("Alea.GpuManagedParamAttribute");
 			MethodDefinition constructor = SeqModule.Find<MethodDefinition>(new InstrumentationHelpers.CtorThreeParamsMatcher(), attributeType.GetConstructors());
-			MethodReference constructorReference = moduleDefinition.ImportReference(constructor);
+			MethodReference constructorReference = moduleDefinition.Import(constructor);
 			CustomAttribute attribute = new CustomAttribute(constructorReference);
 			Common.Param param = Common.Param.Get(moduleDefinition.Assembly);
 			// The argument order (int depth, bool dump, bool debug) must match the three-parameter

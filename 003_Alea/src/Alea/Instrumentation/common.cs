@@ -269,6 +269,20 @@ namespace Alea.Instrumentation
         {
             internal global::Microsoft.FSharp.Collections.FSharpList<global::System.Collections.Generic.Dictionary<string, T>> scopeStack;
 
+            internal SymbolTable()
+            {
+                scopeStack = global::Microsoft.FSharp.Collections.FSharpList<global::System.Collections.Generic.Dictionary<string, T>>.Empty;
+            }
+
+            /// <summary>
+            /// A copy of the table as it stands: the scopes are new dictionaries, so later writes to
+            /// either table do not reach the other.
+            /// </summary>
+            internal SymbolTable(global::Alea.Instrumentation.Common.SymbolTable<T> table)
+            {
+                scopeStack = global::Microsoft.FSharp.Collections.ListModule.Map(new global::Alea.Instrumentation.Common.CopyDictionary<T>(), table.scopeStack);
+            }
+
             /// <summary>
             /// An empty F# list has a null tail, so this is true exactly when no scope has been
             /// pushed.
@@ -1525,6 +1539,57 @@ namespace Alea.Instrumentation
             {
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Read and write flags of two accesses joined: a flag is set when either access sets it.
+        /// </summary>
+        internal static global::System.Tuple<bool, bool> accessOr(bool read1, bool write1, bool read2, bool write2)
+        {
+            return new global::System.Tuple<bool, bool>(read1 || read2, write1 || write2);
+        }
+
+        /// <summary>
+        /// Host access from a GpuManagedHostAccess attribute: read and write flags, each true when
+        /// absent.
+        /// </summary>
+        internal static void mp(global::Microsoft.FSharp.Core.FSharpRef<global::Alea.Instrumentation.Common.MethodParam> methodParamRef, global::Mono.Cecil.CustomAttribute attribute)
+        {
+            global::Alea.Instrumentation.Common.MethodParam contents = methodParamRef.contents;
+            global::System.Tuple<bool, bool> access = new global::System.Tuple<bool, bool>(global::Alea.Instrumentation.Common.getCustomAttributeConstructorArgument<bool>(attribute, 0, global::Microsoft.FSharp.Core.FSharpOption<bool>.Some(true)), global::Alea.Instrumentation.Common.getCustomAttributeConstructorArgument<bool>(attribute, 1, global::Microsoft.FSharp.Core.FSharpOption<bool>.Some(true)));
+            methodParamRef.contents = new global::Alea.Instrumentation.Common.MethodParam(contents.paramInfo, contents.gpuManaged, contents.instrumented, contents.dumpOriginalFlag, contents.dumpInstrumentedFlag, contents.debugEnabled, contents.exclusive, global::Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<bool, bool>>.Some(access));
+        }
+
+        /// <summary>
+        /// Compares the MethodParam fields after Param, in declaration order, with the generic
+        /// comparer.
+        /// </summary>
+        internal static int mm(global::Alea.Instrumentation.Common.MethodParam @this, global::Alea.Instrumentation.Common.MethodParam obj, global::Microsoft.FSharp.Core.Unit unitVar)
+        {
+            return global::Alea.Instrumentation.Common.mo(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, @this, obj, 0, null);
+        }
+
+        /// <summary>
+        /// Returns paramResult when Param already ordered the two; otherwise compares the fields
+        /// after Param, in declaration order, false before true and None first.
+        /// </summary>
+        internal static int mo(global::System.Collections.IComparer comp, global::Alea.Instrumentation.Common.MethodParam @this, global::Alea.Instrumentation.Common.MethodParam obj, int paramResult, global::Microsoft.FSharp.Core.Unit unitVar)
+        {
+            if (paramResult != 0)
+            {
+                return paramResult;
+            }
+            bool[] flags = { @this.gpuManaged, @this.instrumented, @this.dumpOriginalFlag, @this.dumpInstrumentedFlag, @this.debugEnabled, @this.exclusive };
+            bool[] otherFlags = { obj.gpuManaged, obj.instrumented, obj.dumpOriginalFlag, obj.dumpInstrumentedFlag, obj.debugEnabled, obj.exclusive };
+            for (int index = 0; index < flags.Length; index++)
+            {
+                int flagResult = flags[index].CompareTo(otherFlags[index]);
+                if (flagResult != 0)
+                {
+                    return flagResult;
+                }
+            }
+            return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic(comp, @this.hostAccessOpt, obj.hostAccessOpt);
         }
     }
 }

@@ -13,15 +13,6 @@ namespace c.g.Instrumentation
     internal static class ILAstUtil
     {
         /// <summary>
-        /// Built from the store-element list on Alea.Instrumentation.ILAstUtil, not from
-        /// BlockCodeList here, so field order in this class does not affect it.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly HashSet<ILCode> ExtendedCodeSet =
-            new HashSet<ILCode>(
-                Alea.Instrumentation.ILAstUtil.StelemCodeList);
-
-        /// <summary>
         /// The nine Stelem forms, from Stelem_Any through Stelem_Ref, in a fixed order.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -38,12 +29,13 @@ namespace c.g.Instrumentation
                 ILCode.Stelem_Ref });
 
         /// <summary>
-        /// Filled from Alea.Instrumentation.ILAstUtil.LdelemCodeList at type initialization.
+        /// Built from the store-element list on Alea.Instrumentation.ILAstUtil, which is
+        /// BlockCodeList here, so it is declared after that list.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly HashSet<ILCode> PrimaryCodeSet =
+        internal static readonly HashSet<ILCode> ExtendedCodeSet =
             new HashSet<ILCode>(
-                Alea.Instrumentation.ILAstUtil.LdelemCodeList);
+                Alea.Instrumentation.ILAstUtil.StelemCodeList);
 
         /// <summary>
         /// Thirteen load forms, which include Ldelema because taking an element address also reads
@@ -67,12 +59,12 @@ namespace c.g.Instrumentation
                 ILCode.Ldelema });
 
         /// <summary>
-        /// Filled from Alea.Instrumentation.ILAstUtil.CallCodeList at type initialization.
+        /// Filled from Alea.Instrumentation.ILAstUtil.LdelemCodeList at type initialization.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly HashSet<ILCode> SecondaryCodeSet =
+        internal static readonly HashSet<ILCode> PrimaryCodeSet =
             new HashSet<ILCode>(
-                Alea.Instrumentation.ILAstUtil.CallCodeList);
+                Alea.Instrumentation.ILAstUtil.LdelemCodeList);
 
         /// <summary>
         /// Newobj is grouped with the call forms because constructing an object also invokes a
@@ -89,6 +81,14 @@ namespace c.g.Instrumentation
                 ILCode.CallvirtGetter,
                 ILCode.CallvirtSetter,
                 ILCode.Newobj });
+
+        /// <summary>
+        /// Filled from Alea.Instrumentation.ILAstUtil.CallCodeList at type initialization.
+        /// </summary>
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        internal static readonly HashSet<ILCode> SecondaryCodeSet =
+            new HashSet<ILCode>(
+                Alea.Instrumentation.ILAstUtil.CallCodeList);
 
         /// <summary>
         /// A plain static field with no locking, so concurrent increments can be lost.

@@ -1,0 +1,15 @@
+namespace c.g.Instrumentation
+{
+    using Microsoft.FSharp.Core;
+
+    /// <summary>
+    /// Storage behind Alea.Instrumentation.Common.logInfo and logDebug. Both discard messages
+    /// until Instrumentor.Instrument points them at its context.
+    /// </summary>
+    internal static class Common
+    {
+        internal static FSharpFunc<string, Unit> MessageWriter = new Alea.Instrumentation.Common.NoOpLogger();
+
+        internal static FSharpFunc<string, Unit> ErrorWriter = new Alea.Instrumentation.Common.NoOpDebugLogger();
+    }
+}
