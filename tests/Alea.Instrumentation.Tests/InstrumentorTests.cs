@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using Alea.Instrumentation;
 using Microsoft.CSharp;
 using Mono.Cecil;
 using Mono.Cecil.Cil;
@@ -18,7 +17,7 @@ namespace Alea.Instrumentation.Tests
     /// records its calls) and a user assembly that uses it, then instruments the user assembly
     /// once and writes it beside them.
     /// </summary>
-    public class InstrumentedAssembly
+    public class InstrumentedAssembly : IDisposable
     {
         const string AleaSource = @"
 using System; using System.Collections.Generic;
@@ -65,12 +64,17 @@ public static class Kernels {
 
         public InstrumentedAssembly()
         {
-            System.IO.Directory.CreateDirectory(Directory);
+            System.IO.Directory.CreateDirectory(Path.Combine(Directory, "Instrumented"));
             string alea = Compile("Alea", AleaSource);
             string user = Compile("User", UserSource, alea);
             Module = Instrument(user, Log);
             Module.Write(Path.Combine(Directory, "Instrumented", "User.dll"));
             File.Copy(alea, Path.Combine(Directory, "Instrumented", "Alea.dll"));
+        }
+
+        public void Dispose()
+        {
+            System.IO.Directory.Delete(Directory, true);
         }
 
         public string Compile(string name, string source, params string[] references)
@@ -86,7 +90,6 @@ public static class Kernels {
             var resolver = new DefaultAssemblyResolver();
             resolver.AddSearchDirectory(Directory);
             ModuleDefinition module = ModuleDefinition.ReadModule(path, new ReaderParameters { AssemblyResolver = resolver });
-            System.IO.Directory.CreateDirectory(Path.Combine(Directory, "Instrumented"));
             new Instrumentor { ModuleDefinition = module, LogInfoDel = log.Add, LogErrorDel = message => log.Add("error: " + message) }.Instrument();
             return module;
         }
