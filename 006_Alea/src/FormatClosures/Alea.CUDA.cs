@@ -8,7 +8,7 @@ namespace FormatClosures {
         /// that takes one string and yields the formatted text.
         /// </summary>
         [Serializable()]
-        internal class EmptyFormatFactory : FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, FSharpFunc<string, string>> {
+        internal partial class EmptyFormatFactory : FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, FSharpFunc<string, string>> {
             /// <summary>
             /// NoInlining keeps this call as its own frame, so it stays visible in stack traces.
             /// </summary>

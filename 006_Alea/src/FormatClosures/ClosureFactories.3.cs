@@ -301,7 +301,6 @@ namespace FormatClosures
             }
         }
 
-        [Serializable]
         internal partial class EmptyFormatFactory : FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, FSharpFunc<string, string>>
         {
             internal EmptyFormatFactory()

@@ -4,8 +4,6 @@ using Microsoft.FSharp.Core;
 
 namespace Messages
 {
-    [Serializable]
-    [CompilationMapping(SourceConstructFlags.ObjectType)]
     internal partial class MessageCatalog
     {
         /// <summary>

@@ -9,8 +9,7 @@ namespace Messages
     /// message built from two string-table entries and the caller's values. The number is
     /// hard-coded in each method and never read from the table.
     /// </summary>
-    [Serializable, CompilationMapping(SourceConstructFlags.ObjectType)]
-    internal class MessageCatalog
+    internal partial class MessageCatalog
     {
         /// <summary>
         /// NoInlining makes the JIT keep this as its own call, so it shows as a separate frame in

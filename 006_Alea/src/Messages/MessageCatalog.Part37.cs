@@ -144,7 +144,7 @@ namespace Messages
         /// The pattern is typed for two strings. First and second fill its holes in order, so
         /// swapping them swaps where they appear in the text.
         /// </summary>
-        internal static string FormatPairText(string first, string second)
+        internal static string FormatPairText2(string first, string second)
         {
             FSharpFunc<Tuple<string, TwoStringArgFormat>, FSharpFunc<string, FSharpFunc<string, string>>> formatter = new ClosureFactories.TwoArgFormatFactory();
             var keyAndFormat = new Tuple<string, TwoStringArgFormat>(

@@ -64,6 +64,16 @@ namespace Messages {
             }
             Initialized = (bool)value;
         }
+
+        /// <summary>
+        /// Reads the message text stored under key and formats it with the argument types of
+        /// format, so T is the curried function over the message's arguments.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static T ApplyFormat<T>(string key, global::Microsoft.FSharp.Core.PrintfFormat<T, global::Microsoft.FSharp.Core.Unit, string, string> format) {
+            string text = ResourceManagerCache.Value.GetString(key, CultureInfo.CurrentUICulture);
+            return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString(new global::Microsoft.FSharp.Core.PrintfFormat<T, global::Microsoft.FSharp.Core.Unit, string, string>(text));
+        }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static string LocalizedMessageOne(string text) {

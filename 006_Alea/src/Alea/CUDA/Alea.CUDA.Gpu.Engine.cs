@@ -1,9 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using Alea.CUDA.Builders;
-using Alea.CUDA.Common;
-using Alea.CUDA.Compilation;
+using static Alea.CUDA.Builders;
+using static Alea.CUDA.Common;
+using static Alea.CUDA.Compilation;
 using Alea.CUDA.Driver;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

@@ -5,10 +5,10 @@ using System.Numerics;
 using System.Runtime.InteropServices;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Quotations;
-using Alea.CUDA.Common;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
-using Alea.CUDA.LLVM;
+using static Alea.CUDA.Common;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
+using static Alea.CUDA.LLVM;
 
 
 namespace Alea.CUDA

@@ -4,8 +4,8 @@ using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using Alea.CUDA.Contexts;
-using Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
+using static Alea.CUDA.Constructs;
 
 namespace Alea.CUDA
 {

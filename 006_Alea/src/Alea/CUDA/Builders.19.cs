@@ -1,9 +1,9 @@
 using System;
-using FSharp = Microsoft.FSharp;
 using RT = System.Runtime;
 
 namespace Alea.CUDA
 {
+    using FSharp = Microsoft.FSharp;
     public static partial class Builders
     {
         public sealed partial class IRPropertyGetBuilder : Builders.OverloadableBuilder<System.Reflection.PropertyInfo, Builders.ICustomPropertyGetBuilder>

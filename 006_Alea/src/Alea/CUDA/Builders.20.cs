@@ -318,7 +318,7 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal partial class BuilderHolder<TContext, TProperty> : FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<TContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>> where TContext : IRModuleBuildingContext where TProperty : PropertyInfo
+        internal partial class BuilderHolder<a, b> : FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>> where a : IRModuleBuildingContext where b : PropertyInfo
         {
             /// <summary>
             /// This holds the builder for the declaring-type chain. This class itself only stores

@@ -6,8 +6,8 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Quotations;
 using Alea.CUDA;
-using Alea.CUDA.Contexts;
-using Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
+using static Alea.CUDA.Constructs;
 
 namespace Alea.CUDA
 {

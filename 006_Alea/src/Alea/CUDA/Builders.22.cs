@@ -5,8 +5,8 @@ namespace Alea.CUDA
     using Microsoft.FSharp.Quotations;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Collections;
-    using Alea.CUDA.Contexts;
-    using Alea.CUDA.Constructs;
+    using static Alea.CUDA.Contexts;
+    using static Alea.CUDA.Constructs;
 
     public static partial class Builders
     {

@@ -309,7 +309,7 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal partial class PropertyPartialApplication<TProperty, TValue> : FSharpFunc<TProperty, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<TValue, FSharpOption<Constructs.IRValue>>>> where TProperty : PropertyInfo where TValue : Constructs.IRValue
+        internal partial class PropertyPartialApplication<b, c> : FSharpFunc<b, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<c, FSharpOption<Constructs.IRValue>>>> where b : PropertyInfo where c : Constructs.IRValue
         {
             public FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>> Continuation;
         }

@@ -6,8 +6,8 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Quotations;
 using Alea.CUDA;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 
 
 namespace Alea.CUDA
@@ -268,10 +268,10 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal partial class ExpressionPropertySetClosure<a, b, c> : FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpFunc<c, FSharpOption<IRValue>>>>>>>
-          where a : IRModuleBuildingContext
-          where b : PropertyInfo
-          where c : IRValue
+        internal partial class ExpressionPropertySetClosure<TContext, TProperty, TValue> : FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<TContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpFunc<TValue, FSharpOption<IRValue>>>>>>>
+          where TContext : IRModuleBuildingContext
+          where TProperty : PropertyInfo
+          where TValue : IRValue
         {
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]
           public IRPropertySetBuilder Builder;

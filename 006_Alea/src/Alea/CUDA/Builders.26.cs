@@ -7,8 +7,8 @@ namespace Alea.CUDA
     using Microsoft.FSharp.Collections;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Quotations;
-    using Constructs;
-    using Contexts;
+    using static Constructs;
+    using static Contexts;
 
     public static partial class Builders
     {

@@ -8,9 +8,9 @@ namespace Alea.CUDA
   using Microsoft.FSharp.Collections;
   using Microsoft.FSharp.Quotations;
   using Alea.CUDA;
-  using Constructs;
-  using Contexts;
-  using LLVM;
+  using static Constructs;
+  using static Contexts;
+  using static LLVM;
 
   public static partial class Builders
   {

@@ -4,8 +4,8 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
-using Constructs;
-using Contexts;
+using static Constructs;
+using static Contexts;
 
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;

@@ -2,8 +2,8 @@ using System;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 
 namespace Alea.CUDA
 {

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Alea.CUDA;
-using Alea.CUDA.Constructs;
+using static Alea.CUDA.Constructs;
 
 namespace Alea.CUDA
 {

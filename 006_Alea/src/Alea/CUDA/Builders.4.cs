@@ -2,8 +2,8 @@ using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 
 namespace Alea.CUDA
 {

@@ -1,9 +1,9 @@
 using System;
 using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
-using Alea.CUDA.Common;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Common;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 
 namespace Alea.CUDA
 {

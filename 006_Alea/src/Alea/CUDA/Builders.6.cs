@@ -3,9 +3,9 @@ using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Collections;
-using Alea.CUDA.Common;
-using Alea.CUDA.Contexts;
-using Alea.CUDA.Constructs;
+using static Alea.CUDA.Common;
+using static Alea.CUDA.Contexts;
+using static Alea.CUDA.Constructs;
 
 namespace Alea.CUDA
 {

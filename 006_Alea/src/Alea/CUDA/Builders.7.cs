@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
-using Alea.CUDA.Common;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Common;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;

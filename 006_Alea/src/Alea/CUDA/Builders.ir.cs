@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Contexts;
 
 namespace Alea.CUDA
 {

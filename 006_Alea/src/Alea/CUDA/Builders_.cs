@@ -8,7 +8,7 @@ using Microsoft.FSharp.Quotations;
 
 namespace Alea.CUDA
 {
-    [CompilationMapping(SourceConstructFlags.Module)][AutoOpen]
+    [AutoOpen]
     public static partial class Builders
     {
         [Serializable]

@@ -11,31 +11,24 @@ namespace Alea.CUDA
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
     public partial class AddressSpace : global::System.Collections.IStructuralEquatable, global::System.IEquatable<Common.AddressSpace>, global::System.IComparable<Common.AddressSpace>, global::System.Collections.IStructuralComparable, global::System.IComparable
     {
-      [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       internal readonly int _tag;
 
-      [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       internal static readonly Common.AddressSpace _unique_Code = new Common.AddressSpace(0);
       /// <summary>Constructs a DU case</summary>
-      [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       internal static readonly Common.AddressSpace _unique_Generic = new Common.AddressSpace(1);
       /// <summary>Constructs a DU case</summary>
-      [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       internal static readonly Common.AddressSpace _unique_Global = new Common.AddressSpace(2);
       /// <summary>Constructs a DU case</summary>
-      [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       internal static readonly Common.AddressSpace _unique_Shared = new Common.AddressSpace(3);
       /// <summary>Constructs a DU case</summary>
-      [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       internal static readonly Common.AddressSpace _unique_Constant = new Common.AddressSpace(4);
       /// <summary>Constructs a DU case</summary>
-      [global::System.Diagnostics.DebuggerNonUserCode]
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       internal static readonly Common.AddressSpace _unique_Local = new Common.AddressSpace(5);
 
@@ -555,15 +548,12 @@ namespace Alea.CUDA
             }
         }
         
-        [global::System.Diagnostics.DebuggerNonUserCode]
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         internal readonly int _tag;
 
-        [global::System.Diagnostics.DebuggerNonUserCode]
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly Common.AddressSize _unique_Address32 = new Common.AddressSize(0);
         /// <summary>Constructs a DU case</summary>
-        [global::System.Diagnostics.DebuggerNonUserCode]
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly Common.AddressSize _unique_Address64 = new Common.AddressSize(1);
 

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using rd = System.Reflection;
-using Alea.CUDA.Builders;
+using static Alea.CUDA.Builders;
 
 namespace Alea.CUDA
 {

@@ -1,6 +1,6 @@
 using Alea.CUDA;
-using Alea.CUDA.Builders;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Builders;
+using static Alea.CUDA.Contexts;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 using Microsoft.FSharp.Core;
 
-using Common;
+using static Common;
 
 namespace Alea.CUDA
 {

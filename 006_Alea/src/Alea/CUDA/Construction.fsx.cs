@@ -1,7 +1,7 @@
 namespace Alea.CUDA
 {
-	using Alea.CUDA.Contexts;
-	using Alea.CUDA.Constructs;
+	using static Alea.CUDA.Contexts;
+	using static Alea.CUDA.Constructs;
 	using Microsoft.FSharp.Collections;
 	using Microsoft.FSharp.Core;
 	using Microsoft.FSharp.Core.CompilerServices;

@@ -341,7 +341,6 @@ namespace Alea.CUDA {
       }
     }
     
-    [System.Serializable()]
     internal partial class PointerResultHolder : Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> {
       [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> Function;

@@ -3,9 +3,9 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Alea.CUDA.Builders;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Builders;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 
 namespace Alea.CUDA
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Reflection;
-using Alea.CUDA.Builders;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Builders;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 using CudaBuilderRegistry;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

@@ -6,10 +6,10 @@ using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 
-using Alea.CUDA.Common;
-using Alea.CUDA.Contexts;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Builders;
+using static Alea.CUDA.Common;
+using static Alea.CUDA.Contexts;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Builders;
 
 namespace Alea.CUDA.Utilities
 {

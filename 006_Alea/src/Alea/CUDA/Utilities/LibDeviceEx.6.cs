@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.FSharp.Core;
 using Alea.CUDA;
-using Alea.CUDA.Constructs;
+using static Alea.CUDA.Constructs;
 
 namespace Alea.CUDA.Utilities
 {

@@ -7,9 +7,9 @@ using System.Runtime.InteropServices;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using Alea.CUDA.Builders;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Builders;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 
 namespace Alea.CUDA.Utilities
 {
