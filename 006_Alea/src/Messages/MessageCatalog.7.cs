@@ -3,7 +3,6 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Text;
-using Microsoft.FSharp.Text.StructuredFormat;
 using Microsoft.FSharp.Reflection;
 using Operators = Microsoft.FSharp.Core.Operators;
 using PairFormat = Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string,Microsoft.FSharp.Core.FSharpFunc<string,string>>,Microsoft.FSharp.Core.Unit,string,string,System.Tuple<string,string>>;

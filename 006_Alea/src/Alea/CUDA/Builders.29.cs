@@ -4,8 +4,8 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
-using static Constructs;
-using static Contexts;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 using Microsoft.FSharp.Core;
 
-using static Common;
+using static Alea.CUDA.Common;
 
 namespace Alea.CUDA
 {
