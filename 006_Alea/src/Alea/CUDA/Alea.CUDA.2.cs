@@ -42,7 +42,7 @@ namespace Alea.CUDA
             {
                 IRConstantBuilder cb = this;
                 Type type = cb.GetObjectType(constant);
-                FSharpOption<FieldInfo[]> opt1 = Util.CLRTypeUtil.cbq(type);
+                FSharpOption<FieldInfo[]> opt1 = Util.CLRTypeUtil.TryGetStructFields(type);
                 if (opt1 != null)
                 {
                     // A struct-shaped CLR value only becomes a struct constant when the target IR
@@ -67,7 +67,7 @@ namespace Alea.CUDA
                     }
                 }
 
-                FSharpOption<Type> opt4 = Util.CLRTypeUtil.cbr(type);
+                FSharpOption<Type> opt4 = Util.CLRTypeUtil.TryEnumUnderlyingType(type);
                 if (opt4 != null)
                 {
                     // An integer-like CLR value paired with a non-integer IR type is not converted

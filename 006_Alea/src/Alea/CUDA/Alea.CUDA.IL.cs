@@ -20,9 +20,9 @@ namespace Alea.CUDA
             internal FSharpOption<Constructs.IRType> BuildStructType(FSharpFunc<Type, Constructs.IRType> buildType, Contexts.IRModuleBuildingContext context, Type clrType)
             {
                 FSharpOption<Constructs.IRType> result;
-                // A None from cbq means this type is not handled as a struct. The method then
+                // A None from TryGetStructFields means this type is not handled as a struct. The method then
                 // returns None so the caller can try the next rule.
-                FSharpOption<FieldInfo[]> fieldsOption = Util.CLRTypeUtil.cbq(clrType);
+                FSharpOption<FieldInfo[]> fieldsOption = Util.CLRTypeUtil.TryGetStructFields(clrType);
                 if (fieldsOption == null)
                 {
                     result = null;
@@ -102,7 +102,7 @@ namespace Alea.CUDA
                     result = FSharpOption<Constructs.IRType>.Some(new Constructs.IRStructType(context.IRContext, buildingParam, refTypeHint));
                 }
 
-                // The result is cached in the context only when it is Some. A type that cbq
+                // The result is cached in the context only when it is Some. A type that TryGetStructFields
                 // declines leaves no cache entry, so the other rules can still try it.
                 OptionModule.Iterate(new CacheTypeAction(context, clrType), result);
                 return result;

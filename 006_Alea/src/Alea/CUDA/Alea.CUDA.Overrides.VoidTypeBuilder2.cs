@@ -264,7 +264,7 @@ namespace Alea.CUDA
 
           // Built with the same unqualified, generic-address-space settings as PointerTypeBuilder,
           // with the width again taken from the target's address size.
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, buildingCtx.CompileOptions.ccx, byteTyp, new global::Alea.CUDA.Common.TypeQualifier(false, false), FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(global::Alea.CUDA.Common.AddressSpace.Generic), (FSharpOption<global::Alea.CUDA.Common.Range>)null));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, buildingCtx.CompileOptions.ccx, byteTyp, new global::Alea.CUDA.Common.TypeQualifier(false, false), FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(global::Alea.CUDA.Common.AddressSpace.Generic), (FSharpOption<global::Alea.CUDA.Constructs.IRType>)null));
         }
       }
       [Serializable]
@@ -290,7 +290,7 @@ namespace Alea.CUDA
           // is 32 or 64 bits depending on compile options.
           global::Alea.CUDA.Common.AddressSize ccx = buildingCtx.CompileOptions.ccx;
           // The optional range is passed as None, so no range is attached to the pointer.
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, ccx, itemTyp0, typeQual, FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(addressSpace), (FSharpOption<global::Alea.CUDA.Common.Range>)null));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, ccx, itemTyp0, typeQual, FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(addressSpace), (FSharpOption<global::Alea.CUDA.Constructs.IRType>)null));
         }
       }
       [Serializable]

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Reflection;
-using Alea.CUDA.Util;
+using static Alea.CUDA.Util;
 using Microsoft.FSharp.Core;
 using static Alea.CUDA.Contexts;
 using static Alea.CUDA.Constructs;
@@ -145,7 +145,7 @@ namespace Alea.CUDA
         internal static FSharpOption<object> BuildArrayValue2(FSharpFunc<IRType, FSharpFunc<Type,
             FSharpFunc<IntPtr, object>>> k, IRType t, Type h, IntPtr p, Unit s)
         {
-            var cLR = CLRTypeUtil.cbr(h);
+            var cLR = CLRTypeUtil.TryEnumUnderlyingType(h);
             // An enum host type is read as its underlying integer through GetIntegerClrType and
             // then converted back to the enum. A non-integer IR type gives None, and Map keeps it
             // None.

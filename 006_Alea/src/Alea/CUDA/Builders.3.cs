@@ -390,12 +390,12 @@ namespace Alea.CUDA
             }
 
             /// <summary>
-            /// When cbr yields an element type, this type maps to the same IR type as that element
+            /// When TryEnumUnderlyingType yields an element type, this type maps to the same IR type as that element
             /// type. The recursive build result is cached under the outer type as well.
             /// </summary>
             internal FSharpOption<IRType> TryGetFromElementType(FSharpFunc<Type, IRType> build, IRModuleBuildingContext ctx, Type clrType)
             {
-                var elementType = Util.CLRTypeUtil.cbr(clrType);
+                var elementType = Util.CLRTypeUtil.TryEnumUnderlyingType(clrType);
                 if (elementType == null)
                 {
                     return null;

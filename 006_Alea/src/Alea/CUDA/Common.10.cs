@@ -13,8 +13,58 @@ namespace Alea.CUDA
     {
         #region SharedMemConfig
 
+        [Serializable]
+        [CompilationMapping(SourceConstructFlags.SumType)]
         public partial class SharedMemConfig : IStructuralEquatable, IEquatable<SharedMemConfig>, IComparable<SharedMemConfig>, IStructuralComparable, IComparable
         {
+            internal readonly int _tag;
+            internal static readonly Common.SharedMemConfig _unique_DefaultBankSize = new Common.SharedMemConfig(0);
+            internal static readonly Common.SharedMemConfig _unique_FourByteBankSize = new Common.SharedMemConfig(1);
+            internal static readonly Common.SharedMemConfig _unique_EightByteBankSize = new Common.SharedMemConfig(2);
+
+            internal SharedMemConfig(int _tag)
+            {
+                this._tag = _tag;
+            }
+
+            public static Common.SharedMemConfig DefaultBankSize { [CompilationMapping(SourceConstructFlags.UnionCase, 0)] get { return _unique_DefaultBankSize; } }
+
+            public static Common.SharedMemConfig FourByteBankSize { [CompilationMapping(SourceConstructFlags.UnionCase, 1)] get { return _unique_FourByteBankSize; } }
+
+            public static Common.SharedMemConfig EightByteBankSize { [CompilationMapping(SourceConstructFlags.UnionCase, 2)] get { return _unique_EightByteBankSize; } }
+
+            public int Tag { get { return _tag; } }
+
+            public int CompareTo(Common.SharedMemConfig obj)
+            {
+                return obj == null ? 1 : _tag.CompareTo(obj._tag);
+            }
+
+            public int CompareTo(object obj)
+            {
+                return CompareTo((Common.SharedMemConfig)obj);
+            }
+
+            public int CompareTo(object obj, IComparer comp)
+            {
+                return CompareTo((Common.SharedMemConfig)obj);
+            }
+
+            public bool Equals(object obj, IEqualityComparer comp)
+            {
+                return Equals(obj);
+            }
+
+            public int GetHashCode(IEqualityComparer comp)
+            {
+                return _tag;
+            }
+
+            public sealed override int GetHashCode()
+            {
+                return _tag;
+            }
+
             /// <summary>
             /// Tag 2 maps to the eight-byte bank size and tag 1 to the four-byte size. Every other
             /// tag falls through to the driver's default bank size.
@@ -49,6 +99,50 @@ namespace Alea.CUDA
                 
         }
 
+        /// <summary>
+        /// The kernel's preference between shared memory and L1 cache.
+        /// </summary>
+        [Serializable]
+        [CompilationMapping(SourceConstructFlags.SumType)]
+        public sealed class CacheConfig : IEquatable<CacheConfig>
+        {
+            internal readonly int _tag;
+            internal static readonly Common.CacheConfig _unique_PreferNone = new Common.CacheConfig(0);
+            internal static readonly Common.CacheConfig _unique_PreferShared = new Common.CacheConfig(1);
+            internal static readonly Common.CacheConfig _unique_PreferL1 = new Common.CacheConfig(2);
+            internal static readonly Common.CacheConfig _unique_PreferEqual = new Common.CacheConfig(3);
+
+            internal CacheConfig(int _tag)
+            {
+                this._tag = _tag;
+            }
+
+            public static Common.CacheConfig PreferNone { [CompilationMapping(SourceConstructFlags.UnionCase, 0)] get { return _unique_PreferNone; } }
+
+            public static Common.CacheConfig PreferShared { [CompilationMapping(SourceConstructFlags.UnionCase, 1)] get { return _unique_PreferShared; } }
+
+            public static Common.CacheConfig PreferL1 { [CompilationMapping(SourceConstructFlags.UnionCase, 2)] get { return _unique_PreferL1; } }
+
+            public static Common.CacheConfig PreferEqual { [CompilationMapping(SourceConstructFlags.UnionCase, 3)] get { return _unique_PreferEqual; } }
+
+            public int Tag { get { return _tag; } }
+
+            public bool Equals(Common.CacheConfig obj)
+            {
+                return obj != null && _tag == obj._tag;
+            }
+
+            public override bool Equals(object obj)
+            {
+                return Equals(obj as Common.CacheConfig);
+            }
+
+            public override int GetHashCode()
+            {
+                return _tag;
+            }
+        }
+
         #endregion
 
         #region SymbolTable
@@ -65,6 +159,11 @@ namespace Alea.CUDA
             /// taken through Scopes keep the old stack.
             /// </summary>
             internal FSharpList<Dictionary<string, T>> scopeStack;
+
+            public SymbolTable()
+            {
+                this.scopeStack = FSharpList<Dictionary<string, T>>.Empty;
+            }
 
             public bool IsEmpty
             {

@@ -557,6 +557,12 @@ namespace Alea.CUDA
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly Common.AddressSize _unique_Address64 = new Common.AddressSize(1);
 
+        public static class Tags
+        {
+            public const int Address32 = 0;
+            public const int Address64 = 1;
+        }
+
         [global::System.Diagnostics.DebuggerNonUserCode]
         internal AddressSize(int _tag)
         {

@@ -429,6 +429,13 @@ namespace Alea.CUDA
 
             internal int number;
 
+            public DeviceArch(int major, int minor)
+            {
+                this.major = major;
+                this.minor = minor;
+                this.number = major * 10 + minor;
+            }
+
             public int Major
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]

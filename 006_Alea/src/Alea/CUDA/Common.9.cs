@@ -100,6 +100,38 @@ namespace Alea.CUDA
                 return CompareTo((JITOptions)obj);
             }
 
+            public int CompareTo(object obj, IComparer comp)
+            {
+                return CompareTo((JITOptions)obj);
+            }
+
+            public bool Equals(JITOptions obj)
+            {
+                return obj != null
+                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<int>>(MaxRegisters2, obj.MaxRegisters2)
+                    && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<JITCacheMode>>(CacheMode2, obj.CacheMode2);
+            }
+
+            public bool Equals(object obj, IEqualityComparer comp)
+            {
+                return Equals(obj as JITOptions);
+            }
+
+            public override bool Equals(object obj)
+            {
+                return Equals(obj as JITOptions);
+            }
+
+            public int GetHashCode(IEqualityComparer comp)
+            {
+                return -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<JITCacheMode>>(comp, CacheMode2)
+                    + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<int>>(comp, MaxRegisters2) * 64);
+            }
+
+            public override int GetHashCode()
+            {
+                return GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+            }
         }
 
         public sealed partial class CompileOptions : IEquatable<CompileOptions>, IStructuralEquatable

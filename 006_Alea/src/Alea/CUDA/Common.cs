@@ -103,6 +103,27 @@ namespace Alea.CUDA
             return null;
         }
 
+        /// <summary>
+        /// The int held by a quotation Value node; None for anything else.
+        /// </summary>
+        internal static global::Microsoft.FSharp.Core.FSharpOption<int> IntConstant(global::Microsoft.FSharp.Quotations.FSharpExpr expr)
+        {
+            Microsoft.FSharp.Core.FSharpOption<System.Tuple<object, System.Type>> a = Microsoft.FSharp.Quotations.PatternsModule.ValuePattern(expr);
+            if (a != null && a.Value.Item1 is int)
+            {
+                return global::Microsoft.FSharp.Core.FSharpOption<int>.Some((int)a.Value.Item1);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Stops the compilation with error; T only lets it stand where a value is expected.
+        /// </summary>
+        public static T compilefailwith<T>(Alea.CUDA.Common.CompileError error)
+        {
+            throw new Alea.CUDA.Common.CompileErrorException(error);
+        }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetCompileErrorHash(System.Collections.IEqualityComparer comp, Alea.CUDA.Common.CompileError @this, Microsoft.FSharp.Core.Unit unitVar)
         {
@@ -302,6 +323,11 @@ namespace Alea.CUDA
         public class AlignAttribute : System.Attribute
         {
             internal int alignment;
+
+            public AlignAttribute(int alignment)
+            {
+                this.alignment = alignment;
+            }
 
             public int Alignment {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -102,6 +102,12 @@ namespace Alea.CUDA
 
             internal bool isConst;
 
+            public TypeQualifier(bool isConst, bool isVolatile)
+            {
+                this.isConst = isConst;
+                this.isVolatile = isVolatile;
+            }
+
             public bool IsConst {
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get {
@@ -248,6 +254,11 @@ namespace Alea.CUDA
         [CompilationMapping(SourceConstructFlags.SumType)]
         [DebuggerDisplay("{__DebugDisplay(),nq}")]
         public class FloatingPointKind : IEquatable<FloatingPointKind>, IComparable<FloatingPointKind>, IStructuralEquatable, IStructuralComparable, IComparable {
+            public static class Tags {
+                public const int Single = 0;
+                public const int Double = 1;
+            }
+
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             internal readonly int _tag;
 

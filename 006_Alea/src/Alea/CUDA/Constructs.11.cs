@@ -87,7 +87,7 @@ namespace Alea.CUDA
                 this.slots.Add(IRStructFieldSlot.NewField(clrIdx, name, this.@this.fieldTypes[clrIdx]));
                 // A padding slot is added only when the two layout values differ. When they are
                 // equal, the field is followed directly by the next slot.
-                if (layout.padding != layout.can)
+                if (layout.padding != layout.naturalPadding)
                 {
                     this.slots.Add(IRStructFieldSlot.NewPadding(layout.padding));
                 }

@@ -423,7 +423,7 @@ namespace Alea.CUDA
 
         /// <summary>
         /// Predicate over struct field layouts. It returns true when padding is negative or larger
-        /// than can.
+        /// than naturalPadding.
         /// </summary>
         [Serializable]
         internal class FieldLayoutPredicate : FSharpFunc<IRStructFieldLayout, bool>
@@ -438,7 +438,7 @@ namespace Alea.CUDA
                 System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override bool Invoke(IRStructFieldLayout layout)
             {
-                // A negative padding flags the field at once, without reading can.
+                // A negative padding flags the field at once, without reading naturalPadding.
                 if (layout.padding < 0)
                 {
                     return true;
@@ -446,12 +446,12 @@ namespace Alea.CUDA
                 else
                 {
                     // Reached only when padding is zero or more, so false means padding lies
-                    // between zero and can inclusive.
+                    // between zero and naturalPadding inclusive.
                     int value = layout.padding;
-                    int y = layout.can;
-                    // Flags the field when padding exceeds can; padding equal to can passes. With
-                    // padding 6 and can 4, 6 - 4 = 2 is not below zero, so false; with padding 2
-                    // and can 4, 2 - 4 = -2, so true.
+                    int y = layout.naturalPadding;
+                    // Flags the field when padding exceeds naturalPadding; padding equal to naturalPadding passes. With
+                    // padding 6 and naturalPadding 4, 6 - 4 = 2 is not below zero, so false; with padding 2
+                    // and naturalPadding 4, 2 - 4 = -2, so true.
                     return value - y < 0;
                 }
             }
@@ -562,6 +562,24 @@ namespace Alea.CUDA
             /// instance accumulates into its own list.
             /// </summary>
             public List<string> errors;
+
+            internal FieldLayoutReporter(IRStructType @this, List<string> errors)
+            {
+                this.@this = @this;
+                this.errors = errors;
+            }
+
+            /// <summary>
+            /// Reports field i when its offset is not a multiple of its alignment.
+            /// </summary>
+            public override Unit Invoke(int i, IRStructFieldLayout layout)
+            {
+                if (layout.byteOffset % layout.alignmentValue != 0)
+                {
+                    errors.Add(string.Format("Field {0} ({1}) at offset {2} is not aligned to {3}.", i, this.@this.fieldNames[i], layout.byteOffset, layout.alignmentValue));
+                }
+                return null;
+            }
         }
 
         [Serializable]
@@ -615,6 +633,59 @@ namespace Alea.CUDA
         /// Pads a string on the left to a fixed width held in length, for aligned columns in layout
         /// reports.
         /// </summary>
+        /// <summary>
+        /// Pads a cell on the right to the column width.
+        /// </summary>
+        [Serializable]
+        internal class LengthPadder : FSharpFunc<string, string>
+        {
+            public int length;
+
+            internal LengthPadder(int length)
+            {
+                this.length = length;
+            }
+
+            public override string Invoke(string str)
+            {
+                return str.PadRight(this.length);
+            }
+        }
+
+        /// <summary>
+        /// A column: the title, when there is one, then one cell per item.
+        /// </summary>
+        [Serializable]
+        internal class TitledFormatter<T> : FSharpFunc<FSharpFunc<T, string>, FSharpFunc<IEnumerable<T>, string[]>>
+        {
+            public FSharpOption<string> title;
+
+            internal TitledFormatter(FSharpOption<string> title)
+            {
+                this.title = title;
+            }
+
+            public override FSharpFunc<IEnumerable<T>, string[]> Invoke(FSharpFunc<T, string> format)
+            {
+                var title = this.title;
+                return FSharpFunc<IEnumerable<T>, string[]>.FromConverter(items =>
+                {
+                    var cells = new List<string>();
+                    if (title != null) cells.Add(title.Value);
+                    foreach (var item in items) cells.Add(format.Invoke(item));
+                    return cells.ToArray();
+                });
+            }
+        }
+
+        [Serializable]
+        internal class TitledHeaderTableClosure<T> : TitledFormatter<T>
+        {
+            internal TitledHeaderTableClosure(FSharpOption<string> title) : base(title)
+            {
+            }
+        }
+
         [Serializable]
         internal class LeftPadFunc : FSharpFunc<string, string>
         {

@@ -4,6 +4,14 @@ namespace Alea.CUDA
     {
         internal partial class LayoutMapperPartial : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
         {
+            [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+            public Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> Inner;
+
+            internal LayoutMapperPartial(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> inner)
+            {
+                this.Inner = inner;
+            }
+
             /// <summary>
             /// Binds the per-field formatter into the titled sequence formatter held in Inner and
             /// wraps the result so callers can pass an array of field layouts.
@@ -17,7 +25,7 @@ namespace Alea.CUDA
                 // The adapter only changes the accepted input from a sequence to an array. Output
                 // rows are whatever the sequence formatter produces for the same elements in the
                 // same order.
-                return new Constructs.StructFieldLayoutArrayAdapter(sequenceFormatter);
+                return new Constructs.LayoutArrayAdapter(sequenceFormatter);
             }
         }
 

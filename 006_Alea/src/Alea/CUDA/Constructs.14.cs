@@ -95,11 +95,11 @@ namespace Alea.CUDA
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        public override string Invoke(IRStructFieldLayout layout)
 	        {
-		        // Only the integer can is put into the format string taken from the string table.
+		        // Only the integer naturalPadding is put into the format string taken from the string table.
 		        // Other members of the layout never appear in this cell.
 		        return PrintfModule.PrintFormatToStringThen<FSharpFunc<int, string>>(
 			        new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.GetString2(271622)))
-				        .Invoke(layout.can);
+				        .Invoke(layout.naturalPadding);
 	        }
         }
 
@@ -177,12 +177,12 @@ namespace Alea.CUDA
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        public override string Invoke(IRStructFieldLayout layout)
 	        {
-		        // The result is padding minus can, so the caller must give a layout where padding
-		        // is at least can, or a negative number is printed. For example, padding 12 and
-		        // can 8 formats as 4, and equal values format as 0.
+		        // The result is padding minus naturalPadding, so the caller must give a layout where padding
+		        // is at least naturalPadding, or a negative number is printed. For example, padding 12 and
+		        // naturalPadding 8 formats as 4, and equal values format as 0.
 		        return PrintfModule.PrintFormatToStringThen<FSharpFunc<int, string>>(
 			        new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.GetString2(271630)))
-				        .Invoke(layout.padding - layout.can);
+				        .Invoke(layout.padding - layout.naturalPadding);
 	        }
         }
 

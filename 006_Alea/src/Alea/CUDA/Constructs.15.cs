@@ -339,6 +339,14 @@ namespace Alea.CUDA
             internal FSharpOption<IRType> tryType;
             internal FSharpOption<IRLambdaValue> tryLambda;
             internal int InitState;
+
+            public IRLambdaValue(IRType lambdaType, FSharpFunc<FSharpList<FSharpList<IRValue>>, IRValue> apply)
+            {
+                this.apply = apply;
+                this.tryType = FSharpOption<IRType>.Some(lambdaType);
+                this.tryLambda = FSharpOption<IRLambdaValue>.Some(this);
+                this.InitState = 1;
+            }
             public FSharpFunc<FSharpList<FSharpList<IRValue>>, IRValue> Apply
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -675,6 +683,36 @@ namespace Alea.CUDA
             internal FSharpOption<IRType> tryType;
             internal FSharpOption<IRReferenceValue> tryReference;
             internal int InitState;
+
+            /// <summary>
+            /// A reference of level n reaches its value through n loads from basePointer, so its
+            /// type is the pointee type n pointers down.
+            /// </summary>
+            public IRReferenceValue(IRValue basePointer, int level, FSharpFunc<IRValue, IRValue> load)
+            {
+                this.basePointer = basePointer;
+                this.level = level;
+                this.load = load;
+                this.basePointerType = basePointer.Type.Pointer;
+                IRType valueType = this.basePointerType.PointeeType;
+                for (int i = 1; i < level; i++)
+                {
+                    valueType = valueType.Pointer.PointeeType;
+                }
+                this.tryType = FSharpOption<IRType>.Some(valueType);
+                this.tryReference = FSharpOption<IRReferenceValue>.Some(this);
+                this.InitState = 1;
+            }
+
+            /// <summary>
+            /// The pointer to the value: the base pointer itself at level 1, otherwise the
+            /// pointer loaded one level further down.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal IRValue getPointer(int level, IRValue basePointer)
+            {
+                return level == 1 ? basePointer : getPointer(level - 1, load.Invoke(basePointer));
+            }
             public override FSharpOption<IRType> TryType
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -899,6 +937,40 @@ namespace Alea.CUDA
             /// through the value changes the properties instance it holds.
             /// </summary>
             internal IRValueProperties Properties;
+
+            internal IRValue()
+            {
+                this.Properties = IRValueProperties.Default;
+            }
+
+            public IRValue(IRType irType) : this(irType, IRValueProperties.Default)
+            {
+            }
+
+            public IRValue(IRType irType, IRValueProperties properties)
+            {
+                this.tryType = FSharpOption<IRType>.Some(irType);
+                this.Properties = properties;
+            }
+
+            public IRValue(nint llvm, IRType irType) : this(llvm, irType, IRValueProperties.Default)
+            {
+            }
+
+            public IRValue(nint llvm, IRType irType, IRValueProperties properties)
+                : this(Microsoft.FSharp.Control.LazyExtensions.CreateFromValue(llvm), irType, properties)
+            {
+            }
+
+            /// <summary>
+            /// The native value is made on first use of the handle.
+            /// </summary>
+            public IRValue(Lazy<nint> llvm, IRType irType, IRValueProperties properties)
+            {
+                this.tryLLVM = FSharpOption<Lazy<nint>>.Some(llvm);
+                this.tryType = FSharpOption<IRType>.Some(irType);
+                this.Properties = properties;
+            }
 
             public FSharpOption<object> TryObject
             {

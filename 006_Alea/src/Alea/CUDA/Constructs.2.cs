@@ -7,6 +7,11 @@ namespace Alea.CUDA
     {
         public partial class IRModule : DisposableLLVMObject
         {
+            public IRModule(IRContext irContext, string moduleName)
+                : base(OptionModule.Map<IntPtr, IntPtr>(new ModuleCreator(moduleName), irContext.TryLLVM))
+            {
+            }
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string ToString()
             {
@@ -89,6 +94,11 @@ namespace Alea.CUDA
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public class IRBuilder : DisposableLLVMObject
         {
+            public IRBuilder(IRContext irContext)
+                : base(OptionModule.Map<IntPtr, IntPtr>(new BuilderCreator(), irContext.TryLLVM))
+            {
+            }
+
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string ToString()
             {
@@ -146,6 +156,13 @@ namespace Alea.CUDA
             internal int size;
             internal int naturalAlignment;
             internal int alignment;
+
+            public IRTypeSizeInfo(int size, int naturalAlignment, int alignment)
+            {
+                this.size = size;
+                this.naturalAlignment = naturalAlignment;
+                this.alignment = alignment;
+            }
 
             public int Size
             {

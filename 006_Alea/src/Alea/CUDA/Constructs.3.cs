@@ -91,6 +91,14 @@ namespace Alea.CUDA
             internal FSharpOption<IRVoidType> tryVoid;
             internal int voidInitialized;
 
+            public IRVoidType(IRContext irContext)
+            {
+                this.irContext = irContext;
+                tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new VoidTypeFactory(), irContext.TryLLVM);
+                tryVoid = FSharpOption<IRVoidType>.Some(this);
+                voidInitialized = 1;
+            }
+
             public override FSharpOption<IntPtr> TryLLVM
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -147,6 +155,15 @@ namespace Alea.CUDA
             internal FSharpOption<IRTypeSizeInfo> trySizeInfo;
             internal FSharpOption<IRBoolType> tryBool;
             internal int boolInitialized;
+
+            public IRBoolType(IRContext irContext)
+            {
+                this.irContext = irContext;
+                tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new BoolTypeFactory(), irContext.TryLLVM);
+                trySizeInfo = FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(1, 1, 1));
+                tryBool = FSharpOption<IRBoolType>.Some(this);
+                boolInitialized = 1;
+            }
 
             /// <summary>
             /// Bool, integer and floating-point types report as value types; the array types shown
@@ -235,6 +252,17 @@ namespace Alea.CUDA
             internal FSharpOption<IRTypeSizeInfo> trySizeInfo;
             internal FSharpOption<IRIntegerType> tryInteger;
             internal int integerInitialized;
+
+            public IRIntegerType(IRContext irContext, int bits, bool signed)
+            {
+                this.irContext = irContext;
+                this.bits = bits;
+                this.signed = signed;
+                tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new IntegerTypeFactory { @this = this }, irContext.TryLLVM);
+                trySizeInfo = FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(bits / 8, bits / 8, bits / 8));
+                tryInteger = FSharpOption<IRIntegerType>.Some(this);
+                integerInitialized = 1;
+            }
 
             public int Bits
             {
@@ -408,6 +436,17 @@ namespace Alea.CUDA
             internal FSharpOption<IRFloatingPointType> tryFloatingPoint;
             internal int floatInitialized;
 
+            public IRFloatingPointType(IRContext irContext, Common.FloatingPointKind kind)
+            {
+                this.irContext = irContext;
+                this.kind = kind;
+                tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new FloatingPointTypeFactory { @this = this }, irContext.TryLLVM);
+                int size = kind.IsSingle ? 4 : 8;
+                trySizeInfo = FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(size, size, size));
+                tryFloatingPoint = FSharpOption<IRFloatingPointType>.Some(this);
+                floatInitialized = 1;
+            }
+
             public Common.FloatingPointKind Kind
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -515,6 +554,23 @@ namespace Alea.CUDA
             internal FSharpOption<IRArrayType> tryArray;
             internal FSharpOption<IRRefTypeHint> tryRefTypeHint;
             internal int arrayInitialized;
+
+            /// <summary>
+            /// The array is laid out like its elements, one after the other; an element type
+            /// without size gives an array without size.
+            /// </summary>
+            public IRArrayType(IRContext irContext, IRType elementType, int length, IRRefTypeHint refTypeHint)
+            {
+                this.irContext = irContext;
+                this.elementType = elementType;
+                this.length = length;
+                tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new ArrayTypeFactory { @this = this }, irContext.TryLLVM);
+                var elementSize = elementType.TrySizeInfo;
+                trySizeInfo = elementSize == null ? null : FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(elementSize.Value.Size * length, elementSize.Value.NaturalAlignment, elementSize.Value.Alignment));
+                tryArray = FSharpOption<IRArrayType>.Some(this);
+                tryRefTypeHint = FSharpOption<IRRefTypeHint>.Some(refTypeHint);
+                arrayInitialized = 1;
+            }
 
             /// <summary>
             /// Virtual so the 2D subtype can report 2; the one-dimensional type always reports 1.
@@ -655,6 +711,17 @@ namespace Alea.CUDA
             internal int cols;
             internal FSharpOption<IRArray2DType> tryArray2D;
             internal int array2DInitialized;
+
+            public IRArray2DType(IRContext irContext, IRType elementType, int rows, int cols, Common.Array2DStorageOrder order, IRRefTypeHint refTypeHint)
+                : base(irContext, elementType, rows * cols, refTypeHint)
+            {
+                this.elementType = elementType;
+                this.rows = rows;
+                this.cols = cols;
+                this.order = order;
+                tryArray2D = FSharpOption<IRArray2DType>.Some(this);
+                array2DInitialized = 1;
+            }
 
             /// <summary>
             /// Rows of the 2D array.

@@ -366,6 +366,106 @@ namespace Alea.CUDA
             internal int initState;
 
             /// <summary>
+            /// Lays the fields out: offsets from the layout hint, or each field's end rounded up
+            /// to the next field's alignment (the struct's own for the last); then the slots,
+            /// with explicit padding wherever it differs from the natural one, the field infos
+            /// and the native type. A layout that verify rejects throws.
+            /// </summary>
+            public IRStructType(IRContext irContext, IRStructOrUnionBuildingParam param, FSharpOption<IRRefTypeHint> refTypeHint)
+            {
+                this.irContext = irContext;
+                this.tryRefTypeHint = refTypeHint;
+                this.param = param;
+                Tuple<string, IRType>[] fields = param.Fields;
+                int n = fields.Length;
+                fieldNames = new string[n];
+                fieldTypes = new IRType[n];
+                int[] fieldSizes = new int[n];
+                int[] fieldAlignments = new int[n];
+                int[] fieldNaturalAlignments = new int[n];
+                packed = param.AlignmentKind.IsPacked;
+                structAlignment = 1;
+                structNaturalAlignment = 1;
+                for (int i = 0; i < n; i++)
+                {
+                    fieldNames[i] = fields[i].Item1;
+                    fieldTypes[i] = fields[i].Item2;
+                    IRTypeSizeInfo sizeInfo = fieldTypes[i].SizeInfo;
+                    fieldSizes[i] = sizeInfo.Size;
+                    fieldNaturalAlignments[i] = sizeInfo.NaturalAlignment;
+                    fieldAlignments[i] = packed ? 1 : sizeInfo.Alignment;
+                    structAlignment = Math.Max(structAlignment, fieldAlignments[i]);
+                    structNaturalAlignment = Math.Max(structNaturalAlignment, fieldNaturalAlignments[i]);
+                }
+                if (param.AlignmentKind.IsSpecified)
+                {
+                    structAlignment = ((IRStructOrUnionAlignmentKind.Specified)param.AlignmentKind).item;
+                }
+                int[] nextFieldAlignments = new int[n];
+                int[] nextFieldNaturalAlignments = new int[n];
+                for (int i = 0; i < n; i++)
+                {
+                    nextFieldAlignments[i] = Constructs.NextFieldAlignment(this, n, fieldAlignments, i);
+                    nextFieldNaturalAlignments[i] = Constructs.NextFieldNaturalAlignment(this, n, fieldNaturalAlignments, i);
+                }
+                int[] fieldOffsets;
+                if (param.LayoutHint != null)
+                {
+                    fieldOffsets = param.LayoutHint.Value.FieldOffsets;
+                    structSize = param.LayoutHint.Value.StructSize;
+                }
+                else
+                {
+                    FSharpRef<int> currentOffset = new FSharpRef<int>(0);
+                    fieldOffsets = ArrayModule.MapIndexed<IRType, int>(new FieldOffsetAssigner(fieldSizes, nextFieldAlignments, currentOffset), fieldTypes);
+                    structSize = currentOffset.contents;
+                }
+                int[] nextFieldOffsets = new int[n];
+                for (int i = 0; i < n; i++)
+                {
+                    nextFieldOffsets[i] = Constructs.NextFieldOffset(this, n, fieldOffsets, i);
+                }
+                fieldLayouts = new IRStructFieldLayout[n];
+                for (int i = 0; i < n; i++)
+                {
+                    fieldLayouts[i] = Constructs.CreateFieldLayout(fieldSizes, fieldAlignments, nextFieldAlignments, fieldNaturalAlignments, nextFieldNaturalAlignments, fieldOffsets, nextFieldOffsets, i);
+                }
+                var slots = new System.Collections.Generic.List<IRStructFieldSlot>();
+                ArrayModule.IterateIndexed<string>(new FieldSlotAppender { @this = this, slots = slots }, fieldNames);
+                fieldSlots = slots.ToArray();
+                hasTailPadding = n > 0 && fieldSlots[fieldSlots.Length - 1].IsPadding;
+                fieldSlotsWithoutTailPadding = hasTailPadding ? ArrayModule.Take<IRStructFieldSlot>(fieldSlots.Length - 1, fieldSlots) : fieldSlots;
+                fieldInfos = ArrayModule.SortBy<IRStructFieldInfo, int>(new FieldInfoIndexSelector(), ArrayModule.Choose<Tuple<int, IRStructFieldSlot>, IRStructFieldInfo>(new FieldInfoOptionSelector(), ArrayModule.MapIndexed<IRStructFieldSlot, Tuple<int, IRStructFieldSlot>>(new IndexedSlotTupler(), fieldSlots)));
+                fieldInfoDict = MapModule.Empty<string, IRStructFieldInfo>();
+                foreach (IRStructFieldInfo fieldInfo in fieldInfos)
+                {
+                    fieldInfoDict = fieldInfoDict.Add(fieldInfo.name, fieldInfo);
+                }
+                tryLLVM = OptionModule.Map<nint, nint>(new StructFieldSlotsTypeFactory { @this = this }, irContext.TryLLVM);
+                tryLLVMWithoutTailPadding = OptionModule.Map<nint, nint>(new StructFieldSlotsNoTailPaddingTypeFactory { @this = this }, irContext.TryLLVM);
+                trySizeInfo = FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(structSize, structNaturalAlignment, structAlignment));
+                tryStruct = FSharpOption<IRStructType>.Some(this);
+                errors = verify();
+                initState = 1;
+                if (errors.Length > 0)
+                {
+                    throw new Exception(string.Join(Environment.NewLine, errors));
+                }
+            }
+
+            /// <summary>
+            /// Prints the struct and the layout of each field.
+            /// </summary>
+            internal void dump()
+            {
+                Console.Out.WriteLine(this);
+                for (int i = 0; i < fieldLayouts.Length; i++)
+                {
+                    Console.Out.WriteLine("{0}: {1}", fieldNames[i], fieldLayouts[i]);
+                }
+            }
+
+            /// <summary>
             /// Every public member here first checks initState and calls FailInit while it is below
             /// 1, so nothing can be read before the object's construction has finished; keep this
             /// guard on any member added later.

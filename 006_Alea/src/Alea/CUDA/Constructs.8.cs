@@ -15,6 +15,8 @@ namespace Alea.CUDA
 
         public partial class IRUnionType : IRType
         {
+            internal IRType[] fieldTypes;
+
             public override string ToString()
             {
                 // A null field array is an error rather than rendering as an empty union. An empty
@@ -62,6 +64,25 @@ namespace Alea.CUDA
             internal FSharpOption<IRTypeSizeInfo> trySizeInfo;
             internal FSharpOption<IRPointerType> tryPointer;
             internal int initState;
+
+            /// <summary>
+            /// A pointer is as wide as the target's addresses, whatever it points to.
+            /// </summary>
+            public IRPointerType(IRContext irContext, Common.AddressSize addressSize, IRType pointeeType, Common.TypeQualifier qualifier, Common.AddressSpace addressSpace, FSharpOption<IRType> reflectedType)
+            {
+                base.irContext = irContext;
+                this.irContext = irContext;
+                this.addressSize = addressSize;
+                this.pointeeType = pointeeType;
+                this.qualifier = qualifier;
+                this.addressSpace = addressSpace;
+                tryReflectedType = reflectedType;
+                tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new PointerTypeFactory { @this = this }, irContext.TryLLVM);
+                int size = addressSize.IsAddress64 ? 8 : 4;
+                trySizeInfo = FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(size, size, size));
+                tryPointer = FSharpOption<IRPointerType>.Some(this);
+                initState = 1;
+            }
 
             public Common.AddressSize AddressSize
             {

@@ -649,6 +649,14 @@ namespace Alea.CUDA
 
             internal int initState;
 
+            public IRCLRObjectType(IRContext irContext, Type clrType)
+            {
+                this.irContext = irContext;
+                this.clrType = clrType;
+                tryCLRObject = FSharpOption<IRCLRObjectType>.Some(this);
+                initState = 1;
+            }
+
             /// <summary>
             /// Returns the result typed as the IRType base so callers stay kind-agnostic; use
             /// TryCLRObject or IsCLRObject to recover the specific type.

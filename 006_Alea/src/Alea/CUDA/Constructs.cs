@@ -16,6 +16,11 @@ namespace Alea.CUDA
         {
             internal FSharpOption<IntPtr> llvmHandle;
 
+            public DisposableLLVMObject(FSharpOption<IntPtr> llvmHandle)
+            {
+                this.llvmHandle = llvmHandle;
+            }
+
             public bool Attached { [MethodImpl(MethodImplOptions.NoInlining)] get { return 
 (FSharpOption<IntPtr>.get_IsSome(this.llvmHandle));  } }
 
@@ -86,6 +91,13 @@ namespace Alea.CUDA
         [Serializable]
         public class IRContext : DisposableLLVMObject
         {
+            /// <summary>
+            /// An empty handle makes a detached context, whose types carry no native object.
+            /// </summary>
+            public IRContext(FSharpOption<IntPtr> llvmContext) : base(llvmContext)
+            {
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override string ToString()
             { return
@@ -634,6 +646,17 @@ namespace Alea.CUDA
                     return FSharpFunc<string, string>.InvokeFast<string>(new Constructs.CurriedStringForwarder(format2), a,
                         Constructs.FormatPointerLevels(level - 1, pointerType.PointeeType.Pointer));
             }
+        }
+
+        /// <summary>
+        /// Reads element index out of a constant array and formats it with the element type.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string strArrayElementConstantLLVM(Constructs.IRValue @this, IntPtr llvmValue, Constructs.IRType irIndexType,
+            Constructs.IRType elementType, int index)
+        {
+            IntPtr value = LLVMInterop.LLVMConstExtractElement(llvmValue, LLVMInterop.LLVMConstInt(irIndexType.LLVM, (ulong)index, 1));
+            return @this.strConstantLLVM(value, null, elementType);
         }
 
         /// <summary>

@@ -368,6 +368,14 @@ namespace Alea.CUDA
             internal dim3 gridDim;
             internal dim3 blockDim;
 
+            public LaunchParam(dim3 gridDim, dim3 blockDim, int sharedMemorySize, FSharpOption<Engine.Stream> stream)
+            {
+                this.gridDim = gridDim;
+                this.blockDim = blockDim;
+                this.sharedMemorySize = sharedMemorySize;
+                this.stream = stream;
+            }
+
             public dim3 GridDim
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]

@@ -303,6 +303,17 @@ namespace Alea.CUDA
       /// </summary>
       internal int initState;
 
+      public IRFunctionType(Constructs.IRContext irContext, Constructs.IRFunctionParamSlot returnSlot, Microsoft.FSharp.Collections.FSharpList<Constructs.IRFunctionParamSlot> paramSlots)
+      {
+        this.irContext = irContext;
+        this.returnSlot = returnSlot;
+        this.paramSlots = paramSlots;
+        this.numParams = LazyExtensions.Create<int>(new Constructs.ParamSlotCountGetter { @this = this });
+        this.tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new Constructs.FunctionLlvmTypeBuilder { @this = this }, irContext.TryLLVM);
+        this.tryFunction = Microsoft.FSharp.Core.FSharpOption<Constructs.IRFunctionType>.Some(this);
+        this.initState = 1;
+      }
+
       /// Gets return type slot.
       public Constructs.IRFunctionParamSlot ReturnSlot
       {
@@ -404,6 +415,15 @@ namespace Alea.CUDA
       internal Microsoft.FSharp.Core.FSharpOption<Constructs.IRType> inputType;
       internal Microsoft.FSharp.Core.FSharpOption<Constructs.IRLambdaType> tryLambda;
       internal int initState;
+
+      public IRLambdaType(Constructs.IRContext irContext, Microsoft.FSharp.Core.FSharpOption<Constructs.IRType> inputType, Microsoft.FSharp.Core.FSharpOption<Constructs.IRType> outputType)
+      {
+        this.irContext = irContext;
+        this.inputType = inputType;
+        this.outputType = outputType;
+        this.tryLambda = Microsoft.FSharp.Core.FSharpOption<Constructs.IRLambdaType>.Some(this);
+        this.initState = 1;
+      }
 
       /// IRType param to start with.
       public Constructs.IRType InputType

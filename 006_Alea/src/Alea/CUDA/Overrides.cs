@@ -327,7 +327,7 @@ namespace Alea.CUDA
                 {
                     // Any floating-point kind other than Double comes back unchanged, with its own
                     // IR type. It is not recast to targetType.
-                    if (sourceType.FloatingPoint.Kind.Tag != global::Alea.CUDA.Constructs.IRFloatingPointKind.Tags.Double)
+                    if (sourceType.FloatingPoint.Kind.Tag != global::Alea.CUDA.Common.FloatingPointKind.Tags.Double)
                     {
                         return global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>.Some(value);
                     }
@@ -372,7 +372,7 @@ namespace Alea.CUDA
                 {
                     // Any floating-point kind other than Single comes back unchanged, with its own
                     // IR type. It is not recast to targetType.
-                    if (sourceType.FloatingPoint.Kind.Tag != global::Alea.CUDA.Constructs.IRFloatingPointKind.Tags.Single)
+                    if (sourceType.FloatingPoint.Kind.Tag != global::Alea.CUDA.Common.FloatingPointKind.Tags.Single)
                     {
                         return global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>.Some(value);
                     }

@@ -22,6 +22,11 @@ namespace Alea.CUDA
         {
             internal string registerName;
 
+            public SRegFieldAttribute(string registerName)
+            {
+                this.registerName = registerName;
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomFieldGetBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, FieldInfo info)
             {
@@ -187,6 +192,18 @@ namespace Alea.CUDA
         public partial class SRegTripleAttribute : Attribute, Builders.ICustomPropertyGetBuilder
         {
             internal string sregName, firstFunctionName, secondFunctionName, thirdFunctionName;
+
+            /// <summary>
+            /// The three components are read as sregName.x, .y and .z, the names that
+            /// SRegFieldAttribute builds for a single component.
+            /// </summary>
+            public SRegTripleAttribute(string sregName)
+            {
+                this.sregName = sregName;
+                this.firstFunctionName = sregName + ".x";
+                this.secondFunctionName = sregName + ".y";
+                this.thirdFunctionName = sregName + ".z";
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomPropertyGetBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, PropertyInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
@@ -1003,6 +1020,12 @@ namespace Alea.CUDA
             /// is done.
             /// </summary>
             internal Lazy<Constructs.IRType> elementType;
+
+            public deviceptr(nint address)
+            {
+                this.address = address;
+                this.elementType = Microsoft.FSharp.Control.LazyExtensions.Create<Constructs.IRType>(new TypeBuilderThunk<T>());
+            }
 
             #region Properties
 

@@ -208,7 +208,7 @@ namespace Alea.CUDA
           [CompilationArgumentCounts(new int[]{ 1, 1, 1, 1 })]
           internal Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit> TryMarshalStructOrArray(Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>> a, Alea.CUDA.Constructs.IRType b, object c, nint d) {
             var e = c.GetType();
-            var f = Alea.CUDA.Util.CLRTypeUtil.TryStructFields(e);
+            var f = Alea.CUDA.Util.CLRTypeUtil.TryGetStructFields(e);
             if (f != null) {
               // Types with struct fields are copied by the runtime's structure marshaling, which
               // writes into the buffer without freeing any earlier contents.
