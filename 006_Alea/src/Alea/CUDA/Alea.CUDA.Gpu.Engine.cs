@@ -134,12 +134,12 @@ namespace Alea.CUDA
                 // Rejects PTX built for a newer architecture than the device reports, before any
                 // driver call is made. The message lists both architectures so the mismatch can be
                 // seen.
-                if (ptxm.LinkSettings.targetArch.number > this.Device.lazyArch.Value.number)
+                if (ptxm.LinkSettings.arch.number > this.Device.lazyArch.Value.number)
                 {
                     var format = new PrintfFormat<FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>, Unit, string, Unit>(
                         "PTX is compiled to work for arch %A, which is too high for device. Device supports up to arch %A.");
                     FSharpFunc<DeviceArch, DeviceArch>.InvokeFast(ExtraTopLevelOperators.PrintFormatToStringThenFail(format),
-                        ptxm.LinkSettings.targetArch, this.Device.lazyArch.Value);
+                        ptxm.LinkSettings.arch, this.Device.lazyArch.Value);
                 }
 
                 // Module loading and the entry lookup run together on the worker thread. A module

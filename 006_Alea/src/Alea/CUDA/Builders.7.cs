@@ -90,8 +90,8 @@ namespace Alea.CUDA
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public void BuildVarBind(IRModuleBuildingContext ctx, FSharpVar var, IRValue irValue)
             {
-                var useDef = ctx.CompileOptions.UseDefinitionMutableNotConstAlways;
-                var immutableIgnoresConstness = ctx.CompileOptions.ImmutableIgnoresConstness;
+                var useDef = ctx.CompileOptions.VarDebug;
+                var immutableIgnoresConstness = ctx.CompileOptions.FixInlineFunctionIssue;
                 // A variable is const-qualified only when it is immutable and the
                 // ImmutableIgnoresConstness option is off; every other binding gets a non-const
                 // qualifier.
@@ -134,8 +134,8 @@ namespace Alea.CUDA
                 // of its storage.
                 var irVarValue = ctx.IRVariableTable[@var.Name];
 
-                var useDef = ctx.CompileOptions.UseDefinitionMutableNotConstAlways;
-                var immutableIgnoresConstness = ctx.CompileOptions.ImmutableIgnoresConstness;
+                var useDef = ctx.CompileOptions.VarDebug;
+                var immutableIgnoresConstness = ctx.CompileOptions.FixInlineFunctionIssue;
 
                 // Setting is refused for immutable variables unless the ImmutableIgnoresConstness
                 // option makes them non-const at bind time, matching the qualifier choice in

@@ -12,7 +12,7 @@ namespace Alea.CUDA.Utilities
     /// </summary>
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static Compilation.IRModule<T> compileWithOptions<T>(
-      Common.CompileOptions options,
+      Alea.CUDA.Common.CompileOptions options,
       Compilation.Template<T> template)
     {
       var result = Compilation.Compiler.compile(template, options);
@@ -50,7 +50,7 @@ namespace Alea.CUDA.Utilities
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public static Compilation.PTXModule<T> linkWithLibrariesAndArch<T>(
       FSharpList<Compilation.IRModule> libraries,
-      Common.DeviceArch arch,
+      Alea.CUDA.Common.DeviceArch arch,
       Compilation.IRModule<T> irm)
     {
       var result = Compilation.Compiler.Link(irm, libraries, arch);

@@ -40,7 +40,7 @@ namespace Alea.CUDA.Utilities
                         // A 32-bit float argument selects the single-precision routine; every
                         // other floating-point kind is sent to the double-precision routine built
                         // below, so a new kind added here would silently take the double path.
-                        if (arg.Type.FloatingPoint.Kind == Common.FloatingPointKind.Single)
+                        if (arg.Type.FloatingPoint.Kind == Alea.CUDA.Common.FloatingPointKind.Single)
                         {
                             // The serialized quotation names __nv_isnanf with a System.Single
                             // parameter and op_Inequality against System.Int32, so the device
