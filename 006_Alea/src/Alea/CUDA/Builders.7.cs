@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
-using Alea.CUDA.Common;
-using Alea.CUDA.Constructs;
-using Alea.CUDA.Contexts;
+using static Alea.CUDA.Common;
+using static Alea.CUDA.Constructs;
+using static Alea.CUDA.Contexts;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
@@ -90,8 +90,8 @@ namespace Alea.CUDA
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public void BuildVarBind(IRModuleBuildingContext ctx, FSharpVar var, IRValue irValue)
             {
-                var useDef = ctx.CompileOptions.UseDefinitionMutableNotConstAlways;
-                var immutableIgnoresConstness = ctx.CompileOptions.ImmutableIgnoresConstness;
+                var useDef = ctx.CompileOptions.VarDebug;
+                var immutableIgnoresConstness = ctx.CompileOptions.FixInlineFunctionIssue;
                 // A variable is const-qualified only when it is immutable and the
                 // ImmutableIgnoresConstness option is off; every other binding gets a non-const
                 // qualifier.
@@ -134,8 +134,8 @@ namespace Alea.CUDA
                 // of its storage.
                 var irVarValue = ctx.IRVariableTable[@var.Name];
 
-                var useDef = ctx.CompileOptions.UseDefinitionMutableNotConstAlways;
-                var immutableIgnoresConstness = ctx.CompileOptions.ImmutableIgnoresConstness;
+                var useDef = ctx.CompileOptions.VarDebug;
+                var immutableIgnoresConstness = ctx.CompileOptions.FixInlineFunctionIssue;
 
                 // Setting is refused for immutable variables unless the ImmutableIgnoresConstness
                 // option makes them non-const at bind time, matching the qualifier choice in

@@ -2,8 +2,8 @@ using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Alea.CUDA.Common;
-using Alea.CUDA.Primitive;
+using static Alea.CUDA.Common;
+using static Alea.CUDA.Primitive;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
@@ -367,6 +367,14 @@ namespace Alea.CUDA
             internal int sharedMemorySize;
             internal dim3 gridDim;
             internal dim3 blockDim;
+
+            public LaunchParam(dim3 gridDim, dim3 blockDim, int sharedMemorySize, FSharpOption<Engine.Stream> stream)
+            {
+                this.gridDim = gridDim;
+                this.blockDim = blockDim;
+                this.sharedMemorySize = sharedMemorySize;
+                this.stream = stream;
+            }
 
             public dim3 GridDim
             {
