@@ -4,8 +4,8 @@ namespace Alea
     using System.Reflection;
     using Microsoft.FSharp.Collections;
     using Microsoft.FSharp.Core;
-    using Builders;
-    using Constructs;
+    using static Alea.Builders;
+    using static Alea.Constructs;
     
     [Serializable]
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]

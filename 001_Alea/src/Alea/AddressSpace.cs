@@ -169,12 +169,12 @@ namespace Alea
             {
                 switch (this.Tag)
                 {
-                    case 1: return Resources2.Hashing.GetValue(880);
-                    case 2: return Resources2.Hashing.GetValue(884);
-                    case 3: return Resources2.Hashing.GetValue(888);
-                    case 4: return Resources2.Hashing.GetValue(892);
-                    case 5: return Resources2.Hashing.GetValue(896);
-                    default: return Resources2.Hashing.GetValue(876);
+                    case 1: return Licensing.EmbeddedData.GetValue(880);
+                    case 2: return Licensing.EmbeddedData.GetValue(884);
+                    case 3: return Licensing.EmbeddedData.GetValue(888);
+                    case 4: return Licensing.EmbeddedData.GetValue(892);
+                    case 5: return Licensing.EmbeddedData.GetValue(896);
+                    default: return Licensing.EmbeddedData.GetValue(876);
                 }
             }
         }
@@ -195,7 +195,7 @@ namespace Alea
             {
                 // A null FSharpOption is F#'s None. It is returned only when Tag matches the
                 // looked-up value.
-                if (this.Tag == Resources2.Hashing.GetValue(900))
+                if (this.Tag == Licensing.EmbeddedData.GetValue(900))
                     return null;
                 return FSharpOption<string>.Some(this.ToString());
             }
@@ -235,7 +235,7 @@ namespace Alea
             // The uint-to-int cast and the subtraction are unchecked, so large inputs wrap instead
             // of throwing. Three consecutive codes from the looked-up base map to Shared, Constant
             // and Local.
-            var offset = (int)addressSpace - Resources2.Hashing.GetValue(904);
+            var offset = (int)addressSpace - Licensing.EmbeddedData.GetValue(904);
             switch (offset)
             {
                 case 0:
@@ -247,7 +247,7 @@ namespace Alea
                 default:
                     // Any other code goes to InvalidValueHandler along with the code, and the
                     // handler's result is returned.
-                    return PrintfModule.PrintFormatToStringThen<AddressSpace, FSharpFunc<uint, AddressSpace>>(new Resources2.SourceComparers.InvalidValueHandler(), new PrintfFormat<FSharpFunc<uint, AddressSpace>, Unit, string, AddressSpace, uint>("$0")).Invoke(addressSpace);
+                    return PrintfModule.PrintFormatToStringThen<AddressSpace, FSharpFunc<uint, AddressSpace>>(new Licensing.SourceComparers.InvalidValueHandler(), new PrintfFormat<FSharpFunc<uint, AddressSpace>, Unit, string, AddressSpace, uint>("$0")).Invoke(addressSpace);
             }
         }
 

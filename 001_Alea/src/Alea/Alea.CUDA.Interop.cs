@@ -1,4 +1,3 @@
-using Alea.CUDA;
 
 namespace Alea
 {
@@ -25,11 +24,11 @@ namespace Alea
                     int result = CompareByte(mine[index], theirs[index], key);
                     // Returns early when the byte result falls outside the range stored at key+4
                     // and key+8.
-                    if (result < global::Resources2.EmbeddedData.ReadInt32(key + 4))
+                    if (result < global::Licensing.EmbeddedData.ReadInt32(key + 4))
                     {
                         return result;
                     }
-                    if (result > global::Resources2.EmbeddedData.ReadInt32(key + 8))
+                    if (result > global::Licensing.EmbeddedData.ReadInt32(key + 8))
                     {
                         return result;
                     }
@@ -43,7 +42,7 @@ namespace Alea
                 // Bytes compare as signed, so 0x80 to 0xFF sort below 0x00.
                 if (left < right)
                 {
-                    return global::Resources2.EmbeddedData.ReadInt32(lessKey);
+                    return global::Licensing.EmbeddedData.ReadInt32(lessKey);
                 }
                 return left > right ? 1 : 0;
             }

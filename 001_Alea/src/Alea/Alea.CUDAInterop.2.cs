@@ -20,8 +20,8 @@ namespace Alea
             {
                 // The seed and the per-step constants come from embedded data. Changing any of
                 // them changes every hash this struct produces, but equality is unaffected.
-                int num = Resources2.EmbeddedData.ReadInt32(136355);
-                int step = Resources2.EmbeddedData.ReadInt32(136359);
+                int num = Licensing.EmbeddedData.ReadInt32(136355);
+                int step = Licensing.EmbeddedData.ReadInt32(136359);
                 // Each IntPtr is cast through long to int, which keeps only the low 32 bits. On a
                 // 64-bit process, two pointers that differ only above bit 31 add the same amount
                 // here. That only causes a hash collision, because Equals still compares the full
@@ -30,53 +30,53 @@ namespace Alea
                 // Each step shifts the running value left and right, adds it to the field and adds
                 // a step constant. The sum can overflow, and that is relied on to wrap rather than
                 // throw, so this method must not be compiled or wrapped in a checked context.
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136363)) + (num >> Resources2.EmbeddedData.ReadInt32(136367))));
-                step = Resources2.EmbeddedData.ReadInt32(136371);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136363)) + (num >> Licensing.EmbeddedData.ReadInt32(136367))));
+                step = Licensing.EmbeddedData.ReadInt32(136371);
                 pointer = this.__WidthInBytes;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136375)) + (num >> Resources2.EmbeddedData.ReadInt32(136379))));
-                step = Resources2.EmbeddedData.ReadInt32(136383);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136375)) + (num >> Licensing.EmbeddedData.ReadInt32(136379))));
+                step = Licensing.EmbeddedData.ReadInt32(136383);
                 pointer = this.__dstPitch;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136387)) + (num >> Resources2.EmbeddedData.ReadInt32(136391))));
-                step = Resources2.EmbeddedData.ReadInt32(136395);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136387)) + (num >> Licensing.EmbeddedData.ReadInt32(136391))));
+                step = Licensing.EmbeddedData.ReadInt32(136395);
                 pointer = this.__dstArray;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136399)) + (num >> Resources2.EmbeddedData.ReadInt32(136403))));
-                step = Resources2.EmbeddedData.ReadInt32(136407);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136399)) + (num >> Licensing.EmbeddedData.ReadInt32(136403))));
+                step = Licensing.EmbeddedData.ReadInt32(136407);
                 pointer = this.__dstDevice;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136411)) + (num >> Resources2.EmbeddedData.ReadInt32(136415))));
-                step = Resources2.EmbeddedData.ReadInt32(136419);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136411)) + (num >> Licensing.EmbeddedData.ReadInt32(136415))));
+                step = Licensing.EmbeddedData.ReadInt32(136419);
                 pointer = this.__dstHost;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136423)) + (num >> Resources2.EmbeddedData.ReadInt32(136427))));
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136423)) + (num >> Licensing.EmbeddedData.ReadInt32(136427))));
                 // The memory type is an enum, so it is added as its integer value directly rather
                 // than read into the pointer variable.
-                num = Resources2.EmbeddedData.ReadInt32(136431) + (((int)this.__dstMemoryType) + ((num << Resources2.EmbeddedData.ReadInt32(136435)) + (num >> Resources2.EmbeddedData.ReadInt32(136439))));
-                step = Resources2.EmbeddedData.ReadInt32(136443);
+                num = Licensing.EmbeddedData.ReadInt32(136431) + (((int)this.__dstMemoryType) + ((num << Licensing.EmbeddedData.ReadInt32(136435)) + (num >> Licensing.EmbeddedData.ReadInt32(136439))));
+                step = Licensing.EmbeddedData.ReadInt32(136443);
                 pointer = this.__dstY;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136447)) + (num >> Resources2.EmbeddedData.ReadInt32(136451))));
-                step = Resources2.EmbeddedData.ReadInt32(136455);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136447)) + (num >> Licensing.EmbeddedData.ReadInt32(136451))));
+                step = Licensing.EmbeddedData.ReadInt32(136455);
                 pointer = this.__dstXInBytes;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136459)) + (num >> Resources2.EmbeddedData.ReadInt32(136463))));
-                step = Resources2.EmbeddedData.ReadInt32(136467);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136459)) + (num >> Licensing.EmbeddedData.ReadInt32(136463))));
+                step = Licensing.EmbeddedData.ReadInt32(136467);
                 pointer = this.__srcPitch;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136471)) + (num >> Resources2.EmbeddedData.ReadInt32(136475))));
-                step = Resources2.EmbeddedData.ReadInt32(136479);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136471)) + (num >> Licensing.EmbeddedData.ReadInt32(136475))));
+                step = Licensing.EmbeddedData.ReadInt32(136479);
                 pointer = this.__srcArray;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136483)) + (num >> Resources2.EmbeddedData.ReadInt32(136487))));
-                step = Resources2.EmbeddedData.ReadInt32(136491);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136483)) + (num >> Licensing.EmbeddedData.ReadInt32(136487))));
+                step = Licensing.EmbeddedData.ReadInt32(136491);
                 pointer = this.__srcDevice;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136495)) + (num >> Resources2.EmbeddedData.ReadInt32(136499))));
-                step = Resources2.EmbeddedData.ReadInt32(136503);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136495)) + (num >> Licensing.EmbeddedData.ReadInt32(136499))));
+                step = Licensing.EmbeddedData.ReadInt32(136503);
                 pointer = this.__srcHost;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136507)) + (num >> Resources2.EmbeddedData.ReadInt32(136511))));
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136507)) + (num >> Licensing.EmbeddedData.ReadInt32(136511))));
                 // Both memory-type fields are hashed, matching Equals. Every field that Equals
                 // compares must also be folded in here, so a field added to one method has to be
                 // added to the other.
-                num = Resources2.EmbeddedData.ReadInt32(136515) + (((int)this.__srcMemoryType) + ((num << Resources2.EmbeddedData.ReadInt32(136519)) + (num >> Resources2.EmbeddedData.ReadInt32(136523))));
-                step = Resources2.EmbeddedData.ReadInt32(136527);
+                num = Licensing.EmbeddedData.ReadInt32(136515) + (((int)this.__srcMemoryType) + ((num << Licensing.EmbeddedData.ReadInt32(136519)) + (num >> Licensing.EmbeddedData.ReadInt32(136523))));
+                step = Licensing.EmbeddedData.ReadInt32(136527);
                 pointer = this.__srcY;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136531)) + (num >> Resources2.EmbeddedData.ReadInt32(136535))));
-                step = Resources2.EmbeddedData.ReadInt32(136539);
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136531)) + (num >> Licensing.EmbeddedData.ReadInt32(136535))));
+                step = Licensing.EmbeddedData.ReadInt32(136539);
                 pointer = this.__srcXInBytes;
-                num = step + ((int)(long)pointer + ((num << Resources2.EmbeddedData.ReadInt32(136543)) + (num >> Resources2.EmbeddedData.ReadInt32(136547))));
+                num = step + ((int)(long)pointer + ((num << Licensing.EmbeddedData.ReadInt32(136543)) + (num >> Licensing.EmbeddedData.ReadInt32(136547))));
                 // The result depends only on field values, so two structs that Equals reports as
                 // equal always hash the same.
                 return num;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Licensing;
 using Microsoft.FSharp.Core;
 

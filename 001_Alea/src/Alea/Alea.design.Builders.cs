@@ -8,7 +8,7 @@ namespace Alea
   using Microsoft.FSharp.Core;
   using Microsoft.FSharp.Quotations;
   
-  using Constructs;
+  using static Alea.Constructs;
   
   public static partial class Builders
   {

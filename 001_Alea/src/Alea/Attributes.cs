@@ -7,8 +7,8 @@ using GpuKernels;
 
 namespace Alea
 {
-    using Builders;
-    using Constructs;
+    using static Alea.Builders;
+    using static Alea.Constructs;
 
     // ***** TextureRef
     [HostOnly]

@@ -9,8 +9,8 @@ using Licensing;
 
 namespace Alea
 {
-    using Builders;
-    using Constructs;
+    using static Alea.Builders;
+    using static Alea.Constructs;
 
     /// <summary>
     /// Marks a placeholder method whose calls are compiled into a device global in shared memory

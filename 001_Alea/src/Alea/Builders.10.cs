@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Reflection;
@@ -109,7 +109,7 @@ namespace Alea
                     return this.BuildStore(ctx, fieldPtr, irValue, null);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new ThrowIRValueNotFound(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Resources2.StringTable.GetMessage(72418))).Invoke(irUnion);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new ThrowIRValueNotFound(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(72418))).Invoke(irUnion);
             }
 
             public Constructs.IRValue BuildUnionFieldSet(IRModuleBuildingContext ctx, Constructs.IRValue irUnion, string fieldName, Constructs.IRValue irValue)
@@ -239,7 +239,7 @@ namespace Alea
                     return this.BuildStore(ctx, fieldPtr, irValue, null);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new StructFieldSetError(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Resources2.StringTable.GetMessage(72877))).Invoke(irStruct);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new StructFieldSetError(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(72877))).Invoke(irStruct);
             }
 
             /// <summary>
@@ -349,7 +349,7 @@ namespace Alea
                 // at the elements, so one GEP index is enough.
                 if (irArrayType.TryStruct != null)
                 { 
-                    Constructs.IRValue irArrayPtr = this.BuildStructFieldGet(ctx, irArray, Resources2.StringTable.GetMessage(51365));
+                    Constructs.IRValue irArrayPtr = this.BuildStructFieldGet(ctx, irArray, Licensing.StringPool.GetMessage(51365));
                     Constructs.IRValue irElementPtr = this.BuildGEP(ctx, irArrayPtr, FSharpList<Constructs.IRValue>.Cons(irIndex, FSharpList<Constructs.IRValue>.Empty));
                     return this.BuildReference(ctx, irElementPtr, null);
                 }
@@ -393,7 +393,7 @@ namespace Alea
                 // error.
                 if (irArrayType.TryStruct != null)
                 {
-                    Constructs.IRValue irArrayPtr = this.BuildStructFieldGet(ctx, irArray, Resources2.StringTable.GetMessage(51365));
+                    Constructs.IRValue irArrayPtr = this.BuildStructFieldGet(ctx, irArray, Licensing.StringPool.GetMessage(51365));
                     Constructs.IRValue irElementPtr = this.BuildGEP(ctx, irArrayPtr, FSharpList<Constructs.IRValue>.Cons(irIndex, FSharpList<Constructs.IRValue>.Empty));
                     return this.BuildStore(ctx, irElementPtr, irValue, null);
                 }
@@ -405,7 +405,7 @@ namespace Alea
                     return this.BuildStore(ctx, irElementPtr, irValue, null);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new ArrayElementSetError(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Resources2.StringTable.GetMessage(73027))).Invoke(irArray);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new ArrayElementSetError(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(73027))).Invoke(irArray);
             }
 
             /// <summary>
@@ -421,7 +421,7 @@ namespace Alea
                 // lengths kept in the named field. Example: lengths 3, 4 and 5 give 60.
                 if (irArrayType.TryStruct != null)
                 {
-                    Constructs.IRValue irArrayPtr = this.BuildStructFieldGet(ctx, irArray, Resources2.StringTable.GetMessage(58388));
+                    Constructs.IRValue irArrayPtr = this.BuildStructFieldGet(ctx, irArray, Licensing.StringPool.GetMessage(58388));
                     int irLength = irArrayPtr.Type.Array.Length;
                     // The product starts from element 0, so the lengths field must hold at least
                     // one entry. The multiplies are emitted as instructions and are not folded at
@@ -444,7 +444,7 @@ namespace Alea
                     return this.BuildConstant(ctx, length);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new ArrayLengthError(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRType>(Resources2.StringTable.GetMessage(73122))).Invoke(irArrayType);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new ArrayLengthError(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRType>(Licensing.StringPool.GetMessage(73122))).Invoke(irArrayType);
             }
             #endregion
         }

@@ -21,14 +21,14 @@ namespace Alea
 	   {
 	    // Each attribute on the return type is tried in order; the first one that yields an IR
 	    // value wins, and None means no return-type builder applies.
-	    return Microsoft.FSharp.Collections.ArrayModule.TryPick<object, IRValue>(new Builders.ReturnTypeBuilderPicker(context, instance, methodInfo, args), methodInfo.ReturnType.GetCustomAttributes(typeof(ICustomCallByReturnTypeBuilder), global::Resources2.EmbeddedData.ReadInt32(116335) != 0));
+	    return Microsoft.FSharp.Collections.ArrayModule.TryPick<object, IRValue>(new Builders.ReturnTypeBuilderPicker(context, instance, methodInfo, args), methodInfo.ReturnType.GetCustomAttributes(typeof(ICustomCallByReturnTypeBuilder), global::Licensing.EmbeddedData.ReadInt32(116335) != 0));
 	   }
 	   [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
 	   internal FSharpOption<IRValue> TryBuildByMethodAttribute(FSharpFunc<FSharpExpr, IRValue> buildExpr, IRModuleBuildingContext context, FSharpOption<IRValue> instance, MethodInfo methodInfo, FSharpList<IRValue> args)
 	   {
 	    // Tries each custom call attribute on the method itself, in order, and stops at the first
 	    // one that returns a value.
-	    return Microsoft.FSharp.Collections.ArrayModule.TryPick<object, IRValue>(new Builders.CustomCallClosure(context, instance, methodInfo, args), methodInfo.GetCustomAttributes(typeof(ICustomCallBuilder), global::Resources2.EmbeddedData.ReadInt32(116339) != 0));
+	    return Microsoft.FSharp.Collections.ArrayModule.TryPick<object, IRValue>(new Builders.CustomCallClosure(context, instance, methodInfo, args), methodInfo.GetCustomAttributes(typeof(ICustomCallBuilder), global::Licensing.EmbeddedData.ReadInt32(116339) != 0));
 	   }
 	   [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
 	   internal FSharpOption<IRValue> TryBuildByDeclaringType(FSharpFunc<FSharpExpr, IRValue> buildExpr, IRModuleBuildingContext context, FSharpOption<IRValue> instance, MethodInfo methodInfo, FSharpList<IRValue> args)
@@ -38,7 +38,7 @@ namespace Alea
 	    {
 	     // Uses ReflectedType, not DeclaringType, so attributes are read from the type the method
 	     // was obtained through.
-	     return Microsoft.FSharp.Collections.ArrayModule.TryPick<object, IRValue>(new Builders.CustomCallAltClosure(context, instance, methodInfo, args), type.GetCustomAttributes(typeof(ICustomCallBuilder), global::Resources2.EmbeddedData.ReadInt32(116343) != 0));
+	     return Microsoft.FSharp.Collections.ArrayModule.TryPick<object, IRValue>(new Builders.CustomCallAltClosure(context, instance, methodInfo, args), type.GetCustomAttributes(typeof(ICustomCallBuilder), global::Licensing.EmbeddedData.ReadInt32(116343) != 0));
 	    }
 	     else
 	    {

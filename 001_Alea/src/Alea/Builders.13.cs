@@ -28,10 +28,10 @@ namespace Alea
                 var rank = arrayType.GetArrayRank();
 
                 // Multi-dimensional arrays are structs that carry their dimension lengths.
-                if (instance != null && name == Resources2.StringTable.ReadString(68157) && instance.Value.Type.TryStruct != null)
+                if (instance != null && name == Licensing.StringPool.ReadString(68157) && instance.Value.Type.TryStruct != null)
                 {
                     var array = instance.Value;
-                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, array, Resources2.StringTable.ReadString(58388));
+                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, array, Licensing.StringPool.ReadString(58388));
                     var dims = new Constructs.IRValue[rank];
                     for (var dim = 0; dim < rank; dim++)
                         dims[dim] = LoadDimensionLength(ctx, lengths, dim);
@@ -63,10 +63,10 @@ namespace Alea
 
                 // Element write: the same flattening as the read, except that the last argument is
                 // the value to store and only the arguments before it are indices.
-                if (instance != null && name == Resources2.StringTable.ReadString(68179) && instance.Value.Type.TryStruct != null)
+                if (instance != null && name == Licensing.StringPool.ReadString(68179) && instance.Value.Type.TryStruct != null)
                 {
                     var array = instance.Value;
-                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, array, Resources2.StringTable.ReadString(58388));
+                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, array, Licensing.StringPool.ReadString(58388));
                     var dims = new Constructs.IRValue[rank];
                     for (var dim = 0; dim < rank; dim++)
                         dims[dim] = LoadDimensionLengthForSet(ctx, lengths, dim);
@@ -95,7 +95,7 @@ namespace Alea
                 }
 
                 // Two-dimensional arrays with a fixed layout.
-                if (instance != null && name == Resources2.StringTable.ReadString(68157) && rank == Resources2.Hashing.ReadInt32(116491)
+                if (instance != null && name == Licensing.StringPool.ReadString(68157) && rank == Licensing.EmbeddedData.ReadInt32(116491)
                     && args.Length == 2 && instance.Value.Type.TryArray2D != null)
                 {
                     var row = args.Head;
@@ -109,21 +109,21 @@ namespace Alea
                     // The storage-order tag picks the layout. In the first branch the offset is
                     // col * rows + row. With 3 rows, element (1, 2) is at 2*3+1 = 7. The other
                     // branch uses row * cols + col.
-                    if (layout.StorageOrder.Tag == Resources2.Hashing.ReadInt32(116519))
+                    if (layout.StorageOrder.Tag == Licensing.EmbeddedData.ReadInt32(116519))
                     {
                         scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, col.LLVM, rows.LLVM, "");
                         // Each emitted instruction is tagged with the current debug location, so
                         // source mapping points at this access.
-                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116523)));
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116523)));
                         offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, row.LLVM, "");
-                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116527)));
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116527)));
                     }
                     else
                     {
                         scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, cols.LLVM, "");
-                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116531)));
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116531)));
                         offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, col.LLVM, "");
-                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116535)));
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116535)));
                     }
 
                     // The flat index takes the type of the rows constant; no widening to 64 bits
@@ -133,7 +133,7 @@ namespace Alea
                 }
 
                 // Write counterpart of the 2D read: three arguments, namely row, column and value.
-                if (instance != null && name == Resources2.StringTable.ReadString(68179) && rank == Resources2.Hashing.ReadInt32(116495)
+                if (instance != null && name == Licensing.StringPool.ReadString(68179) && rank == Licensing.EmbeddedData.ReadInt32(116495)
                     && args.Length == 3 && instance.Value.Type.TryArray2D != null)
                 {
                     var row = args.Head;
@@ -145,19 +145,19 @@ namespace Alea
                     var cols = IRCommonInstructionBuilder.Instance.BuildConstant(ctx, layout.Cols);
                     IntPtr scaled;
                     IntPtr offset;
-                    if (layout.StorageOrder.Tag == Resources2.Hashing.ReadInt32(116499))
+                    if (layout.StorageOrder.Tag == Licensing.EmbeddedData.ReadInt32(116499))
                     {
                         scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, col.LLVM, rows.LLVM, "");
-                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116503)));
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116503)));
                         offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, row.LLVM, "");
-                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116507)));
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116507)));
                     }
                     else
                     {
                         scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, cols.LLVM, "");
-                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116511)));
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116511)));
                         offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, col.LLVM, "");
-                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(116515)));
+                        IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116515)));
                     }
 
                     var index = new Constructs.IRValue(offset, rows.Type);
@@ -172,13 +172,13 @@ namespace Alea
                 // Dimension length queries on multi-dimensional arrays.
                 var dimension = args.Head;
                 var target = instance.Value;
-                if (name == Resources2.StringTable.ReadString(61451))
+                if (name == Licensing.StringPool.ReadString(61451))
                 {
                     // Only the struct form keeps its lengths in a field; other array forms are
                     // left to other builders.
                     if (target.Type.TryStruct == null)
                         return null;
-                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, target, Resources2.StringTable.ReadString(58388));
+                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, target, Licensing.StringPool.ReadString(58388));
                     // The dimension argument indexes the stored lengths directly, with no range
                     // check here.
                     var length = IRCommonInstructionBuilder.Instance.BuildArrayElementGet(ctx, lengths, dimension);
@@ -188,11 +188,11 @@ namespace Alea
                     return FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(converted, intType));
                 }
 
-                if (name == Resources2.StringTable.ReadString(61340))
+                if (name == Licensing.StringPool.ReadString(61340))
                 {
                     if (target.Type.TryStruct == null)
                         return null;
-                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, target, Resources2.StringTable.ReadString(58388));
+                    var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, target, Licensing.StringPool.ReadString(58388));
                     // This query returns the stored length without a cast, in whatever type the
                     // lengths field holds.
                     return FSharpOption<Constructs.IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildArrayElementGet(ctx, lengths, dimension));
@@ -208,10 +208,10 @@ namespace Alea
             /// </summary>
             internal FSharpOption<Constructs.IRValue> TryBuildCustomCall(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, FSharpList<Constructs.IRValue> args)
             {
-                if (!ctx.CompileOptions.CustomOptions.ContainsKey(Resources2.StringTable.ReadString(3255)))
+                if (!ctx.CompileOptions.CustomOptions.ContainsKey(Licensing.StringPool.ReadString(3255)))
                     return null;
 
-                var builder = ctx.CompileOptions.CustomOptions[Resources2.StringTable.ReadString(3255)] as ICustomCallBuilder;
+                var builder = ctx.CompileOptions.CustomOptions[Licensing.StringPool.ReadString(3255)] as ICustomCallBuilder;
                 if (builder == null)
                     return null;
 

@@ -12,22 +12,22 @@ namespace Alea
       internal T ReportFailedFieldSet<T>(global::Alea.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject, global::System.Reflection.FieldInfo info, global::Alea.Constructs.IRValue irValue) {
              // This format takes no arguments, so the first line printed never depends on the
              // inputs.
-             global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.Unit,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit> loggedmessageformat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.Unit,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit>(global::Resources2.StringPool.ReadString(73916));;
+             global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.Unit,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit> loggedmessageformat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.Unit,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit>(global::Licensing.StringPool.ReadString(73916));;
        global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.Unit>(global::System.Console.Out, loggedmessageformat);
-       global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit> objectformat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>(global::Resources2.StringPool.ReadString(73961));
+       global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit> objectformat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>(global::Licensing.StringPool.ReadString(73961));
        // The object is printed as an option, so a call with no object still prints this line.
        global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>,global::Microsoft.FSharp.Core.Unit>>(global::System.Console.Out, objectformat).Invoke(irObject);
-       global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit> fieldformat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit, global::System.Reflection.FieldInfo>(global::Resources2.StringPool.ReadString(73532));
+       global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit> fieldformat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit, global::System.Reflection.FieldInfo>(global::Licensing.StringPool.ReadString(73532));
        global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,global::Microsoft.FSharp.Core.Unit>>(global::System.Console.Out, fieldformat).Invoke(info);
-       global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit> typeformat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit, global::System.Type>(global::Resources2.StringPool.ReadString(73549));
+       global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit> typeformat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit, global::System.Type>(global::Licensing.StringPool.ReadString(73549));
        // ReflectedType is the type the FieldInfo was obtained through, which can differ from
        // DeclaringType for inherited fields.
        global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type,global::Microsoft.FSharp.Core.Unit>>(global::System.Console.Out, typeformat).Invoke(info.ReflectedType);
-       global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit> valueformat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit, global::Alea.Constructs.IRValue>(global::Resources2.StringPool.ReadString(73986));
+       global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit> valueformat = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue,global::Microsoft.FSharp.Core.Unit>,global::System.IO.TextWriter,global::Microsoft.FSharp.Core.Unit,global::Microsoft.FSharp.Core.Unit, global::Alea.Constructs.IRValue>(global::Licensing.StringPool.ReadString(73986));
        global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue,global::Microsoft.FSharp.Core.Unit>>(global::System.Console.Out, valueformat).Invoke(irValue);
        // Only the field goes into the final message. The object, type and value reach only the
        // console lines above.
-       return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T,global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,T>>(new global::Alea.Builders.FailWithMessage2<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,T>,global::Microsoft.FSharp.Core.Unit,string,T, global::System.Reflection.FieldInfo>(global::Resources2.StringPool.ReadString(74009))).Invoke(info);
+       return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T,global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,T>>(new global::Alea.Builders.FailWithMessage2<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,T>,global::Microsoft.FSharp.Core.Unit,string,T, global::System.Reflection.FieldInfo>(global::Licensing.StringPool.ReadString(74009))).Invoke(info);
       }
       #pragma warning restore 1204
       /// <summary>
@@ -80,14 +80,14 @@ namespace Alea
       /// set before Instance can be read.
       /// </summary>
       static IRPropertyGetBuilder() {
-              global::Resources2.BuilderBootstrap.Version = global::Resources2.EmbeddedData.ReadInt32(116731);
-              var version = global::Resources2.BuilderBootstrap.Version;
+              global::Licensing.BuilderBootstrap.Version = global::Licensing.EmbeddedData.ReadInt32(116731);
+              var version = global::Licensing.BuilderBootstrap.Version;
             }
       public static global::Alea.Builders.IRPropertyGetBuilder Instance { get {
               // CompareExchange with 0 and 0 never changes the field. It serves as an atomic,
               // fenced read of staticInitState. A state below the threshold means static
               // initialization has not finished, and the access fails.
-              if (global::System.Threading.Interlocked.CompareExchange(ref staticInitState, 0, 0) < global::Resources2.EmbeddedData.ReadInt32(116691)) { Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailStaticInit(); } else { }
+              if (global::System.Threading.Interlocked.CompareExchange(ref staticInitState, 0, 0) < global::Licensing.EmbeddedData.ReadInt32(116691)) { Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailStaticInit(); } else { }
               // The lazy instance is created on the first successful access and shared afterwards.
               return instanceLazy.Value; } }
       internal static int staticInitState;
@@ -95,14 +95,14 @@ namespace Alea
       public global::Alea.Constructs.IRValue Build(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue> a, global::Alea.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject, global::System.Reflection.PropertyInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams) {
               // Same fenced read as in Instance, but on the per-instance initState, so calls made
               // during construction fail.
-              if (global::System.Threading.Interlocked.CompareExchange(ref this.initState, 0, 0) < global::Resources2.EmbeddedData.ReadInt32(116695)) { Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit(); } else { }
+              if (global::System.Threading.Interlocked.CompareExchange(ref this.initState, 0, 0) < global::Licensing.EmbeddedData.ReadInt32(116695)) { Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit(); } else { }
               return BuildValue(a, ctx, irObject, info, irParams);
             }
       public global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> TryBuild(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue> a, global::Alea.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject, global::System.Reflection.PropertyInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams) {
         var self = this;
               // Same initialization guard as Build. This path returns None instead of failing when
               // no builder applies.
-              if (global::System.Threading.Interlocked.CompareExchange(ref this.initState, 0, 0) < global::Resources2.EmbeddedData.ReadInt32(116699)) { Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit(); } else { }
+              if (global::System.Threading.Interlocked.CompareExchange(ref this.initState, 0, 0) < global::Licensing.EmbeddedData.ReadInt32(116699)) { Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit(); } else { }
               return self.TryBuildFromBuilders(a, ctx, irObject, info, irParams);
             }
       /// <summary>
@@ -133,8 +133,8 @@ namespace Alea
             // ICustomPropertyGetBuilder, and an empty array makes TryPick yield None. The ??
             // reaches the type's attributes only when the property's yield None, because None is
             // null.
-            return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<global::System.Object, global::Alea.Constructs.IRValue>(new global::Alea.Builders.CustomPropertyGetInvoker(ctx, irObject, info, irParams), info.GetCustomAttributes(typeof(global::Alea.Builders.ICustomPropertyGetBuilder), global::Resources2.EmbeddedData.ReadInt32(116703) != 0))
-              ?? global::Microsoft.FSharp.Collections.ArrayModule.TryPick<global::System.Object, global::Alea.Constructs.IRValue>(new global::Alea.Builders.CustomPropertyGetRunner(ctx, irObject, info, irParams), info.ReflectedType.GetCustomAttributes(typeof(global::Alea.Builders.ICustomPropertyGetBuilder), global::Resources2.EmbeddedData.ReadInt32(116707) != 0));
+            return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<global::System.Object, global::Alea.Constructs.IRValue>(new global::Alea.Builders.CustomPropertyGetInvoker(ctx, irObject, info, irParams), info.GetCustomAttributes(typeof(global::Alea.Builders.ICustomPropertyGetBuilder), global::Licensing.EmbeddedData.ReadInt32(116703) != 0))
+              ?? global::Microsoft.FSharp.Collections.ArrayModule.TryPick<global::System.Object, global::Alea.Constructs.IRValue>(new global::Alea.Builders.CustomPropertyGetRunner(ctx, irObject, info, irParams), info.ReflectedType.GetCustomAttributes(typeof(global::Alea.Builders.ICustomPropertyGetBuilder), global::Licensing.EmbeddedData.ReadInt32(116707) != 0));
       }
     }
   }

@@ -39,7 +39,7 @@ namespace Alea
                 // The volatile read makes sure an update to Revision made on another thread is
                 // seen; below the required value the call fails as uninitialised and does not
                 // build anything.
-                if (System.Threading.Volatile.Read(ref Revision) < global::Resources2.EmbeddedData.ReadInt32(116739))
+                if (System.Threading.Volatile.Read(ref Revision) < global::Licensing.EmbeddedData.ReadInt32(116739))
                     Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
                 return BuildCore(a, ctx, irObject, info, irParams, irValue);
             }
@@ -51,7 +51,7 @@ namespace Alea
             {
                 Builders.IRPropertySetBuilder self = this;
                 // Same initialisation guard as Build, checked before any build step runs.
-                if (System.Threading.Volatile.Read(ref Revision) < global::Resources2.EmbeddedData.ReadInt32(116743))
+                if (System.Threading.Volatile.Read(ref Revision) < global::Licensing.EmbeddedData.ReadInt32(116743))
                     Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
                 return self.TryBuildCore(a, ctx, irObject, info, irParams, irValue);
             }
@@ -61,7 +61,7 @@ namespace Alea
             {
                 // Custom attributes on the property that implement ICustomPropertySetBuilder are
                 // tried in the order reflection returns them, and the first that builds wins.
-                return Microsoft.FSharp.Collections.ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.BuildFromAttributeClosure(ctx, irObject, info, irParams, irValue), info.GetCustomAttributes(typeof(Builders.ICustomPropertySetBuilder), global::Resources2.EmbeddedData.ReadInt32(116747) != 0));
+                return Microsoft.FSharp.Collections.ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.BuildFromAttributeClosure(ctx, irObject, info, irParams, irValue), info.GetCustomAttributes(typeof(Builders.ICustomPropertySetBuilder), global::Licensing.EmbeddedData.ReadInt32(116747) != 0));
             }
             
             [Microsoft.FSharp.Core.CompilationArgumentCountsAttribute(new int[] {1, 1, 1, 1, 1, 1})]
@@ -70,7 +70,7 @@ namespace Alea
                 // Same as the property-level lookup, but reads the attributes of the type the
                 // PropertyInfo was reflected from, so a type-wide builder can handle all of its
                 // properties.
-                return Microsoft.FSharp.Collections.ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.AttributeBuildClosure(ctx, irObject, info, irParams, irValue), info.ReflectedType.GetCustomAttributes(typeof(Builders.ICustomPropertySetBuilder), global::Resources2.EmbeddedData.ReadInt32(116751) != 0));
+                return Microsoft.FSharp.Collections.ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.AttributeBuildClosure(ctx, irObject, info, irParams, irValue), info.ReflectedType.GetCustomAttributes(typeof(Builders.ICustomPropertySetBuilder), global::Licensing.EmbeddedData.ReadInt32(116751) != 0));
             }
             
             [Microsoft.FSharp.Core.CompilationArgumentCountsAttribute(new int[] {1, 1, 1, 1, 1, 1})]
@@ -131,7 +131,7 @@ namespace Alea
             [Microsoft.FSharp.Core.CompilationArgumentCountsAttribute(new int[] {1, 1, 1, 1, 1})]
             internal TResult ThrowBuildFailure<TResult>(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, PropertyInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams, Constructs.IRValue irValue)
             {
-                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<TResult, TResult>(new Builders.ExceptionThrower2<TResult>(), new Microsoft.FSharp.Core.PrintfFormat<TResult, Microsoft.FSharp.Core.Unit, string, TResult, Microsoft.FSharp.Core.Unit>(global::Resources2.StringPool.ReadString(74138)));
+                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<TResult, TResult>(new Builders.ExceptionThrower2<TResult>(), new Microsoft.FSharp.Core.PrintfFormat<TResult, Microsoft.FSharp.Core.Unit, string, TResult, Microsoft.FSharp.Core.Unit>(global::Licensing.StringPool.ReadString(74138)));
             }
             
             /// <summary>

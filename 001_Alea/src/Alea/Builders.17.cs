@@ -1,6 +1,6 @@
 using System;
 using System.Threading;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
@@ -17,7 +17,7 @@ namespace Alea
             var builder = this;
             // A fresh variable with the same name and type is used as the loop index, leaving the
             // caller's variable untouched.
-            FSharpVar itVar = new FSharpVar(irLoopVar.Name, irLoopVar.Type, FSharpOption<bool>.Some(Resources2.Hashing.GetValue(116847) != 0));
+            FSharpVar itVar = new FSharpVar(irLoopVar.Name, irLoopVar.Type, FSharpOption<bool>.Some(Licensing.EmbeddedData.GetValue(116847) != 0));
 
             return builder.InScopedBlock<IRValue>(context, new ForLoopBuilder(this, recur, context, irStart, irEnd, irBody, itVar));
         }
@@ -25,7 +25,7 @@ namespace Alea
         internal IRValue EmitCountedLoop(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpExpr, IRValue>> recur, IRModuleBuildingContext context, FSharpVar irLoopVar, FSharpExpr irStart, FSharpExpr irEnd, FSharpExpr irBody)
         {
             var builder = this;
-            FSharpVar itVar = new FSharpVar(irLoopVar.Name, irLoopVar.Type, FSharpOption<bool>.Some(Resources2.Hashing.GetValue(116851) != 0));
+            FSharpVar itVar = new FSharpVar(irLoopVar.Name, irLoopVar.Type, FSharpOption<bool>.Some(Licensing.EmbeddedData.GetValue(116851) != 0));
 
             IRValue irStartEval = FSharpFunc<IRModuleBuildingContext, FSharpExpr>.InvokeFast<IRValue>(recur, context, irStart);
             IRValue irEndEval = FSharpFunc<IRModuleBuildingContext, FSharpExpr>.InvokeFast<IRValue>(recur, context, irEnd);
@@ -33,8 +33,8 @@ namespace Alea
             // Both bounds must already be LLVM constants, because the body is copied once per
             // index value and no runtime loop is emitted.
             bool invalidBounds = !irStartEval.IsConstantLLVM
-                ? Resources2.Hashing.GetValue(116855) != 0
-                : (irEndEval.IsConstantLLVM ? 1 : 0) == Resources2.Hashing.GetValue(116859);
+                ? Licensing.EmbeddedData.GetValue(116855) != 0
+                : (irEndEval.IsConstantLLVM ? 1 : 0) == Licensing.EmbeddedData.GetValue(116859);
             if (invalidBounds)
                 throw new Exception("For loop with constant bounds were not eliminated.");
 
@@ -55,8 +55,8 @@ namespace Alea
                     // Each copy gets its own scoped block, so bindings made in one copy of the
                     // body are not visible in the next.
                     builder.InScopedBlock<Unit>(context, new ForLoopIterationThunk(recur, context, irBody, itVar, i));
-                    i = i + Resources2.Hashing.GetValue(116863);
-                } while (i != irEndValue + Resources2.Hashing.GetValue(116867));
+                    i = i + Licensing.EmbeddedData.GetValue(116863);
+                } while (i != irEndValue + Licensing.EmbeddedData.GetValue(116867));
             }
 
             // The loop has no value of its own, so a nop stands in as its result.
@@ -65,7 +65,7 @@ namespace Alea
 
         internal T ThrowUnsupported<T>(IRModuleBuildingContext context, FSharpExpr expr)
         {
-            throw new Exception(Resources2.StringTable.GetString(74578));
+            throw new Exception(Licensing.StringPool.GetString(74578));
         }
     }
 
@@ -77,8 +77,8 @@ namespace Alea
         internal static int initState;
         static IRFunctionBuilder()
         {
-            Resources2.Bootstrap.Cache = Resources2.Hashing.GetValue(117055);
-            _ = Resources2.Bootstrap.Cache;
+            Licensing.Bootstrap.Cache = Licensing.EmbeddedData.GetValue(117055);
+            _ = Licensing.Bootstrap.Cache;
         }
         public static IRFunctionBuilder Instance
         {
@@ -86,7 +86,7 @@ namespace Alea
             {
                 // Reading the instance before the static initializer has finished fails instead of
                 // returning a half-built singleton.
-                if (Volatile.Read(ref initState) < Resources2.Hashing.GetValue(116931))
+                if (Volatile.Read(ref initState) < Licensing.EmbeddedData.GetValue(116931))
                     IntrinsicFunctions.FailStaticInit();
                 return lazyInstance.Value;
             }
@@ -100,7 +100,7 @@ namespace Alea
                 return ctx.IRResources[functionName];
  
             // The function is addressed through a pointer in the code address space.
-            var irPointerType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.Target, irFunctionType, new TypeQualifier(Resources2.Hashing.GetValue(116935) != 0, Resources2.Hashing.GetValue(116939) != 0), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
+            var irPointerType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.Target, irFunctionType, new TypeQualifier(Licensing.EmbeddedData.GetValue(116935) != 0, Licensing.EmbeddedData.GetValue(116939) != 0), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
             var irFunctionPointer = default(IRValue);
        
             // A detached context gets a placeholder that carries only the pointer type and has no
@@ -131,13 +131,13 @@ namespace Alea
                 nint[] nodes =
                 {
                     irFunctionPointer.LLVM,
-                    LLVMInterop.LLVMMDStringInContext.Value.Invoke(ctx.IRContext.LLVM, Resources2.StringTable.GetString(74603), (uint)Resources2.Hashing.GetValue(116943)),
-                    IRCommonInstructionBuilder.Instance.BuildConstant(ctx, Resources2.Hashing.GetValue(116947)).LLVM
+                    LLVMInterop.LLVMMDStringInContext.Value.Invoke(ctx.IRContext.LLVM, Licensing.StringPool.GetString(74603), (uint)Licensing.EmbeddedData.GetValue(116943)),
+                    IRCommonInstructionBuilder.Instance.BuildConstant(ctx, Licensing.EmbeddedData.GetValue(116947)).LLVM
                 };
                 // Each node holds the function, a string key and an integer constant, and it is
                 // appended to the module's named metadata.
                 nint irFunctionAnnotation = LLVMInterop.LLVMMDNodeInContextEx(ctx.IRContext.LLVM,nodes);
-                LLVMInterop.LLVMAddNamedMetadataOperand.Value.Invoke(ctx.IRModule.LLVM, Resources2.StringTable.GetString(74616), irFunctionAnnotation);
+                LLVMInterop.LLVMAddNamedMetadataOperand.Value.Invoke(ctx.IRModule.LLVM, Licensing.StringPool.GetString(74616), irFunctionAnnotation);
 
               
               
@@ -150,16 +150,16 @@ namespace Alea
            
                 // The argument index sits above the shift and the alignment in the low bits. An
                 // alignment that does not fit below the shift overlaps the index bits.
-                int tag = index << Resources2.Hashing.GetValue(116951) | alignment;
+                int tag = index << Licensing.EmbeddedData.GetValue(116951) | alignment;
                 nint[] nodes =
                 {
                     irFunctionPointer.LLVM,
-                    LLVMInterop.LLVMMDStringInContext.Value.Invoke(ctx.IRContext.LLVM, Resources2.StringTable.GetString(74649), (uint)Resources2.Hashing.GetValue(116955)),
+                    LLVMInterop.LLVMMDStringInContext.Value.Invoke(ctx.IRContext.LLVM, Licensing.StringPool.GetString(74649), (uint)Licensing.EmbeddedData.GetValue(116955)),
                     IRCommonInstructionBuilder.Instance.BuildConstant(ctx, tag).LLVM
                 };
                 nint irFunctionAnnotation = LLVMInterop.LLVMMDNodeInContextEx(ctx.IRContext.LLVM,nodes);
                 // This is the same named metadata node that AnnotateKernel appends to.
-                LLVMInterop.LLVMAddNamedMetadataOperand.Value.Invoke(ctx.IRModule.LLVM, Resources2.StringTable.GetString(74616), irFunctionAnnotation);
+                LLVMInterop.LLVMAddNamedMetadataOperand.Value.Invoke(ctx.IRModule.LLVM, Licensing.StringPool.GetString(74616), irFunctionAnnotation);
 
 
 
@@ -185,13 +185,13 @@ namespace Alea
         }
         public void DefineFunction(IRModuleBuildingContext ctx, IRValue irFunctionPointer, FSharpExpr functionExpr, FSharpOption<bool> isInlined)
         {
-            Define(ctx, irFunctionPointer, functionExpr, Resources2.Hashing.GetValue(117047) != 0, isInlined);
+            Define(ctx, irFunctionPointer, functionExpr, Licensing.EmbeddedData.GetValue(117047) != 0, isInlined);
         }
 
         public void DefineKernel(IRModuleBuildingContext ctx, IRValue irFunctionPointer, FSharpExpr functionExpr)
         {
             // Kernels are defined with no inlining option.
-            Define(ctx, irFunctionPointer, functionExpr, Resources2.Hashing.GetValue(117051) != 0, null);
+            Define(ctx, irFunctionPointer, functionExpr, Licensing.EmbeddedData.GetValue(117051) != 0, null);
         }
     }
 
@@ -204,14 +204,14 @@ namespace Alea
         internal int initialized;
         static ToUnmanagedMarshaler()
         {
-            Resources2.Bootstrap.Cache = Resources2.Hashing.GetValue(117187);
-            _ = Resources2.Bootstrap.Cache;
+            Licensing.Bootstrap.Cache = Licensing.EmbeddedData.GetValue(117187);
+            _ = Licensing.Bootstrap.Cache;
         }
         public static ToUnmanagedMarshaler Instance
         {
             get
             {
-                if (Volatile.Read(ref initState) < Resources2.Hashing.GetValue(117059))
+                if (Volatile.Read(ref initState) < Licensing.EmbeddedData.GetValue(117059))
                     IntrinsicFunctions.FailStaticInit();
                 return lazyInstance.Value;
             }
@@ -219,14 +219,14 @@ namespace Alea
         public void Marshal<T>(ToUnmanagedMarshalContext ctx, IRType irType, T clrObject, nint buffer)
         {
             // Marshalling is refused until this instance has finished initializing.
-            if (Volatile.Read(ref this.initialized) < Resources2.Hashing.GetValue(117063))
+            if (Volatile.Read(ref this.initialized) < Licensing.EmbeddedData.GetValue(117063))
                 IntrinsicFunctions.FailInit();
             FSharpFunc<ToUnmanagedMarshalContext, IRType>.InvokeFast<T, nint, Unit>(new MarshalClosure<T>(this), ctx, irType, clrObject, buffer);
         }
         [CompilationArgumentCounts(new[] { 1, 1 })]
         internal TResult FormatUnsupported<TResult>(IRType irType, object clrObjectOrType)
         {
-            var format = PrintfModule.PrintFormatToStringThen<TResult, FSharpFunc<Type, FSharpFunc<IRType, TResult>>>(new FailureThrower<TResult>(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<IRType, TResult>>, Unit, string, TResult, Tuple<Type,IRType>>(Resources2.StringTable.GetString(75049)));
+            var format = PrintfModule.PrintFormatToStringThen<TResult, FSharpFunc<Type, FSharpFunc<IRType, TResult>>>(new FailureThrower<TResult>(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<IRType, TResult>>, Unit, string, TResult, Tuple<Type,IRType>>(Licensing.StringPool.GetString(75049)));
             return FSharpFunc <Type,IRType>.InvokeFast<TResult>(new FormatApplier<TResult>(format), clrObjectOrType.GetType(),irType);
         }
         [CompilationArgumentCounts(new[] { 1, 1, 1, 1, 1 })]
@@ -254,7 +254,7 @@ namespace Alea
         internal FSharpOption<Unit> TryMarshalByAttribute(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<nint, Unit>>>> recur, ToUnmanagedMarshalContext ctx, IRType irType, object clrObject, nint buffer)
         {
             // The first marshaler attribute on the object's type that returns Some wins.
-            return ArrayModule.TryPick<object, Unit>(new AttributeMarshalClosure(ctx, irType, clrObject, buffer),  clrObject.GetType().GetCustomAttributes(typeof(ICustomToUnmanagedMarshaler), Resources2.Hashing.GetValue(117071) != 0));
+            return ArrayModule.TryPick<object, Unit>(new AttributeMarshalClosure(ctx, irType, clrObject, buffer),  clrObject.GetType().GetCustomAttributes(typeof(ICustomToUnmanagedMarshaler), Licensing.EmbeddedData.GetValue(117071) != 0));
         }
         [CompilationArgumentCounts(new[] { 1, 1, 1, 1, 1 })]
         internal FSharpOption<Unit> TryMarshalByBuilder(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<nint, Unit>>>> recur, ToUnmanagedMarshalContext ctx, IRType irType, object clrObject, nint buffer)

@@ -3,7 +3,7 @@ namespace Alea
 	using System;
 	using System.Reflection;
 	using System.Runtime.InteropServices;
-	using Alea.Constructs;
+	using static Alea.Constructs;
 	using Microsoft.FSharp.Collections;
 	using Microsoft.FSharp.Core;
 

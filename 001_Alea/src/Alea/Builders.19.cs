@@ -73,7 +73,7 @@ namespace Alea
             {
                 FSharpFunc<Type, FSharpFunc<Constructs.IRType, T>> format = PrintfModule.PrintFormatToStringThen<T, FSharpFunc<Type, FSharpFunc<Constructs.IRType, T>>>(
                     new ErrorThrower2<T>(),
-                    new PrintfFormat<FSharpFunc<Type, FSharpFunc<Constructs.IRType, T>>, Unit, string, T, Tuple<Type, Constructs.IRType>>(Resources2.StringTable.ReadString(75260)));
+                    new PrintfFormat<FSharpFunc<Type, FSharpFunc<Constructs.IRType, T>>, Unit, string, T, Tuple<Type, Constructs.IRType>>(Licensing.StringPool.ReadString(75260)));
                 // Arguments are passed as CLR type then IR type, matching the order the format
                 // string expects.
                 return FSharpFunc<Type, Constructs.IRType>.InvokeFast<T>(new ClrTypeBinder<T>(format), clrType, irType);
@@ -86,14 +86,14 @@ namespace Alea
                 // so it fails even when an in-place object is supplied.
                 if (irType.TrySelfReference != null)
                 {
-                    throw new Exception(Resources2.StringTable.ReadString(75363));
+                    throw new Exception(Licensing.StringPool.ReadString(75363));
                 }
                 if (inplace != null)
                 {
                     object value = inplace.Value;
                     // The in-place object is only used when its null state matches the configured
                     // flag; otherwise this step yields None and the next marshaler is tried.
-                    if ((value == null ? 1 : 0) == Resources2.Hashing.ReadInt32(117199))
+                    if ((value == null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(117199))
                     {
                         var custom = value as ICustomOfUnmanagedMarshaler;
                         if (custom != null)
@@ -112,7 +112,7 @@ namespace Alea
             {
                 // The inherit flag for attribute lookup comes from configuration, so whether
                 // base-type attributes count depends on that value.
-                object[] attributes = clrType.GetCustomAttributes(typeof(ICustomOfUnmanagedMarshaler), Resources2.Hashing.ReadInt32(117203) != 0);
+                object[] attributes = clrType.GetCustomAttributes(typeof(ICustomOfUnmanagedMarshaler), Licensing.EmbeddedData.ReadInt32(117203) != 0);
                 // The first attribute whose dispatcher returns Some produces the result; with no
                 // matching attributes the step yields None.
                 return ArrayModule.TryPick<object, OfUnmanagedMarshalResult>(new OfUnmanagedAttrDispatcher(ctx, irType, clrType, buffer), attributes);

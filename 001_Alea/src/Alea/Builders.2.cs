@@ -1,5 +1,7 @@
 namespace Alea
 {
+  using Licensing;
+
   [Microsoft.FSharp.Core.CompilationMapping((Microsoft.FSharp.Core.SourceConstructFlags)7)]
   [Microsoft.FSharp.Core.AutoOpen]
   public static partial class Builders

@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
@@ -126,7 +126,7 @@ namespace Alea
                     // Tags the instruction with the start of the source range; an explicit column,
                     // when given, overrides the quotation's start column while the line always
                     // comes from the location.
-                    this.@this.AttachDebugMetadata(this.ctx, this.llvmValue, line, column, scope.diScope, (IntPtr)global::Resources2.EmbeddedData.ReadInt64(117243), global::Resources2.EmbeddedData.ReadInt32(117251) != 0);
+                    this.@this.AttachDebugMetadata(this.ctx, this.llvmValue, line, column, scope.diScope, (IntPtr)global::Licensing.EmbeddedData.ReadInt64(117243), global::Licensing.EmbeddedData.ReadInt32(117251) != 0);
                     return null;
                 }
                 return null;
@@ -164,7 +164,7 @@ namespace Alea
                 // An explicit column replaces only the column; the line is still the finish line
                 // of the location.
                 int column = Operators.DefaultArg<int>(this.col, location.finishColumn);
-                this.@this.AttachDebugMetadata(this.ctx, this.llvmValue, line, column, scope.diScope, (IntPtr)global::Resources2.EmbeddedData.ReadInt64(117255), global::Resources2.EmbeddedData.ReadInt32(117263) != 0);
+                this.@this.AttachDebugMetadata(this.ctx, this.llvmValue, line, column, scope.diScope, (IntPtr)global::Licensing.EmbeddedData.ReadInt64(117255), global::Licensing.EmbeddedData.ReadInt32(117263) != 0);
                 return null;
             }
         }
@@ -199,7 +199,7 @@ namespace Alea
                 DIScope scope = currentScope.Value;
                 int line = location.startLine;
                 int column = Operators.DefaultArg<int>(this.col, location.startColumn);
-                this.@this.AttachDebugMetadata(this.ctx, this.llvmValue, line, column, scope.diScope, (IntPtr)global::Resources2.EmbeddedData.ReadInt64(117267), global::Resources2.EmbeddedData.ReadInt32(117275) != 0);
+                this.@this.AttachDebugMetadata(this.ctx, this.llvmValue, line, column, scope.diScope, (IntPtr)global::Licensing.EmbeddedData.ReadInt64(117267), global::Licensing.EmbeddedData.ReadInt32(117275) != 0);
                 return null;
             }
         }
@@ -234,7 +234,7 @@ namespace Alea
                 DIScope scope = currentScope.Value;
                 int line = location.finishLine;
                 int column = Operators.DefaultArg<int>(this.col, location.finishColumn);
-                this.@this.AttachDebugMetadata(this.ctx, this.llvmValue, line, column, scope.diScope, (IntPtr)global::Resources2.EmbeddedData.ReadInt64(117279), global::Resources2.EmbeddedData.ReadInt32(117287) != 0);
+                this.@this.AttachDebugMetadata(this.ctx, this.llvmValue, line, column, scope.diScope, (IntPtr)global::Licensing.EmbeddedData.ReadInt64(117279), global::Licensing.EmbeddedData.ReadInt32(117287) != 0);
                 return null;
             }
         }
@@ -512,7 +512,7 @@ namespace Alea
                     FSharpFunc<IRValue, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRType, IRType>>> fail =
                         PrintfModule.PrintFormatToStringThen<IRType, FSharpFunc<IRValue, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRType, IRType>>>>(
                             new FailingTypeFactory(),
-                            new PrintfFormat<FSharpFunc<IRValue, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRType, IRType>>>, Unit, string, IRType, Tuple<IRValue, FSharpList<IRValue>, IRType>>(global::Resources2.StringPool.ReadString(75687)));
+                            new PrintfFormat<FSharpFunc<IRValue, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRType, IRType>>>, Unit, string, IRType, Tuple<IRValue, FSharpList<IRValue>, IRType>>(global::Licensing.StringPool.ReadString(75687)));
                     // Applies the three format arguments in the order the format expects; the
                     // failing continuation throws, so this assignment never completes normally.
                     irBasePointeeType = FSharpFunc<IRValue, FSharpList<IRValue>>.InvokeFast<IRType, IRType>(new PartialTypeIndexBinder(fail), irBasePointer, irIndices, currentType);

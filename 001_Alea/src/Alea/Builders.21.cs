@@ -24,7 +24,7 @@ namespace Alea
                     // Both the width being tested and the flag it must equal come from embedded
                     // data, so which integer widths get widened depends on those stored values,
                     // not on anything visible here.
-                    if ((integerType.Bits == Resources2.EmbeddedData.ReadInt32(117291) ? 1 : 0) == Resources2.EmbeddedData.ReadInt32(117295))
+                    if ((integerType.Bits == Licensing.EmbeddedData.ReadInt32(117291) ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(117295))
                     {
                         integerType = someType.Value;
                         // The target type is built from the managed long type, so a widened index
@@ -37,7 +37,7 @@ namespace Alea
                         // Tagging happens after the instruction is emitted, so the source position
                         // attaches to the extension and not to the index that fed it. The column
                         // number comes from embedded data.
-                        this.@this.TryTagCurrentDebugLocationByEnd(ctx, extended, FSharpOption<int>.Some(Resources2.EmbeddedData.ReadInt32(117299)));
+                        this.@this.TryTagCurrentDebugLocationByEnd(ctx, extended, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117299)));
                         return new IRValue(extended, longType);
                     }
                 }
@@ -46,7 +46,7 @@ namespace Alea
                 // element-pointer build.
                 if (indexType == null)
                 {
-                    FSharpFunc<IRValue, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, IRValue>>> failWith = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRValue, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, IRValue>>>>(new Builders.FailingValueThrower(), new PrintfFormat<FSharpFunc<IRValue, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, IRValue>>>, Unit, string, IRValue, Tuple<IRValue, FSharpList<IRValue>, IRValue>>(Resources2.StringPool.ReadString(75764)));
+                    FSharpFunc<IRValue, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, IRValue>>> failWith = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRValue, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, IRValue>>>>(new Builders.FailingValueThrower(), new PrintfFormat<FSharpFunc<IRValue, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, IRValue>>>, Unit, string, IRValue, Tuple<IRValue, FSharpList<IRValue>, IRValue>>(Licensing.StringPool.ReadString(75764)));
                     // The thrower passed to the formatter raises once the three arguments are
                     // supplied, so this return is not expected to produce a value.
                     return FSharpFunc<IRValue, FSharpList<IRValue>>.InvokeFast<IRValue, IRValue>(new Builders.PartialValueIndexBinder(failWith), irBasePointer, irIndices, irIndex);
@@ -273,7 +273,7 @@ namespace Alea
                 IRValue loaded = this.@this.BuildLoad(this.ctx, irPointer);
                 // Tagging comes after the load is built, because the instruction has to exist
                 // before a location can be attached to it.
-                this.@this.TryTagCurrentDebugLocationByEnd(this.ctx, loaded, FSharpOption<int>.Some(Resources2.EmbeddedData.ReadInt32(117303)));
+                this.@this.TryTagCurrentDebugLocationByEnd(this.ctx, loaded, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117303)));
                 return loaded;
             }
         }
@@ -609,7 +609,7 @@ namespace Alea
                 IRValue slot = this.@this.BuildAlloca(this.ctx, this.irValue.Type, null, null);
                 // The store's flag comes from embedded data; any nonzero value gives true. The
                 // store result is not used: only the slot is returned.
-                IRValue store = this.@this.BuildStore(this.ctx, slot, this.irValue, FSharpOption<bool>.Some(Resources2.EmbeddedData.ReadInt32(117307) != 0));
+                IRValue store = this.@this.BuildStore(this.ctx, slot, this.irValue, FSharpOption<bool>.Some(Licensing.EmbeddedData.ReadInt32(117307) != 0));
                 return new Tuple<IRValue, FSharpOption<string>>(slot, name);
             }
         }

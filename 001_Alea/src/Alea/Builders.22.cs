@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using Constructs;
+using static Alea.Constructs;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Quotations;

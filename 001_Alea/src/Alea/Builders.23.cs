@@ -39,7 +39,7 @@ namespace Alea
                 // Over-supplied case. The groups are flattened to an array so they can be split at
                 // numVars.
                 var all = ArrayModule.OfList(ListModule.Append(irValues, args));
-                var consumed = ListModule.OfArray(ArrayModule.GetSubArray(all, Resources2.Hashing.GetValue(117351), numVars));
+                var consumed = ListModule.OfArray(ArrayModule.GetSubArray(all, Licensing.EmbeddedData.GetValue(117351), numVars));
                 // Never empty here, because all.Length equals total and total is greater than
                 // numVars.
                 var rest = ListModule.OfArray(ArrayModule.GetSubArray(all, numVars, all.Length - numVars));
@@ -75,7 +75,7 @@ namespace Alea
                         return irParams.Head;
                     return @this.BuildTupleNew(ctx, irParams);
                 }
-                throw new Exception(Resources2.StringTable.GetString(76192));
+                throw new Exception(Licensing.StringPool.GetString(76192));
             }
         }
 
@@ -159,7 +159,7 @@ namespace Alea
                     var next = CreateFunctionCallBuilder(@this, ctx, irLambda, irFunctionType, ListModule.Append(irParams, frozen));
                     return new Constructs.IRLambdaValue(irType, next);
                 }
-                throw new Exception(Resources2.StringTable.GetString(76251));
+                throw new Exception(Licensing.StringPool.GetString(76251));
             }
         }
 
@@ -183,7 +183,7 @@ namespace Alea
             /// </summary>
             public override Unit Invoke(FSharpVar variable, Constructs.IRValue irParam)
             {
-                if (ctx.CompileOptions.DebugLevel.Tag == Resources2.Hashing.GetValue(117355))
+                if (ctx.CompileOptions.DebugLevel.Tag == Licensing.EmbeddedData.GetValue(117355))
                 {
                     @this.BuildVarBind(ctx, variable, irParam, VariableType.Auto);
                     return null;
@@ -269,7 +269,7 @@ namespace Alea
                 {
                     returnType = PrintfModule.PrintFormatToStringThen<Type, FSharpFunc<MethodBase, Type>>(
                         new FailWithTypeFunc(),
-                        new PrintfFormat<FSharpFunc<MethodBase, Type>, Unit, string, Type, MethodBase>(Resources2.StringTable.GetString(76362)))
+                        new PrintfFormat<FSharpFunc<MethodBase, Type>, Unit, string, Type, MethodBase>(Licensing.StringPool.GetString(76362)))
                         .Invoke(info);
                 }
 
@@ -296,7 +296,7 @@ namespace Alea
                     sourceLocation = SourceLocation.NewDescription(
                         PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(
                             new IdentityStringFunc(),
-                            new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(Resources2.StringTable.GetString(46017)))
+                            new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(Licensing.StringPool.GetString(46017)))
                             .Invoke(name));
                 }
                 else

@@ -7,7 +7,7 @@ namespace Alea
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Quotations;
 
-    using Alea.Constructs;
+    using static Alea.Constructs;
 
     public static partial class Builders
     {
@@ -19,7 +19,7 @@ namespace Alea
                 // so quotation variables compare by identity and the result is never equal to the
                 // input. The mutability flag is read from embedded data instead of being copied
                 // from the input.
-                return new Microsoft.FSharp.Quotations.FSharpVar(@var.Name, @var.Type, FSharpOption<bool>.Some(global::Resources2.EmbeddedData.ReadInt32(117359) != 0));
+                return new Microsoft.FSharp.Quotations.FSharpVar(@var.Name, @var.Type, FSharpOption<bool>.Some(global::Licensing.EmbeddedData.ReadInt32(117359) != 0));
             }
         }
 
@@ -107,7 +107,7 @@ namespace Alea
                     // The parameter index comes from embedded data rather than from the slot, so
                     // it must agree with the position where the function builder placed the by-ref
                     // return parameter; if the two disagree, the store goes to the wrong argument.
-                    handle = LLVMInterop.GetParam.Value.Invoke(operand, (uint)global::Resources2.EmbeddedData.ReadInt32(117411));
+                    handle = LLVMInterop.GetParam.Value.Invoke(operand, (uint)global::Licensing.EmbeddedData.ReadInt32(117411));
                     AddressSize addressSize = ctx.CompileOptions.AddressSize;
                     // The address size comes from the compile options, so the pointer width
                     // follows the target setting rather than the host process.
@@ -141,7 +141,7 @@ namespace Alea
                 // Every path ends by tagging the single return instruction it emitted with the
                 // current debug location; the extra argument is read from embedded data and passed
                 // through unchanged.
-                Builders.IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, returnInstruction, FSharpOption<int>.Some(global::Resources2.EmbeddedData.ReadInt32(117415)));
+                Builders.IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, returnInstruction, FSharpOption<int>.Some(global::Licensing.EmbeddedData.ReadInt32(117415)));
                 return null;
             }
         }
@@ -567,9 +567,9 @@ namespace Alea
         }
 
         [Serializable]
-        internal partial class ModuleContextFieldBuilderClosure<T>
-            : Microsoft.FSharp.Core.FSharpFunc<IRModuleBuildingContext, Microsoft.FSharp.Core.FSharpFunc<IRTypeBuilderContext, Microsoft.FSharp.Core.FSharpFunc<T, Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>>>>
-            where T : System.Reflection.FieldInfo
+        internal partial class ModuleContextFieldBuilderClosure<TField>
+            : Microsoft.FSharp.Core.FSharpFunc<IRModuleBuildingContext, Microsoft.FSharp.Core.FSharpFunc<IRTypeBuilderContext, Microsoft.FSharp.Core.FSharpFunc<TField, Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>>>>
+            where TField : System.Reflection.FieldInfo
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<IRModuleBuildingContext, Microsoft.FSharp.Core.FSharpFunc<IRTypeBuilderContext, Microsoft.FSharp.Core.FSharpFunc<System.Reflection.FieldInfo, Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>>>> innerBuilder;

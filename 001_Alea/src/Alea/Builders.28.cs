@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Reflection;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Microsoft.FSharp.Core;
 namespace Alea
 {
@@ -42,7 +42,7 @@ namespace Alea
         // GetField returns null when no field of clrType matches the IR field name under these
         // binding flags. The next line then throws instead of producing a value, so every IR field
         // name must match a CLR field these flags reach.
-        FieldInfo field = clrType.GetField(irFieldInfo.name2, (BindingFlags)Resources2.Hashing.GetValue(117455));
+        FieldInfo field = clrType.GetField(irFieldInfo.name2, (BindingFlags)Licensing.EmbeddedData.GetValue(117455));
         // GetValue returns the field's value boxed as object, and Getter converts it by the IR
         // field type, not the CLR field type. InvokeFast passes both arguments in one call when
         // Getter is a two-argument optimized closure, and applies them one at a time otherwise.

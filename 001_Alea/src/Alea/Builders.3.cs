@@ -2,8 +2,8 @@ using System;
 using Alea.IL;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using EmbeddedData = Resources2.EmbeddedData;
-using StringPool = Resources2.StringPool;
+using EmbeddedData = Licensing.EmbeddedData;
+using StringPool = Licensing.StringPool;
 
 namespace Alea
 {

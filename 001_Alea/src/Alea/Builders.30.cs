@@ -4,7 +4,7 @@ using System.Reflection;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using Constructs;
+using static Alea.Constructs;
 using Type = System.Type;
 
 namespace Alea

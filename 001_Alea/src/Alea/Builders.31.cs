@@ -3,7 +3,7 @@ using System.Reflection;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using IRValue = Constructs.IRValue;
+using IRValue = Alea.Constructs.IRValue;
 
 namespace Alea
 {

@@ -370,7 +370,7 @@ namespace Alea
         }
 
         [Serializable]
-        internal partial class ContextFieldClosureThree<TField, TValue> : FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpFunc<TValue, FSharpOption<Constructs.IRValue>>>>> where TField : FieldInfo where TValue : Constructs.IRValue
+        internal partial class ContextFieldClosureThree<TInfo, TValue> : FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TInfo, FSharpFunc<TValue, FSharpOption<Constructs.IRValue>>>>> where TInfo : FieldInfo where TValue : Constructs.IRValue
         {
             /// <summary>
             /// This is the untyped curried builder for the third chain. It takes the context, the

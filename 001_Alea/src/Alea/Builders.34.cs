@@ -368,7 +368,7 @@ namespace Alea
                 // Its single string placeholder, which the PrintfFormat type arguments require, is
                 // therefore only checked when this runs. info.Name fills that placeholder, and
                 // IdentityString returns the formatted text unchanged.
-                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>(new Alea.Builders.IdentityString(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>(Resources2.StringTable.GetString(76460))).Invoke(this.info.Name);
+                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>(new Alea.Builders.IdentityString(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>(Licensing.StringPool.GetString(76460))).Invoke(this.info.Name);
             }
         }
         /// <summary>

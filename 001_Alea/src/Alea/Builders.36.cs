@@ -2,7 +2,7 @@ namespace Alea
 {
     public static partial class Builders
     {
-        internal partial class BuilderTryPick : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>>>, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>
+        internal partial class BuilderTryPick : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>>, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>
         {
             /// <summary>
             /// Applies the phase to the converter, context, target, property and argument list in
@@ -11,11 +11,11 @@ namespace Alea
             /// optimized closure and otherwise applies the arguments one at a time. Either way the
             /// order here must match the phase's curried parameter order exactly.
             /// </summary>
-            public override global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> Invoke(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>>> phase)
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>> phase)
             {
                 // The phase's option result is returned unchanged. None is not turned into a
                 // default here, so callers must handle it.
-                return global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr,global::Constructs.IRValue>,global::Alea.IRModuleBuildingContext>.InvokeFast<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>(phase, Converter, ctx, irObject, info, irParams);
+                return global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr,global::Alea.Constructs.IRValue>,global::Alea.IRModuleBuildingContext>.InvokeFast<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>(phase, Converter, ctx, irObject, info, irParams);
             }
         }
         
@@ -25,14 +25,14 @@ namespace Alea
         /// attribute this closure is applied to sees the same five values.
         /// </summary>
         [global::System.Serializable]
-        internal class BuildFromAttributeClosure : global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>
+        internal class BuildFromAttributeClosure : global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>
         {
             public global::Alea.IRModuleBuildingContext ctx;
-            public global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> irObject;
+            public global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject;
             public global::System.Reflection.PropertyInfo info;
-            public global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue> irParams;
-            public global::Constructs.IRValue irValue;
-            internal BuildFromAttributeClosure(global::Alea.IRModuleBuildingContext context,global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> target,global::System.Reflection.PropertyInfo property,global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue> parameters,global::Constructs.IRValue value)
+            public global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams;
+            public global::Alea.Constructs.IRValue irValue;
+            internal BuildFromAttributeClosure(global::Alea.IRModuleBuildingContext context,global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> target,global::System.Reflection.PropertyInfo property,global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> parameters,global::Alea.Constructs.IRValue value)
             {
                 this.ctx = context;
                 this.irObject = target;
@@ -45,7 +45,7 @@ namespace Alea
             /// invalid-cast exception for any other attribute, so filter attributes by that
             /// interface before applying this closure.
             /// </summary>
-            public override global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> Invoke(object attr)
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(object attr)
             {
                 // The builder's option result passes through as is. Whatever the builder returns
                 // for a property it does not handle reaches the caller unchanged.
@@ -59,14 +59,14 @@ namespace Alea
         /// step if the builder's Build signature changes.
         /// </summary>
         [global::System.Serializable]
-        internal class AttributeBuildClosure : global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>
+        internal class AttributeBuildClosure : global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>
         {
             public global::Alea.IRModuleBuildingContext ctx;
-            public global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> irObject;
+            public global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject;
             public global::System.Reflection.PropertyInfo info;
-            public global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue> irParams;
-            public global::Constructs.IRValue irValue;
-            internal AttributeBuildClosure(global::Alea.IRModuleBuildingContext context,global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> target,global::System.Reflection.PropertyInfo property,global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue> parameters,global::Constructs.IRValue value)
+            public global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams;
+            public global::Alea.Constructs.IRValue irValue;
+            internal AttributeBuildClosure(global::Alea.IRModuleBuildingContext context,global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> target,global::System.Reflection.PropertyInfo property,global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> parameters,global::Alea.Constructs.IRValue value)
             {
                 this.ctx = context;
                 this.irObject = target;
@@ -78,7 +78,7 @@ namespace Alea
             /// Throws if the attribute does not implement ICustomPropertySetBuilder. No filtering
             /// happens here.
             /// </summary>
-            public override global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> Invoke(object attr)
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(object attr)
             {
                 return global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<global::Alea.Builders.ICustomPropertySetBuilder>(attr).Build(ctx, irObject, info, irParams, irValue);
             }
@@ -90,14 +90,14 @@ namespace Alea
         /// every builder.
         /// </summary>
         [global::System.Serializable]
-        internal class BuilderBuildClosure : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Builders.ICustomPropertySetBuilder, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>
+        internal class BuilderBuildClosure : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Builders.ICustomPropertySetBuilder, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>
         {
             public global::Alea.IRModuleBuildingContext ctx;
-            public global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> irObject;
+            public global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject;
             public global::System.Reflection.PropertyInfo info;
-            public global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue> irParams;
-            public global::Constructs.IRValue irValue;
-            internal BuilderBuildClosure(global::Alea.IRModuleBuildingContext context,global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> target,global::System.Reflection.PropertyInfo property,global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue> parameters,global::Constructs.IRValue value)
+            public global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams;
+            public global::Alea.Constructs.IRValue irValue;
+            internal BuilderBuildClosure(global::Alea.IRModuleBuildingContext context,global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> target,global::System.Reflection.PropertyInfo property,global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> parameters,global::Alea.Constructs.IRValue value)
             {
                 this.ctx = context;
                 this.irObject = target;
@@ -105,7 +105,7 @@ namespace Alea
                 this.irParams = parameters;
                 this.irValue = value;
             }
-            public override global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> Invoke(global::Alea.Builders.ICustomPropertySetBuilder builder)
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(global::Alea.Builders.ICustomPropertySetBuilder builder)
             {
                 // Argument order must match ICustomPropertySetBuilder.Build: context, target,
                 // property, argument list, then new value.
@@ -114,7 +114,7 @@ namespace Alea
         }
 
         [global::System.Serializable]
-        internal partial class PropertySetClosure : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>
+        internal partial class PropertySetClosure : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>
         {
             /// <summary>
             /// Five-argument optimized closure over context, target, property, argument list and
@@ -123,11 +123,11 @@ namespace Alea
             /// builder are fixed for its lifetime and hidden from the debugger view.
             /// </summary>
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Constructs.IRValue> Converter;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue> Converter;
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
             public global::Alea.Builders.IRPropertySetBuilder @this;
 
-            internal PropertySetClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Constructs.IRValue> converter, global::Alea.Builders.IRPropertySetBuilder builder)
+            internal PropertySetClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue> converter, global::Alea.Builders.IRPropertySetBuilder builder)
             {
                 this.Converter = converter;
                 this.@this = builder;
@@ -141,16 +141,16 @@ namespace Alea
         /// Func&lt;TValue, Option&gt; with the same result.
         /// </summary>
         [global::System.Serializable]
-        internal class ValueUpcastClosure<TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>> where TValue : global::Constructs.IRValue
+        internal class ValueUpcastClosure<TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>> where TValue : global::Alea.Constructs.IRValue
         {
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>> Inner;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>> Inner;
 
-            internal ValueUpcastClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>> inner)
+            internal ValueUpcastClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>> inner)
             {
                 this.Inner = inner;
             }
-            public override global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> Invoke(TValue value)
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(TValue value)
             {
                 // Applies the captured function to the value; the option result is not inspected.
                 return this.Inner.Invoke(value);
@@ -162,20 +162,20 @@ namespace Alea
         /// the list right away, then wraps the remaining value step so it accepts TValue.
         /// </summary>
         [global::System.Serializable]
-        internal class ArgListClosure2<TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>> where TValue : global::Constructs.IRValue
+        internal class ArgListClosure2<TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>> where TValue : global::Alea.Constructs.IRValue
         {
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>> Inner;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>> Inner;
 
-            internal ArgListClosure2(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>> inner)
+            internal ArgListClosure2(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>> inner)
             {
                 this.Inner = inner;
             }
-            public override global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>> Invoke(global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue> parameters)
+            public override global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>> Invoke(global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> parameters)
             {
                 // The inner partial application runs now, not when the value arrives. Any work the
                 // inner function does on the argument list happens once per list.
-                global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>> next = this.Inner.Invoke(parameters);
+                global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>> next = this.Inner.Invoke(parameters);
                 // A new wrapper is allocated on every application. The wrapper holds only the
                 // partly applied inner function, so it can be reused for several values.
                 return new global::Alea.Builders.ValueUpcastClosure<TValue>(next);
@@ -188,20 +188,20 @@ namespace Alea
         /// TValue by the next adapter.
         /// </summary>
         [global::System.Serializable]
-        internal class PropertyInfoClosure<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Constructs.IRValue
+        internal class PropertyInfoClosure<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Alea.Constructs.IRValue
         {
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>> Inner;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>> Inner;
 
-            internal PropertyInfoClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>> inner)
+            internal PropertyInfoClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>> inner)
             {
                 this.Inner = inner;
             }
-            public override global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>> Invoke(TInfo property)
+            public override global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>> Invoke(TInfo property)
             {
                 // The property is applied immediately, so the result already carries this property
                 // for all later argument lists and values.
-                global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>> next = this.Inner.Invoke(property);
+                global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>> next = this.Inner.Invoke(property);
                 return new global::Alea.Builders.ArgListClosure2<TValue>(next);
             }
         }
@@ -211,20 +211,20 @@ namespace Alea
         /// inner function decides what a missing target means.
         /// </summary>
         [global::System.Serializable]
-        internal class OptionClosure<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Constructs.IRValue
+        internal class OptionClosure<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Alea.Constructs.IRValue
         {
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>> Inner;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>> Inner;
 
-            internal OptionClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>> inner)
+            internal OptionClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>> inner)
             {
                 this.Inner = inner;
             }
-            public override global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>> Invoke(global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> target)
+            public override global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>> Invoke(global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> target)
             {
                 // Applying the option here fixes the target for every property applied afterwards
                 // through the returned adapter.
-                global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>> next = this.Inner.Invoke(target);
+                global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>> next = this.Inner.Invoke(target);
                 return new global::Alea.Builders.PropertyInfoClosure<TInfo, TValue>(next);
             }
         }
@@ -235,21 +235,21 @@ namespace Alea
         /// value, in that order, and each link wraps the next.
         /// </summary>
         [global::System.Serializable]
-        internal class ContextClosure2<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Constructs.IRValue
+        internal class ContextClosure2<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Alea.Constructs.IRValue
         {
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>>> Inner;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>> Inner;
 
-            internal ContextClosure2(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>>> inner)
+            internal ContextClosure2(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>> inner)
             {
                 this.Inner = inner;
             }
-            public override global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>> Invoke(global::Alea.IRModuleBuildingContext context)
+            public override global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>> Invoke(global::Alea.IRModuleBuildingContext context)
             {
                 // The context is applied to the inner function before the wrapper is built. Two
                 // applications with different contexts produce independent chains sharing only the
                 // converter and builder.
-                global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>> next = this.Inner.Invoke(context);
+                global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>> next = this.Inner.Invoke(context);
                 return new global::Alea.Builders.OptionClosure<TInfo, TValue>(next);
             }
         }
@@ -262,7 +262,7 @@ namespace Alea
         /// forward calls.
         /// </summary>
         [global::System.Serializable]
-        internal class PropertySetPartial<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Constructs.IRValue
+        internal class PropertySetPartial<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Alea.Constructs.IRValue
         {
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
             public global::Alea.Builders.IRPropertySetBuilder @this;
@@ -271,11 +271,11 @@ namespace Alea
             {
                 this.@this = builder;
             }
-            public override global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>>> Invoke(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Constructs.IRValue> converter)
+            public override global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>> Invoke(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue> converter)
             {
                 // The untyped curried function is built for this builder and converter on each
                 // application. Converters passed separately produce separate chains.
-                global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>>> next = global::Alea.Builders.cabd7a20d18c333a656a88bda9a17ae79(this.@this,converter);
+                global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>> next = global::Alea.Builders.cabd7a20d18c333a656a88bda9a17ae79(this.@this,converter);
                 // Only the context step is wrapped here. Each later step is wrapped as it is
                 // applied, so nothing past the context is allocated until the caller supplies the
                 // next argument.
@@ -284,7 +284,7 @@ namespace Alea
         }
 
         [global::System.Serializable]
-        internal partial class PropertySetBuilderClosure : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>
+        internal partial class PropertySetBuilderClosure : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>
         {
             /// <summary>
             /// Five-argument optimized closure like PropertySetClosure, capturing the same
@@ -292,11 +292,11 @@ namespace Alea
             /// IRValue. Both fields are fixed at construction and hidden from the debugger view.
             /// </summary>
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Constructs.IRValue> Converter;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue> Converter;
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
             public global::Alea.Builders.IRPropertySetBuilder @this;
 
-            internal PropertySetBuilderClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Constructs.IRValue> converter, global::Alea.Builders.IRPropertySetBuilder builder)
+            internal PropertySetBuilderClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue> converter, global::Alea.Builders.IRPropertySetBuilder builder)
             {
                 this.Converter = converter;
                 this.@this = builder;
@@ -308,28 +308,28 @@ namespace Alea
         /// the subtype constraint, and the option result passes through unchanged.
         /// </summary>
         [global::System.Serializable]
-        internal class ValueUpcastThunk<TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>> where TValue : global::Constructs.IRValue
+        internal class ValueUpcastThunk<TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>> where TValue : global::Alea.Constructs.IRValue
         {
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>> Inner;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>> Inner;
 
-            internal ValueUpcastThunk(global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>> inner)
+            internal ValueUpcastThunk(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>> inner)
             {
                 this.Inner = inner;
             }
-            public override global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue> Invoke(TValue value)
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(TValue value)
             {
                 return this.Inner.Invoke(value);
             }
         }
 
         [global::System.Serializable]
-        internal class ArgListThunk<TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>> where TValue : global::Constructs.IRValue
+        internal class ArgListThunk<TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>> where TValue : global::Alea.Constructs.IRValue
         {
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>> Inner;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>> Inner;
 
-            internal ArgListThunk(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>> inner)
+            internal ArgListThunk(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>> inner)
             {
                 this.Inner = inner;
             }
@@ -338,9 +338,9 @@ namespace Alea
             /// wrapper is returned each time. Repeated calls with the same list repeat the inner
             /// application.
             /// </summary>
-            public override global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>> Invoke(global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue> parameters)
+            public override global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>> Invoke(global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> parameters)
             {
-                global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>> next = this.Inner.Invoke(parameters);
+                global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>> next = this.Inner.Invoke(parameters);
                 return new global::Alea.Builders.ValueUpcastThunk<TValue>(next);
             }
         }
@@ -350,35 +350,35 @@ namespace Alea
         /// once, and the remaining steps are narrowed to the argument-list and TValue adapters.
         /// </summary>
         [global::System.Serializable]
-        internal class PropertyInfoThunk<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Constructs.IRValue
+        internal class PropertyInfoThunk<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Alea.Constructs.IRValue
         {
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>> Inner;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>> Inner;
 
-            internal PropertyInfoThunk(global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>> inner)
+            internal PropertyInfoThunk(global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>> inner)
             {
                 this.Inner = inner;
             }
-            public override global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>> Invoke(TInfo property)
+            public override global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>> Invoke(TInfo property)
             {
                 // The TInfo argument is passed as a PropertyInfo. The constraint guarantees the
                 // conversion, so no cast can fail here.
-                global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>> next = this.Inner.Invoke(property);
+                global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>> next = this.Inner.Invoke(property);
                 return new global::Alea.Builders.ArgListThunk<TValue>(next);
             }
         }
 
         [global::System.Serializable]
-        internal partial class OptionThunk2<TInfo, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>> where TInfo : global::System.Reflection.PropertyInfo where TValue : global::Constructs.IRValue
+        internal partial class OptionThunk2<TProperty, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TProperty, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>> where TProperty : global::System.Reflection.PropertyInfo where TValue : global::Alea.Constructs.IRValue
         {
             /// <summary>
             /// Holds the target-step function of the untyped chain. Its wrapper narrows the
             /// property and value types as the next steps are applied.
             /// </summary>
             [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>> Inner;
+            public global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>> Inner;
 
-            internal OptionThunk2(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Constructs.IRValue>>>>> inner)
+            internal OptionThunk2(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>> inner)
             {
                 this.Inner = inner;
             }

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Quotations;
-using Alea.Constructs;
+using static Alea.Constructs;
 using NetReflection = System.Reflection;
 
 namespace Alea

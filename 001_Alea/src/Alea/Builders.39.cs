@@ -87,7 +87,7 @@ namespace Alea
         Builders.IRCommonInstructionBuilder @builder = Builders.IRCommonInstructionBuilder.Instance;
         IRModuleBuildingContext @context = this.ctx;
         FSharpFunc<string, string> @identity = new Builders.StringIdentity2();
-        PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>> @printFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(Resources2.StringPool.ReadString(59005));
+        PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>> @printFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(Licensing.StringPool.ReadString(59005));
         FSharpFunc<string, FSharpFunc<string, string>> @printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(@identity, @printFormat);
         FSharpFunc<string, FSharpFunc<string, string>> @curried = new Builders.StringCurriedWrapper(@printer);
         string @text = this.@strFormat;
@@ -95,13 +95,13 @@ namespace Alea
         string @lineEnding;
         // The line ending depends on the host operating system, so the format constant carries the
         // same line break as host-side output.
-        if (@platform.operatingSystem.Tag == Resources2.EmbeddedData.ReadInt32(117459))
+        if (@platform.operatingSystem.Tag == Licensing.EmbeddedData.ReadInt32(117459))
         {
-          @lineEnding = Resources2.StringPool.ReadString(1214);
+          @lineEnding = Licensing.StringPool.ReadString(1214);
         }
         else
         {
-          @lineEnding = Resources2.StringPool.ReadString(1219);
+          @lineEnding = Licensing.StringPool.ReadString(1219);
         }
         // The pooled format takes two strings, the user format and then the line ending; swapping
         // them changes the printed text.
@@ -132,7 +132,7 @@ namespace Alea
         Constructs.IRValue @formatValue = Builders.FormatString(this.@irFormat, this.@irFormatNewLine, @newLine);
         // The argument pointer is a null byte pointer in the generic address space, which tells
         // the print call that there are no arguments.
-        Constructs.IRValue @nullPointer = Builders.IRCommonInstructionBuilder.Instance.BuildNullPointer(this.ctx, Builders.IRTypeBuilder.Instance.Build(this.ctx, typeof(byte)), new TypeQualifier(Resources2.EmbeddedData.ReadInt32(117463) != 0, Resources2.EmbeddedData.ReadInt32(117467) != 0), AddressSpace.Generic);
+        Constructs.IRValue @nullPointer = Builders.IRCommonInstructionBuilder.Instance.BuildNullPointer(this.ctx, Builders.IRTypeBuilder.Instance.Build(this.ctx, typeof(byte)), new TypeQualifier(Licensing.EmbeddedData.ReadInt32(117463) != 0, Licensing.EmbeddedData.ReadInt32(117467) != 0), AddressSpace.Generic);
         // The value of the print call is not used; the call is emitted for its side effect.
         Constructs.IRValue @print = Builders.IRCommonInstructionBuilder.Instance.BuildPrint(this.ctx, @formatValue, @nullPointer);
         return Builders.IRCommonInstructionBuilder.Instance.BuildNop(this.ctx);
@@ -189,7 +189,7 @@ namespace Alea
         Match @data = @part.Item2;
         // The type code is read from a named group of the conversion match; it decides whether a
         // narrow signed integer is widened as signed or as unsigned.
-        string @typeCode = @data.Groups[Resources2.StringPool.ReadString(76467)].Value;
+        string @typeCode = @data.Groups[Licensing.StringPool.ReadString(76467)].Value;
         Constructs.IRType @candidate = irType;
         // Booleans have no printf conversion of their own, so they are passed as a 32-bit unsigned
         // integer.
@@ -204,7 +204,7 @@ namespace Alea
             int @bits = irType.Integer.Bits;
             // Only the two bit widths read here are widened; every other integer width is passed
             // through unchanged.
-            if (@bits != Resources2.EmbeddedData.ReadInt32(117471) && @bits != Resources2.EmbeddedData.ReadInt32(117475))
+            if (@bits != Licensing.EmbeddedData.ReadInt32(117471) && @bits != Licensing.EmbeddedData.ReadInt32(117475))
             {
               return irType;
             }
@@ -213,10 +213,10 @@ namespace Alea
             // what the conversion reads.
             if (irType.Integer.Signed)
             {
-              if (string.Equals(@typeCode, Resources2.StringPool.ReadString(70586))
-                || string.Equals(@typeCode, Resources2.StringPool.ReadString(70589))
-                || string.Equals(@typeCode, Resources2.StringPool.ReadString(58662))
-                || string.Equals(@typeCode, Resources2.StringPool.ReadString(70592)))
+              if (string.Equals(@typeCode, Licensing.StringPool.ReadString(70586))
+                || string.Equals(@typeCode, Licensing.StringPool.ReadString(70589))
+                || string.Equals(@typeCode, Licensing.StringPool.ReadString(58662))
+                || string.Equals(@typeCode, Licensing.StringPool.ReadString(70592)))
               {
                 return Builders.IRTypeBuilder.Instance.Build(this.ctx, typeof(int));
               }
@@ -237,7 +237,7 @@ namespace Alea
             {
               // The one floating-point kind matched here is kept as it is; every other kind widens
               // to double, the type printf expects for a float argument.
-              if (@candidate.FloatingPoint.Kind.Tag == Resources2.EmbeddedData.ReadInt32(117479))
+              if (@candidate.FloatingPoint.Kind.Tag == Licensing.EmbeddedData.ReadInt32(117479))
               {
                 return irType;
               }
@@ -465,7 +465,7 @@ namespace Alea
         Builders.IRCommonInstructionBuilder @builder = Builders.IRCommonInstructionBuilder.Instance;
         IRModuleBuildingContext @context = this.ctx;
         FSharpFunc<string, string> @identity = new Builders.StringIdentityC();
-        PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>> @printFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(Resources2.StringPool.ReadString(59005));
+        PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>> @printFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(Licensing.StringPool.ReadString(59005));
         FSharpFunc<string, FSharpFunc<string, string>> @printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(@identity, @printFormat);
         FSharpFunc<string, FSharpFunc<string, string>> @curried = new Builders.StringCurriedWrapperD(@printer);
         string @text = this.@strFormatNew;
@@ -473,13 +473,13 @@ namespace Alea
         string @lineEnding;
         // Same operating-system check as in PlatformConstantBuilder; the two must stay in step so
         // that both format paths end lines the same way.
-        if (@platform.operatingSystem.Tag == Resources2.EmbeddedData.ReadInt32(117491))
+        if (@platform.operatingSystem.Tag == Licensing.EmbeddedData.ReadInt32(117491))
         {
-          @lineEnding = Resources2.StringPool.ReadString(1214);
+          @lineEnding = Licensing.StringPool.ReadString(1214);
         }
         else
         {
-          @lineEnding = Resources2.StringPool.ReadString(1219);
+          @lineEnding = Licensing.StringPool.ReadString(1219);
         }
         return @builder.BuildConstant(@context, FSharpFunc<string, string>.InvokeFast<string>(@curried, @text, @lineEnding));
       }

@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;

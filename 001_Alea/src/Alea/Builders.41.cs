@@ -418,7 +418,7 @@ namespace Alea
         }
 
         [global::System.Serializable]
-        internal partial class CtorInvokerWithType<TType, TConstructor> : global::Microsoft.FSharp.Core.FSharpFunc<TType, global::Microsoft.FSharp.Core.FSharpFunc<TConstructor, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>> where TType : global::Alea.Constructs.IRType where TConstructor : global::System.Reflection.ConstructorInfo
+        internal partial class CtorInvokerWithType<a, b> : global::Microsoft.FSharp.Core.FSharpFunc<a, global::Microsoft.FSharp.Core.FSharpFunc<b, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>> where a : global::Alea.Constructs.IRType where b : global::System.Reflection.ConstructorInfo
         {
             /// <summary>
             /// InnerBuilder keeps the untyped signature over IRType and ConstructorInfo. Any TType

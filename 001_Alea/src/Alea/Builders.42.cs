@@ -7,7 +7,7 @@ using Microsoft.FSharp.Quotations;
 
 namespace Alea
 {
-	using Constructs;
+	using static Alea.Constructs;
 
 	public static partial class Builders
 	{
@@ -189,7 +189,7 @@ namespace Alea
 			{
 				// Attaches the debug location to the given branch instruction using the stored
 				// constant; the closure returns null as F# unit.
-				LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Resources2.EmbeddedData.ReadInt32(117535), diLocation);
+				LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117535), diLocation);
                 return null;
 			}
 		}
@@ -204,7 +204,7 @@ namespace Alea
             public override Unit Invoke(nint diLocation)
             {
                 // Same as the true-side action, with a different stored constant.
-                LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Resources2.EmbeddedData.ReadInt32(117539), diLocation);
+                LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117539), diLocation);
                 return null;
             }
         }
@@ -243,7 +243,7 @@ namespace Alea
                 if (cFGCondition.IsConstantLLVM)
 				{
 					llvmBr = cFGCondition.LLVM;
-                    fSharpOption = FSharpOption<bool>.Some(((long)LLVMInterop.jqa.Value.Invoke(llvmBr) == global::Resources2.EmbeddedData.ReadInt64(117543) ? 1 : 0) == global::Resources2.EmbeddedData.ReadInt32(117551));
+                    fSharpOption = FSharpOption<bool>.Some(((long)LLVMInterop.jqa.Value.Invoke(llvmBr) == global::Licensing.EmbeddedData.ReadInt64(117543) ? 1 : 0) == global::Licensing.EmbeddedData.ReadInt32(117551));
 				}
                 else
 				{
@@ -268,7 +268,7 @@ namespace Alea
                 llvmBr = LLVMInterop.jwx.Value.Invoke(irbuilder);
                 nint iNSERT_BLOCK = LLVMInterop.jve.Value.Invoke(llvmBr);
                 irbuilder = this.ctx.IRContext.LLVM;
-				nint iFTHENLabel = LLVMInterop.jvn.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Resources2.StringPool.ReadString(52223));
+				nint iFTHENLabel = LLVMInterop.jvn.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Licensing.StringPool.ReadString(52223));
                 irbuilder = this.ctx.IRBuilder.LLVM;
                 LLVMInterop.jww.Value.Invoke(irbuilder, iFTHENLabel);
                 // The then arm's source location is pushed around its build and popped right
@@ -283,7 +283,7 @@ namespace Alea
                 // incoming edge must come from the block that actually ends the arm.
                 nint llvmBrThenBr = LLVMInterop.jwx.Value.Invoke(irbuilder);
                 irbuilder = this.ctx.IRContext.LLVM;
-                nint iFELSELabel = LLVMInterop.jvn.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Resources2.StringPool.ReadString(52208));
+                nint iFELSELabel = LLVMInterop.jvn.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Licensing.StringPool.ReadString(52208));
                 irbuilder = this.ctx.IRBuilder.LLVM;
                 LLVMInterop.jww.Value.Invoke(irbuilder, iFELSELabel);
                 this.ctx.PushSourceLocation(this.elseExpr);
@@ -295,7 +295,7 @@ namespace Alea
                 // build, for the phi's incoming edge.
                 nint llvmBrElseBr = LLVMInterop.jwx.Value.Invoke(irbuilder);
                 irbuilder = this.ctx.IRContext.LLVM;
-                nint iFCONTLabel = LLVMInterop.jvn.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Resources2.StringPool.ReadString(52195));
+                nint iFCONTLabel = LLVMInterop.jvn.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Licensing.StringPool.ReadString(52195));
                 irbuilder = this.ctx.IRBuilder.LLVM;
                 // The builder is left positioned in the continue block, so the phi and everything
                 // emitted after this expression land there.
@@ -316,14 +316,14 @@ namespace Alea
                 // both arms are expected to share that type.
                 iNSERT_BLOCK = LLVMInterop.kaj.Value.Invoke(currentBB, typeLLVM, "");
 				nint iFCONTPHI = iNSERT_BLOCK;
-                nint[] values = new nint[global::Resources2.EmbeddedData.ReadInt32(117555)];
-                values[global::Resources2.EmbeddedData.ReadInt32(117559)] = thenBr;
-                values[global::Resources2.EmbeddedData.ReadInt32(117563)] = elseBr;
-                nint[] blocks = new nint[global::Resources2.EmbeddedData.ReadInt32(117567)];
+                nint[] values = new nint[global::Licensing.EmbeddedData.ReadInt32(117555)];
+                values[global::Licensing.EmbeddedData.ReadInt32(117559)] = thenBr;
+                values[global::Licensing.EmbeddedData.ReadInt32(117563)] = elseBr;
+                nint[] blocks = new nint[global::Licensing.EmbeddedData.ReadInt32(117567)];
                 // Each incoming value is paired by index with the block it arrives from, so values
                 // and blocks must stay in the same order.
-                blocks[global::Resources2.EmbeddedData.ReadInt32(117571)] = llvmBrThenBr;
-                blocks[global::Resources2.EmbeddedData.ReadInt32(117575)] = llvmBrElseBr;
+                blocks[global::Licensing.EmbeddedData.ReadInt32(117571)] = llvmBrThenBr;
+                blocks[global::Licensing.EmbeddedData.ReadInt32(117575)] = llvmBrElseBr;
                 LLVMInterop.LLVMAddIncomingEx(iFCONTPHI, values, blocks);
                 // Branches are emitted after the phi is filled. The phi's operands name the
                 // arm-ending blocks captured above, not the labels.
@@ -376,7 +376,7 @@ namespace Alea
 			}
 			public override Unit Invoke(nint diLocation)
 			{
-				LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Resources2.EmbeddedData.ReadInt32(117579), diLocation);
+				LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117579), diLocation);
                 return null;
 			}
 		}
@@ -390,7 +390,7 @@ namespace Alea
 			}
 			public override Unit Invoke(nint diLocation)
 			{
-				LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Resources2.EmbeddedData.ReadInt32(117583), diLocation);
+				LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117583), diLocation);
                 return null;
 			}
 		}

@@ -5,7 +5,7 @@ using Microsoft.FSharp.Quotations;
 
 namespace Alea
 {
-    using IRValue = Constructs.IRValue;
+    using IRValue = Alea.Constructs.IRValue;
 
     public static partial class Builders
     {
@@ -33,7 +33,7 @@ namespace Alea
                 IntPtr llvmBlockWhileCheck = ctx.IRContext.LLVM;
                 // The new block is appended to the function that owns the block the builder was in
                 // on entry, so the loop stays in the same function as the code around it.
-                llvmBlockWhileCheck = LLVMInterop.jvn.Value(llvmBlockWhileCheck, llvmTy, Resources2.StringTable.ReadString(76586));
+                llvmBlockWhileCheck = LLVMInterop.jvn.Value(llvmBlockWhileCheck, llvmTy, Licensing.StringPool.ReadString(76586));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 LLVMInterop.jww.Value(llvmCtx, llvmBlockWhileCheck);
                 // The condition is built inside a scope starting in the check block. It may add
@@ -45,7 +45,7 @@ namespace Alea
                 // the builder off the check block, so this may differ from it.
                 IntPtr llvmBlockCondEnd = LLVMInterop.jwx.Value(llvmCtx);
                 IntPtr llvmBlockWhileBody = ctx.IRContext.LLVM;
-                llvmBlockWhileBody = LLVMInterop.jvn.Value(llvmBlockWhileBody, llvmTy, Resources2.StringTable.ReadString(76607));
+                llvmBlockWhileBody = LLVMInterop.jvn.Value(llvmBlockWhileBody, llvmTy, Licensing.StringPool.ReadString(76607));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 LLVMInterop.jww.Value(llvmCtx, llvmBlockWhileBody);
                 IRValue llvmBody = this.@this.InScopedBlock<IRValue>(ctx, new Builders.BodyExprThunk(this.build, this.ctx, this.bodyExpr));
@@ -56,7 +56,7 @@ namespace Alea
                 IntPtr llvmBlockWhileEnd = ctx.IRContext.LLVM;
                 // The end block is created only after the body is built, so in the function's
                 // block list it comes after every block the body added.
-                llvmBlockWhileEnd = LLVMInterop.jvn.Value(llvmBlockWhileEnd, llvmTy, Resources2.StringTable.ReadString(76628));
+                llvmBlockWhileEnd = LLVMInterop.jvn.Value(llvmBlockWhileEnd, llvmTy, Licensing.StringPool.ReadString(76628));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // Return to the entry block to add the jump into the loop. Until this point
                 // nothing has been appended to the entry block after the code that came before the
@@ -67,7 +67,7 @@ namespace Alea
                 // Only this entry branch gets a debug location from the current begin position.
                 // The other two branches are tagged only when TryGetNativeHandle returns a value
                 // for their block.
-                IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(ctx, llvmBr1, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(117587)));
+                IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(ctx, llvmBr1, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117587)));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 LLVMInterop.jww.Value(llvmCtx, llvmBlockCondEnd);
                 FSharpOption<IntPtr> igCondEnd = this.@this.TryGetNativeHandle(ctx, llvmBlockCondEnd);
@@ -168,8 +168,8 @@ namespace Alea
                 IRValue index = ctx.CurrentIRFunctionBuildingContext.VariableTable[indexVar.Name];
                 // The comparison predicate comes from a stored constant. The result is the i1
                 // value that the conditional branch below tests.
-                IntPtr llvmCmp = LLVMInterop.LLVMBuildICmp(ctx.IRBuilder.LLVM, (LLVMInterop.__LLVMIntPredicate__)Resources2.Hashing.ReadInt32(117591), index.LLVM, irEndIndex.LLVM, "");
-                IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(ctx, llvmCmp, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(117595)));
+                IntPtr llvmCmp = LLVMInterop.LLVMBuildICmp(ctx.IRBuilder.LLVM, (LLVMInterop.__LLVMIntPredicate__)Licensing.EmbeddedData.ReadInt32(117591), index.LLVM, irEndIndex.LLVM, "");
+                IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(ctx, llvmCmp, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117595)));
                 return llvmCmp;
             }
         }
@@ -212,7 +212,7 @@ namespace Alea
             /// </summary>
             public override Unit Invoke(IntPtr diLocation)
             {
-                LLVMInterop.jvz.Value(this.llvmBr, (uint)Resources2.Hashing.ReadInt32(117599), diLocation);
+                LLVMInterop.jvz.Value(this.llvmBr, (uint)Licensing.EmbeddedData.ReadInt32(117599), diLocation);
                 return null;
             }
         }
@@ -233,7 +233,7 @@ namespace Alea
             /// </summary>
             public override Unit Invoke(IntPtr diLocation)
             {
-                LLVMInterop.jvz.Value(this.llvmBr, (uint)Resources2.Hashing.ReadInt32(117603), diLocation);
+                LLVMInterop.jvz.Value(this.llvmBr, (uint)Licensing.EmbeddedData.ReadInt32(117603), diLocation);
                 return null;
             }
         }
@@ -253,7 +253,7 @@ namespace Alea
             /// </summary>
             public override Unit Invoke(IntPtr diLocation)
             {
-                LLVMInterop.jvz.Value(this.llvmBr, (uint)Resources2.Hashing.ReadInt32(117607), diLocation);
+                LLVMInterop.jvz.Value(this.llvmBr, (uint)Licensing.EmbeddedData.ReadInt32(117607), diLocation);
                 return null;
             }
         }
@@ -302,14 +302,14 @@ namespace Alea
                 IntPtr llvmBlockEntry = LLVMInterop.jwx.Value(llvmCtx);
                 IntPtr llvmFunction = LLVMInterop.jve.Value(llvmBlockEntry);
                 IntPtr llvmBlockCond = ctx.IRContext.LLVM;
-                llvmBlockCond = LLVMInterop.jvn.Value(llvmBlockCond, llvmFunction, Resources2.StringTable.ReadString(76647));
+                llvmBlockCond = LLVMInterop.jvn.Value(llvmBlockCond, llvmFunction, Licensing.StringPool.ReadString(76647));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 LLVMInterop.jww.Value(llvmCtx, llvmBlockCond);
                 IntPtr llvmCond = this.@this.InScopedBlock<IntPtr>(ctx, new Builders.ForLoopConditionThunk(ctx, indexVar, endIndex));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 IntPtr llvmBlockCondEnd = LLVMInterop.jwx.Value(llvmCtx);
                 IntPtr llvmBlockBody = ctx.IRContext.LLVM;
-                llvmBlockBody = LLVMInterop.jvn.Value(llvmBlockBody, llvmFunction, Resources2.StringTable.ReadString(76664));
+                llvmBlockBody = LLVMInterop.jvn.Value(llvmBlockBody, llvmFunction, Licensing.StringPool.ReadString(76664));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 LLVMInterop.jww.Value(llvmCtx, llvmBlockBody);
                 // The body's result is not used. The variable is overwritten a few lines down with
@@ -318,7 +318,7 @@ namespace Alea
                 llvmCtx = ctx.IRBuilder.LLVM;
                 IntPtr llvmBlockBodyEnd = LLVMInterop.jwx.Value(llvmCtx);
                 IntPtr llvmBlockIncrement = ctx.IRContext.LLVM;
-                llvmBlockIncrement = LLVMInterop.jvn.Value(llvmBlockIncrement, llvmFunction, Resources2.StringTable.ReadString(76681));
+                llvmBlockIncrement = LLVMInterop.jvn.Value(llvmBlockIncrement, llvmFunction, Licensing.StringPool.ReadString(76681));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 LLVMInterop.jww.Value(llvmCtx, llvmBlockIncrement);
                 // The index is looked up again instead of reusing an earlier value, because the
@@ -330,14 +330,14 @@ namespace Alea
                 llvmIntTy = LLVMInterop.jkh.Value(llvmIntTy);
                 // The step constant is built on the integer type that jkh returns for the context.
                 // Its value and sign flag come from stored constants.
-                IntPtr llvmStep = LLVMInterop.jpt.Value(llvmIntTy, (ulong)Resources2.Hashing.ReadInt64(117611), Resources2.Hashing.ReadInt32(117619));
+                IntPtr llvmStep = LLVMInterop.jpt.Value(llvmIntTy, (ulong)Licensing.EmbeddedData.ReadInt64(117611), Licensing.EmbeddedData.ReadInt32(117619));
                 IntPtr llvmNext = LLVMInterop.ElementPtrDelegate.Value(llvmCtx, llvmIndex, llvmStep, "");
-                IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, llvmNext, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(117623)));
+                IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, llvmNext, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117623)));
                 // The new value keeps the index's original type, so the following VarSet stores it
                 // with the same type as the variable.
                 IRValue nextIndex = new IRValue(llvmNext, index.Type);
                 IRValue nop1 = IRCommonInstructionBuilder.Instance.BuildVarSet(ctx, indexVar, nextIndex);
-                IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, nop1, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(117627)));
+                IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, nop1, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117627)));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // Saved for the branch back to the condition. The set may have left the builder in
                 // a block other than the increment block.
@@ -345,7 +345,7 @@ namespace Alea
                 IntPtr llvmBlockEnd = ctx.IRContext.LLVM;
                 // The end block is created last, so it comes after the body and increment blocks
                 // in the function.
-                llvmBlockEnd = LLVMInterop.jvn.Value(llvmBlockEnd, llvmFunction, Resources2.StringTable.ReadString(76696));
+                llvmBlockEnd = LLVMInterop.jvn.Value(llvmBlockEnd, llvmFunction, Licensing.StringPool.ReadString(76696));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 LLVMInterop.jww.Value(llvmCtx, llvmBlockEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
@@ -354,7 +354,7 @@ namespace Alea
                 LLVMInterop.jww.Value(llvmCtx, llvmBlockEntry);
                 llvmCtx = ctx.IRBuilder.LLVM;
                 IntPtr llvmHeadBr = LLVMInterop.jxi.Value(llvmCtx, llvmBlockCond);
-                IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(ctx, llvmHeadBr, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(117631)));
+                IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(ctx, llvmHeadBr, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117631)));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 LLVMInterop.jww.Value(llvmCtx, llvmBlockCondEnd);
                 FSharpOption<IntPtr> igCondEnd = this.@this.TryGetNativeHandle(ctx, llvmBlockCondEnd);

@@ -1,4 +1,4 @@
-using Alea.Constructs;
+using static Alea.Constructs;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
@@ -713,7 +713,7 @@ namespace Alea
         }
 
         [Serializable]
-        internal partial class IRTypeLongClosure : FSharpFunc<IRType, FSharpFunc<long, FSharpFunc<IntPtr, Unit>>>
+        internal partial class IRTypeLongClosure : Microsoft.FSharp.Core.FSharpFunc<Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<long, Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit>>>
         {
             /// <summary>
             /// Takes an IRType, then an object, then a pointer. The long-typed public shape is

@@ -469,7 +469,7 @@ namespace Alea
     }
 
     [System.Serializable]
-    internal partial class ContextObjectAdapter : Microsoft.FSharp.Core.FSharpFunc<Alea.ToUnmanagedMarshalContext, Microsoft.FSharp.Core.FSharpFunc<Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<ushort, Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit>>>>
+    internal partial class ContextObjectAdapter : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<ushort, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>>
     {
       /// <summary>
       /// This holds the object-based writer for the ushort chain. Its stages take the context

@@ -1,16 +1,16 @@
 using System;
-using Constructs;
+using static Alea.Constructs;
 
 namespace Alea
 {
     public static partial class Builders { 
-    internal partial class ContextObjectAdapter : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<ushort, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> {
+    internal partial class ContextObjectAdapter : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<ushort, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> {
       /// <summary>
       /// Handles one curried layer. It applies the context to the inner function and wraps the
       /// result so the next layer accepts a ushort where the inner writer accepts an object.
       /// </summary>
-      public override global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<ushort, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> Invoke(global::Alea.ToUnmanagedMarshalContext context) {
-        global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> next = this.InnerFunction.Invoke(context);
+      public override global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<ushort, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> Invoke(global::Alea.ToUnmanagedMarshalContext context) {
+        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> next = this.InnerFunction.Invoke(context);
         return new global::Alea.Builders.IRTypeUshortClosure(next);
       }
     }
@@ -57,15 +57,15 @@ namespace Alea
     /// value layer below it changes type.
     /// </summary>
     [Serializable]
-    internal class IRTypeSbyteAdapter : global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<sbyte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> {
+    internal class IRTypeSbyteAdapter : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<sbyte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-      public global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> Writer;
+      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> Writer;
 
-      internal IRTypeSbyteAdapter(global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> writer) {
+      internal IRTypeSbyteAdapter(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> writer) {
         this.Writer = writer;
       }
 
-      public override global::Microsoft.FSharp.Core.FSharpFunc<sbyte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>> Invoke(global::Constructs.IRType irType) {
+      public override global::Microsoft.FSharp.Core.FSharpFunc<sbyte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>> Invoke(global::Alea.Constructs.IRType irType) {
         global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>> next = this.Writer.Invoke(irType);
         return new global::Alea.Builders.SbyteObjectAdapter(next);
       }
@@ -77,16 +77,16 @@ namespace Alea
     /// arguments is not possible through these types.
     /// </summary>
     [Serializable]
-    internal class ContextSbyteAdapter : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<sbyte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> {
+    internal class ContextSbyteAdapter : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<sbyte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> ContextWriter;
+      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> ContextWriter;
 
-      internal ContextSbyteAdapter(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> contextWriter) {
+      internal ContextSbyteAdapter(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> contextWriter) {
         this.ContextWriter = contextWriter;
       }
 
-      public override global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<sbyte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> Invoke(global::Alea.ToUnmanagedMarshalContext context) {
-        global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> next = this.ContextWriter.Invoke(context);
+      public override global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<sbyte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> Invoke(global::Alea.ToUnmanagedMarshalContext context) {
+        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> next = this.ContextWriter.Invoke(context);
         return new global::Alea.Builders.IRTypeSbyteAdapter(next);
       }
     }
@@ -124,15 +124,15 @@ namespace Alea
     /// Adapts the IRType layer for byte values, passing the IRType through unchanged.
     /// </summary>
     [Serializable]
-    internal class IRTypeByteAdapter : global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<byte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> {
+    internal class IRTypeByteAdapter : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<byte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-      public global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> Writer;
+      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> Writer;
 
-      internal IRTypeByteAdapter(global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> writer) {
+      internal IRTypeByteAdapter(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> writer) {
         this.Writer = writer;
       }
 
-      public override global::Microsoft.FSharp.Core.FSharpFunc<byte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>> Invoke(global::Constructs.IRType irType) {
+      public override global::Microsoft.FSharp.Core.FSharpFunc<byte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>> Invoke(global::Alea.Constructs.IRType irType) {
         global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>> next = this.Writer.Invoke(irType);
         return new global::Alea.Builders.ByteObjectAdapter(next);
       }
@@ -143,16 +143,16 @@ namespace Alea
     /// ByteObjectAdapter and PointerWriterCopy.
     /// </summary>
     [Serializable]
-    internal class ByteMarshaler : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<byte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> {
+    internal class ByteMarshaler : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<byte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> ContextWriter;
+      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> ContextWriter;
 
-      internal ByteMarshaler(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> contextWriter) {
+      internal ByteMarshaler(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> contextWriter) {
         this.ContextWriter = contextWriter;
       }
 
-      public override global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<byte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> Invoke(global::Alea.ToUnmanagedMarshalContext context) {
-        global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> next = this.ContextWriter.Invoke(context);
+      public override global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<byte, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> Invoke(global::Alea.ToUnmanagedMarshalContext context) {
+        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>> next = this.ContextWriter.Invoke(context);
         return new global::Alea.Builders.IRTypeByteAdapter(next);
       }
     }
@@ -164,7 +164,7 @@ namespace Alea
     [Serializable]
     internal class CustomBuilderMatcher : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Builders.ICustomToUnmanagedMarshaler, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>> {
       public global::Alea.ToUnmanagedMarshalContext ctx;
-      public global::Constructs.IRType irType;
+      public global::Alea.Constructs.IRType irType;
       public object clrObject;
       public global::System.IntPtr buffer;
 
@@ -172,7 +172,7 @@ namespace Alea
       /// The fields are public and mutable, so a caller that reuses this instance after changing
       /// buffer or clrObject will send the new values to every later marshaler.
       /// </summary>
-      internal CustomBuilderMatcher(global::Alea.ToUnmanagedMarshalContext context, global::Constructs.IRType type, object value, global::System.IntPtr target) {
+      internal CustomBuilderMatcher(global::Alea.ToUnmanagedMarshalContext context, global::Alea.Constructs.IRType type, object value, global::System.IntPtr target) {
         this.ctx = context;
         this.irType = type;
         this.clrObject = value;
@@ -195,13 +195,13 @@ namespace Alea
     /// the caller supplies them together.
     /// </summary>
     [Serializable]
-    internal class MarshalWriterClosure : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Constructs.IRType, object, global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>> {
+    internal class MarshalWriterClosure : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Alea.Constructs.IRType, object, global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>> {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> ContextWriter;
+      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> ContextWriter;
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public global::Alea.Builders.ToUnmanagedMarshaler @this;
 
-      internal MarshalWriterClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> contextWriter, global::Alea.Builders.ToUnmanagedMarshaler marshaler) {
+      internal MarshalWriterClosure(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> contextWriter, global::Alea.Builders.ToUnmanagedMarshaler marshaler) {
         this.ContextWriter = contextWriter;
         this.@this = marshaler;
       }
@@ -241,11 +241,11 @@ namespace Alea
     /// expects the base IRType. The argument is passed by upcast and is not converted.
     /// </summary>
     [Serializable]
-    internal class IRTypeValueWriter<TIRType, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> where TIRType: global::Constructs.IRType {
+    internal class IRTypeValueWriter<TIRType, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> where TIRType: global::Alea.Constructs.IRType {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-      public global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> Writer;
+      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> Writer;
 
-      internal IRTypeValueWriter(global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> writer) {
+      internal IRTypeValueWriter(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> writer) {
         this.Writer = writer;
       }
 
@@ -260,22 +260,22 @@ namespace Alea
     /// IRType and value layers are wrapped below it, mirroring the unit-returning chains above.
     /// </summary>
     [Serializable]
-    internal class ContextTypedWriter<TIRType, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> where TIRType: global::Constructs.IRType {
+    internal class ContextTypedWriter<TIRType, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> where TIRType: global::Alea.Constructs.IRType {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> Writer;
+      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> Writer;
 
-      internal ContextTypedWriter(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> writer) {
+      internal ContextTypedWriter(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> writer) {
         this.Writer = writer;
       }
 
       public override global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> Invoke(global::Alea.ToUnmanagedMarshalContext context) {
-        global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> next = this.Writer.Invoke(context);
+        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> next = this.Writer.Invoke(context);
         return new global::Alea.Builders.IRTypeValueWriter<TIRType, TValue>(next);
       }
     }
 
     [Serializable]
-    internal class MarshalerBinder<TIRType, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>>> where TIRType: global::Constructs.IRType {
+    internal class MarshalerBinder<TIRType, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>>> where TIRType: global::Alea.Constructs.IRType {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public global::Alea.Builders.ToUnmanagedMarshaler @this;
 
@@ -283,11 +283,11 @@ namespace Alea
         this.@this = marshaler;
       }
 
-      public override global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> Invoke(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal) {
+      public override global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> Invoke(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal) {
         // The helper receives the marshaler held in @this and the untyped writer, and returns a
         // writer whose innermost result is an option rather than unit. Only the wrapping into the
         // typed chain happens here; the helper's own behaviour is not interpreted in this class.
-        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> next = global::Alea.Builders.c6cda59a4fbbfd270426792c86ce93d82(this.@this, marshal);
+        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> next = global::Alea.Builders.c6cda59a4fbbfd270426792c86ce93d82(this.@this, marshal);
         return new global::Alea.Builders.ContextTypedWriter<TIRType, TValue>(next);
       }
     }
@@ -297,13 +297,13 @@ namespace Alea
     /// that takes all four arguments at once.
     /// </summary>
     [Serializable]
-    internal class MarshalWriterFactory : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Constructs.IRType, object, global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>> {
+    internal class MarshalWriterFactory : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Alea.Constructs.IRType, object, global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>> {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> ContextWriter;
+      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> ContextWriter;
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public global::Alea.Builders.ToUnmanagedMarshaler @this;
 
-      internal MarshalWriterFactory(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> contextWriter, global::Alea.Builders.ToUnmanagedMarshaler marshaler) {
+      internal MarshalWriterFactory(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> contextWriter, global::Alea.Builders.ToUnmanagedMarshaler marshaler) {
         this.ContextWriter = contextWriter;
         this.@this = marshaler;
       }
@@ -339,11 +339,11 @@ namespace Alea
     }
 
     [Serializable]
-    internal class IRTypeValueWrapper<TIRType, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> where TIRType: global::Constructs.IRType {
+    internal class IRTypeValueWrapper<TIRType, TValue> : global::Microsoft.FSharp.Core.FSharpFunc<TIRType, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> where TIRType: global::Alea.Constructs.IRType {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-      public global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> Writer;
+      public global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> Writer;
 
-      internal IRTypeValueWrapper(global::Microsoft.FSharp.Core.FSharpFunc<global::Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> writer) {
+      internal IRTypeValueWrapper(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>> writer) {
         this.Writer = writer;
       }
 

@@ -1,6 +1,6 @@
 namespace Alea
 {
-    using Constructs;
+    using static Alea.Constructs;
     using System;
     using System.Diagnostics;
     using Microsoft.FSharp.Core;
@@ -341,7 +341,7 @@ namespace Alea
         }
 
         [Serializable]
-        internal partial class BufferForwarder : FSharpFunc<IntPtr, FSharpOption<Unit>>
+        internal partial class BufferForwarder : FSharpFunc<nint, FSharpOption<Unit>>
         {
             /// <summary>
             /// The function this forwarder holds for the address stage; it is set once in the

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.FSharp.Core;
+using Licensing;
 
 namespace Alea
 {
@@ -448,7 +449,7 @@ namespace Alea
         }
 
         [Serializable]
-        internal partial class ListBuilderFactory<TIRType, TType> : FSharpFunc<FSharpFunc<OfUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpFunc<nint, OfUnmanagedMarshalResult>>>>, FSharpFunc<OfUnmanagedMarshalContext, FSharpFunc<TIRType, FSharpFunc<TType, FSharpFunc<nint, FSharpOption<OfUnmanagedMarshalResult>>>>>> where TIRType : Constructs.IRType where TType : Type
+        internal partial class ListBuilderFactory<TIRType, TType> : FSharpFunc<FSharpFunc<OfUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpFunc<IntPtr, OfUnmanagedMarshalResult>>>>, FSharpFunc<OfUnmanagedMarshalContext, FSharpFunc<TIRType, FSharpFunc<TType, FSharpFunc<IntPtr, FSharpOption<OfUnmanagedMarshalResult>>>>>> where TIRType : Constructs.IRType where TType : Type
         {
             public OfUnmanagedMarshaler marshaler;
         }

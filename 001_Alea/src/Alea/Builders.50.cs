@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using Microsoft.FSharp.Core;
 using Alea;
-using Alea.Constructs;
+using static Alea.Constructs;
 
 namespace Alea
 {

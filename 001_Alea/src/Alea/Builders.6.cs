@@ -14,14 +14,14 @@ namespace Alea
         internal static Tuple<string, string> BuildIntegerTypeNames(string name, string typeName, Constructs.IRType irType, Unit unit) {
             var bits = irType.Integer.Bits;
             string qualifier;
-            if (bits == Resources2.Hashing.ReadInt32(114999)) {
+            if (bits == Licensing.EmbeddedData.ReadInt32(114999)) {
                 qualifier = "";
-            } else if (bits == Resources2.Hashing.ReadInt32(115003)) {
-                qualifier = Resources2.StringTable.ReadString(58908);
-            } else if (bits == Resources2.Hashing.ReadInt32(115007)) {
+            } else if (bits == Licensing.EmbeddedData.ReadInt32(115003)) {
+                qualifier = Licensing.StringPool.ReadString(58908);
+            } else if (bits == Licensing.EmbeddedData.ReadInt32(115007)) {
                 qualifier = "";
-            } else if (bits == Resources2.Hashing.ReadInt32(115011)) {
-                qualifier = Resources2.StringTable.ReadString(58903);
+            } else if (bits == Licensing.EmbeddedData.ReadInt32(115011)) {
+                qualifier = Licensing.StringPool.ReadString(58903);
             } else {
                 qualifier = FormatNamedType<string>(name, irType, null);
             }
@@ -29,29 +29,29 @@ namespace Alea
             // Each signedness maps the first group of names to one canonical name. Names already
             // in the second group are kept as given.
             if (irType.Integer.Signed) {
-                if (string.Equals(typeName, Resources2.StringTable.ReadString(70586))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(70589))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(58662))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(70592))) {
-                    mappedName = Resources2.StringTable.ReadString(58662);
-                } else if (string.Equals(typeName, Resources2.StringTable.ReadString(58665))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(70595))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(58671))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(58668))) {
+                if (string.Equals(typeName, Licensing.StringPool.ReadString(70586))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(70589))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(58662))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(70592))) {
+                    mappedName = Licensing.StringPool.ReadString(58662);
+                } else if (string.Equals(typeName, Licensing.StringPool.ReadString(58665))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(70595))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(58671))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(58668))) {
                     mappedName = typeName;
                 } else {
                     mappedName = FormatNamedType<string>(name, irType, null);
                 }
             } else {
-                if (string.Equals(typeName, Resources2.StringTable.ReadString(70586))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(70589))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(58662))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(70592))) {
-                    mappedName = Resources2.StringTable.ReadString(58665);
-                } else if (string.Equals(typeName, Resources2.StringTable.ReadString(58665))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(70595))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(58671))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(58668))) {
+                if (string.Equals(typeName, Licensing.StringPool.ReadString(70586))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(70589))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(58662))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(70592))) {
+                    mappedName = Licensing.StringPool.ReadString(58665);
+                } else if (string.Equals(typeName, Licensing.StringPool.ReadString(58665))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(70595))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(58671))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(58668))) {
                     mappedName = typeName;
                 } else {
                     mappedName = FormatNamedType<string>(name, irType, null);
@@ -71,16 +71,16 @@ namespace Alea
                 // Floating-point and pointer types never carry a qualifier.
                 string qualifier = "";
                 string mappedName;
-                if (string.Equals(typeName, Resources2.StringTable.ReadString(5720))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(58767))) {
-                    mappedName = Resources2.StringTable.ReadString(5720);
-                } else if (string.Equals(typeName, Resources2.StringTable.ReadString(70586))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(70589))) {
-                    mappedName = Resources2.StringTable.ReadString(58777);
-                } else if (string.Equals(typeName, Resources2.StringTable.ReadString(70598))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(70601))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(58777))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(70604))) {
+                if (string.Equals(typeName, Licensing.StringPool.ReadString(5720))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(58767))) {
+                    mappedName = Licensing.StringPool.ReadString(5720);
+                } else if (string.Equals(typeName, Licensing.StringPool.ReadString(70586))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(70589))) {
+                    mappedName = Licensing.StringPool.ReadString(58777);
+                } else if (string.Equals(typeName, Licensing.StringPool.ReadString(70598))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(70601))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(58777))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(70604))) {
                     mappedName = typeName;
                 } else {
                     mappedName = FormatNamedType<string>(name, irType, null);
@@ -90,9 +90,9 @@ namespace Alea
             if (irType.TryPointer != null) {
                 string qualifier = "";
                 string mappedName;
-                if (string.Equals(typeName, Resources2.StringTable.ReadString(70586))
-                    || string.Equals(typeName, Resources2.StringTable.ReadString(70589))) {
-                    mappedName = Resources2.StringTable.ReadString(70607);
+                if (string.Equals(typeName, Licensing.StringPool.ReadString(70586))
+                    || string.Equals(typeName, Licensing.StringPool.ReadString(70589))) {
+                    mappedName = Licensing.StringPool.ReadString(70607);
                 } else {
                     mappedName = FormatNamedType<string>(name, irType, null);
                 }
@@ -120,7 +120,7 @@ namespace Alea
             // The conditional branch must be the last instruction of the entry block. The builder
             // is moved to the end of that block first.
             var branch = LLVMInterop.BuildCondBr.Value.Invoke(context.IRBuilder.LLVM, condition.LLVM, thenBlock, elseBlock);
-            IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(context, branch, FSharpOption<int>.Some(Resources2.Hashing.ReadInt32(115015)));
+            IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(context, branch, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(115015)));
             LLVMInterop.PositionBuilderAtEnd.Value.Invoke(context.IRBuilder.LLVM, thenEndBlock);
             // The handle is looked up before the jump is emitted. When the handle is present, it
             // is handed to the action together with the new branch instruction; when absent,
@@ -145,7 +145,7 @@ namespace Alea
             // The predicate comes from a resource lookup rather than a literal. LLVM integer
             // comparison requires the tag and the constant built from unionCase.Tag to have the
             // same integer type.
-            var comparison = LLVMInterop.LLVMBuildICmp(context.IRBuilder.LLVM, (LLVMInterop.__LLVMIntPredicate__)Resources2.Hashing.ReadInt32(115019), tag.LLVM, caseTag.LLVM, "");
+            var comparison = LLVMInterop.LLVMBuildICmp(context.IRBuilder.LLVM, (LLVMInterop.__LLVMIntPredicate__)Licensing.EmbeddedData.ReadInt32(115019), tag.LLVM, caseTag.LLVM, "");
             return new Constructs.IRValue(comparison, boolType);
         }
         /// <summary>
@@ -156,7 +156,7 @@ namespace Alea
         internal static FSharpOption<Unit> MarshalIntegerToUnmanaged(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpFunc<IntPtr, Unit>>>> writer, ToUnmanagedMarshalContext context, object value, IntPtr target, Constructs.IRType irType, Unit unit) {
             var bits = irType.Integer.Bits;
             var signed = irType.Integer.Signed;
-            if (bits == Resources2.Hashing.ReadInt32(115023)) {
+            if (bits == Licensing.EmbeddedData.ReadInt32(115023)) {
                 if (signed) {
                     // The casts here unbox, so the boxed value must already be exactly this CLR
                     // type. A value boxed as a different integer type throws InvalidCastException
@@ -167,7 +167,7 @@ namespace Alea
                 FSharpFunc<ToUnmanagedMarshalContext, Constructs.IRType>.InvokeFast<byte, IntPtr, Unit>(new Builders.ByteMarshaler(writer), context, irType, (byte)value, target);
                 return FSharpOption<Unit>.Some(null);
             }
-            if (bits == Resources2.Hashing.ReadInt32(115027)) {
+            if (bits == Licensing.EmbeddedData.ReadInt32(115027)) {
                 if (signed) {
                     FSharpFunc<ToUnmanagedMarshalContext, Constructs.IRType>.InvokeFast<short, IntPtr, Unit>(new Builders.MarshalContextIRTypeShortClosure(writer), context, irType, (short)value, target);
                     return FSharpOption<Unit>.Some(null);
@@ -175,7 +175,7 @@ namespace Alea
                 FSharpFunc<ToUnmanagedMarshalContext, Constructs.IRType>.InvokeFast<ushort, IntPtr, Unit>(new Builders.ContextObjectAdapter(writer), context, irType, (ushort)value, target);
                 return FSharpOption<Unit>.Some(null);
             }
-            if (bits == Resources2.Hashing.ReadInt32(115031)) {
+            if (bits == Licensing.EmbeddedData.ReadInt32(115031)) {
                 if (signed) {
                     FSharpFunc<ToUnmanagedMarshalContext, Constructs.IRType>.InvokeFast<int, IntPtr, Unit>(new Builders.IntMarshaler(writer), context, irType, (int)value, target);
                     return FSharpOption<Unit>.Some(null);
@@ -183,7 +183,7 @@ namespace Alea
                 FSharpFunc<ToUnmanagedMarshalContext, Constructs.IRType>.InvokeFast<uint, IntPtr, Unit>(new Builders.MarshalContextIRTypeUintClosure(writer), context, irType, (uint)value, target);
                 return FSharpOption<Unit>.Some(null);
             }
-            if (bits == Resources2.Hashing.ReadInt32(115035)) {
+            if (bits == Licensing.EmbeddedData.ReadInt32(115035)) {
                 if (signed) {
                     FSharpFunc<ToUnmanagedMarshalContext, Constructs.IRType>.InvokeFast<long, IntPtr, Unit>(new Builders.LongMarshaler(writer), context, irType, (long)value, target);
                     return FSharpOption<Unit>.Some(null);

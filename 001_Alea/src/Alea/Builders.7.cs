@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Quotations;
-using Alea.Constructs;
+using static Alea.Constructs;
 
 namespace Alea
 {

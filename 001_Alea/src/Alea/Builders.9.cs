@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Alea.Constructs;
+using static Alea.Constructs;
 
 namespace Alea
 {
@@ -75,7 +75,7 @@ namespace Alea
         else if (irSrcPointerType.Level == irDstPointerType.Level + 1) return Instance.BuildReference(ctx, irPointer, null);
         // Any other level difference cannot be reconciled and raises an error naming both
         // operands.
-        var raise = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRValue, FSharpFunc<IRType, IRValue>>>(new FailingValueFactory(), new PrintfFormat<FSharpFunc<IRValue, FSharpFunc<IRType, IRValue>>, Unit, string, IRValue, Tuple<IRValue, IRType>>(global::Resources2.StringPool.ReadString(71302)));
+        var raise = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRValue, FSharpFunc<IRType, IRValue>>>(new FailingValueFactory(), new PrintfFormat<FSharpFunc<IRValue, FSharpFunc<IRType, IRValue>>, Unit, string, IRValue, Tuple<IRValue, IRType>>(global::Licensing.StringPool.ReadString(71302)));
         return FSharpFunc<IRValue, IRType>.InvokeFast(raise, irPointer, irTargetPointerType);
       }
 
@@ -140,19 +140,19 @@ namespace Alea
       {
         // An explicit qualifier wins. Otherwise value types get a fixed qualifier, reference types
         // take the one from their type hint, and any other type is reported as an error.
-        TypeQualifier qualifier_ = qualifier?.Value ?? (irType.IsValType ? new TypeQualifier(false, true) : irType.IsRefType ? irType.RefTypeHint.Qualifier : PrintfModule.PrintFormatToStringThen<TypeQualifier, FSharpFunc<IRType, TypeQualifier>>(new AllocaQualifierFormatter(), new PrintfFormat<FSharpFunc<IRType, TypeQualifier>, Unit, string, TypeQualifier, IRType>(global::Resources2.StringPool.ReadString(71428))).Invoke(irType));
+        TypeQualifier qualifier_ = qualifier?.Value ?? (irType.IsValType ? new TypeQualifier(false, true) : irType.IsRefType ? irType.RefTypeHint.Qualifier : PrintfModule.PrintFormatToStringThen<TypeQualifier, FSharpFunc<IRType, TypeQualifier>>(new AllocaQualifierFormatter(), new PrintfFormat<FSharpFunc<IRType, TypeQualifier>, Unit, string, TypeQualifier, IRType>(global::Licensing.StringPool.ReadString(71428))).Invoke(irType));
 
         uint align = 1;
         if (alignment != null)
         {
           var alignment_ = alignment.Value;
           // Only power-of-two alignments from 1 to 32 bytes are accepted.
-          if (!(new[] { 1, 2, 4, 8, 16, 32 }).Contains(alignment_)) PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, Unit>>(new FailWithUnit(), new PrintfFormat<FSharpFunc<int, Unit>, Unit, string, Unit, int>(global::Resources2.StringPool.ReadString(8835))).Invoke(alignment_);
+          if (!(new[] { 1, 2, 4, 8, 16, 32 }).Contains(alignment_)) PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, Unit>>(new FailWithUnit(), new PrintfFormat<FSharpFunc<int, Unit>, Unit, string, Unit, int>(global::Licensing.StringPool.ReadString(8835))).Invoke(alignment_);
           // A requested alignment may raise the type's natural alignment but never lower it; for
           // example, 4 for a type whose natural alignment is 8 is rejected.
           if (alignment_ < irType.SizeInfo.alignment)
           {
-            var raise = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, FSharpFunc<IRType, FSharpFunc<int, Unit>>>>(new AlignmentTooSmallReporter(), new PrintfFormat<FSharpFunc<int, FSharpFunc<IRType, FSharpFunc<int, Unit>>>, Unit, string, Unit, Tuple<int, IRType, int>>(global::Resources2.StringPool.ReadString(71509)));
+            var raise = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, FSharpFunc<IRType, FSharpFunc<int, Unit>>>>(new AlignmentTooSmallReporter(), new PrintfFormat<FSharpFunc<int, FSharpFunc<IRType, FSharpFunc<int, Unit>>>, Unit, string, Unit, Tuple<int, IRType, int>>(global::Licensing.StringPool.ReadString(71509)));
             FSharpFunc<int, IRType>.InvokeFast(raise, alignment_, irType, irType.SizeInfo.alignment);
           }
           align = (uint)alignment_;

@@ -33,7 +33,7 @@ namespace Alea
             {
                 // An integer exponent goes through the 32-bit integer conversion emitter.
                 if (parameterIRType.TryInteger != null)
-                    return Resources2.IntegerConversionEmitter.BuildIntegerConversion32(context, exponent, parameterIRType, null);
+                    return Licensing.IntegerConversionEmitter.BuildIntegerConversion32(context, exponent, parameterIRType, null);
                 if (parameterIRType.TryFloatingPoint == null)
                     return null;
                 // A 32-bit float exponent already matches and is returned unchanged.
@@ -50,7 +50,7 @@ namespace Alea
             // From here on the result is a non-32-bit real, and the exponent is brought to that
             // width.
             if (parameterIRType.TryInteger != null)
-                return Resources2.IntegerConversionEmitter.BuildIntegerConversion64(context, exponent, parameterIRType, null);
+                return Licensing.IntegerConversionEmitter.BuildIntegerConversion64(context, exponent, parameterIRType, null);
             if (parameterIRType.TryFloatingPoint == null)
                 return null;
             if (parameterIRType.FloatingPoint.Kind.IsReal32)
@@ -75,12 +75,12 @@ namespace Alea
         /// </summary>
         public static RealTraits<float> Real32
         {
-            get { return new Resources2.IntegerConversionEmitter.Real32Traits(); }
+            get { return new Licensing.IntegerConversionEmitter.Real32Traits(); }
         }
 
         public static RealTraits<double> Real64
         {
-            get { return new Resources2.IntegerConversionEmitter.Real64Traits(); }
+            get { return new Licensing.IntegerConversionEmitter.Real64Traits(); }
         }
     }
 

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Constructs;
+using static Alea.Constructs;
 
 namespace Alea
 {

@@ -14,10 +14,10 @@ namespace Alea
             /// </summary>
             private static int Mix(int hash, sbyte value, int key)
             {
-                int offset = Resources2.Hashing.GetValue(key);
+                int offset = Licensing.EmbeddedData.GetValue(key);
                 // The right shift of an int is arithmetic, so a negative running hash keeps its
                 // sign bits.
-                return offset + (((value << Resources2.Hashing.GetValue(key + 4)) ^ value) + ((hash << Resources2.Hashing.GetValue(key + 8)) + (hash >> Resources2.Hashing.GetValue(key + 12))));
+                return offset + (((value << Licensing.EmbeddedData.GetValue(key + 4)) ^ value) + ((hash << Licensing.EmbeddedData.GetValue(key + 8)) + (hash >> Licensing.EmbeddedData.GetValue(key + 12))));
             }
 
             /// <summary>
@@ -28,7 +28,7 @@ namespace Alea
             {
                 // The seed slot 133771 sits just before the first key, 133775, so the seed and the
                 // four slots of each call never overlap.
-                Int32 num0 = Resources2.Hashing.GetValue(133771);
+                Int32 num0 = Licensing.EmbeddedData.GetValue(133771);
                 // Keys step by 16, one stride of four slots per call. The 64th call uses 133775 +
                 // 63 × 16 = 134783.
                 num0 = Mix(num0, HandleByte63, 133775);

@@ -81,7 +81,7 @@ namespace Alea
             /// </summary>
             public int GetHashCode(IEqualityComparer comp)
             {
-                int hash = Resources2.Hashing.ReadInt32(137263);
+                int hash = Licensing.EmbeddedData.ReadInt32(137263);
                 hash = MixHash(hash, LowBits(__Depth), 137267, 137271, 137275);
                 hash = MixHash(hash, LowBits(__Height), 137279, 137283, 137287);
                 hash = MixHash(hash, LowBits(__WidthInBytes), 137291, 137295, 137299);
@@ -130,7 +130,7 @@ namespace Alea
                 long rightValue = right.ToInt64();
                 if (leftValue < rightValue)
                 {
-                    return Resources2.Hashing.ReadInt32(lessKey);
+                    return Licensing.EmbeddedData.ReadInt32(lessKey);
                 }
                 return leftValue > rightValue ? 1 : 0;
             }
@@ -140,7 +140,7 @@ namespace Alea
                 // Compares the enum by its underlying integer value.
                 if (left < right)
                 {
-                    return Resources2.Hashing.ReadInt32(lessKey);
+                    return Licensing.EmbeddedData.ReadInt32(lessKey);
                 }
                 return left > right ? 1 : 0;
             }
@@ -152,8 +152,8 @@ namespace Alea
             /// </summary>
             private static bool IsDecided(int result, int lowKey, int highKey)
             {
-                return result < Resources2.Hashing.ReadInt32(lowKey)
-                    || result > Resources2.Hashing.ReadInt32(highKey);
+                return result < Licensing.EmbeddedData.ReadInt32(lowKey)
+                    || result > Licensing.EmbeddedData.ReadInt32(highKey);
             }
 
             /// <summary>
@@ -172,8 +172,8 @@ namespace Alea
             /// </summary>
             private static int MixHash(int hash, int value, int seedKey, int leftKey, int rightKey)
             {
-                int seed = Resources2.Hashing.ReadInt32(seedKey);
-                return seed + (value + ((hash << Resources2.Hashing.ReadInt32(leftKey)) + (hash >> Resources2.Hashing.ReadInt32(rightKey))));
+                int seed = Licensing.EmbeddedData.ReadInt32(seedKey);
+                return seed + (value + ((hash << Licensing.EmbeddedData.ReadInt32(leftKey)) + (hash >> Licensing.EmbeddedData.ReadInt32(rightKey))));
             }
         }
     }

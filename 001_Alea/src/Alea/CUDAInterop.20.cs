@@ -8,7 +8,6 @@ namespace Alea
   /// <summary>
   /// CUDAInterop
   /// </summary>
-  [CompilationMapping(SourceConstructFlags.Module)]
   [AutoOpen]
   public static partial class CUDAInterop
   {

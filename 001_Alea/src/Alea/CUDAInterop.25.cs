@@ -34,7 +34,7 @@ namespace Alea
                 {
                     // The "less than" result is read from the lookup, not written as a literal.
                     // Every block below uses its own lookup in the same place.
-                    compareTo = Resources2.Hashing.ReadInt32(140535);
+                    compareTo = Licensing.EmbeddedData.ReadInt32(140535);
                 }
                 else
                 {
@@ -47,11 +47,11 @@ namespace Alea
                 // these two lookups. Only a result inside that range moves on to the next field.
                 // An equal field gives 0 and falls through to the next field only if 0 lies within
                 // that range.
-                if (num < Resources2.Hashing.ReadInt32(140539))
+                if (num < Licensing.EmbeddedData.ReadInt32(140539))
                 {
                     return num;
                 }
-                if (num > Resources2.Hashing.ReadInt32(140543))
+                if (num > Licensing.EmbeddedData.ReadInt32(140543))
                 {
                     return num;
                 }
@@ -64,18 +64,18 @@ namespace Alea
                 int num3;
                 if (__width < num2)
                 {
-                    num3 = Resources2.Hashing.ReadInt32(140547);
+                    num3 = Licensing.EmbeddedData.ReadInt32(140547);
                 }
                 else
                 {
                     num3 = __width > num2 ? 1 : 0;
                 }
                 int num4 = num3;
-                if (num4 < Resources2.Hashing.ReadInt32(140551))
+                if (num4 < Licensing.EmbeddedData.ReadInt32(140551))
                 {
                     return num4;
                 }
-                if (num4 > Resources2.Hashing.ReadInt32(140555))
+                if (num4 > Licensing.EmbeddedData.ReadInt32(140555))
                 {
                     return num4;
                 }
@@ -87,18 +87,18 @@ namespace Alea
                 int num5;
                 if (__width < num2)
                 {
-                    num5 = Resources2.Hashing.ReadInt32(140559);
+                    num5 = Licensing.EmbeddedData.ReadInt32(140559);
                 }
                 else
                 {
                     num5 = __width > num2 ? 1 : 0;
                 }
                 int num6 = num5;
-                if (num6 < Resources2.Hashing.ReadInt32(140563))
+                if (num6 < Licensing.EmbeddedData.ReadInt32(140563))
                 {
                     return num6;
                 }
-                if (num6 > Resources2.Hashing.ReadInt32(140567))
+                if (num6 > Licensing.EmbeddedData.ReadInt32(140567))
                 {
                     return num6;
                 }
@@ -108,18 +108,18 @@ namespace Alea
                 int num7;
                 if (__width < num2)
                 {
-                    num7 = Resources2.Hashing.ReadInt32(140571);
+                    num7 = Licensing.EmbeddedData.ReadInt32(140571);
                 }
                 else
                 {
                     num7 = __width > num2 ? 1 : 0;
                 }
                 int num8 = num7;
-                if (num8 < Resources2.Hashing.ReadInt32(140575))
+                if (num8 < Licensing.EmbeddedData.ReadInt32(140575))
                 {
                     return num8;
                 }
-                if (num8 > Resources2.Hashing.ReadInt32(140579))
+                if (num8 > Licensing.EmbeddedData.ReadInt32(140579))
                 {
                     return num8;
                 }
@@ -131,18 +131,18 @@ namespace Alea
                 int num11;
                 if (num9 < num10)
                 {
-                    num11 = Resources2.Hashing.ReadInt32(140583);
+                    num11 = Licensing.EmbeddedData.ReadInt32(140583);
                 }
                 else
                 {
                     num11 = num9 > num10 ? 1 : 0;
                 }
                 int num12 = num11;
-                if (num12 < Resources2.Hashing.ReadInt32(140587))
+                if (num12 < Licensing.EmbeddedData.ReadInt32(140587))
                 {
                     return num12;
                 }
-                if (num12 > Resources2.Hashing.ReadInt32(140591))
+                if (num12 > Licensing.EmbeddedData.ReadInt32(140591))
                 {
                     return num12;
                 }
@@ -154,18 +154,18 @@ namespace Alea
                 int num13;
                 if (num9 < num10)
                 {
-                    num13 = Resources2.Hashing.ReadInt32(140595);
+                    num13 = Licensing.EmbeddedData.ReadInt32(140595);
                 }
                 else
                 {
                     num13 = num9 > num10 ? 1 : 0;
                 }
                 int num14 = num13;
-                if (num14 < Resources2.Hashing.ReadInt32(140599))
+                if (num14 < Licensing.EmbeddedData.ReadInt32(140599))
                 {
                     return num14;
                 }
-                if (num14 > Resources2.Hashing.ReadInt32(140603))
+                if (num14 > Licensing.EmbeddedData.ReadInt32(140603))
                 {
                     return num14;
                 }
@@ -177,18 +177,18 @@ namespace Alea
                 int num15;
                 if (num9 < num10)
                 {
-                    num15 = Resources2.Hashing.ReadInt32(140607);
+                    num15 = Licensing.EmbeddedData.ReadInt32(140607);
                 }
                 else
                 {
                     num15 = num9 > num10 ? 1 : 0;
                 }
                 int num16 = num15;
-                if (num16 < Resources2.Hashing.ReadInt32(140611))
+                if (num16 < Licensing.EmbeddedData.ReadInt32(140611))
                 {
                     return num16;
                 }
-                if (num16 > Resources2.Hashing.ReadInt32(140615))
+                if (num16 > Licensing.EmbeddedData.ReadInt32(140615))
                 {
                     return num16;
                 }
@@ -198,18 +198,18 @@ namespace Alea
                 int num17;
                 if (num9 < num10)
                 {
-                    num17 = Resources2.Hashing.ReadInt32(140619);
+                    num17 = Licensing.EmbeddedData.ReadInt32(140619);
                 }
                 else
                 {
                     num17 = num9 > num10 ? 1 : 0;
                 }
                 int num18 = num17;
-                if (num18 < Resources2.Hashing.ReadInt32(140623))
+                if (num18 < Licensing.EmbeddedData.ReadInt32(140623))
                 {
                     return num18;
                 }
-                if (num18 > Resources2.Hashing.ReadInt32(140627))
+                if (num18 > Licensing.EmbeddedData.ReadInt32(140627))
                 {
                     return num18;
                 }
@@ -223,18 +223,18 @@ namespace Alea
                 int num19;
                 if (num9 < num10)
                 {
-                    num19 = Resources2.Hashing.ReadInt32(140631);
+                    num19 = Licensing.EmbeddedData.ReadInt32(140631);
                 }
                 else
                 {
                     num19 = num9 > num10 ? 1 : 0;
                 }
                 int num20 = num19;
-                if (num20 < Resources2.Hashing.ReadInt32(140635))
+                if (num20 < Licensing.EmbeddedData.ReadInt32(140635))
                 {
                     return num20;
                 }
-                if (num20 > Resources2.Hashing.ReadInt32(140639))
+                if (num20 > Licensing.EmbeddedData.ReadInt32(140639))
                 {
                     return num20;
                 }
@@ -247,18 +247,18 @@ namespace Alea
                 int num21;
                 if (num9 < num10)
                 {
-                    num21 = Resources2.Hashing.ReadInt32(140643);
+                    num21 = Licensing.EmbeddedData.ReadInt32(140643);
                 }
                 else
                 {
                     num21 = num9 > num10 ? 1 : 0;
                 }
                 int num22 = num21;
-                if (num22 < Resources2.Hashing.ReadInt32(140647))
+                if (num22 < Licensing.EmbeddedData.ReadInt32(140647))
                 {
                     return num22;
                 }
-                if (num22 > Resources2.Hashing.ReadInt32(140651))
+                if (num22 > Licensing.EmbeddedData.ReadInt32(140651))
                 {
                     return num22;
                 }
@@ -268,18 +268,18 @@ namespace Alea
                 int num23;
                 if (num9 < num10)
                 {
-                    num23 = Resources2.Hashing.ReadInt32(140655);
+                    num23 = Licensing.EmbeddedData.ReadInt32(140655);
                 }
                 else
                 {
                     num23 = num9 > num10 ? 1 : 0;
                 }
                 int num24 = num23;
-                if (num24 < Resources2.Hashing.ReadInt32(140659))
+                if (num24 < Licensing.EmbeddedData.ReadInt32(140659))
                 {
                     return num24;
                 }
-                if (num24 > Resources2.Hashing.ReadInt32(140663))
+                if (num24 > Licensing.EmbeddedData.ReadInt32(140663))
                 {
                     return num24;
                 }
@@ -289,18 +289,18 @@ namespace Alea
                 int num25;
                 if (num9 < num10)
                 {
-                    num25 = Resources2.Hashing.ReadInt32(140667);
+                    num25 = Licensing.EmbeddedData.ReadInt32(140667);
                 }
                 else
                 {
                     num25 = num9 > num10 ? 1 : 0;
                 }
                 int num26 = num25;
-                if (num26 < Resources2.Hashing.ReadInt32(140671))
+                if (num26 < Licensing.EmbeddedData.ReadInt32(140671))
                 {
                     return num26;
                 }
-                if (num26 > Resources2.Hashing.ReadInt32(140675))
+                if (num26 > Licensing.EmbeddedData.ReadInt32(140675))
                 {
                     return num26;
                 }
@@ -310,18 +310,18 @@ namespace Alea
                 int num27;
                 if (num9 < num10)
                 {
-                    num27 = Resources2.Hashing.ReadInt32(140679);
+                    num27 = Licensing.EmbeddedData.ReadInt32(140679);
                 }
                 else
                 {
                     num27 = num9 > num10 ? 1 : 0;
                 }
                 int num28 = num27;
-                if (num28 < Resources2.Hashing.ReadInt32(140683))
+                if (num28 < Licensing.EmbeddedData.ReadInt32(140683))
                 {
                     return num28;
                 }
-                if (num28 > Resources2.Hashing.ReadInt32(140687))
+                if (num28 > Licensing.EmbeddedData.ReadInt32(140687))
                 {
                     return num28;
                 }
@@ -331,18 +331,18 @@ namespace Alea
                 int num29;
                 if (num9 < num10)
                 {
-                    num29 = Resources2.Hashing.ReadInt32(140691);
+                    num29 = Licensing.EmbeddedData.ReadInt32(140691);
                 }
                 else
                 {
                     num29 = num9 > num10 ? 1 : 0;
                 }
                 int num30 = num29;
-                if (num30 < Resources2.Hashing.ReadInt32(140695))
+                if (num30 < Licensing.EmbeddedData.ReadInt32(140695))
                 {
                     return num30;
                 }
-                if (num30 > Resources2.Hashing.ReadInt32(140699))
+                if (num30 > Licensing.EmbeddedData.ReadInt32(140699))
                 {
                     return num30;
                 }
@@ -352,18 +352,18 @@ namespace Alea
                 int num31;
                 if (num9 < num10)
                 {
-                    num31 = Resources2.Hashing.ReadInt32(140703);
+                    num31 = Licensing.EmbeddedData.ReadInt32(140703);
                 }
                 else
                 {
                     num31 = num9 > num10 ? 1 : 0;
                 }
                 int num32 = num31;
-                if (num32 < Resources2.Hashing.ReadInt32(140707))
+                if (num32 < Licensing.EmbeddedData.ReadInt32(140707))
                 {
                     return num32;
                 }
-                if (num32 > Resources2.Hashing.ReadInt32(140711))
+                if (num32 > Licensing.EmbeddedData.ReadInt32(140711))
                 {
                     return num32;
                 }
@@ -373,18 +373,18 @@ namespace Alea
                 int num33;
                 if (num9 < num10)
                 {
-                    num33 = Resources2.Hashing.ReadInt32(140715);
+                    num33 = Licensing.EmbeddedData.ReadInt32(140715);
                 }
                 else
                 {
                     num33 = num9 > num10 ? 1 : 0;
                 }
                 int num34 = num33;
-                if (num34 < Resources2.Hashing.ReadInt32(140719))
+                if (num34 < Licensing.EmbeddedData.ReadInt32(140719))
                 {
                     return num34;
                 }
-                if (num34 > Resources2.Hashing.ReadInt32(140723))
+                if (num34 > Licensing.EmbeddedData.ReadInt32(140723))
                 {
                     return num34;
                 }
@@ -394,18 +394,18 @@ namespace Alea
                 int num35;
                 if (num9 < num10)
                 {
-                    num35 = Resources2.Hashing.ReadInt32(140727);
+                    num35 = Licensing.EmbeddedData.ReadInt32(140727);
                 }
                 else
                 {
                     num35 = num9 > num10 ? 1 : 0;
                 }
                 int num36 = num35;
-                if (num36 < Resources2.Hashing.ReadInt32(140731))
+                if (num36 < Licensing.EmbeddedData.ReadInt32(140731))
                 {
                     return num36;
                 }
-                if (num36 > Resources2.Hashing.ReadInt32(140735))
+                if (num36 > Licensing.EmbeddedData.ReadInt32(140735))
                 {
                     return num36;
                 }
@@ -415,18 +415,18 @@ namespace Alea
                 int num37;
                 if (num9 < num10)
                 {
-                    num37 = Resources2.Hashing.ReadInt32(140739);
+                    num37 = Licensing.EmbeddedData.ReadInt32(140739);
                 }
                 else
                 {
                     num37 = num9 > num10 ? 1 : 0;
                 }
                 int num38 = num37;
-                if (num38 < Resources2.Hashing.ReadInt32(140743))
+                if (num38 < Licensing.EmbeddedData.ReadInt32(140743))
                 {
                     return num38;
                 }
-                if (num38 > Resources2.Hashing.ReadInt32(140747))
+                if (num38 > Licensing.EmbeddedData.ReadInt32(140747))
                 {
                     return num38;
                 }
@@ -436,18 +436,18 @@ namespace Alea
                 int num39;
                 if (num9 < num10)
                 {
-                    num39 = Resources2.Hashing.ReadInt32(140751);
+                    num39 = Licensing.EmbeddedData.ReadInt32(140751);
                 }
                 else
                 {
                     num39 = num9 > num10 ? 1 : 0;
                 }
                 int num40 = num39;
-                if (num40 < Resources2.Hashing.ReadInt32(140755))
+                if (num40 < Licensing.EmbeddedData.ReadInt32(140755))
                 {
                     return num40;
                 }
-                if (num40 > Resources2.Hashing.ReadInt32(140759))
+                if (num40 > Licensing.EmbeddedData.ReadInt32(140759))
                 {
                     return num40;
                 }
@@ -457,18 +457,18 @@ namespace Alea
                 int num41;
                 if (num9 < num10)
                 {
-                    num41 = Resources2.Hashing.ReadInt32(140763);
+                    num41 = Licensing.EmbeddedData.ReadInt32(140763);
                 }
                 else
                 {
                     num41 = num9 > num10 ? 1 : 0;
                 }
                 int num42 = num41;
-                if (num42 < Resources2.Hashing.ReadInt32(140767))
+                if (num42 < Licensing.EmbeddedData.ReadInt32(140767))
                 {
                     return num42;
                 }
-                if (num42 > Resources2.Hashing.ReadInt32(140771))
+                if (num42 > Licensing.EmbeddedData.ReadInt32(140771))
                 {
                     return num42;
                 }
@@ -478,18 +478,18 @@ namespace Alea
                 int num43;
                 if (num9 < num10)
                 {
-                    num43 = Resources2.Hashing.ReadInt32(140775);
+                    num43 = Licensing.EmbeddedData.ReadInt32(140775);
                 }
                 else
                 {
                     num43 = num9 > num10 ? 1 : 0;
                 }
                 int num44 = num43;
-                if (num44 < Resources2.Hashing.ReadInt32(140779))
+                if (num44 < Licensing.EmbeddedData.ReadInt32(140779))
                 {
                     return num44;
                 }
-                if (num44 > Resources2.Hashing.ReadInt32(140783))
+                if (num44 > Licensing.EmbeddedData.ReadInt32(140783))
                 {
                     return num44;
                 }
@@ -499,18 +499,18 @@ namespace Alea
                 int num45;
                 if (num9 < num10)
                 {
-                    num45 = Resources2.Hashing.ReadInt32(140787);
+                    num45 = Licensing.EmbeddedData.ReadInt32(140787);
                 }
                 else
                 {
                     num45 = num9 > num10 ? 1 : 0;
                 }
                 int num46 = num45;
-                if (num46 < Resources2.Hashing.ReadInt32(140791))
+                if (num46 < Licensing.EmbeddedData.ReadInt32(140791))
                 {
                     return num46;
                 }
-                if (num46 > Resources2.Hashing.ReadInt32(140795))
+                if (num46 > Licensing.EmbeddedData.ReadInt32(140795))
                 {
                     return num46;
                 }
@@ -520,18 +520,18 @@ namespace Alea
                 int num47;
                 if (num9 < num10)
                 {
-                    num47 = Resources2.Hashing.ReadInt32(140799);
+                    num47 = Licensing.EmbeddedData.ReadInt32(140799);
                 }
                 else
                 {
                     num47 = num9 > num10 ? 1 : 0;
                 }
                 int num48 = num47;
-                if (num48 < Resources2.Hashing.ReadInt32(140803))
+                if (num48 < Licensing.EmbeddedData.ReadInt32(140803))
                 {
                     return num48;
                 }
-                if (num48 > Resources2.Hashing.ReadInt32(140807))
+                if (num48 > Licensing.EmbeddedData.ReadInt32(140807))
                 {
                     return num48;
                 }
@@ -542,7 +542,7 @@ namespace Alea
                 num10 = structuralComparable.Reserved15;
                 if (num9 < num10)
                 {
-                    return Resources2.Hashing.ReadInt32(140811);
+                    return Licensing.EmbeddedData.ReadInt32(140811);
                 }
                 return num9 > num10 ? 1 : 0;
             }

@@ -270,7 +270,7 @@ namespace Alea
                 InteropUtil instance = InteropUtil.Instance;
                 // Entry point name comes from the string table; the identifier must name an export
                 // whose signature is one pointer-sized argument returning the error code.
-                string s = Resources2.StringTable.ReadString(90551);
+                string s = Licensing.StringPool.ReadString(90551);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
@@ -292,7 +292,7 @@ namespace Alea
             public override System.Func<nint, int, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = Resources2.StringTable.ReadString(90588);
+                string s = Licensing.StringPool.ReadString(90588);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(nint);
@@ -311,7 +311,7 @@ namespace Alea
             public override System.Func<nint, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = Resources2.StringTable.ReadString(90611);
+                string s = Licensing.StringPool.ReadString(90611);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
@@ -333,7 +333,7 @@ namespace Alea
             public override System.Func<System.Text.StringBuilder, int, int, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = Resources2.StringTable.ReadString(90644);
+                string s = Licensing.StringPool.ReadString(90644);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[3];
                 typeArray[0] = typeof(System.Text.StringBuilder);
@@ -353,7 +353,7 @@ namespace Alea
             public override System.Func<nint, int, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = Resources2.StringTable.ReadString(90675);
+                string s = Licensing.StringPool.ReadString(90675);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(nint);
@@ -376,7 +376,7 @@ namespace Alea
             public override System.Func<nint, CUDAInterop.CUdevice_attribute_enum, int, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = Resources2.StringTable.ReadString(90714);
+                string s = Licensing.StringPool.ReadString(90714);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[3];
                 typeArray[0] = typeof(nint);
@@ -396,7 +396,7 @@ namespace Alea
             public override System.Func<nint, int, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = Resources2.StringTable.ReadString(90755);
+                string s = Licensing.StringPool.ReadString(90755);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(nint);
@@ -419,7 +419,7 @@ namespace Alea
             public override System.Func<nint, nint, int, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = Resources2.StringTable.ReadString(90798);
+                string s = Licensing.StringPool.ReadString(90798);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[3];
                 typeArray[0] = typeof(nint);
@@ -442,7 +442,7 @@ namespace Alea
             public override System.Func<nint, uint, int, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = Resources2.StringTable.ReadString(90849);
+                string s = Licensing.StringPool.ReadString(90849);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[3];
                 typeArray[0] = typeof(nint);
@@ -462,7 +462,7 @@ namespace Alea
             public override System.Func<nint, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = Resources2.StringTable.ReadString(90878);
+                string s = Licensing.StringPool.ReadString(90878);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
@@ -480,7 +480,7 @@ namespace Alea
             public override System.Func<nint, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = Resources2.StringTable.ReadString(90909);
+                string s = Licensing.StringPool.ReadString(90909);
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);

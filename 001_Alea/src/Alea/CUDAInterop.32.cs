@@ -7,7 +7,7 @@ namespace Alea
 
     public static partial class CUDAInterop
     {
-        internal partial class IntPtrPairUIntLoader : FSharpFunc<Unit, Func<nint, nint, uint, StaticError>>
+        internal partial class IntPtrPairUIntLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, uint, cudaError_enum>>
         {
             /// <summary>
             /// Runs once per binding when the lazy value is first forced, not per driver call. It
@@ -566,7 +566,7 @@ namespace Alea
         }
         [Serializable]
         internal partial class KernelLaunchLoader : FSharpFunc<Unit,
-          Func<nint, uint, uint, uint, uint, uint, uint, uint, nint, nint, nint, StaticError>>
+          Func<IntPtr, uint, uint, uint, uint, uint, uint, uint, IntPtr, IntPtr, IntPtr, StaticError>>
         {
             /// <summary>
             /// The delegate carries a function handle, six uint values, a uint, and three pointers.

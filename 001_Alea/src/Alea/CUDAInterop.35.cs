@@ -1,7 +1,7 @@
 using System;
 using Microsoft.FSharp.Core;
 
-using StringPool = Resources2.StringPool;
+using StringPool = Licensing.StringPool;
 
 namespace Alea
 {
@@ -671,7 +671,7 @@ namespace Alea
     public static partial class CUDAInterop
     {
         [Serializable]
-        internal partial class NintNintUintBinding : FSharpFunc<Unit, Func<IntPtr, IntPtr, uint, CUDAInterop.cudaError_enum>>
+        internal partial class NintNintUintBinding : FSharpFunc<Microsoft.FSharp.Core.Unit, Func<IntPtr, IntPtr, uint, cudaError_enum>>
         {
             /// <summary>
             /// The constructor is empty. Invoke for this binding is declared in another part of

@@ -88,18 +88,6 @@ namespace Alea
             public sbyte Byte15;
 
             /// <summary>
-            /// Lists the bytes in the order the comparison walks them, with __bytes as position 0.
-            /// </summary>
-            private sbyte[] Fields()
-            {
-                return new sbyte[]
-                {
-                    __bytes, Byte1, Byte2, Byte3, Byte4, Byte5, Byte6, Byte7,
-                    Byte8, Byte9, Byte10, Byte11, Byte12, Byte13, Byte14, Byte15
-                };
-            }
-
-            /// <summary>
             /// Compares the two arrays position by position. Each position reads a 12-byte record
             /// starting at key, and key advances by 12 per position. Both arrays must have the same
             /// length; Fields always yields 16.

@@ -34,7 +34,7 @@ namespace Alea
                 {
                     if (mine[i] != theirs[i])
                     {
-                        return Resources2.Hashing.ReadInt32(mismatchKey - 4 * i) != 0;
+                        return Licensing.EmbeddedData.ReadInt32(mismatchKey - 4 * i) != 0;
                     }
                 }
                 return Byte15 == other.Byte15;
@@ -43,7 +43,7 @@ namespace Alea
             public int GetHashCode(IEqualityComparer comp)
             {
                 sbyte[] values = Fields();
-                int hash = Resources2.Hashing.ReadInt32(128755);
+                int hash = Licensing.EmbeddedData.ReadInt32(128755);
                 int key = 128759;
                 // Walks the fields from last to first. Each field consumes four table entries: a
                 // seed and three shift amounts. Key advances by 16, so Byte15 reads
@@ -51,11 +51,11 @@ namespace Alea
                 // 129015.
                 for (int i = values.Length - 1; i >= 0; i--)
                 {
-                    int seed = Resources2.Hashing.ReadInt32(key);
+                    int seed = Licensing.EmbeddedData.ReadInt32(key);
                     sbyte value = values[i];
                     // The seed and shift amounts all come from the table, so the hash depends on
                     // those entries as well as on the field values.
-                    hash = seed + ((value << Resources2.Hashing.ReadInt32(key + 4) ^ value) + ((hash << Resources2.Hashing.ReadInt32(key + 8)) + (hash >> Resources2.Hashing.ReadInt32(key + 12))));
+                    hash = seed + ((value << Licensing.EmbeddedData.ReadInt32(key + 4) ^ value) + ((hash << Licensing.EmbeddedData.ReadInt32(key + 8)) + (hash >> Licensing.EmbeddedData.ReadInt32(key + 12))));
                     key += 16;
                 }
                 return hash;
@@ -71,7 +71,7 @@ namespace Alea
                 // A non-CUuuid_st argument returns a table-read value rather than a literal false.
                 if (!(obj is CUuuid_st))
                 {
-                    return Resources2.Hashing.ReadInt32(129015) != 0;
+                    return Licensing.EmbeddedData.ReadInt32(129015) != 0;
                 }
                 return EqualsCore((CUuuid_st)obj, 129075);
             }
@@ -88,7 +88,7 @@ namespace Alea
             {
                 if (!(obj is CUuuid_st))
                 {
-                    return Resources2.Hashing.ReadInt32(129163) != 0;
+                    return Licensing.EmbeddedData.ReadInt32(129163) != 0;
                 }
                 return Equals((CUuuid_st)obj);
             }

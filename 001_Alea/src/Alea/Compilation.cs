@@ -1,4 +1,4 @@
-using Alea.Builders;
+using static Alea.Builders;
 using Microsoft.FSharp.Core;
 
 namespace Alea

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Alea.CUDA;
 using Alea.IL;
 using Licensing;
 

@@ -1,6 +1,6 @@
 using System;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 

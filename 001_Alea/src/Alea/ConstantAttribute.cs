@@ -1,5 +1,5 @@
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Licensing;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;

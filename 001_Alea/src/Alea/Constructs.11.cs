@@ -9,7 +9,7 @@ namespace Alea {
                 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
                 internal readonly Constructs.IRType _irDUType;
                 [System.Diagnostics.DebuggerNonUserCodeAttribute]
-                internal SingleCaseWithFields(Constructs.IRType duType) : base(Resources2.Hashing.ReadInt32(121283)) {
+                internal SingleCaseWithFields(Constructs.IRType duType) : base(Licensing.EmbeddedData.ReadInt32(121283)) {
                     _irDUType = duType;
                 }
                 [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Field, 3, 0)]
@@ -135,15 +135,15 @@ namespace Alea {
             }
             public int GetHashCode(System.Collections.IEqualityComparer comp) {
                 if (this != null) {
-                    int hash = Resources2.Hashing.ReadInt32(121287);
+                    int hash = Licensing.EmbeddedData.ReadInt32(121287);
                     // The hash is folded over the fields in reverse declaration order, with
                     // shift-and-add mixing at each step. Changing the order changes every hash
                     // value, so it must stay consistent with the equality defined below.
-                    hash = Resources2.Hashing.ReadInt32(121291) + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comp, fieldType) + ((hash << Resources2.Hashing.ReadInt32(121295)) + (hash >> Resources2.Hashing.ReadInt32(121299))));
-                    hash = Resources2.Hashing.ReadInt32(121303) + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<System.Reflection.PropertyInfo>(comp, reflectedProperty) + ((hash << Resources2.Hashing.ReadInt32(121307)) + (hash >> Resources2.Hashing.ReadInt32(121311))));
+                    hash = Licensing.EmbeddedData.ReadInt32(121291) + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comp, fieldType) + ((hash << Licensing.EmbeddedData.ReadInt32(121295)) + (hash >> Licensing.EmbeddedData.ReadInt32(121299))));
+                    hash = Licensing.EmbeddedData.ReadInt32(121303) + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<System.Reflection.PropertyInfo>(comp, reflectedProperty) + ((hash << Licensing.EmbeddedData.ReadInt32(121307)) + (hash >> Licensing.EmbeddedData.ReadInt32(121311))));
                     return hash;
                 }
-                return Resources2.Hashing.ReadInt32(121315);
+                return Licensing.EmbeddedData.ReadInt32(121315);
             }
             public sealed override int GetHashCode() {
                 return GetHashCode(Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
@@ -157,11 +157,11 @@ namespace Alea {
                         if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<System.Reflection.PropertyInfo>(comp, reflectedProperty, other.reflectedProperty)) {
                             return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Constructs.IRType>(comp, fieldType, other.fieldType);
                         }
-                        return Resources2.Hashing.ReadInt32(121319) != 0;
+                        return Licensing.EmbeddedData.ReadInt32(121319) != 0;
                     }
-                    return Resources2.Hashing.ReadInt32(121323) != 0;
+                    return Licensing.EmbeddedData.ReadInt32(121323) != 0;
                 }
-                return (obj != null ? 1 : 0) == Resources2.Hashing.ReadInt32(121327);
+                return (obj != null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(121327);
             }
             public bool Equals(Constructs.DUCaseFieldInfo obj) {
                 if (this != null) {
@@ -169,11 +169,11 @@ namespace Alea {
                         if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<System.Reflection.PropertyInfo>(reflectedProperty, obj.reflectedProperty)) {
                             return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Constructs.IRType>(fieldType, obj.fieldType);
                         }
-                        return Resources2.Hashing.ReadInt32(121331) != 0;
+                        return Licensing.EmbeddedData.ReadInt32(121331) != 0;
                     }
-                    return Resources2.Hashing.ReadInt32(121335) != 0;
+                    return Licensing.EmbeddedData.ReadInt32(121335) != 0;
                 }
-                return (obj != null ? 1 : 0) == Resources2.Hashing.ReadInt32(121339);
+                return (obj != null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(121339);
             }
             /// <summary>
             /// An argument of a different type, or null, takes the constant result below rather
@@ -184,7 +184,7 @@ namespace Alea {
                 if (other != null) {
                     return Equals(other);
                 }
-                return Resources2.Hashing.ReadInt32(121343) != 0;
+                return Licensing.EmbeddedData.ReadInt32(121343) != 0;
             }
         }
         /// <summary>
@@ -226,16 +226,16 @@ namespace Alea {
             }
             public int GetHashCode(System.Collections.IEqualityComparer comp) {
                 if (this != null) {
-                    int hash = Resources2.Hashing.ReadInt32(121347);
+                    int hash = Licensing.EmbeddedData.ReadInt32(121347);
                     // The fields are mixed in reverse declaration order (sized fields, then
                     // fields, then case info), which is the same fold pattern used for the field
                     // record.
-                    hash = Resources2.Hashing.ReadInt32(121351) + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.DUCaseFieldInfo[]>(comp, sizedFieldInfoArray) + ((hash << Resources2.Hashing.ReadInt32(121355)) + (hash >> Resources2.Hashing.ReadInt32(121359))));
-                    hash = Resources2.Hashing.ReadInt32(121363) + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.DUCaseFieldInfo[]>(comp, fieldInfoArray) + ((hash << Resources2.Hashing.ReadInt32(121367)) + (hash >> Resources2.Hashing.ReadInt32(121371))));
-                    hash = Resources2.Hashing.ReadInt32(121375) + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Microsoft.FSharp.Reflection.UnionCaseInfo>(comp, unionCaseInfo) + ((hash << Resources2.Hashing.ReadInt32(121379)) + (hash >> Resources2.Hashing.ReadInt32(121383))));
+                    hash = Licensing.EmbeddedData.ReadInt32(121351) + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.DUCaseFieldInfo[]>(comp, sizedFieldInfoArray) + ((hash << Licensing.EmbeddedData.ReadInt32(121355)) + (hash >> Licensing.EmbeddedData.ReadInt32(121359))));
+                    hash = Licensing.EmbeddedData.ReadInt32(121363) + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.DUCaseFieldInfo[]>(comp, fieldInfoArray) + ((hash << Licensing.EmbeddedData.ReadInt32(121367)) + (hash >> Licensing.EmbeddedData.ReadInt32(121371))));
+                    hash = Licensing.EmbeddedData.ReadInt32(121375) + (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Microsoft.FSharp.Reflection.UnionCaseInfo>(comp, unionCaseInfo) + ((hash << Licensing.EmbeddedData.ReadInt32(121379)) + (hash >> Licensing.EmbeddedData.ReadInt32(121383))));
                     return hash;
                 }
-                return Resources2.Hashing.ReadInt32(121387);
+                return Licensing.EmbeddedData.ReadInt32(121387);
             }
             public sealed override int GetHashCode() {
                 return GetHashCode(Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
@@ -250,13 +250,13 @@ namespace Alea {
                             if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Constructs.DUCaseFieldInfo[]>(comp, fieldInfoArray, other.fieldInfoArray)) {
                                 return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Constructs.DUCaseFieldInfo[]>(comp, sizedFieldInfoArray, other.sizedFieldInfoArray);
                             }
-                            return Resources2.Hashing.ReadInt32(121391) != 0;
+                            return Licensing.EmbeddedData.ReadInt32(121391) != 0;
                         }
-                        return Resources2.Hashing.ReadInt32(121395) != 0;
+                        return Licensing.EmbeddedData.ReadInt32(121395) != 0;
                     }
-                    return Resources2.Hashing.ReadInt32(121399) != 0;
+                    return Licensing.EmbeddedData.ReadInt32(121399) != 0;
                 }
-                return (obj != null ? 1 : 0) == Resources2.Hashing.ReadInt32(121403);
+                return (obj != null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(121403);
             }
             public bool Equals(Constructs.DUCaseInfo obj) {
                 if (this != null) {
@@ -265,20 +265,20 @@ namespace Alea {
                             if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Constructs.DUCaseFieldInfo[]>(fieldInfoArray, obj.fieldInfoArray)) {
                                 return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<Constructs.DUCaseFieldInfo[]>(sizedFieldInfoArray, obj.sizedFieldInfoArray);
                             }
-                            return Resources2.Hashing.ReadInt32(121407) != 0;
+                            return Licensing.EmbeddedData.ReadInt32(121407) != 0;
                         }
-                        return Resources2.Hashing.ReadInt32(121411) != 0;
+                        return Licensing.EmbeddedData.ReadInt32(121411) != 0;
                     }
-                    return Resources2.Hashing.ReadInt32(121415) != 0;
+                    return Licensing.EmbeddedData.ReadInt32(121415) != 0;
                 }
-                return (obj != null ? 1 : 0) == Resources2.Hashing.ReadInt32(121419);
+                return (obj != null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(121419);
             }
             public sealed override bool Equals(object obj) {
                 Constructs.DUCaseInfo other = obj as Constructs.DUCaseInfo;
                 if (other != null) {
                     return Equals(other);
                 }
-                return Resources2.Hashing.ReadInt32(121423) != 0;
+                return Licensing.EmbeddedData.ReadInt32(121423) != 0;
             }
         }
         [System.Serializable]
@@ -307,7 +307,7 @@ namespace Alea {
                     // Static field names are only valid once the type's static initialization has
                     // progressed far enough. Reading them earlier fails rather than returning
                     // null.
-                    if (System.Threading.Volatile.Read(ref staticInitializationState) < Resources2.Hashing.ReadInt32(121427)) {
+                    if (System.Threading.Volatile.Read(ref staticInitializationState) < Licensing.EmbeddedData.ReadInt32(121427)) {
                         Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
                     }
                     return TagFieldNameValue;
@@ -315,7 +315,7 @@ namespace Alea {
             }
             public static string PayloadFieldName {
                 get {
-                    if (System.Threading.Volatile.Read(ref staticInitializationState) < Resources2.Hashing.ReadInt32(121431)) {
+                    if (System.Threading.Volatile.Read(ref staticInitializationState) < Licensing.EmbeddedData.ReadInt32(121431)) {
                         Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
                     }
                     return PayloadFieldNameValue;
@@ -326,7 +326,7 @@ namespace Alea {
                     // Instance initialization guard. The scheme is assigned while the object is
                     // being built, so reading it too early raises an error instead of returning
                     // null.
-                    if (System.Threading.Volatile.Read(ref initializationState) < Resources2.Hashing.ReadInt32(121435)) {
+                    if (System.Threading.Volatile.Read(ref initializationState) < Licensing.EmbeddedData.ReadInt32(121435)) {
                         Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
                     return storageScheme;
@@ -341,7 +341,7 @@ namespace Alea {
             public unsafe void MarshalToUnmanaged(ToUnmanagedMarshalContext ctx, object clrDUObject, nint buffer, Microsoft.FSharp.Core.FSharpFunc<ToUnmanagedMarshalContext, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<object, Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit>>>> marshal) {
                 // Guard against use before the object's initialization has finished, because
                 // caseInfos, storageScheme and clrDUType are read below.
-                if (System.Threading.Volatile.Read(ref initializationState) < Resources2.Hashing.ReadInt32(121439)) {
+                if (System.Threading.Volatile.Read(ref initializationState) < Licensing.EmbeddedData.ReadInt32(121439)) {
                     Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
                 }
                 // Decomposes the managed value into its case and that case's field values, in
@@ -366,13 +366,13 @@ namespace Alea {
                     // The tag has already been written as a 32-bit integer at the start of the
                     // buffer, so a case with no fields still gets a valid tag. Only cases that
                     // carry field values continue on to fill the payload.
-                    if (fieldValues.Length > Resources2.Hashing.ReadInt32(121443)) {
+                    if (fieldValues.Length > Licensing.EmbeddedData.ReadInt32(121443)) {
                         Constructs.IRStructType structType = duType.Struct;
                         // The payload offset comes from the struct field layout of the whole union
                         // type instead of a fixed constant, so any padding after the tag is
                         // respected. For example, with a 4-byte tag followed by an 8-byte aligned
                         // payload, the offset would be 8 and not 4.
-                        int offset = structType.FieldLayouts[Resources2.Hashing.ReadInt32(121447)].OffsetBytes;
+                        int offset = structType.FieldLayouts[Licensing.EmbeddedData.ReadInt32(121447)].OffsetBytes;
                         nint payloadBuffer = buffer + offset;
                         // The payload type is an IR union, meaning overlapping storage, with one
                         // struct member per case. The member is looked up by the case name, so the

@@ -35,12 +35,12 @@ namespace Alea
                         // built straight from the tag.
                         if (caseInfo.sizedFieldInfoArray.Length == 0)
                         {
-                            return FSharpValue.MakeUnion(caseInfo.unionCaseInfo, new object[Resources2.Hashing.ReadInt32(121459)], null);
+                            return FSharpValue.MakeUnion(caseInfo.unionCaseInfo, new object[Licensing.EmbeddedData.ReadInt32(121459)], null);
                         }
                         // The payload's offset is taken from the struct layout rather than
                         // assumed. Alignment padding can put it further from the tag than the
                         // tag's size.
-                        int payloadOffset = irDUStructType.Struct.FieldLayouts[Resources2.Hashing.ReadInt32(121463)].OffsetBytes;
+                        int payloadOffset = irDUStructType.Struct.FieldLayouts[Licensing.EmbeddedData.ReadInt32(121463)].OffsetBytes;
                         IntPtr payloadBuffer = buffer + payloadOffset;
                         // The payload is a union whose members are named after the cases, so the
                         // case name picks the struct that describes this case's fields.
@@ -55,12 +55,12 @@ namespace Alea
                     case DUStorageScheme.Tags.SingleCaseWithoutFields:
                         // A single case without fields stores no tag and no data, so the buffer is
                         // never read.
-                        return FSharpValue.MakeUnion(caseInfos[Resources2.Hashing.ReadInt32(121503)].unionCaseInfo, new object[Resources2.Hashing.ReadInt32(121507)], null);
+                        return FSharpValue.MakeUnion(caseInfos[Licensing.EmbeddedData.ReadInt32(121503)].unionCaseInfo, new object[Licensing.EmbeddedData.ReadInt32(121507)], null);
                     case DUStorageScheme.Tags.SingleCaseWithFields:
                     {
                         var singleCase = (DUStorageScheme.SingleCaseWithFields)scheme;
                         IRStructType caseStruct = singleCase.irDUType.Struct;
-                        caseInfo = caseInfos[Resources2.Hashing.ReadInt32(121483)];
+                        caseInfo = caseInfos[Licensing.EmbeddedData.ReadInt32(121483)];
                         fieldTypes = Array.ConvertAll(caseInfo.sizedFieldInfoArray, field => field.reflectedProperty.PropertyType);
                         // With a single case there is no tag, so the case's fields start at the
                         // buffer itself rather than at an offset.
@@ -71,7 +71,7 @@ namespace Alea
                         // Remaining schemes store only a tag, so every case is built with its
                         // fields taken from the array given here.
                         caseInfo = caseInfosByTag[Marshal.ReadInt32(buffer)];
-                        return FSharpValue.MakeUnion(caseInfo.unionCaseInfo, new object[Resources2.Hashing.ReadInt32(121455)], null);
+                        return FSharpValue.MakeUnion(caseInfo.unionCaseInfo, new object[Licensing.EmbeddedData.ReadInt32(121455)], null);
                 }
             }
 
@@ -116,12 +116,12 @@ namespace Alea
 
             public override string ToString()
             {
-                return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<IRType, string>, Unit, string, string>(Resources2.StringTable.ReadString(79976))).Invoke(irDUType);
+                return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<IRType, string>, Unit, string, string>(Licensing.StringPool.ReadString(79976))).Invoke(irDUType);
             }
 
             public static IRType Create(IRContext irContext, Type clrType, FSharpFunc<Type, IRType> buildIRType)
             {
-                return new IRDiscriminatedUnionType(irContext, clrType, buildIRType, Resources2.Hashing.ReadInt32(121543) != 0);
+                return new IRDiscriminatedUnionType(irContext, clrType, buildIRType, Licensing.EmbeddedData.ReadInt32(121543) != 0);
             }
         }
 
@@ -182,7 +182,7 @@ namespace Alea
                     FSharpOption<IRType> reflected = TryReflectedType;
                     if (reflected == null)
                     {
-                        throw new Exception(Resources2.StringTable.ReadString(80042));
+                        throw new Exception(Licensing.StringPool.ReadString(80042));
                     }
                     return reflected.Value;
                 }
@@ -195,7 +195,7 @@ namespace Alea
 
             public bool IsMutable
             {
-                get { return (qualifier.isConst ? 1 : 0) == Resources2.Hashing.ReadInt32(121675); }
+                get { return (qualifier.isConst ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(121675); }
             }
 
             public bool IsVolatile
@@ -233,7 +233,7 @@ namespace Alea
 
             public override bool IsValType
             {
-                get { return Resources2.Hashing.ReadInt32(121703) != 0; }
+                get { return Licensing.EmbeddedData.ReadInt32(121703) != 0; }
             }
 
             public override FSharpOption<IntPtr> TryLLVM
@@ -270,21 +270,21 @@ namespace Alea
                 {
                     if (addressSpaceDescription != null)
                     {
-                        FSharpFunc<string, FSharpFunc<string, string>> format = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string>(Resources2.StringTable.ReadString(80129)));
+                        FSharpFunc<string, FSharpFunc<string, string>> format = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string>(Licensing.StringPool.ReadString(80129)));
                         prefix = FSharpFunc<string, string>.InvokeFast(format, qualifierDescription.Value, addressSpaceDescription.Value);
                     }
                     else
                     {
-                        prefix = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string>(Resources2.StringTable.ReadString(80148))).Invoke(qualifierDescription.Value);
+                        prefix = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string>(Licensing.StringPool.ReadString(80148))).Invoke(qualifierDescription.Value);
                     }
                 }
                 else if (addressSpaceDescription != null)
                 {
-                    prefix = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string>(Resources2.StringTable.ReadString(80148))).Invoke(addressSpaceDescription.Value);
+                    prefix = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string>(Licensing.StringPool.ReadString(80148))).Invoke(addressSpaceDescription.Value);
                 }
                 else
                 {
-                    prefix = Resources2.StringTable.ReadString(80161);
+                    prefix = Licensing.StringPool.ReadString(80161);
                 }
 
                 FSharpFunc<IRType, FSharpFunc<string, string>> typeFormat;
@@ -292,15 +292,15 @@ namespace Alea
                 // own format. Every other pointee shares the last one.
                 if (tryOriginCLRType != null && tryOriginCLRType.Value.Equals(typeof(string)))
                 {
-                    typeFormat = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<IRType, FSharpFunc<string, string>>, Unit, string, string>(Resources2.StringTable.ReadString(80164)));
+                    typeFormat = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<IRType, FSharpFunc<string, string>>, Unit, string, string>(Licensing.StringPool.ReadString(80164)));
                     return FSharpFunc<IRType, string>.InvokeFast(typeFormat, pointeeType, prefix);
                 }
                 if (pointeeType.IsFunction)
                 {
-                    typeFormat = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<IRType, FSharpFunc<string, string>>, Unit, string, string>(Resources2.StringTable.ReadString(80189)));
+                    typeFormat = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<IRType, FSharpFunc<string, string>>, Unit, string, string>(Licensing.StringPool.ReadString(80189)));
                     return FSharpFunc<IRType, string>.InvokeFast(typeFormat, pointeeType, prefix);
                 }
-                typeFormat = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<IRType, FSharpFunc<string, string>>, Unit, string, string>(Resources2.StringTable.ReadString(80200)));
+                typeFormat = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<IRType, FSharpFunc<string, string>>, Unit, string, string>(Licensing.StringPool.ReadString(80200)));
                 return FSharpFunc<IRType, string>.InvokeFast(typeFormat, pointeeType, prefix);
             }
 
@@ -313,13 +313,13 @@ namespace Alea
                 IntPtr pointeeDIType = pointeeType.GetOrCreateDIType(diBuilder, diHelper);
                 // Size and Alignment are scaled by the same factor before being passed as bit
                 // counts.
-                ulong sizeInBits = (ulong)(Size * Resources2.Hashing.ReadInt32(121731));
-                ulong alignInBits = (ulong)(Alignment * Resources2.Hashing.ReadInt32(121735));
+                ulong sizeInBits = (ulong)(Size * Licensing.EmbeddedData.ReadInt32(121731));
+                ulong alignInBits = (ulong)(Alignment * Licensing.EmbeddedData.ReadInt32(121735));
                 IntPtr pointerDIType = LLVMInterop.DIBuilderCreatePointerType.Value.Invoke(diBuilder.LLVM, pointeeDIType, sizeInBits, alignInBits);
                 IntPtr constDIType;
                 if (IsConst)
                 {
-                    constDIType = LLVMInterop.DIBuilderCreateQualifiedType.Value.Invoke(diBuilder.LLVM, (uint)Resources2.Hashing.ReadInt32(121739), pointerDIType);
+                    constDIType = LLVMInterop.DIBuilderCreateQualifiedType.Value.Invoke(diBuilder.LLVM, (uint)Licensing.EmbeddedData.ReadInt32(121739), pointerDIType);
                 }
                 else
                 {
@@ -327,7 +327,7 @@ namespace Alea
                 }
                 if (IsVolatile)
                 {
-                    return LLVMInterop.DIBuilderCreateQualifiedType.Value.Invoke(diBuilder.LLVM, (uint)Resources2.Hashing.ReadInt32(121743), constDIType);
+                    return LLVMInterop.DIBuilderCreateQualifiedType.Value.Invoke(diBuilder.LLVM, (uint)Licensing.EmbeddedData.ReadInt32(121743), constDIType);
                 }
                 return constDIType;
             }

@@ -28,7 +28,7 @@ namespace Alea
                     if ((object)tryLLVM != null)
                     {
                         // A Some holding the sentinel counts as having no handle, just like None.
-                        if (tryLLVM.Value != (nint)global::Resources2.EmbeddedData.ReadInt64(122103))
+                        if (tryLLVM.Value != (nint)global::Licensing.EmbeddedData.ReadInt64(122103))
                         {
                             var llvm = tryLLVM.Value;
                             return llvm;
@@ -49,7 +49,7 @@ namespace Alea
                     var tryStorageLLVM = TryStorageLLVM;
                     if ((object)tryStorageLLVM != null)
                     {
-                        if (tryStorageLLVM.Value != (nint)global::Resources2.EmbeddedData.ReadInt64(122127))
+                        if (tryStorageLLVM.Value != (nint)global::Licensing.EmbeddedData.ReadInt64(122127))
                         {
                             var storageLLVM = tryStorageLLVM.Value;
                             return storageLLVM;
@@ -165,14 +165,14 @@ namespace Alea
                 }
                 else
                 {
-                    int num = global::Resources2.EmbeddedData.ReadInt32(122159);
+                    int num = global::Licensing.EmbeddedData.ReadInt32(122159);
                     // The hash folds the fields in reverse declaration order: flag, extra,
                     // expression, then object. Each step mixes the running value with shifts, so
                     // reordering these lines changes every hash.
-                    num = global::Resources2.EmbeddedData.ReadInt32(122163) + ((AutoTagFlag ? 1 : 0) + ((num << global::Resources2.EmbeddedData.ReadInt32(122167)) + (num >> global::Resources2.EmbeddedData.ReadInt32(122171))));
-                    num = global::Resources2.EmbeddedData.ReadInt32(122175) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<object>>(comp, ExtraSlot) + ((num << global::Resources2.EmbeddedData.ReadInt32(122179)) + (num >> global::Resources2.EmbeddedData.ReadInt32(122183))));
-                    num = global::Resources2.EmbeddedData.ReadInt32(122187) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FSharpExpr>>(comp, ExprSlot) + ((num << global::Resources2.EmbeddedData.ReadInt32(122191)) + (num >> global::Resources2.EmbeddedData.ReadInt32(122195))));
-                    num = global::Resources2.EmbeddedData.ReadInt32(122199) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<object>>(comp, ObjectSlot) + ((num << global::Resources2.EmbeddedData.ReadInt32(122203)) + (num >> global::Resources2.EmbeddedData.ReadInt32(122207))));
+                    num = global::Licensing.EmbeddedData.ReadInt32(122163) + ((AutoTagFlag ? 1 : 0) + ((num << global::Licensing.EmbeddedData.ReadInt32(122167)) + (num >> global::Licensing.EmbeddedData.ReadInt32(122171))));
+                    num = global::Licensing.EmbeddedData.ReadInt32(122175) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<object>>(comp, ExtraSlot) + ((num << global::Licensing.EmbeddedData.ReadInt32(122179)) + (num >> global::Licensing.EmbeddedData.ReadInt32(122183))));
+                    num = global::Licensing.EmbeddedData.ReadInt32(122187) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<FSharpExpr>>(comp, ExprSlot) + ((num << global::Licensing.EmbeddedData.ReadInt32(122191)) + (num >> global::Licensing.EmbeddedData.ReadInt32(122195))));
+                    num = global::Licensing.EmbeddedData.ReadInt32(122199) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<object>>(comp, ObjectSlot) + ((num << global::Licensing.EmbeddedData.ReadInt32(122203)) + (num >> global::Licensing.EmbeddedData.ReadInt32(122207))));
                     return num;
                 }
             }
@@ -270,10 +270,10 @@ namespace Alea
             {
                 // Each present slot contributes a fixed label and each absent slot an empty
                 // string. Only presence is shown, never the slot contents.
-                var s1 = object.ReferenceEquals(TryObject, null) ? "" : global::Resources2.StringPool.ReadString(70586);
-                var s2 = object.ReferenceEquals(TryExpr, null) ? "" : global::Resources2.StringPool.ReadString(70601);
-                var s3 = object.ReferenceEquals(TryExtra, null) ? "" : global::Resources2.StringPool.ReadString(58668);
-                var format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>>(new IdentityTextFunc(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>, Unit, string, string, Tuple<string, string, string>>(global::Resources2.StringPool.ReadString(45876)));
+                var s1 = object.ReferenceEquals(TryObject, null) ? "" : global::Licensing.StringPool.ReadString(70586);
+                var s2 = object.ReferenceEquals(TryExpr, null) ? "" : global::Licensing.StringPool.ReadString(70601);
+                var s3 = object.ReferenceEquals(TryExtra, null) ? "" : global::Licensing.StringPool.ReadString(58668);
+                var format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>>(new IdentityTextFunc(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>, Unit, string, string, Tuple<string, string, string>>(global::Licensing.StringPool.ReadString(45876)));
                 // The parts go to the format in the order expression, object, extra, not in the
                 // order the fields are declared.
                 return FSharpFunc<string, string>.InvokeFast<string, string>(new PropertiesTextJoiner(format), s2, s1, s3);
@@ -354,7 +354,7 @@ namespace Alea
                 {
                     // Every member first checks InitState. A read made before construction has
                     // raised it fails through FailInit instead of returning an unset field.
-                    if (Volatile.Read(ref InitState) < global::Resources2.EmbeddedData.ReadInt32(122263))
+                    if (Volatile.Read(ref InitState) < global::Licensing.EmbeddedData.ReadInt32(122263))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -366,7 +366,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitState) < global::Resources2.EmbeddedData.ReadInt32(122267))
+                    if (Volatile.Read(ref InitState) < global::Licensing.EmbeddedData.ReadInt32(122267))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -378,7 +378,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitState) < global::Resources2.EmbeddedData.ReadInt32(122271))
+                    if (Volatile.Read(ref InitState) < global::Licensing.EmbeddedData.ReadInt32(122271))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -388,7 +388,7 @@ namespace Alea
 
             public override string ToString()
             {
-                if (Volatile.Read(ref InitState) < global::Resources2.EmbeddedData.ReadInt32(122275))
+                if (Volatile.Read(ref InitState) < global::Licensing.EmbeddedData.ReadInt32(122275))
                 {
                     LanguagePrimitives.IntrinsicFunctions.FailInit();
                 }
@@ -438,7 +438,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122283))
+                    if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122283))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -450,7 +450,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122287))
+                    if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122287))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -464,7 +464,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122291))
+                    if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122291))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -476,7 +476,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122295))
+                    if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122295))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -490,7 +490,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122299))
+                    if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122299))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -502,7 +502,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122303))
+                    if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122303))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -512,7 +512,7 @@ namespace Alea
 
             public IRValue Dereference()
             {
-                if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122307))
+                if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122307))
                 {
                     LanguagePrimitives.IntrinsicFunctions.FailInit();
                 }
@@ -529,7 +529,7 @@ namespace Alea
 
             public IRValue Value()
             {
-                if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122311))
+                if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122311))
                 {
                     LanguagePrimitives.IntrinsicFunctions.FailInit();
                 }
@@ -542,7 +542,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122315))
+                    if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122315))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -556,7 +556,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122319))
+                    if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122319))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -568,7 +568,7 @@ namespace Alea
             {
                 get
                 {
-                    if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122323))
+                    if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122323))
                     {
                         LanguagePrimitives.IntrinsicFunctions.FailInit();
                     }
@@ -578,7 +578,7 @@ namespace Alea
 
             public override string ToString()
             {
-                if (Volatile.Read(ref InitStage) < global::Resources2.EmbeddedData.ReadInt32(122327))
+                if (Volatile.Read(ref InitStage) < global::Licensing.EmbeddedData.ReadInt32(122327))
                 {
                     LanguagePrimitives.IntrinsicFunctions.FailInit();
                 }

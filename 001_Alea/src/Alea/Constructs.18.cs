@@ -19,7 +19,7 @@ namespace Alea
             /// </summary>
             public override Constructs.IRType Invoke(Unit unitVar)
             {
-                return new Constructs.IRIntegerType(irContext, global::Resources2.EmbeddedData.ReadInt32(122671), global::Resources2.EmbeddedData.ReadInt32(122675) != 0);
+                return new Constructs.IRIntegerType(irContext, global::Licensing.EmbeddedData.ReadInt32(122671), global::Licensing.EmbeddedData.ReadInt32(122675) != 0);
             }
         }
 
@@ -41,16 +41,16 @@ namespace Alea
                 object[] attributes;
                 // The stored flag decides whether attributes declared on base types are searched
                 // as well.
-                attributes = ((MemberInfo)this.@this.clrDUType).GetCustomAttributes(typeof(AlignAttribute), global::Resources2.EmbeddedData.ReadInt32(122679) != 0);
+                attributes = ((MemberInfo)this.@this.clrDUType).GetCustomAttributes(typeof(AlignAttribute), global::Licensing.EmbeddedData.ReadInt32(122679) != 0);
                 // Only an attribute count equal to the stored count reaches the case that reads an
                 // element. Every other count falls back to Natural without raising an error.
-                switch (attributes.Length - global::Resources2.EmbeddedData.ReadInt32(122683))
+                switch (attributes.Length - global::Licensing.EmbeddedData.ReadInt32(122683))
                 {
                     case 0:
                         object attribute;
                         // The element is read at a stored index, so the stored count and index
                         // must stay consistent or this read goes out of bounds.
-                        attribute = attributes[global::Resources2.EmbeddedData.ReadInt32(122687)];
+                        attribute = attributes[global::Licensing.EmbeddedData.ReadInt32(122687)];
                         AlignAttribute align;
                         align = attribute as AlignAttribute;
                         // An element that is not an AlignAttribute leaves alignment Natural
@@ -78,7 +78,7 @@ namespace Alea
             {
                 // A case counts as having fields only when its sized field array is longer than a
                 // stored threshold. Cases at or below it are filtered out.
-                return caseInfo.sizedFieldInfoArray.Length > global::Resources2.EmbeddedData.ReadInt32(122691);
+                return caseInfo.sizedFieldInfoArray.Length > global::Licensing.EmbeddedData.ReadInt32(122691);
             }
         }
 
@@ -716,7 +716,7 @@ namespace Alea
                     // alone and the return storage travels as an extra parameter, so every
                     // declared parameter sits one position later than in paramSlots. Call sites
                     // and argument lowering must use the same layout.
-                    return LLVMInterop.LLVMFunctionTypeEx(resultType, paramArray, global::Resources2.EmbeddedData.ReadInt32(122695));
+                    return LLVMInterop.LLVMFunctionTypeEx(resultType, paramArray, global::Licensing.EmbeddedData.ReadInt32(122695));
                 }
                 Constructs.IRFunctionParamSlot.ByVal byVal;
                 // Any return slot that is not ByRef is cast to ByVal. A slot of any other case
@@ -725,7 +725,7 @@ namespace Alea
                 returnType = byVal.item;
                 resultType = returnType.LLVM;
                 paramArray = ArrayModule.OfList<IntPtr>(paramTypes);
-                return LLVMInterop.LLVMFunctionTypeEx(resultType, paramArray, global::Resources2.EmbeddedData.ReadInt32(122699));
+                return LLVMInterop.LLVMFunctionTypeEx(resultType, paramArray, global::Licensing.EmbeddedData.ReadInt32(122699));
             }
         }
 
@@ -757,7 +757,7 @@ namespace Alea
             }
             public override string Invoke(Constructs.IRFunctionParamSlot slot)
             {
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<Constructs.IRFunctionParamSlot, string>>(new Constructs.IdentityFormatArg(), new PrintfFormat<FSharpFunc<Constructs.IRFunctionParamSlot, string>, Unit, string, string, Constructs.IRFunctionParamSlot>(global::Resources2.StringPool.ReadString(2897))).Invoke(slot);
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<Constructs.IRFunctionParamSlot, string>>(new Constructs.IdentityFormatArg(), new PrintfFormat<FSharpFunc<Constructs.IRFunctionParamSlot, string>, Unit, string, string, Constructs.IRFunctionParamSlot>(global::Licensing.StringPool.ReadString(2897))).Invoke(slot);
             }
         }
 

@@ -5,7 +5,7 @@ using Licensing;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Core.CompilerServices;
-using Microsoft.FSharp.Core.OptimizedClosures;
+using static Microsoft.FSharp.Core.OptimizedClosures;
 
 namespace Alea
 {

@@ -156,7 +156,7 @@ namespace Alea
                 // Uses the same format string as the other per-field formatters but prints
                 // AlignmentBytes. Keep it in step with the natural-alignment, offset, size and
                 // padding columns so they line up in the report.
-                return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new FieldIndexNameIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.ReadString(1456))).Invoke(layout.AlignmentBytes);
+                return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new FieldIndexNameIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(1456))).Invoke(layout.AlignmentBytes);
             }
         }
 
@@ -236,7 +236,7 @@ namespace Alea
             {
                 // Prints NaturalAlignmentBytes, not AlignmentBytes. Both alignment columns share
                 // one format string, so only the chosen property tells them apart.
-                return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new FieldOrdinalNameIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.ReadString(1456))).Invoke(layout.NaturalAlignmentBytes);
+                return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new FieldOrdinalNameIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(1456))).Invoke(layout.NaturalAlignmentBytes);
             }
         }
 
@@ -313,7 +313,7 @@ namespace Alea
                 // Prints OffsetBytes through the shared format string. The class name does not
                 // match the property, so go by the property when working out which column this
                 // fills.
-                return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new FieldSlotNameIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.ReadString(1456))).Invoke(layout.OffsetBytes);
+                return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new FieldSlotNameIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(1456))).Invoke(layout.OffsetBytes);
             }
         }
 
@@ -389,7 +389,7 @@ namespace Alea
             {
                 // Prints SizeBytes through the shared format string. The "Rank" in the name does
                 // not describe the value printed.
-                return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new FieldRankNameIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.ReadString(1456))).Invoke(layout.SizeBytes);
+                return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new FieldRankNameIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(1456))).Invoke(layout.SizeBytes);
             }
         }
 
@@ -465,7 +465,7 @@ namespace Alea
             {
                 // Prints PaddingBytes through the shared format string. The "Position" in the name
                 // does not describe the value printed.
-                return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new FieldPositionNameIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.ReadString(1456))).Invoke(layout.PaddingBytes);
+                return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new FieldPositionNameIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(1456))).Invoke(layout.PaddingBytes);
             }
         }
 

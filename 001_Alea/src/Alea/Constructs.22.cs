@@ -73,7 +73,7 @@ namespace Alea
                 // column and the extra-padding column are formatted the same way. If the format in
                 // the pool stops taking exactly one int, both the generic arguments here and the
                 // Invoke argument must change with it.
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IdentityStringOperator2(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(global::Resources2.StringPool.ReadString(1456))).Invoke(layout.NaturalPaddingBytes);
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IdentityStringOperator2(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(global::Licensing.StringPool.ReadString(1456))).Invoke(layout.NaturalPaddingBytes);
             }
         }
 
@@ -168,7 +168,7 @@ namespace Alea
                 // NaturalPaddingBytes, using plain int subtraction. For example, PaddingBytes 8
                 // and NaturalPaddingBytes 3 print 5. A layout padded less than its natural amount
                 // prints a negative number, and no clamping is applied.
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new PassThroughStringOperator(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(global::Resources2.StringPool.ReadString(1456))).Invoke(layout.PaddingBytes - layout.NaturalPaddingBytes);
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new PassThroughStringOperator(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(global::Licensing.StringPool.ReadString(1456))).Invoke(layout.PaddingBytes - layout.NaturalPaddingBytes);
             }
         }
 
@@ -339,7 +339,7 @@ namespace Alea
                 // The stored value is read again on every call rather than cached, so the check
                 // follows whatever the embedded data holds. The comparison is exact int equality,
                 // with no tolerance.
-                return x == global::Resources2.EmbeddedData.ReadInt32(122723);
+                return x == global::Licensing.EmbeddedData.ReadInt32(122723);
             }
         }
 

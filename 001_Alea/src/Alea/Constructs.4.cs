@@ -89,9 +89,9 @@ namespace Alea
                 var builder = new StringBuilder();
                 // Format strings are read from the resource string table, and each must take
                 // exactly the argument type named in its PrintfFormat or the invocation fails.
-                builder.AppendLine(ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<Type, string>, Unit, string, string>(Resources2.StringTable.ReadString(77328))).Invoke(this.method.ReflectedType));
-                builder.AppendLine(ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<MethodInfo, string>, Unit, string, string>(Resources2.StringTable.ReadString(77355))).Invoke(this.method));
-                builder.AppendLine(ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<IRTypeStaticInfo, string>, Unit, string, string>(Resources2.StringTable.ReadString(77382))).Invoke(this.instanceInfo));
+                builder.AppendLine(ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<Type, string>, Unit, string, string>(Licensing.StringPool.ReadString(77328))).Invoke(this.method.ReflectedType));
+                builder.AppendLine(ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<MethodInfo, string>, Unit, string, string>(Licensing.StringPool.ReadString(77355))).Invoke(this.method));
+                builder.AppendLine(ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<IRTypeStaticInfo, string>, Unit, string, string>(Licensing.StringPool.ReadString(77382))).Invoke(this.instanceInfo));
                 // Only the three header lines are printed for a method with no arguments;
                 // otherwise one entry per argument is appended with its index.
                 if (!this.argumentInfos.IsEmpty)

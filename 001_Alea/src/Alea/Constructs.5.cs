@@ -155,48 +155,48 @@ namespace Alea
                 // debugger name and a DWARF encoding tag, with a separate pair for signed and
                 // unsigned. Any other width falls through to the formatted name built in the final
                 // branch.
-                if (bitCount == Resources2.Hashing.ReadInt32(118859))
+                if (bitCount == Licensing.EmbeddedData.ReadInt32(118859))
                 {
                     if (isSigned)
                     {
-                        tuple1 = new Tuple<string, uint>(Resources2.StringTable.ReadString(78297), (uint)Resources2.Hashing.ReadInt32(118899));
+                        tuple1 = new Tuple<string, uint>(Licensing.StringPool.ReadString(78297), (uint)Licensing.EmbeddedData.ReadInt32(118899));
                     }
                     else
                     {
-                        tuple1 = new Tuple<string, uint>(Resources2.StringTable.ReadString(78306), (uint)Resources2.Hashing.ReadInt32(118903));
+                        tuple1 = new Tuple<string, uint>(Licensing.StringPool.ReadString(78306), (uint)Licensing.EmbeddedData.ReadInt32(118903));
                     }
                 }
-                else if (bitCount == Resources2.Hashing.ReadInt32(118863))
+                else if (bitCount == Licensing.EmbeddedData.ReadInt32(118863))
                 {
                     if (isSigned)
                     {
-                        tuple1 = new Tuple<string, uint>(Resources2.StringTable.ReadString(78257), (uint)Resources2.Hashing.ReadInt32(118891));
+                        tuple1 = new Tuple<string, uint>(Licensing.StringPool.ReadString(78257), (uint)Licensing.EmbeddedData.ReadInt32(118891));
                     }
                     else
                     {
-                        tuple1 = new Tuple<string, uint>(Resources2.StringTable.ReadString(78268), (uint)Resources2.Hashing.ReadInt32(118895));
+                        tuple1 = new Tuple<string, uint>(Licensing.StringPool.ReadString(78268), (uint)Licensing.EmbeddedData.ReadInt32(118895));
                     }
                 }
-                else if (bitCount == Resources2.Hashing.ReadInt32(118867))
+                else if (bitCount == Licensing.EmbeddedData.ReadInt32(118867))
                 {
                     if (isSigned)
                     {
-                        tuple1 = new Tuple<string, uint>(Resources2.StringTable.ReadString(78225), (uint)Resources2.Hashing.ReadInt32(118883));
+                        tuple1 = new Tuple<string, uint>(Licensing.StringPool.ReadString(78225), (uint)Licensing.EmbeddedData.ReadInt32(118883));
                     }
                     else
                     {
-                        tuple1 = new Tuple<string, uint>(Resources2.StringTable.ReadString(78232), (uint)Resources2.Hashing.ReadInt32(118887));
+                        tuple1 = new Tuple<string, uint>(Licensing.StringPool.ReadString(78232), (uint)Licensing.EmbeddedData.ReadInt32(118887));
                     }
                 }
-                else if (bitCount == Resources2.Hashing.ReadInt32(118871))
+                else if (bitCount == Licensing.EmbeddedData.ReadInt32(118871))
                 {
                     if (isSigned)
                     {
-                        tuple1 = new Tuple<string, uint>(Resources2.StringTable.ReadString(78169), (uint)Resources2.Hashing.ReadInt32(118875));
+                        tuple1 = new Tuple<string, uint>(Licensing.StringPool.ReadString(78169), (uint)Licensing.EmbeddedData.ReadInt32(118875));
                     }
                     else
                     {
-                        tuple1 = new Tuple<string, uint>(Resources2.StringTable.ReadString(78188), (uint)Resources2.Hashing.ReadInt32(118879));
+                        tuple1 = new Tuple<string, uint>(Licensing.StringPool.ReadString(78188), (uint)Licensing.EmbeddedData.ReadInt32(118879));
                     }
                 }
                 else
@@ -204,7 +204,7 @@ namespace Alea
                     // Fallback for widths outside the four listed: both the name and the tag come
                     // from formatting this type, so any bit count still gets a debug type instead
                     // of failing.
-                    tuple1 = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Tuple<string, uint>, Microsoft.FSharp.Core.FSharpFunc<IRIntegerType, Tuple<string, uint>>>(new Constructs.IntegerDebugTypeFormatter(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<IRIntegerType, Tuple<string, uint>>, Microsoft.FSharp.Core.Unit, string, Tuple<string, uint>, IRIntegerType>(Resources2.StringTable.ReadString(78100))).Invoke(this);
+                    tuple1 = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Tuple<string, uint>, Microsoft.FSharp.Core.FSharpFunc<IRIntegerType, Tuple<string, uint>>>(new Constructs.IntegerDebugTypeFormatter(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<IRIntegerType, Tuple<string, uint>>, Microsoft.FSharp.Core.Unit, string, Tuple<string, uint>, IRIntegerType>(Licensing.StringPool.ReadString(78100))).Invoke(this);
                 }
                 string str = tuple1.Item1;
                 uint tag = tuple1.Item2;

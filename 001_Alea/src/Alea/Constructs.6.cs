@@ -11,11 +11,11 @@ namespace Alea
           // Every member first checks the initialization stamp. Reading one before construction
           // has set the stamp raises an F# initialization error instead of returning a default
           // field value. The volatile read makes a stamp written on another thread visible here.
-          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119055))
+          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119055))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
-          return global::Resources2.EmbeddedData.ReadInt32(119059);
+          return global::Licensing.EmbeddedData.ReadInt32(119059);
         }
       }
 
@@ -23,7 +23,7 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119063))
+          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119063))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
@@ -35,7 +35,7 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119067))
+          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119067))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
@@ -51,7 +51,7 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119071))
+          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119071))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
@@ -63,7 +63,7 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119075))
+          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119075))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
@@ -75,7 +75,7 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119079))
+          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119079))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
@@ -90,7 +90,7 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119083))
+          if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119083))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
@@ -100,21 +100,21 @@ namespace Alea
 
       public override string ToString()
       {
-        if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119087))
+        if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119087))
         {
           global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
         }
 
         // The format string comes from the string pool and takes an int and then a type. That is
         // why length is applied before element type below.
-        global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>> format = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>>(new global::Alea.Constructs.ArrayTypeFormatter(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<int, global::Alea.Constructs.IRType>>(global::Resources2.StringPool.ReadString(78344)));
+        global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>> format = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>>(new global::Alea.Constructs.ArrayTypeFormatter(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<int, global::Alea.Constructs.IRType>>(global::Licensing.StringPool.ReadString(78344)));
         return (new global::Alea.Constructs.ArrayTypeFormatClosure(format)).Invoke(this.length).Invoke(this.elementType);
       }
 
       public override global::System.IntPtr CreateDIType(global::Alea.Constructs.DIBuilder diBuilder, global::Alea.Constructs.DITypeBuildHelper diHelper)
       {
         global::Alea.Constructs.IRArrayType that = this;
-        if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119091))
+        if (global::System.Threading.Volatile.Read(ref this.InitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119091))
         {
           global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
         }
@@ -122,18 +122,18 @@ namespace Alea
         // The element's debug type has to exist before the array type can refer to it, so it is
         // fetched or created first.
         global::System.IntPtr elementTy = that.ElementType.GetOrCreateDIType(diBuilder, diHelper);
-        global::System.IntPtr[] subscripts = new global::System.IntPtr[global::Resources2.EmbeddedData.ReadInt32(119095)];
+        global::System.IntPtr[] subscripts = new global::System.IntPtr[global::Licensing.EmbeddedData.ReadInt32(119095)];
         global::System.IntPtr[] target = subscripts;
-        int index = global::Resources2.EmbeddedData.ReadInt32(119099);
+        int index = global::Licensing.EmbeddedData.ReadInt32(119099);
         global::System.IntPtr[] elements;
         // The array gets exactly one subrange. It starts at a fixed lower bound and is sized by
         // Length. No other slot of the subscripts array is filled.
-        target[index] = global::Alea.LLVMInterop.DIBuilderGetOrCreateSubrange.Value.Invoke(diBuilder.LLVM, (ulong)global::Resources2.EmbeddedData.ReadInt64(119103), (ulong)that.Length);
+        target[index] = global::Alea.LLVMInterop.DIBuilderGetOrCreateSubrange.Value.Invoke(diBuilder.LLVM, (ulong)global::Licensing.EmbeddedData.ReadInt64(119103), (ulong)that.Length);
         elements = subscripts;
         // Size and Alignment each pass through a fixed scale factor before reaching LLVM's debug
         // builder. They are multiplied as int and only then widened to ulong. The element's debug
         // type is passed as the base type.
-        return global::Alea.LLVMInterop.LLVMDIBuilderCreateArrayType(diBuilder.LLVM, (ulong)(that.Size * global::Resources2.EmbeddedData.ReadInt32(119111)), (ulong)(that.Alignment * global::Resources2.EmbeddedData.ReadInt32(119115)), elementTy, global::Alea.LLVMInterop.LLVMDIBuilderGetOrCreateArrayEx(diBuilder.LLVM, elements));
+        return global::Alea.LLVMInterop.LLVMDIBuilderCreateArrayType(diBuilder.LLVM, (ulong)(that.Size * global::Licensing.EmbeddedData.ReadInt32(119111)), (ulong)(that.Alignment * global::Licensing.EmbeddedData.ReadInt32(119115)), elementTy, global::Alea.LLVMInterop.LLVMDIBuilderGetOrCreateArrayEx(diBuilder.LLVM, elements));
       }
 
       /// <summary>
@@ -144,7 +144,7 @@ namespace Alea
         // When no hint is given, the default is a type qualifier built from two fixed flags in the
         // Generic address space. DefaultArg takes the fallback as a value, so that object is built
         // even when a hint is supplied.
-        global::Alea.Constructs.IRRefTypeHint refTypeHint = global::Microsoft.FSharp.Core.Operators.DefaultArg<global::Alea.Constructs.IRRefTypeHint>(refTypeInfo, new global::Alea.Constructs.IRRefTypeHint(new global::Alea.TypeQualifier(global::Resources2.EmbeddedData.ReadInt32(119119) != 0, global::Resources2.EmbeddedData.ReadInt32(119123) != 0), global::Alea.AddressSpace.Generic));
+        global::Alea.Constructs.IRRefTypeHint refTypeHint = global::Microsoft.FSharp.Core.Operators.DefaultArg<global::Alea.Constructs.IRRefTypeHint>(refTypeInfo, new global::Alea.Constructs.IRRefTypeHint(new global::Alea.TypeQualifier(global::Licensing.EmbeddedData.ReadInt32(119119) != 0, global::Licensing.EmbeddedData.ReadInt32(119123) != 0), global::Alea.AddressSpace.Generic));
         return new global::Alea.Constructs.IRArrayType(irContext, elementType, length, refTypeHint);
       }
     }
@@ -173,7 +173,7 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119131))
+          if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119131))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
@@ -185,7 +185,7 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119135))
+          if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119135))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
@@ -197,7 +197,7 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119139))
+          if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119139))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
@@ -209,13 +209,13 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119143))
+          if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119143))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
           // This overrides the base Rank, so code that reads Rank through an IRArrayType reference
           // sees the 2D value.
-          return global::Resources2.EmbeddedData.ReadInt32(119147);
+          return global::Licensing.EmbeddedData.ReadInt32(119147);
         }
       }
 
@@ -223,7 +223,7 @@ namespace Alea
       {
         get
         {
-          if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119151))
+          if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119151))
           {
             global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
           }
@@ -233,21 +233,21 @@ namespace Alea
 
       public override string ToString()
       {
-        if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Resources2.EmbeddedData.ReadInt32(119155))
+        if (global::System.Threading.Volatile.Read(ref this.Array2DInitializationStamp) < global::Licensing.EmbeddedData.ReadInt32(119155))
         {
           global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit();
         }
         // The tag picks the row-major format. Every other storage order falls through to the
         // column-major format below, so a new order value would print as column-major.
-        if (this.order.Tag == global::Resources2.EmbeddedData.ReadInt32(119159))
+        if (this.order.Tag == global::Licensing.EmbeddedData.ReadInt32(119159))
         {
-          global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>> format = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>>>(new global::Alea.Constructs.Array2DRowMajorFormatter(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>>, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<int, int, global::Alea.Constructs.IRType>>(global::Resources2.StringPool.ReadString(78363)));
+          global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>> format = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>>>(new global::Alea.Constructs.Array2DRowMajorFormatter(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>>, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<int, int, global::Alea.Constructs.IRType>>(global::Licensing.StringPool.ReadString(78363)));
           // Arguments are applied in the order rows, cols, element type. This must match the
           // placeholders in the pooled format string.
           return (new global::Alea.Constructs.ApplyTwoIntsToTypeNameClosure(format)).Invoke(this.rows).Invoke(this.cols).Invoke(this.elementType);
         }
 
-        global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>> format_1 = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>>>(new global::Alea.Constructs.Array2DColumnMajorFormatter(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>>, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<int, int, global::Alea.Constructs.IRType>>(global::Resources2.StringPool.ReadString(78400)));
+        global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>> format_1 = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>>>(new global::Alea.Constructs.Array2DColumnMajorFormatter(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, string>>>, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<int, int, global::Alea.Constructs.IRType>>(global::Licensing.StringPool.ReadString(78400)));
         return (new global::Alea.Constructs.ApplyTwoIntsToTypeNameWrapper(format_1)).Invoke(this.rows).Invoke(this.cols).Invoke(this.elementType);
       }
 
@@ -259,7 +259,7 @@ namespace Alea
       {
         // This uses the same default hint as the one-dimensional Create: two fixed qualifier flags
         // and the Generic address space.
-        global::Alea.Constructs.IRRefTypeHint refTypeHint = global::Microsoft.FSharp.Core.Operators.DefaultArg<global::Alea.Constructs.IRRefTypeHint>(refTypeInfo, new global::Alea.Constructs.IRRefTypeHint(new global::Alea.TypeQualifier(global::Resources2.EmbeddedData.ReadInt32(119163) != 0, global::Resources2.EmbeddedData.ReadInt32(119167) != 0), global::Alea.AddressSpace.Generic));
+        global::Alea.Constructs.IRRefTypeHint refTypeHint = global::Microsoft.FSharp.Core.Operators.DefaultArg<global::Alea.Constructs.IRRefTypeHint>(refTypeInfo, new global::Alea.Constructs.IRRefTypeHint(new global::Alea.TypeQualifier(global::Licensing.EmbeddedData.ReadInt32(119163) != 0, global::Licensing.EmbeddedData.ReadInt32(119167) != 0), global::Alea.AddressSpace.Generic));
         return new global::Alea.Constructs.IRArray2DType(irContext, elementType, rows, cols, order, refTypeHint);
       }
     }
@@ -358,7 +358,7 @@ namespace Alea
           global::Alea.Constructs.IRStructOrUnionAlignmentKind obj = this;
           // Packed is tested first, then Specified. Anything else falls through to Natural's tag.
           // The case order in the union attributes is Natural, Specified, Packed.
-          return (object)obj is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Resources2.EmbeddedData.ReadInt32(119175) : ((object)obj is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Resources2.EmbeddedData.ReadInt32(119179) : global::Resources2.EmbeddedData.ReadInt32(119183));
+          return (object)obj is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119175) : ((object)obj is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119179) : global::Licensing.EmbeddedData.ReadInt32(119183));
         }
       }
 
@@ -366,7 +366,7 @@ namespace Alea
       [global::System.Diagnostics.DebuggerNonUserCode]
       internal object __DebugDisplay7()
       {
-        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRStructOrUnionAlignmentKind, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRStructOrUnionAlignmentKind, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Resources2.StringPool.ReadString(655))).Invoke(this);
+        return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRStructOrUnionAlignmentKind, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRStructOrUnionAlignmentKind, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Licensing.StringPool.ReadString(655))).Invoke(this);
       }
 
       /// <summary>
@@ -380,9 +380,9 @@ namespace Alea
           if (obj != null)
           {
             global::Alea.Constructs.IRStructOrUnionAlignmentKind obj1 = this;
-            int num = (object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Resources2.EmbeddedData.ReadInt32(119187) : ((object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Resources2.EmbeddedData.ReadInt32(119191) : global::Resources2.EmbeddedData.ReadInt32(119195));
+            int num = (object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119187) : ((object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119191) : global::Licensing.EmbeddedData.ReadInt32(119195));
             global::Alea.Constructs.IRStructOrUnionAlignmentKind obj2 = obj;
-            int num1 = (object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Resources2.EmbeddedData.ReadInt32(119199) : ((object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Resources2.EmbeddedData.ReadInt32(119203) : global::Resources2.EmbeddedData.ReadInt32(119207));
+            int num1 = (object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119199) : ((object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119203) : global::Licensing.EmbeddedData.ReadInt32(119207));
             if (num == num1)
             {
               if ((object)this is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)
@@ -396,11 +396,11 @@ namespace Alea
                 // Items are compared explicitly rather than subtracted, so extreme int values
                 // cannot overflow the result.
                 if (item < num2)
-                  return global::Resources2.EmbeddedData.ReadInt32(119211);
+                  return global::Licensing.EmbeddedData.ReadInt32(119211);
                 return item > num2 ? 1 : 0;
               }
 
-              return global::Resources2.EmbeddedData.ReadInt32(119215);
+              return global::Licensing.EmbeddedData.ReadInt32(119215);
             }
 
             // Different cases compare by the difference of their tags, so only the sign of the
@@ -410,12 +410,12 @@ namespace Alea
 
           // A non-null value compared with null returns a fixed constant. Keep it consistent with
           // the reversed case below so sorting stays antisymmetric.
-          return global::Resources2.EmbeddedData.ReadInt32(119219);
+          return global::Licensing.EmbeddedData.ReadInt32(119219);
         }
 
         if (obj != null)
-          return global::Resources2.EmbeddedData.ReadInt32(119223);
-        return global::Resources2.EmbeddedData.ReadInt32(119227);
+          return global::Licensing.EmbeddedData.ReadInt32(119223);
+        return global::Licensing.EmbeddedData.ReadInt32(119227);
       }
 
       public int CompareTo(object obj)
@@ -439,9 +439,9 @@ namespace Alea
           if ((global::Alea.Constructs.IRStructOrUnionAlignmentKind)obj != null)
           {
             global::Alea.Constructs.IRStructOrUnionAlignmentKind obj1 = this;
-            int num = (object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Resources2.EmbeddedData.ReadInt32(119231) : ((object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Resources2.EmbeddedData.ReadInt32(119235) : global::Resources2.EmbeddedData.ReadInt32(119239));
+            int num = (object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119231) : ((object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119235) : global::Licensing.EmbeddedData.ReadInt32(119239));
             global::Alea.Constructs.IRStructOrUnionAlignmentKind obj2 = structOrUnionAlignmentKind;
-            int num1 = (object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Resources2.EmbeddedData.ReadInt32(119243) : ((object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Resources2.EmbeddedData.ReadInt32(119247) : global::Resources2.EmbeddedData.ReadInt32(119251));
+            int num1 = (object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119243) : ((object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119247) : global::Licensing.EmbeddedData.ReadInt32(119251));
             if (num == num1)
             {
               if ((object)this is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)
@@ -451,22 +451,22 @@ namespace Alea
                 int item = specified.item;
                 int num2 = specified1.item;
                 if (item < num2)
-                  return global::Resources2.EmbeddedData.ReadInt32(119255);
+                  return global::Licensing.EmbeddedData.ReadInt32(119255);
                 return item > num2 ? 1 : 0;
               }
 
-              return global::Resources2.EmbeddedData.ReadInt32(119259);
+              return global::Licensing.EmbeddedData.ReadInt32(119259);
             }
 
             return num - num1;
           }
 
-          return global::Resources2.EmbeddedData.ReadInt32(119263);
+          return global::Licensing.EmbeddedData.ReadInt32(119263);
         }
 
         if ((global::Alea.Constructs.IRStructOrUnionAlignmentKind)obj != null)
-          return global::Resources2.EmbeddedData.ReadInt32(119267);
-        return global::Resources2.EmbeddedData.ReadInt32(119271);
+          return global::Licensing.EmbeddedData.ReadInt32(119267);
+        return global::Licensing.EmbeddedData.ReadInt32(119271);
       }
 
       public int GetHashCode(global::System.Collections.IEqualityComparer comp)
@@ -475,28 +475,28 @@ namespace Alea
         {
           // Each case produces its own hash. Equal values must keep hashing alike, so any change
           // here has to match the equality rules for the union.
-          int h = global::Resources2.EmbeddedData.ReadInt32(119275);
+          int h = global::Licensing.EmbeddedData.ReadInt32(119275);
           global::Alea.Constructs.IRStructOrUnionAlignmentKind structOrUnionAlignmentKind = this;
           if ((object)structOrUnionAlignmentKind is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)
           {
             global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified specified = (global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)this;
-            h = global::Resources2.EmbeddedData.ReadInt32(119283);
+            h = global::Licensing.EmbeddedData.ReadInt32(119283);
             // The item is mixed into a fixed seed with a shift pair. Two Specified values with the
             // same item always hash the same.
-            h = global::Resources2.EmbeddedData.ReadInt32(119287) + (specified.item + ((h << global::Resources2.EmbeddedData.ReadInt32(119291)) + (h >> global::Resources2.EmbeddedData.ReadInt32(119295))));
+            h = global::Licensing.EmbeddedData.ReadInt32(119287) + (specified.item + ((h << global::Licensing.EmbeddedData.ReadInt32(119291)) + (h >> global::Licensing.EmbeddedData.ReadInt32(119295))));
             return h;
           }
           if ((object)structOrUnionAlignmentKind is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed)
           {
             // Packed and Natural are singletons without data, so each one returns a constant.
-            h = global::Resources2.EmbeddedData.ReadInt32(119299);
+            h = global::Licensing.EmbeddedData.ReadInt32(119299);
             return h;
           }
-          h = global::Resources2.EmbeddedData.ReadInt32(119279);
+          h = global::Licensing.EmbeddedData.ReadInt32(119279);
           return h;
         }
         else
-          return global::Resources2.EmbeddedData.ReadInt32(119303);
+          return global::Licensing.EmbeddedData.ReadInt32(119303);
       }
 
       public sealed override int GetHashCode()

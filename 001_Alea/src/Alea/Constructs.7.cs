@@ -27,11 +27,11 @@ namespace Alea
                         // in the same order count as equal even when they are different instances.
                         if (!HashCompare.GenericEqualityERIntrinsic(FieldSpecs, obj.FieldSpecs))
                         {
-                            return Resources2.Hashing.ReadInt32(119579) != 0;
+                            return Licensing.EmbeddedData.ReadInt32(119579) != 0;
                         }
                         else if (!AlignmentKind2.Equals(obj.AlignmentKind2))
                         {
-                            return Resources2.Hashing.ReadInt32(119575) != 0;
+                            return Licensing.EmbeddedData.ReadInt32(119575) != 0;
                         }
                         else
                         {
@@ -42,12 +42,12 @@ namespace Alea
                     }
                     else
                     {
-                        return Resources2.Hashing.ReadInt32(119583) != 0;
+                        return Licensing.EmbeddedData.ReadInt32(119583) != 0;
                     }
                 }
                 else
                 {
-                    return (obj != null ? 1 : 0) == Resources2.Hashing.ReadInt32(119587);
+                    return (obj != null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(119587);
                 }
             }
 
@@ -64,7 +64,7 @@ namespace Alea
                 }
                 else
                 {
-                    return Resources2.Hashing.ReadInt32(119591) != 0;
+                    return Licensing.EmbeddedData.ReadInt32(119591) != 0;
                 }
             }
         }
@@ -159,7 +159,7 @@ namespace Alea
                         int comp1;
                         if (thisSize < otherSize)
                         {
-                            comp1 = Resources2.Hashing.ReadInt32(119595);
+                            comp1 = Licensing.EmbeddedData.ReadInt32(119595);
                         }
                         else
                         {
@@ -167,11 +167,11 @@ namespace Alea
                         }
                         // Any non-zero size result ends the comparison here. Offset is consulted
                         // only for layouts of equal size.
-                        if (comp1 < Resources2.Hashing.ReadInt32(119599))
+                        if (comp1 < Licensing.EmbeddedData.ReadInt32(119599))
                         {
                             return comp1;
                         }
-                        if (comp1 > Resources2.Hashing.ReadInt32(119603))
+                        if (comp1 > Licensing.EmbeddedData.ReadInt32(119603))
                         {
                             return comp1;
                         }
@@ -183,17 +183,17 @@ namespace Alea
                         int comp1_3;
                         if (thisOffset < otherOffset)
                         {
-                            comp1_3 = Resources2.Hashing.ReadInt32(119607);
+                            comp1_3 = Licensing.EmbeddedData.ReadInt32(119607);
                         }
                         else
                         {
                             comp1_3 = thisOffset > otherOffset ? 1 : 0;
                         }
-                        if (comp1_3 < Resources2.Hashing.ReadInt32(119611))
+                        if (comp1_3 < Licensing.EmbeddedData.ReadInt32(119611))
                         {
                             return comp1_3;
                         }
-                        if (comp1_3 > Resources2.Hashing.ReadInt32(119615))
+                        if (comp1_3 > Licensing.EmbeddedData.ReadInt32(119615))
                         {
                             return comp1_3;
                         }
@@ -201,13 +201,13 @@ namespace Alea
                         // record fields.
                         return CompareFieldLayouts(this, obj, null);
                     }
-                    return Resources2.Hashing.ReadInt32(119619);
+                    return Licensing.EmbeddedData.ReadInt32(119619);
                 }
                 if (obj != null)
                 {
-                    return Resources2.Hashing.ReadInt32(119623);
+                    return Licensing.EmbeddedData.ReadInt32(119623);
                 }
-                return Resources2.Hashing.ReadInt32(119627);
+                return Licensing.EmbeddedData.ReadInt32(119627);
             }
 
             /// <summary>
@@ -237,17 +237,17 @@ namespace Alea
                         int comp1;
                         if (thisSize < otherSize)
                         {
-                            comp1 = Resources2.Hashing.ReadInt32(119631);
+                            comp1 = Licensing.EmbeddedData.ReadInt32(119631);
                         }
                         else
                         {
                             comp1 = thisSize > otherSize ? 1 : 0;
                         }
-                        if (comp1 < Resources2.Hashing.ReadInt32(119635))
+                        if (comp1 < Licensing.EmbeddedData.ReadInt32(119635))
                         {
                             return comp1;
                         }
-                        if (comp1 > Resources2.Hashing.ReadInt32(119639))
+                        if (comp1 > Licensing.EmbeddedData.ReadInt32(119639))
                         {
                             return comp1;
                         }
@@ -258,7 +258,7 @@ namespace Alea
                         int comp1_3;
                         if (thisOffset < otherOffset)
                         {
-                            comp1_3 = Resources2.Hashing.ReadInt32(119643);
+                            comp1_3 = Licensing.EmbeddedData.ReadInt32(119643);
                         }
                         else
                         {
@@ -267,7 +267,7 @@ namespace Alea
                         // Only one direction of the offset result returns early. The result itself
                         // is passed to the helper, which decides whether the remaining fields must
                         // be compared.
-                        if (comp1_3 < Resources2.Hashing.ReadInt32(119647))
+                        if (comp1_3 < Licensing.EmbeddedData.ReadInt32(119647))
                         {
                             return comp1_3;
                         }
@@ -275,13 +275,13 @@ namespace Alea
                         // from the typed overload while keeping the same key order.
                         return CompareFieldLayoutsFrom(this, obj1, comp1_3, null);
                     }
-                    return Resources2.Hashing.ReadInt32(119651);
+                    return Licensing.EmbeddedData.ReadInt32(119651);
                 }
                 if ((IRStructFieldLayout)obj != null)
                 {
-                    return Resources2.Hashing.ReadInt32(119655);
+                    return Licensing.EmbeddedData.ReadInt32(119655);
                 }
-                return Resources2.Hashing.ReadInt32(119659);
+                return Licensing.EmbeddedData.ReadInt32(119659);
             }
 
             /// <summary>
@@ -294,7 +294,7 @@ namespace Alea
                 {
                     return HashFieldLayout(this, null);
                 }
-                return Resources2.Hashing.ReadInt32(119663);
+                return Licensing.EmbeddedData.ReadInt32(119663);
             }
 
             /// <summary>
@@ -319,16 +319,16 @@ namespace Alea
                     {
                         return FieldLayoutsEqualWithComparer(this, obj1, null);
                     }
-                    return Resources2.Hashing.ReadInt32(119667) != 0;
+                    return Licensing.EmbeddedData.ReadInt32(119667) != 0;
                 }
-                return (obj != null ? 1 : 0) == Resources2.Hashing.ReadInt32(119671);
+                return (obj != null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(119671);
             }
 
             /// <summary>
             /// Extra padding means the actual padding differs from what natural alignment alone
             /// would add. The flag is derived on each read and is not stored.
             /// </summary>
-            public bool HasExtraPadding => (PaddingBytes == NaturalPaddingBytes ? 1 : 0) == Resources2.Hashing.ReadInt32(119675);
+            public bool HasExtraPadding => (PaddingBytes == NaturalPaddingBytes ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(119675);
 
             /// <summary>
             /// Padding beyond the natural amount. For example, padding 8 and natural padding 4
@@ -347,7 +347,7 @@ namespace Alea
                     PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>>>(
                         new IdentityFormatter(),
                         new PrintfFormat<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>>, Unit, string, string, Tuple<int, int, int, int, int>>
-                            (Resources2.StringTable.ReadString(78437)));
+                            (Licensing.StringPool.ReadString(78437)));
                 // The last argument is computed inline instead of through ExtraPadding, but the
                 // value is the same.
                 return FSharpFunc<int, int>.InvokeFast<int, int, int, string>(new FieldLayoutFormatter(desc), OffsetBytes, SizeBytes,
@@ -366,7 +366,7 @@ namespace Alea
                 }
                 else
                 {
-                    return (obj != null ? 1 : 0) == Resources2.Hashing.ReadInt32(119679);
+                    return (obj != null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(119679);
                 }
             }
 
@@ -383,7 +383,7 @@ namespace Alea
                 }
                 else
                 {
-                    return Resources2.Hashing.ReadInt32(119683) != 0;
+                    return Licensing.EmbeddedData.ReadInt32(119683) != 0;
                 }
             }
         }
@@ -501,11 +501,11 @@ namespace Alea
                     int tag;
                     if ((object)self is Padding)
                     {
-                        tag = Resources2.Hashing.ReadInt32(119687);
+                        tag = Licensing.EmbeddedData.ReadInt32(119687);
                     }
                     else
                     {
-                        tag = Resources2.Hashing.ReadInt32(119691);
+                        tag = Licensing.EmbeddedData.ReadInt32(119691);
                     }
                     return tag;
                 }
@@ -522,7 +522,7 @@ namespace Alea
             {
                 return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<IRStructFieldSlot, string>>(
                     new PrintfFormat<FSharpFunc<IRStructFieldSlot, string>, Unit, string, string,
-                        string>(Resources2.StringTable.ReadString(655))).Invoke(this);
+                        string>(Licensing.StringPool.ReadString(655))).Invoke(this);
             }
 
             /// <summary>
@@ -534,18 +534,18 @@ namespace Alea
             {
                 if (this != null)
                 {
-                    var hash = Resources2.Hashing.ReadInt32(119695);
+                    var hash = Licensing.EmbeddedData.ReadInt32(119695);
                     Field field;
                     string name;
                     if ((object)this is Field)
                     {
                         field = (Field)(object)this;
-                        hash = Resources2.Hashing.ReadInt32(119699);
+                        hash = Licensing.EmbeddedData.ReadInt32(119699);
                         // Each step shifts the running hash both ways and adds the next component.
                         // The order of components matters, so changing it changes every stored
                         // hash.
-                        hash = Resources2.Hashing.ReadInt32(119703) + (HashCompare.GenericHashWithComparerIntrinsic(comp, field.item3) + ((hash << Resources2.Hashing.ReadInt32(119707)) + (hash >> Resources2.Hashing.ReadInt32(119711))));
-                        var seed = Resources2.Hashing.ReadInt32(119715);
+                        hash = Licensing.EmbeddedData.ReadInt32(119703) + (HashCompare.GenericHashWithComparerIntrinsic(comp, field.item3) + ((hash << Licensing.EmbeddedData.ReadInt32(119707)) + (hash >> Licensing.EmbeddedData.ReadInt32(119711))));
+                        var seed = Licensing.EmbeddedData.ReadInt32(119715);
                         name = field.item2;
                         int nameHash;
                         // A null name gets a fixed constant instead of calling GetHashCode, so a
@@ -556,20 +556,20 @@ namespace Alea
                         }
                         else
                         {
-                            nameHash = Resources2.Hashing.ReadInt32(119719);
+                            nameHash = Licensing.EmbeddedData.ReadInt32(119719);
                         }
-                        hash = seed + (nameHash + ((hash << Resources2.Hashing.ReadInt32(119723)) + (hash >> Resources2.Hashing.ReadInt32(119727))));
-                        hash = Resources2.Hashing.ReadInt32(119731) + (field.item1 + ((hash << Resources2.Hashing.ReadInt32(119735)) + (hash >> Resources2.Hashing.ReadInt32(119739))));
+                        hash = seed + (nameHash + ((hash << Licensing.EmbeddedData.ReadInt32(119723)) + (hash >> Licensing.EmbeddedData.ReadInt32(119727))));
+                        hash = Licensing.EmbeddedData.ReadInt32(119731) + (field.item1 + ((hash << Licensing.EmbeddedData.ReadInt32(119735)) + (hash >> Licensing.EmbeddedData.ReadInt32(119739))));
                         return hash;
                     }
                     // Any slot that is not a Field is treated as Padding. The cast would throw for
                     // any other subclass.
                     var padding = (Padding)(object)this;
-                    hash = Resources2.Hashing.ReadInt32(119743);
-                    hash = Resources2.Hashing.ReadInt32(119747) + (padding.item + ((hash << Resources2.Hashing.ReadInt32(119751)) + (hash >> Resources2.Hashing.ReadInt32(119755))));
+                    hash = Licensing.EmbeddedData.ReadInt32(119743);
+                    hash = Licensing.EmbeddedData.ReadInt32(119747) + (padding.item + ((hash << Licensing.EmbeddedData.ReadInt32(119751)) + (hash >> Licensing.EmbeddedData.ReadInt32(119755))));
                     return hash;
                 }
-                return Resources2.Hashing.ReadInt32(119759);
+                return Licensing.EmbeddedData.ReadInt32(119759);
             }
 
             public sealed override int GetHashCode()
@@ -595,22 +595,22 @@ namespace Alea
                         int selfTag;
                         if ((object)self is Padding)
                         {
-                            selfTag = Resources2.Hashing.ReadInt32(119763);
+                            selfTag = Licensing.EmbeddedData.ReadInt32(119763);
                         }
                         else
                         {
-                            selfTag = Resources2.Hashing.ReadInt32(119767);
+                            selfTag = Licensing.EmbeddedData.ReadInt32(119767);
                         }
                         thisTag = selfTag;
                         var target = other;
                         int targetTag;
                         if ((object)target is Padding)
                         {
-                            targetTag = Resources2.Hashing.ReadInt32(119771);
+                            targetTag = Licensing.EmbeddedData.ReadInt32(119771);
                         }
                         else
                         {
-                            targetTag = Resources2.Hashing.ReadInt32(119775);
+                            targetTag = Licensing.EmbeddedData.ReadInt32(119775);
                         }
                         otherTag = targetTag;
                         // Tags that differ mean a Field is being compared with a Padding, and the
@@ -634,12 +634,12 @@ namespace Alea
                                     }
                                     else
                                     {
-                                        return Resources2.Hashing.ReadInt32(119779) != 0;
+                                        return Licensing.EmbeddedData.ReadInt32(119779) != 0;
                                     }
                                 }
                                 else
                                 {
-                                    return Resources2.Hashing.ReadInt32(119783) != 0;
+                                    return Licensing.EmbeddedData.ReadInt32(119783) != 0;
                                 }
                             }
                             else
@@ -651,17 +651,17 @@ namespace Alea
                         }
                         else
                         {
-                            return Resources2.Hashing.ReadInt32(119787) != 0;
+                            return Licensing.EmbeddedData.ReadInt32(119787) != 0;
                         }
                     }
                     else
                     {
-                        return Resources2.Hashing.ReadInt32(119791) != 0;
+                        return Licensing.EmbeddedData.ReadInt32(119791) != 0;
                     }
                 }
                 else
                 {
-                    return (obj != null ? 1 : 0) == Resources2.Hashing.ReadInt32(119795);
+                    return (obj != null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(119795);
                 }
             }
 
@@ -682,22 +682,22 @@ namespace Alea
                         int selfTag;
                         if ((object)self is Padding)
                         {
-                            selfTag = Resources2.Hashing.ReadInt32(119799);
+                            selfTag = Licensing.EmbeddedData.ReadInt32(119799);
                         }
                         else
                         {
-                            selfTag = Resources2.Hashing.ReadInt32(119803);
+                            selfTag = Licensing.EmbeddedData.ReadInt32(119803);
                         }
                         thisTag = selfTag;
                         var target = obj;
                         int targetTag;
                         if ((object)target is Padding)
                         {
-                            targetTag = Resources2.Hashing.ReadInt32(119807);
+                            targetTag = Licensing.EmbeddedData.ReadInt32(119807);
                         }
                         else
                         {
-                            targetTag = Resources2.Hashing.ReadInt32(119811);
+                            targetTag = Licensing.EmbeddedData.ReadInt32(119811);
                         }
                         otherTag = targetTag;
                         // A tag mismatch rules out equality before any cast, so the casts below
@@ -719,12 +719,12 @@ namespace Alea
                                     }
                                     else
                                     {
-                                        return Resources2.Hashing.ReadInt32(119815) != 0;
+                                        return Licensing.EmbeddedData.ReadInt32(119815) != 0;
                                     }
                                 }
                                 else
                                 {
-                                    return Resources2.Hashing.ReadInt32(119819) != 0;
+                                    return Licensing.EmbeddedData.ReadInt32(119819) != 0;
                                 }
                             }
                             else
@@ -736,17 +736,17 @@ namespace Alea
                         }
                         else
                         {
-                            return Resources2.Hashing.ReadInt32(119823) != 0;
+                            return Licensing.EmbeddedData.ReadInt32(119823) != 0;
                         }
                     }
                     else
                     {
-                        return Resources2.Hashing.ReadInt32(119827) != 0;
+                        return Licensing.EmbeddedData.ReadInt32(119827) != 0;
                     }
                 }
                 else
                 {
-                    return (obj != null ? 1 : 0) == Resources2.Hashing.ReadInt32(119831);
+                    return (obj != null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(119831);
                 }
             }
 
@@ -763,7 +763,7 @@ namespace Alea
                 }
                 else
                 {
-                    return Resources2.Hashing.ReadInt32(119835) != 0;
+                    return Licensing.EmbeddedData.ReadInt32(119835) != 0;
                 }
             }
         }

@@ -58,26 +58,26 @@ namespace Alea
                 {
                     // The format is built and bound to Console.Out on every pass; its curried
                     // printer takes two strings, the formatted name and type of one field.
-                    var pairFormat = new PrintfFormat<PairPrinter, TextWriter, Unit, Unit, Tuple<string, string>>(global::Resources2.StringPool.ReadString(79062));
+                    var pairFormat = new PrintfFormat<PairPrinter, TextWriter, Unit, Unit, Tuple<string, string>>(global::Licensing.StringPool.ReadString(79062));
                     var printPair = PrintfModule.PrintFormatLineToTextWriter(Console.Out, pairFormat);
                     FSharpFunc<string, string>.InvokeFast<Unit>(new FieldLinePrinter(printPair), names[i], types[i]);
                 }
 
                 Console.WriteLine("Struct Layouts:");
-                names = FormatColumn(new PrefixedNameArray(), FSharpOption<string>.Some(global::Resources2.StringPool.ReadString(79096)), new FieldNameToString2(), fieldNames);
-                var column1 = FormatColumn(new IndexedLayoutMapperFactory(), FSharpOption<string>.Some(global::Resources2.StringPool.ReadString(70589)), new FieldIndexFormatter(), fieldLayouts);
-                var column2 = FormatColumn(new LayoutTypeSelector(), FSharpOption<string>.Some(global::Resources2.StringPool.ReadString(79101)), new FieldOrdinalFormatter(), fieldLayouts);
-                var column3 = FormatColumn(new LayoutNameMapper(), FSharpOption<string>.Some(global::Resources2.StringPool.ReadString(70586)), new FieldSlotFormatter(), fieldLayouts);
-                var column4 = FormatColumn(new LayoutOffsetMapper(), FSharpOption<string>.Some(global::Resources2.StringPool.ReadString(79106)), new FieldRankFormatter(), fieldLayouts);
-                var column5 = FormatColumn(new LayoutBitOffsetMapper(), FSharpOption<string>.Some(global::Resources2.StringPool.ReadString(79109)), new FieldPositionFormatter(), fieldLayouts);
-                var column6 = FormatColumn(new LayoutFlagMapper(), FSharpOption<string>.Some(global::Resources2.StringPool.ReadString(79112)), new LayoutFlagSelector(), fieldLayouts);
-                var column7 = FormatColumn(new LayoutKindMapper(), FSharpOption<string>.Some(global::Resources2.StringPool.ReadString(79117)), new LayoutKindSelector(), fieldLayouts);
+                names = FormatColumn(new PrefixedNameArray(), FSharpOption<string>.Some(global::Licensing.StringPool.ReadString(79096)), new FieldNameToString2(), fieldNames);
+                var column1 = FormatColumn(new IndexedLayoutMapperFactory(), FSharpOption<string>.Some(global::Licensing.StringPool.ReadString(70589)), new FieldIndexFormatter(), fieldLayouts);
+                var column2 = FormatColumn(new LayoutTypeSelector(), FSharpOption<string>.Some(global::Licensing.StringPool.ReadString(79101)), new FieldOrdinalFormatter(), fieldLayouts);
+                var column3 = FormatColumn(new LayoutNameMapper(), FSharpOption<string>.Some(global::Licensing.StringPool.ReadString(70586)), new FieldSlotFormatter(), fieldLayouts);
+                var column4 = FormatColumn(new LayoutOffsetMapper(), FSharpOption<string>.Some(global::Licensing.StringPool.ReadString(79106)), new FieldRankFormatter(), fieldLayouts);
+                var column5 = FormatColumn(new LayoutBitOffsetMapper(), FSharpOption<string>.Some(global::Licensing.StringPool.ReadString(79109)), new FieldPositionFormatter(), fieldLayouts);
+                var column6 = FormatColumn(new LayoutFlagMapper(), FSharpOption<string>.Some(global::Licensing.StringPool.ReadString(79112)), new LayoutFlagSelector(), fieldLayouts);
+                var column7 = FormatColumn(new LayoutKindMapper(), FSharpOption<string>.Some(global::Licensing.StringPool.ReadString(79117)), new LayoutKindSelector(), fieldLayouts);
                 // The layout columns are built with a title, so each holds n + 1 rows (a header,
                 // then one per field); the loop therefore runs to n inclusive, unlike the field
                 // loop above.
                 for (var i = 0; i <= n; i++)
                 {
-                    var rowFormat = new PrintfFormat<RowPrinter, TextWriter, Unit, Unit, Tuple<string, string, string, string, string, string, string, Tuple<string>>>(global::Resources2.StringPool.ReadString(79122));
+                    var rowFormat = new PrintfFormat<RowPrinter, TextWriter, Unit, Unit, Tuple<string, string, string, string, string, string, string, Tuple<string>>>(global::Licensing.StringPool.ReadString(79122));
                     var print = PrintfModule.PrintFormatLineToTextWriter(Console.Out, rowFormat);
                     RowPrinter printRow = new FieldRowFormatter(print);
                     // The row printer takes eight strings, more than one InvokeFast call can pass,

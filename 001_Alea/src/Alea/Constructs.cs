@@ -20,16 +20,16 @@ namespace Alea
         {
             // Each step mixes the running hash with shifted copies of itself before the next field
             // value is added, so that fields with swapped values tend to produce different hashes.
-            int hash = global::Resources2.EmbeddedData.ReadInt32(117855);
-            hash = global::Resources2.EmbeddedData.ReadInt32(117859) + (layout.NextNaturalAlignmentBytes + ((hash << global::Resources2.EmbeddedData.ReadInt32(117863)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(117867))));
-            hash = global::Resources2.EmbeddedData.ReadInt32(117871) + (layout.NaturalAlignmentBytes + ((hash << global::Resources2.EmbeddedData.ReadInt32(117875)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(117879))));
-            hash = global::Resources2.EmbeddedData.ReadInt32(117883) + (layout.NextAlignmentBytes + ((hash << global::Resources2.EmbeddedData.ReadInt32(117887)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(117891))));
-            hash = global::Resources2.EmbeddedData.ReadInt32(117895) + (layout.AlignmentBytes + ((hash << global::Resources2.EmbeddedData.ReadInt32(117899)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(117903))));
-            hash = global::Resources2.EmbeddedData.ReadInt32(117907) + (layout.NaturalPaddingBytes + ((hash << global::Resources2.EmbeddedData.ReadInt32(117911)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(117915))));
-            hash = global::Resources2.EmbeddedData.ReadInt32(117919) + (layout.PaddingBytes + ((hash << global::Resources2.EmbeddedData.ReadInt32(117923)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(117927))));
-            hash = global::Resources2.EmbeddedData.ReadInt32(117931) + (layout.NextOffsetBytes + ((hash << global::Resources2.EmbeddedData.ReadInt32(117935)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(117939))));
-            hash = global::Resources2.EmbeddedData.ReadInt32(117943) + (layout.OffsetBytes + ((hash << global::Resources2.EmbeddedData.ReadInt32(117947)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(117951))));
-            hash = global::Resources2.EmbeddedData.ReadInt32(117955) + (layout.SizeBytes + ((hash << global::Resources2.EmbeddedData.ReadInt32(117959)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(117963))));
+            int hash = global::Licensing.EmbeddedData.ReadInt32(117855);
+            hash = global::Licensing.EmbeddedData.ReadInt32(117859) + (layout.NextNaturalAlignmentBytes + ((hash << global::Licensing.EmbeddedData.ReadInt32(117863)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(117867))));
+            hash = global::Licensing.EmbeddedData.ReadInt32(117871) + (layout.NaturalAlignmentBytes + ((hash << global::Licensing.EmbeddedData.ReadInt32(117875)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(117879))));
+            hash = global::Licensing.EmbeddedData.ReadInt32(117883) + (layout.NextAlignmentBytes + ((hash << global::Licensing.EmbeddedData.ReadInt32(117887)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(117891))));
+            hash = global::Licensing.EmbeddedData.ReadInt32(117895) + (layout.AlignmentBytes + ((hash << global::Licensing.EmbeddedData.ReadInt32(117899)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(117903))));
+            hash = global::Licensing.EmbeddedData.ReadInt32(117907) + (layout.NaturalPaddingBytes + ((hash << global::Licensing.EmbeddedData.ReadInt32(117911)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(117915))));
+            hash = global::Licensing.EmbeddedData.ReadInt32(117919) + (layout.PaddingBytes + ((hash << global::Licensing.EmbeddedData.ReadInt32(117923)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(117927))));
+            hash = global::Licensing.EmbeddedData.ReadInt32(117931) + (layout.NextOffsetBytes + ((hash << global::Licensing.EmbeddedData.ReadInt32(117935)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(117939))));
+            hash = global::Licensing.EmbeddedData.ReadInt32(117943) + (layout.OffsetBytes + ((hash << global::Licensing.EmbeddedData.ReadInt32(117947)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(117951))));
+            hash = global::Licensing.EmbeddedData.ReadInt32(117955) + (layout.SizeBytes + ((hash << global::Licensing.EmbeddedData.ReadInt32(117959)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(117963))));
             return hash;
         }
         
@@ -41,7 +41,7 @@ namespace Alea
         /// </summary>
         internal static int HashStorageScheme(global::System.Collections.IEqualityComparer comparer, Constructs.DUStorageScheme scheme, global::Microsoft.FSharp.Core.Unit unit)
         {
-            int hash = global::Resources2.EmbeddedData.ReadInt32(117999);
+            int hash = global::Licensing.EmbeddedData.ReadInt32(117999);
             switch (scheme.Tag)
             {
             case 0:
@@ -49,28 +49,28 @@ namespace Alea
                     Constructs.DUStorageScheme.WithoutPayload withoutPayload = (Constructs.DUStorageScheme.WithoutPayload)(object)scheme;
                     // The hash restarts from a per-case seed, so cases that carry the same IR type
                     // can still hash apart.
-                    hash = global::Resources2.EmbeddedData.ReadInt32(118003);
-                    hash = global::Resources2.EmbeddedData.ReadInt32(118007) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, withoutPayload._irDUType) + ((hash << global::Resources2.EmbeddedData.ReadInt32(118011)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(118015))));
+                    hash = global::Licensing.EmbeddedData.ReadInt32(118003);
+                    hash = global::Licensing.EmbeddedData.ReadInt32(118007) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, withoutPayload._irDUType) + ((hash << global::Licensing.EmbeddedData.ReadInt32(118011)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(118015))));
                     return hash;
                     }
 
             case 1:
                     {
                     Constructs.DUStorageScheme.WithPayload withPayload = (Constructs.DUStorageScheme.WithPayload)(object)scheme;
-                    hash = global::Resources2.EmbeddedData.ReadInt32(118019);
+                    hash = global::Licensing.EmbeddedData.ReadInt32(118019);
                     // Payload, tag and union types are mixed in this fixed order. Reordering them
                     // changes the hash but not equality.
-                    hash = global::Resources2.EmbeddedData.ReadInt32(118023) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, withPayload._irPayloadType) + ((hash << global::Resources2.EmbeddedData.ReadInt32(118027)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(118031))));
-                    hash = global::Resources2.EmbeddedData.ReadInt32(118035) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, withPayload._irTagType) + ((hash << global::Resources2.EmbeddedData.ReadInt32(118039)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(118043))));
-                    hash = global::Resources2.EmbeddedData.ReadInt32(118047) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, withPayload._irDUType) + ((hash << global::Resources2.EmbeddedData.ReadInt32(118051)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(118055))));
+                    hash = global::Licensing.EmbeddedData.ReadInt32(118023) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, withPayload._irPayloadType) + ((hash << global::Licensing.EmbeddedData.ReadInt32(118027)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(118031))));
+                    hash = global::Licensing.EmbeddedData.ReadInt32(118035) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, withPayload._irTagType) + ((hash << global::Licensing.EmbeddedData.ReadInt32(118039)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(118043))));
+                    hash = global::Licensing.EmbeddedData.ReadInt32(118047) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, withPayload._irDUType) + ((hash << global::Licensing.EmbeddedData.ReadInt32(118051)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(118055))));
                     return hash;
                     }
 
             case 2:
                     {
                     Constructs.DUStorageScheme.SingleCaseWithoutFields singleCaseWithoutFields = (Constructs.DUStorageScheme.SingleCaseWithoutFields)(object)scheme;
-                    hash = global::Resources2.EmbeddedData.ReadInt32(118059);
-                    hash = global::Resources2.EmbeddedData.ReadInt32(118063) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, singleCaseWithoutFields._irDUType) + ((hash << global::Resources2.EmbeddedData.ReadInt32(118067)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(118071))));
+                    hash = global::Licensing.EmbeddedData.ReadInt32(118059);
+                    hash = global::Licensing.EmbeddedData.ReadInt32(118063) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, singleCaseWithoutFields._irDUType) + ((hash << global::Licensing.EmbeddedData.ReadInt32(118067)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(118071))));
                     return hash;
                     }
 
@@ -79,8 +79,8 @@ namespace Alea
             default:
                     {
                     Constructs.DUStorageScheme.SingleCaseWithFields singleCaseWithFields = (Constructs.DUStorageScheme.SingleCaseWithFields)(object)scheme;
-                    hash = global::Resources2.EmbeddedData.ReadInt32(118075);
-                    hash = global::Resources2.EmbeddedData.ReadInt32(118079) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, singleCaseWithFields._irDUType) + ((hash << global::Resources2.EmbeddedData.ReadInt32(118083)) + (hash >> global::Resources2.EmbeddedData.ReadInt32(118087))));
+                    hash = global::Licensing.EmbeddedData.ReadInt32(118075);
+                    hash = global::Licensing.EmbeddedData.ReadInt32(118079) + (global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Constructs.IRType>(comparer, singleCaseWithFields._irDUType) + ((hash << global::Licensing.EmbeddedData.ReadInt32(118083)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(118087))));
                     return hash;
                     }
             }
@@ -119,9 +119,9 @@ namespace Alea
                             {
                                 return global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Constructs.IRType>(comparer, leftCase._irPayloadType, rightCase._irPayloadType);
                             }
-                            return global::Resources2.EmbeddedData.ReadInt32(118091) != 0;
+                            return global::Licensing.EmbeddedData.ReadInt32(118091) != 0;
                         }
-                        return global::Resources2.EmbeddedData.ReadInt32(118095) != 0;
+                        return global::Licensing.EmbeddedData.ReadInt32(118095) != 0;
                         }
 
                 case 2:
@@ -139,7 +139,7 @@ namespace Alea
                         }
                 }
             }
-            return global::Resources2.EmbeddedData.ReadInt32(118099) != 0;
+            return global::Licensing.EmbeddedData.ReadInt32(118099) != 0;
         }
         
         
@@ -153,7 +153,7 @@ namespace Alea
             System.Array array = value as System.Array;
             if (array != null)
             {
-                FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>>((FSharpFunc<string, string>)new Constructs.StringReturnFunc(), (PrintfFormat<FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>, Unit, string, string>)new PrintfFormat<FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>, Unit, string, string, System.Tuple<int, string, string>>(global::Resources2.StringPool.ReadString(76965)));
+                FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>>((FSharpFunc<string, string>)new Constructs.StringReturnFunc(), (PrintfFormat<FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>, Unit, string, string>)new PrintfFormat<FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>, Unit, string, string, System.Tuple<int, string, string>>(global::Licensing.StringPool.ReadString(76965)));
                 FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>> formatter = new Constructs.ArrayRankFormatter(format);
                 int rank = array.Rank;
                 // GetElementType is never null for an array type, so reading Name here does not
@@ -162,15 +162,15 @@ namespace Alea
                 // Rank is at least 1 for any array, so the negative-count check below does not
                 // throw for arrays.
                 int count = array.Rank;
-                if (count < global::Resources2.EmbeddedData.ReadInt32(118103))
+                if (count < global::Licensing.EmbeddedData.ReadInt32(118103))
                 {
-                    throw new System.ArgumentException(LanguagePrimitives.ErrorStrings.InputMustBeNonNegativeString, global::Resources2.StringPool.ReadString(19730));
+                    throw new System.ArgumentException(LanguagePrimitives.ErrorStrings.InputMustBeNonNegativeString, global::Licensing.StringPool.ReadString(19730));
                 }
                 // The lengths are read as long through GetLongLength, so dimensions past int range
                 // are still shown correctly.
                 long[] lengths = new long[count];
-                int index = global::Resources2.EmbeddedData.ReadInt32(118107);
-                int last = count - global::Resources2.EmbeddedData.ReadInt32(118111);
+                int index = global::Licensing.EmbeddedData.ReadInt32(118107);
+                int last = count - global::Licensing.EmbeddedData.ReadInt32(118111);
                 // The do-while loop only runs when the range from index to last is non-empty. It
                 // steps from the first index to last inclusive.
                 if (last >= index)
@@ -178,34 +178,34 @@ namespace Alea
                     do
                     {
                         lengths[index] = array.GetLongLength(index);
-                        index = index + global::Resources2.EmbeddedData.ReadInt32(118115);
-                    } while (index != last + global::Resources2.EmbeddedData.ReadInt32(118119));
+                        index = index + global::Licensing.EmbeddedData.ReadInt32(118115);
+                    } while (index != last + global::Licensing.EmbeddedData.ReadInt32(118119));
                 }
                 // lengths was just allocated, so this null check never throws here.
                 if ((object)lengths == null)
                 {
-                    throw new System.ArgumentNullException(global::Resources2.StringPool.ReadString(4068));
+                    throw new System.ArgumentNullException(global::Licensing.StringPool.ReadString(4068));
                 }
                 count = lengths.Length;
                 string[] lengthTexts = new string[count];
-                index = global::Resources2.EmbeddedData.ReadInt32(118123);
-                last = count - global::Resources2.EmbeddedData.ReadInt32(118127);
+                index = global::Licensing.EmbeddedData.ReadInt32(118123);
+                last = count - global::Licensing.EmbeddedData.ReadInt32(118127);
                 if (last >= index)
                 {
                     do
                     {
                         long length = lengths[index];
-                        lengthTexts[index] = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<long, string>>((FSharpFunc<string, string>)new Constructs.IdentityStringOperator(), (PrintfFormat<FSharpFunc<long, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>(global::Resources2.StringPool.ReadString(1456))).Invoke(length);
-                        index = index + global::Resources2.EmbeddedData.ReadInt32(118131);
-                    } while (index != last + global::Resources2.EmbeddedData.ReadInt32(118135));
+                        lengthTexts[index] = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<long, string>>((FSharpFunc<string, string>)new Constructs.IdentityStringOperator(), (PrintfFormat<FSharpFunc<long, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>(global::Licensing.StringPool.ReadString(1456))).Invoke(length);
+                        index = index + global::Licensing.EmbeddedData.ReadInt32(118131);
+                    } while (index != last + global::Licensing.EmbeddedData.ReadInt32(118135));
                 }
                 System.Collections.Generic.IEnumerable<string> texts = (System.Collections.Generic.IEnumerable<string>)lengthTexts;
                 // The length texts are joined with one separator from the string pool and passed
                 // to the formatter along with the rank and the element type name. The order of
                 // these arguments must match the format's holes.
-                return FSharpFunc<int, string>.InvokeFast<string, string>(formatter, rank, elementTypeName, string.Join(global::Resources2.StringPool.ReadString(20774), SeqModule.ToArray<string>(texts)));
+                return FSharpFunc<int, string>.InvokeFast<string, string>(formatter, rank, elementTypeName, string.Join(global::Licensing.StringPool.ReadString(20774), SeqModule.ToArray<string>(texts)));
             }
-            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<object, string>>((FSharpFunc<string, string>)new Constructs.ObjectFormatter(), (PrintfFormat<FSharpFunc<object, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<object, string>, Unit, string, string, object>(global::Resources2.StringPool.ReadString(77006))).Invoke(value);
+            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<object, string>>((FSharpFunc<string, string>)new Constructs.ObjectFormatter(), (PrintfFormat<FSharpFunc<object, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<object, string>, Unit, string, string, object>(global::Licensing.StringPool.ReadString(77006))).Invoke(value);
         }
         
         
@@ -219,13 +219,13 @@ namespace Alea
             switch (info.Tag)
             {
             case 0:
-                return global::Resources2.StringPool.ReadString(77019);
+                return global::Licensing.StringPool.ReadString(77019);
 
             case 1:
                     {
                     Constructs.IRTypeStaticInfo.DelegateInfo delegateInfo = (Constructs.IRTypeStaticInfo.DelegateInfo)(object)info;
                     System.Reflection.MethodInfo method = delegateInfo._methodInfo;
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.MemberNameFormatter(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Resources2.StringPool.ReadString(77030))).Invoke(((System.Reflection.MemberInfo)(method)).Name);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.MemberNameFormatter(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Licensing.StringPool.ReadString(77030))).Invoke(((System.Reflection.MemberInfo)(method)).Name);
                     }
 
             case 2:
@@ -240,7 +240,7 @@ namespace Alea
                     switch (instance.GetType().IsPrimitive)
                     {
                     case true:
-                        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<object, string>>((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.PrimitiveValueFormatter(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<object, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<object, string>, global::Microsoft.FSharp.Core.Unit, string, string, object>(global::Resources2.StringPool.ReadString(77043))).Invoke(instance);
+                        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<object, string>>((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.PrimitiveValueFormatter(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<object, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<object, string>, global::Microsoft.FSharp.Core.Unit, string, string, object>(global::Licensing.StringPool.ReadString(77043))).Invoke(instance);
                     default:
                         return FormatRuntimeValue(instance, null);
                     }
@@ -251,7 +251,7 @@ namespace Alea
                     Constructs.IRTypeStaticInfo.ComposedInfo composed = (Constructs.IRTypeStaticInfo.ComposedInfo)(object)info;
                     Constructs.IRTypeStaticInfo head = composed.item1;
                     Microsoft.FSharp.Collections.FSharpList<Constructs.IRTypeStaticInfo> tail = composed.item2;
-                    global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>> format = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>>((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.PairFormatter(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>, global::Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>>(global::Resources2.StringPool.ReadString(77056)));
+                    global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>> format = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>>((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.PairFormatter(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>, global::Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>>(global::Licensing.StringPool.ReadString(77056)));
                     Constructs.ComposedFormatter formatter = new Constructs.ComposedFormatter(format);
                     // The head is formatted recursively, and so is each item in the tail through
                     // formatItem. A deep composition therefore uses stack in proportion to its
@@ -263,7 +263,7 @@ namespace Alea
                     System.Collections.Generic.IEnumerable<string> tailSequence = (global::System.Collections.Generic.IEnumerable<string>)tailTexts;
                     // The tail texts are joined with the same separator used for array lengths in
                     // FormatRuntimeValue.
-                    return global::Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast<string>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>)formatter, headText, string.Join(global::Resources2.StringPool.ReadString(20774), global::Microsoft.FSharp.Collections.SeqModule.ToArray<string>(tailSequence)));
+                    return global::Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast<string>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>)formatter, headText, string.Join(global::Licensing.StringPool.ReadString(20774), global::Microsoft.FSharp.Collections.SeqModule.ToArray<string>(tailSequence)));
                     }
             }
         }
@@ -277,12 +277,12 @@ namespace Alea
         /// </summary>
         internal static int GetFieldAlignment(Constructs.IRStructType structType, int fieldCount, int[] alignments, int index)
         {
-            switch (index == fieldCount - global::Resources2.EmbeddedData.ReadInt32(118139))
+            switch (index == fieldCount - global::Licensing.EmbeddedData.ReadInt32(118139))
             {
             case true:
                 return structType.structAlignment;
             default:
-                return alignments[index + global::Resources2.EmbeddedData.ReadInt32(118143)];
+                return alignments[index + global::Licensing.EmbeddedData.ReadInt32(118143)];
             }
         }
         
@@ -293,12 +293,12 @@ namespace Alea
         /// </summary>
         internal static int GetNaturalFieldAlignment(Constructs.IRStructType structType, int fieldCount, int[] naturalAlignments, int index)
         {
-            switch (index == fieldCount - global::Resources2.EmbeddedData.ReadInt32(118147))
+            switch (index == fieldCount - global::Licensing.EmbeddedData.ReadInt32(118147))
             {
             case true:
                 return structType.structNaturalAlignment;
             default:
-                return naturalAlignments[index + global::Resources2.EmbeddedData.ReadInt32(118151)];
+                return naturalAlignments[index + global::Licensing.EmbeddedData.ReadInt32(118151)];
             }
         }
         
@@ -310,12 +310,12 @@ namespace Alea
         /// </summary>
         internal static int GetFieldSize(Constructs.IRStructType structType, int fieldCount, int[] offsets, int index)
         {
-            switch (index == fieldCount - global::Resources2.EmbeddedData.ReadInt32(118155))
+            switch (index == fieldCount - global::Licensing.EmbeddedData.ReadInt32(118155))
             {
             case true:
                 return structType.structSize;
             default:
-                return offsets[index + global::Resources2.EmbeddedData.ReadInt32(118159)];
+                return offsets[index + global::Licensing.EmbeddedData.ReadInt32(118159)];
             }
         }
         
@@ -343,7 +343,7 @@ namespace Alea
             // power-of-two alignment uses the mask form and any other alignment uses the remainder
             // form. For example, end 10 with alignment 8 gives 16, and end 10 with alignment 6
             // gives 12. An alignment of zero fails in the remainder path.
-            int naturalEnd = ((nextNaturalAlignment & nextNaturalAlignment - global::Resources2.EmbeddedData.ReadInt32(118163)) == 0) ? (end + nextNaturalAlignment - global::Resources2.EmbeddedData.ReadInt32(118167) & ~(nextNaturalAlignment - global::Resources2.EmbeddedData.ReadInt32(118171))) : ((end % nextNaturalAlignment) == 0) ? end : end + (nextNaturalAlignment - end % nextNaturalAlignment);
+            int naturalEnd = ((nextNaturalAlignment & nextNaturalAlignment - global::Licensing.EmbeddedData.ReadInt32(118163)) == 0) ? (end + nextNaturalAlignment - global::Licensing.EmbeddedData.ReadInt32(118167) & ~(nextNaturalAlignment - global::Licensing.EmbeddedData.ReadInt32(118171))) : ((end % nextNaturalAlignment) == 0) ? end : end + (nextNaturalAlignment - end % nextNaturalAlignment);
             // The natural padding is the gap from this field's end to the naturally aligned start
             // of the next slot. It sits beside the actual padding, which comes from the real next
             // offset, so each layout records both the natural and the actual figures.

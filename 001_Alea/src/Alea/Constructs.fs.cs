@@ -5,8 +5,8 @@ using System.Diagnostics;
 using System.Threading;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using EmbeddedData = global::Resources2.EmbeddedData;
-using StringPool = global::Resources2.StringPool;
+using EmbeddedData = global::Licensing.EmbeddedData;
+using StringPool = global::Licensing.StringPool;
 
 namespace Alea
 {

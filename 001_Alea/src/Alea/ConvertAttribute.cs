@@ -8,8 +8,8 @@ using Licensing;
 
 namespace Alea
 {
-    using Builders;
-    using Constructs;
+    using static Alea.Builders;
+    using static Alea.Constructs;
 
     /// <summary>
     /// Lowers a generic conversion call from one type argument to another by handing it to an

@@ -3,8 +3,8 @@ using System.Linq.Expressions;
 using System.Reflection;
 
 using Alea;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Alea.IL;
 
 using Microsoft.FSharp.Core;

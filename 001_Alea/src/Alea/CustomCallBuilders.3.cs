@@ -5,8 +5,8 @@ namespace Alea {
   using System.Reflection;
   using Microsoft.FSharp.Core;
   using Microsoft.FSharp.Collections;
-  using Alea.Builders;
-  using Alea.Constructs;
+  using static Alea.Builders;
+  using static Alea.Constructs;
 
   public static partial class Overrides {
     public static partial class CustomCallBuilders {

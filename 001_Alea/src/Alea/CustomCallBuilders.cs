@@ -19,23 +19,23 @@ namespace Alea
                 // The two TailOrNull tests accept an argument list of exactly one element. An
                 // empty F# list has a null tail, so a one-element list has a non-null tail whose
                 // own tail is null.
-                if (instance == null && string.Equals(methodName, Resources2.StringTable.GetString(58428)) && args.TailOrNull != null && args.TailOrNull.TailOrNull == null && args.HeadOrDefault.Type.TryArray2D != null)
+                if (instance == null && string.Equals(methodName, Licensing.StringPool.GetString(58428)) && args.TailOrNull != null && args.TailOrNull.TailOrNull == null && args.HeadOrDefault.Type.TryArray2D != null)
                 {
                     // Rows come from the static IR array type, so the result is a compile-time
                     // constant and no load is emitted.
                     long rows = args.HeadOrDefault.Type.Array2D.Rows;
                     return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, rows));
                 }
-                if (instance == null && string.Equals(methodName, Resources2.StringTable.GetString(58485)) && args.TailOrNull != null && args.TailOrNull.TailOrNull == null && args.HeadOrDefault.Type.TryArray2D != null)
+                if (instance == null && string.Equals(methodName, Licensing.StringPool.GetString(58485)) && args.TailOrNull != null && args.TailOrNull.TailOrNull == null && args.HeadOrDefault.Type.TryArray2D != null)
                 {
                     long cols = args.HeadOrDefault.Type.Array2D.Cols;
                     return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, cols));
                 }
                 // Any static method whose name starts with this prefix folds to the same constant,
                 // whatever its arguments.
-                if (instance == null && methodName.StartsWith(Resources2.StringTable.GetString(45840)))
+                if (instance == null && methodName.StartsWith(Licensing.StringPool.GetString(45840)))
                 {
-                    return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, Resources2.Hashing.GetIntPtr(76851)));
+                    return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, Licensing.EmbeddedData.GetIntPtr(76851)));
                 }
                 return null;
             }
@@ -46,123 +46,123 @@ namespace Alea
             /// </summary>
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> ArrayGetLongLength {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair73; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair73; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             internal static MethodInfo ArrayLongLengthMethod {
-                get { return Resources2.BuilderRegistry2.MethodRef1; }
+                get { return Licensing.BuilderRegistry2.MethodRef1; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             internal static MethodInfo ArrayGetLengthMethod {
-                get { return Resources2.BuilderRegistry2.MethodRef2; }
+                get { return Licensing.BuilderRegistry2.MethodRef2; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> ArrayGetLength {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair74; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair74; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             internal static MethodInfo ArrayLengthMethod {
-                get { return Resources2.BuilderRegistry2.MethodRef3; }
+                get { return Licensing.BuilderRegistry2.MethodRef3; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             internal static MethodInfo ArrayRankMethod {
-                get { return Resources2.BuilderRegistry2.MethodRef4; }
+                get { return Licensing.BuilderRegistry2.MethodRef4; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> GenericZero {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair75; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair75; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> GenericOne {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair76; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair76; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathRoundFloat {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair77; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair77; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathSinFloat {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair78; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair78; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathCosFloat {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair79; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair79; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathLogFloat {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair80; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair80; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathExpFloat {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair81; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair81; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathSqrtFloat {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair82; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair82; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathRoundDouble {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair83; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair83; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathSinDouble {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair84; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair84; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathCosDouble {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair85; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair85; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathLogDouble {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair86; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair86; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathExpDouble {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair87; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair87; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> SystemMathSqrtDouble {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair88; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair88; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> FSharpPrintFormatLine {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair89; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair89; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> FSharpPrintFormat {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair90; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair90; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Regex regexCompositeFormatting {
-                get { return Resources2.BuilderRegistry2.PatternRegex; }
+                get { return Licensing.BuilderRegistry2.PatternRegex; }
             }
 
             internal static T FormatTypeFallback<T>(string format, Constructs.IRType irType, Unit unitVar) {
                 // The result type is generic so one fallback can fill either a string slot or a
                 // tuple slot in the callers below.
-                FSharpFunc<string, FSharpFunc<Constructs.IRType, T>> printer = PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, FSharpFunc<Constructs.IRType, T>>>(new FormatStringClosure<T>(), new PrintfFormat<FSharpFunc<string, FSharpFunc<Constructs.IRType, T>>, Unit, string, T, Tuple<string, Constructs.IRType>>(Resources2.StringTable.GetString(58542)));
+                FSharpFunc<string, FSharpFunc<Constructs.IRType, T>> printer = PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, FSharpFunc<Constructs.IRType, T>>>(new FormatStringClosure<T>(), new PrintfFormat<FSharpFunc<string, FSharpFunc<Constructs.IRType, T>>, Unit, string, T, Tuple<string, Constructs.IRType>>(Licensing.StringPool.GetString(58542)));
                 return FSharpFunc<string, Constructs.IRType>.InvokeFast<T>(new FormatFunctionClosure<T>(printer), format, irType);
             }
 
@@ -172,20 +172,20 @@ namespace Alea
             /// three stay in agreement.
             /// </summary>
             internal static Tuple<string, Constructs.IRType, Constructs.IRValue> FormatIntegerSpecifier(IRModuleBuildingContext ctx, string format, FSharpOption<int> width, Constructs.IRValue value, Constructs.IRType irType, string lengthModifier, Match match, Unit unitVar) {
-                var conversion = match.Groups[Resources2.StringTable.GetString(58621)].Value;
-                var paddingText = match.Groups[Resources2.StringTable.GetString(58640)].Value;
+                var conversion = match.Groups[Licensing.StringPool.GetString(58621)].Value;
+                var paddingText = match.Groups[Licensing.StringPool.GetString(58640)].Value;
                 // An empty group means no padding was written. int.Parse throws if the group text
                 // is not an integer in Int32 range.
                 var padding = string.Equals(paddingText, "") ? null : FSharpOption<int>.Some(int.Parse(paddingText));
 
                 string spec;
-                if (string.Equals(conversion, Resources2.StringTable.GetString(58659)) || string.Equals(conversion, Resources2.StringTable.GetString(58662)))
+                if (string.Equals(conversion, Licensing.StringPool.GetString(58659)) || string.Equals(conversion, Licensing.StringPool.GetString(58662)))
                 {
                     // Either conversion becomes the signed or unsigned form according to the IR
                     // type, so an unsigned value is never printed through a signed conversion.
-                    spec = irType.Integer.Signed ? Resources2.StringTable.GetString(58662) : Resources2.StringTable.GetString(58665);
+                    spec = irType.Integer.Signed ? Licensing.StringPool.GetString(58662) : Licensing.StringPool.GetString(58665);
                 }
-                else if (string.Equals(conversion, Resources2.StringTable.GetString(58668)) || string.Equals(conversion, Resources2.StringTable.GetString(58671)))
+                else if (string.Equals(conversion, Licensing.StringPool.GetString(58668)) || string.Equals(conversion, Licensing.StringPool.GetString(58671)))
                 {
                     // These two conversions pass through unchanged.
                     spec = conversion;
@@ -199,9 +199,9 @@ namespace Alea
                 Constructs.IRType promotedType;
                 // Only these widths are promoted. The new type follows the chosen specifier: int
                 // for the signed form and uint for anything else.
-                if (bits == Resources2.Hashing.GetValue(76859) || bits == Resources2.Hashing.GetValue(76863))
+                if (bits == Licensing.EmbeddedData.GetValue(76859) || bits == Licensing.EmbeddedData.GetValue(76863))
                 {
-                    promotedType = string.Equals(spec, Resources2.StringTable.GetString(58662)) ? Builders.IRTypeBuilder.Instance.Build(ctx, typeof(int)) : Builders.IRTypeBuilder.Instance.Build(ctx, typeof(uint));
+                    promotedType = string.Equals(spec, Licensing.StringPool.GetString(58662)) ? Builders.IRTypeBuilder.Instance.Build(ctx, typeof(int)) : Builders.IRTypeBuilder.Instance.Build(ctx, typeof(uint));
                 }
                 else
                 {
@@ -212,7 +212,7 @@ namespace Alea
                 Constructs.IRValue promotedValue;
                 // Sign extension keeps negative values intact, so a signed -1 stays -1. Zero
                 // extension would turn its all-ones bits into a large positive number.
-                if (bits == Resources2.Hashing.GetValue(76867) || bits == Resources2.Hashing.GetValue(76871))
+                if (bits == Licensing.EmbeddedData.GetValue(76867) || bits == Licensing.EmbeddedData.GetValue(76871))
                 {
                     promotedValue = promotedType.Integer.Signed
                         ? new Constructs.IRValue(LLVMInterop.LLVMBuildSExt.Value.Invoke(ctx.IRBuilder.LLVM, value.LLVM, promotedType.LLVM, ""), promotedType)
@@ -226,16 +226,16 @@ namespace Alea
                 // Item1 is the flag text and Item2 is the width text. Both are inserted between
                 // the prefix and the length modifier.
                 Tuple<string, string> padSpec;
-                if (width != null && padding == null && width.Value > Resources2.Hashing.GetValue(76875))
+                if (width != null && padding == null && width.Value > Licensing.EmbeddedData.GetValue(76875))
                 {
-                    padSpec = new Tuple<string, string>("", PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new PrecisionFormatClosure(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.GetString(1456))).Invoke(width.Value));
+                    padSpec = new Tuple<string, string>("", PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new PrecisionFormatClosure(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.GetString(1456))).Invoke(width.Value));
                 }
-                else if (width != null && padding != null && width.Value > Resources2.Hashing.GetValue(76879))
+                else if (width != null && padding != null && width.Value > Licensing.EmbeddedData.GetValue(76879))
                 {
-                    var printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new EchoStringFunc(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.GetString(1456)));
+                    var printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new EchoStringFunc(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.GetString(1456)));
                     // When both a width and a padding are given, the larger one wins. For example,
                     // width 5 with padding 8 gives 8.
-                    padSpec = new Tuple<string, string>(Resources2.StringTable.GetString(58674), printer.Invoke(Math.Max(width.Value, padding.Value)));
+                    padSpec = new Tuple<string, string>(Licensing.StringPool.GetString(58674), printer.Invoke(Math.Max(width.Value, padding.Value)));
                 }
                 else if (width != null)
                 {
@@ -245,7 +245,7 @@ namespace Alea
                 }
                 else if (padding != null)
                 {
-                    padSpec = new Tuple<string, string>(Resources2.StringTable.GetString(58674), PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IntegerFormatClosure(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.GetString(1456))).Invoke(padding.Value));
+                    padSpec = new Tuple<string, string>(Licensing.StringPool.GetString(58674), PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IntegerFormatClosure(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.GetString(1456))).Invoke(padding.Value));
                 }
                 else
                 {
@@ -255,7 +255,7 @@ namespace Alea
 
                 // The order is prefix, flag, width, length modifier, then conversion. Reordering
                 // these parts yields a specifier that printf parses differently.
-                return new Tuple<string, Constructs.IRType, Constructs.IRValue>(Resources2.StringTable.GetString(58677) + padSpec.Item1 + padSpec.Item2 + lengthModifier + spec, promotedType, promotedValue);
+                return new Tuple<string, Constructs.IRType, Constructs.IRValue>(Licensing.StringPool.GetString(58677) + padSpec.Item1 + padSpec.Item2 + lengthModifier + spec, promotedType, promotedValue);
             }
 
             /// <summary>
@@ -267,19 +267,19 @@ namespace Alea
                 if (width != null)
                 {
                     // Widths above the threshold are printed. Smaller ones go to the fallback.
-                    widthText = width.Value > Resources2.Hashing.GetValue(76883)
-                        ? PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IntegerPrecisionClosure(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.GetString(1456))).Invoke(width.Value)
+                    widthText = width.Value > Licensing.EmbeddedData.GetValue(76883)
+                        ? PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IntegerPrecisionClosure(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.GetString(1456))).Invoke(width.Value)
                         : FormatTypeFallback<string>(format, irType, null);
                 }
                 else
                 {
                     widthText = "";
                 }
-                var spec = irType.Integer.Signed ? Resources2.StringTable.GetString(58662) : Resources2.StringTable.GetString(58665);
+                var spec = irType.Integer.Signed ? Licensing.StringPool.GetString(58662) : Licensing.StringPool.GetString(58665);
 
                 int bits = irType.Integer.Bits;
                 Constructs.IRType promotedType;
-                if (bits == Resources2.Hashing.GetValue(76887) || bits == Resources2.Hashing.GetValue(76891))
+                if (bits == Licensing.EmbeddedData.GetValue(76887) || bits == Licensing.EmbeddedData.GetValue(76891))
                 {
                     // Here the promoted type follows the IR type's signedness, not a chosen
                     // specifier.
@@ -292,7 +292,7 @@ namespace Alea
 
                 bits = irType.Integer.Bits;
                 Constructs.IRValue promotedValue;
-                if (bits == Resources2.Hashing.GetValue(76895) || bits == Resources2.Hashing.GetValue(76899))
+                if (bits == Licensing.EmbeddedData.GetValue(76895) || bits == Licensing.EmbeddedData.GetValue(76899))
                 {
                     promotedValue = irType.Integer.Signed
                         ? new Constructs.IRValue(LLVMInterop.LLVMBuildSExt.Value.Invoke(ctx.IRBuilder.LLVM, value.LLVM, promotedType.LLVM, ""), promotedType)
@@ -304,7 +304,7 @@ namespace Alea
                 }
 
                 // The same ordering as above applies, without the flag part.
-                return new Tuple<string, Constructs.IRType, Constructs.IRValue>(Resources2.StringTable.GetString(58677) + widthText + lengthModifier + spec, promotedType, promotedValue);
+                return new Tuple<string, Constructs.IRType, Constructs.IRValue>(Licensing.StringPool.GetString(58677) + widthText + lengthModifier + spec, promotedType, promotedValue);
             }
         }
     }

@@ -7,8 +7,8 @@ using Microsoft.FSharp.Collections;
 
 namespace Alea
 {
-    using Constructs;
-    using Builders;
+    using static Alea.Constructs;
+    using static Alea.Builders;
 
     public static partial class Overrides
     {

@@ -3,8 +3,8 @@ namespace Alea {
   using System;
   using Microsoft.FSharp.Core;
   using Microsoft.FSharp.Collections;
-  using Alea.Builders;
-  using Alea.Constructs;
+  using static Alea.Builders;
+  using static Alea.Constructs;
 
   public static partial class Overrides {
     [CompilationMapping(SourceConstructFlags.Module)]

@@ -6,7 +6,7 @@ namespace Alea
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using Microsoft.FSharp.Core;
-    using Alea.Builders;
+    using static Alea.Builders;
     using Licensing;
 
     /// <summary>

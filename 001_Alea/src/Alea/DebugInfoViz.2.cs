@@ -57,10 +57,10 @@ namespace Alea
         }
 
         public static uint tagDIGlobalVar { get {
-          return Resources2.DebugTagPatterns.GlobalVarTag; } }
+          return Licensing.DebugTagPatterns.GlobalVarTag; } }
 
         public static Regex regexDIGlobalVar { get {
-          return Resources2.DebugTagPatterns.GlobalVarPattern; } }
+          return Licensing.DebugTagPatterns.GlobalVarPattern; } }
 
         /// <summary>
         /// Returns the metadata id together with the parsed variable, or None when the line does
@@ -72,11 +72,11 @@ namespace Alea
           if (match.Success) {
             // int.Parse throws if a captured group is not a decimal number or does not fit in an
             // int.
-            int id = int.Parse(match.Groups[Resources2.Hashing.ReadInt32(123167)].Value);
-            int contextId = int.Parse(match.Groups[Resources2.Hashing.ReadInt32(123171)].Value);
-            string name = match.Groups[Resources2.Hashing.ReadInt32(123175)].Value;
-            int fileId = int.Parse(match.Groups[Resources2.Hashing.ReadInt32(123187)].Value);
-            int lineNumber = int.Parse(match.Groups[Resources2.Hashing.ReadInt32(123191)].Value);
+            int id = int.Parse(match.Groups[Licensing.EmbeddedData.ReadInt32(123167)].Value);
+            int contextId = int.Parse(match.Groups[Licensing.EmbeddedData.ReadInt32(123171)].Value);
+            string name = match.Groups[Licensing.EmbeddedData.ReadInt32(123175)].Value;
+            int fileId = int.Parse(match.Groups[Licensing.EmbeddedData.ReadInt32(123187)].Value);
+            int lineNumber = int.Parse(match.Groups[Licensing.EmbeddedData.ReadInt32(123191)].Value);
             DebugInfoViz.DIGlobalVar globalVar = new DebugInfoViz.DIGlobalVar(contextId, name, fileId, lineNumber);
             return FSharpOption<Tuple<int, DebugInfoViz.DIGlobalVar>>.Some(new Tuple<int, DebugInfoViz.DIGlobalVar>(id, globalVar));
           }
@@ -149,7 +149,7 @@ namespace Alea
         internal static void WriteScopeTree(StringBuilder builder, DebugInfoViz.DIScope scope)
         {
           foreach (DebugInfoViz.DIScope child in scope.children) {
-            FSharpFunc<int, FSharpFunc<int, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, string>>>(new DebugInfoViz.StringIdentity(), new PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string, Tuple<int, int>>(Resources2.StringTable.ReadString(83119)));
+            FSharpFunc<int, FSharpFunc<int, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, string>>>(new DebugInfoViz.StringIdentity(), new PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string, Tuple<int, int>>(Licensing.StringPool.ReadString(83119)));
             builder.AppendLine(FSharpFunc<int, int>.InvokeFast<string>(new DebugInfoViz.IntToIntToStringFactoryFirst(format), scope.id, child.id));
             WriteScopeTree(builder, child);
             }

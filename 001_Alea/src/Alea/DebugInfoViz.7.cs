@@ -29,7 +29,7 @@ namespace Alea
         internal readonly DILocation item;
         [DebuggerNonUserCode]
         internal Location(DILocation location) :
-          base(Resources2.EmbeddedData.ReadInt32(124399))
+          base(Licensing.EmbeddedData.ReadInt32(124399))
         {
           this.item = location;
         }
@@ -57,7 +57,7 @@ namespace Alea
         internal readonly DIAutoVar item;
         [DebuggerNonUserCode]
         internal AutoVar(DIAutoVar autoVar) :
-          base(Resources2.EmbeddedData.ReadInt32(124403))
+          base(Licensing.EmbeddedData.ReadInt32(124403))
         {
           this.item = autoVar;
         }
@@ -85,7 +85,7 @@ namespace Alea
         internal readonly DIArgVar item;
         [DebuggerNonUserCode]
         internal ArgVar(DIArgVar argVar) :
-          base(Resources2.EmbeddedData.ReadInt32(124407))
+          base(Licensing.EmbeddedData.ReadInt32(124407))
         {
           this.item = argVar;
         }
@@ -113,7 +113,7 @@ namespace Alea
         internal readonly DIGlobalVar item;
         [DebuggerNonUserCode]
         internal GlobalVar(DIGlobalVar globalVar) :
-          base(Resources2.EmbeddedData.ReadInt32(124411))
+          base(Licensing.EmbeddedData.ReadInt32(124411))
         {
           this.item = globalVar;
         }
@@ -446,7 +446,7 @@ namespace Alea
 
         // A sub-program becomes a nested scope only when its fileId equals this scope's id; a
         // sub-program that does not match falls through to AttachObjectToScope below.
-        if (value.Tag == Resources2.EmbeddedData.ReadInt32(124431))
+        if (value.Tag == Licensing.EmbeddedData.ReadInt32(124431))
         {
           DIObject.SubProgram subProgram = (DIObject.SubProgram) value;
           if (subProgram.item.fileId == this.parentScope.id)
@@ -458,7 +458,7 @@ namespace Alea
 
         // A block nests under this scope only when its blockContextId equals the scope id;
         // otherwise it also falls through and is attached as a plain object.
-        if (value.Tag == Resources2.EmbeddedData.ReadInt32(124435))
+        if (value.Tag == Licensing.EmbeddedData.ReadInt32(124435))
         {
           DIObject.Block block = (DIObject.Block) value;
           if (block.item.blockContextId == this.parentScope.id)
@@ -497,7 +497,7 @@ namespace Alea
         DIObject diObject = pair.Value;
         // Only objects with this tag start a top-level scope. All other pairs are skipped here and
         // reach a scope only through the attach pass that AttachAllObjects runs.
-        if (diObject.Tag == Resources2.EmbeddedData.ReadInt32(124439))
+        if (diObject.Tag == Licensing.EmbeddedData.ReadInt32(124439))
         {
           DIScope diScope = new DIScope(key, diObject);
           // The scope is filled before it is added to the list, so diScopes only ever holds scopes

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
-using Mono.Cecil;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 

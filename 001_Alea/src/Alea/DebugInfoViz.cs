@@ -15,7 +15,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.FileTag;
+				return Licensing.DebugTagPatterns.FileTag;
 			}
 		}
 		[CompilationMapping(SourceConstructFlags.Value)]
@@ -23,7 +23,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.FilePattern;
+				return Licensing.DebugTagPatterns.FilePattern;
 			}
 		}
 		public static FSharpOption<Tuple<int, DebugInfoViz.DIFile>> TryParseDIFile(string line)
@@ -52,7 +52,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.SubProgramTag;
+				return Licensing.DebugTagPatterns.SubProgramTag;
 			}
 		}
 		[CompilationMapping(SourceConstructFlags.Value)]
@@ -60,7 +60,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.SubProgramPattern;
+				return Licensing.DebugTagPatterns.SubProgramPattern;
 			}
 		}
 		public static FSharpOption<Tuple<int, DebugInfoViz.DISubProgram>> TryParseDISubProgram(string line)
@@ -92,7 +92,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.BlockTag;
+				return Licensing.DebugTagPatterns.BlockTag;
 			}
 		}
 		[CompilationMapping(SourceConstructFlags.Value)]
@@ -100,7 +100,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.BlockPattern;
+				return Licensing.DebugTagPatterns.BlockPattern;
 			}
 		}
 		public static FSharpOption<Tuple<int, DebugInfoViz.DIBlock>> TryParseDIBlock(string line)
@@ -129,7 +129,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.MetadataPattern;
+				return Licensing.DebugTagPatterns.MetadataPattern;
 			}
 		}
 		public static FSharpOption<Tuple<int, DebugInfoViz.DILocation>> TryParseDILocation(string line)
@@ -148,7 +148,7 @@ namespace Alea
 					int discrimno = int.Parse(match.Groups[4].Value);
 					// Only a line number with every bit of this mask clear yields a location; any
 					// set bit gives None instead of a record.
-					switch (lineno & Resources2.EmbeddedData.ReadInt32(122895))
+					switch (lineno & Licensing.EmbeddedData.ReadInt32(122895))
 					{
 						case 0:
 							return new FSharpOption<Tuple<int, DebugInfoViz.DILocation>>(new Tuple<int, DebugInfoViz.DILocation>(metaref, new DebugInfoViz.DILocation(lineno, scopeno, discrimno)));
@@ -242,7 +242,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.AutoVarTag;
+				return Licensing.DebugTagPatterns.AutoVarTag;
 			}
 		}
 		[CompilationMapping(SourceConstructFlags.Value)]
@@ -250,7 +250,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.AutoVarPattern;
+				return Licensing.DebugTagPatterns.AutoVarPattern;
 			}
 		}
 		public static FSharpOption<Tuple<int, DebugInfoViz.DIAutoVar>> TryParseDIAutoVar(string line)
@@ -346,7 +346,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.ArgVarTag;
+				return Licensing.DebugTagPatterns.ArgVarTag;
 			}
 		}
 		[CompilationMapping(SourceConstructFlags.Value)]
@@ -354,7 +354,7 @@ namespace Alea
 		{
 			get
 			{
-				return Resources2.DebugTagPatterns.ArgVarPattern;
+				return Licensing.DebugTagPatterns.ArgVarPattern;
 			}
 		}
 		public static FSharpOption<Tuple<int, DebugInfoViz.DIArgVar>> TryParseDIArgVar(string line)
@@ -369,8 +369,8 @@ namespace Alea
 				int argdatas = int.Parse(match.Groups[5].Value);
 				// One packed integer carries two fields: num is masked and then shifted right, and
 				// type is a second mask of the same value.
-				int num = (Resources2.EmbeddedData.ReadInt32(123083) & argdatas) >> Resources2.EmbeddedData.ReadInt32(123087);
-				int @type = Resources2.EmbeddedData.ReadInt32(123091) & argdatas;
+				int num = (Licensing.EmbeddedData.ReadInt32(123083) & argdatas) >> Licensing.EmbeddedData.ReadInt32(123087);
+				int @type = Licensing.EmbeddedData.ReadInt32(123091) & argdatas;
 				DebugInfoViz.DIArgVar arg = new DebugInfoViz.DIArgVar(contextref, name, lineNumber, num, @type);
 				return new FSharpOption<Tuple<int, DebugInfoViz.DIArgVar>>(new Tuple<int, DebugInfoViz.DIArgVar>(metaref, arg));
 			}

@@ -1,7 +1,7 @@
 using System.Reflection;
 
-using Builders;
-using Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 

@@ -2,7 +2,6 @@ using System;
 using System.Runtime;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Alea.CUDA;
 
 namespace Alea
 {

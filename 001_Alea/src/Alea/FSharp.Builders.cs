@@ -9,7 +9,7 @@ namespace Alea
   using Microsoft.FSharp.Control;
   using Microsoft.FSharp.Reflection;
   using Microsoft.FSharp.Quotations;
-  using Constructs;
+  using static Alea.Constructs;
   
   public static partial class Builders
   {

@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 
 namespace Alea
 {
-    using Constructs;
+    using static Alea.Constructs;
 
     public static partial class Intrinsic____
     {

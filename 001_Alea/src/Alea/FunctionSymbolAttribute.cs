@@ -1,7 +1,7 @@
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 
 namespace Alea
 {

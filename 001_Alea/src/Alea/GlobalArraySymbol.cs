@@ -2,8 +2,8 @@ using System.Reflection;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Licensing;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 
 namespace Alea
 {

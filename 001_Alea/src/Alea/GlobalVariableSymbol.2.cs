@@ -1,5 +1,5 @@
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 
 namespace Alea 
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Text.RegularExpressions;
-using Alea.cuBase;
 using Licensing;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

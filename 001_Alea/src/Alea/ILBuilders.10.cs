@@ -5,8 +5,8 @@ using System;
 using System.Diagnostics;
 using System.Reflection;
 using System.Reflection.Emit;
-using IRValue = Constructs.IRValue;
-using IRType = Constructs.IRType;
+using IRValue = Alea.Constructs.IRValue;
+using IRType = Alea.Constructs.IRType;
 
 namespace Alea
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using System.Reflection.Emit;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Alea.IL;
 using Microsoft.FSharp.Core;
 

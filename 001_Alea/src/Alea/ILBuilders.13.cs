@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using Constructs;
+using static Alea.Constructs;
 using Alea.IL.PDB;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Core.CompilerServices;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
-using Builders;
+using static Alea.Builders;
 
 
 namespace Alea
@@ -25,7 +25,7 @@ namespace Alea
         // comparison; a true flag means failure.
         if (item2.Count != stack.Count)
         {
-          arg = Resources2.Hashing.ReadInt32(50715) != 0;
+          arg = Licensing.EmbeddedData.ReadInt32(50715) != 0;
         }
         else
         {
@@ -34,7 +34,7 @@ namespace Alea
         }
         if (arg)
         {
-          FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, Unit>>>> printFormatToStringThenFail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, Unit>>>>>(new ILBuilders.ThrowFailure3(), new PrintfFormat<FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, Unit>>>>, Unit, string, Unit, Tuple<IntPtr, Stack<IRValue>, IntPtr, Stack<IRValue>>>(Resources2.StringTable.ReadString(53729)));
+          FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, Unit>>>> printFormatToStringThenFail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, Unit>>>>>(new ILBuilders.ThrowFailure3(), new PrintfFormat<FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, FSharpFunc<IntPtr, FSharpFunc<Stack<IRValue>, Unit>>>>, Unit, string, Unit, Tuple<IntPtr, Stack<IRValue>, IntPtr, Stack<IRValue>>>(Licensing.StringPool.ReadString(53729)));
           // The message gets the expected block and stack first, then the incoming pair, matching
           // the four-argument format.
           return FSharpFunc<IntPtr, Stack<IRValue>>.InvokeFast<IntPtr, Stack<IRValue>, Unit>(new ILBuilders.NativeIntStackNativeIntPartial(printFormatToStringThenFail), llvmFromBB, stack, item, item2);
@@ -352,7 +352,7 @@ namespace Alea
         // rejected, so one local cannot be bound both ways.
         if (isValueCreated && type.TryArray != null)
         {
-          throw new Exception(Resources2.StringTable.ReadString(53861));
+          throw new Exception(Licensing.StringPool.ReadString(53861));
         }
         if (type.TryStruct != null)
         {
@@ -362,7 +362,7 @@ namespace Alea
         }
         // Any value that is neither array nor struct fails with a message built from the IL name,
         // the slot name and the value.
-        FSharpFunc<string, FSharpFunc<string, FSharpFunc<IRValue, Unit>>> printFormatToStringThenFail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, FSharpFunc<string, FSharpFunc<IRValue, Unit>>>>(new ILBuilders.ThrowMessage2(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<IRValue, Unit>>>, Unit, string, Unit, Tuple<string, string, IRValue>>(Resources2.StringTable.ReadString(53978)));
+        FSharpFunc<string, FSharpFunc<string, FSharpFunc<IRValue, Unit>>> printFormatToStringThenFail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, FSharpFunc<string, FSharpFunc<IRValue, Unit>>>>(new ILBuilders.ThrowMessage2(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<IRValue, Unit>>>, Unit, string, Unit, Tuple<string, string, IRValue>>(Licensing.StringPool.ReadString(53978)));
         FSharpFunc<string, FSharpFunc<string, FSharpFunc<IRValue, Unit>>> clo = new ILBuilders.NamedSlotHandlerFactory(printFormatToStringThenFail);
         string arg1 = ilLocalName;
         string name = slot.Name;
@@ -416,7 +416,7 @@ namespace Alea
         Type type = ctx.DisassemblyData.Locals[slot.Id];
         // The IL local name is built from the slot id alone, so the same id always yields the same
         // key into HookTable.
-        string ilLocalName = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new ILBuilders.StringIdentity2(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Resources2.StringTable.ReadString(50541))).Invoke(slot.Id);
+        string ilLocalName = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new ILBuilders.StringIdentity2(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(50541))).Invoke(slot.Id);
         FSharpOption<IRType> result;
         // A local whose type cannot be lowered leaves result as None instead of aborting, and
         // falls through to a deferred VariableBinder hook.
@@ -478,9 +478,9 @@ namespace Alea
         // Inside a skipped region, entering a scope only updates SkipScopes; no debug block is
         // opened and no new name layer is pushed, so the slots below bind into whatever layer is
         // already on top.
-        if (ctx.SkipCount > Resources2.Hashing.ReadInt32(50719))
+        if (ctx.SkipCount > Licensing.EmbeddedData.ReadInt32(50719))
         {
-          ctx.SkipScopes = ctx.SkipCount - Resources2.Hashing.ReadInt32(50723);
+          ctx.SkipScopes = ctx.SkipCount - Licensing.EmbeddedData.ReadInt32(50723);
         }
         else
         {
@@ -499,7 +499,7 @@ namespace Alea
     }
 
     [Serializable]
-    internal partial class MethodSourceInfoHandler : FSharpFunc<MethodSourceInfo, Unit>
+    internal partial class MethodSourceInfoHandler : FSharpFunc<IL.PDB.MethodSourceInfo, Unit>
     {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public CIRFunctionBuildingContext ctx;

@@ -29,7 +29,7 @@ namespace Alea
 				// F# represents None as null, so this branch is the None case.
 				if (parameterObjOpt == null)
 				{
-					return Resources2.StringTable.ReadString(54258);
+					return Licensing.StringPool.ReadString(54258);
 				}
 
 				var value = parameterObjOpt.Value;
@@ -39,16 +39,16 @@ namespace Alea
 					// For arrays longer than the stored length limit, a stored flag alone decides
 					// whether to use ToString. Shorter arrays use ToString only when their rank is
 					// above the stored limit.
-					var useToString = array.Length > Resources2.Hashing.ReadInt32(50787)
-						? Resources2.Hashing.ReadInt32(50791) != 0
-						: array.Rank > Resources2.Hashing.ReadInt32(50795);
+					var useToString = array.Length > Licensing.EmbeddedData.ReadInt32(50787)
+						? Licensing.EmbeddedData.ReadInt32(50791) != 0
+						: array.Rank > Licensing.EmbeddedData.ReadInt32(50795);
 					if (useToString)
 					{
 						return array.ToString();
 					}
 				}
 
-				var format = new PrintfFormat<FSharpFunc<object, string>, Unit, string, string, object>(Resources2.StringTable.ReadString(13489));
+				var format = new PrintfFormat<FSharpFunc<object, string>, Unit, string, string, object>(Licensing.StringPool.ReadString(13489));
 				return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<object, string>>(new IdentityStringConverter(), format).Invoke(value);
 			}
 		}
@@ -117,7 +117,7 @@ namespace Alea
 			/// </summary>
 			public override Unit Invoke(int i, Type ilLocalType)
 			{
-				var format = new PrintfFormat<FSharpFunc<int, FSharpFunc<Type, Unit>>, TextWriter, Unit, Unit, Tuple<int, Type>>(Resources2.StringTable.ReadString(54267));
+				var format = new PrintfFormat<FSharpFunc<int, FSharpFunc<Type, Unit>>, TextWriter, Unit, Unit, Tuple<int, Type>>(Licensing.StringPool.ReadString(54267));
 				var printer = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<int, FSharpFunc<Type, Unit>>>(Console.Out, format);
 				return FSharpFunc<int, Type>.InvokeFast<Unit>(new TypeActionFactory(printer), i, ilLocalType);
 			}
@@ -138,7 +138,7 @@ namespace Alea
 			{
 				if (p is ILFunctionParameterMetadata.ByObject)
 				{
-					throw new Exception(Resources2.StringTable.ReadString(53398));
+					throw new Exception(Licensing.StringPool.ReadString(53398));
 				}
 				return ((ILFunctionParameterMetadata.ByIRValue)p).item;
 			}
@@ -256,7 +256,7 @@ namespace Alea
 
 				// The builder is positioned at the end of the block chosen by the stored index.
 				// That index must be within the list, or Item throws on an empty or short method.
-				var firstBlock = ListModule.Item(Resources2.Hashing.ReadInt32(50799), blockBuilders);
+				var firstBlock = ListModule.Item(Licensing.EmbeddedData.ReadInt32(50799), blockBuilders);
 				LLVMInterop.PositionBuilderAtEnd.Value.Invoke(builder.ctx.IRBuilder.LLVM, firstBlock.irBasicBlock.LLVM);
 
 				// Blocks are linked before any of them is built, so each builder can already reach
@@ -278,8 +278,8 @@ namespace Alea
 					null,
 					null,
 					isKernel,
-					Resources2.Hashing.ReadInt32(50803) != 0,
-					Resources2.Hashing.ReadInt32(50807),
+					Licensing.EmbeddedData.ReadInt32(50803) != 0,
+					Licensing.EmbeddedData.ReadInt32(50807),
 					pdbMethodOpt,
 					parameterDict,
 					new SymbolTable<FSharpFunc<Constructs.IRValue, Unit>>(),
@@ -305,9 +305,9 @@ namespace Alea
 				// debug block per step, so the hook stack ends back at the single root scope
 				// pushed before the blocks were built. The bounds and stride come from the hashing
 				// table, so the exact number of steps depends on those stored values.
-				if (context.SkipCount > Resources2.Hashing.ReadInt32(50811))
+				if (context.SkipCount > Licensing.EmbeddedData.ReadInt32(50811))
 				{
-					var index = Resources2.Hashing.ReadInt32(50815);
+					var index = Licensing.EmbeddedData.ReadInt32(50815);
 					var last = context.SkipCount;
 					if (last >= index)
 					{
@@ -315,8 +315,8 @@ namespace Alea
 						{
 							context.HookTable._DecreaseScope();
 							context.ModuleContext.CurrentIRFunctionBuildingContext.DecreaseDIBlock();
-							index += Resources2.Hashing.ReadInt32(50819);
-						} while (index != last + Resources2.Hashing.ReadInt32(50823));
+							index += Licensing.EmbeddedData.ReadInt32(50819);
+						} while (index != last + Licensing.EmbeddedData.ReadInt32(50823));
 					}
 				}
 
@@ -326,7 +326,7 @@ namespace Alea
 				context.HookTable._DecreaseScope();
 				if (context.HookTable.scopeStack.TailOrNull != null)
 				{
-					throw new Exception(Resources2.StringTable.ReadString(54296));
+					throw new Exception(Licensing.StringPool.ReadString(54296));
 				}
 				return null;
 			}

@@ -3,7 +3,7 @@ using Microsoft.FSharp.Core;
 using System;
 using System.Diagnostics;
 using System.Reflection;
-using Alea.Constructs;
+using static Alea.Constructs;
 
 namespace Alea
 {

@@ -4,8 +4,9 @@ namespace Alea {
   using System.Reflection;
   using Microsoft.FSharp.Core;
   using Microsoft.FSharp.Collections;
-  using Constructs;
+  using static Alea.Constructs;
   using IL;
+  using OpCodes = System.Reflection.Emit.OpCodes;
   using PhaseFunc = Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>;
 
   public static partial class ILBuilders {
@@ -16,7 +17,7 @@ namespace Alea {
         IRValue irValue2;
         // A value may carry a coercion function in its bag; if present it is applied before any
         // type conversion, and a bag item of any other kind raises an error.
-        var bagItem = irValue.TryGetBagItem(Resources2.StringTable.ReadString(49091));
+        var bagItem = irValue.TryGetBagItem(Licensing.StringPool.ReadString(49091));
         if (bagItem == null) {
           irValue2 = irValue;
         } else {
@@ -27,7 +28,7 @@ namespace Alea {
           else
             irValue2 = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<object, IRValue>>(
               new ThrowMessageValueOther(),
-              new PrintfFormat<FSharpFunc<object, IRValue>, Unit, string, IRValue, object>(Resources2.StringTable.ReadString(49520))).Invoke(item);
+              new PrintfFormat<FSharpFunc<object, IRValue>, Unit, string, IRValue, object>(Licensing.StringPool.ReadString(49520))).Invoke(item);
         }
         IRValue irValue3;
         // With no target type the popped (possibly coerced) value is returned as is.
@@ -52,11 +53,24 @@ namespace Alea {
     [Serializable]
     [Sealed]
     internal sealed class CIRMiscInstructionBuilder {
-      internal static HashSet<System.Reflection.Emit.OpCode> MiscOpCodes;
+      internal static HashSet<System.Reflection.Emit.OpCode> MiscOpCodes = new HashSet<System.Reflection.Emit.OpCode>(new[] {
+        OpCodes.Ldnull,
+        OpCodes.Nop,
+        OpCodes.Pop,
+        OpCodes.Dup,
+        OpCodes.Tailcall,
+        OpCodes.Newobj,
+        OpCodes.Isinst,
+        OpCodes.Initobj,
+        OpCodes.Newarr,
+        OpCodes.Castclass,
+        OpCodes.Box,
+        OpCodes.Unbox,
+        OpCodes.Unbox_Any
+      });
 
       /// <summary>
-      /// Membership depends on MiscOpCodes having been filled before the first call; a null set
-      /// would throw here.
+      /// Membership is looked up in MiscOpCodes, which is filled when the class is initialised.
       /// </summary>
       internal static bool IsMiscOpCode(System.Reflection.Emit.OpCode c) {
         return MiscOpCodes.Contains(c);
@@ -70,7 +84,7 @@ namespace Alea {
     [Serializable]
     [Sealed]
     internal sealed partial class CIRCallInstructionBuilder {
-      internal static HashSet<System.Reflection.Emit.OpCode> CallOpCodes;
+      internal static HashSet<System.Reflection.Emit.OpCode> CallOpCodes = new HashSet<System.Reflection.Emit.OpCode>(new[] { OpCodes.Call, OpCodes.Callvirt });
 
       internal static bool IsCallOpCode(System.Reflection.Emit.OpCode c) {
         return CallOpCodes.Contains(c);
@@ -96,7 +110,7 @@ namespace Alea {
             // The tail-prefix flag is read and then reset before the call is built, so it applies
             // only to this one call instruction.
             var prefixTail = c.PrefixTailFlag;
-            c.PrefixTail = Resources2.Hashing.ReadInt32(49983) != 0;
+            c.PrefixTail = Licensing.EmbeddedData.ReadInt32(49983) != 0;
             // A tail-prefixed call discards whatever else remains on the evaluation stack.
             if (prefixTail) c.StackValue.Clear();
             var tuple = Tuple.Create(methodInfo_, this_, args);
@@ -152,7 +166,7 @@ namespace Alea {
             // object is stored into it below rather than pushed.
             var addr = c.StackValue.CreateValue();
             var prefixTail = c.PrefixTailFlag;
-            c.PrefixTail = Resources2.Hashing.ReadInt32(49987) != 0;
+            c.PrefixTail = Licensing.EmbeddedData.ReadInt32(49987) != 0;
             if (prefixTail) c.StackValue.Clear();
             var phases =
               FSharpList<PhaseFunc>.Cons(new NewObjectPhase(c, constructorInfo_, args, irType),
@@ -165,7 +179,7 @@ namespace Alea {
             if (x_this == null)
               return new FailWithMessage().Invoke(string.Format("Unsupported instruction: {0}", constructorInfo_));
             var x_this_ = x_this.Value;
-            var x_store = Builders.IRCommonInstructionBuilder.Instance.BuildStore(c.ModuleContext, addr, x_this_, FSharpOption<bool>.Some(Resources2.Hashing.ReadInt32(49991) != 0));
+            var x_store = Builders.IRCommonInstructionBuilder.Instance.BuildStore(c.ModuleContext, addr, x_this_, FSharpOption<bool>.Some(Licensing.EmbeddedData.ReadInt32(49991) != 0));
             return FSharpOption<Unit>.Some(null);
           }
           // Returns none when a call opcode's operand is neither a method nor a constructor, and
@@ -183,16 +197,41 @@ namespace Alea {
     [Serializable]
     [Sealed]
     internal sealed class CIRLoadInstructionBuilder {
-      internal static HashSet<System.Reflection.Emit.OpCode> LocalLoadOpCodes;
+      internal static HashSet<System.Reflection.Emit.OpCode> LocalLoadOpCodes = new HashSet<System.Reflection.Emit.OpCode>(new[] { OpCodes.Ldarga_S, OpCodes.Ldarga });
       internal static HashSet<System.Reflection.Emit.OpCode> ArgLoadOpCodes;
-      internal static HashSet<System.Reflection.Emit.OpCode> ConstLoadOpCodes;
+      internal static HashSet<System.Reflection.Emit.OpCode> ConstLoadOpCodes = new HashSet<System.Reflection.Emit.OpCode>(new[] { OpCodes.Ldloca, OpCodes.Ldloca_S });
       internal static HashSet<System.Reflection.Emit.OpCode> FieldLoadOpCodes;
       internal static HashSet<System.Reflection.Emit.OpCode> ElementLoadOpCodes;
-      internal static HashSet<System.Reflection.Emit.OpCode> IndirectLoadOpCodes;
+      internal static HashSet<System.Reflection.Emit.OpCode> IndirectLoadOpCodes = new HashSet<System.Reflection.Emit.OpCode>(new[] { OpCodes.Ldflda });
       internal static HashSet<System.Reflection.Emit.OpCode> ArrayLoadOpCodes;
-      internal static HashSet<System.Reflection.Emit.OpCode> AddressLoadOpCodes;
-      internal static HashSet<System.Reflection.Emit.OpCode> ObjectLoadOpCodes;
+      internal static HashSet<System.Reflection.Emit.OpCode> AddressLoadOpCodes = new HashSet<System.Reflection.Emit.OpCode>(new[] { OpCodes.Ldind_I1, OpCodes.Ldind_I2, OpCodes.Ldind_I4, OpCodes.Ldind_I8, OpCodes.Ldind_U1, OpCodes.Ldind_U2, OpCodes.Ldind_U4, OpCodes.Ldind_R4, OpCodes.Ldind_R8, OpCodes.Ldind_Ref });
+      internal static HashSet<System.Reflection.Emit.OpCode> ObjectLoadOpCodes = new HashSet<System.Reflection.Emit.OpCode>(new[] { OpCodes.Ldobj, OpCodes.Ldlen, OpCodes.Ldstr });
       internal static HashSet<System.Reflection.Emit.OpCode> PointerLoadOpCodes;
+
+      /// <summary>
+      /// The field initialisers above run first, so the unions below can read them. Each derived
+      /// set is a fresh HashSet, and PointerLoadOpCodes is the union of all of them.
+      /// </summary>
+      static CIRLoadInstructionBuilder() {
+        var union = new HashSet<System.Reflection.Emit.OpCode>(new[] { OpCodes.Ldarg_0, OpCodes.Ldarg_1, OpCodes.Ldarg_2, OpCodes.Ldarg_3, OpCodes.Ldarg_S, OpCodes.Ldarg });
+        union.UnionWith(LocalLoadOpCodes);
+        ArgLoadOpCodes = union;
+        union = new HashSet<System.Reflection.Emit.OpCode>(new[] { OpCodes.Ldloc_0, OpCodes.Ldloc_1, OpCodes.Ldloc_2, OpCodes.Ldloc_3, OpCodes.Ldloc_S, OpCodes.Ldloc });
+        union.UnionWith(ConstLoadOpCodes);
+        FieldLoadOpCodes = union;
+        ElementLoadOpCodes = new HashSet<System.Reflection.Emit.OpCode>(new[] { OpCodes.Ldelem_I1, OpCodes.Ldelem_I2, OpCodes.Ldelem_I4, OpCodes.Ldelem_I8, OpCodes.Ldelem_R4, OpCodes.Ldelem_R8, OpCodes.Ldelem_U1, OpCodes.Ldelem_U4, OpCodes.Ldelem, OpCodes.Ldelem_Ref, OpCodes.Ldelema });
+        union = new HashSet<System.Reflection.Emit.OpCode>(new[] { OpCodes.Ldfld, OpCodes.Ldsfld });
+        union.UnionWith(IndirectLoadOpCodes);
+        ArrayLoadOpCodes = union;
+        union = new HashSet<System.Reflection.Emit.OpCode>();
+        union.UnionWith(ArgLoadOpCodes);
+        union.UnionWith(FieldLoadOpCodes);
+        union.UnionWith(ElementLoadOpCodes);
+        union.UnionWith(ArrayLoadOpCodes);
+        union.UnionWith(AddressLoadOpCodes);
+        union.UnionWith(ObjectLoadOpCodes);
+        PointerLoadOpCodes = union;
+      }
 
       /// <summary>
       /// Only the pointer-load set is consulted here; the other load sets are not checked by this

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Alea.Parallel;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Alea.IL;
-using Constructs;
-using Core;
-using Utilities;
+using static Alea.Constructs;
 
 namespace Alea
 {

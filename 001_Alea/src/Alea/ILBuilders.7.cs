@@ -5,7 +5,7 @@ using System.Reflection;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using Alea.Constructs;
+using static Alea.Constructs;
 using System.IO;
 
 namespace Alea
@@ -99,7 +99,7 @@ namespace Alea
                         // candidate that gives a result, so the order of the paths decides which
                         // file wins. If no candidate gives a result, module info stays None.
                         moduleSourceInfo = SeqModule.TryPick<string, Alea.IL.PDB.ModuleSourceInfo>(new PdbSourceLookup(pdbFileInfo.Value.Item2),
-                        new PdbPathEnumerable(assemblyPath.Value, pdbFileInfo.Value.Item1, null, Resources2.Hashing.ReadInt32(50695), null));
+                        new PdbPathEnumerable(assemblyPath.Value, pdbFileInfo.Value.Item1, null, Licensing.EmbeddedData.ReadInt32(50695), null));
                     }
                 }
                 // Method info is derived only from module info, so it is Some only when module
@@ -343,7 +343,7 @@ namespace Alea
                 // This attaches the restore object to the phi value's property bag under a fixed
                 // key. Adding it again with the same key depends on how AddBagItem handles
                 // duplicates.
-                irPhi.AddBagItem(Resources2.StringTable.ReadString(49091), restore);
+                irPhi.AddBagItem(Licensing.StringPool.ReadString(49091), restore);
                return null;
             }
         }
@@ -503,7 +503,7 @@ namespace Alea
                     string,
                     FSharpOption<IRValue>,
                     Tuple<ConstructorInfo,
-                    Type>>(Resources2.StringTable.ReadString(53494)));
+                    Type>>(Licensing.StringPool.ReadString(53494)));
                     // InvokeFast applies both curried arguments in one call. This evaluates the
                     // format continuation, which throws.
                     return FSharpFunc<ConstructorInfo, Type>.InvokeFast(new ConstructorTypeFunction(clo), ctorInfo,

@@ -4,8 +4,8 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using Microsoft.FSharp.Quotations.Patterns;
-using Microsoft.FSharp.Quotations.DerivedPatterns;
+using static Microsoft.FSharp.Quotations.PatternsModule;
+using static Microsoft.FSharp.Quotations.DerivedPatternsModule;
 using Microsoft.FSharp.Collections;
 using T = Alea.Constructs;
 

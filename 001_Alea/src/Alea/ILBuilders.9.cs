@@ -2,14 +2,13 @@ using System;
 using System.Reflection;
 using System.IO;
 
-using Constructs;
-using Builders;
+using static Alea.Constructs;
+using static Alea.Builders;
 
 namespace Alea
 {
   public static partial class ILBuilders
   {
-    [global::System.Serializable]
     internal sealed partial class ConstructorArgsHolder : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>>
     {
       internal ConstructorArgsHolder(ILBuilders.CIRFunctionBuildingContext ctx, System.Reflection.ConstructorInfo ctorInfo, Microsoft.FSharp.Collections.FSharpList<System.Reflection.ParameterInfo> parameters, System.Type clrType, Constructs.IRType irType)

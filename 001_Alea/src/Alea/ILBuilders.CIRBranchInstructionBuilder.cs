@@ -66,11 +66,11 @@ namespace Alea
 
                 if (BranchIfTrueOpCodes.Contains(opCode))
                 {
-                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(PopValue(context, null), Resources2.EmbeddedData.ReadInt32(50495) != 0);
+                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(PopValue(context, null), Licensing.EmbeddedData.ReadInt32(50495) != 0);
                 }
                 else if (BranchIfFalseOpCodes.Contains(opCode))
                 {
-                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(PopValue(context, null), Resources2.EmbeddedData.ReadInt32(50503) != 0);
+                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(PopValue(context, null), Licensing.EmbeddedData.ReadInt32(50503) != 0);
                 }
                 else if (BranchGreaterOpCodes.Contains(opCode))
                 {
@@ -80,9 +80,9 @@ namespace Alea
                     comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new ContextValueForwarder16(context), context.TryCompareGreater(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
                     if (comparison == null)
                     {
-                        throw new Exception(Resources2.StringPool.ReadString(51955));
+                        throw new Exception(Licensing.StringPool.ReadString(51955));
                     }
-                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Resources2.EmbeddedData.ReadInt32(50515) != 0);
+                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Licensing.EmbeddedData.ReadInt32(50515) != 0);
                 }
                 else if (BranchNotEqualOpCodes.Contains(opCode))
                 {
@@ -90,9 +90,9 @@ namespace Alea
                     comparison = context.TryCompareNotEqual(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode));
                     if (comparison == null)
                     {
-                        throw new Exception(Resources2.StringPool.ReadString(51976));
+                        throw new Exception(Licensing.StringPool.ReadString(51976));
                     }
-                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Resources2.EmbeddedData.ReadInt32(50527) != 0);
+                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Licensing.EmbeddedData.ReadInt32(50527) != 0);
                 }
                 else if (BranchGreaterOrEqualOpCodes.Contains(opCode))
                 {
@@ -100,9 +100,9 @@ namespace Alea
                     comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new ContextValueForwarder17(context), context.TryCompareGreaterOrEqual(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
                     if (comparison == null)
                     {
-                        throw new Exception(Resources2.StringPool.ReadString(51997));
+                        throw new Exception(Licensing.StringPool.ReadString(51997));
                     }
-                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Resources2.EmbeddedData.ReadInt32(50539) != 0);
+                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Licensing.EmbeddedData.ReadInt32(50539) != 0);
                 }
                 else if (BranchEqualOpCodes.Contains(opCode))
                 {
@@ -110,9 +110,9 @@ namespace Alea
                     comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new ContextValueForwarder18(context), context.TryCompareEqual(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
                     if (comparison == null)
                     {
-                        throw new Exception(Resources2.StringPool.ReadString(52018));
+                        throw new Exception(Licensing.StringPool.ReadString(52018));
                     }
-                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Resources2.EmbeddedData.ReadInt32(50551) != 0);
+                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Licensing.EmbeddedData.ReadInt32(50551) != 0);
                 }
                 else if (BranchLessOpCodes.Contains(opCode))
                 {
@@ -120,9 +120,9 @@ namespace Alea
                     comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new ContextValueForwarder19(context), context.TryCompareLess(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
                     if (comparison == null)
                     {
-                        throw new Exception(Resources2.StringPool.ReadString(52039));
+                        throw new Exception(Licensing.StringPool.ReadString(52039));
                     }
-                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Resources2.EmbeddedData.ReadInt32(50563) != 0);
+                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Licensing.EmbeddedData.ReadInt32(50563) != 0);
                 }
                 else if (BranchLessOrEqualOpCodes.Contains(opCode))
                 {
@@ -130,9 +130,9 @@ namespace Alea
                     comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new ContextValueForwarder20(context), context.TryCompareLessOrEqual(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
                     if (comparison == null)
                     {
-                        throw new Exception(Resources2.StringPool.ReadString(52060));
+                        throw new Exception(Licensing.StringPool.ReadString(52060));
                     }
-                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Resources2.EmbeddedData.ReadInt32(50575) != 0);
+                    conditionAndFlag = new Tuple<Constructs.IRValue, bool>(comparison.Value, Licensing.EmbeddedData.ReadInt32(50575) != 0);
                 }
                 else
                 {
@@ -140,7 +140,7 @@ namespace Alea
                     // case. It always fails with the opcode in the message.
                     conditionAndFlag = PrintfModule.PrintFormatToStringThen<Tuple<Constructs.IRValue, bool>, FSharpFunc<OpCode, Tuple<Constructs.IRValue, bool>>>(
                         new FailWithValueAndFlag(),
-                        new PrintfFormat<FSharpFunc<OpCode, Tuple<Constructs.IRValue, bool>>, Unit, string, Tuple<Constructs.IRValue, bool>, OpCode>(Resources2.StringPool.ReadString(52081))).Invoke(opCode);
+                        new PrintfFormat<FSharpFunc<OpCode, Tuple<Constructs.IRValue, bool>>, Unit, string, Tuple<Constructs.IRValue, bool>, OpCode>(Licensing.StringPool.ReadString(52081))).Invoke(opCode);
                 }
 
                 bool fallThroughOnTrue = conditionAndFlag.Item2;
@@ -150,11 +150,11 @@ namespace Alea
                 // for diagnosis and then aborts the build.
                 if (conditionType.TryBool == null)
                 {
-                    PrintfFormat<FSharpFunc<Instruction, Unit>, TextWriter, Unit, Unit> instructionFormat = new PrintfFormat<FSharpFunc<Instruction, Unit>, TextWriter, Unit, Unit, Instruction>(Resources2.StringPool.ReadString(52100));
+                    PrintfFormat<FSharpFunc<Instruction, Unit>, TextWriter, Unit, Unit> instructionFormat = new PrintfFormat<FSharpFunc<Instruction, Unit>, TextWriter, Unit, Unit, Instruction>(Licensing.StringPool.ReadString(52100));
                     PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<Instruction, Unit>>(Console.Out, instructionFormat).Invoke(instruction);
-                    PrintfFormat<FSharpFunc<Constructs.IRValue, Unit>, TextWriter, Unit, Unit> valueFormat = new PrintfFormat<FSharpFunc<Constructs.IRValue, Unit>, TextWriter, Unit, Unit, Constructs.IRValue>(Resources2.StringPool.ReadString(52135));
+                    PrintfFormat<FSharpFunc<Constructs.IRValue, Unit>, TextWriter, Unit, Unit> valueFormat = new PrintfFormat<FSharpFunc<Constructs.IRValue, Unit>, TextWriter, Unit, Unit, Constructs.IRValue>(Licensing.StringPool.ReadString(52135));
                     PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<Constructs.IRValue, Unit>>(Console.Out, valueFormat).Invoke(condition);
-                    throw new Exception(Resources2.StringPool.ReadString(52156));
+                    throw new Exception(Licensing.StringPool.ReadString(52156));
                 }
 
                 string jumpTargetName = ResolveJumpTargetName(context, instruction);
@@ -164,9 +164,9 @@ namespace Alea
                 // and then blocks are each inserted before the one created just before them. The
                 // layout is therefore current, then, else, continue, and instructions after this
                 // branch are emitted into the continuation block.
-                IntPtr continueBlock = LLVMInterop.LLVMInsertBasicBlockAfterInContext(context.ModuleContext.IRContext.LLVM, currentBlock, Resources2.StringPool.ReadString(52195));
-                IntPtr elseBlock = LLVMInterop.InsertBasicBlockInContext.Value.Invoke(context.ModuleContext.IRContext.LLVM, continueBlock, Resources2.StringPool.ReadString(52208));
-                IntPtr thenBlock = LLVMInterop.InsertBasicBlockInContext.Value.Invoke(context.ModuleContext.IRContext.LLVM, elseBlock, Resources2.StringPool.ReadString(52223));
+                IntPtr continueBlock = LLVMInterop.LLVMInsertBasicBlockAfterInContext(context.ModuleContext.IRContext.LLVM, currentBlock, Licensing.StringPool.ReadString(52195));
+                IntPtr elseBlock = LLVMInterop.InsertBasicBlockInContext.Value.Invoke(context.ModuleContext.IRContext.LLVM, continueBlock, Licensing.StringPool.ReadString(52208));
+                IntPtr thenBlock = LLVMInterop.InsertBasicBlockInContext.Value.Invoke(context.ModuleContext.IRContext.LLVM, elseBlock, Licensing.StringPool.ReadString(52223));
 
                 // Both arms get their terminators before the conditional branch exists. The
                 // builder has to be moved back to the current block afterwards, so these steps
@@ -217,7 +217,7 @@ namespace Alea
                 FlowControl flowControl = opCode.FlowControl;
                 // Branch instructions and the flow-control kind read here already end the block.
                 // No extra jump to the successor is added for them.
-                if (flowControl != FlowControl.Branch && (int)flowControl != Resources2.EmbeddedData.ReadInt32(50579))
+                if (flowControl != FlowControl.Branch && (int)flowControl != Licensing.EmbeddedData.ReadInt32(50579))
                 {
                     CIRBasicBlockBuilder next = block.Next;
                     IntPtr builder = context.ModuleContext.IRBuilder.LLVM;
@@ -261,7 +261,7 @@ namespace Alea
                     // Any opcode without a known operand width raises an error naming the opcode.
                     offset = PrintfModule.PrintFormatToStringThen<int, FSharpFunc<OpCode, int>>(
                         new ThrowingIntFunction(),
-                        new PrintfFormat<FSharpFunc<OpCode, int>, Unit, string, int, OpCode>(Resources2.StringPool.ReadString(52238))).Invoke(opCode);
+                        new PrintfFormat<FSharpFunc<OpCode, int>, Unit, string, int, OpCode>(Licensing.StringPool.ReadString(52238))).Invoke(opCode);
                 }
                 // The offset is relative to the instruction. ResolveJumpOffset turns it into the
                 // position that the label collection is looked up by.

@@ -82,7 +82,7 @@ namespace Alea
           // Only non-dynamic types are tested for being a CLR object.
           if (valueType.TryDynamic != null)
           {
-            isObject = Resources2.Hashing.ReadInt32(50859) != 0;
+            isObject = Licensing.EmbeddedData.ReadInt32(50859) != 0;
           }
           else
           {
@@ -94,7 +94,7 @@ namespace Alea
           {
             return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, Microsoft.FSharp.Core.FSharpFunc<System.Reflection.MethodInfo, Constructs.IRValue>>(
               new FailWithMessageFunction(),
-              new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.Reflection.MethodInfo, Constructs.IRValue>, Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, System.Reflection.MethodInfo>(Resources2.StringTable.ReadString(54345))).Invoke(methodInfo);
+              new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.Reflection.MethodInfo, Constructs.IRValue>, Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, System.Reflection.MethodInfo>(Licensing.StringPool.ReadString(54345))).Invoke(methodInfo);
           }
           // A value that is already a pointer is returned as is. Any other value is replaced by
           // the pointer of its reference, so the callee always receives an address.
@@ -378,7 +378,7 @@ namespace Alea
         // one function would get the same name.
         string name = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<int, string>>(
           new StringIdentityFunction(),
-          new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, string>, Microsoft.FSharp.Core.Unit, string, string, int>(Resources2.StringTable.ReadString(50541))).Invoke(i);
+          new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, string>, Microsoft.FSharp.Core.Unit, string, string, int>(Licensing.StringPool.ReadString(50541))).Invoke(i);
 
         Microsoft.FSharp.Core.FSharpOption<Constructs.IRType> irType;
         // A failure to build the type is swallowed, leaving None. Locals of unsupported types are
@@ -397,7 +397,7 @@ namespace Alea
         if (Settings.Instance.Diagnostics.Trace)
         {
           Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>, Microsoft.FSharp.Core.Unit>>>>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> format =
-            new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>, Microsoft.FSharp.Core.Unit>>>>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, System.Tuple<int, string, System.Type, Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>>>(Resources2.StringTable.ReadString(54487));
+            new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>, Microsoft.FSharp.Core.Unit>>>>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, System.Tuple<int, string, System.Type, Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>>>(Licensing.StringPool.ReadString(54487));
           Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>, Microsoft.FSharp.Core.Unit>>>> printer =
             Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>, Microsoft.FSharp.Core.Unit>>>>>(System.Console.Out, format);
           // The printer is curried over index, name, CLR type and IR option. It is wrapped in the
@@ -414,7 +414,7 @@ namespace Alea
         // be bound in this context.
         if (localType.HasLLVM)
         {
-          Microsoft.FSharp.Quotations.FSharpVar variable = new Microsoft.FSharp.Quotations.FSharpVar(name, ilLocalType, Microsoft.FSharp.Core.FSharpOption<bool>.Some(Resources2.Hashing.ReadInt32(50863) != 0));
+          Microsoft.FSharp.Quotations.FSharpVar variable = new Microsoft.FSharp.Quotations.FSharpVar(name, ilLocalType, Microsoft.FSharp.Core.FSharpOption<bool>.Some(Licensing.EmbeddedData.ReadInt32(50863) != 0));
           System.IntPtr llvmType = localType.LLVM;
           // Storage is created from the LLVM type before the variable is bound, so the binding
           // always points at memory of the local's exact type.
@@ -491,48 +491,48 @@ namespace Alea
       /// </summary>
       public override int GenerateNext(ref System.Collections.Generic.IEnumerable<string> next)
       {
-        switch (state - Resources2.Hashing.ReadInt32(50867))
+        switch (state - Licensing.EmbeddedData.ReadInt32(50867))
         {
           case 0:
-            state = Resources2.Hashing.ReadInt32(50903);
+            state = Licensing.EmbeddedData.ReadInt32(50903);
             current = null;
-            return Resources2.Hashing.ReadInt32(50907);
+            return Licensing.EmbeddedData.ReadInt32(50907);
           case 1:
-            state = Resources2.Hashing.ReadInt32(50887);
+            state = Licensing.EmbeddedData.ReadInt32(50887);
             // The application base folder is tried after the module folder, so a symbol file
             // beside the module takes precedence.
             current = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, pdbFileName);
-            return Resources2.Hashing.ReadInt32(50891);
+            return Licensing.EmbeddedData.ReadInt32(50891);
           case 2:
-            state = Resources2.Hashing.ReadInt32(50895);
+            state = Licensing.EmbeddedData.ReadInt32(50895);
             // The current directory depends on the process at the moment of enumeration. The same
             // sequence can yield different paths if it is enumerated again later.
             current = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), pdbFileName);
-            return Resources2.Hashing.ReadInt32(50899);
+            return Licensing.EmbeddedData.ReadInt32(50899);
           case 3:
             // The cached module folder is released when the sequence finishes.
             moduleFileDir = null;
-            state = Resources2.Hashing.ReadInt32(50903);
+            state = Licensing.EmbeddedData.ReadInt32(50903);
             current = null;
-            return Resources2.Hashing.ReadInt32(50907);
+            return Licensing.EmbeddedData.ReadInt32(50907);
           case 4:
             current = null;
-            return Resources2.Hashing.ReadInt32(50907);
+            return Licensing.EmbeddedData.ReadInt32(50907);
           default:
             // A rooted file name is yielded as the only candidate, and the folder probing below is
             // never reached.
             if (System.IO.Path.IsPathRooted(pdbFileName))
             {
-              state = Resources2.Hashing.ReadInt32(50871);
+              state = Licensing.EmbeddedData.ReadInt32(50871);
               current = pdbFileName;
-              return Resources2.Hashing.ReadInt32(50875);
+              return Licensing.EmbeddedData.ReadInt32(50875);
             }
             // The module folder is computed lazily on the first step and kept in a field for the
             // sequence's lifetime.
             moduleFileDir = System.IO.Path.GetDirectoryName(moduleFilePath);
-            state = Resources2.Hashing.ReadInt32(50879);
+            state = Licensing.EmbeddedData.ReadInt32(50879);
             current = System.IO.Path.Combine(moduleFileDir, pdbFileName);
-            return Resources2.Hashing.ReadInt32(50883);
+            return Licensing.EmbeddedData.ReadInt32(50883);
         }
       }
 
@@ -540,7 +540,7 @@ namespace Alea
       {
         // Close moves to a terminal state, so later GenerateNext calls end the sequence instead of
         // resuming the probe.
-        state = Resources2.Hashing.ReadInt32(50911);
+        state = Licensing.EmbeddedData.ReadInt32(50911);
       }
 
       /// <summary>
@@ -555,15 +555,15 @@ namespace Alea
           {
             case 0:
             case 5:
-              return Resources2.Hashing.ReadInt32(50931) != 0;
+              return Licensing.EmbeddedData.ReadInt32(50931) != 0;
             case 2:
-              return Resources2.Hashing.ReadInt32(50927) != 0;
+              return Licensing.EmbeddedData.ReadInt32(50927) != 0;
             case 3:
-              return Resources2.Hashing.ReadInt32(50923) != 0;
+              return Licensing.EmbeddedData.ReadInt32(50923) != 0;
             case 4:
-              return Resources2.Hashing.ReadInt32(50919) != 0;
+              return Licensing.EmbeddedData.ReadInt32(50919) != 0;
             default:
-              return Resources2.Hashing.ReadInt32(50915) != 0;
+              return Licensing.EmbeddedData.ReadInt32(50915) != 0;
           }
         }
       }
@@ -582,7 +582,7 @@ namespace Alea
       {
         // Each fresh enumerator starts from the initial state with no cached folder, so
         // enumerations never share progress.
-        return new PdbPathEnumerable(moduleFilePath, pdbFileName, null, Resources2.Hashing.ReadInt32(50935), null);
+        return new PdbPathEnumerable(moduleFilePath, pdbFileName, null, Licensing.EmbeddedData.ReadInt32(50935), null);
       }
     }
 

@@ -1,6 +1,6 @@
 namespace Alea
 {
-    using Constructs;
+    using static Alea.Constructs;
     using Microsoft.FSharp.Collections;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Quotations;

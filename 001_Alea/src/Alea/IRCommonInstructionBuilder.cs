@@ -9,7 +9,7 @@ using Licensing;
 
 namespace Alea
 {
-	using Constructs;
+	using static Alea.Constructs;
 
 	public static partial class Builders
 	{

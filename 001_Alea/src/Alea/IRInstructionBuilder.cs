@@ -3,7 +3,7 @@ using System.Threading;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
 using Microsoft.FSharp.Collections;
-using Constructs;
+using static Alea.Constructs;
 using static Microsoft.FSharp.Core.LanguagePrimitives;
 
 namespace Alea

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Licensing;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using System.Threading;
-using Constructs;
+using static Alea.Constructs;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Quotations;

@@ -95,7 +95,7 @@ namespace Alea
 
             internal TResult FailBuild<TResult>(IRModuleBuildingContext context,FSharpOption<IRValue> instance,PropertyInfo property,FSharpList<IRValue> arguments)
             {
-                return PrintfModule.PrintFormatToStringThen<TResult,TResult>(new FailureMessageHandler<TResult>(), new PrintfFormat<TResult,Unit,string,TResult,Unit>(global::Resources2.StringPool.ReadString(74077)));
+                return PrintfModule.PrintFormatToStringThen<TResult,TResult>(new FailureMessageHandler<TResult>(), new PrintfFormat<TResult,Unit,string,TResult,Unit>(global::Licensing.StringPool.ReadString(74077)));
             }
             
             /// <summary>
@@ -139,8 +139,8 @@ namespace Alea
 
             static IRPropertySetBuilder()
             {
-                global::Resources2.BuilderBootstrap.Version = global::Resources2.EmbeddedData.ReadInt32(116771);
-                _ = global::Resources2.BuilderBootstrap.Version;
+                global::Licensing.BuilderBootstrap.Version = global::Licensing.EmbeddedData.ReadInt32(116771);
+                _ = global::Licensing.BuilderBootstrap.Version;
             }
 
             public static IRPropertySetBuilder Instance
@@ -150,7 +150,7 @@ namespace Alea
                     // Reading the instance before static initialization has reached the required
                     // state fails immediately instead of returning a partially initialized
                     // builder.
-                    if (Volatile.Read(ref InitState) < global::Resources2.EmbeddedData.ReadInt32(116735))
+                    if (Volatile.Read(ref InitState) < global::Licensing.EmbeddedData.ReadInt32(116735))
                     {
                         IntrinsicFunctions.FailStaticInit();
                     }

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Collections;
-using Alea.Constructs;
+using static Alea.Constructs;
 
 namespace Alea
 {

@@ -298,11 +298,11 @@ namespace Alea
                 else
                 {
                     implString = ExtraTopLevelOperators.PrintFormatToString(
-                        new PrintfFormat<FSharpFunc<IRType, string>, Unit, string, string>(Resources2.StringTable.ReadString(80477)))
+                        new PrintfFormat<FSharpFunc<IRType, string>, Unit, string, string>(Licensing.StringPool.ReadString(80477)))
                         .Invoke(implType);
                 }
                 var format = ExtraTopLevelOperators.PrintFormatToString(
-                    new PrintfFormat<FSharpFunc<string, FSharpFunc<IRTypeStaticInfo, string>>, Unit, string, string>(Resources2.StringTable.ReadString(80500)));
+                    new PrintfFormat<FSharpFunc<string, FSharpFunc<IRTypeStaticInfo, string>>, Unit, string, string>(Licensing.StringPool.ReadString(80500)));
                 return FSharpFunc<string, IRTypeStaticInfo>.InvokeFast(format, implString, this.staticTypeInfo);
             }
 

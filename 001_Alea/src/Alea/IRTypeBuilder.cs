@@ -5,7 +5,7 @@ using Licensing;
 
 namespace Alea
 {
-	using Constructs;
+	using static Alea.Constructs;
 
 	public static partial class Builders
     {

@@ -88,7 +88,7 @@ namespace Alea
             onDisposing.Invoke(null);
             if (disposing)
             {
-                SeqModule.Iterate<ImplicitMemoryTrackerDeviceEntry>(new Resources2.ClosureHelpers.DisposeDeviceEntry(), deviceEntries.Values);
+                SeqModule.Iterate<ImplicitMemoryTrackerDeviceEntry>(new Licensing.ClosureHelpers.DisposeDeviceEntry(), deviceEntries.Values);
             }
             base.Dispose(disposing);
         }
@@ -108,7 +108,7 @@ namespace Alea
             }
             // Anything that is not an array takes this error path, which is given the object's
             // runtime type.
-            return PrintfModule.PrintFormatToStringThen<Memory, FSharpFunc<Type, Memory>>(new Resources2.ClosureHelpers.UnsupportedArrayTypeError(), new PrintfFormat
+            return PrintfModule.PrintFormatToStringThen<Memory, FSharpFunc<Type, Memory>>(new Licensing.ClosureHelpers.UnsupportedArrayTypeError(), new PrintfFormat
                 <FSharpFunc<Type, Memory>, Unit, string, Memory, Type>("The arguments in the input array are not supported by the Alea GPU Execution Model")).Invoke(targetObject.GetType());
         }
 
@@ -121,7 +121,7 @@ namespace Alea
                 var elementType = managedArray.GetType().GetElementType();
                 return new ManagedArrayMemory(elementType, managedArray);
             }
-            return PrintfModule.PrintFormatToStringThen<Memory, FSharpFunc<Type, Memory>>(new Resources2.ClosureHelpers.UnsupportedManagedTypeError(), new PrintfFormat
+            return PrintfModule.PrintFormatToStringThen<Memory, FSharpFunc<Type, Memory>>(new Licensing.ClosureHelpers.UnsupportedManagedTypeError(), new PrintfFormat
                 <FSharpFunc<Type, Memory>, Unit, string, Memory, Type>("The arguments in the input array are not supported by the Alea GPU Execution Model")).Invoke(targetObject.GetType());
         }
 
@@ -141,7 +141,7 @@ namespace Alea
             }
             FSharpOption<Memory> option;
             var entries = self.deviceEntries.Values;
-            option = SeqModule.TryPick<ImplicitMemoryTrackerDeviceEntry, Memory>(new Resources2.ClosureHelpers.FindFirstHostMemory(), entries);
+            option = SeqModule.TryPick<ImplicitMemoryTrackerDeviceEntry, Memory>(new Licensing.ClosureHelpers.FindFirstHostMemory(), entries);
 
             // Neither the host nor any device entry can supply current data.
             if (option == null) throw new Exception("no useable device copy");
@@ -316,7 +316,7 @@ namespace Alea
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            self.barrierHelper(new Resources2.ClosureHelpers.ReadBarrierAction(this));
+            self.barrierHelper(new Licensing.ClosureHelpers.ReadBarrierAction(this));
         }
 
         public void HostWriteBarrierAll()
@@ -326,7 +326,7 @@ namespace Alea
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            self.barrierHelper(new Resources2.ClosureHelpers.WriteBarrierAction(this));
+            self.barrierHelper(new Licensing.ClosureHelpers.WriteBarrierAction(this));
         }
 
         public void HostReadWriteBarrierAll()
@@ -336,7 +336,7 @@ namespace Alea
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            self.barrierHelper(new Resources2.ClosureHelpers.ReadWriteBarrierAction(this));
+            self.barrierHelper(new Licensing.ClosureHelpers.ReadWriteBarrierAction(this));
         }
 
         public void FreeAll(bool waitForGC)
@@ -346,7 +346,7 @@ namespace Alea
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            self.freeAllHelper(new Resources2.ClosureHelpers.FreeAllAction(this));
+            self.freeAllHelper(new Licensing.ClosureHelpers.FreeAllAction(this));
             // Forcing a collection and waiting for finalizers lets entries whose arrays are no
             // longer reachable run their disposal before FreeAll returns.
             if (waitForGC)
@@ -385,7 +385,7 @@ namespace Alea
         [CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
         internal void SetUnmanagedMarshalContext(bool useOrig, bool freeOrig, Context context, Memory memory)
         {
-            FSharpFunc<object, IntPtr> getPointer = new Resources2.ClosureHelpers.UnmanagedMarshalFunc(this, useOrig, freeOrig, context);
+            FSharpFunc<object, IntPtr> getPointer = new Licensing.ClosureHelpers.UnmanagedMarshalFunc(this, useOrig, freeOrig, context);
             memory.SetMarshalContext(
                 new ToUnmanagedMarshalContext(
                     FSharpOption<FSharpFunc<object, IntPtr>>.Some(getPointer)));
@@ -394,7 +394,7 @@ namespace Alea
         [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
         internal void SetManagedMarshalContext(bool useOrig, bool freeOrig, Memory memory)
         {
-            FSharpFunc<object, FSharpOption<OfUnmanagedMarshalResult>> getObject = new Resources2.ClosureHelpers.UnmanagedResultMarshalFunc(this, useOrig, freeOrig);
+            FSharpFunc<object, FSharpOption<OfUnmanagedMarshalResult>> getObject = new Licensing.ClosureHelpers.UnmanagedResultMarshalFunc(this, useOrig, freeOrig);
             // defaults supplies only the in-place object, so the new context keeps its default
             // value.
             var defaults = new OfUnmanagedMarshalContext(null, null);

@@ -3,7 +3,6 @@ namespace Alea {
     using System.Runtime.CompilerServices;
     using Alea;
     using Alea.IL;
-    using Alea.IL.Builders;
     using Microsoft.FSharp.Collections;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Quotations;
@@ -19,7 +18,7 @@ namespace Alea {
             // Every host body reads the same format string and fills it with this method's own
             // message, so the failure names the intrinsic that was called.
             return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new IntFailureHandler(), 
-                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10315)); 
+                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10315)); 
         }
 
         /// <summary>
@@ -29,7 +28,7 @@ namespace Alea {
         [LaneMask("lt")]
         public static uint __lanemask_lt() {
             return PrintfModule.PrintFormatToStringThen<uint, FSharpFunc<string, uint>>(new UintFailureHandler(), 
-                new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10573)); 
+                new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10573)); 
         }
 
         /// <summary>
@@ -38,7 +37,7 @@ namespace Alea {
         [LaneMask("le")]
         public static uint __lanemask_le() {
             return PrintfModule.PrintFormatToStringThen<uint, FSharpFunc<string, uint>>(new UintErrorThrower(), 
-                new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10600)); 
+                new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10600)); 
         }
 
         /// <summary>
@@ -47,7 +46,7 @@ namespace Alea {
         [LaneMask("gt")]
         public static uint __lanemask_gt() {
             return PrintfModule.PrintFormatToStringThen<uint, FSharpFunc<string, uint>>(new UintRaiser(), 
-                new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10627)); 
+                new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10627)); 
         }
 
         /// <summary>
@@ -56,7 +55,7 @@ namespace Alea {
         [LaneMask("ge")]
         public static uint __lanemask_ge() {
             return PrintfModule.PrintFormatToStringThen<uint, FSharpFunc<string, uint>>(new UintAborter(), 
-                new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10654)); 
+                new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10654)); 
         }
 
         /// <summary>
@@ -66,7 +65,7 @@ namespace Alea {
         public static void __syncthreads() {
             // On the host this barrier does not wait at all; it fails at once with its message.
             PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new UnitFailureHandler(), 
-                new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10332)); 
+                new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10332)); 
         }
 
         /// <summary>
@@ -76,7 +75,7 @@ namespace Alea {
         public static int __syncthreads_count(int predicate) {
             // The predicate is ignored on the host; only the device intrinsic counts over it.
             return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new IntErrorThrower(), 
-                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10359)); 
+                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10359)); 
         }
 
         /// <summary>
@@ -85,7 +84,7 @@ namespace Alea {
         [IntrinsicFunction("llvm.nvvm.barrier0.and")]
         public static int __syncthreads_and(int predicate) {
             return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new IntRaiser(), 
-                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10398)); 
+                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10398)); 
         }
 
         /// <summary>
@@ -94,7 +93,7 @@ namespace Alea {
         [IntrinsicFunction("llvm.nvvm.barrier0.or")]
         public static int __syncthreads_or(int predicate) {
             return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new IntAborter(), 
-                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10433)); 
+                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10433)); 
         }
 
         /// <summary>
@@ -103,7 +102,7 @@ namespace Alea {
         [IntrinsicFunction("llvm.nvvm.membar.cta")]
         public static void __threadfence_block() {
             PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new UnitErrorThrower(), 
-                new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10466)); 
+                new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10466)); 
         }
 
         /// <summary>
@@ -112,7 +111,7 @@ namespace Alea {
         [IntrinsicFunction("llvm.nvvm.membar.gl")]
         public static void __threadfence() {
             PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new UnitRaiser(), 
-                new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10505)); 
+                new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10505)); 
         }
 
         /// <summary>
@@ -121,7 +120,7 @@ namespace Alea {
         [IntrinsicFunction("llvm.nvvm.membar.sys")]
         public static void __threadfence_system() {
             PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new UnitAborter(), 
-                new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10532)); 
+                new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10532)); 
         }
 
         /// <summary>
@@ -131,7 +130,7 @@ namespace Alea {
         [All]
         public static int __all(int predicate) {
             return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new IntThrower(), 
-                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10681)); 
+                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10681)); 
         }
 
         /// <summary>
@@ -141,7 +140,7 @@ namespace Alea {
         [Any]
         public static int __any(int predicate) {
             return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new IntExceptionThrower(), 
-                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10692)); 
+                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10692)); 
         }
 
         /// <summary>
@@ -150,7 +149,7 @@ namespace Alea {
         [Ballot]
         public static uint __ballot(int predicate) {
             return PrintfModule.PrintFormatToStringThen<uint, FSharpFunc<string, uint>>(new UintThrower(), 
-                new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10703)); 
+                new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10703)); 
         }
 
         /// <summary>
@@ -161,7 +160,7 @@ namespace Alea {
         [CompilationArgumentCounts(new int[]{ 1, 1, 1 })]
         public static T __shfl_raw<T>(T input, int srcLane, int shflC) {
             return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailureFunc<T>(), 
-                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10720)); 
+                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10720)); 
         }
 
         /// <summary>
@@ -171,7 +170,7 @@ namespace Alea {
         [CompilationArgumentCounts(new int[]{ 1, 1, 1 })]
         public static T __shfl_up_raw<T>(T input, int delta, int shflC) {
             return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithStringFuncOne<T>(), 
-                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10741)); 
+                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10741)); 
         }
 
         /// <summary>
@@ -181,7 +180,7 @@ namespace Alea {
         [CompilationArgumentCounts(new int[]{ 1, 1, 1 })]
         public static T __shfl_down_raw<T>(T input, int delta, int shflC) {
             return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithStringFuncTwo<T>(), 
-                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10768)); 
+                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10768)); 
         }
 
         /// <summary>
@@ -192,7 +191,7 @@ namespace Alea {
         [CompilationArgumentCounts(new int[]{ 1, 1, 1 })]
         public static T __shfl_xor_raw<T>(T input, int laneMask, int shflC) {
             return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithStringFuncThree<T>(), 
-                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10799)); 
+                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10799)); 
         }
 
         /// <summary>
@@ -206,10 +205,10 @@ namespace Alea {
             // This first call fails before the shuffle, so on the host the method stops here with
             // that message and the return below is never reached.
             PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FailWithStringIntFuncOne(), 
-                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10275)); 
+                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10275)); 
             // Shares its message with __shfl_raw, because both stand for the same idx shuffle.
             return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithStringFuncFour<T>(), 
-                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10720)); 
+                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10720)); 
         }
 
         [ReflectedDefinition]
@@ -217,9 +216,9 @@ namespace Alea {
         public static T __shfl_up<T>(T input, int delta, int width) {
             // As in __shfl, this first call fails on the host and nothing after it runs.
             PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FailWithStringIntFuncTwo(), 
-                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10275)); 
+                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10275)); 
             return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithStringFuncFive<T>(), 
-                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10741)); 
+                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10741)); 
         }
 
         [ReflectedDefinition]
@@ -227,9 +226,9 @@ namespace Alea {
         public static T __shfl_down<T>(T input, int delta, int width) {
             // As in __shfl, this first call fails on the host and nothing after it runs.
             PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FailWithStringIntFuncThree(), 
-                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10275)); 
+                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10275)); 
             return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithStringFuncSix<T>(), 
-                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10768)); 
+                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10768)); 
         }
 
         [ReflectedDefinition]
@@ -237,9 +236,9 @@ namespace Alea {
         public static T __shfl_xor<T>(T input, int laneMask, int width) {
             // As in __shfl, this first call fails on the host and nothing after it runs.
             PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FailWithStringIntFuncFour(), 
-                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10275)); 
+                new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10275)); 
             return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithStringFuncSeven<T>(), 
-                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Resources2.StringPool.ReadString(6583))).Invoke(global::Resources2.StringPool.ReadString(10799)); 
+                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(global::Licensing.StringPool.ReadString(6583))).Invoke(global::Licensing.StringPool.ReadString(10799)); 
         }
 
         /// <summary>
@@ -256,9 +255,9 @@ namespace Alea {
                 // Alignment is tested the same way, by the remainder of the value's alignment
                 // against the target's, compared with a stored constant rather than a literal
                 // zero.
-                return valueType.SizeInfo.alignment % targetType.SizeInfo.alignment == global::Resources2.EmbeddedData.ReadInt32(111328);
+                return valueType.SizeInfo.alignment % targetType.SizeInfo.alignment == global::Licensing.EmbeddedData.ReadInt32(111328);
             }
-            return global::Resources2.EmbeddedData.ReadInt32(111332) != 0;
+            return global::Licensing.EmbeddedData.ReadInt32(111332) != 0;
         }
 
         /// <summary>
@@ -272,7 +271,7 @@ namespace Alea {
             // When the value's size equals a stored constant, the input is passed to the shuffle
             // as it stands; any other size is first converted to the word type, so the inline
             // assembly always sees one operand shape.
-            switch (valueType.SizeInfo.size - global::Resources2.EmbeddedData.ReadInt32(111336)) {
+            switch (valueType.SizeInfo.size - global::Licensing.EmbeddedData.ReadInt32(111336)) {
             case 0:
                 converted = input;
                 break;
@@ -289,14 +288,14 @@ namespace Alea {
             // The assembly text is formed by putting the shuffle's kind (idx, up, down or bfly)
             // into a format string, so one template serves all four shuffle variants.
             string asmText = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new StringPassthroughFunc(), 
-                new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(global::Resources2.StringPool.ReadString(65391))).Invoke(shuffle.kind);
+                new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(global::Licensing.StringPool.ReadString(65391))).Invoke(shuffle.kind);
             // Operands go in the order value, lane, clamp; the constraint string read alongside
             // the text has to list them in that same order, and reordering the list breaks the
             // match.
-            Constructs.IRValue result = Builders.IRCommonInstructionBuilder.Instance.BuildInlineAsm(ctx, resultType, asmText, global::Resources2.StringPool.ReadString(65448), FSharpList<Constructs.IRValue>.Cons(operand, FSharpList<Constructs.IRValue>.Cons(lane, FSharpList<Constructs.IRValue>.Cons(clamp, FSharpList<Constructs.IRValue>.Empty))), FSharpOption<bool>.Some(global::Resources2.EmbeddedData.ReadInt32(111340) != 0), null);
+            Constructs.IRValue result = Builders.IRCommonInstructionBuilder.Instance.BuildInlineAsm(ctx, resultType, asmText, global::Licensing.StringPool.ReadString(65448), FSharpList<Constructs.IRValue>.Cons(operand, FSharpList<Constructs.IRValue>.Cons(lane, FSharpList<Constructs.IRValue>.Cons(clamp, FSharpList<Constructs.IRValue>.Empty))), FSharpOption<bool>.Some(global::Licensing.EmbeddedData.ReadInt32(111340) != 0), null);
             // The result is converted back to the value type under the same size test as the
             // input, so a value that was converted going in is converted back coming out.
-            switch (valueType.SizeInfo.size - global::Resources2.EmbeddedData.ReadInt32(111344)) {
+            switch (valueType.SizeInfo.size - global::Licensing.EmbeddedData.ReadInt32(111344)) {
             case 0:
                 return result;
             default:

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Reflection;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Alea.Constructs;
+using static Alea.Constructs;
 
 namespace Alea
 {
@@ -188,7 +188,7 @@ namespace Alea
                 // Two operation names go through this branch. With exactly two static arguments
                 // they become a direct atomic function call; any other shape goes to the general
                 // builder below.
-                if (string.Equals(op, Resources2.StringTable.GetMessage(65747)) || string.Equals(op, Resources2.StringTable.GetMessage(65825)))
+                if (string.Equals(op, Licensing.StringPool.GetMessage(65747)) || string.Equals(op, Licensing.StringPool.GetMessage(65825)))
                 {
                     if (isStaticPair)
                     {
@@ -205,7 +205,7 @@ namespace Alea
                 // Floating-point operands of this operation are handled by reinterpreting their
                 // bits as an integer. An integer operand, an instance call or any other argument
                 // count skips this block and reaches the general builder.
-                if (string.Equals(op, Resources2.StringTable.GetMessage(65651)) && isStaticPair
+                if (string.Equals(op, Licensing.StringPool.GetMessage(65651)) && isStaticPair
                     && args.TailOrNull.HeadOrDefault.Type.TryFloatingPoint != null)
                 {
                     var value = args.TailOrNull.HeadOrDefault;
@@ -216,8 +216,8 @@ namespace Alea
                     // IR.
                     int size = value.Type.SizeInfo.size;
                     IRType integerType =
-                        size == Resources2.Hashing.GetInt(114275) ? Builders.IRTypeBuilder.Instance.Build(ctx, typeof(int))
-                      : size == Resources2.Hashing.GetInt(114279) ? Builders.IRTypeBuilder.Instance.Build(ctx, typeof(long))
+                        size == Licensing.EmbeddedData.GetInt(114275) ? Builders.IRTypeBuilder.Instance.Build(ctx, typeof(int))
+                      : size == Licensing.EmbeddedData.GetInt(114279) ? Builders.IRTypeBuilder.Instance.Build(ctx, typeof(long))
                       : FailUnsupportedOperation<IRType>(this, value);
                     // The pointer is cast as well as the value, so the read-modify-write acts on
                     // integer memory of the same width as the operand.

@@ -2,8 +2,8 @@ using System;
 using System.Reflection;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using Alea.Constructs;
-using Alea.Builders;
+using static Alea.Constructs;
+using static Alea.Builders;
 
 namespace Alea
 {

@@ -8,16 +8,9 @@ namespace Alea
 
   
   using Alea;
-  using Alea.CUDA;
 
-  using Constructs;
-  using Builders;
-  using Backend;
-  using Types;
-  using Counters;
-  using Util;
-  using Checker;
-  using Unsafe;
+  using static Alea.Constructs;
+  using static Alea.Builders;
 
   public static partial class Intrinsic
   {

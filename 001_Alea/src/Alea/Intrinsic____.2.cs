@@ -3,7 +3,6 @@ namespace Alea
   using System;
   using Microsoft.FSharp.Core;
   using Microsoft.FSharp.Collections;
-  using Constructs = Alea.IL;
 
   public static partial class Intrinsic____
   {

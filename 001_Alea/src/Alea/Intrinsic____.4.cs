@@ -1,8 +1,8 @@
 using System;
 using System.IO;
 using System.Reflection;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Value = Alea.Constructs.IRValue;

@@ -6,8 +6,8 @@ using Microsoft.FSharp.Core;
 
 namespace Alea
 {
-    using IRValue = Constructs.IRValue;
-    using IRType = Constructs.IRType;
+    using IRValue = Alea.Constructs.IRValue;
+    using IRType = Alea.Constructs.IRType;
     using ICustomCallBuilder = Builders.ICustomCallBuilder;
 
     public static partial class Intrinsic____

@@ -110,17 +110,17 @@ namespace Alea
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSize()
         {
-            return ComputeMaxPotentialBlockSize(new Resources2.ClosureHelpers.DefaultBlockSizeQuery(), null, null);
+            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DefaultBlockSizeQuery(), null, null);
         }
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSize(int dynamicSMemSize)
         {
-            return ComputeMaxPotentialBlockSize(new Resources2.ClosureHelpers.DynamicSharedMemoryQuery(dynamicSMemSize), null, null);
+            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DynamicSharedMemoryQuery(dynamicSMemSize), null, null);
         }
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSize(int dynamicSMemSize, int blockSizeLimit, OccupancyFlag flags)
         {
-            return ComputeMaxPotentialBlockSize(new Resources2.ClosureHelpers.BlockSizeLimitQuery(dynamicSMemSize), FSharpOption<int>.Some(blockSizeLimit), FSharpOption<OccupancyFlag>.Some(flags));
+            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.BlockSizeLimitQuery(dynamicSMemSize), FSharpOption<int>.Some(blockSizeLimit), FSharpOption<OccupancyFlag>.Some(flags));
         }
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSizeByFunction(FSharpFunc<dim3, int> blockSizeToDynamicSMemSize)
@@ -135,12 +135,12 @@ namespace Alea
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSizeByDelegate(Func<dim3, int> blockSizeToDynamicSMemSize)
         {
-            return ComputeMaxPotentialBlockSize(new Resources2.ClosureHelpers.DelegateBlockSizeQuery(blockSizeToDynamicSMemSize), null, null);
+            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DelegateBlockSizeQuery(blockSizeToDynamicSMemSize), null, null);
         }
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSizeByDelegate(Func<dim3, int> blockSizeToDynamicSMemSize, int blockSizeLimit, OccupancyFlag flags)
         {
-            return ComputeMaxPotentialBlockSize(new Resources2.ClosureHelpers.DelegateLimitedBlockSizeQuery(blockSizeToDynamicSMemSize), FSharpOption<int>.Some(blockSizeLimit), FSharpOption<OccupancyFlag>.Some(flags));
+            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DelegateLimitedBlockSizeQuery(blockSizeToDynamicSMemSize), FSharpOption<int>.Some(blockSizeLimit), FSharpOption<OccupancyFlag>.Some(flags));
         }
 
         public void LaunchRaw(LaunchParam lp, FSharpOption<object> instanceOpt, FSharpList<object> args)
@@ -181,7 +181,7 @@ namespace Alea
         {
             for (int i = 0; i < numParams; i++)
             {
-                var format = new PrintfFormat<FSharpFunc<int, FSharpFunc<nint, Unit>>, TextWriter, Unit, Unit>(Resources2.StringTable.GetString(20836));
+                var format = new PrintfFormat<FSharpFunc<int, FSharpFunc<nint, Unit>>, TextWriter, Unit, Unit>(Licensing.StringPool.GetString(20836));
                 FSharpFunc<int, FSharpFunc<nint, Unit>> print = PrintfModule.PrintFormatLineToTextWriter(Console.Out, format);
                 print.Invoke(i).Invoke(paramPointers[i]);
             }
@@ -189,17 +189,17 @@ namespace Alea
 
         internal int EvalMaxActiveBlocks(int blockSize, int dynamicSMemSize)
         {
-            return context.Eval<int>(new Resources2.ClosureHelpers.EvalActiveBlocks(this, blockSize, dynamicSMemSize));
+            return context.Eval<int>(new Licensing.ClosureHelpers.EvalActiveBlocks(this, blockSize, dynamicSMemSize));
         }
 
         internal int EvalMaxActiveBlocksWithFlags(int blockSize, int dynamicSMemSize, OccupancyFlag flags)
         {
-            return context.Eval<int>(new Resources2.ClosureHelpers.EvalActiveBlocksWithFlags(this, blockSize, dynamicSMemSize, flags));
+            return context.Eval<int>(new Licensing.ClosureHelpers.EvalActiveBlocksWithFlags(this, blockSize, dynamicSMemSize, flags));
         }
 
         internal int GetAttribute(CUDAInterop.CUfunction_attribute_enum attribute)
         {
-            return context.Eval<int>(new Resources2.ClosureHelpers.EvalFunctionAttribute(this, attribute));
+            return context.Eval<int>(new Licensing.ClosureHelpers.EvalFunctionAttribute(this, attribute));
         }
 
         internal OccupancyMaxPotentialSize ComputeMaxPotentialBlockSize(FSharpFunc<dim3, int> blockSizeToDynamicSMemSize, FSharpOption<int> blockSizeLimitOpt, FSharpOption<OccupancyFlag> flags)
@@ -289,18 +289,18 @@ namespace Alea
         public override void Dispose(bool disposing)
         {
             // Unloading must not throw during dispose, so driver errors are swallowed here.
-            context.EvalNoThrow(new Resources2.ClosureHelpers.ProgramDisposeAction(this));
+            context.EvalNoThrow(new Licensing.ClosureHelpers.ProgramDisposeAction(this));
             base.Dispose(disposing);
         }
 
         internal nint GetSymbolHandle(KernelSymbol symbol)
         {
-            return context.Eval<nint>(new Resources2.ClosureHelpers.EvalKernelAddress(this, symbol));
+            return context.Eval<nint>(new Licensing.ClosureHelpers.EvalKernelAddress(this, symbol));
         }
 
         internal Tuple<nint, nint> GetGlobalAddresses(GlobalSymbol symbol)
         {
-            return context.Eval<Tuple<nint, nint>>(new Resources2.ClosureHelpers.EvalGlobalAddressRange(this, symbol));
+            return context.Eval<Tuple<nint, nint>>(new Licensing.ClosureHelpers.EvalGlobalAddressRange(this, symbol));
         }
     }
 

@@ -1,4 +1,4 @@
-using Alea.Constructs;
+using static Alea.Constructs;
 
 namespace Alea 
 {

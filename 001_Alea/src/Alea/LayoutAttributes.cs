@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Licensing;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

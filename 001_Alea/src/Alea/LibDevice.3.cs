@@ -1,8 +1,8 @@
 using System;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using StringPool = Resources2.StringPool;
-using EmbeddedData = Resources2.EmbeddedData;
+using StringPool = Licensing.StringPool;
+using EmbeddedData = Licensing.EmbeddedData;
 
 namespace Alea
 {

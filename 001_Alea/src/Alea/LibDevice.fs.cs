@@ -2,7 +2,7 @@
     using System.Runtime.CompilerServices;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Collections;
-    using Intrinsic;
+    using static Alea.Intrinsic;
     using Licensing;
     
     namespace Alea

@@ -7,8 +7,8 @@ using System.Runtime.InteropServices;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Quotations;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Licensing;
 
 namespace Alea

@@ -3,9 +3,9 @@ using System.Collections;
 using System.Diagnostics;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using Alea.Builders;
-using Alea.Constructs;
-using Alea.Overrides;
+using static Alea.Builders;
+using static Alea.Constructs;
+using static Alea.Overrides;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 

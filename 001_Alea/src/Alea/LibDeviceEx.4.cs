@@ -18,12 +18,12 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return Resources2.Hashing.ReadInt32(52059);
+                    return Licensing.EmbeddedData.ReadInt32(52059);
                 }
                 else
                 {
-                    int hashCode = Resources2.Hashing.ReadInt32(52051);
-                    hashCode = Resources2.Hashing.ReadInt32(52055);
+                    int hashCode = Licensing.EmbeddedData.ReadInt32(52051);
+                    hashCode = Licensing.EmbeddedData.ReadInt32(52055);
                     return hashCode;
                 }
             }
@@ -220,7 +220,7 @@ namespace Alea
                 [DebuggerNonUserCode]
                 get
                 {
-                    return Resources2.Hashing.ReadInt32(52083);
+                    return Licensing.EmbeddedData.ReadInt32(52083);
                 }
             }
 
@@ -231,7 +231,7 @@ namespace Alea
             [DebuggerNonUserCode]
             internal object __DebugDisplay22()
             {
-                return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<GUInt2Int, string>, Unit, string, string, string>(Resources2.StringTable.ReadString(655))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<GUInt2Int, string>, Unit, string, string, string>(Licensing.StringPool.ReadString(655))).Invoke(this);
             }
 
             /// <summary>
@@ -309,12 +309,12 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return Resources2.Hashing.ReadInt32(52127);
+                    return Licensing.EmbeddedData.ReadInt32(52127);
                 }
                 else
                 {
-                    int hashCode = Resources2.Hashing.ReadInt32(52119);
-                    hashCode = Resources2.Hashing.ReadInt32(52123);
+                    int hashCode = Licensing.EmbeddedData.ReadInt32(52119);
+                    hashCode = Licensing.EmbeddedData.ReadInt32(52123);
                     return hashCode;
                 }
             }
@@ -506,7 +506,7 @@ namespace Alea
                 [DebuggerNonUserCode]
                 get
                 {
-                    return Resources2.Hashing.ReadInt32(52151);
+                    return Licensing.EmbeddedData.ReadInt32(52151);
                 }
             }
 
@@ -514,7 +514,7 @@ namespace Alea
             [DebuggerNonUserCode]
             internal object __DebugDisplay18()
             {
-                return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<GOfInt32, string>, Unit, string, string, string>(Resources2.StringTable.ReadString(655))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<GOfInt32, string>, Unit, string, string, string>(Licensing.StringPool.ReadString(655))).Invoke(this);
             }
 
             public int CompareTo(GOfInt32 obj)
@@ -579,12 +579,12 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return Resources2.Hashing.ReadInt32(52195);
+                    return Licensing.EmbeddedData.ReadInt32(52195);
                 }
                 else
                 {
-                    int hashCode = Resources2.Hashing.ReadInt32(52187);
-                    hashCode = Resources2.Hashing.ReadInt32(52191);
+                    int hashCode = Licensing.EmbeddedData.ReadInt32(52187);
+                    hashCode = Licensing.EmbeddedData.ReadInt32(52191);
                     return hashCode;
                 }
             }
@@ -735,7 +735,7 @@ namespace Alea
                 [DebuggerNonUserCode]
                 get
                 {
-                    return Resources2.Hashing.ReadInt32(52219);
+                    return Licensing.EmbeddedData.ReadInt32(52219);
                 }
             }
 
@@ -743,7 +743,7 @@ namespace Alea
             [DebuggerNonUserCode]
             internal object __DebugDisplay19()
             {
-                return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<GOfInt64, string>, Unit, string, string, string>(Resources2.StringTable.ReadString(655))).Invoke(this);
+                return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<GOfInt64, string>, Unit, string, string, string>(Licensing.StringPool.ReadString(655))).Invoke(this);
             }
 
             public int CompareTo(GOfInt64 obj)
@@ -814,12 +814,12 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return Resources2.Hashing.ReadInt32(52263);
+                    return Licensing.EmbeddedData.ReadInt32(52263);
                 }
                 else
                 {
-                    int hashCode = Resources2.Hashing.ReadInt32(52255);
-                    hashCode = Resources2.Hashing.ReadInt32(52259);
+                    int hashCode = Licensing.EmbeddedData.ReadInt32(52255);
+                    hashCode = Licensing.EmbeddedData.ReadInt32(52259);
                     return hashCode;
                 }
             }

@@ -7,8 +7,8 @@ using Microsoft.FSharp.Reflection;
 using Alea.IL;
 namespace Alea
 {
-	using Builders;
-	using Constructs;
+	using static Alea.Builders;
+	using static Alea.Constructs;
 
 	/// <summary>
 	/// Defines constants and functions for the device part of a program.

@@ -1,9 +1,9 @@
 using System;
 using System.Reflection;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Microsoft.FSharp.Core;
-using Alea.Overrides;
+using static Alea.Overrides;
 
 namespace Alea
 {
@@ -26,24 +26,24 @@ namespace Alea
             if (type.Integer.Signed)
             {
                 bits = type.Integer.Bits;
-                // Each width is compared against a value read from Resources2.Hashing. Each branch
+                // Each width is compared against a value read from Licensing.EmbeddedData. Each branch
                 // reads its own key, so changing a key changes which operator that width selects.
-                if (bits == Resources2.Hashing.ReadInt32(51379))
+                if (bits == Licensing.EmbeddedData.ReadInt32(51379))
                 {
                     method = CustomCallBuilders.OperatorToInt8.Item1;
                     builder = CustomCallBuilders.OperatorToInt8.Item2;
                 }
-                else if (bits == Resources2.Hashing.ReadInt32(51383))
+                else if (bits == Licensing.EmbeddedData.ReadInt32(51383))
                 {
                     method = CustomCallBuilders.OperatorToInt16.Item1;
                     builder = CustomCallBuilders.OperatorToInt16.Item2;
                 }
-                else if (bits == Resources2.Hashing.ReadInt32(51387))
+                else if (bits == Licensing.EmbeddedData.ReadInt32(51387))
                 {
                     method = CustomCallBuilders.OperatorToInt32.Item1;
                     builder = CustomCallBuilders.OperatorToInt32.Item2;
                 }
-                else if (bits == Resources2.Hashing.ReadInt32(51391))
+                else if (bits == Licensing.EmbeddedData.ReadInt32(51391))
                 {
                     method = CustomCallBuilders.OperatorToInt64.Item1;
                     builder = CustomCallBuilders.OperatorToInt64.Item2;
@@ -59,22 +59,22 @@ namespace Alea
                 // The same width test is repeated for unsigned types, with separate keys from the
                 // signed branch.
                 bits = type.Integer.Bits;
-                if (bits == Resources2.Hashing.ReadInt32(51395))
+                if (bits == Licensing.EmbeddedData.ReadInt32(51395))
                 {
                     method = CustomCallBuilders.OperatorToUInt8.Item1;
                     builder = CustomCallBuilders.OperatorToUInt8.Item2;
                 }
-                else if (bits == Resources2.Hashing.ReadInt32(51399))
+                else if (bits == Licensing.EmbeddedData.ReadInt32(51399))
                 {
                     method = CustomCallBuilders.OperatorToUInt16.Item1;
                     builder = CustomCallBuilders.OperatorToUInt16.Item2;
                 }
-                else if (bits == Resources2.Hashing.ReadInt32(51403))
+                else if (bits == Licensing.EmbeddedData.ReadInt32(51403))
                 {
                     method = CustomCallBuilders.OperatorToUInt32.Item1;
                     builder = CustomCallBuilders.OperatorToUInt32.Item2;
                 }
-                else if (bits == Resources2.Hashing.ReadInt32(51407))
+                else if (bits == Licensing.EmbeddedData.ReadInt32(51407))
                 {
                     method = CustomCallBuilders.OperatorToUInt64.Item1;
                     builder = CustomCallBuilders.OperatorToUInt64.Item2;

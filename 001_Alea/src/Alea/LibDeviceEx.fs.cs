@@ -2,7 +2,7 @@ namespace Alea
 {
     [global::Microsoft.FSharp.Core.AutoOpenAttribute]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Module)]
-    public static class LibDeviceEx
+    public static partial class LibDeviceEx
     {
         /// <summary>
         /// Custom call builder for the minus-two constant: the kernel compiler calls Build in place
@@ -20,7 +20,7 @@ namespace Alea
                 {
                     // The element type comes from the called method's generic arguments, so the
                     // attributed method must be generic, or the indexing throws.
-                    global::System.Type typeArgument = method.GetGenericArguments()[global::Resources2.EmbeddedData.ReadInt32(53279)];
+                    global::System.Type typeArgument = method.GetGenericArguments()[global::Licensing.EmbeddedData.ReadInt32(53279)];
                     // The .NET type is mapped to an IR type in this module's context, so the
                     // precision decision follows the kernel's type mapping rather than the CLR
                     // type itself.
@@ -31,15 +31,15 @@ namespace Alea
                     {
                         // Only the kind with this tag gets the single-precision constant; every
                         // other floating-point kind falls through to the double constant below.
-                        if (irType.FloatingPoint.Kind.Tag == global::Resources2.EmbeddedData.ReadInt32(53283))
+                        if (irType.FloatingPoint.Kind.Tag == global::Licensing.EmbeddedData.ReadInt32(53283))
                         {
-                            return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Resources2.EmbeddedData.ReadSingle(53287)));
+                            return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Licensing.EmbeddedData.ReadSingle(53287)));
                         }
 
                         // The double branch is the default for any floating-point kind not matched
                         // above, so a new kind added to the IR lands here unless it gets its own
                         // test.
-                        return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Resources2.EmbeddedData.ReadDouble(53291)));
+                        return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Licensing.EmbeddedData.ReadDouble(53291)));
                     }
 
                     return default(global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>);
@@ -89,7 +89,7 @@ namespace Alea
                 [global::System.Diagnostics.DebuggerNonUserCode]
                 get
                 {
-                    return global::Resources2.EmbeddedData.ReadInt32(53299);
+                    return global::Licensing.EmbeddedData.ReadInt32(53299);
                 }
             }
 
@@ -99,7 +99,7 @@ namespace Alea
             {
                 // Shares one format string with the other two types, so changing that pooled
                 // string alters all three debugger displays.
-                return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.MinusTwo, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.MinusTwo, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Resources2.StringPool.ReadString(655))).Invoke(this);
+                return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.MinusTwo, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.MinusTwo, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Licensing.StringPool.ReadString(655))).Invoke(this);
             }
 
             /// <summary>
@@ -111,18 +111,18 @@ namespace Alea
                 {
                     if (obj != null)
                     {
-                        return global::Resources2.EmbeddedData.ReadInt32(53303);
+                        return global::Licensing.EmbeddedData.ReadInt32(53303);
                     }
 
-                    return global::Resources2.EmbeddedData.ReadInt32(53307);
+                    return global::Licensing.EmbeddedData.ReadInt32(53307);
                 }
 
                 if (obj != null)
                 {
-                    return global::Resources2.EmbeddedData.ReadInt32(53311);
+                    return global::Licensing.EmbeddedData.ReadInt32(53311);
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53315);
+                return global::Licensing.EmbeddedData.ReadInt32(53315);
             }
 
             public int CompareTo(object obj)
@@ -141,18 +141,18 @@ namespace Alea
                 {
                     if (other != null)
                     {
-                        return global::Resources2.EmbeddedData.ReadInt32(53319);
+                        return global::Licensing.EmbeddedData.ReadInt32(53319);
                     }
 
-                    return global::Resources2.EmbeddedData.ReadInt32(53323);
+                    return global::Licensing.EmbeddedData.ReadInt32(53323);
                 }
 
                 if (other != null)
                 {
-                    return global::Resources2.EmbeddedData.ReadInt32(53327);
+                    return global::Licensing.EmbeddedData.ReadInt32(53327);
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53331);
+                return global::Licensing.EmbeddedData.ReadInt32(53331);
             }
 
             public int GetHashCode(global::System.Collections.IEqualityComparer comp)
@@ -161,12 +161,12 @@ namespace Alea
                 {
                     // With no fields, the hash is a fixed value, consistent with all instances
                     // being equal.
-                    int hash = global::Resources2.EmbeddedData.ReadInt32(53335);
-                    hash = global::Resources2.EmbeddedData.ReadInt32(53339);
+                    int hash = global::Licensing.EmbeddedData.ReadInt32(53335);
+                    hash = global::Licensing.EmbeddedData.ReadInt32(53339);
                     return hash;
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53343);
+                return global::Licensing.EmbeddedData.ReadInt32(53343);
             }
 
             public override sealed int GetHashCode()
@@ -182,13 +182,13 @@ namespace Alea
                     // compare.
                     if (obj is global::Alea.LibDeviceEx.MinusTwo)
                     {
-                        return global::Resources2.EmbeddedData.ReadInt32(53347) != 0;
+                        return global::Licensing.EmbeddedData.ReadInt32(53347) != 0;
                     }
 
-                    return global::Resources2.EmbeddedData.ReadInt32(53351) != 0;
+                    return global::Licensing.EmbeddedData.ReadInt32(53351) != 0;
                 }
 
-                return (obj != null ? 1 : 0) == global::Resources2.EmbeddedData.ReadInt32(53355);
+                return (obj != null ? 1 : 0) == global::Licensing.EmbeddedData.ReadInt32(53355);
             }
 
             /// <summary>
@@ -197,7 +197,7 @@ namespace Alea
             /// </summary>
             public static double __minus_two(double _arg1)
             {
-                return global::Resources2.EmbeddedData.ReadDouble(53359);
+                return global::Licensing.EmbeddedData.ReadDouble(53359);
             }
 
             /// <summary>
@@ -206,7 +206,7 @@ namespace Alea
             /// </summary>
             public static float __minus_two(float _arg2)
             {
-                return global::Resources2.EmbeddedData.ReadSingle(53367);
+                return global::Licensing.EmbeddedData.ReadSingle(53367);
             }
 
             public bool Equals(global::Alea.LibDeviceEx.MinusTwo obj)
@@ -217,7 +217,7 @@ namespace Alea
                     return obj != null;
                 }
 
-                return (obj != null ? 1 : 0) == global::Resources2.EmbeddedData.ReadInt32(53371);
+                return (obj != null ? 1 : 0) == global::Licensing.EmbeddedData.ReadInt32(53371);
             }
 
             public override sealed bool Equals(object obj)
@@ -230,7 +230,7 @@ namespace Alea
                     return this.Equals(other);
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53375) != 0;
+                return global::Licensing.EmbeddedData.ReadInt32(53375) != 0;
             }
         }
 
@@ -250,7 +250,7 @@ namespace Alea
                 {
                     // The element type comes from the called method's generic arguments, so the
                     // attributed method must be generic, or the indexing throws.
-                    global::System.Type typeArgument = method.GetGenericArguments()[global::Resources2.EmbeddedData.ReadInt32(53379)];
+                    global::System.Type typeArgument = method.GetGenericArguments()[global::Licensing.EmbeddedData.ReadInt32(53379)];
                     // The .NET type is mapped to an IR type in this module's context, so the
                     // precision decision follows the kernel's type mapping rather than the CLR
                     // type itself.
@@ -261,15 +261,15 @@ namespace Alea
                     {
                         // Only the kind with this tag gets the single-precision constant; every
                         // other floating-point kind falls through to the double constant below.
-                        if (irType.FloatingPoint.Kind.Tag == global::Resources2.EmbeddedData.ReadInt32(53383))
+                        if (irType.FloatingPoint.Kind.Tag == global::Licensing.EmbeddedData.ReadInt32(53383))
                         {
-                            return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Resources2.EmbeddedData.ReadSingle(53387)));
+                            return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Licensing.EmbeddedData.ReadSingle(53387)));
                         }
 
                         // The double branch is the default for any floating-point kind not matched
                         // above, so a new kind added to the IR lands here unless it gets its own
                         // test.
-                        return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Resources2.EmbeddedData.ReadDouble(53391)));
+                        return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Licensing.EmbeddedData.ReadDouble(53391)));
                     }
 
                     return default(global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>);
@@ -319,7 +319,7 @@ namespace Alea
                 [global::System.Diagnostics.DebuggerNonUserCode]
                 get
                 {
-                    return global::Resources2.EmbeddedData.ReadInt32(53399);
+                    return global::Licensing.EmbeddedData.ReadInt32(53399);
                 }
             }
 
@@ -329,7 +329,7 @@ namespace Alea
             {
                 // Shares one format string with the other two types, so changing that pooled
                 // string alters all three debugger displays.
-                return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.Pi, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.Pi, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Resources2.StringPool.ReadString(655))).Invoke(this);
+                return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.Pi, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.Pi, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Licensing.StringPool.ReadString(655))).Invoke(this);
             }
 
             /// <summary>
@@ -341,18 +341,18 @@ namespace Alea
                 {
                     if (obj != null)
                     {
-                        return global::Resources2.EmbeddedData.ReadInt32(53403);
+                        return global::Licensing.EmbeddedData.ReadInt32(53403);
                     }
 
-                    return global::Resources2.EmbeddedData.ReadInt32(53407);
+                    return global::Licensing.EmbeddedData.ReadInt32(53407);
                 }
 
                 if (obj != null)
                 {
-                    return global::Resources2.EmbeddedData.ReadInt32(53411);
+                    return global::Licensing.EmbeddedData.ReadInt32(53411);
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53415);
+                return global::Licensing.EmbeddedData.ReadInt32(53415);
             }
 
             public int CompareTo(object obj)
@@ -371,18 +371,18 @@ namespace Alea
                 {
                     if (other != null)
                     {
-                        return global::Resources2.EmbeddedData.ReadInt32(53419);
+                        return global::Licensing.EmbeddedData.ReadInt32(53419);
                     }
 
-                    return global::Resources2.EmbeddedData.ReadInt32(53423);
+                    return global::Licensing.EmbeddedData.ReadInt32(53423);
                 }
 
                 if (other != null)
                 {
-                    return global::Resources2.EmbeddedData.ReadInt32(53427);
+                    return global::Licensing.EmbeddedData.ReadInt32(53427);
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53431);
+                return global::Licensing.EmbeddedData.ReadInt32(53431);
             }
 
             public int GetHashCode(global::System.Collections.IEqualityComparer comp)
@@ -391,12 +391,12 @@ namespace Alea
                 {
                     // With no fields, the hash is a fixed value, consistent with all instances
                     // being equal.
-                    int hash = global::Resources2.EmbeddedData.ReadInt32(53435);
-                    hash = global::Resources2.EmbeddedData.ReadInt32(53439);
+                    int hash = global::Licensing.EmbeddedData.ReadInt32(53435);
+                    hash = global::Licensing.EmbeddedData.ReadInt32(53439);
                     return hash;
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53443);
+                return global::Licensing.EmbeddedData.ReadInt32(53443);
             }
 
             public override sealed int GetHashCode()
@@ -412,13 +412,13 @@ namespace Alea
                     // compare.
                     if (obj is global::Alea.LibDeviceEx.Pi)
                     {
-                        return global::Resources2.EmbeddedData.ReadInt32(53447) != 0;
+                        return global::Licensing.EmbeddedData.ReadInt32(53447) != 0;
                     }
 
-                    return global::Resources2.EmbeddedData.ReadInt32(53451) != 0;
+                    return global::Licensing.EmbeddedData.ReadInt32(53451) != 0;
                 }
 
-                return (obj != null ? 1 : 0) == global::Resources2.EmbeddedData.ReadInt32(53455);
+                return (obj != null ? 1 : 0) == global::Licensing.EmbeddedData.ReadInt32(53455);
             }
 
             /// <summary>
@@ -427,7 +427,7 @@ namespace Alea
             /// </summary>
             public static double GetPi(double _arg1)
             {
-                return global::Resources2.EmbeddedData.ReadDouble(53459);
+                return global::Licensing.EmbeddedData.ReadDouble(53459);
             }
 
             /// <summary>
@@ -436,7 +436,7 @@ namespace Alea
             /// </summary>
             public static float GetPi(float _arg2)
             {
-                return global::Resources2.EmbeddedData.ReadSingle(53467);
+                return global::Licensing.EmbeddedData.ReadSingle(53467);
             }
 
             public bool Equals(global::Alea.LibDeviceEx.Pi obj)
@@ -447,7 +447,7 @@ namespace Alea
                     return obj != null;
                 }
 
-                return (obj != null ? 1 : 0) == global::Resources2.EmbeddedData.ReadInt32(53471);
+                return (obj != null ? 1 : 0) == global::Licensing.EmbeddedData.ReadInt32(53471);
             }
 
             public override sealed bool Equals(object obj)
@@ -460,7 +460,7 @@ namespace Alea
                     return this.Equals(other);
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53475) != 0;
+                return global::Licensing.EmbeddedData.ReadInt32(53475) != 0;
             }
         }
 
@@ -480,7 +480,7 @@ namespace Alea
                 {
                     // The element type comes from the called method's generic arguments, so the
                     // attributed method must be generic, or the indexing throws.
-                    global::System.Type typeArgument = method.GetGenericArguments()[global::Resources2.EmbeddedData.ReadInt32(53479)];
+                    global::System.Type typeArgument = method.GetGenericArguments()[global::Licensing.EmbeddedData.ReadInt32(53479)];
                     // The .NET type is mapped to an IR type in this module's context, so the
                     // precision decision follows the kernel's type mapping rather than the CLR
                     // type itself.
@@ -491,15 +491,15 @@ namespace Alea
                     {
                         // Only the kind with this tag gets the single-precision constant; every
                         // other floating-point kind falls through to the double constant below.
-                        if (irType.FloatingPoint.Kind.Tag == global::Resources2.EmbeddedData.ReadInt32(53483))
+                        if (irType.FloatingPoint.Kind.Tag == global::Licensing.EmbeddedData.ReadInt32(53483))
                         {
-                            return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Resources2.EmbeddedData.ReadSingle(53487)));
+                            return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Licensing.EmbeddedData.ReadSingle(53487)));
                         }
 
                         // The double branch is the default for any floating-point kind not matched
                         // above, so a new kind added to the IR lands here unless it gets its own
                         // test.
-                        return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Resources2.EmbeddedData.ReadDouble(53491)));
+                        return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, global::Licensing.EmbeddedData.ReadDouble(53491)));
                     }
 
                     return default(global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>);
@@ -549,7 +549,7 @@ namespace Alea
                 [global::System.Diagnostics.DebuggerNonUserCode]
                 get
                 {
-                    return global::Resources2.EmbeddedData.ReadInt32(53499);
+                    return global::Licensing.EmbeddedData.ReadInt32(53499);
                 }
             }
 
@@ -559,7 +559,7 @@ namespace Alea
             {
                 // Shares one format string with the other two types, so changing that pooled
                 // string alters all three debugger displays.
-                return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.Sqrt2Pi, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.Sqrt2Pi, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Resources2.StringPool.ReadString(655))).Invoke(this);
+                return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.Sqrt2Pi, string>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.LibDeviceEx.Sqrt2Pi, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Licensing.StringPool.ReadString(655))).Invoke(this);
             }
 
             /// <summary>
@@ -571,18 +571,18 @@ namespace Alea
                 {
                     if (obj != null)
                     {
-                        return global::Resources2.EmbeddedData.ReadInt32(53503);
+                        return global::Licensing.EmbeddedData.ReadInt32(53503);
                     }
 
-                    return global::Resources2.EmbeddedData.ReadInt32(53507);
+                    return global::Licensing.EmbeddedData.ReadInt32(53507);
                 }
 
                 if (obj != null)
                 {
-                    return global::Resources2.EmbeddedData.ReadInt32(53511);
+                    return global::Licensing.EmbeddedData.ReadInt32(53511);
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53515);
+                return global::Licensing.EmbeddedData.ReadInt32(53515);
             }
 
             public int CompareTo(object obj)
@@ -601,18 +601,18 @@ namespace Alea
                 {
                     if (other != null)
                     {
-                        return global::Resources2.EmbeddedData.ReadInt32(53519);
+                        return global::Licensing.EmbeddedData.ReadInt32(53519);
                     }
 
-                    return global::Resources2.EmbeddedData.ReadInt32(53523);
+                    return global::Licensing.EmbeddedData.ReadInt32(53523);
                 }
 
                 if (other != null)
                 {
-                    return global::Resources2.EmbeddedData.ReadInt32(53527);
+                    return global::Licensing.EmbeddedData.ReadInt32(53527);
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53531);
+                return global::Licensing.EmbeddedData.ReadInt32(53531);
             }
 
             public int GetHashCode(global::System.Collections.IEqualityComparer comp)
@@ -621,12 +621,12 @@ namespace Alea
                 {
                     // With no fields, the hash is a fixed value, consistent with all instances
                     // being equal.
-                    int hash = global::Resources2.EmbeddedData.ReadInt32(53535);
-                    hash = global::Resources2.EmbeddedData.ReadInt32(53539);
+                    int hash = global::Licensing.EmbeddedData.ReadInt32(53535);
+                    hash = global::Licensing.EmbeddedData.ReadInt32(53539);
                     return hash;
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53543);
+                return global::Licensing.EmbeddedData.ReadInt32(53543);
             }
 
             public override sealed int GetHashCode()
@@ -642,13 +642,13 @@ namespace Alea
                     // compare.
                     if (obj is global::Alea.LibDeviceEx.Sqrt2Pi)
                     {
-                        return global::Resources2.EmbeddedData.ReadInt32(53547) != 0;
+                        return global::Licensing.EmbeddedData.ReadInt32(53547) != 0;
                     }
 
-                    return global::Resources2.EmbeddedData.ReadInt32(53551) != 0;
+                    return global::Licensing.EmbeddedData.ReadInt32(53551) != 0;
                 }
 
-                return (obj != null ? 1 : 0) == global::Resources2.EmbeddedData.ReadInt32(53555);
+                return (obj != null ? 1 : 0) == global::Licensing.EmbeddedData.ReadInt32(53555);
             }
 
             /// <summary>
@@ -657,7 +657,7 @@ namespace Alea
             /// </summary>
             public static double GetSqrt2Pi(double _arg1)
             {
-                return global::Resources2.EmbeddedData.ReadDouble(53559);
+                return global::Licensing.EmbeddedData.ReadDouble(53559);
             }
 
             /// <summary>
@@ -666,7 +666,7 @@ namespace Alea
             /// </summary>
             public static float GetSqrt2Pi(float _arg2)
             {
-                return global::Resources2.EmbeddedData.ReadSingle(53567);
+                return global::Licensing.EmbeddedData.ReadSingle(53567);
             }
 
             public bool Equals(global::Alea.LibDeviceEx.Sqrt2Pi obj)
@@ -677,7 +677,7 @@ namespace Alea
                     return obj != null;
                 }
 
-                return (obj != null ? 1 : 0) == global::Resources2.EmbeddedData.ReadInt32(53571);
+                return (obj != null ? 1 : 0) == global::Licensing.EmbeddedData.ReadInt32(53571);
             }
 
             public override sealed bool Equals(object obj)
@@ -690,7 +690,7 @@ namespace Alea
                     return this.Equals(other);
                 }
 
-                return global::Resources2.EmbeddedData.ReadInt32(53575) != 0;
+                return global::Licensing.EmbeddedData.ReadInt32(53575) != 0;
             }
         }
     }

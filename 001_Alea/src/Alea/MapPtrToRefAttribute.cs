@@ -1,9 +1,9 @@
 using System;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Alea.Builders;
-using Alea.Constructs;
-using Alea.ILBuilders;
+using static Alea.Builders;
+using static Alea.Constructs;
+using static Alea.ILBuilders;
 
 namespace Alea
 {

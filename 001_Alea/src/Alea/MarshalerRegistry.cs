@@ -4,7 +4,7 @@ namespace Alea
     using System.Threading;
     using Microsoft.FSharp.Collections;
     using Microsoft.FSharp.Core;
-    using Alea.Builders;
+    using static Alea.Builders;
     using Licensing;
 
     /// <summary>

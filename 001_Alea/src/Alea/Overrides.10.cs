@@ -2,8 +2,8 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using System;
 using System.Linq;
-using Alea.Constructs;
-using Alea.Builders;
+using static Alea.Constructs;
+using static Alea.Builders;
 
 namespace Alea
 {

@@ -1,8 +1,9 @@
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using System;
+using Licensing;
 
 namespace Alea
 {

@@ -7,9 +7,9 @@ namespace Alea
     using Microsoft.FSharp.Core;
 
     using Alea;
-    using Alea.Builders;
+    using static Alea.Builders;
     using Alea.IL;
-    using Alea.Constructs;
+    using static Alea.Constructs;
 
     public static partial class Overrides
     {

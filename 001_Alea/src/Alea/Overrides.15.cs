@@ -1,11 +1,11 @@
 using System;
 using Microsoft.FSharp.Core;
-using Alea.Builders;
+using static Alea.Builders;
 using Type = System.Type;
 using Microsoft.FSharp.Collections;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using Alea.Constructs;
+using static Alea.Constructs;
 namespace Alea
 {
     [AutoOpen]

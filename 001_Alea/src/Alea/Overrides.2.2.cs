@@ -13,8 +13,8 @@ using Microsoft.FSharp.Linq.RuntimeHelpers;
 
 namespace Alea
 {
-    using Builders;
-    using Constructs;
+    using static Alea.Builders;
+    using static Alea.Constructs;
 
         /// <summary>
         /// Custom runtime overrides for managed marshaling of CUDA instrinsic operators.

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using Alea.Builders;
+using static Alea.Builders;
 using Alea;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Licensing;
 
 // ReSharper disable ArrangeThisQualifier

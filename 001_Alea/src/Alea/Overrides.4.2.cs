@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
-using Alea.Constructs;
-using Alea.Builders;
+using static Alea.Constructs;
+using static Alea.Builders;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
 using C = Alea.Overrides.CustomCallBuilders;

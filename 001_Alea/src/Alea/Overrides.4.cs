@@ -1,8 +1,8 @@
 using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Licensing;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

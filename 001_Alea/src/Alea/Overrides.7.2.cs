@@ -5,7 +5,6 @@ namespace Alea
     using System.Linq;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Collections;
-    using Base;
 
     public static partial class Overrides
     {

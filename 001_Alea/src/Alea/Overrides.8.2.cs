@@ -3,9 +3,8 @@ using System.Reflection;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
-using Alea.Builders;
-using Alea.Constructs;
-using Alea.Utilities;
+using static Alea.Builders;
+using static Alea.Constructs;
 
 namespace Alea
 {

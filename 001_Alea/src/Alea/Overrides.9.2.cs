@@ -3,6 +3,7 @@ using System.Reflection;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
+using Licensing;
 
 namespace Alea {
 

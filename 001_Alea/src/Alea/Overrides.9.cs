@@ -1,7 +1,7 @@
 using System.Reflection;
-using Alea.Builders;
-using Alea.Constructs;
-using Alea.Intrinsic;
+using static Alea.Builders;
+using static Alea.Constructs;
+using static Alea.Intrinsic;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 

@@ -7,8 +7,8 @@ using Microsoft.FSharp.Collections;
 using Tasks = System.Threading.Tasks;
 
 namespace Alea{
-	using Builders;
-	using Constructs;
+	using static Alea.Builders;
+	using static Alea.Constructs;
 
 	[CompilationMapping(SourceConstructFlags.Module)]
 	[AutoOpen]

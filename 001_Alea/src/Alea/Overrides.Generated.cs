@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using Alea.Constructs;
+using static Alea.Constructs;
 using Microsoft.FSharp.Core;
 using Unit = Microsoft.FSharp.Core.Unit;
 namespace Alea
@@ -117,7 +117,7 @@ namespace Alea
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToSByte
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair8; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair8; }
             }
 
             /// <summary>
@@ -127,13 +127,13 @@ namespace Alea
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToInt8
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair9; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair9; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToInt16
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair10; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair10; }
             }
 
             /// <summary>
@@ -142,25 +142,25 @@ namespace Alea
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToInt
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair11; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair11; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToInt32
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair12; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair12; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToInt64
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair13; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair13; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToByte
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair14; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair14; }
             }
 
             /// <summary>
@@ -169,31 +169,31 @@ namespace Alea
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToUInt8
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair15; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair15; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToUInt16
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair16; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair16; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToUInt32
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair17; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair17; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToUInt64
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair18; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair18; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToSingle
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair19; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair19; }
             }
 
             /// <summary>
@@ -213,7 +213,7 @@ namespace Alea
                     // The tag is compared with a value read from embedded data at a fixed offset.
                     // ConvertToDouble reads a different offset, so each method sends a different
                     // source kind through the same kag call.
-                    if ((sourceType.FloatingPoint.Kind.Tag == Resources2.EmbeddedData.ReadInt32(68695)))
+                    if ((sourceType.FloatingPoint.Kind.Tag == Licensing.EmbeddedData.ReadInt32(68695)))
                     {
                         patternInput = context.IRBuilder.LLVM;
                         patternInput1 = value.LLVM;
@@ -258,7 +258,7 @@ namespace Alea
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToDouble
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair20; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair20; }
             }
 
             /// <summary>
@@ -274,7 +274,7 @@ namespace Alea
                 if ((!FSharpOption<FloatingPoint>.get_IsNone(sourceType.TryFloatingPoint)))
                 {
                     // The offset differs from the one in ConvertToSingle.
-                    if ((sourceType.FloatingPoint.Kind.Tag == Resources2.EmbeddedData.ReadInt32(68699)))
+                    if ((sourceType.FloatingPoint.Kind.Tag == Licensing.EmbeddedData.ReadInt32(68699)))
                     {
                         patternInput = context.IRBuilder.LLVM;
                         patternInput1 = value.LLVM;
@@ -320,199 +320,199 @@ namespace Alea
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorEnum
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair21; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair21; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorIdentity
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair22; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair22; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorIgnore
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair23; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair23; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorAbs
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair24; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair24; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorFloor
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair25; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair25; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorCeiling
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair26; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair26; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorTruncate
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair27; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair27; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorSqrt
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair28; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair28; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorExp
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair29; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair29; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorLog
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair30; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair30; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorLog10
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair31; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair31; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorSin
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair32; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair32; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorSinh
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair33; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair33; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorAsin
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair34; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair34; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorCos
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair35; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair35; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorCosh
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair36; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair36; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorAcos
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair37; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair37; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorTan
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair38; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair38; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorTanh
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair39; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair39; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorAtan
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair40; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair40; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorAddition
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair41; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair41; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorSubtraction
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair42; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair42; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorMultiply
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair43; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair43; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorDivision
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair44; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair44; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorModulus
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair45; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair45; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorEquality
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair46; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair46; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorInequality
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair47; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair47; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorGreaterThan
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair48; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair48; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorGreaterThanOrEqual
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair49; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair49; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorLessThan
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair50; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair50; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorLessThanOrEqual
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair51; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair51; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorLeftShift
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair52; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair52; }
             }
 
             [CompilationMapping(SourceConstructFlags.Value)]
             public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorRightShift
             {
-                get { return Resources2.BuilderRegistry2.CallBuilderPair53; }
+                get { return Licensing.BuilderRegistry2.CallBuilderPair53; }
             }
         }
     }

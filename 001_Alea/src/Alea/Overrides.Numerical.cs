@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using GpuKernels;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Alea;
-using Alea.Constructs;
+using static Alea.Constructs;
 
 namespace Alea {
   public static partial class Overrides
@@ -154,7 +154,7 @@ namespace Alea {
           // Invoke receives an argument array whose length is read from embedded data, not written
           // inline; a property getter expects an empty array, so a different length makes
           // reflection throw.
-          object fieldValue = ilFieldInfos[i].GetGetMethod().Invoke(ilObject, new object[Resources2.EmbeddedData.ReadInt32(68683)]);
+          object fieldValue = ilFieldInfos[i].GetGetMethod().Invoke(ilObject, new object[Licensing.EmbeddedData.ReadInt32(68683)]);
           // Each field is written at the buffer start plus its layout offset. For example, an
           // offset of 8 on a buffer at 0x1000 writes the field at 0x1008; padding bytes between
           // fields are never touched.
@@ -302,9 +302,9 @@ namespace Alea {
           bool flag = (bool)ilObject;
           int flagValue;
           if (flag) {
-            flagValue = Resources2.EmbeddedData.ReadInt32(68675);
+            flagValue = Licensing.EmbeddedData.ReadInt32(68675);
           } else {
-            flagValue = Resources2.EmbeddedData.ReadInt32(68679);
+            flagValue = Licensing.EmbeddedData.ReadInt32(68679);
           }
           byte value = (byte)flagValue;
           IntPtr ptr = buffer;
@@ -340,16 +340,16 @@ namespace Alea {
               // A struct-typed target is taken to carry a named field whose IR type is an array.
               // The rank is the length of that array, for example 3 entries gives rank 3.
               if (targetType.TryStruct != null) {
-                int rank = targetType.Struct.FieldInfo(Resources2.StringPool.ReadString(58388)).Type.Array.Length;
+                int rank = targetType.Struct.FieldInfo(Licensing.StringPool.ReadString(58388)).Type.Array.Length;
                 return FSharpOption<IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(instance, rank));
               } else if (targetType.TryArray != null) {
                 int arrayRank;
                 // An array target has one of two fixed ranks, 2D or not, each loaded from embedded
                 // data.
                 if (targetType.TryArray2D != null) {
-                  arrayRank = Resources2.EmbeddedData.ReadInt32(68687);
+                  arrayRank = Licensing.EmbeddedData.ReadInt32(68687);
                 } else {
-                  arrayRank = Resources2.EmbeddedData.ReadInt32(68691);
+                  arrayRank = Licensing.EmbeddedData.ReadInt32(68691);
                 }
                 return FSharpOption<IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(instance, arrayRank));
               } else {
@@ -412,7 +412,7 @@ namespace Alea {
       {
         get
         {
-          return Resources2.BuilderRegistry2.PropertyBuilderPairList;
+          return Licensing.BuilderRegistry2.PropertyBuilderPairList;
         }
       }
 
@@ -421,7 +421,7 @@ namespace Alea {
       {
         get
         {
-          return Resources2.BuilderRegistry2.PropertyBuilderPair1;
+          return Licensing.BuilderRegistry2.PropertyBuilderPair1;
         }
       }
 
@@ -430,7 +430,7 @@ namespace Alea {
       {
         get
         {
-          return Resources2.BuilderRegistry2.PropertyBuilderPair2;
+          return Licensing.BuilderRegistry2.PropertyBuilderPair2;
         }
       }
 
@@ -439,7 +439,7 @@ namespace Alea {
       {
         get
         {
-          return Resources2.BuilderRegistry2.PropertyBuilderPair3;
+          return Licensing.BuilderRegistry2.PropertyBuilderPair3;
         }
       }
     }
@@ -453,55 +453,55 @@ namespace Alea {
       /// </summary>
       static CustomCallBuilders()
       {
-        Resources2.BuilderRegistry2.RegistryVersion = Resources2.EmbeddedData.ReadInt32(76963);
+        Licensing.BuilderRegistry2.RegistryVersion = Licensing.EmbeddedData.ReadInt32(76963);
       }
 
       [CompilationMapping(SourceConstructFlags.Value)]
       public static Builders.ICustomCallBuilder OperatorToIntBuilder
       {
-        get { return Resources2.BuilderRegistry2.CallBuilder; }
+        get { return Licensing.BuilderRegistry2.CallBuilder; }
       }
 
       [CompilationMapping(SourceConstructFlags.Value)]
       public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorDefaultOf
       {
-        get { return Resources2.BuilderRegistry2.CallBuilderPair1; }
+        get { return Licensing.BuilderRegistry2.CallBuilderPair1; }
       }
 
       [CompilationMapping(SourceConstructFlags.Value)]
       public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorFst
       {
-        get { return Resources2.BuilderRegistry2.CallBuilderPair2; }
+        get { return Licensing.BuilderRegistry2.CallBuilderPair2; }
       }
 
       [CompilationMapping(SourceConstructFlags.Value)]
       public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorSnd
       {
-        get { return Resources2.BuilderRegistry2.CallBuilderPair3; }
+        get { return Licensing.BuilderRegistry2.CallBuilderPair3; }
       }
 
       [CompilationMapping(SourceConstructFlags.Value)]
       public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorUnaryPlus
       {
-        get { return Resources2.BuilderRegistry2.CallBuilderPair4; }
+        get { return Licensing.BuilderRegistry2.CallBuilderPair4; }
       }
 
       [CompilationMapping(SourceConstructFlags.Value)]
       public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorUnaryNegation
       {
-        get { return Resources2.BuilderRegistry2.CallBuilderPair5; }
+        get { return Licensing.BuilderRegistry2.CallBuilderPair5; }
       }
 
       [CompilationMapping(SourceConstructFlags.Value)]
       public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorLogicalNot
       {
-        get { return Resources2.BuilderRegistry2.CallBuilderPair6; }
+        get { return Licensing.BuilderRegistry2.CallBuilderPair6; }
       }
 
       [CompilationMapping(SourceConstructFlags.Value)]
       public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorNot
       {
-        get { return Resources2.BuilderRegistry2.CallBuilderPair7; }
+        get { return Licensing.BuilderRegistry2.CallBuilderPair7; }
       }
     }
   }

@@ -3,7 +3,7 @@ using System.Linq;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Alea.IL;
-using Constructs;
+using static Alea.Constructs;
 using System.Text.RegularExpressions;
 
 namespace Alea

@@ -5,7 +5,6 @@ namespace Alea
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Control;
     using Microsoft.FSharp.Collections;
-    using Native;
     using Licensing;
 
     /// <summary>

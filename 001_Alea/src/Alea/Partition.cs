@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using Builders;
-using Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Licensing;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

@@ -4,8 +4,8 @@ using System.Reflection;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Alea;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Licensing;
 
 namespace Alea

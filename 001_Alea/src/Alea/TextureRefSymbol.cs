@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Alea.Constructs;
-using Alea.Builders;
+using static Alea.Constructs;
+using static Alea.Builders;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 

@@ -9,8 +9,8 @@ namespace Alea
     using Microsoft.FSharp.Collections;
     using Microsoft.FSharp.Control;
     using Microsoft.FSharp.Core;
-    using Builders;
-    using Constructs;
+    using static Alea.Builders;
+    using static Alea.Constructs;
     using Licensing;
 
     /// <summary>

@@ -88,10 +88,10 @@ namespace Alea
         /// </summary>
         public int GetHashCode(IEqualityComparer comp)
         {
-            var acc1 = Resources2.Hashing.GetValue(3416);
-            acc1 = Resources2.Hashing.GetValue(3420) + (this.z + ((acc1 << Resources2.Hashing.GetValue(3424)) + (acc1 >> Resources2.Hashing.GetValue(3428))));
-            acc1 = Resources2.Hashing.GetValue(3432) + (this.y + ((acc1 << Resources2.Hashing.GetValue(3436)) + (acc1 >> Resources2.Hashing.GetValue(3440))));
-            acc1 = Resources2.Hashing.GetValue(3444) + (this.x + ((acc1 << Resources2.Hashing.GetValue(3448)) + (acc1 >> Resources2.Hashing.GetValue(3452))));
+            var acc1 = Licensing.EmbeddedData.GetValue(3416);
+            acc1 = Licensing.EmbeddedData.GetValue(3420) + (this.z + ((acc1 << Licensing.EmbeddedData.GetValue(3424)) + (acc1 >> Licensing.EmbeddedData.GetValue(3428))));
+            acc1 = Licensing.EmbeddedData.GetValue(3432) + (this.y + ((acc1 << Licensing.EmbeddedData.GetValue(3436)) + (acc1 >> Licensing.EmbeddedData.GetValue(3440))));
+            acc1 = Licensing.EmbeddedData.GetValue(3444) + (this.x + ((acc1 << Licensing.EmbeddedData.GetValue(3448)) + (acc1 >> Licensing.EmbeddedData.GetValue(3452))));
             return acc1;
         }
 

@@ -59,8 +59,8 @@ namespace Alea
         /// </summary>
         public int GetHashCode(IEqualityComparer comp)
         {
-            var acc1 = Resources2.Hashing.GetValue(3500);
-            acc1 = Resources2.Hashing.GetValue(3504) + (((this.x << Resources2.Hashing.GetValue(3508)) ^ this.x) + ((acc1 << Resources2.Hashing.GetValue(3512)) + (acc1 >> Resources2.Hashing.GetValue(3516))));
+            var acc1 = Licensing.EmbeddedData.GetValue(3500);
+            acc1 = Licensing.EmbeddedData.GetValue(3504) + (((this.x << Licensing.EmbeddedData.GetValue(3508)) ^ this.x) + ((acc1 << Licensing.EmbeddedData.GetValue(3512)) + (acc1 >> Licensing.EmbeddedData.GetValue(3516))));
             return acc1;
         }
 
@@ -180,9 +180,9 @@ namespace Alea
         /// </summary>
         public int GetHashCode(IEqualityComparer comp)
         {
-            var acc1 = Resources2.Hashing.GetValue(3560);
-            acc1 = Resources2.Hashing.GetValue(3564) + (((this.y << Resources2.Hashing.GetValue(3568)) ^ this.y) + ((acc1 << Resources2.Hashing.GetValue(3572)) + (acc1 >> Resources2.Hashing.GetValue(3576))));
-            acc1 = Resources2.Hashing.GetValue(3580) + (((this.x << Resources2.Hashing.GetValue(3584)) ^ this.x) + ((acc1 << Resources2.Hashing.GetValue(3588)) + (acc1 >> Resources2.Hashing.GetValue(3592))));
+            var acc1 = Licensing.EmbeddedData.GetValue(3560);
+            acc1 = Licensing.EmbeddedData.GetValue(3564) + (((this.y << Licensing.EmbeddedData.GetValue(3568)) ^ this.y) + ((acc1 << Licensing.EmbeddedData.GetValue(3572)) + (acc1 >> Licensing.EmbeddedData.GetValue(3576))));
+            acc1 = Licensing.EmbeddedData.GetValue(3580) + (((this.x << Licensing.EmbeddedData.GetValue(3584)) ^ this.x) + ((acc1 << Licensing.EmbeddedData.GetValue(3588)) + (acc1 >> Licensing.EmbeddedData.GetValue(3592))));
             return acc1;
         }
 

@@ -34,11 +34,11 @@ namespace Alea
             // A null or non-int2 argument fails this type test and takes the early return. The
             // comparer argument is never consulted.
             if (!LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<int2>(obj))
-                return Resources2.Hashing.GetValue(5232) != 0;
+                return Licensing.EmbeddedData.GetValue(5232) != 0;
             int2 other = (int2)obj;
             if (x == other.x)
                 return y == other.y;
-            return Resources2.Hashing.GetValue(5236) != 0;
+            return Licensing.EmbeddedData.GetValue(5236) != 0;
         }
 
         public override string ToString()
@@ -46,22 +46,22 @@ namespace Alea
             // The table format must take exactly two ints, matching the curried function type and
             // the Tuple<int, int> argument here.
             FSharpFunc<int, FSharpFunc<int, string>> printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, string>>>(
-                new Resources2.SourceComparers.Int2Prefix(),
-                new PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string, Tuple<int, int>>(Resources2.StringTable.GetString(3996)));
-            return FSharpFunc<int, int>.InvokeFast<string>(new Resources2.SourceComparers.Int2Printer(printer), x, y);
+                new Licensing.SourceComparers.Int2Prefix(),
+                new PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string, Tuple<int, int>>(Licensing.StringPool.GetString(3996)));
+            return FSharpFunc<int, int>.InvokeFast<string>(new Licensing.SourceComparers.Int2Printer(printer), x, y);
         }
 
         public bool Equals(int2 obj)
         {
             if (x == obj.x)
                 return y == obj.y;
-            return Resources2.Hashing.GetValue(5240) != 0;
+            return Licensing.EmbeddedData.GetValue(5240) != 0;
         }
 
         public override bool Equals(object obj)
         {
             if (!LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<int2>(obj))
-                return Resources2.Hashing.GetValue(5244) != 0;
+                return Licensing.EmbeddedData.GetValue(5244) != 0;
             return Equals((int2)obj);
         }
 
@@ -76,17 +76,17 @@ namespace Alea
             int left = x;
             int right = other.x;
             if (left < right)
-                result = Resources2.Hashing.GetValue(5172);
+                result = Licensing.EmbeddedData.GetValue(5172);
             else
                 result = left > right ? 1 : 0;
-            if (result < Resources2.Hashing.GetValue(5176))
+            if (result < Licensing.EmbeddedData.GetValue(5176))
                 return result;
-            if (result > Resources2.Hashing.GetValue(5180))
+            if (result > Licensing.EmbeddedData.GetValue(5180))
                 return result;
             left = y;
             right = other.y;
             if (left < right)
-                return Resources2.Hashing.GetValue(5184);
+                return Licensing.EmbeddedData.GetValue(5184);
             return left > right ? 1 : 0;
         }
 
@@ -104,17 +104,17 @@ namespace Alea
             int left = x;
             int right = other.x;
             if (left < right)
-                result = Resources2.Hashing.GetValue(5188);
+                result = Licensing.EmbeddedData.GetValue(5188);
             else
                 result = left > right ? 1 : 0;
-            if (result < Resources2.Hashing.GetValue(5192))
+            if (result < Licensing.EmbeddedData.GetValue(5192))
                 return result;
-            if (result > Resources2.Hashing.GetValue(5196))
+            if (result > Licensing.EmbeddedData.GetValue(5196))
                 return result;
             left = y;
             right = other.y;
             if (left < right)
-                return Resources2.Hashing.GetValue(5200);
+                return Licensing.EmbeddedData.GetValue(5200);
             return left > right ? 1 : 0;
         }
 
@@ -122,9 +122,9 @@ namespace Alea
         {
             // Folds y and then x into the running value. Only the fields that Equals compares feed
             // in, so equal values hash alike.
-            int hash = Resources2.Hashing.GetValue(5204);
-            hash = Resources2.Hashing.GetValue(5208) + (y + ((hash << Resources2.Hashing.GetValue(5212)) + (hash >> Resources2.Hashing.GetValue(5216))));
-            hash = Resources2.Hashing.GetValue(5220) + (x + ((hash << Resources2.Hashing.GetValue(5224)) + (hash >> Resources2.Hashing.GetValue(5228))));
+            int hash = Licensing.EmbeddedData.GetValue(5204);
+            hash = Licensing.EmbeddedData.GetValue(5208) + (y + ((hash << Licensing.EmbeddedData.GetValue(5212)) + (hash >> Licensing.EmbeddedData.GetValue(5216))));
+            hash = Licensing.EmbeddedData.GetValue(5220) + (x + ((hash << Licensing.EmbeddedData.GetValue(5224)) + (hash >> Licensing.EmbeddedData.GetValue(5228))));
             return hash;
         }
 

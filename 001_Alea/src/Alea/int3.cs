@@ -36,7 +36,7 @@ namespace Alea
             // A null or non-int3 argument fails this type test and takes the early return. The
             // comparer argument is never used.
             if (!LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<int3>(obj))
-                return Resources2.Hashing.GetValue(5344) != 0;
+                return Licensing.EmbeddedData.GetValue(5344) != 0;
             int3 other = (int3)obj;
             // Fields are checked in x, y, z order, and the first mismatch leaves early, so later
             // fields are read only after earlier ones match.
@@ -44,9 +44,9 @@ namespace Alea
             {
                 if (y == other.y)
                     return z == other.z;
-                return Resources2.Hashing.GetValue(5348) != 0;
+                return Licensing.EmbeddedData.GetValue(5348) != 0;
             }
-            return Resources2.Hashing.GetValue(5352) != 0;
+            return Licensing.EmbeddedData.GetValue(5352) != 0;
         }
 
         public override string ToString()
@@ -54,9 +54,9 @@ namespace Alea
             // The table format must take exactly three ints, matching the curried function type
             // and the Tuple<int, int, int> argument.
             FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>> printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>(
-                new Resources2.SourceComparers.Int3Prefix(),
-                new PrintfFormat<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>, Unit, string, string, Tuple<int, int, int>>(Resources2.StringTable.GetString(4011)));
-            return FSharpFunc<int, int>.InvokeFast<int, string>(new Resources2.SourceComparers.Int3Printer(printer), x, y, z);
+                new Licensing.SourceComparers.Int3Prefix(),
+                new PrintfFormat<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>, Unit, string, string, Tuple<int, int, int>>(Licensing.StringPool.GetString(4011)));
+            return FSharpFunc<int, int>.InvokeFast<int, string>(new Licensing.SourceComparers.Int3Printer(printer), x, y, z);
         }
 
         public bool Equals(int3 obj)
@@ -65,15 +65,15 @@ namespace Alea
             {
                 if (y == obj.y)
                     return z == obj.z;
-                return Resources2.Hashing.GetValue(5356) != 0;
+                return Licensing.EmbeddedData.GetValue(5356) != 0;
             }
-            return Resources2.Hashing.GetValue(5360) != 0;
+            return Licensing.EmbeddedData.GetValue(5360) != 0;
         }
 
         public override bool Equals(object obj)
         {
             if (!LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<int3>(obj))
-                return Resources2.Hashing.GetValue(5364) != 0;
+                return Licensing.EmbeddedData.GetValue(5364) != 0;
             return Equals((int3)obj);
         }
 
@@ -88,29 +88,29 @@ namespace Alea
             int left = x;
             int right = other.x;
             if (left < right)
-                output = Resources2.Hashing.GetValue(5248);
+                output = Licensing.EmbeddedData.GetValue(5248);
             else
                 output = left > right ? 1 : 0;
             // Any nonzero result from an earlier field is returned as is, and later fields are not
             // read.
-            if (output < Resources2.Hashing.GetValue(5252))
+            if (output < Licensing.EmbeddedData.GetValue(5252))
                 return output;
-            if (output > Resources2.Hashing.GetValue(5256))
+            if (output > Licensing.EmbeddedData.GetValue(5256))
                 return output;
             left = y;
             right = other.y;
             if (left < right)
-                output = Resources2.Hashing.GetValue(5260);
+                output = Licensing.EmbeddedData.GetValue(5260);
             else
                 output = left > right ? 1 : 0;
-            if (output < Resources2.Hashing.GetValue(5264))
+            if (output < Licensing.EmbeddedData.GetValue(5264))
                 return output;
-            if (output > Resources2.Hashing.GetValue(5268))
+            if (output > Licensing.EmbeddedData.GetValue(5268))
                 return output;
             left = z;
             right = other.z;
             if (left < right)
-                return Resources2.Hashing.GetValue(5272);
+                return Licensing.EmbeddedData.GetValue(5272);
             return left > right ? 1 : 0;
         }
 
@@ -128,27 +128,27 @@ namespace Alea
             int left = x;
             int right = other.x;
             if (left < right)
-                output = Resources2.Hashing.GetValue(5276);
+                output = Licensing.EmbeddedData.GetValue(5276);
             else
                 output = left > right ? 1 : 0;
-            if (output < Resources2.Hashing.GetValue(5280))
+            if (output < Licensing.EmbeddedData.GetValue(5280))
                 return output;
-            if (output > Resources2.Hashing.GetValue(5284))
+            if (output > Licensing.EmbeddedData.GetValue(5284))
                 return output;
             left = y;
             right = other.y;
             if (left < right)
-                output = Resources2.Hashing.GetValue(5288);
+                output = Licensing.EmbeddedData.GetValue(5288);
             else
                 output = left > right ? 1 : 0;
-            if (output < Resources2.Hashing.GetValue(5292))
+            if (output < Licensing.EmbeddedData.GetValue(5292))
                 return output;
-            if (output > Resources2.Hashing.GetValue(5296))
+            if (output > Licensing.EmbeddedData.GetValue(5296))
                 return output;
             left = z;
             right = other.z;
             if (left < right)
-                return Resources2.Hashing.GetValue(5300);
+                return Licensing.EmbeddedData.GetValue(5300);
             return left > right ? 1 : 0;
         }
 
@@ -156,10 +156,10 @@ namespace Alea
         {
             // Folds z, then y, then x into the running value. Only the fields Equals compares
             // contribute, so equal values hash alike.
-            int hash = Resources2.Hashing.GetValue(5304);
-            hash = Resources2.Hashing.GetValue(5308) + (z + ((hash << Resources2.Hashing.GetValue(5312)) + (hash >> Resources2.Hashing.GetValue(5316))));
-            hash = Resources2.Hashing.GetValue(5320) + (y + ((hash << Resources2.Hashing.GetValue(5324)) + (hash >> Resources2.Hashing.GetValue(5328))));
-            hash = Resources2.Hashing.GetValue(5332) + (x + ((hash << Resources2.Hashing.GetValue(5336)) + (hash >> Resources2.Hashing.GetValue(5340))));
+            int hash = Licensing.EmbeddedData.GetValue(5304);
+            hash = Licensing.EmbeddedData.GetValue(5308) + (z + ((hash << Licensing.EmbeddedData.GetValue(5312)) + (hash >> Licensing.EmbeddedData.GetValue(5316))));
+            hash = Licensing.EmbeddedData.GetValue(5320) + (y + ((hash << Licensing.EmbeddedData.GetValue(5324)) + (hash >> Licensing.EmbeddedData.GetValue(5328))));
+            hash = Licensing.EmbeddedData.GetValue(5332) + (x + ((hash << Licensing.EmbeddedData.GetValue(5336)) + (hash >> Licensing.EmbeddedData.GetValue(5340))));
             return hash;
         }
 

@@ -38,7 +38,7 @@ namespace Alea
             // A null or non-int4 argument fails this type test and takes the early return. The
             // comparer argument is never used.
             if (!LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<int4>(obj))
-                return Resources2.Hashing.GetValue(5500) != 0;
+                return Licensing.EmbeddedData.GetValue(5500) != 0;
             int4 other = (int4)obj;
             // Fields are checked in x, y, z, w order, and each mismatch returns at once, so w is
             // read only when the first three match.
@@ -48,11 +48,11 @@ namespace Alea
                 {
                     if (z == other.z)
                         return w == other.w;
-                    return Resources2.Hashing.GetValue(5504) != 0;
+                    return Licensing.EmbeddedData.GetValue(5504) != 0;
                 }
-                return Resources2.Hashing.GetValue(5508) != 0;
+                return Licensing.EmbeddedData.GetValue(5508) != 0;
             }
-            return Resources2.Hashing.GetValue(5512) != 0;
+            return Licensing.EmbeddedData.GetValue(5512) != 0;
         }
 
         public override string ToString()
@@ -60,9 +60,9 @@ namespace Alea
             // The table format must take exactly four ints, matching the curried function type and
             // the Tuple<int, int, int, int> argument.
             FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>> printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>>(
-                new Resources2.SourceComparers.Int4Prefix(),
-                new PrintfFormat<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>, Unit, string, string, Tuple<int, int, int, int>>(Resources2.StringTable.GetString(4032)));
-            return FSharpFunc<int, int>.InvokeFast<int, int, string>(new Resources2.SourceComparers.Int4Printer(printer), x, y, z, w);
+                new Licensing.SourceComparers.Int4Prefix(),
+                new PrintfFormat<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>, Unit, string, string, Tuple<int, int, int, int>>(Licensing.StringPool.GetString(4032)));
+            return FSharpFunc<int, int>.InvokeFast<int, int, string>(new Licensing.SourceComparers.Int4Printer(printer), x, y, z, w);
         }
 
         public bool Equals(int4 obj)
@@ -73,17 +73,17 @@ namespace Alea
                 {
                     if (z == obj.z)
                         return w == obj.w;
-                    return Resources2.Hashing.GetValue(5516) != 0;
+                    return Licensing.EmbeddedData.GetValue(5516) != 0;
                 }
-                return Resources2.Hashing.GetValue(5520) != 0;
+                return Licensing.EmbeddedData.GetValue(5520) != 0;
             }
-            return Resources2.Hashing.GetValue(5524) != 0;
+            return Licensing.EmbeddedData.GetValue(5524) != 0;
         }
 
         public override bool Equals(object obj)
         {
             if (!LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<int4>(obj))
-                return Resources2.Hashing.GetValue(5528) != 0;
+                return Licensing.EmbeddedData.GetValue(5528) != 0;
             return Equals((int4)obj);
         }
 
@@ -99,38 +99,38 @@ namespace Alea
             int left = x;
             int right = other.x;
             if (left < right)
-                result = Resources2.Hashing.GetValue(5368);
+                result = Licensing.EmbeddedData.GetValue(5368);
             else
                 result = left > right ? 1 : 0;
             // A nonzero result for x ends the comparison here. The same check follows y and z.
-            if (result < Resources2.Hashing.GetValue(5372))
+            if (result < Licensing.EmbeddedData.GetValue(5372))
                 return result;
-            if (result > Resources2.Hashing.GetValue(5376))
+            if (result > Licensing.EmbeddedData.GetValue(5376))
                 return result;
             left = y;
             right = other.y;
             if (left < right)
-                result = Resources2.Hashing.GetValue(5380);
+                result = Licensing.EmbeddedData.GetValue(5380);
             else
                 result = left > right ? 1 : 0;
-            if (result < Resources2.Hashing.GetValue(5384))
+            if (result < Licensing.EmbeddedData.GetValue(5384))
                 return result;
-            if (result > Resources2.Hashing.GetValue(5388))
+            if (result > Licensing.EmbeddedData.GetValue(5388))
                 return result;
             left = z;
             right = other.z;
             if (left < right)
-                result = Resources2.Hashing.GetValue(5392);
+                result = Licensing.EmbeddedData.GetValue(5392);
             else
                 result = left > right ? 1 : 0;
-            if (result < Resources2.Hashing.GetValue(5396))
+            if (result < Licensing.EmbeddedData.GetValue(5396))
                 return result;
-            if (result > Resources2.Hashing.GetValue(5400))
+            if (result > Licensing.EmbeddedData.GetValue(5400))
                 return result;
             left = w;
             right = other.w;
             if (left < right)
-                return Resources2.Hashing.GetValue(5404);
+                return Licensing.EmbeddedData.GetValue(5404);
             return left > right ? 1 : 0;
         }
 
@@ -149,37 +149,37 @@ namespace Alea
             int left = x;
             int right = other.x;
             if (left < right)
-                result = Resources2.Hashing.GetValue(5408);
+                result = Licensing.EmbeddedData.GetValue(5408);
             else
                 result = left > right ? 1 : 0;
-            if (result < Resources2.Hashing.GetValue(5412))
+            if (result < Licensing.EmbeddedData.GetValue(5412))
                 return result;
-            if (result > Resources2.Hashing.GetValue(5416))
+            if (result > Licensing.EmbeddedData.GetValue(5416))
                 return result;
             left = y;
             right = other.y;
             if (left < right)
-                result = Resources2.Hashing.GetValue(5420);
+                result = Licensing.EmbeddedData.GetValue(5420);
             else
                 result = left > right ? 1 : 0;
-            if (result < Resources2.Hashing.GetValue(5424))
+            if (result < Licensing.EmbeddedData.GetValue(5424))
                 return result;
-            if (result > Resources2.Hashing.GetValue(5428))
+            if (result > Licensing.EmbeddedData.GetValue(5428))
                 return result;
             left = z;
             right = other.z;
             if (left < right)
-                result = Resources2.Hashing.GetValue(5432);
+                result = Licensing.EmbeddedData.GetValue(5432);
             else
                 result = left > right ? 1 : 0;
-            if (result < Resources2.Hashing.GetValue(5436))
+            if (result < Licensing.EmbeddedData.GetValue(5436))
                 return result;
-            if (result > Resources2.Hashing.GetValue(5440))
+            if (result > Licensing.EmbeddedData.GetValue(5440))
                 return result;
             left = w;
             right = other.w;
             if (left < right)
-                return Resources2.Hashing.GetValue(5444);
+                return Licensing.EmbeddedData.GetValue(5444);
             return left > right ? 1 : 0;
         }
 
@@ -187,11 +187,11 @@ namespace Alea
         {
             // Folds w, z, y and then x into the running value, shifting it before each field is
             // added. Only the fields Equals compares contribute, so equal values hash alike.
-            int hash = Resources2.Hashing.GetValue(5448);
-            hash = Resources2.Hashing.GetValue(5452) + (w + ((hash << Resources2.Hashing.GetValue(5456)) + (hash >> Resources2.Hashing.GetValue(5460))));
-            hash = Resources2.Hashing.GetValue(5464) + (z + ((hash << Resources2.Hashing.GetValue(5468)) + (hash >> Resources2.Hashing.GetValue(5472))));
-            hash = Resources2.Hashing.GetValue(5476) + (y + ((hash << Resources2.Hashing.GetValue(5480)) + (hash >> Resources2.Hashing.GetValue(5484))));
-            hash = Resources2.Hashing.GetValue(5488) + (x + ((hash << Resources2.Hashing.GetValue(5492)) + (hash >> Resources2.Hashing.GetValue(5496))));
+            int hash = Licensing.EmbeddedData.GetValue(5448);
+            hash = Licensing.EmbeddedData.GetValue(5452) + (w + ((hash << Licensing.EmbeddedData.GetValue(5456)) + (hash >> Licensing.EmbeddedData.GetValue(5460))));
+            hash = Licensing.EmbeddedData.GetValue(5464) + (z + ((hash << Licensing.EmbeddedData.GetValue(5468)) + (hash >> Licensing.EmbeddedData.GetValue(5472))));
+            hash = Licensing.EmbeddedData.GetValue(5476) + (y + ((hash << Licensing.EmbeddedData.GetValue(5480)) + (hash >> Licensing.EmbeddedData.GetValue(5484))));
+            hash = Licensing.EmbeddedData.GetValue(5488) + (x + ((hash << Licensing.EmbeddedData.GetValue(5492)) + (hash >> Licensing.EmbeddedData.GetValue(5496))));
             return hash;
         }
 

@@ -1,6 +1,6 @@
 using System.Configuration;
 using System;
-using Alea.SettingElements;
+using static Alea.SettingElements;
 
 namespace Alea
 {

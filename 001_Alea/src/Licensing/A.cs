@@ -67,6 +67,57 @@ using System;
       // Interning makes repeated reads of one offset return the same instance.
       return String.Intern(text);
     }
+
+   internal static string GetString(int offset) { return ReadString(offset); }
+
+   internal static string GetMessage(int offset) { return ReadString(offset); }
+  }
+
+ /// <summary>
+ /// Reads the numbers and packed blocks that the code keeps beside its strings. The blob is built
+ /// once per AppDomain from the manifest resource, the same way StringPool builds its own.
+ /// </summary>
+ internal class EmbeddedData
+  {
+   internal static readonly byte[] DataBlob;
+
+   static EmbeddedData()
+    {
+      if (DataBlob == null)
+       {
+         var resourceName = "QWxlYSQ=";
+         var resourceNameBytes = Convert.FromBase64String(resourceName);
+         resourceName = System.Text.Encoding.UTF8.GetString(resourceNameBytes, 0, resourceNameBytes.Length);
+         var resourceStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
+         DataBlob = AssemblyKeyHelper.ComputeHash(97L, resourceStream);
+       }
+    }
+
+   internal static int ReadInt32(int offset) { return BitConverter.ToInt32(DataBlob, offset); }
+
+   internal static long ReadInt64(int offset) { return BitConverter.ToInt64(DataBlob, offset); }
+
+   internal static float ReadSingle(int offset) { return BitConverter.ToSingle(DataBlob, offset); }
+
+   internal static double ReadDouble(int offset) { return BitConverter.ToDouble(DataBlob, offset); }
+
+   internal static IntPtr GetIntPtr(int offset) { return new IntPtr(ReadInt64(offset)); }
+
+   internal static int GetInt(int offset) { return ReadInt32(offset); }
+
+   internal static int GetValue(int offset) { return ReadInt32(offset); }
+
+   internal static int Int32(int offset) { return ReadInt32(offset); }
+
+   /// <summary>
+   /// Copies as many bytes as the destination array holds, starting at offset.
+   /// </summary>
+   internal static void CopyPackedBlock(Array destination, int offset)
+    {
+      Buffer.BlockCopy(DataBlob, offset, destination, 0, Buffer.ByteLength(destination));
+    }
+
+   internal static void Fill(Array destination, int offset) { CopyPackedBlock(destination, offset); }
   }
 }
 

@@ -5,8 +5,8 @@ using System.Text.RegularExpressions;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 
-using Alea.Builders;
-using Alea.Overrides;
+using static Alea.Builders;
+using static Alea.Overrides;
 
 namespace Licensing
 {

@@ -4,7 +4,7 @@ namespace Licensing {
   /// and optional stream or contexts at construction and performs nothing until Invoke is called
   /// with unit.
   /// </summary>
-  internal static class ClosureHelpers {
+  internal static partial class ClosureHelpers {
     [global::System.Serializable]
     internal class TypeCurryClosure : global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.Unit>> {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]

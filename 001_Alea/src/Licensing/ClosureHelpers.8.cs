@@ -3,8 +3,8 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using Microsoft.FSharp.Core;
 using Alea;
-using Alea.Builders;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Constructs;
 using Math = System.Math;
 using Dbg = System.Diagnostics.Debug;
 namespace Licensing

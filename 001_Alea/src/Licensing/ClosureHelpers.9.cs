@@ -9,9 +9,9 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 
 using Alea;
-using Alea.Builders;
-using Alea.Compilation;
-using Alea.Constructs;
+using static Alea.Builders;
+using static Alea.Compilation;
+using static Alea.Constructs;
 
 namespace Licensing
 {
@@ -605,7 +605,7 @@ namespace Licensing
 		}
 
 		[Serializable]
-		internal partial class AutoSymbolsContinuation<T> : FSharpFunc<Dictionary<GlobalSymbol, string>, Template<Entry<Tuple<T, FSharpFunc<Unit, GpuModuleEntities>>>>>
+		internal partial class AutoSymbolsContinuation<T> : global::Microsoft.FSharp.Core.FSharpFunc<global::System.Collections.Generic.Dictionary<global::Alea.GlobalSymbol, string>, global::Alea.Template<global::Alea.Entry<global::System.Tuple<T, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Alea.GpuModuleEntities>>>>>
 		{
 			public GpuModuleSymbols symbols;
 

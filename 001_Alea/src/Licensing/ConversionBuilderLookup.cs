@@ -2,9 +2,9 @@ using System;
 using System.Reflection;
 using Microsoft.FSharp.Core;
 using Alea;
-using Alea.Builders;
-using Alea.Constructs;
-using Alea.Overrides;
+using static Alea.Builders;
+using static Alea.Constructs;
+using static Alea.Overrides;
 
 namespace Licensing
 {

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-using Alea.CUDAInterop;
+using static Alea.CUDAInterop;
 
 namespace Licensing
 {

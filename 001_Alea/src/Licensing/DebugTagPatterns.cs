@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.Text.RegularExpressions;
-using Mono.Cecil;
 using Microsoft.FSharp.Core;
 
 namespace Licensing

@@ -8,7 +8,7 @@ namespace Licensing
     /// </summary>
     [global::Microsoft.FSharp.Core.CompilationRepresentation(global::Microsoft.FSharp.Core.CompilationRepresentationFlags.ModuleSuffix)]
     [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Module)]
-    internal static class ExpressionBuilders
+    internal static partial class ExpressionBuilders
     {
         /// <summary>
         /// Takes two types, an expression, a bound variable and a body expression as one tuple. The

@@ -8,7 +8,6 @@ using System.Numerics;
 
 
 internal static partial class ExpressionBuilders {
-  [Serializable]
   internal partial class UnusedPairMatcher : FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr>>> {
     /// <summary>
     /// Forwards unchanged, so a None from UnaryCallPattern04 passes straight back to the caller as

@@ -4,7 +4,7 @@ using System.Threading;
 using Microsoft.FSharp.Control;
 using Alea;
 using Alea.cuBLAS;
-using Alea.cuBLAS.Interop;
+using static Alea.cuBLAS.Interop;
 
 namespace Licensing
 {

@@ -1,6 +1,6 @@
 using Licensing;
 using Alea;
-using Alea.SettingElements;
+using static Alea.SettingElements;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Linq;

@@ -3,7 +3,7 @@ namespace Licensing {
     using System.Security;
     using System.Text;
     using System.Runtime.InteropServices;
-    using Alea.NVVMInterop;
+    using static Alea.NVVMInterop;
     using Microsoft.FSharp.Core;
     using UnmanagedType = System.Runtime.InteropServices.UnmanagedType;
 

@@ -5,7 +5,6 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Control;
 using Alea;
 using Alea.CSharp;
-using Alea.Parallel;
 using Alea.LBFGS;
 
 namespace Licensing

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using Microsoft.FSharp.Core;
 using Alea.CSharp;
-using Alea.Parallel;
 using Licensing;
 
 namespace Alea.LBFGS

@@ -1,6 +1,5 @@
 using System;
 using Microsoft.FSharp.Core;
-using Alea.CuBase;
 using Alea.IL;
 using GpuKernels;
 

@@ -1,5 +1,4 @@
 using System;
-using Alea.CuBase;
 using Microsoft.FSharp.Core;
 
 namespace Alea.LibParallel

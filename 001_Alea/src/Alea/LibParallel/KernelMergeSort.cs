@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
-using Alea.Base;
-using Alea.Base.Layout;
 using Alea.IL;
 using Alea.IL.Layers;
 using Alea.CSharp;

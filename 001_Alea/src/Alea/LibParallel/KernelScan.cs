@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Alea.Base;
 using Alea.IL;
 using Alea.IL.Layers;
 using Alea.CSharp;

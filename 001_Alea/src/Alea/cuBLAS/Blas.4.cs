@@ -1,5 +1,3 @@
-using Alea.Cuda;
-using Alea.Cuda.Extension;
 using Licensing;
 using Microsoft.FSharp.Core;
 

@@ -1,5 +1,3 @@
-using Alea.CUDA;
-using Alea.CUDA.Utilities;
 using Licensing;
 
 using Microsoft.FSharp.Core;

@@ -1,7 +1,5 @@
 using System;
 using System.Threading;
-using Alea.CUDA;
-using Alea.CUDA.Utilities;
 using Licensing;
 using Microsoft.FSharp.Core;
 

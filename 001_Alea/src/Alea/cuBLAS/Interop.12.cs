@@ -197,7 +197,7 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal partial class FillOperationLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal partial class FillOperationLoader : FSharpFunc<Unit, Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
         {
             /// <summary>
             /// This part of FillOperationLoader declares only the constructor; its Invoke override

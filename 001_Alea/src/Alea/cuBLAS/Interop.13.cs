@@ -2,11 +2,6 @@ using System;
 using Microsoft.FSharp.Core;
 using Alea;
 using Alea.Interop;
-using Alea.CUDA;
-using Alea.CUDA.Utilities;
-using Alea.CUDA.IL;
-using Alea.CUDA.IL.Driver;
-using Alea.CUDA.Unsafe;
 using Alea.cuBLAS;
 
 namespace Alea.cuBLAS
@@ -318,7 +313,7 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal partial class SideFillOperationDiagLoaderFour : FSharpFunc<Unit, Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>
+    internal partial class SideFillOperationDiagLoaderFour : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
     {
       /// <summary>
       /// Internal parameterless constructor matching the other loaders, so instances can be created

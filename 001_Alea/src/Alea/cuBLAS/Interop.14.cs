@@ -1,5 +1,6 @@
 using System;
 using Microsoft.FSharp.Core;
+using Licensing;
 
 namespace Alea.cuBLAS
 {

@@ -17,7 +17,7 @@ namespace Alea.cuBLAS
         var ifunc = InteropUtil.Instance;
         // The routine name comes from the string pool by number rather than a literal, so changing
         // the number binds a different routine with the same signature.
-        var name = Resources2.StringPool.GetMessage(40726);
+        var name = Licensing.StringPool.GetMessage(40726);
         var returnType = typeof(Status);
         // Order matters: these types are positional and must follow the native routine's argument
         // order exactly. The leading IntPtr comes first in every loader in this file, ahead of the
@@ -64,7 +64,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(40765);
+        var name = Licensing.StringPool.GetMessage(40765);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -99,7 +99,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(40804);
+        var name = Licensing.StringPool.GetMessage(40804);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -133,7 +133,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(40841);
+        var name = Licensing.StringPool.GetMessage(40841);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -167,7 +167,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(40878);
+        var name = Licensing.StringPool.GetMessage(40878);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -201,7 +201,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(40915);
+        var name = Licensing.StringPool.GetMessage(40915);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -236,7 +236,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(40952);
+        var name = Licensing.StringPool.GetMessage(40952);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -266,7 +266,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(40993);
+        var name = Licensing.StringPool.GetMessage(40993);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -296,7 +296,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(41034);
+        var name = Licensing.StringPool.GetMessage(41034);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -326,7 +326,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(41075);
+        var name = Licensing.StringPool.GetMessage(41075);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -357,7 +357,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(41116);
+        var name = Licensing.StringPool.GetMessage(41116);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -386,7 +386,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(41155);
+        var name = Licensing.StringPool.GetMessage(41155);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -415,7 +415,7 @@ namespace Alea.cuBLAS
       public override Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var ifunc = InteropUtil.Instance;
-        var name = Resources2.StringPool.GetMessage(41194);
+        var name = Licensing.StringPool.GetMessage(41194);
         var returnType = typeof(Status);
         var parameterTypes = new Type[]
         {
@@ -433,7 +433,7 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal partial class IntIntPointerLoaderD : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    internal partial class IntIntPointerLoaderD : FSharpFunc<Unit, Func<nint, int, int, nint, int, nint, nint, int, Status>>
     {
       /// <summary>
       /// This class is partial, so its Invoke override lives in another part of the class and is

@@ -17,7 +17,7 @@ namespace Alea.cuBLAS
                 // The native routine's exported name is kept in a string table under a numeric id.
                 // The text it yields must match the exported symbol exactly, or the lookup cannot
                 // find it.
-                var name = Resources2.StringTable.GetString(41233);
+                var name = Licensing.StringPool.GetString(41233);
                 // Must equal the last generic argument of the delegate type, which is Status in
                 // every loader here.
                 var returnType = typeof(Status);
@@ -57,7 +57,7 @@ namespace Alea.cuBLAS
             public override Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41272);
+                var name = Licensing.StringPool.GetString(41272);
                 var returnType = typeof(Status);
                 // Each entry must match, in count and order, the generic arguments of the delegate
                 // type given to CreateUnmanagedFunction. Nothing checks the two against each other
@@ -98,7 +98,7 @@ namespace Alea.cuBLAS
             public override Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41309);
+                var name = Licensing.StringPool.GetString(41309);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -130,7 +130,7 @@ namespace Alea.cuBLAS
             public override Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41346);
+                var name = Licensing.StringPool.GetString(41346);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -162,7 +162,7 @@ namespace Alea.cuBLAS
             public override Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41383);
+                var name = Licensing.StringPool.GetString(41383);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -198,7 +198,7 @@ namespace Alea.cuBLAS
             public override Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41420);
+                var name = Licensing.StringPool.GetString(41420);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -228,7 +228,7 @@ namespace Alea.cuBLAS
             public override Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41443);
+                var name = Licensing.StringPool.GetString(41443);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -256,7 +256,7 @@ namespace Alea.cuBLAS
             public override Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41466);
+                var name = Licensing.StringPool.GetString(41466);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -284,7 +284,7 @@ namespace Alea.cuBLAS
             public override Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41489);
+                var name = Licensing.StringPool.GetString(41489);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -317,7 +317,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41512);
+                var name = Licensing.StringPool.GetString(41512);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -343,7 +343,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41537);
+                var name = Licensing.StringPool.GetString(41537);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -367,7 +367,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41562);
+                var name = Licensing.StringPool.GetString(41562);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -391,7 +391,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41587);
+                var name = Licensing.StringPool.GetString(41587);
                 var returnType = typeof(Status);
                 var paramTypes = new [] {
                     typeof(nint),
@@ -419,7 +419,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, int, nint, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = Resources2.StringTable.GetString(41612);
+                var name = Licensing.StringPool.GetString(41612);
                 var returnType = typeof(Status);
                 // The order here is nint, int, nint, unlike the nint, nint, int of the other
                 // FillMode loaders. Keep it in step with the delegate type this method returns; if

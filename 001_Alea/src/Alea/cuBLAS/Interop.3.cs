@@ -1,5 +1,4 @@
 using System;
-using Alea.CUDA;
 using Licensing;
 using Microsoft.FSharp.Core;
 

@@ -22,7 +22,7 @@ namespace Alea.cuBLAS
                 // for a Func of nine type arguments. A missing, extra or swapped entry gives a
                 // delegate whose shape disagrees with the native routine's arguments.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35298), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35298), typeof(Status),
                         new System.Type[]
                     {
                         typeof(int),
@@ -57,7 +57,7 @@ namespace Alea.cuBLAS
                 // type where the other loaders pass typeof(Status). If it were changed to
                 // typeof(Status), the bound routine would no longer agree with Action<string,
                 // int>.
-                return InteropUtil.Instance.genericInvokeHandle<Action<string, int>>(global::Resources2.StringPool.ReadString(35339), typeof(Unit),
+                return InteropUtil.Instance.genericInvokeHandle<Action<string, int>>(global::Licensing.StringPool.ReadString(35339), typeof(Unit),
                     new System.Type[]
                 {
                     typeof(string),
@@ -91,7 +91,7 @@ namespace Alea.cuBLAS
                 // different pool index, and a wrong index binds a different routine, which still
                 // fits the delegate shape whenever both share a signature.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35364), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35364), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -115,7 +115,7 @@ namespace Alea.cuBLAS
                 // This loader binds the name at its own pool index, with the same five-argument
                 // shape as loader A.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35393), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35393), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -138,7 +138,7 @@ namespace Alea.cuBLAS
             {
                 // The Type array is the same as in loaders A and B; only the pooled name differs.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35422), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35422), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -161,7 +161,7 @@ namespace Alea.cuBLAS
             {
                 // This is the last of the five-argument loaders that share this delegate shape.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35453), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35453), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -190,7 +190,7 @@ namespace Alea.cuBLAS
                 // generic arguments before Status. Adding or dropping one pair means editing the
                 // Func type and this array together.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35484), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35484), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -216,7 +216,7 @@ namespace Alea.cuBLAS
                 // The argument layout is the same as in loader A of this group, so only the pool
                 // index tells the routines apart.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35511), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35511), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -242,7 +242,7 @@ namespace Alea.cuBLAS
                 // The arrays must be kept identical across this group, and so must their agreement
                 // with the Func type.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35538), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35538), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -267,7 +267,7 @@ namespace Alea.cuBLAS
             {
                 // Only the pooled name differs from the other seven-argument loaders.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35567), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35567), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -292,7 +292,7 @@ namespace Alea.cuBLAS
             {
                 // Only the pooled name differs from the other seven-argument loaders.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35596), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35596), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -317,7 +317,7 @@ namespace Alea.cuBLAS
             {
                 // This is the last loader with the seven-argument shape.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
-                    global::Resources2.StringPool.ReadString(35625), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35625), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -348,7 +348,7 @@ namespace Alea.cuBLAS
                 // other in the third and fourth places, and it ends on int. The array has to keep
                 // that order rather than the alternating pattern used elsewhere.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
-                    global::Resources2.StringPool.ReadString(35654), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35654), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -371,7 +371,7 @@ namespace Alea.cuBLAS
             {
                 // The array keeps the same layout as loader A of this group.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
-                    global::Resources2.StringPool.ReadString(35683), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35683), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -394,7 +394,7 @@ namespace Alea.cuBLAS
             {
                 // Only the pool index differs within this group.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
-                    global::Resources2.StringPool.ReadString(35712), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35712), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -417,7 +417,7 @@ namespace Alea.cuBLAS
             {
                 // Only the pool index differs within this group.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
-                    global::Resources2.StringPool.ReadString(35741), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35741), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -440,7 +440,7 @@ namespace Alea.cuBLAS
             {
                 // Only the pool index differs within this group.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
-                    global::Resources2.StringPool.ReadString(35772), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35772), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),
@@ -464,7 +464,7 @@ namespace Alea.cuBLAS
                 // This is the last loader of this group; its array must still match the Func type
                 // argument for argument.
                 return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
-                    global::Resources2.StringPool.ReadString(35801), typeof(Status),
+                    global::Licensing.StringPool.ReadString(35801), typeof(Status),
                     new System.Type[]
                     {
                         typeof(IntPtr),

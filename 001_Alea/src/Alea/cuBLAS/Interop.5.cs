@@ -526,7 +526,7 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal partial class FiveArgFuncLoaderG : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal partial class FiveArgFuncLoaderG: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
         {
             /// <summary>
             /// Like the other loaders, the constructor is internal and empty, so the class can be

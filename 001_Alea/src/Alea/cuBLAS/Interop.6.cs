@@ -18,7 +18,7 @@ namespace Alea.cuBLAS
                 // The resource string with this id selects the routine. Every loader has its own
                 // id. Changing it binds a different entry, while the argument layout below stays
                 // the same.
-                var dllName = Resources2.StringTable.GetString(36366);
+                var dllName = Licensing.StringPool.GetString(36366);
                 // Every loader in this file declares Status as the return type. It matches the
                 // last type argument of the Func.
                 var returnType = typeof (Status);
@@ -59,7 +59,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36397);
+                var dllName = Licensing.StringPool.GetString(36397);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = (typeof(nint));
@@ -81,7 +81,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36428);
+                var dllName = Licensing.StringPool.GetString(36428);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = (typeof(nint));
@@ -103,7 +103,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36457);
+                var dllName = Licensing.StringPool.GetString(36457);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = (typeof(nint));
@@ -125,7 +125,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36486);
+                var dllName = Licensing.StringPool.GetString(36486);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = (typeof(nint));
@@ -147,7 +147,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36517);
+                var dllName = Licensing.StringPool.GetString(36517);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = (typeof(nint));
@@ -172,7 +172,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36548);
+                var dllName = Licensing.StringPool.GetString(36548);
                 var returnType = typeof (Status);
                 // Eight slots: pointer/int pairs at 0 to 5, then pointers at 6 and 7. The matching
                 // Func therefore has nine type arguments, the ninth being Status.
@@ -203,7 +203,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36575);
+                var dllName = Licensing.StringPool.GetString(36575);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[8];
                 paramTypes[0] = (typeof(nint));
@@ -228,7 +228,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36602);
+                var dllName = Licensing.StringPool.GetString(36602);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[8];
                 paramTypes[0] = (typeof(nint));
@@ -253,7 +253,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36629);
+                var dllName = Licensing.StringPool.GetString(36629);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[8];
                 paramTypes[0] = (typeof(nint));
@@ -278,7 +278,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36658);
+                var dllName = Licensing.StringPool.GetString(36658);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[8];
                 paramTypes[0] = (typeof(nint));
@@ -303,7 +303,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36685);
+                var dllName = Licensing.StringPool.GetString(36685);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[8];
                 paramTypes[0] = (typeof(nint));
@@ -331,7 +331,7 @@ namespace Alea.cuBLAS
             public override Func<nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36714);
+                var dllName = Licensing.StringPool.GetString(36714);
                 var returnType = typeof (Status);
                 // Every index 0 to 4 is nint. Changing any one of them to int would need the same
                 // change in the Func type argument.
@@ -359,7 +359,7 @@ namespace Alea.cuBLAS
             public override Func<nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36743);
+                var dllName = Licensing.StringPool.GetString(36743);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = (typeof(nint));
@@ -381,7 +381,7 @@ namespace Alea.cuBLAS
             public override Func<nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36772);
+                var dllName = Licensing.StringPool.GetString(36772);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = (typeof(nint));
@@ -403,7 +403,7 @@ namespace Alea.cuBLAS
             public override Func<nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36801);
+                var dllName = Licensing.StringPool.GetString(36801);
                 var returnType = typeof (Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = (typeof(nint));
@@ -428,7 +428,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
             {
                 var _instance = InteropUtil.Instance;
-                var dllName = Resources2.StringTable.GetString(36830);
+                var dllName = Licensing.StringPool.GetString(36830);
                 var returnType = typeof (Status);
                 // Seven slots: pairs at 0 to 5 and a final pointer at 6. The matching Func has
                 // eight type arguments.
@@ -445,7 +445,7 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal partial class IntPtrIntStatusLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, Status>>
+        internal partial class IntPtrIntStatusLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
             /// Same delegate shape as SevenArgStatusLoaderA, with seven arguments and a Status

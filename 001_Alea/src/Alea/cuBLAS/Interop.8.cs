@@ -16,7 +16,7 @@ namespace Alea.cuBLAS
                 var util = InteropUtil.Instance;
                 // The name comes from the resource string table, so renaming the entry means
                 // changing that table, not this file.
-                var entryName = Resources2.StringTable.ReadString(37965);
+                var entryName = Licensing.StringPool.ReadString(37965);
                 var returnType = typeof(Status);
                 // The order and count of this array must match the delegate's type arguments one
                 // for one. If they differ, the native call receives its arguments in the wrong
@@ -44,7 +44,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(37994);
+                var entryName = Licensing.StringPool.ReadString(37994);
                 var returnType = typeof(Status);
                 // This signature is the same as the one above with a different entry name. The
                 // eleven types must stay in step with the delegate's type arguments.
@@ -61,7 +61,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(38023);
+                var entryName = Licensing.StringPool.ReadString(38023);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
                 return util.LoadFunction<Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
@@ -80,7 +80,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(38052);
+                var entryName = Licensing.StringPool.ReadString(38052);
                 var returnType = typeof(Status);
                 // The fourth type is the extra int that sets this group apart. Removing it here
                 // alone would bind a twelve-argument delegate to an eleven-argument description.
@@ -97,7 +97,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(38081);
+                var entryName = Licensing.StringPool.ReadString(38081);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
                 return util.LoadFunction<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
@@ -112,7 +112,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(38110);
+                var entryName = Licensing.StringPool.ReadString(38110);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
                 return util.LoadFunction<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
@@ -127,7 +127,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(38139);
+                var entryName = Licensing.StringPool.ReadString(38139);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
                 return util.LoadFunction<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
@@ -147,7 +147,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(38168);
+                var entryName = Licensing.StringPool.ReadString(38168);
                 var returnType = typeof(Status);
                 // The three nint values after the first int come straight after one another. The
                 // single int then sits in the seventh place, not the sixth.
@@ -164,7 +164,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(38197);
+                var entryName = Licensing.StringPool.ReadString(38197);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
                 return util.LoadFunction<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
@@ -179,7 +179,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(38226);
+                var entryName = Licensing.StringPool.ReadString(38226);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
                 return util.LoadFunction<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
@@ -194,7 +194,7 @@ namespace Alea.cuBLAS
             public override Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(38255);
+                var entryName = Licensing.StringPool.ReadString(38255);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
                 return util.LoadFunction<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
@@ -213,7 +213,7 @@ namespace Alea.cuBLAS
             public override Func<nint, int, int, nint, nint, int, nint, int, nint, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var entryName = Resources2.StringTable.ReadString(38284);
+                var entryName = Licensing.StringPool.ReadString(38284);
                 var returnType = typeof(Status);
                 // The second type is int, not FillMode, so copying the array from a fill-mode
                 // loader would give a mismatched signature.
@@ -224,7 +224,7 @@ namespace Alea.cuBLAS
             }
         }
         [Serializable]
-        internal partial class LoadSignatureOne : FSharpFunc<Unit, Func<nint, int, int, nint, nint, int, nint, int, nint, int, Status>>
+        internal partial class LoadSignatureOne : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// This constructor is empty and internal, as in the other loaders, since the class

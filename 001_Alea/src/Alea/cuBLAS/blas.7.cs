@@ -1,6 +1,3 @@
-using Alea.CUDA;
-using Alea.CUDA.IL;
-using Alea.CUDA.Utilities;
 
 namespace Alea.cuBLAS
 {

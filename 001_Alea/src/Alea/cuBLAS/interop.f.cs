@@ -1,5 +1,3 @@
-using Alea.CUDA;
-using Alea.CUDA.Utilities;
 using Microsoft.FSharp.Core;
 using System;
 using System.Text;
@@ -23,7 +21,7 @@ namespace Alea.cuBLAS
         var instance = InteropUtil.Instance;
         // The routine name is read from the string table by id, so each loader class needs its own
         // id. A copied class that keeps the old id binds a second loader to the same routine.
-        var methodName = Resources2.StringTable.GetString(37588);
+        var methodName = Licensing.StringPool.GetString(37588);
         // Every routine bound in this file returns Status.
         var returnType = typeof(Status);
         // This array must list the same types, in the same order, as the delegate's type arguments
@@ -56,7 +54,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37617);
+        var methodName = Licensing.StringPool.GetString(37617);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -78,7 +76,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37646);
+        var methodName = Licensing.StringPool.GetString(37646);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -96,7 +94,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37675);
+        var methodName = Licensing.StringPool.GetString(37675);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -114,7 +112,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37704);
+        var methodName = Licensing.StringPool.GetString(37704);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -132,7 +130,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37733);
+        var methodName = Licensing.StringPool.GetString(37733);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -154,7 +152,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37762);
+        var methodName = Licensing.StringPool.GetString(37762);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -172,7 +170,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37791);
+        var methodName = Licensing.StringPool.GetString(37791);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -190,7 +188,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37820);
+        var methodName = Licensing.StringPool.GetString(37820);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -208,7 +206,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37849);
+        var methodName = Licensing.StringPool.GetString(37849);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -231,7 +229,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37878);
+        var methodName = Licensing.StringPool.GetString(37878);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -249,7 +247,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37907);
+        var methodName = Licensing.StringPool.GetString(37907);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -267,7 +265,7 @@ namespace Alea.cuBLAS
       public override System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
         var instance = InteropUtil.Instance;
-        var methodName = Resources2.StringTable.GetString(37936);
+        var methodName = Licensing.StringPool.GetString(37936);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
         return instance.Create<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
@@ -275,7 +273,7 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal partial class EmptyFuncLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    internal partial class EmptyFuncLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>
     {
 
       internal EmptyFuncLoader()

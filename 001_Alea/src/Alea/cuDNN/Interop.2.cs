@@ -249,7 +249,7 @@ namespace Alea.cuDNN
             }
         }
         [global::System.Serializable]
-        internal partial class SevenHandleLoaderFirst : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>
+        internal partial class SevenHandleLoaderFirst : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
         {
             /// <summary>
             /// Only the constructor is declared here; Invoke for this partial class lives in

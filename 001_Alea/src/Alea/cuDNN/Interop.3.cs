@@ -1,13 +1,11 @@
 using System;
 using Microsoft.FSharp.Core;
 using System.Security;
-using Alea.CUDA;
-using Alea.CUDA.Utilities;
 namespace Alea.cuDNN
 {
 	public static partial class Interop
 	{
-		internal partial class ConvolutionForwardLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionFwdPreference, nint, nint, Status>>
+		internal partial class ConvolutionForwardLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdPreference, IntPtr, IntPtr, Status>>
 		{
 			/// <summary>
 			/// Runs when the lazy value is first forced; the Unit argument carries nothing and is

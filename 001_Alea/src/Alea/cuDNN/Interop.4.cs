@@ -254,7 +254,7 @@ namespace Alea.cuDNN
         }
         
         [Serializable]
-        internal partial class FourHandleLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, Status>>
+        internal partial class FourHandleLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>>
         {
             /// <summary>
             /// This part holds only the constructor. Its Invoke lives in another part of the

@@ -1,5 +1,4 @@
 using System;
-using Alea.CUDA;
 using Microsoft.FSharp.Core;
 
 namespace Alea.cuDNN

@@ -20,14 +20,14 @@ namespace Alea.cuDNN
             // The handle is compared against a sentinel value read from embedded data; only a
             // handle that differs from it is released, so a descriptor whose handle still holds
             // that value skips the native release.
-            if (handle != (IntPtr)Resources2.EmbeddedData.ReadInt64(19716))
+            if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(19716))
                 try
                 {
                     // The release status is checked rather than thrown, so a failed release is
                     // only reported on the console and disposal still continues to the base class.
                     var status = /* dispose_fun */ Interop.InitializeTensor.Value.Invoke(handle);
                     if (status != Status.Success)
-                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Resources2.StringPool.ReadString(24322))).Invoke(status);
+                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(24322))).Invoke(status);
                 }
                 catch (Exception ex)
                 {
@@ -116,14 +116,14 @@ namespace Alea.cuDNN
         {
             // Same sentinel check as the other descriptors, using its own embedded value; a handle
             // equal to it is never passed to the native release.
-            if (handle != (IntPtr)Resources2.EmbeddedData.ReadInt64(19780))
+            if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(19780))
                 try
                 {
                     var status = /* dispose_fun */ Interop.DisposeStream.Value.Invoke(handle);
                     // A failing status is printed to standard output instead of thrown, so
                     // disposal cannot fail because of the native library.
                     if (status != Status.Success)
-                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Resources2.StringPool.ReadString(24482))).Invoke(status);
+                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(24482))).Invoke(status);
                 }
                 catch (Exception ex)
                 {
@@ -214,14 +214,14 @@ namespace Alea.cuDNN
         public override void Dispose(bool disposing)
         {
             // Only a handle different from the embedded sentinel value is released.
-            if (handle != (IntPtr)Resources2.EmbeddedData.ReadInt64(19932))
+            if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(19932))
                 try
                 {
                     var status = /* dispose_fun */ Interop.DestroyOpDescriptor.Value.Invoke(handle);
                     // Release failures are reported on the console and never surface as
                     // exceptions.
                     if (status != Status.Success)
-                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Resources2.StringPool.ReadString(25125))).Invoke(status);
+                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(25125))).Invoke(status);
                 }
                 catch (Exception ex)
                 {
@@ -297,14 +297,14 @@ namespace Alea.cuDNN
         public override void Dispose(bool disposing)
         {
             // The release is skipped when the handle equals the embedded sentinel value.
-            if (handle != (IntPtr)Resources2.EmbeddedData.ReadInt64(20096))
+            if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(20096))
                 try
                 {
                     // The returned status is only inspected for reporting; it never stops
                     // disposal.
                     var status = /* dispose_fun */ Interop.HandleStatusFunction.Value.Invoke(handle);
                     if (status != Status.Success)
-                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Resources2.StringPool.ReadString(25647))).Invoke(status);
+                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(25647))).Invoke(status);
                 }
                 catch (Exception ex)
                 {
@@ -366,13 +366,13 @@ namespace Alea.cuDNN
         public override void Dispose(bool disposing)
         {
             // Only a handle that differs from the embedded sentinel value is released.
-            if (handle != (IntPtr)Resources2.EmbeddedData.ReadInt64(20128))
+            if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(20128))
                 try
                 {
                     var status = /* dispose_fun */ Interop.DestroyDescriptorFunction.Value.Invoke(handle);
                     // A failed release is printed, not thrown.
                     if (status != Status.Success)
-                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Resources2.StringPool.ReadString(25811))).Invoke(status);
+                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(25811))).Invoke(status);
                 }
                 catch (Exception ex)
                 {
@@ -430,13 +430,13 @@ namespace Alea.cuDNN
         public override void Dispose(bool disposing)
         {
             // The release is skipped when the handle equals the embedded sentinel value.
-            if (handle != (IntPtr)Resources2.EmbeddedData.ReadInt64(20180))
+            if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(20180))
                 try
                 {
                     var status = /* dispose_fun */ Interop.HandleResetFunction.Value.Invoke(handle);
                     // A failed release is printed on the console and disposal continues.
                     if (status != Status.Success)
-                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Resources2.StringPool.ReadString(25947))).Invoke(status);
+                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(25947))).Invoke(status);
                 }
                 catch (Exception ex)
                 {
@@ -476,7 +476,7 @@ namespace Alea.cuDNN
             // The native call is made inside the Gpu's Eval through a closure rather than
             // directly, so it runs in that Gpu's context; states and stateSizeInBytes must match
             // those later used for the dropout forward pass.
-            dnn.Gpu.Eval<Unit>(new Resources2.DnnClosures.SetDropoutClosure(this, dnn, dropout, states, stateSizeInBytes, seed));
+            dnn.Gpu.Eval<Unit>(new Licensing.DnnClosures.SetDropoutClosure(this, dnn, dropout, states, stateSizeInBytes, seed));
         }
     }
 
@@ -495,13 +495,13 @@ namespace Alea.cuDNN
         public override void Dispose(bool disposing)
         {
             // Only a handle differing from the embedded sentinel value is released.
-            if (handle != (IntPtr)Resources2.EmbeddedData.ReadInt64(20204))
+            if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(20204))
                 try
                 {
                     var status = /* dispose_fun */ Interop.HandleFinalizeFunction.Value.Invoke(handle);
                     // A failed release is reported on the console, never thrown.
                     if (status != Status.Success)
-                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Resources2.StringPool.ReadString(26099))).Invoke(status);
+                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(26099))).Invoke(status);
                 }
                 catch (Exception ex)
                 {
@@ -563,13 +563,13 @@ namespace Alea.cuDNN
         public override void Dispose(bool disposing)
         {
             // The release is skipped when the handle equals the embedded sentinel value.
-            if (handle != (IntPtr)Resources2.EmbeddedData.ReadInt64(20228))
+            if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(20228))
                 try
                 {
                     var status = /* dispose_fun */ Interop.HandleQueryFunction.Value.Invoke(handle);
                     // A failed release is printed and disposal goes on.
                     if (status != Status.Success)
-                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Resources2.StringPool.ReadString(26235))).Invoke(status);
+                        PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(26235))).Invoke(status);
                 }
                 catch (Exception ex)
                 {
