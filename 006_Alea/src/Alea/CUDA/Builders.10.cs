@@ -8,7 +8,6 @@ using Microsoft.FSharp.Quotations;
 using static Alea.CUDA.Common;
 using static Alea.CUDA.Constructs;
 using static Alea.CUDA.Contexts;
-using static Alea.CUDA.LLVM;
 
 
 namespace Alea.CUDA

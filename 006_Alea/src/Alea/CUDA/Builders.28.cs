@@ -10,7 +10,6 @@ namespace Alea.CUDA
   using Alea.CUDA;
   using static Constructs;
   using static Contexts;
-  using static LLVM;
 
   public static partial class Builders
   {

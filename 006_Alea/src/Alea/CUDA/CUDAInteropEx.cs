@@ -118,5 +118,95 @@ namespace Alea.CUDA
                 
             }
         }
+
+        /// <summary>
+        /// Raises a CUDAException carrying the status unless the driver call succeeded.
+        /// </summary>
+        public static void cuSafeCall(CUDAInterop.cudaError_enum result)
+        {
+            if (result != CUDAInterop.cudaError_enum.CUDA_SUCCESS)
+            {
+                throw new CUDAException(result);
+            }
+        }
+    }
+}
+
+namespace Alea.CUDA.Driver
+{
+    /// <summary>
+    /// The driver calls the engine makes, each checked by cuSafeCall and returning what the driver
+    /// writes through its out parameters. Sink and CUDADriver are the other names the engine calls
+    /// it by.
+    /// </summary>
+    public abstract class DriverSink
+    {
+        public static void cuCtxSynchronize()
+        {
+            CUDAInteropEx.cuSafeCall(CUDAInterop.cuCtxSynchronize());
+        }
+
+        public static void cuProfilerStart()
+        {
+            CUDAInteropEx.cuSafeCall(CUDAInterop.cuProfilerStart());
+        }
+
+        public static void cuProfilerStop()
+        {
+            CUDAInteropEx.cuSafeCall(CUDAInterop.cuProfilerStop());
+        }
+
+        public static IntPtr cuMemAlloc(SizeT bytesize)
+        {
+            IntPtr dptr;
+            CUDAInteropEx.cuSafeCall(CUDAInterop.cuMemAlloc(out dptr, bytesize));
+            return dptr;
+        }
+
+        public static void cuMemFree(IntPtr dptr)
+        {
+            CUDAInteropEx.cuSafeCall(CUDAInterop.cuMemFree(dptr));
+        }
+
+        public static void cuStreamCreateWithPriority(out hstream_t phStream, uint flags, uint priority)
+        {
+            CUDAInteropEx.cuSafeCall(CUDAInterop.cuStreamCreateWithPriority(out phStream, flags, (int)priority));
+        }
+
+        public static void cuEventCreate(out hevent_t phEvent, uint flags)
+        {
+            CUDAInteropEx.cuSafeCall(CUDAInterop.cuEventCreate(out phEvent, flags));
+        }
+
+        public static void cuModuleUnload(IntPtr hmod)
+        {
+            CUDAInteropEx.cuSafeCall(CUDAInterop.cuModuleUnload(hmod));
+        }
+
+        public static IntPtr cuModuleGetFunction(IntPtr hmod, string name)
+        {
+            IntPtr hfunc;
+            CUDAInteropEx.cuSafeCall(CUDAInterop.cuModuleGetFunction(out hfunc, hmod, name));
+            return hfunc;
+        }
+
+        /// <summary>
+        /// The global's device address and its size in bytes.
+        /// </summary>
+        public static Tuple<IntPtr, IntPtr> cuModuleGetGlobal(IntPtr hmod, string name)
+        {
+            IntPtr dptr;
+            IntPtr bytes;
+            CUDAInteropEx.cuSafeCall(CUDAInterop.cuModuleGetGlobal(out dptr, out bytes, hmod, name));
+            return Tuple.Create(dptr, bytes);
+        }
+    }
+
+    public abstract class Sink : DriverSink
+    {
+    }
+
+    public abstract class CUDADriver : DriverSink
+    {
     }
 }

@@ -1,0 +1,51 @@
+using System;
+
+/// <summary>
+/// Array forms of the LLVM C API calls that take a pointer and a count: the count is the array's
+/// length.
+/// </summary>
+public static class LLVMInteropEx
+{
+    public static IntPtr LLVMFunctionTypeEx(IntPtr ReturnType, IntPtr[] ParamTypes, int IsVarArg)
+    {
+        return LLVMInterop.LLVMFunctionType(ReturnType, ParamTypes, (uint)ParamTypes.Length, IsVarArg);
+    }
+
+    public static IntPtr LLVMStructTypeInContextEx(IntPtr C, IntPtr[] ElementTypes, int Packed)
+    {
+        return LLVMInterop.LLVMStructTypeInContext(C, ElementTypes, (uint)ElementTypes.Length, Packed);
+    }
+
+    public static IntPtr LLVMConstArrayEx(IntPtr ElementTy, IntPtr[] ConstantVals)
+    {
+        return LLVMInterop.LLVMConstArray(ElementTy, ConstantVals, (uint)ConstantVals.Length);
+    }
+
+    public static IntPtr LLVMConstStructInContextEx(IntPtr C, IntPtr[] ConstantVals, int Packed)
+    {
+        return LLVMInterop.LLVMConstStructInContext(C, ConstantVals, (uint)ConstantVals.Length, Packed);
+    }
+
+    public static IntPtr LLVMMDNodeInContextEx(IntPtr C, IntPtr[] Vals)
+    {
+        return LLVMInterop.LLVMMDNodeInContext(C, Vals, (uint)Vals.Length);
+    }
+
+    public static IntPtr LLVMBuildCallEx(IntPtr B, IntPtr Fn, IntPtr[] Args, string Name)
+    {
+        return LLVMInterop.LLVMBuildCall(B, Fn, Args, (uint)Args.Length, Name);
+    }
+
+    public static IntPtr LLVMBuildInBoundsGEPEx(IntPtr B, IntPtr Pointer, IntPtr[] Indices, string Name)
+    {
+        return LLVMInterop.LLVMBuildInBoundsGEP(B, Pointer, Indices, (uint)Indices.Length, Name);
+    }
+
+    /// <summary>
+    /// Values and blocks pair up by position, so both arrays have the same length.
+    /// </summary>
+    public static void LLVMAddIncomingEx(IntPtr PhiNode, IntPtr[] IncomingValues, IntPtr[] IncomingBlocks)
+    {
+        LLVMInterop.LLVMAddIncoming(PhiNode, IncomingValues, IncomingBlocks, (uint)IncomingValues.Length);
+    }
+}
