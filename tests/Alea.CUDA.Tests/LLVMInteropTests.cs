@@ -30,7 +30,7 @@ namespace Alea.CUDA.Tests
                 LLVMInterop.LLVMSetAllocaAlign(LLVMInterop.LLVMBuildAlloca(builder, i8, "slot"), 4U);
                 LLVMInterop.LLVMBuildRet(builder, LLVMInterop.LLVMBuildAdd(builder, param, LLVMInterop.LLVMConstInt(i8, 1UL, 1), "sum"));
 
-                Assert.Null(LLVMInterop.LLVMPrintModuleToFileEx(module, file));
+                Assert.Null(LLVMInteropEx.LLVMPrintModuleToFileEx(module, file));
                 string ir = File.ReadAllText(file);
                 Assert.Contains("; ModuleID = 'kernels'", ir);
                 Assert.Contains("define signext i8 @f(i8 signext %0) #0 {", ir);

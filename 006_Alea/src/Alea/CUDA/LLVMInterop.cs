@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Microsoft.FSharp.Core;
 
 /// <summary>
 /// Binding of the LLVM C API that the IR builders call. The library is named "LLVM-C.dll" as on
@@ -236,20 +235,5 @@ public static class LLVMInterop
     public static void LLVMSetAllocaAlign(IntPtr Inst, uint Bytes)
     {
         LLVMSetAlignment(Inst, Bytes);
-    }
-
-    /// <summary>
-    /// Prints the module as LLVM IR text to the file; None on success, Some(message) on failure.
-    /// </summary>
-    public static FSharpOption<string> LLVMPrintModuleToFileEx(IntPtr M, string Filename)
-    {
-        IntPtr error;
-        if (LLVMPrintModuleToFile(M, Filename, out error) == 0)
-        {
-            return null;
-        }
-        string message = Marshal.PtrToStringAnsi(error);
-        LLVMDisposeMessage(error);
-        return FSharpOption<string>.Some(message);
     }
 }

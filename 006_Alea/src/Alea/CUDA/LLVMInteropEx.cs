@@ -1,4 +1,6 @@
 using System;
+using System.Runtime.InteropServices;
+using Microsoft.FSharp.Core;
 
 /// <summary>
 /// Array forms of the LLVM C API calls that take a pointer and a count: the count is the array's
@@ -47,5 +49,20 @@ public static class LLVMInteropEx
     public static void LLVMAddIncomingEx(IntPtr PhiNode, IntPtr[] IncomingValues, IntPtr[] IncomingBlocks)
     {
         LLVMInterop.LLVMAddIncoming(PhiNode, IncomingValues, IncomingBlocks, (uint)IncomingValues.Length);
+    }
+
+    /// <summary>
+    /// Prints the module as LLVM IR text to the file; None on success, Some(message) on failure.
+    /// </summary>
+    public static FSharpOption<string> LLVMPrintModuleToFileEx(IntPtr M, string Filename)
+    {
+        IntPtr error;
+        if (LLVMInterop.LLVMPrintModuleToFile(M, Filename, out error) == 0)
+        {
+            return null;
+        }
+        string message = Marshal.PtrToStringAnsi(error);
+        LLVMInterop.LLVMDisposeMessage(error);
+        return FSharpOption<string>.Some(message);
     }
 }
