@@ -18,6 +18,24 @@ namespace Alea.CUDA
         {
             internal WorkerThread thread;
 
+            internal Worker(WorkerThread thread)
+            {
+                this.thread = thread;
+            }
+
+            static Worker()
+            {
+                w.ad.CUDA.Engine.InitStage = 0;
+            }
+
+            /// <summary>
+            /// The worker on the first device, made on first use.
+            /// </summary>
+            public static Worker Default
+            {
+                get { return new DefaultWorkerGetter().Invoke(null); }
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override string ToString()
             {
@@ -134,12 +152,12 @@ namespace Alea.CUDA
                 // Rejects PTX built for a newer architecture than the device reports, before any
                 // driver call is made. The message lists both architectures so the mismatch can be
                 // seen.
-                if (ptxm.LinkSettings.targetArch.number > this.Device.lazyArch.Value.number)
+                if (ptxm.LinkSettings.deviceArch.number > this.Device.lazyArch.Value.number)
                 {
                     var format = new PrintfFormat<FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>, Unit, string, Unit>(
                         "PTX is compiled to work for arch %A, which is too high for device. Device supports up to arch %A.");
                     FSharpFunc<DeviceArch, DeviceArch>.InvokeFast(ExtraTopLevelOperators.PrintFormatToStringThenFail(format),
-                        ptxm.LinkSettings.targetArch, this.Device.lazyArch.Value);
+                        ptxm.LinkSettings.deviceArch, this.Device.lazyArch.Value);
                 }
 
                 // Module loading and the entry lookup run together on the worker thread. A module
@@ -147,10 +165,8 @@ namespace Alea.CUDA
                 return thread.Eval(FSharpFunc<Unit, Program<T>>.FromConverter(_ =>
                 {
                     var module = Compilation.Util.LoadPTXModule(ptxm, options);
-                    // The run entry is looked up by the name recorded in the PTX module. The
-                    // Program then owns both the module and this entry.
-                    var run = module.GetFunction<Entry<T>>(ptxm.entryNames.run);
-                    return new Program<T>(this, module, run);
+                    // The Program owns the module and applies the module's entry to itself.
+                    return new Program<T>(this, module, ptxm.Entry);
                 }));
             }
 
@@ -355,6 +371,12 @@ namespace Alea.CUDA
             internal T run;
             internal int InitCount;
 
+            internal Program(Worker worker, IntPtr handle, Entry<T> entry) : base(worker, handle)
+            {
+                this.run = entry.Item.Invoke(this);
+                this.InitCount = 1;
+            }
+
             public T Run
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
@@ -434,6 +456,17 @@ namespace Alea.CUDA
             internal WorkerThread thread;
             internal int length;
             internal IntPtr handle;
+
+            internal DeviceMemory(Worker worker, IntPtr handle, int length)
+            {
+                this.worker = worker;
+                base.thread = worker.thread;
+                this.size = IRTypeBuilder.Instance.Build(typeof(T)).SizeInfo.size * length;
+                this.MemoryHandle = FSharpOption<IntPtr>.Some(handle);
+                this.thread = worker.thread;
+                this.length = length;
+                this.handle = handle;
+            }
 
             public Primitive.deviceptr<T> Ptr
             {

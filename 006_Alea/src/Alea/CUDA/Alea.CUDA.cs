@@ -23,7 +23,7 @@ namespace Alea.CUDA
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        return CudaCompilationSetup.CompilationSetup.cudaBuilder;
+        return CudaCompilationSetup.CompilationSetup.TemplateBuilderInstance;
       }
     }
 
@@ -478,6 +478,15 @@ namespace Alea.CUDA
       internal ContextId(int key)
       {
         Key = key;
+      }
+
+      /// <summary>
+      /// The id drawn for the module, which Worker.LoadProgram compares with the registered
+      /// worker threads.
+      /// </summary>
+      internal int workerId
+      {
+        get { return Key; }
       }
     }
   }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Control;
 
 namespace Alea.CUDA
 {
@@ -46,6 +47,13 @@ namespace Alea.CUDA
       /// Like maxThreadsDim, this is held apart from prop and has to be filled together with it.
       /// </summary>
       internal Primitive.dim3 maxGridSize;
+
+      internal DeviceProperties(int deviceId)
+      {
+        CUDAInteropEx.cuSafeCall(CUDAInterop.cuDeviceGetProperties(out prop, deviceId));
+        maxThreadsDim = new Primitive.dim3(prop.__maxThreadsDim[0], prop.__maxThreadsDim[1], prop.__maxThreadsDim[2]);
+        maxGridSize = new Primitive.dim3(prop.__maxGridSize[0], prop.__maxGridSize[1], prop.__maxGridSize[2]);
+      }
 
       /// Maximum number of threads per block
       public int MaxThreadsPerBlock { [MethodImpl(MethodImplOptions.NoInlining)] get { return prop.__maxThreadsPerBlock; } }
@@ -419,6 +427,109 @@ namespace Alea.CUDA
 
       /// Maximum 2D layered surface height
       public int MAXIMUM_SURFACE2D_LAYERED_HEIGHT { [MethodImpl(MethodImplOptions.NoInlining)] get { return lazy_MAXIMUM_SURFACE2D_LAYERED_HEIGHT.Value; } }
+
+      internal DeviceAttributes(int deviceId)
+      {
+        this.deviceId = deviceId;
+        lazy_MAX_THREADS_PER_BLOCK = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_THREADS_PER_BLOCK);
+        lazy_MAX_BLOCK_DIM_X = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_BLOCK_DIM_X);
+        lazy_MAX_BLOCK_DIM_Y = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_BLOCK_DIM_Y);
+        lazy_MAX_BLOCK_DIM_Z = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_BLOCK_DIM_Z);
+        lazy_MAX_GRID_DIM_X = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_GRID_DIM_X);
+        lazy_MAX_GRID_DIM_Y = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_GRID_DIM_Y);
+        lazy_MAX_GRID_DIM_Z = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_GRID_DIM_Z);
+        lazy_MAX_SHARED_MEMORY_PER_BLOCK = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_SHARED_MEMORY_PER_BLOCK);
+        lazy_SHARED_MEMORY_PER_BLOCK = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_SHARED_MEMORY_PER_BLOCK);
+        lazy_TOTAL_CONSTANT_MEMORY = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_TOTAL_CONSTANT_MEMORY);
+        lazy_WARP_SIZE = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_WARP_SIZE);
+        lazy_MAX_PITCH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_PITCH);
+        lazy_MAX_REGISTERS_PER_BLOCK = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_REGISTERS_PER_BLOCK);
+        lazy_REGISTERS_PER_BLOCK = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_REGISTERS_PER_BLOCK);
+        lazy_CLOCK_RATE = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_CLOCK_RATE);
+        lazy_TEXTURE_ALIGNMENT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_TEXTURE_ALIGNMENT);
+        lazy_GPU_OVERLAP = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_GPU_OVERLAP);
+        lazy_MULTIPROCESSOR_COUNT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MULTIPROCESSOR_COUNT);
+        lazy_KERNEL_EXEC_TIMEOUT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_KERNEL_EXEC_TIMEOUT);
+        lazy_INTEGRATED = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_INTEGRATED);
+        lazy_CAN_MAP_HOST_MEMORY = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_CAN_MAP_HOST_MEMORY);
+        lazy_COMPUTE_MODE = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_COMPUTE_MODE);
+        lazy_MAXIMUM_TEXTURE1D_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE1D_WIDTH);
+        lazy_MAXIMUM_TEXTURE2D_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_WIDTH);
+        lazy_MAXIMUM_TEXTURE2D_HEIGHT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_HEIGHT);
+        lazy_MAXIMUM_TEXTURE3D_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_WIDTH);
+        lazy_MAXIMUM_TEXTURE3D_HEIGHT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_HEIGHT);
+        lazy_MAXIMUM_TEXTURE3D_DEPTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_DEPTH);
+        lazy_MAXIMUM_TEXTURE2D_LAYERED_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LAYERED_WIDTH);
+        lazy_MAXIMUM_TEXTURE2D_ARRAY_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_ARRAY_WIDTH);
+        lazy_MAXIMUM_TEXTURE2D_LAYERED_HEIGHT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LAYERED_HEIGHT);
+        lazy_MAXIMUM_TEXTURE2D_ARRAY_HEIGHT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_ARRAY_HEIGHT);
+        lazy_MAXIMUM_TEXTURE2D_LAYERED_LAYERS = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LAYERED_LAYERS);
+        lazy_MAXIMUM_TEXTURE2D_ARRAY_NUMSLICES = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_ARRAY_NUMSLICES);
+        lazy_SURFACE_ALIGNMENT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_SURFACE_ALIGNMENT);
+        lazy_CONCURRENT_KERNELS = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_CONCURRENT_KERNELS);
+        lazy_ECC_ENABLED = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_ECC_ENABLED);
+        lazy_PCI_BUS_ID = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_PCI_BUS_ID);
+        lazy_PCI_DEVICE_ID = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_PCI_DEVICE_ID);
+        lazy_TCC_DRIVER = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_TCC_DRIVER);
+        lazy_MEMORY_CLOCK_RATE = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MEMORY_CLOCK_RATE);
+        lazy_GLOBAL_MEMORY_BUS_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_GLOBAL_MEMORY_BUS_WIDTH);
+        lazy_L2_CACHE_SIZE = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_L2_CACHE_SIZE);
+        lazy_MAX_THREADS_PER_MULTIPROCESSOR = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_THREADS_PER_MULTIPROCESSOR);
+        lazy_ASYNC_ENGINE_COUNT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_ASYNC_ENGINE_COUNT);
+        lazy_UNIFIED_ADDRESSING = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_UNIFIED_ADDRESSING);
+        lazy_MAXIMUM_TEXTURE1D_LAYERED_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE1D_LAYERED_WIDTH);
+        lazy_MAXIMUM_TEXTURE1D_LAYERED_LAYERS = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE1D_LAYERED_LAYERS);
+        lazy_CAN_TEX2D_GATHER = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_CAN_TEX2D_GATHER);
+        lazy_MAXIMUM_TEXTURE2D_GATHER_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_GATHER_WIDTH);
+        lazy_MAXIMUM_TEXTURE2D_GATHER_HEIGHT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_GATHER_HEIGHT);
+        lazy_MAXIMUM_TEXTURE3D_WIDTH_ALTERNATE = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_WIDTH_ALTERNATE);
+        lazy_MAXIMUM_TEXTURE3D_HEIGHT_ALTERNATE = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_HEIGHT_ALTERNATE);
+        lazy_MAXIMUM_TEXTURE3D_DEPTH_ALTERNATE = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_DEPTH_ALTERNATE);
+        lazy_PCI_DOMAIN_ID = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_PCI_DOMAIN_ID);
+        lazy_TEXTURE_PITCH_ALIGNMENT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_TEXTURE_PITCH_ALIGNMENT);
+        lazy_MAXIMUM_TEXTURECUBEMAP_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURECUBEMAP_WIDTH);
+        lazy_MAXIMUM_TEXTURECUBEMAP_LAYERED_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURECUBEMAP_LAYERED_WIDTH);
+        lazy_MAXIMUM_TEXTURECUBEMAP_LAYERED_LAYERS = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURECUBEMAP_LAYERED_LAYERS);
+        lazy_MAXIMUM_SURFACE1D_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE1D_WIDTH);
+        lazy_MAXIMUM_SURFACE2D_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE2D_WIDTH);
+        lazy_MAXIMUM_SURFACE2D_HEIGHT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE2D_HEIGHT);
+        lazy_MAXIMUM_SURFACE3D_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE3D_WIDTH);
+        lazy_MAXIMUM_SURFACE3D_HEIGHT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE3D_HEIGHT);
+        lazy_MAXIMUM_SURFACE3D_DEPTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE3D_DEPTH);
+        lazy_MAXIMUM_SURFACE1D_LAYERED_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE1D_LAYERED_WIDTH);
+        lazy_MAXIMUM_SURFACE1D_LAYERED_LAYERS = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE1D_LAYERED_LAYERS);
+        lazy_MAXIMUM_SURFACE2D_LAYERED_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE2D_LAYERED_WIDTH);
+        lazy_MAXIMUM_SURFACE2D_LAYERED_HEIGHT = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE2D_LAYERED_HEIGHT);
+        lazy_MAXIMUM_SURFACE2D_LAYERED_LAYERS = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE2D_LAYERED_LAYERS);
+        lazy_MAXIMUM_SURFACECUBEMAP_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACECUBEMAP_WIDTH);
+        lazy_MAXIMUM_SURFACECUBEMAP_LAYERED_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACECUBEMAP_LAYERED_WIDTH);
+        lazy_MAXIMUM_SURFACECUBEMAP_LAYERED_LAYERS = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACECUBEMAP_LAYERED_LAYERS);
+        lazy_MAXIMUM_TEXTURE1D_LINEAR_WIDTH = lazyAttr(CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE1D_LINEAR_WIDTH);
+        lazy_MAXIMUM_TEXTURE2D_LINEAR_WIDTH = LazyExtensions.Create(new MaxTexture2DLinearWidthGetter { @this = this });
+        lazy_MAXIMUM_TEXTURE2D_LINEAR_HEIGHT = LazyExtensions.Create(new MaxTexture2DLinearHeightGetter { @this = this });
+        lazy_MAXIMUM_TEXTURE2D_LINEAR_PITCH = LazyExtensions.Create(new MaxTexture2DLinearPitchGetter { @this = this });
+        lazy_MAXIMUM_TEXTURE2D_MIPMAPPED_WIDTH = LazyExtensions.Create(new MaxTexture2DMipmappedWidthGetter { @this = this });
+        lazy_MAXIMUM_TEXTURE2D_MIPMAPPED_HEIGHT = LazyExtensions.Create(new MaxTexture2DMipmappedHeightGetter { @this = this });
+        lazy_COMPUTE_CAPABILITY_MAJOR = LazyExtensions.Create(new ComputeCapabilityMajorGetter { @this = this });
+        lazy_COMPUTE_CAPABILITY_MINOR = LazyExtensions.Create(new ComputeCapabilityMinorGetter { @this = this });
+        lazy_MAXIMUM_TEXTURE1D_MIPMAPPED_WIDTH = LazyExtensions.Create(new MaxTexture1DMipmappedWidthGetter { @this = this });
+        lazy_STREAM_PRIORITIES_SUPPORTED = LazyExtensions.Create(new StreamPrioritiesSupportedGetter { @this = this });
+      }
+
+      /// <summary>
+      /// Asks the driver for one attribute of this device.
+      /// </summary>
+      internal int attr(CUDAInterop.CUdevice_attribute_enum attribute)
+      {
+        int value;
+        CUDAInteropEx.cuSafeCall(CUDAInterop.cuDeviceGetAttribute(out value, attribute, deviceId));
+        return value;
+      }
+
+      internal Lazy<int> lazyAttr(CUDAInterop.CUdevice_attribute_enum attribute)
+      {
+        return LazyExtensions.Create(FSharpFunc<Unit, int>.FromConverter(_ => attr(attribute)));
+      }
     }
   }
 }

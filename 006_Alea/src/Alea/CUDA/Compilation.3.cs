@@ -230,6 +230,11 @@ namespace Alea.CUDA
             internal static BuilderRegistry Shared;
             internal static int InitializedCount;
 
+            static BuilderRegistry()
+            {
+                CudaCompilationSetup.CompilationSetup.SetupFlag = 0;
+            }
+
             public static BuilderRegistry Instance
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]

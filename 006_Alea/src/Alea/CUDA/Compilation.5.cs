@@ -165,6 +165,28 @@ namespace Alea.CUDA
             {
                 return Compilation.Compiler.Compile<T>(template, options, null);
             }
+
+            /// <summary>
+            /// Runs the template in a new module building context; an exception from any builder
+            /// becomes a Failure at the source location that was current when it was thrown.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static CompileResult<T> Compile<T>(Template<T> template, Common.CompileOptions options, FSharpOption<byte[]> bitcode)
+            {
+                var context = new Contexts.IRModuleBuildingContext(options, bitcode, false);
+                try
+                {
+                    return Compilation.CompileTemplate<T>(template, context, null);
+                }
+                catch (Common.CompileErrorException e)
+                {
+                    return CompileResult<T>.NewFailure(context.CurrentSourceLocation, e.Data0, e);
+                }
+                catch (Exception e)
+                {
+                    return CompileResult<T>.NewFailure(context.CurrentSourceLocation, Common.CompileError.NewException(e), e);
+                }
+            }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             public static LinkResult<T> Link<T>(IRModule<T> irm)

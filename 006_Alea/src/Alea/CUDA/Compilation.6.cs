@@ -4,6 +4,10 @@ using System.Runtime.CompilerServices;
 using Alea.CUDA;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Microsoft.FSharp.Reflection;
+using static Alea.CUDA.Primitive;
 
 namespace Alea.CUDA
 {
@@ -346,6 +350,233 @@ namespace Alea.CUDA
             public override string Invoke(Type a)
             {
                 return this.NameFunction.Invoke(a);
+            }
+        }
+    }
+}
+
+namespace Alea.CUDA
+{
+    /// <summary>
+    /// What a template defines in a module, by name: the compile step makes these, and a loaded
+    /// Program turns them into their Engine counterparts.
+    /// </summary>
+    [CompilationMapping(SourceConstructFlags.Module)]
+    public static class Resources
+    {
+        [Serializable]
+        [CompilationMapping(SourceConstructFlags.ObjectType)]
+        public class Function<T>
+        {
+            internal string name;
+
+            public Function(string name)
+            {
+                this.name = name;
+            }
+
+            public string Name { get { return name; } }
+        }
+
+        [Serializable]
+        [CompilationMapping(SourceConstructFlags.ObjectType)]
+        public class GlobalVariable<T>
+        {
+            internal string name;
+            internal Common.AddressSpace addrSpace;
+
+            public GlobalVariable(string name, Common.AddressSpace addrSpace)
+            {
+                this.name = name;
+                this.addrSpace = addrSpace;
+            }
+
+            public string Name { get { return name; } }
+        }
+
+        [Serializable]
+        [CompilationMapping(SourceConstructFlags.ObjectType)]
+        public class GlobalArray<T>
+        {
+            internal string name;
+            internal Common.AddressSpace addrSpace;
+            internal int length;
+
+            public GlobalArray(string name, Common.AddressSpace addrSpace, int length)
+            {
+                this.name = name;
+                this.addrSpace = addrSpace;
+                this.length = length;
+            }
+
+            public string Name { get { return name; } }
+
+            public int Length { get { return length; } }
+        }
+
+        [Serializable]
+        [CompilationMapping(SourceConstructFlags.ObjectType)]
+        public class Kernel
+        {
+            internal string kernelName;
+
+            public Kernel(string kernelName)
+            {
+                this.kernelName = kernelName;
+            }
+
+            public string Name { get { return kernelName; } }
+        }
+
+        /// <summary>
+        /// A kernel of the curried F# function type T. CULaunch takes the eval that runs a driver
+        /// call on the worker, the function handle, grid, block, shared memory size, stream and
+        /// the parameter buffer, and gives back a T: applying it to the kernel's arguments
+        /// marshals them into the buffer and launches.
+        /// </summary>
+        [Serializable]
+        [CompilationMapping(SourceConstructFlags.ObjectType)]
+        public class Kernel<T> : Kernel
+        {
+            internal FSharpExpr<T> expr;
+            internal Lazy<Tuple<Type, Constructs.IRType, int>[]> paramLayout;
+
+            public Kernel(string kernelName, FSharpExpr<T> expr) : base(kernelName)
+            {
+                this.expr = expr;
+                this.paramLayout = new Lazy<Tuple<Type, Constructs.IRType, int>[]>(() => BuildParamLayout(typeof(T)));
+            }
+
+            public FSharpExpr<T> Expr { get { return expr; } }
+
+            /// <summary>
+            /// Each parameter's CLR type, IR type and byte offset, aligned as the IR type asks.
+            /// </summary>
+            internal static Tuple<Type, Constructs.IRType, int>[] BuildParamLayout(Type funcType)
+            {
+                var layout = new List<Tuple<Type, Constructs.IRType, int>>();
+                var offset = 0;
+                while (FSharpType.IsFunction(funcType))
+                {
+                    var elements = FSharpType.GetFunctionElements(funcType);
+                    var irType = Builders.IRTypeBuilder.Instance.Build(elements.Item1);
+                    var alignment = irType.SizeInfo.alignment;
+                    offset = (offset + alignment - 1) / alignment * alignment;
+                    layout.Add(Tuple.Create(elements.Item1, irType, offset));
+                    offset += irType.SizeInfo.size;
+                    funcType = elements.Item2;
+                }
+                return layout.ToArray();
+            }
+
+            /// <summary>
+            /// Parameter values first, then one pointer to each of them, as cuLaunchKernel takes
+            /// them.
+            /// </summary>
+            internal int PointerArrayOffset
+            {
+                get
+                {
+                    var layout = paramLayout.Value;
+                    if (layout.Length == 0) return 0;
+                    var last = layout[layout.Length - 1];
+                    var end = last.Item3 + last.Item2.SizeInfo.size;
+                    return (end + IntPtr.Size - 1) / IntPtr.Size * IntPtr.Size;
+                }
+            }
+
+            internal int ParamBufferSize
+            {
+                get { return PointerArrayOffset + paramLayout.Value.Length * IntPtr.Size; }
+            }
+
+            public FSharpFunc<FSharpFunc<FSharpFunc<Unit, Unit>, Unit>, FSharpFunc<nint, FSharpFunc<dim3, FSharpFunc<dim3, FSharpFunc<int, FSharpFunc<nint, FSharpFunc<nint, T>>>>>>> CULaunch
+            {
+                get { return new KernelLaunchClosure<T>(this); }
+            }
+
+            internal void Launch(FSharpFunc<FSharpFunc<Unit, Unit>, Unit> eval, nint handle, dim3 gridDim, dim3 blockDim, int sharedMemorySize, nint stream, nint paramBuffer, object[] args)
+            {
+                var layout = paramLayout.Value;
+                var pointers = paramBuffer + PointerArrayOffset;
+                for (var i = 0; i < layout.Length; i++)
+                {
+                    var address = paramBuffer + layout[i].Item3;
+                    Builders.ToUnmanagedMarshaler.Instance.Marshal<object>(layout[i].Item2, args[i], address);
+                    Marshal.WriteIntPtr(pointers, i * IntPtr.Size, address);
+                }
+                eval.Invoke(FSharpFunc<Unit, Unit>.FromConverter(_ =>
+                {
+                    CUDAInteropEx.cuSafeCall(CUDAInterop.cuLaunchKernel(handle,
+                        (uint)gridDim.x, (uint)gridDim.y, (uint)gridDim.z,
+                        (uint)blockDim.x, (uint)blockDim.y, (uint)blockDim.z,
+                        (uint)sharedMemorySize, stream, pointers, IntPtr.Zero));
+                    return null;
+                }));
+            }
+
+            /// <summary>
+            /// Builds a value of the curried function type funcType that collects one argument per
+            /// application and launches once the last one is given.
+            /// </summary>
+            internal object Collect(Type funcType, object[] args, int index, FSharpFunc<object[], Unit> launch)
+            {
+                var range = FSharpType.GetFunctionElements(funcType).Item2;
+                return FSharpValue.MakeFunction(funcType, FSharpFunc<object, object>.FromConverter(arg =>
+                {
+                    var next = (object[])args.Clone();
+                    next[index] = arg;
+                    if (FSharpType.IsFunction(range)) return Collect(range, next, index + 1, launch);
+                    return launch.Invoke(next);
+                }));
+            }
+        }
+
+        [Serializable]
+        internal class KernelLaunchClosure<T> : OptimizedClosures.FSharpFunc<FSharpFunc<FSharpFunc<Unit, Unit>, Unit>, nint, dim3, dim3, int, FSharpFunc<nint, FSharpFunc<nint, T>>>
+        {
+            public Kernel<T> kernel;
+
+            internal KernelLaunchClosure(Kernel<T> kernel)
+            {
+                this.kernel = kernel;
+            }
+
+            public override FSharpFunc<nint, FSharpFunc<nint, T>> Invoke(FSharpFunc<FSharpFunc<Unit, Unit>, Unit> eval, nint handle, dim3 gridDim, dim3 blockDim, int sharedMemorySize)
+            {
+                var kernel = this.kernel;
+                return new KernelArgumentsClosure<T>(kernel, eval, handle, gridDim, blockDim, sharedMemorySize);
+            }
+        }
+
+        [Serializable]
+        internal class KernelArgumentsClosure<T> : OptimizedClosures.FSharpFunc<nint, nint, T>
+        {
+            public Kernel<T> kernel;
+            public FSharpFunc<FSharpFunc<Unit, Unit>, Unit> eval;
+            public nint handle;
+            public dim3 gridDim;
+            public dim3 blockDim;
+            public int sharedMemorySize;
+
+            internal KernelArgumentsClosure(Kernel<T> kernel, FSharpFunc<FSharpFunc<Unit, Unit>, Unit> eval, nint handle, dim3 gridDim, dim3 blockDim, int sharedMemorySize)
+            {
+                this.kernel = kernel;
+                this.eval = eval;
+                this.handle = handle;
+                this.gridDim = gridDim;
+                this.blockDim = blockDim;
+                this.sharedMemorySize = sharedMemorySize;
+            }
+
+            public override T Invoke(nint stream, nint paramBuffer)
+            {
+                var launch = FSharpFunc<object[], Unit>.FromConverter(args =>
+                {
+                    kernel.Launch(eval, handle, gridDim, blockDim, sharedMemorySize, stream, paramBuffer, args);
+                    return null;
+                });
+                return (T)kernel.Collect(typeof(T), new object[kernel.paramLayout.Value.Length], 0, launch);
             }
         }
     }

@@ -117,6 +117,14 @@ namespace Alea.CUDA
             internal ContextId Key;
             internal Common.CompileOptions Options;
             internal byte[] BitcodeBytes;
+
+            internal IRModule(ContextId key, Common.CompileOptions options, byte[] bitcode)
+            {
+                Key = key;
+                Options = options;
+                BitcodeBytes = bitcode;
+            }
+
             internal ContextId GetKey()
             {
                 return Key;
@@ -148,6 +156,12 @@ namespace Alea.CUDA
         public class IRModule<T> : IRModule
         {
             internal T EntryItem;
+
+            internal IRModule(ContextId key, Common.CompileOptions options, byte[] bitcode, T entry) : base(key, options, bitcode)
+            {
+                EntryItem = entry;
+            }
+
             public T Entry
             {
                 get { return EntryItem; }
@@ -162,6 +176,15 @@ namespace Alea.CUDA
             internal ContextId ModuleKey;
             internal Common.CompileOptions CompileSettings;
             internal byte[] BitcodeBytes;
+
+            internal PTXModule(ContextId key, Common.CompileOptions compileOptions, Common.LinkOptions linkOptions, byte[] ptx)
+            {
+                ModuleKey = key;
+                CompileSettings = compileOptions;
+                LinkSettings = linkOptions;
+                BitcodeBytes = ptx;
+            }
+
             internal ContextId GetModuleKey()
             {
                 return ModuleKey;
@@ -194,6 +217,11 @@ namespace Alea.CUDA
         public class PTXModule<T> : PTXModule
         {
             internal T EntryItem;
+
+            internal PTXModule(ContextId key, Common.CompileOptions compileOptions, Common.LinkOptions linkOptions, byte[] ptx, T entry) : base(key, compileOptions, linkOptions, ptx)
+            {
+                EntryItem = entry;
+            }
 
             public T Entry
             {
@@ -494,6 +522,120 @@ namespace Alea.CUDA
             internal static Lazy<PTXModuleBuilder> InstanceLazy;
             internal static int InitGuard;
 
+            static PTXModuleBuilder()
+            {
+                CudaCompilationSetup.CompilationSetup.SetupFlag = 0;
+            }
+
+            internal PTXModuleBuilder()
+            {
+                // libdevice for the three arch generations, read from the CUDA toolkit on first use.
+                PendingBitcode = new Lazy<byte[]>(() => ReadLibDevice(20));
+                CachedBitcode = new Lazy<byte[]>(() => ReadLibDevice(30));
+                LinkedBitcode = new Lazy<byte[]>(() => ReadLibDevice(35));
+                // One agent links one request at a time, in arrival order.
+                BuildAgent = FSharpMailboxProcessor<Tuple<FSharpList<IRModule>, Common.LinkOptions, FSharpAsyncReplyChannel<PTXModuleBuildingResult>>>.Start(
+                    FSharpFunc<FSharpMailboxProcessor<Tuple<FSharpList<IRModule>, Common.LinkOptions, FSharpAsyncReplyChannel<PTXModuleBuildingResult>>>, FSharpAsync<Unit>>.FromConverter(Loop), null);
+            }
+
+            internal FSharpAsync<Unit> Loop(FSharpMailboxProcessor<Tuple<FSharpList<IRModule>, Common.LinkOptions, FSharpAsyncReplyChannel<PTXModuleBuildingResult>>> inbox)
+            {
+                return ExtraTopLevelOperators.DefaultAsyncBuilder.Bind(inbox.Receive(null),
+                    FSharpFunc<Tuple<FSharpList<IRModule>, Common.LinkOptions, FSharpAsyncReplyChannel<PTXModuleBuildingResult>>, FSharpAsync<Unit>>.FromConverter(request =>
+                    {
+                        request.Item3.Reply(Link(request.Item1, request.Item2));
+                        return Loop(inbox);
+                    }));
+            }
+
+            /// <summary>
+            /// Links the modules with libdevice through NVVM and gives the PTX, or the link error.
+            /// </summary>
+            public PTXModuleBuildingResult Build(FSharpList<IRModule> modules, Common.LinkOptions options)
+            {
+                return BuildAgent.PostAndReply(FSharpFunc<FSharpAsyncReplyChannel<PTXModuleBuildingResult>, Tuple<FSharpList<IRModule>, Common.LinkOptions, FSharpAsyncReplyChannel<PTXModuleBuildingResult>>>.FromConverter(
+                    channel => Tuple.Create(modules, options, channel)), null);
+            }
+
+            /// <summary>
+            /// The toolkit is found through CUDA_PATH, else /usr/local/cuda; a toolkit that has
+            /// one libdevice for all archs gives that one.
+            /// </summary>
+            internal static byte[] ReadLibDevice(int arch)
+            {
+                var root = Environment.GetEnvironmentVariable("CUDA_PATH") ?? "/usr/local/cuda";
+                var folder = System.IO.Path.Combine(root, "nvvm", "libdevice");
+                var path = System.IO.Path.Combine(folder, string.Format("libdevice.compute_{0}.10.bc", arch));
+                if (!System.IO.File.Exists(path)) path = System.IO.Path.Combine(folder, "libdevice.10.bc");
+                return System.IO.File.ReadAllBytes(path);
+            }
+
+            internal unsafe PTXModuleBuildingResult Link(FSharpList<IRModule> modules, Common.LinkOptions options)
+            {
+                var arch = options.deviceArch.number;
+                var libDevice = arch >= 35 ? LinkedBitcode.Value : arch >= 30 ? CachedBitcode.Value : PendingBitcode.Value;
+                var optionTexts = new[]
+                {
+                    string.Format("-arch=compute_{0}", arch),
+                    options.debug ? "-g" : (options.linkageOpt.IsO0 ? "-opt=0" : "-opt=3"),
+                    options.flushToZero ? "-ftz=1" : "-ftz=0",
+                    options.precSqrt ? "-prec-sqrt=1" : "-prec-sqrt=0",
+                    options.precDiv ? "-prec-div=1" : "-prec-div=0",
+                    options.fma3 ? "-fma=1" : "-fma=0",
+                };
+                var optionPointers = new IntPtr[optionTexts.Length];
+                IntPtr program = IntPtr.Zero;
+                try
+                {
+                    for (var i = 0; i < optionTexts.Length; i++) optionPointers[i] = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(optionTexts[i]);
+                    NVVMInterop.__nvvmResult__ result = NVVMInterop.nvvmCreateProgram(&program);
+                    var index = 0;
+                    foreach (var bitcode in ListModule.Map(FSharpFunc<IRModule, byte[]>.FromConverter(irm => irm.BitcodeBytes), modules))
+                    {
+                        if (result != NVVMInterop.__nvvmResult__.NVVM_SUCCESS) break;
+                        fixed (byte* bytes = bitcode) result = NVVMInterop.nvvmAddModuleToProgram(program, bytes, (IntPtr)bitcode.Length, string.Format("module{0}", index++));
+                    }
+                    if (result == NVVMInterop.__nvvmResult__.NVVM_SUCCESS)
+                    {
+                        fixed (byte* bytes = libDevice) result = NVVMInterop.nvvmAddModuleToProgram(program, bytes, (IntPtr)libDevice.Length, "libdevice");
+                    }
+                    if (result == NVVMInterop.__nvvmResult__.NVVM_SUCCESS)
+                    {
+                        fixed (IntPtr* pointers = optionPointers) result = NVVMInterop.nvvmCompileProgram(program, optionPointers.Length, pointers);
+                    }
+                    var log = "";
+                    IntPtr logSize;
+                    if (program != IntPtr.Zero && NVVMInterop.nvvmGetProgramLogSize(program, &logSize) == NVVMInterop.__nvvmResult__.NVVM_SUCCESS)
+                    {
+                        var text = new System.Text.StringBuilder((int)logSize + 1);
+                        NVVMInterop.nvvmGetProgramLog(program, text);
+                        log = text.ToString();
+                    }
+                    if (result != NVVMInterop.__nvvmResult__.NVVM_SUCCESS)
+                    {
+                        return new PTXModuleBuildingResult.Fail(Common.LinkError.NewError(result, NVVMInterop.nvvmGetErrorString(result), log));
+                    }
+                    IntPtr size;
+                    result = NVVMInterop.nvvmGetCompiledResultSize(program, &size);
+                    var ptx = new byte[(int)size];
+                    fixed (byte* bytes = ptx) if (result == NVVMInterop.__nvvmResult__.NVVM_SUCCESS) result = NVVMInterop.nvvmGetCompiledResult(program, bytes);
+                    if (result != NVVMInterop.__nvvmResult__.NVVM_SUCCESS)
+                    {
+                        return new PTXModuleBuildingResult.Fail(Common.LinkError.NewError(result, NVVMInterop.nvvmGetErrorString(result), log));
+                    }
+                    return new PTXModuleBuildingResult.Success(ptx, log);
+                }
+                catch (Exception e)
+                {
+                    return new PTXModuleBuildingResult.Fail(Common.LinkError.NewException(e));
+                }
+                finally
+                {
+                    if (program != IntPtr.Zero) NVVMInterop.nvvmDestroyProgram(&program);
+                    foreach (var pointer in optionPointers) if (pointer != IntPtr.Zero) System.Runtime.InteropServices.Marshal.FreeHGlobal(pointer);
+                }
+            }
+
             public static PTXModuleBuilder Instance
             {
                 get
@@ -508,6 +650,64 @@ namespace Alea.CUDA
                     // The builder is created on first access through the Lazy, and every later
                     // access returns that same shared instance.
                     return InstanceLazy.Value;
+                }
+            }
+        }
+
+        [Serializable]
+        internal class PTXModuleBuilderFactory : FSharpFunc<Unit, PTXModuleBuilder>
+        {
+            public override PTXModuleBuilder Invoke(Unit unitVar)
+            {
+                return new PTXModuleBuilder();
+            }
+        }
+
+        [CompilationMapping(SourceConstructFlags.Module)]
+        public static class Util
+        {
+            /// <summary>
+            /// Prints the bytes as text: PTX reads as it is, bitcode as its raw characters.
+            /// </summary>
+            public static void printByteArray(byte[] bytes)
+            {
+                Console.WriteLine(System.Text.Encoding.ASCII.GetString(bytes));
+            }
+
+            /// <summary>
+            /// Loads the PTX into the current thread's context and gives the module handle; the
+            /// JIT takes the register limit and the cache mode of the options that are set.
+            /// </summary>
+            public static IntPtr LoadPTXModule(PTXModule ptxm, Common.JITOptions options)
+            {
+                var jitOptions = new System.Collections.Generic.List<CUDAInterop.CUjit_option_enum>();
+                var jitValues = new System.Collections.Generic.List<IntPtr>();
+                if (options.MaxRegisters != null)
+                {
+                    jitOptions.Add(CUDAInterop.CUjit_option_enum.CU_JIT_MAX_REGISTERS);
+                    jitValues.Add((IntPtr)options.MaxRegisters.Value);
+                }
+                if (options.CacheMode != null)
+                {
+                    // CG is tag 0 and CA tag 1; the driver numbers them from 1.
+                    jitOptions.Add(CUDAInterop.CUjit_option_enum.CU_JIT_CACHE_MODE);
+                    jitValues.Add((IntPtr)(options.CacheMode.Value.Tag + 1));
+                }
+                var ptx = ptxm.BitcodeBytes;
+                if (ptx.Length == 0 || ptx[ptx.Length - 1] != 0)
+                {
+                    ptx = ArrayModule.Append(ptx, new byte[] { 0 });
+                }
+                var pin = System.Runtime.InteropServices.GCHandle.Alloc(ptx, System.Runtime.InteropServices.GCHandleType.Pinned);
+                try
+                {
+                    IntPtr module;
+                    CUDAInteropEx.cuSafeCall(CUDAInterop.cuModuleLoadDataEx(out module, pin.AddrOfPinnedObject(), (uint)jitOptions.Count, jitOptions.ToArray(), jitValues.ToArray()));
+                    return module;
+                }
+                finally
+                {
+                    pin.Free();
                 }
             }
         }

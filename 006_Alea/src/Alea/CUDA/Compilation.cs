@@ -17,8 +17,41 @@ namespace Alea.CUDA
 {
   public static partial class Compilation
   {
+    /// <summary>
+    /// A piece of a module under construction: running compute against the building context adds
+    /// its IR there and yields the value the rest of the template binds to.
+    /// </summary>
+    [Serializable]
+    [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.SumType)]
+    public sealed class Template<T>
+    {
+      internal readonly FSharpFunc<IRModuleBuildingContext, T> compute;
+
+      internal Template(FSharpFunc<IRModuleBuildingContext, T> compute)
+      {
+        this.compute = compute;
+      }
+
+      public static global::Alea.CUDA.Compilation.Template<T> NewTemplate(FSharpFunc<IRModuleBuildingContext, T> item)
+      {
+        return new global::Alea.CUDA.Compilation.Template<T>(item);
+      }
+    }
+
     public partial class TemplateBuilder
     {
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public global::Alea.CUDA.Compilation.Template<B> Bind<A, B>(global::Alea.CUDA.Compilation.Template<A> x, FSharpFunc<A, global::Alea.CUDA.Compilation.Template<B>> res)
+      {
+        return global::Alea.CUDA.Compilation.Template<B>.NewTemplate(new global::Alea.CUDA.Compilation.BindTemplate<B, A>(x, res));
+      }
+
+      [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public global::Alea.CUDA.Compilation.Template<A> Return<A>(A x)
+      {
+        return global::Alea.CUDA.Compilation.Template<A>.NewTemplate(new global::Alea.CUDA.Compilation.ReturnTemplate<A>(x));
+      }
+
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public global::Alea.CUDA.Compilation.Template<A> Delay<A>(FSharpFunc<Unit, global::Alea.CUDA.Compilation.Template<A>> restOfComputation)
       {

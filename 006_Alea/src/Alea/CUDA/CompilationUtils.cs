@@ -193,6 +193,15 @@ namespace Alea.CUDA
             }
         }
 
+        /// <summary>
+        /// One line per warning, "%s %O" of its location and the warning, as for an error.
+        /// </summary>
+        internal static void AppendWarning(System.Text.StringBuilder txt, SourceLocation location, CompileWarning warning)
+        {
+            var format = PrintfModule.PrintFormatToStringThen(new PrintfFormat<FSharpFunc<SourceLocation, FSharpFunc<CompileWarning, string>>, Unit, string, string, Tuple<SourceLocation, CompileWarning>>("%s %O"));
+            txt.AppendLine(FSharpFunc<SourceLocation, CompileWarning>.InvokeFast<string>(new SourceLocationWarningFormatter(format), location, warning));
+        }
+
         [Serializable]
         internal class CompileWarningFormatter : FSharpFunc<CompileWarning, string>
         {

@@ -29,12 +29,35 @@ namespace Alea.CUDA
         }
 
         [Serializable]
+        internal class AsyncEvalClosure<T> : FSharpFunc<Unit, FSharpAsync<T>>
+        {
+            public FSharpFunc<Unit, T> f;
+
+            internal AsyncEvalClosure(FSharpFunc<Unit, T> f)
+            {
+                this.f = f;
+            }
+
+            public override FSharpAsync<T> Invoke(Unit unitVar)
+            {
+                return ExtraTopLevelOperators.DefaultAsyncBuilder.Return<T>(f.Invoke(null));
+            }
+        }
+
+        [Serializable]
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public class Stream : DisposableObject
         {
             internal Engine.Worker worker;
             internal Engine.WorkerThread thread;
             internal FSharpOption<nint> optionalHandle;
+
+            internal Stream(Engine.Worker worker, hstream_t hstream)
+            {
+                this.worker = worker;
+                this.thread = worker.thread;
+                this.optionalHandle = FSharpOption<nint>.Some(hstream.Handle);
+            }
 
             public nint Handle
             {
@@ -102,6 +125,13 @@ namespace Alea.CUDA
             internal Engine.Worker worker;
             internal Engine.WorkerThread thread;
             internal FSharpOption<nint> optionalHandle;
+
+            internal Event(Engine.Worker worker, hevent_t hevent)
+            {
+                this.worker = worker;
+                this.thread = worker.thread;
+                this.optionalHandle = FSharpOption<nint>.Some(hevent.Handle);
+            }
 
             public nint Handle
             {
@@ -203,6 +233,96 @@ namespace Alea.CUDA
         }
 
         [Serializable]
+        internal class StreamDisposeAction : FSharpFunc<Unit, Unit>
+        {
+            public Engine.Stream stream;
+
+            internal StreamDisposeAction(Engine.Stream stream)
+            {
+                this.stream = stream;
+            }
+
+            public override Unit Invoke(Unit unitVar)
+            {
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuStreamDestroy(stream.Handle));
+                return null;
+            }
+        }
+
+        [Serializable]
+        internal class EventDisposeAction : FSharpFunc<Unit, Unit>
+        {
+            public Engine.Event @event;
+
+            internal EventDisposeAction(Engine.Event @event)
+            {
+                this.@event = @event;
+            }
+
+            public override Unit Invoke(Unit unitVar)
+            {
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuEventDestroy(@event.Handle));
+                return null;
+            }
+        }
+
+        [Serializable]
+        internal class EventRecordAction : FSharpFunc<Unit, Unit>
+        {
+            public Engine.Event @event;
+            public nint streamHandle;
+
+            internal EventRecordAction(Engine.Event @event, nint streamHandle)
+            {
+                this.@event = @event;
+                this.streamHandle = streamHandle;
+            }
+
+            public override Unit Invoke(Unit unitVar)
+            {
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuEventRecord(@event.Handle, streamHandle));
+                return null;
+            }
+        }
+
+        [Serializable]
+        internal class EventSynchronizeAction : FSharpFunc<Unit, Unit>
+        {
+            public Engine.Event @event;
+
+            internal EventSynchronizeAction(Engine.Event @event)
+            {
+                this.@event = @event;
+            }
+
+            public override Unit Invoke(Unit unitVar)
+            {
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuEventSynchronize(@event.Handle));
+                return null;
+            }
+        }
+
+        [Serializable]
+        internal class EventElapsedAction : FSharpFunc<Unit, double>
+        {
+            public Engine.Event start;
+            public Engine.Event stop;
+
+            internal EventElapsedAction(Engine.Event start, Engine.Event stop)
+            {
+                this.start = start;
+                this.stop = stop;
+            }
+
+            public override double Invoke(Unit unitVar)
+            {
+                float milliseconds;
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuEventElapsedTime(out milliseconds, start.Handle, stop.Handle));
+                return milliseconds;
+            }
+        }
+
+        [Serializable]
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public class GlobalArray
         {
@@ -248,6 +368,16 @@ namespace Alea.CUDA
             internal Engine.WorkerThread thread;
             internal Resources.GlobalArray<T> resource;
             internal deviceptr<T> ptr;
+
+            internal GlobalArray(nint handle, Engine.WorkerThread thread, Engine.Program program, Resources.GlobalArray<T> resource)
+            {
+                base.thread = thread;
+                this.program = program;
+                this.handle = handle;
+                this.thread = thread;
+                this.resource = resource;
+                this.ptr = new deviceptr<T>(handle);
+            }
 
             public deviceptr<T> Ptr
             {
@@ -339,6 +469,15 @@ namespace Alea.CUDA
         {
             internal Engine.WorkerThread thread;
             internal deviceptr<T> ptr;
+
+            internal GlobalVariable(nint handle, Engine.WorkerThread thread, Engine.Program program, Resources.GlobalVariable<T> resource)
+            {
+                base.thread = thread;
+                this.program = program;
+                this.handle = handle;
+                this.thread = thread;
+                this.ptr = new deviceptr<T>(handle);
+            }
 
             public deviceptr<T> Ptr
             {
@@ -471,6 +610,22 @@ namespace Alea.CUDA
         }
 
         [Serializable]
+        internal class Dim3PairCurriedFunc : FSharpFunc<dim3, FSharpFunc<dim3, FSharpFunc<string, FSharpFunc<string, string>>>>
+        {
+            public FSharpFunc<dim3, FSharpFunc<dim3, FSharpFunc<string, FSharpFunc<string, string>>>> format;
+
+            internal Dim3PairCurriedFunc(FSharpFunc<dim3, FSharpFunc<dim3, FSharpFunc<string, FSharpFunc<string, string>>>> format)
+            {
+                this.format = format;
+            }
+
+            public override FSharpFunc<dim3, FSharpFunc<string, FSharpFunc<string, string>>> Invoke(dim3 gridDim)
+            {
+                return format.Invoke(gridDim);
+            }
+        }
+
+        [Serializable]
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public class Kernel : DisposableObject
         {
@@ -489,6 +644,29 @@ namespace Alea.CUDA
             internal Lazy<int> lazy_PTXVersion;
             internal Lazy<int> lazy_BinaryVersion;
             internal int initCount;
+
+            internal Kernel(nint handle, Engine.WorkerThread thread, Engine.Program program, Resources.Kernel resource)
+            {
+                this.@this = new FSharpRef<Engine.Kernel>(null);
+                this.handle = handle;
+                this.thread = thread;
+                this.program = program;
+                this.resource = resource;
+                this.lazy_MaxThreadsPerBlock = lazyAttr(CUDAInterop.CUfunction_attribute_enum.CU_FUNC_ATTRIBUTE_MAX_THREADS_PER_BLOCK);
+                this.lazy_SharedSizeBytes = lazyAttr(CUDAInterop.CUfunction_attribute_enum.CU_FUNC_ATTRIBUTE_SHARED_SIZE_BYTES);
+                this.lazy_ConstSizeBytes = lazyAttr(CUDAInterop.CUfunction_attribute_enum.CU_FUNC_ATTRIBUTE_CONST_SIZE_BYTES);
+                this.lazy_LocalSizeBytes = lazyAttr(CUDAInterop.CUfunction_attribute_enum.CU_FUNC_ATTRIBUTE_LOCAL_SIZE_BYTES);
+                this.lazy_NumRegs = lazyAttr(CUDAInterop.CUfunction_attribute_enum.CU_FUNC_ATTRIBUTE_NUM_REGS);
+                this.lazy_PTXVersion = lazyAttr(CUDAInterop.CUfunction_attribute_enum.CU_FUNC_ATTRIBUTE_PTX_VERSION);
+                this.lazy_BinaryVersion = lazyAttr(CUDAInterop.CUfunction_attribute_enum.CU_FUNC_ATTRIBUTE_BINARY_VERSION);
+                this.@this.contents = this;
+                this.initCount = 1;
+            }
+
+            internal Lazy<int> lazyAttr(CUDAInterop.CUfunction_attribute_enum attribute)
+            {
+                return LazyExtensions.Create(FSharpFunc<Unit, int>.FromConverter(_ => attr(attribute)));
+            }
 
             public nint Handle
             {
@@ -725,6 +903,21 @@ namespace Alea.CUDA
             internal nint paramBuffer;
             internal int initCount2;
 
+            internal Kernel(nint handle, Engine.WorkerThread thread, Engine.Program program, Resources.Kernel<T> resource)
+                : base(handle, thread, program, resource)
+            {
+                this.@this = new FSharpRef<Engine.Kernel<T>>(null);
+                this.thread = thread;
+                this.resource = resource;
+                this.program = program;
+                this.handle = handle;
+                // Holds the marshalled arguments and the pointer array that a launch hands to the
+                // driver; Dispose frees it.
+                this.paramBuffer = Marshal.AllocHGlobal(resource.ParamBufferSize);
+                this.@this.contents = this;
+                this.initCount2 = 1;
+            }
+
             /// <summary>
             /// Launches through the resource's CULaunch, passing an invoker that routes the driver
             /// call through this kernel's worker thread. The parameter buffer must still be
@@ -799,12 +992,129 @@ namespace Alea.CUDA
         }
 
         [Serializable]
+        internal class KernelCacheConfigGetter : FSharpFunc<Unit, Common.CacheConfig>
+        {
+            public Engine.Kernel kernel;
+
+            internal KernelCacheConfigGetter(Engine.Kernel kernel)
+            {
+                this.kernel = kernel;
+            }
+
+            public override Common.CacheConfig Invoke(Unit unitVar)
+            {
+                return kernel.cacheConfig;
+            }
+        }
+
+        [Serializable]
+        internal class KernelCacheConfigSetter : FSharpFunc<Unit, Unit>
+        {
+            public Engine.Kernel kernel;
+            public Common.CacheConfig value;
+
+            internal KernelCacheConfigSetter(Engine.Kernel kernel, Common.CacheConfig value)
+            {
+                this.kernel = kernel;
+                this.value = value;
+            }
+
+            public override Unit Invoke(Unit unitVar)
+            {
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuFuncSetCacheConfig(kernel.handle, value.Enum));
+                kernel.cacheConfig = value;
+                return null;
+            }
+        }
+
+        [Serializable]
+        internal class KernelSharedMemConfigGetter : FSharpFunc<Unit, Common.SharedMemConfig>
+        {
+            public Engine.Kernel kernel;
+
+            internal KernelSharedMemConfigGetter(Engine.Kernel kernel)
+            {
+                this.kernel = kernel;
+            }
+
+            public override Common.SharedMemConfig Invoke(Unit unitVar)
+            {
+                return kernel.sharedMemConfig;
+            }
+        }
+
+        [Serializable]
+        internal class KernelSharedMemConfigSetter : FSharpFunc<Unit, Unit>
+        {
+            public Engine.Kernel kernel;
+            public Common.SharedMemConfig value;
+
+            internal KernelSharedMemConfigSetter(Engine.Kernel kernel, Common.SharedMemConfig value)
+            {
+                this.kernel = kernel;
+                this.value = value;
+            }
+
+            public override Unit Invoke(Unit unitVar)
+            {
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuFuncSetSharedMemConfig(kernel.handle, value.Enum));
+                kernel.sharedMemConfig = value;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The eval that Kernel.Launch hands to CULaunch: the driver call runs on the kernel's
+        /// worker thread.
+        /// </summary>
+        [Serializable]
+        internal class KernelEvalInvoker<T> : FSharpFunc<FSharpFunc<Unit, Unit>, Unit>
+        {
+            public Engine.Kernel<T> kernel;
+
+            internal KernelEvalInvoker(Engine.Kernel<T> kernel)
+            {
+                this.kernel = kernel;
+            }
+
+            public override Unit Invoke(FSharpFunc<Unit, Unit> f)
+            {
+                kernel.eval(f);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The eval that Kernel.cuLaunch hands to CULaunch: the driver call runs on the calling
+        /// thread.
+        /// </summary>
+        [Serializable]
+        internal class KernelCuLaunchClosure : FSharpFunc<FSharpFunc<Unit, Unit>, Unit>
+        {
+            internal KernelCuLaunchClosure()
+            {
+            }
+
+            public override Unit Invoke(FSharpFunc<Unit, Unit> f)
+            {
+                return f.Invoke(null);
+            }
+        }
+
+        [Serializable]
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public partial class Program : DisposableObject
         {
             internal Engine.Worker worker;
             internal Engine.WorkerThread thread;
             internal FSharpOption<nint> ProgramHandle;
+
+            internal Program(Engine.Worker worker, nint handle)
+            {
+                this.worker = worker;
+                this.thread = worker.thread;
+                this.ProgramHandle = FSharpOption<nint>.Some(handle);
+            }
         }
     }
 }

@@ -159,6 +159,23 @@ namespace Alea.CUDA
                     this.offset = offset;
                     this.length = length;
                 }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override Unit Invoke(Unit unitVar0)
+                {
+                    // The host array is pinned for the copy, which starts at element offset.
+                    var size = Marshal.SizeOf(typeof(T));
+                    var pin = GCHandle.Alloc(host, GCHandleType.Pinned);
+                    try
+                    {
+                        CUDAInteropEx.cuSafeCall(CUDAInterop.cuMemcpyHtoD(dptr.address, pin.AddrOfPinnedObject() + offset * size, size * length));
+                    }
+                    finally
+                    {
+                        pin.Free();
+                    }
+                    return null;
+                }
             }
 
             [Serializable]
@@ -225,6 +242,22 @@ namespace Alea.CUDA
                     this.offset = offset;
                     this.length = length;
                 }
+
+                [MethodImpl(MethodImplOptions.NoInlining)]
+                public override Unit Invoke(Unit unitVar0)
+                {
+                    var size = Marshal.SizeOf(typeof(T));
+                    var pin = GCHandle.Alloc(host, GCHandleType.Pinned);
+                    try
+                    {
+                        CUDAInteropEx.cuSafeCall(CUDAInterop.cuMemcpyDtoH(pin.AddrOfPinnedObject() + offset * size, dptr.address, size * length));
+                    }
+                    finally
+                    {
+                        pin.Free();
+                    }
+                    return null;
+                }
             }
 
             [Serializable]
@@ -280,6 +313,19 @@ namespace Alea.CUDA
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Engine.Kernel @this;
             public CUDAInterop.CUfunction_attribute_enum attr;
+
+            internal KernelAttributeGetter(Engine.Kernel kernel, CUDAInterop.CUfunction_attribute_enum attr)
+            {
+                this.@this = kernel;
+                this.attr = attr;
+            }
+
+            public override int Invoke(Unit unitVar0)
+            {
+                int value;
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuFuncGetAttribute(out value, attr, @this.handle));
+                return value;
+            }
         }
         
         [System.Serializable]
@@ -287,6 +333,11 @@ namespace Alea.CUDA
         {
             public Engine.Program @this;
             public Resources.Kernel<T> resource;
+
+            public override IntPtr Invoke(Unit unitVar0)
+            {
+                return Driver.DriverSink.cuModuleGetFunction(@this.Handle, resource.kernelName);
+            }
         }
 
         [System.Serializable]
@@ -324,6 +375,29 @@ namespace Alea.CUDA
             }
         }
         
+        [System.Serializable]
+        internal class DefaultWorkerFactory : FSharpFunc<Unit, Engine.Worker>
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override Engine.Worker Invoke(Unit unitVar0)
+            {
+                // Another caller may have made it while this one waited for the lock.
+                var existing = Engine.Worker.defaultWorker;
+                if (existing != null)
+                {
+                    return existing.Value;
+                }
+                var devices = Engine.Device.Devices;
+                if (devices.Length == 0)
+                {
+                    throw new Exception("No CUDA device found.");
+                }
+                var worker = new Engine.Worker(new Engine.WorkerThread(devices[0]));
+                Engine.Worker.defaultWorker = FSharpOption<Engine.Worker>.Some(worker);
+                return worker;
+            }
+        }
+
         [Serializable]
         internal class DefaultWorkerDisposer : FSharpFunc<Unit, Unit>
         {

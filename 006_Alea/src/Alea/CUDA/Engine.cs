@@ -10,6 +10,7 @@ namespace Alea.CUDA
     using System.Threading;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Collections;
+    using Microsoft.FSharp.Control;
 
     public static partial class Engine
     {
@@ -151,6 +152,39 @@ namespace Alea.CUDA
                 // it is used.
                 return lazyName.Value;
             }
+
+            internal static int staticInitStage;
+
+            static Device()
+            {
+                w.ad.CUDA.Engine.InitStage = 0;
+            }
+
+            internal Device(int deviceId)
+            {
+                this.deviceId = deviceId;
+                this.lazyName = LazyExtensions.Create(new DeviceNameGetter { @this = this });
+                this.lazyArch = LazyExtensions.Create(new DeviceArchGetter { @this = this });
+                this.lazyProperties = LazyExtensions.Create(new DevicePropertiesFactory { @this = this });
+                this.lazyAttributes = LazyExtensions.Create(new DeviceAttributesFactory { @this = this });
+                this.lazyTotalMemory = LazyExtensions.Create(FSharpFunc<Unit, IntPtr>.FromConverter(_ =>
+                {
+                    IntPtr bytes;
+                    CUDAInteropEx.cuSafeCall(CUDAInterop.cuDeviceTotalMem(out bytes, deviceId));
+                    return bytes;
+                }));
+            }
+
+            /// <summary>
+            /// The compute capability of a device as (major, minor).
+            /// </summary>
+            internal static Tuple<int, int> getDeviceArchVersion(int deviceId)
+            {
+                int major, minor;
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuDeviceGetAttribute(out major, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_COMPUTE_CAPABILITY_MAJOR, deviceId));
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuDeviceGetAttribute(out minor, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_COMPUTE_CAPABILITY_MINOR, deviceId));
+                return Tuple.Create(major, minor);
+            }
         }
 
         [Serializable]
@@ -235,6 +269,15 @@ namespace Alea.CUDA
         [Serializable]
         internal partial class DeviceDictFactory : FSharpFunc<Unit, FSharpMap<int, Device>>
         {
+            public override FSharpMap<int, Device> Invoke(Unit unitVar)
+            {
+                // Devices below arch 2.0 are left out of the map.
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuInit(0U));
+                int count;
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuDeviceGetCount(out count));
+                var ids = SeqModule.Filter(new IsArchVersionAtLeast2(), Enumerable.Range(0, count));
+                return MapModule.OfSeq(SeqModule.Map(new DeviceTupleFactory(), ids));
+            }
         }
 
         [Serializable]
@@ -270,6 +313,13 @@ namespace Alea.CUDA
             internal ManualResetEvent finishedEvent;
             internal bool disposed = false;
 
+            internal WorkerThreadJob(SendOrPostCallback callback, object state)
+            {
+                this.callback = callback;
+                this.state = state;
+                this.finishedEvent = new ManualResetEvent(false);
+            }
+
             public override void Dispose(bool disposing)
             {
                 // The flag makes a second Dispose skip closing the event again; base.Dispose still
@@ -304,6 +354,12 @@ namespace Alea.CUDA
             /// signalled once that job has run.
             /// </summary>
             internal FSharpFunc<Tuple<SendOrPostCallback, object>, WaitHandle> addJob;
+
+            internal WorkerThreadSynchronizationContext(int threadId, FSharpFunc<Tuple<SendOrPostCallback, object>, WaitHandle> addJob)
+            {
+                this.threadId2 = threadId;
+                this.addJob = addJob;
+            }
 
             public override SynchronizationContext CreateCopy()
             {
@@ -360,6 +416,18 @@ namespace Alea.CUDA
             internal ReaderWriterLockSlim @lock;
             internal HashSet<Guid> workers;
             internal bool debug = false;
+            internal static int registryInitStage;
+
+            static WorkerThreadRegistry()
+            {
+                w.ad.CUDA.Engine.InitStage = 0;
+            }
+
+            internal WorkerThreadRegistry()
+            {
+                this.@lock = new ReaderWriterLockSlim();
+                this.workers = new HashSet<Guid>();
+            }
 
             internal static Lazy<WorkerThreadRegistry> instance;
             internal static WorkerThreadRegistry Instance { get { return instance.Value; } }
@@ -402,6 +470,11 @@ namespace Alea.CUDA
         {
             public WorkerThreadRegistry @this;
 
+            internal WorkerCountGetter(WorkerThreadRegistry registry)
+            {
+                this.@this = registry;
+            }
+
             public override int Invoke(Unit unitVar0)
             {
                 return @this.workers.Count;
@@ -413,6 +486,12 @@ namespace Alea.CUDA
         {
             public WorkerThreadRegistry @this;
             public Guid id;
+
+            internal WorkerContainsPredicate(WorkerThreadRegistry registry, Guid id)
+            {
+                this.@this = registry;
+                this.id = id;
+            }
 
             public override bool Invoke(Unit unitVar0)
             {
@@ -462,6 +541,12 @@ namespace Alea.CUDA
             public WorkerThreadRegistry @this;
             public Guid id;
 
+            internal RegisterWorkerAction(WorkerThreadRegistry registry, Guid id)
+            {
+                this.@this = registry;
+                this.id = id;
+            }
+
             public override Unit Invoke(Unit unitVar0)
             {
                 // Counts are read before and after Add so that the debug line shows whether the id
@@ -488,6 +573,155 @@ namespace Alea.CUDA
             internal ForwardingUnitClosure(FSharpFunc<int, Unit> inner)
             {
                 this.Inner = inner;
+            }
+
+            public override Unit Invoke(int value)
+            {
+                return this.Inner.Invoke(value);
+            }
+        }
+
+        [Serializable]
+        internal class WorkerUnregisterClosure : FSharpFunc<Unit, Unit>
+        {
+            public WorkerThreadRegistry @this;
+            public Guid id;
+
+            internal WorkerUnregisterClosure(WorkerThreadRegistry registry, Guid id)
+            {
+                this.@this = registry;
+                this.id = id;
+            }
+
+            public override Unit Invoke(Unit unitVar0)
+            {
+                var _ = @this.workers.Remove(id);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// One thread that owns a CUDA context on a device. Every driver call for that context
+        /// runs on it: Eval sends the work through the thread's synchronization context and waits.
+        /// </summary>
+        [Serializable]
+        [CompilationMapping(SourceConstructFlags.ObjectType)]
+        public class WorkerThread : Common.DisposableObject
+        {
+            internal Device device;
+            internal Guid id;
+            internal Queue<WorkerThreadJob> jobs;
+            internal AutoResetEvent jobAdded;
+            internal Thread thread;
+            internal bool running;
+            internal IntPtr context;
+            internal Lazy<SynchronizationContext> synchronizationContext;
+
+            public WorkerThread(Device device)
+            {
+                this.device = device;
+                this.id = Guid.NewGuid();
+                this.jobs = new Queue<WorkerThreadJob>();
+                this.jobAdded = new AutoResetEvent(false);
+                this.running = true;
+                this.thread = new Thread(this.Run);
+                this.thread.IsBackground = true;
+                var addJob = FSharpFunc<Tuple<SendOrPostCallback, object>, WaitHandle>.FromConverter(this.AddJob);
+                var threadId = this.thread.ManagedThreadId;
+                this.synchronizationContext = new Lazy<SynchronizationContext>(() => new WorkerThreadSynchronizationContext(threadId, addJob));
+                this.thread.Start();
+                WorkerThreadRegistry.Instance.Register(id);
+                // The context is created on the thread itself, so it is current there for every
+                // later driver call.
+                Eval(FSharpFunc<Unit, Unit>.FromConverter(_ =>
+                {
+                    CUDAInteropEx.cuSafeCall(CUDAInterop.cuCtxCreate(out this.context, 0U, device.ID));
+                    return null;
+                }));
+            }
+
+            public Guid ID { get { return id; } }
+
+            public Device Device { get { return device; } }
+
+            public override string ToString()
+            {
+                return string.Format("[{0}|{1}]", device.ID, id);
+            }
+
+            internal WaitHandle AddJob(Tuple<SendOrPostCallback, object> request)
+            {
+                var job = new WorkerThreadJob(request.Item1, request.Item2);
+                lock (jobs)
+                {
+                    jobs.Enqueue(job);
+                }
+                jobAdded.Set();
+                return job.FinishedEvent;
+            }
+
+            internal void Run()
+            {
+                SynchronizationContext.SetSynchronizationContext(synchronizationContext.Value);
+                while (true)
+                {
+                    FSharpOption<WorkerThreadJob> job;
+                    lock (jobs)
+                    {
+                        job = Engine.TryDequeueJob(this, null);
+                    }
+                    if (job != null)
+                    {
+                        job.Value.Callback(job.Value.State);
+                        job.Value.FinishedEvent.Set();
+                    }
+                    else if (!running)
+                    {
+                        return;
+                    }
+                    else
+                    {
+                        jobAdded.WaitOne();
+                    }
+                }
+            }
+
+            public T Eval<T>(FSharpFunc<Unit, T> f)
+            {
+                var result = default(T);
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo error = null;
+                synchronizationContext.Value.Send(_ =>
+                {
+                    try
+                    {
+                        result = f.Invoke(null);
+                    }
+                    catch (Exception e)
+                    {
+                        error = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e);
+                    }
+                }, null);
+                if (error != null) error.Throw();
+                return result;
+            }
+
+            public override void Dispose(bool disposing)
+            {
+                if (running)
+                {
+                    try
+                    {
+                        Eval(FSharpFunc<Unit, Unit>.FromConverter(_ => { CUDAInteropEx.cuSafeCall(CUDAInterop.cuCtxDestroy(context)); return null; }));
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    running = false;
+                    jobAdded.Set();
+                    if (Thread.CurrentThread != thread) thread.Join();
+                    WorkerThreadRegistry.Instance.Unregister(id);
+                }
+                base.Dispose(disposing);
             }
         }
     }

@@ -22,6 +22,11 @@ namespace Alea.CUDA
         {
             internal string registerName;
 
+            public SRegFieldAttribute(string registerName)
+            {
+                this.registerName = registerName;
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomFieldGetBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, FieldInfo info)
             {
@@ -69,6 +74,22 @@ namespace Alea.CUDA
             #endregion
 
             #region Equality and hash
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public int CompareTo(dim3 obj)
+            {
+                // Ordered by x, then y, then z.
+                if (this.x != obj.x) return this.x < obj.x ? -1 : 1;
+                if (this.y != obj.y) return this.y < obj.y ? -1 : 1;
+                if (this.z != obj.z) return this.z < obj.z ? -1 : 1;
+                return 0;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public int CompareTo(Object obj, System.Collections.IComparer comp)
+            {
+                return CompareTo((dim3)obj);
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public int CompareTo(Object obj)
@@ -187,6 +208,15 @@ namespace Alea.CUDA
         public partial class SRegTripleAttribute : Attribute, Builders.ICustomPropertyGetBuilder
         {
             internal string sregName, firstFunctionName, secondFunctionName, thirdFunctionName;
+
+            public SRegTripleAttribute(string sregName)
+            {
+                // The same "%s.%s" names that SRegFieldAttribute builds for single fields.
+                this.sregName = sregName;
+                this.firstFunctionName = sregName + ".x";
+                this.secondFunctionName = sregName + ".y";
+                this.thirdFunctionName = sregName + ".z";
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomPropertyGetBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, PropertyInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
@@ -1003,6 +1033,12 @@ namespace Alea.CUDA
             /// is done.
             /// </summary>
             internal Lazy<Constructs.IRType> elementType;
+
+            public deviceptr(nint address)
+            {
+                this.address = address;
+                this.elementType = Microsoft.FSharp.Control.LazyExtensions.Create(new TypeBuilderThunk<T>());
+            }
 
             #region Properties
 

@@ -15,7 +15,7 @@ namespace Alea.CUDA.Utilities
       Common.CompileOptions options,
       Compilation.Template<T> template)
     {
-      var result = Compilation.Compiler.compile(template, options);
+      var result = Compilation.Compiler.Compile(template, options);
       // Any result other than Success, including a null result, falls through to the error print
       // and throw below.
       if (result is Compilation.CompileResult<T>.Success) // F# union Success
