@@ -106,6 +106,11 @@ public static partial class Program
         Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "(CPU {0,10:F6} ms)", timer.Elapsed.TotalMilliseconds));
     }
 
+    public static int Main(string[] argv)
+    {
+        return main(argv);
+    }
+
     public static int main(string[] argv)
     {
         updateImageCPU();
@@ -139,6 +144,28 @@ public static partial class Program
         {
             this.worker = worker;
             this.kernel = kernel;
+        }
+
+        public override Tuple<byte[], double> Invoke(byte[] imageBytes)
+        {
+            Stopwatch timer = Stopwatch.StartNew();
+
+            // One thread per byte, so every channel, alpha included, goes through the kernel. The
+            // kernel strides over the grid, so the grid only has to cover the bytes once.
+            int n = imageBytes.Length;
+            int blockSize = 256;
+            int gridSize = FSharpFunc<int, int>.InvokeFast(new CeilingDivider(), n, blockSize);
+            Alea.CUDA.Engine.LaunchParam lp = new Alea.CUDA.Engine.LaunchParam(new Alea.CUDA.Primitive.dim3(gridSize), new Alea.CUDA.Primitive.dim3(blockSize));
+
+            using (Alea.CUDA.Engine.DeviceMemory<byte> input = worker.Malloc<byte>(imageBytes))
+            using (Alea.CUDA.Engine.DeviceMemory<byte> output = worker.Malloc<byte>(n))
+            {
+                FSharpFunc<int, Alea.CUDA.Primitive.deviceptr<byte>>.InvokeFast(kernel.Launch(lp), n, input.Ptr, output.Ptr);
+                byte[] result = output.Gather();
+
+                timer.Stop();
+                return new Tuple<byte[], double>(result, timer.Elapsed.TotalMilliseconds);
+            }
         }
     }
 
@@ -319,7 +346,7 @@ namespace Kernels
 
         static CompiledKernels()
         {
-            Alea.CUDA.Compilation.TemplateBuilder builder = Alea.CUDA.Compilation.cuda;
+            Alea.CUDA.Compilation.TemplateBuilder builder = Alea.CUDA.Compilation.CudaBuilder;
             // Delay defers building the template until it is used, so deserializing the quotation
             // does not happen during the static constructor.
             Template = builder.Delay<ImageEntry>(new Program.KernelTemplateFactory(builder));
