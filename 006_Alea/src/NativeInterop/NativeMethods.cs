@@ -47,10 +47,6 @@ namespace NativeInterop {
       internal static Lazy<NativeMethods.DllLoader2> InstanceLazy;
       internal static int InitState;
 
-      static DllLoader2() {
-        Bootstrap.StartupState.InitValue = 0;
-      }
-
       [MethodImpl(MethodImplOptions.NoInlining)]
       [SpecialName]
       internal static NativeMethods.DllLoader2 Instance() {
