@@ -76,6 +76,22 @@ namespace Alea.CUDA
             #region Equality and hash
 
             [MethodImpl(MethodImplOptions.NoInlining)]
+            public int CompareTo(dim3 obj)
+            {
+                // Ordered by x, then y, then z.
+                if (this.x != obj.x) return this.x < obj.x ? -1 : 1;
+                if (this.y != obj.y) return this.y < obj.y ? -1 : 1;
+                if (this.z != obj.z) return this.z < obj.z ? -1 : 1;
+                return 0;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public int CompareTo(Object obj, System.Collections.IComparer comp)
+            {
+                return CompareTo((dim3)obj);
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
             public int CompareTo(Object obj)
             {
                 // An obj that is not a dim3 throws InvalidCastException here rather than returning
