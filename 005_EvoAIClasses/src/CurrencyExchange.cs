@@ -11,7 +11,7 @@ namespace EvoAI.Classes
     public class CurrencyExchange
     {
         Thread _thread;
-        string _url = "https://api.exchangeratesapi.io/latest";
+        string _url = GeneralUtils.ServiceUrl("https://api.exchangeratesapi.io/latest");
         List<ObjCurrency> _currencies = new List<ObjCurrency>();
         Timer _delay = new Timer();
 

@@ -10,7 +10,7 @@ namespace EvoAI.Classes
 {
     public class ExportManager
     {
-        Model _model = Model.GetInstance();
+        Model.Model _model = Model.Model.GetInstance();
 
         List<HelperExportMT4> _mt4Helpers = new List<HelperExportMT4>();
 
@@ -98,7 +98,7 @@ namespace EvoAI.Classes
             HelperExportMT4 helper = new HelperExportMT4();
             helper.OnComplete += MT4HelperComplete;
             _mt4Helpers.Add(helper);
-            helper.Execute(symbol, startDate, endDate, historyPath, timeFrames, true, savePath, curr);
+            helper.Execute(symbol, startDate, endDate, historyPath, timeFrames, exportHst, savePath, curr);
         }
 
         void MT4HelperComplete()

@@ -48,7 +48,7 @@ namespace EvoAI.Classes
             string tmpUpdateVersion = "";
 
             // Check minimum version
-            String tmpEPMinimumVersion = "https://downloads.example/evoai/update/version.txt";
+            String tmpEPMinimumVersion = GeneralUtils.ServiceUrl("https://downloads.example/evoai/update/version.txt");
             using (var wb = new WebClient())
             {
                 byte[] tmpResponse = null;
@@ -81,7 +81,7 @@ namespace EvoAI.Classes
             if (tmpUpdateRequired)
             {
                 _model.updateVersion = tmpUpdateVersion;
-                _model.updateURL = "https://downloads.example/evoai/update/EvoAIUpdate.exe";
+                _model.updateURL = GeneralUtils.ServiceUrl("https://downloads.example/evoai/update/EvoAIUpdate.exe");
                 _updateRequired = true;
             }
 

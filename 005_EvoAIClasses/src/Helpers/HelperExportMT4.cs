@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using System.Windows.Media.TextFormatting;
 using EvoAI.Classes.Helpers.ValueObjects;
 using EvoAI.Classes.Utils;
 using System.IO;

@@ -1,5 +1,4 @@
 using EvoAI.Classes.Contants;
-using EvoAI.Classes.Exceptions;
 using EvoAI.Classes.Model;
 using EvoAI.Classes.Utils;
 using EvoAI.Classes.ValueObjects;

@@ -1,5 +1,4 @@
 using EvoAI.Classes.Contants;
-using EvoAI.Classes.Exceptions;
 using EvoAI.Classes.Utils;
 using EvoAI.Classes.ValueObjects;
 using System.IO.Compression;
@@ -7,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Remoting.Messaging;
 using System.Security.Permissions;
 using System.Threading;
-using System.Windows.Media.Converters;
 
 namespace EvoAI.Classes.Helpers
 {

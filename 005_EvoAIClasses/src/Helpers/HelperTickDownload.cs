@@ -1,5 +1,4 @@
 using EvoAI.Classes.Contants;
-using EvoAI.Classes.Exceptions;
 using EvoAI.Classes.Utils;
 using EvoAI.Classes.ValueObjects;
 using System;
@@ -56,7 +55,7 @@ namespace EvoAI.Classes.Helpers
 
         private void DownloadData()
         {
-            string url = "https://www.tickdata-host.example/dukascopy/download.php";
+            string url = GeneralUtils.ServiceUrl("https://www.tickdata-host.example/dukascopy/download.php");
             string key = "YOUR_API_KEY";
             string symbol = _symbol.name;
             string year;

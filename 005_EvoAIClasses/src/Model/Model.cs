@@ -9,7 +9,6 @@ using System.Timers;
 
 
 using EvoAI.Classes.Utils;
-using EvoAI.Classes.Strategies;
 using EvoAI.Classes.ValueObjects;
 using EvoAI.Classes.Helpers;
 
@@ -21,7 +20,6 @@ using static System.Net.Mime.MediaTypeNames;
 using static EvoAI.Classes.Utils.GeneralUtils;
 using EvoAI.Classes.Model;
 using EvoAI.Classes.Contants;
-using EvoAI.Classes.Network;
 using EvoAI.Views;
 
 using EvoAI.Classes.Helpers.ValueObjects;
@@ -31,9 +29,7 @@ using System.Text.Json.Serialization;
 using System.Text.Json;
 
 using HtmlAgilityPack;
-using static EvoAI.Classes.Utils.EALanguageUtils;
 using System.Threading;
-using EvoAI.Classes.Strategies.Ontology;
 
 namespace EvoAI.Classes.Model
 
@@ -133,6 +129,7 @@ namespace EvoAI.Classes.Model
             {
                 serviceLocation = "https://www.tradingservice.example/evoaiws/prod/";
             }
+            serviceLocation = ServiceUrl(serviceLocation);
 
             // Settings are created here, a stage before HistoryManager, LicenseManager and
             // UpdateManager are built in init2.

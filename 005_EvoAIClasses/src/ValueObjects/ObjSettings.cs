@@ -1,5 +1,4 @@
 using EvoAI.Classes.Utils;
-using EvoAI.Forms;
 using System.Text.Json;
 
 namespace EvoAI.Classes.ValueObjects

@@ -1,6 +1,4 @@
-using EvoAI.Classes.Indicators;
 using EvoAI.Classes.Rules;
-using EvoAI.Forms.Wizards.StrategyWizard;
 using System.Collections.Generic;
 
 namespace EvoAI.Classes.ValueObjects
