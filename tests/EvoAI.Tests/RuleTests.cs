@@ -1,0 +1,47 @@
+using EvoAI.Classes.Contants;
+using EvoAI.Classes.Utils;
+using EvoAI.Classes.ValueObjects;
+using System;
+using Xunit;
+
+namespace EvoAI.Tests
+{
+    /// <summary>
+    /// Rules that the jobs rest on: the summer time that shifts tick times, and how an EA input's
+    /// text is kept by its type.
+    /// </summary>
+    public class RuleTests
+    {
+        [Theory]
+        [InlineData(DayLightSavingTypes.EUROPE, "2020-03-29 00:59", false)]
+        [InlineData(DayLightSavingTypes.EUROPE, "2020-03-29 01:00", true)]
+        [InlineData(DayLightSavingTypes.EUROPE, "2020-10-25 00:59", true)]
+        [InlineData(DayLightSavingTypes.EUROPE, "2020-10-25 01:00", false)]
+        [InlineData(DayLightSavingTypes.USA, "2020-03-08 01:59", false)]
+        [InlineData(DayLightSavingTypes.USA, "2020-03-08 02:00", true)]
+        [InlineData(DayLightSavingTypes.USA, "2020-11-01 01:59", true)]
+        [InlineData(DayLightSavingTypes.USA, "2020-11-01 02:00", false)]
+        [InlineData(DayLightSavingTypes.NONE, "2020-07-01 12:00", false)]
+        public void SummerTime_StartsAndEndsOnTheRulesSundays(string rule, string time, bool dst)
+        {
+            Assert.Equal(dst, GeneralUtils.IsDST(DateTime.Parse(time), rule));
+        }
+
+        [Theory]
+        [InlineData(ParameterTypes.INT, "7", "7")]
+        [InlineData(ParameterTypes.INT, "7.5", "0")]
+        [InlineData(ParameterTypes.DECIMAL, "1.25", "1.25")]
+        [InlineData(ParameterTypes.DECIMAL, "5", "5.0")]
+        [InlineData(ParameterTypes.DECIMAL, "x", "0.0")]
+        [InlineData(ParameterTypes.STRING, "x", "x")]
+        public void ParameterText_IsKeptByItsType(string type, string text, string kept)
+        {
+            ObjParameter parameter = new ObjParameter();
+            parameter.type = type;
+            parameter.value = text;
+            parameter.stop = text;
+            Assert.Equal(kept, parameter.value);
+            Assert.Equal(kept, parameter.stop);
+        }
+    }
+}
