@@ -77,14 +77,19 @@ namespace EvoAI.Tests
         {
             f.Download();
             ObjHistorySymbol symbol = f.model.history.GetSymbolByName("EURUSD");
+            string dataPath = GeneralUtils.GetDataPathForMT4(f.mt4);
+            string hst = dataPath + "/history/" + GeneralUtils.GetAccountServerMT4(f.mt4) + "/EURUSD60.hst";
+            // Without .hst only the tester's tick files are written.
+            new ExportManager().MT4Export(symbol, new DateTime(2020, 2, 10), new DateTime(2020, 2, 12), false);
+            EvoAIFixture.Wait(() => symbol.status == "EXPORT COMPLETE", 120);
+            Assert.False(File.Exists(hst));
+            symbol.status = "";
             new ExportManager().MT4Export(symbol, new DateTime(2020, 2, 10), new DateTime(2020, 2, 12), true);
             EvoAIFixture.Wait(() => symbol.status == "EXPORT COMPLETE", 120);
 
-            string dataPath = GeneralUtils.GetDataPathForMT4(f.mt4);
             // 3 days of a tick a minute; the H1 history has a bar an hour.
             Assert.Equal(728 + 56 * 3 * 24 * 60, new FileInfo(dataPath + "/tester/history/EURUSD60_0.fxt").Length);
             Assert.Equal(728 + 56 * 3 * 24 * 60, new FileInfo(dataPath + "/tester/history/EURUSD5_0.fxt").Length);
-            string hst = dataPath + "/history/" + GeneralUtils.GetAccountServerMT4(f.mt4) + "/EURUSD60.hst";
             Assert.Equal(148 + 60 * 72, new FileInfo(hst).Length);
 
             List<ObjTimeSeriesBar> bars = LoadBars(symbol, TimeFrameTypes.H1, new DateTime(2020, 2, 10), new DateTime(2020, 2, 12));
