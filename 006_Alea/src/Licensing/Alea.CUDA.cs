@@ -291,3 +291,30 @@ namespace LicenseStorage
 		}
 	}
 }
+
+
+namespace Alea.CUDA
+{
+	internal static partial class IdSource
+	{
+		internal sealed class LicenseState
+		{
+			private static readonly LicenseState instance = new LicenseState();
+
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			internal static LicenseState GetInstance()
+			{
+				return instance;
+			}
+
+			/// <summary>Valid only when the licence store holds a licence that it accepts.</summary>
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			internal bool IsValid()
+			{
+				var store = global::Licensing.LicenseManager.LicenseStore;
+				var license = store.GetLicense(true);
+				return license != null && store.IsLicenseValid(license);
+			}
+		}
+	}
+}

@@ -43,7 +43,7 @@ namespace Alea.CUDA
                 var a = this;
                 // The licence is checked on every Build call, before any instruction is emitted;
                 // an invalid licence ends the process instead of returning a value.
-                if (!IdSource.LicenseStore.GetCurrent().IsValid())
+                if (!IdSource.LicenseState.GetInstance().IsValid())
                     Licensing.LicenseManager.FailAndExit(Resources2.StringTable.GetString2(266068));
                 return a.BuildInstruction(ctx, expr);
             }

@@ -85,7 +85,7 @@ namespace Alea.CUDA
             {
                 // Each default id takes the next value from the current generator, so two defaults
                 // from the same generator get different keys.
-                return new ContextId(IdSource.Generator.GetCurrent().NextId());
+                return new ContextId(IdSource.IdGenerator.GetInstance().NextId());
             }
 
             public bool Equals(ContextId other)

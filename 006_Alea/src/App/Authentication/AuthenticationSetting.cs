@@ -6,7 +6,6 @@ using System.Text;
 using System.Xml;
 using CX6g4iYcOX1wjNKSf1;
 using Resources2;
-using Run6QTVcAaDnRDxYRa;
 using RuntimeSupport;
 
 namespace App.Authentication
@@ -34,7 +33,7 @@ namespace App.Authentication
                 if (value != authenticationPassword)
                 {
                     authenticationPassword = value;
-                    rsaPrivateKey = LicenseUtils
+                    rsaPrivateKey = LicenseUtilities
                         .CreateRsaProvider();
                 }
             }
@@ -111,7 +110,7 @@ namespace App.Authentication
 
                         case "PublicKeyToken":
                             // Loads key parameters into the current key object.
-                            LicenseUtils.ReadRsaParameters(rsaPrivateKey,
+                            LicenseUtilities.ReadRsaParameters(rsaPrivateKey,
                                 xmlReader, "PublicKeyToken");
                             break;
 
@@ -136,7 +135,7 @@ namespace App.Authentication
         public string EncryptString(string plainText)
         {
             var data = Encoding.UTF8.GetBytes(plainText);
-            var encryptedData = LicenseUtils.SignData(rsaPrivateKey, data);
+            var encryptedData = LicenseUtilities.SignData(rsaPrivateKey, data);
             return Convert.ToBase64String(encryptedData);
         }
 
@@ -149,7 +148,7 @@ namespace App.Authentication
 
         public byte[] EncryptBytes(byte[] data)
         {
-            return LicenseUtils.SignData(rsaPrivateKey, data);
+            return LicenseUtilities.SignData(rsaPrivateKey, data);
         }
 
         /// <summary>
@@ -158,10 +157,10 @@ namespace App.Authentication
         /// </summary>
         public bool VerifyBytes(byte[] data, byte[] cipher)
         {
-            var verified = LicenseUtils.VerifySignature(rsaPrivateKey, data, cipher);
+            var verified = LicenseUtilities.VerifySignature(rsaPrivateKey, data, cipher);
             if (!verified)
             {
-                verified = LicenseUtils.VerifySignature(GetPublicKey(), data, cipher);
+                verified = LicenseUtilities.VerifySignature(GetPublicKey(), data, cipher);
             }
             return verified;
         }
@@ -194,7 +193,7 @@ namespace App.Authentication
 
                 // The server URL is always written, even without private data.
                 xmlWriter.WriteElementString("AuthenticationServerURL", AuthenticationServerURL);
-                LicenseUtils.WriteRsaParameters(GetSigningKey(), xmlWriter, "PublicKeyToken", includePrivateData);
+                LicenseUtilities.WriteRsaParameters(GetSigningKey(), xmlWriter, "PublicKeyToken", includePrivateData);
 
                 xmlWriter.WriteEndElement();
             }
@@ -217,7 +216,7 @@ namespace App.Authentication
         public AuthenticationSetting()
         {
             RuntimeInitializer.EnsureInitialized();
-            rsaPrivateKey = LicenseUtils.CreateRsaProvider();
+            rsaPrivateKey = LicenseUtilities.CreateRsaProvider();
             // Defaults to one authentication when XML does not set a limit.
             maxAuthentications = 1;
         }
