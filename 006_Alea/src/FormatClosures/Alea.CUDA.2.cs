@@ -168,6 +168,13 @@ namespace FormatClosures {
       internal FormatCurryClosure() {
         RuntimeInitializer.EnsureInitialized();
       }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public override FSharpFunc<string, FSharpFunc<string, string>> Invoke(Tuple<string, PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>> tupledArg)
+      {
+          PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string> format = tupledArg.Item2;
+          return new ClosureFactories.CurriedChainWrapper(Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, FSharpFunc<string, string>>>(tupledArg.Item1, format));
+      }
     }
     /// <summary>
     /// Final stage of the FormatPairApplier chain. The call is a plain pass-through, so an

@@ -3,6 +3,8 @@ using Microsoft.FSharp.Core;
 namespace FormatClosures {
     internal static partial class ClosureFactories {
         internal partial class CurriedStringFuncE : FSharpFunc<string, FSharpFunc<string, string>> {
+            [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+            public FSharpFunc<string, FSharpFunc<string, string>> CurriedFuncE;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal CurriedStringFuncE(FSharpFunc<string, FSharpFunc<string, string>> clo1) {
                 // The curried formatter is held for the lifetime of this object. Every Invoke
@@ -15,9 +17,9 @@ namespace FormatClosures {
                 // wrapped, so every call builds a new wrapper and earlier partial applications
                 // stay independent.
                 var next = this.CurriedFuncE.Invoke(arg);
-                // The remaining one-argument stage is wrapped in ComposedFuncWrapper, not in one
+                // The remaining one-argument stage is wrapped in StoredStringFunc, not in one
                 // of the forwarding types in this file.
-                return new ClosureFactories.ComposedFuncWrapper(next);
+                return new ClosureFactories.StoredStringFunc(next);
             }
         }
         [Serializable]

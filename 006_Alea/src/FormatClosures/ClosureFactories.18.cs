@@ -412,6 +412,18 @@ namespace FormatClosures
       /// </summary>
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<string, string> Inner;
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal FormatFuncWrapper1(Microsoft.FSharp.Core.FSharpFunc<string, string> clo1)
+      {
+          Inner = clo1;
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public override string Invoke(string a)
+      {
+          return Inner.Invoke(a);
+      }
     }
   }
 }

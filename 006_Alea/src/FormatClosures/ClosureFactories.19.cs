@@ -37,7 +37,7 @@ namespace FormatClosures
                 var res = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(instance, format1);
                 // The result is wrapped, not returned directly, so callers always receive this
                 // closure type. The wrapper only forwards and changes no text.
-                return new ClosureFactories.FormatFuncWrapper11(res);
+                return new ClosureFactories.FormatFuncWrapper1(res);
             }
         }
 
@@ -435,7 +435,7 @@ namespace FormatClosures
             }
         }
         [Serializable]
-        internal partial class StringFuncClosure : FSharpFunc<string, string>
+        internal partial class InnerStringFuncRelay : FSharpFunc<string, string>
         {
             /// <summary>
             /// Same hidden-field pattern as the other wrappers. Its Invoke is declared in another

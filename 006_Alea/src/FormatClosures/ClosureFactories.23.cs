@@ -53,7 +53,7 @@ namespace FormatClosures
         }
         
         [Serializable]
-        internal class FormatIntStringCurry : FSharpFunc<Tuple<string,PrintfFormat<FSharpFunc<int,FSharpFunc<string,FSharpFunc<int,string>>>,Unit,string,string,Tuple<string,int,string,int>>>,FSharpFunc<string,FSharpFunc<int,FSharpFunc<string,FSharpFunc<int,string>>>>>
+        internal class FormatIntStringCurry : FSharpFunc<Tuple<string,PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<string,FSharpFunc<int,string>>>>,Unit,string,string,Tuple<string,int,string,int>>>,FSharpFunc<string,FSharpFunc<int,FSharpFunc<string,FSharpFunc<int,string>>>>>
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal FormatIntStringCurry()

@@ -324,6 +324,13 @@ namespace FormatClosures {
             /// </summary>
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]internal PrintfFormatInvokerFirst() {
             }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public override global::Microsoft.FSharp.Core.FSharpFunc<string, string> Invoke(global::System.Tuple<string, global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>> tupledArg)
+            {
+                global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string> format = tupledArg.Item2;
+                return new ClosureFactories.StringRelayClosure(Messages.MessageCatalog.ApplyFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>>(tupledArg.Item1, format));
+            }
         }
     }
 }

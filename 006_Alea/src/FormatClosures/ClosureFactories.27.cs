@@ -156,9 +156,9 @@ namespace FormatClosures {
           var arg1 = tupledArg.Item2;
           PrintfFormat<FSharpFunc<string,string>,Unit,string,string> arg2 = arg1;
           var arg3 = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string,string>>(arg0, arg2);
-          // Wraps the result so callers receive a StringFunctionWrapperG rather than the catalog's
+          // Wraps the result so callers receive a StringFormatter8 rather than the catalog's
           // function directly.
-          return new StringFunctionWrapperG(arg3);
+          return new StringFormatter8(arg3);
         }
       }
     [Serializable()]

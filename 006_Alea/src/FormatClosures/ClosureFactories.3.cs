@@ -16,7 +16,7 @@ namespace FormatClosures
             {
                 PrintfFormat<FSharpFunc<string, string>, Unit, string, string> format = tupledArg.Item2;
                 FSharpFunc<string, string> formatter = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(tupledArg.Item1, format);
-                return new ForwardingStringFuncTen(formatter);
+                return new StringFuncPassthrough(formatter);
             }
         }
 

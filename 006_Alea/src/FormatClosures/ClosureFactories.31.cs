@@ -9,10 +9,10 @@ namespace FormatClosures
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			public override string Invoke(string a)
 			{
-				// The field sfXBA9STWAE is declared outside this part of the class, so its type
-				// and when it is set are not visible here; Invoke forwards the argument unchanged
+				// The field WrappedFunc is declared and set by the constructor in the other part
+				// of the class (ClosureFactories.30.cs); Invoke forwards the argument unchanged
 				// and returns whatever that function returns.
-				return sfXBA9STWAE.Invoke(a);
+				return WrappedFunc.Invoke(a);
 			}
 		}
 		/// <summary>

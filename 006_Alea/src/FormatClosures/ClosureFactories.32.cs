@@ -395,6 +395,13 @@ internal static partial class ClosureFactories {
         internal StringFormatFactory() {
             RuntimeSupport.RuntimeInitializer.EnsureInitialized();
         }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override global::Microsoft.FSharp.Core.FSharpFunc<string, string> Invoke(global::System.Tuple<string, global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>> tupledArg)
+        {
+            global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string> format = tupledArg.Item2;
+            return new ClosureFactories.WrappedStringFunc(Messages.MessageCatalog.ApplyFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>>(tupledArg.Item1, format));
+        }
     }
 }
 }

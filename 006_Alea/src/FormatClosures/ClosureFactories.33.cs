@@ -42,7 +42,7 @@ namespace FormatClosures
             public override FSharpFunc<string, string> Invoke(string value)
             {
                 FSharpFunc<string, string> next = InnerCurriedPartial.Invoke(value);
-                return new StringFuncHolderI(next);
+                return new StringFuncPassthrough(next);
             }
         }
 

@@ -11,6 +11,9 @@ namespace FormatClosures
   {
     internal partial class CurriedStringClosure2 : FSharpFunc<string, FSharpFunc<string, string>>
     {
+      [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+      public FSharpFunc<string, FSharpFunc<string, string>> InnerCurriedFunc;
+
       /// <summary>
       /// NoInlining keeps each constructor and Invoke as a call of its own, so every step of the
       /// chain shows as a separate frame.
@@ -25,10 +28,10 @@ namespace FormatClosures
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override FSharpFunc<string, string> Invoke(string a)
       {
-        // Applying the first argument yields a function still waiting for the second; StringShim
+        // Applying the first argument yields a function still waiting for the second; StringFuncPassthrough
         // wraps that remainder, so the finished text comes only on the second call.
         FSharpFunc<string, string> b = this.InnerCurriedFunc.Invoke(a);
-        return new ClosureFactories.StringShim(b);
+        return new ClosureFactories.StringFuncPassthrough(b);
       }
     }
 
@@ -411,6 +414,18 @@ namespace FormatClosures
       /// </summary>
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public FSharpFunc<string, string> InnerFuncA;
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      internal StoredStringFunc(Microsoft.FSharp.Core.FSharpFunc<string, string> clo1)
+      {
+          InnerFuncA = clo1;
+      }
+
+      [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+      public override string Invoke(string a)
+      {
+          return InnerFuncA.Invoke(a);
+      }
     }
   }
 }

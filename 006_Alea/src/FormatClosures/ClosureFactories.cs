@@ -79,6 +79,97 @@ namespace FormatClosures
         }
 
         /// <summary>
+        /// FormatMessage with the message text, format text and length already given: it takes the
+        /// arguments collected so far, the type still to be produced and the position to go on
+        /// from.
+        /// </summary>
+        [Serializable]
+        internal class FormatArgsClosure : OptimizedClosures.FSharpFunc<FSharpList<object>, Type, int, object>
+        {
+            public string Message;
+            public string FormatText;
+            public int Length;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal FormatArgsClosure(string message, string formatText, int length)
+            {
+                Message = message;
+                FormatText = formatText;
+                Length = length;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public override object Invoke(FSharpList<object> args, Type resultType, int position)
+            {
+                return FormatMessage(Message, FormatText, Length, args, resultType, position);
+            }
+        }
+
+        /// <summary>
+        /// The collected arguments, newest first, enumerated oldest first.
+        /// </summary>
+        [Serializable]
+        internal sealed class ReverseSequence : Microsoft.FSharp.Core.CompilerServices.GeneratedSequenceBase<object>
+        {
+            public FSharpList<object> Args;
+            public FSharpList<object> Reversed;
+            public System.Collections.Generic.IEnumerator<object> Enumerator;
+            public int Pc;
+            public object Current;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal ReverseSequence(FSharpList<object> args, FSharpList<object> reversed, System.Collections.Generic.IEnumerator<object> enumerator, int pc, object current)
+            {
+                Args = args;
+                Reversed = reversed;
+                Enumerator = enumerator;
+                Pc = pc;
+                Current = current;
+            }
+
+            public override int GenerateNext(ref System.Collections.Generic.IEnumerable<object> next)
+            {
+                if (Pc == 0)
+                {
+                    Reversed = ListModule.Reverse(Args);
+                    Enumerator = ((System.Collections.Generic.IEnumerable<object>)Reversed).GetEnumerator();
+                    Pc = 1;
+                }
+                if (Pc == 1 && Enumerator.MoveNext())
+                {
+                    Current = Enumerator.Current;
+                    return 1;
+                }
+                Close();
+                return 0;
+            }
+
+            public override void Close()
+            {
+                if (Enumerator != null)
+                    Enumerator.Dispose();
+                Enumerator = null;
+                Pc = 2;
+                Current = null;
+            }
+
+            public override bool CheckClose
+            {
+                get { return Pc == 1; }
+            }
+
+            public override object LastGenerated
+            {
+                get { return Current; }
+            }
+
+            public override System.Collections.Generic.IEnumerator<object> GetFreshEnumerator()
+            {
+                return new ReverseSequence(Args, null, null, 0, null);
+            }
+        }
+
+        /// <summary>
         /// The order of these steps matters. The runtime is set up first. Then the lazy resource
         /// manager is stored, then the resource type, and then the Initialized flag is cleared.
         /// InitializationLevel rises through 1, 4 and 12 as each step finishes, so code reading the
@@ -480,6 +571,40 @@ namespace FormatClosures
             internal FormatCurriedFunc()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
+            }
+        }
+    }
+}
+
+namespace Messages
+{
+    internal partial class MessageCatalog
+    {
+        /// <summary>
+        /// Reads the conversion after a '%' at position in formatText. "%%" stands for itself and
+        /// formatting goes on after it; %d, %f and %s take one argument: the result is a function
+        /// of resultType's argument that adds the argument to args and goes on with the rest of the
+        /// text, producing the function's result type.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object YAJWRQxoKT(string formatText, int position, FSharpList<object> args, Type resultType, FSharpFunc<FSharpList<object>, FSharpFunc<Type, FSharpFunc<int, object>>> formatter)
+        {
+            switch (formatText[position])
+            {
+                case '%':
+                    return FSharpFunc<FSharpList<object>, Type>.InvokeFast<int, object>(formatter, args, resultType, position + 1);
+                case 'd':
+                case 'f':
+                case 's':
+                    Type functionType = resultType;
+                    // The result type is an F# function type, or derives from one.
+                    while (!(functionType.IsGenericType && functionType.GetGenericTypeDefinition().Equals(ResourceType)))
+                        functionType = functionType.BaseType ?? throw new FormatException(string.Format("{0} is not a function type.", resultType));
+                    Type rangeType = functionType.GetGenericArguments()[1];
+                    return Microsoft.FSharp.Reflection.FSharpValue.MakeFunction(functionType, FSharpFunc<object, object>.FromConverter(argument =>
+                        FSharpFunc<FSharpList<object>, Type>.InvokeFast<int, object>(formatter, FSharpList<object>.Cons(argument, args), rangeType, position + 1)));
+                default:
+                    throw new FormatException(string.Format("Bad format specifier '%{0}'.", formatText[position]));
             }
         }
     }

@@ -31,5 +31,16 @@ namespace FormatClosures
                 return new ClosureFactories.CurriedBoxWrapper(t6);
             }
         }
+
+        // The names under which the message catalog reaches two-string formatters; each is this
+        // factory, which builds the formatter the same way for any message key and format.
+        [Serializable] internal class CurriedFormatFactoryA : CurriedBoxFormatFactory { }
+        [Serializable] internal class CurriedFormatFactoryB : CurriedBoxFormatFactory { }
+        [Serializable] internal class CurriedFormatFactoryC : CurriedBoxFormatFactory { }
+        [Serializable] internal class CurriedFormatFactoryD : CurriedBoxFormatFactory { }
+        [Serializable] internal class CurriedPrintfFormatInvoker : CurriedBoxFormatFactory { }
+        [Serializable] internal class CurriedTupleFormatFactory : CurriedBoxFormatFactory { }
+        [Serializable] internal class CurriedTupleFormatFactoryB : CurriedBoxFormatFactory { }
+        [Serializable] internal class PrintfCurriedFactory : CurriedBoxFormatFactory { }
     }
 }

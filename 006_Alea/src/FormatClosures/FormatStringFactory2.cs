@@ -28,7 +28,7 @@ namespace FormatClosures
                 // accepts; the tuple parameter is dropped.
                 PrintfFormat<FSharpFunc<string, string>, Unit, string, string> c = b;
                 var d = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(a, c);
-                return new ClosureFactories.StringFunctionTen(d);
+                return new ClosureFactories.StringFuncPassthrough(d);
             }
         }
     }
