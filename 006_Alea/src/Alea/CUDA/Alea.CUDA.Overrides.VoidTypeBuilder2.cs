@@ -10,11 +10,7 @@ using System.Diagnostics.Contracts;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Collections;
-using Alea.Parallel;
-using Alea.CStar;
 using Alea.CUDA.Utilities;
-using Alea.CUDA.Internal;
-using Alea.CUDA.Unsafe;
 
 #pragma warning disable 109
 

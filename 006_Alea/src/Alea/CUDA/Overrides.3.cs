@@ -107,6 +107,30 @@ namespace Alea.CUDA
                 return null;
             }
 
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static FSharpOption<IRValue> BuildMax(IRModuleBuildingContext context, IRValue v0, IRValue v1, Unit unit)
+            {
+                IRType t = v1.Type;
+                if (t.TryInteger != null)
+                {
+                    bool signed = t.Integer.Signed;
+                    switch (t.Integer.Bits)
+                    {
+                        case 32:
+                            return FSharpOption<IRValue>.Some(BuildLibDeviceCall(context, signed ? "__nv_max" : "__nv_umax", v0, v1));
+                        case 64:
+                            return FSharpOption<IRValue>.Some(BuildLibDeviceCall(context, signed ? "__nv_llmax" : "__nv_ullmax", v0, v1));
+                        default:
+                            return null;
+                    }
+                }
+                if (t.TryFloatingPoint != null)
+                {
+                    return FSharpOption<IRValue>.Some(BuildLibDeviceCall(context, t.FloatingPoint.Kind.IsSingle ? "__nv_fmaxf" : "__nv_fmax", v0, v1));
+                }
+                return null;
+            }
+
             private static IRValue BuildLibDeviceCall(IRModuleBuildingContext context, string name, IRValue v0, IRValue v1)
             {
                 MethodInfo method = typeof(LibDevice).GetMethod(name);

@@ -406,8 +406,8 @@ namespace Alea.CUDA
             }
 
             /// <summary>
-            /// Custom call builder that hands a two-argument call to the shared
-            /// BuildArithmeticIntrinsic helper.
+            /// Custom call builder that hands a two-argument call to BuildMax, as PipeLeftBuilder
+            /// hands it to BuildMin.
             /// </summary>
             [System.Serializable]
             [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Auto, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
@@ -438,7 +438,7 @@ namespace Alea.CUDA
 
                             // As in PipeLeftBuilder, the helper gets the second argument before
                             // the first.
-                            return Overrides.CustomCallBuilders.BuildArithmeticIntrinsic(moduleBuilder, second, first, null);
+                            return Overrides.CustomCallBuilders.BuildMax(moduleBuilder, second, first, null);
                         }
                     }
 

@@ -43,9 +43,9 @@ namespace Alea.CUDA
                             // argument.
                             Type arg0Type = (((MethodBase)(methodInfo)).GetGenericArguments())[0];
                             IRType argIRType0 = IRTypeBuilder.Instance.Build(moduleContext, arg0Type);
-                            IRExprIntegerType integer;
+                            IRIntegerType integer;
                             bool unsigned;
-                            IRExprFloatingPointType floatingPoint;
+                            IRFloatingPointType floatingPoint;
                             // Integer types are tried before floating-point ones. A type that is
                             // neither gives None.
                             if (argIRType0.TryInteger != null)
@@ -90,7 +90,7 @@ namespace Alea.CUDA
                                 if (argIRType0.TryFloatingPoint != null)
                                 {
                                     floatingPoint = argIRType0.FloatingPoint;
-                                    if (floatingPoint.Kind.IsFloat32)
+                                    if (floatingPoint.Kind.IsSingle)
                                         return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, 1.0f));
                                     else
                                         return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, 1.0));
