@@ -50,8 +50,8 @@ namespace Alea.CUDA
         // None rather than a lookup failure. When builders are registered, they are tried in list
         // order and the first one that returns a value is used; if all of them return None, the
         // result is None.
-        if (global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(CaDynclffN.contents).customBuilders.ContainsKey(info))
-        return global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Alea.CUDA.Builders.ICustomCallBuilder, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallBuildClosure(ctx, irObject, info, irParams), global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(CaDynclffN.contents).customBuilders[info]);
+        if (global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(selfRef.contents).customBuilders.ContainsKey(info))
+        return global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Alea.CUDA.Builders.ICustomCallBuilder, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallBuildClosure(ctx, irObject, info, irParams), global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(selfRef.contents).customBuilders[info]);
         else
         return null;
       }
@@ -64,8 +64,8 @@ namespace Alea.CUDA
         // its generic definition. A definition is skipped here because it would already match
         // directly in TryBuildFromCustomBuilders, and a non-generic method has no definition to
         // look up, since GetGenericMethodDefinition would throw for it.
-        if (((global::System.Reflection.MethodBase) info).IsGenericMethod && !((global::System.Reflection.MethodBase) info).IsGenericMethodDefinition && global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(CaDynclffN.contents).customBuilders.ContainsKey(info.GetGenericMethodDefinition()))
-        return global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Alea.CUDA.Builders.ICustomCallBuilder, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallBuildWithArgsClosure(ctx, irObject, info, irParams), global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(CaDynclffN.contents).customBuilders[info.GetGenericMethodDefinition()]);
+        if (((global::System.Reflection.MethodBase) info).IsGenericMethod && !((global::System.Reflection.MethodBase) info).IsGenericMethodDefinition && global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(selfRef.contents).customBuilders.ContainsKey(info.GetGenericMethodDefinition()))
+        return global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Alea.CUDA.Builders.ICustomCallBuilder, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallBuildWithArgsClosure(ctx, irObject, info, irParams), global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(selfRef.contents).customBuilders[info.GetGenericMethodDefinition()]);
         else
         return null;
       }
@@ -131,7 +131,7 @@ namespace Alea.CUDA
         global::Alea.CUDA.Builders.IRCallBuilder builder = this;
         // The activation check runs before any strategy, so a builder that is not active fails
         // here instead of producing partial output.
-        global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(CaDynclffN.contents).CheckActivation();
+        global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(selfRef.contents).CheckActivation();
         // Strategies are tried in list order and the first one that yields a value wins; later
         // strategies never run for that call. If every strategy yields None, the call is reported
         // as unsupported rather than returning a null value, so Build never hands back a missing
@@ -149,7 +149,7 @@ namespace Alea.CUDA
       {
         global::Alea.CUDA.Builders.IRCallBuilder builder = this;
         // Same activation check as Build; both entry points enforce it on their own.
-        global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(CaDynclffN.contents).CheckActivation();
+        global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(selfRef.contents).CheckActivation();
         // Same strategy order as Build, but a call no strategy handles yields None instead of a
         // compile error, so callers can try other paths. Keep the two lists in step: both come
         // from GetStrategies, so reordering there changes both entry points together.

@@ -57,11 +57,11 @@ namespace Alea.CUDA{
             }
 
             /// <summary>
-            /// The converter is captured in the closure that BindCallBuilder returns. Every call
+            /// The converter is captured in the CallEmitClosure made here. Every call
             /// built through the returned chain uses this same converter.
             /// </summary>
             public override FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> exprConverter){
-                var contextFunc = Builders.BindCallBuilder(CallBuilder, exprConverter);
+                var contextFunc = new Builders.CallEmitClosure(exprConverter, CallBuilder);
                 return new Builders.ContextCallClosure<TContext, TMethod>(contextFunc);
             }
         }
@@ -188,7 +188,7 @@ namespace Alea.CUDA{
 
         /// <summary>
         /// This is the entry point for the invoke path. It differs from QuotedCallClosure only in
-        /// binding through BindInvokeBuilder, so the chain ends in BuildInvoke rather than
+        /// binding through CallInvokeClosure, so the chain ends in BuildInvoke rather than
         /// BuildCall.
         /// </summary>
         [Serializable]
@@ -207,7 +207,7 @@ namespace Alea.CUDA{
             /// The converter is fixed here for every invoke built through the returned chain.
             /// </summary>
             public override FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> exprConverter){
-                var contextFunc = Builders.BindInvokeBuilder(CallBuilder, exprConverter);
+                var contextFunc = new Builders.CallInvokeClosure(exprConverter, CallBuilder);
                 return new Builders.ContextClosure<TContext, TMethod>(contextFunc);
             }
         }

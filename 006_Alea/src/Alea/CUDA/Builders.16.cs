@@ -67,7 +67,7 @@ namespace Alea.CUDA
             {
                 // The build routine and the expression mapper are bound first. The rest is left
                 // curried over the context, target, method and argument values.
-                var contextFunc = Builders.nUXq3lyDfL(CallBuilder, exprToValue);
+                var contextFunc = new Builders.CallInvoker(exprToValue, CallBuilder);
                 // FSharpFunc is not variant in its type parameters, so a function over
                 // IRModuleBuildingContext cannot stand where one over TContext is required. This
                 // wrapper supplies that conversion for the context stage.

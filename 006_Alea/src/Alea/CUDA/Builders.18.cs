@@ -121,9 +121,9 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValueFunc)
             {
-                // AttributeStrategy is called once per exprToValueFunc, and the result is shared
+                // FieldGetClosure is made once per exprToValueFunc, and the result is shared
                 // by every context, object and field later applied through the returned chain.
-                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc = AttributeStrategy(Builder, exprToValueFunc);
+                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc = new FieldGetClosure(exprToValueFunc, Builder);
                 return new ContextToOptionFunc<TContext, TField>(contextFunc);
             }
         }
@@ -231,10 +231,10 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValueFunc)
             {
-                // DeclaringTypeStrategy is called once per exprToValueFunc, and the result is
+                // FieldGetClosureTwo is made once per exprToValueFunc, and the result is
                 // shared by every context, object and field later applied through the returned
                 // chain.
-                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc = DeclaringTypeStrategy(Builder, exprToValueFunc);
+                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc = new FieldGetClosureTwo(exprToValueFunc, Builder);
                 return new ContextToOptionFuncTwo<TContext, TField>(contextFunc);
             }
         }

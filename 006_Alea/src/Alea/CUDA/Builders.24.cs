@@ -240,7 +240,7 @@ namespace Alea.CUDA
                 // The returned closure's behaviour is decided by F5iqYJJjL1 and is not restated
                 // here. ContextFunc only narrows its argument types so that this rule can be
                 // applied to more derived context, property and value types.
-                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>> next = F5iqYJJjL1(PropertySetBuilder, exprConverter);
+                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>> next = new PropertySetInvoker(exprConverter, PropertySetBuilder);
                 return new ContextFunc<TContext, TProperty, TValue>(next);
             }
         }
