@@ -45,10 +45,10 @@ namespace Alea
                 if (null == args.TailOrNull)
                 {
                     var initValue = IRCommonInstructionBuilder.Instance.BuildDefaultValue(ctx, TIR);
-                    var alloca = LLVMInterop.jtg.Value.Invoke(ctx.IRModule.LLVM, TIR.LLVM, StringPool.ReadString(9126), (uint)addressSpace.Int);
+                    var alloca = LLVMInterop.AddGlobalInAddressSpace.Value.Invoke(ctx.IRModule.LLVM, TIR.LLVM, StringPool.ReadString(9126), (uint)addressSpace.Int);
                     // The global is aligned to the element type's natural alignment.
-                    LLVMInterop.jte.Value.Invoke(alloca, (uint)TIR.SizeInfo.alignment);
-                    LLVMInterop.jto.Value.Invoke(alloca, initValue.LLVM);
+                    LLVMInterop.SetAlignment.Value.Invoke(alloca, (uint)TIR.SizeInfo.alignment);
+                    LLVMInterop.SetInitializer.Value.Invoke(alloca, initValue.LLVM);
                     var typeIR = IRPointerType.Create(ctx.IRContext, addressSize, TIR, qualifier, FSharpOption<AddressSpace>.Some(addressSpace), null);
                     return FSharpOption<IRValue>.Some(new IRValue(alloca, typeIR));
                 }
@@ -66,9 +66,9 @@ namespace Alea
                             new FunctionClosures2.ThrowingUnitG(),
                             new PrintfFormat<Unit, Unit, string, Unit, Unit>(StringPool.ReadString(9470)));
                     }
-                    var alloca = LLVMInterop.jtg.Value.Invoke(ctx.IRModule.LLVM, TIR.LLVM, StringPool.ReadString(9126), (uint)addressSpace.Int);
-                    LLVMInterop.jte.Value.Invoke(alloca, (uint)TIR.SizeInfo.alignment);
-                    LLVMInterop.jto.Value.Invoke(alloca, initValue.LLVM);
+                    var alloca = LLVMInterop.AddGlobalInAddressSpace.Value.Invoke(ctx.IRModule.LLVM, TIR.LLVM, StringPool.ReadString(9126), (uint)addressSpace.Int);
+                    LLVMInterop.SetAlignment.Value.Invoke(alloca, (uint)TIR.SizeInfo.alignment);
+                    LLVMInterop.SetInitializer.Value.Invoke(alloca, initValue.LLVM);
                     // The pointer type keeps the attribute's qualifier, so the variable's
                     // qualifier comes from how the attribute was declared.
                     var typeIR = IRPointerType.Create(ctx.IRContext, addressSize, TIR, qualifier, FSharpOption<AddressSpace>.Some(addressSpace), null);

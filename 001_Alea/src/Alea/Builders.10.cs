@@ -55,7 +55,7 @@ namespace Alea
                 nint unionConstant = tsConstant.Item2;
                 // The { field, pad } struct is a different type from the union's own type, so it
                 // is bit-cast to the union type before the value is wrapped.
-                nint reference = LLVMInterop.LLVMBuildBitCast.Value((ctx.IRBuilder.LLVM), unionConstant, (irUnionType.LLVM), "");
+                nint reference = LLVMInterop.BuildBitCast.Value((ctx.IRBuilder.LLVM), unionConstant, (irUnionType.LLVM), "");
                 return new Constructs.IRValue(reference, irUnionType);
             }
 
@@ -184,7 +184,7 @@ namespace Alea
                 {
                     // A struct held as a plain value is read with extractvalue at the field's
                     // index in the IR type, not at its source-level position.
-                    var fieldValue = LLVMInterop.LLVMBuildExtractValue.Value((ctx.IRBuilder.LLVM), (irStruct.LLVM), (uint)irFieldInfo.irIndex, "");
+                    var fieldValue = LLVMInterop.BuildExtractValue.Value((ctx.IRBuilder.LLVM), (irStruct.LLVM), (uint)irFieldInfo.irIndex, "");
                     return new Constructs.IRValue(fieldValue, irFieldInfo.fieldType);
                 }
             }
@@ -430,7 +430,7 @@ namespace Alea
                     for (int index = 1; index < irLength; ++index)
                     {
                         nint lengthConstant = this.BuildArrayElementGet(ctx, irArrayPtr, index).LLVM;
-                        totalConstant = LLVMInterop.LLVMBuildMul.Value((ctx.IRBuilder.LLVM), (totalConstant), (lengthConstant), "");
+                        totalConstant = LLVMInterop.BuildMul.Value((ctx.IRBuilder.LLVM), (totalConstant), (lengthConstant), "");
                     }
                     // The product is typed as a 64-bit integer, so each length read must already
                     // be 64-bit.

@@ -1,5 +1,5 @@
 using System;
-using LLVMInterop;
+using static Alea.LLVMInterop;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
@@ -51,7 +51,7 @@ namespace Alea
                         // for it.
                         for (var next = k + 1; next < terms.Length; next++)
                         {
-                            var product = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, terms[k].LLVM, dims[next].LLVM, "");
+                            var product = BuildMul.Value.Invoke(ctx.IRBuilder.LLVM, terms[k].LLVM, dims[next].LLVM, "");
                             terms[k] = new Constructs.IRValue(product, indexType);
                         }
                     }
@@ -85,7 +85,7 @@ namespace Alea
                     {
                         for (var next = k + 1; next < terms.Length; next++)
                         {
-                            var product = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, terms[k].LLVM, dims[next].LLVM, "");
+                            var product = BuildMul.Value.Invoke(ctx.IRBuilder.LLVM, terms[k].LLVM, dims[next].LLVM, "");
                             terms[k] = new Constructs.IRValue(product, indexType);
                         }
                     }
@@ -111,18 +111,18 @@ namespace Alea
                     // branch uses row * cols + col.
                     if (layout.StorageOrder.Tag == Licensing.EmbeddedData.ReadInt32(116519))
                     {
-                        scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, col.LLVM, rows.LLVM, "");
+                        scaled = BuildMul.Value.Invoke(ctx.IRBuilder.LLVM, col.LLVM, rows.LLVM, "");
                         // Each emitted instruction is tagged with the current debug location, so
                         // source mapping points at this access.
                         IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116523)));
-                        offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, row.LLVM, "");
+                        offset = BuildAdd.Value.Invoke(ctx.IRBuilder.LLVM, scaled, row.LLVM, "");
                         IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116527)));
                     }
                     else
                     {
-                        scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, cols.LLVM, "");
+                        scaled = BuildMul.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, cols.LLVM, "");
                         IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116531)));
-                        offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, col.LLVM, "");
+                        offset = BuildAdd.Value.Invoke(ctx.IRBuilder.LLVM, scaled, col.LLVM, "");
                         IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116535)));
                     }
 
@@ -147,16 +147,16 @@ namespace Alea
                     IntPtr offset;
                     if (layout.StorageOrder.Tag == Licensing.EmbeddedData.ReadInt32(116499))
                     {
-                        scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, col.LLVM, rows.LLVM, "");
+                        scaled = BuildMul.Value.Invoke(ctx.IRBuilder.LLVM, col.LLVM, rows.LLVM, "");
                         IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116503)));
-                        offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, row.LLVM, "");
+                        offset = BuildAdd.Value.Invoke(ctx.IRBuilder.LLVM, scaled, row.LLVM, "");
                         IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116507)));
                     }
                     else
                     {
-                        scaled = MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, cols.LLVM, "");
+                        scaled = BuildMul.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, cols.LLVM, "");
                         IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, scaled, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116511)));
-                        offset = ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, scaled, col.LLVM, "");
+                        offset = BuildAdd.Value.Invoke(ctx.IRBuilder.LLVM, scaled, col.LLVM, "");
                         IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, offset, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(116515)));
                     }
 

@@ -41,9 +41,9 @@ namespace Alea
             nint irStartValue0 = irStartEval.LLVM;
             // The sign-extended 64-bit constant is narrowed to int, so bounds outside the int
             // range are truncated.
-            int irStartValue = (int)LLVMInterop.LLVMConstIntGetSExtValue.Value.Invoke(irStartValue0);
+            int irStartValue = (int)LLVMInterop.ConstIntGetSExtValue.Value.Invoke(irStartValue0);
             nint irEndValue0 = irEndEval.LLVM;
-            int irEndValue = (int)LLVMInterop.LLVMConstIntGetSExtValue.Value.Invoke(irEndValue0);
+            int irEndValue = (int)LLVMInterop.ConstIntGetSExtValue.Value.Invoke(irEndValue0);
 
             int i = irStartValue;
             // When end is below start, no copy of the body is emitted and only the nop below is
@@ -110,7 +110,7 @@ namespace Alea
                 irFunctionPointer = new IRValue(irPointerType);
             else
             {
-                nint irFunctionPointer0 = LLVMInterop.LLVMAddFunction.Value.Invoke(ctx.IRModule.LLVM, functionName, irFunctionType.LLVM);
+                nint irFunctionPointer0 = LLVMInterop.AddFunction.Value.Invoke(ctx.IRModule.LLVM, functionName, irFunctionType.LLVM);
      
                 irFunctionPointer = new IRValue(irFunctionPointer0, irPointerType);
 
@@ -131,13 +131,13 @@ namespace Alea
                 nint[] nodes =
                 {
                     irFunctionPointer.LLVM,
-                    LLVMInterop.LLVMMDStringInContext.Value.Invoke(ctx.IRContext.LLVM, Licensing.StringPool.GetString(74603), (uint)Licensing.EmbeddedData.GetValue(116943)),
+                    LLVMInterop.MDStringInContext.Value.Invoke(ctx.IRContext.LLVM, Licensing.StringPool.GetString(74603), (uint)Licensing.EmbeddedData.GetValue(116943)),
                     IRCommonInstructionBuilder.Instance.BuildConstant(ctx, Licensing.EmbeddedData.GetValue(116947)).LLVM
                 };
                 // Each node holds the function, a string key and an integer constant, and it is
                 // appended to the module's named metadata.
                 nint irFunctionAnnotation = LLVMInterop.LLVMMDNodeInContextEx(ctx.IRContext.LLVM,nodes);
-                LLVMInterop.LLVMAddNamedMetadataOperand.Value.Invoke(ctx.IRModule.LLVM, Licensing.StringPool.GetString(74616), irFunctionAnnotation);
+                LLVMInterop.AddNamedMetadataOperand.Value.Invoke(ctx.IRModule.LLVM, Licensing.StringPool.GetString(74616), irFunctionAnnotation);
 
               
               
@@ -154,12 +154,12 @@ namespace Alea
                 nint[] nodes =
                 {
                     irFunctionPointer.LLVM,
-                    LLVMInterop.LLVMMDStringInContext.Value.Invoke(ctx.IRContext.LLVM, Licensing.StringPool.GetString(74649), (uint)Licensing.EmbeddedData.GetValue(116955)),
+                    LLVMInterop.MDStringInContext.Value.Invoke(ctx.IRContext.LLVM, Licensing.StringPool.GetString(74649), (uint)Licensing.EmbeddedData.GetValue(116955)),
                     IRCommonInstructionBuilder.Instance.BuildConstant(ctx, tag).LLVM
                 };
                 nint irFunctionAnnotation = LLVMInterop.LLVMMDNodeInContextEx(ctx.IRContext.LLVM,nodes);
                 // This is the same named metadata node that AnnotateKernel appends to.
-                LLVMInterop.LLVMAddNamedMetadataOperand.Value.Invoke(ctx.IRModule.LLVM, Licensing.StringPool.GetString(74616), irFunctionAnnotation);
+                LLVMInterop.AddNamedMetadataOperand.Value.Invoke(ctx.IRModule.LLVM, Licensing.StringPool.GetString(74616), irFunctionAnnotation);
 
 
 

@@ -33,7 +33,7 @@ namespace Alea
                         // The new instruction's handle is passed straight into an IRValue; the
                         // returned value carries the long type, not the type of the original
                         // index.
-                        nint extended = LLVMInterop.jzp.Value.Invoke(ctx.IRBuilder.LLVM, irIndex.LLVM, longType.LLVM, "");
+                        nint extended = LLVMInterop.BuildSExt.Value.Invoke(ctx.IRBuilder.LLVM, irIndex.LLVM, longType.LLVM, "");
                         // Tagging happens after the instruction is emitted, so the source position
                         // attaches to the extension and not to the index that fed it. The column
                         // number comes from embedded data.

@@ -365,7 +365,7 @@ namespace Alea
                 // The empty name lets LLVM assign its own name to the result. The result is always
                 // typed as the irInt64Type captured at construction, whatever the inputs are;
                 // nothing here checks that both indices are 64-bit.
-                result = LLVMInterop.ElementPtrDelegate.Value.Invoke(builder, lhs, rhs, "");
+                result = LLVMInterop.BuildAdd.Value.Invoke(builder, lhs, rhs, "");
                 return new IRValue(result, this.irInt64Type);
             }
 
@@ -389,7 +389,7 @@ namespace Alea
                 var rhs = irIndex2.LLVM;
                 // Same emission as IndexValueClosure: an unnamed result, always labeled with the
                 // captured irInt64Type, with the inputs unchecked.
-                result = LLVMInterop.ElementPtrDelegate.Value.Invoke(builder, lhs, rhs, "");
+                result = LLVMInterop.BuildAdd.Value.Invoke(builder, lhs, rhs, "");
                 return new IRValue(result, this.irInt64Type);
             }
 

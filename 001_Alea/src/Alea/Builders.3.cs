@@ -79,7 +79,7 @@ namespace Alea
                     // The name is added to the scope before the variable is created, so the
                     // scope's symbol set holds every local that got a debug entry.
                     scope.AddSymbol(variable.Name);
-                    return FSharpOption<IntPtr>.Some(LLVMInterop.LLVMDIBuilderCreateLocalVariable(context.DIBuilder.LLVM,
+                    return FSharpOption<IntPtr>.Some(LLVMInterop.DIBuilderCreateLocalVariable.Value.Invoke(context.DIBuilder.LLVM,
                         (uint) tag, scope.diScope, variable.Name, diFile, line, diPointeeType, (uint) flags, (uint) index));
                 }
                 case AddressSpace.Tags.Shared:
@@ -87,8 +87,8 @@ namespace Alea
                     // Each check turns a native result compared against a stored value into 0 or
                     // 1, then compares it with a stored flag. The global entry is emitted only
                     // when all three conditions hold.
-                    var isGlobal = (LLVMInterop.jnf.Value.Invoke(basePointer.LLVM) == (IntPtr) EmbeddedData.ReadInt64(114527) ? 1 : 0) == EmbeddedData.ReadInt32(114535);
-                    var isAddressSpaceCompatible = (LLVMInterop.jni.Value.Invoke(basePointer.LLVM) == (IntPtr) EmbeddedData.ReadInt64(114539) ? 1 : 0) == EmbeddedData.ReadInt32(114547);
+                    var isGlobal = (LLVMInterop.IsAGlobalValue.Value.Invoke(basePointer.LLVM) == (IntPtr) EmbeddedData.ReadInt64(114527) ? 1 : 0) == EmbeddedData.ReadInt32(114535);
+                    var isAddressSpaceCompatible = (LLVMInterop.IsAGlobalVariable.Value.Invoke(basePointer.LLVM) == (IntPtr) EmbeddedData.ReadInt64(114539) ? 1 : 0) == EmbeddedData.ReadInt32(114547);
                     var type = value.Type;
                     // Values whose size is not above the stored threshold get no global debug
                     // entry.
@@ -98,7 +98,7 @@ namespace Alea
                         int isLocal;
                         // External linkage and every other linkage map to different values of the
                         // local flag passed to the global-variable builder.
-                        switch (LLVMInterop.jsx.Value.Invoke(basePointer.LLVM))
+                        switch (LLVMInterop.GetLinkage.Value.Invoke(basePointer.LLVM))
                         {
                             case LLVMInterop.__LLVMLinkage__.LLVMExternalLinkage:
                                 isLocal = EmbeddedData.ReadInt32(114567);
@@ -175,16 +175,16 @@ namespace Alea
             {
                 if (storeInstruction == null)
                 {
-                    var insertLoc = LLVMInterop.jwx.Value.Invoke(context.IRBuilder.LLVM);
+                    var insertLoc = LLVMInterop.GetInsertBlock.Value.Invoke(context.IRBuilder.LLVM);
                     var variableValue = value.Reference.BasePointer.LLVM;
-                    declareInstruction = FSharpOption<IntPtr>.Some(LLVMInterop.kco.Value.Invoke(context.DIBuilder.LLVM,
+                    declareInstruction = FSharpOption<IntPtr>.Some(LLVMInterop.DIBuilderInsertDeclareAtEnd.Value.Invoke(context.DIBuilder.LLVM,
                         variableValue, diDecl.Value, insertLoc));
                 }
                 else
                 {
                     var variableValue2 = value.Reference.BasePointer.LLVM;
                     var valueValue = storeInstruction.Value.LLVM;
-                    declareInstruction = FSharpOption<IntPtr>.Some(LLVMInterop.kcp.Value.Invoke(context.DIBuilder.LLVM,
+                    declareInstruction = FSharpOption<IntPtr>.Some(LLVMInterop.DIBuilderInsertDeclareBefore.Value.Invoke(context.DIBuilder.LLVM,
                         variableValue2, diDecl.Value, valueValue));
                 }
             }
@@ -393,13 +393,13 @@ namespace Alea
                     {
                         flags = EmbeddedData.ReadInt32(114643);
                     }
-                    return new Tuple<FSharpOption<IntPtr>, FSharpOption<object>>(FSharpOption<IntPtr>.Some(LLVMInterop.LLVMDIBuilderCreateLocalVariable(context.DIBuilder.LLVM,
+                    return new Tuple<FSharpOption<IntPtr>, FSharpOption<object>>(FSharpOption<IntPtr>.Some(LLVMInterop.DIBuilderCreateLocalVariable.Value.Invoke(context.DIBuilder.LLVM,
                         (uint) tag, scope.diScope, name, diFile, line, diPointeeType, (uint) flags, (uint) index)), null);
                 }
                 case AddressSpace.Tags.Shared:
                 {
-                    var isGlobal = (LLVMInterop.jnf.Value.Invoke(basePointer.LLVM) == (IntPtr) EmbeddedData.ReadInt64(114647) ? 1 : 0) == EmbeddedData.ReadInt32(114655);
-                    var isAddressSpaceCompatible = (LLVMInterop.jni.Value.Invoke(basePointer.LLVM) == (IntPtr) EmbeddedData.ReadInt64(114659) ? 1 : 0) == EmbeddedData.ReadInt32(114667);
+                    var isGlobal = (LLVMInterop.IsAGlobalValue.Value.Invoke(basePointer.LLVM) == (IntPtr) EmbeddedData.ReadInt64(114647) ? 1 : 0) == EmbeddedData.ReadInt32(114655);
+                    var isAddressSpaceCompatible = (LLVMInterop.IsAGlobalVariable.Value.Invoke(basePointer.LLVM) == (IntPtr) EmbeddedData.ReadInt64(114659) ? 1 : 0) == EmbeddedData.ReadInt32(114667);
                     var type = value.Type;
                     var isSizeCompatible = type.SizeInfo.size > (uint) EmbeddedData.ReadInt32(114671);
                     // As above, the shared global is registered only when all three checks pass,
@@ -407,7 +407,7 @@ namespace Alea
                     if (isGlobal && isAddressSpaceCompatible && isSizeCompatible)
                     {
                         int isLocal;
-                        switch (LLVMInterop.jsx.Value.Invoke(basePointer.LLVM))
+                        switch (LLVMInterop.GetLinkage.Value.Invoke(basePointer.LLVM))
                         {
                             case LLVMInterop.__LLVMLinkage__.LLVMExternalLinkage:
                                 isLocal = EmbeddedData.ReadInt32(114687);

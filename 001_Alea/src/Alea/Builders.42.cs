@@ -189,7 +189,7 @@ namespace Alea
 			{
 				// Attaches the debug location to the given branch instruction using the stored
 				// constant; the closure returns null as F# unit.
-				LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117535), diLocation);
+				LLVMInterop.SetMetadata.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117535), diLocation);
                 return null;
 			}
 		}
@@ -204,7 +204,7 @@ namespace Alea
             public override Unit Invoke(nint diLocation)
             {
                 // Same as the true-side action, with a different stored constant.
-                LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117539), diLocation);
+                LLVMInterop.SetMetadata.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117539), diLocation);
                 return null;
             }
         }
@@ -243,7 +243,7 @@ namespace Alea
                 if (cFGCondition.IsConstantLLVM)
 				{
 					llvmBr = cFGCondition.LLVM;
-                    fSharpOption = FSharpOption<bool>.Some(((long)LLVMInterop.jqa.Value.Invoke(llvmBr) == global::Licensing.EmbeddedData.ReadInt64(117543) ? 1 : 0) == global::Licensing.EmbeddedData.ReadInt32(117551));
+                    fSharpOption = FSharpOption<bool>.Some(((long)LLVMInterop.ConstIntGetZExtValue.Value.Invoke(llvmBr) == global::Licensing.EmbeddedData.ReadInt64(117543) ? 1 : 0) == global::Licensing.EmbeddedData.ReadInt32(117551));
 				}
                 else
 				{
@@ -265,12 +265,12 @@ namespace Alea
                 // The parent of the current insert block is read once here and reused, so the
                 // then, else and continue blocks are all appended to that same parent.
                 nint irbuilder = this.ctx.IRBuilder.LLVM;
-                llvmBr = LLVMInterop.jwx.Value.Invoke(irbuilder);
-                nint iNSERT_BLOCK = LLVMInterop.jve.Value.Invoke(llvmBr);
+                llvmBr = LLVMInterop.GetInsertBlock.Value.Invoke(irbuilder);
+                nint iNSERT_BLOCK = LLVMInterop.GetBasicBlockParent.Value.Invoke(llvmBr);
                 irbuilder = this.ctx.IRContext.LLVM;
-				nint iFTHENLabel = LLVMInterop.jvn.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Licensing.StringPool.ReadString(52223));
+				nint iFTHENLabel = LLVMInterop.AppendBasicBlockInContext.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Licensing.StringPool.ReadString(52223));
                 irbuilder = this.ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value.Invoke(irbuilder, iFTHENLabel);
+                LLVMInterop.PositionBuilderAtEnd.Value.Invoke(irbuilder, iFTHENLabel);
                 // The then arm's source location is pushed around its build and popped right
                 // after, keeping the location stack balanced for the else arm.
                 this.ctx.PushSourceLocation(this.thenExpr);
@@ -281,11 +281,11 @@ namespace Alea
                 // The block current after the then arm is built is captured, not the then label,
                 // because nested control flow inside the arm can move the insert point; the phi's
                 // incoming edge must come from the block that actually ends the arm.
-                nint llvmBrThenBr = LLVMInterop.jwx.Value.Invoke(irbuilder);
+                nint llvmBrThenBr = LLVMInterop.GetInsertBlock.Value.Invoke(irbuilder);
                 irbuilder = this.ctx.IRContext.LLVM;
-                nint iFELSELabel = LLVMInterop.jvn.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Licensing.StringPool.ReadString(52208));
+                nint iFELSELabel = LLVMInterop.AppendBasicBlockInContext.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Licensing.StringPool.ReadString(52208));
                 irbuilder = this.ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value.Invoke(irbuilder, iFELSELabel);
+                LLVMInterop.PositionBuilderAtEnd.Value.Invoke(irbuilder, iFELSELabel);
                 this.ctx.PushSourceLocation(this.elseExpr);
 				IRValue elseValue = this.@this.InScopedBlock<IRValue>(this.ctx, new Builders.ElseBlockThunk(this.build, this.ctx, this.elseExpr));
                 sourceLocation = this.ctx.PopSourceLocation();
@@ -293,13 +293,13 @@ namespace Alea
                 irbuilder = this.ctx.IRBuilder.LLVM;
                 // As with the then arm, the block the else arm ends in is captured after its
                 // build, for the phi's incoming edge.
-                nint llvmBrElseBr = LLVMInterop.jwx.Value.Invoke(irbuilder);
+                nint llvmBrElseBr = LLVMInterop.GetInsertBlock.Value.Invoke(irbuilder);
                 irbuilder = this.ctx.IRContext.LLVM;
-                nint iFCONTLabel = LLVMInterop.jvn.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Licensing.StringPool.ReadString(52195));
+                nint iFCONTLabel = LLVMInterop.AppendBasicBlockInContext.Value.Invoke(irbuilder, iNSERT_BLOCK, global::Licensing.StringPool.ReadString(52195));
                 irbuilder = this.ctx.IRBuilder.LLVM;
                 // The builder is left positioned in the continue block, so the phi and everything
                 // emitted after this expression land there.
-                LLVMInterop.jww.Value.Invoke(irbuilder, iFCONTLabel);
+                LLVMInterop.PositionBuilderAtEnd.Value.Invoke(irbuilder, iFCONTLabel);
                 IRType type = thenValue.Type;
                 // The result type is taken from the then arm only. A void result emits the
                 // branches with no phi and returns a nop value instead.
@@ -314,7 +314,7 @@ namespace Alea
                 nint typeLLVM = thenValue.Type.LLVM;
                 // The phi is created at the top of the continue block with the then arm's type;
                 // both arms are expected to share that type.
-                iNSERT_BLOCK = LLVMInterop.kaj.Value.Invoke(currentBB, typeLLVM, "");
+                iNSERT_BLOCK = LLVMInterop.BuildPhi.Value.Invoke(currentBB, typeLLVM, "");
 				nint iFCONTPHI = iNSERT_BLOCK;
                 nint[] values = new nint[global::Licensing.EmbeddedData.ReadInt32(117555)];
                 values[global::Licensing.EmbeddedData.ReadInt32(117559)] = thenBr;
@@ -376,7 +376,7 @@ namespace Alea
 			}
 			public override Unit Invoke(nint diLocation)
 			{
-				LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117579), diLocation);
+				LLVMInterop.SetMetadata.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117579), diLocation);
                 return null;
 			}
 		}
@@ -390,7 +390,7 @@ namespace Alea
 			}
 			public override Unit Invoke(nint diLocation)
 			{
-				LLVMInterop.jvz.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117583), diLocation);
+				LLVMInterop.SetMetadata.Value.Invoke(this.Branch, (uint)global::Licensing.EmbeddedData.ReadInt32(117583), diLocation);
                 return null;
 			}
 		}

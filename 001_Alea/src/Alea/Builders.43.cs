@@ -28,14 +28,14 @@ namespace Alea
             public override IRValue Invoke(Unit _arg8)
             {
                 IntPtr llvmCtx = ctx.IRBuilder.LLVM;
-                IntPtr llvmBlockEntry = LLVMInterop.jwx.Value(llvmCtx);
-                IntPtr llvmTy = LLVMInterop.jve.Value(llvmBlockEntry);
+                IntPtr llvmBlockEntry = LLVMInterop.GetInsertBlock.Value(llvmCtx);
+                IntPtr llvmTy = LLVMInterop.GetBasicBlockParent.Value(llvmBlockEntry);
                 IntPtr llvmBlockWhileCheck = ctx.IRContext.LLVM;
                 // The new block is appended to the function that owns the block the builder was in
                 // on entry, so the loop stays in the same function as the code around it.
-                llvmBlockWhileCheck = LLVMInterop.jvn.Value(llvmBlockWhileCheck, llvmTy, Licensing.StringPool.ReadString(76586));
+                llvmBlockWhileCheck = LLVMInterop.AppendBasicBlockInContext.Value(llvmBlockWhileCheck, llvmTy, Licensing.StringPool.ReadString(76586));
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockWhileCheck);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockWhileCheck);
                 // The condition is built inside a scope starting in the check block. It may add
                 // blocks of its own, so the block it ends in is read back on the next lines rather
                 // than assumed to be the check block.
@@ -43,53 +43,53 @@ namespace Alea
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // This is where the conditional branch must go. Building the condition can move
                 // the builder off the check block, so this may differ from it.
-                IntPtr llvmBlockCondEnd = LLVMInterop.jwx.Value(llvmCtx);
+                IntPtr llvmBlockCondEnd = LLVMInterop.GetInsertBlock.Value(llvmCtx);
                 IntPtr llvmBlockWhileBody = ctx.IRContext.LLVM;
-                llvmBlockWhileBody = LLVMInterop.jvn.Value(llvmBlockWhileBody, llvmTy, Licensing.StringPool.ReadString(76607));
+                llvmBlockWhileBody = LLVMInterop.AppendBasicBlockInContext.Value(llvmBlockWhileBody, llvmTy, Licensing.StringPool.ReadString(76607));
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockWhileBody);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockWhileBody);
                 IRValue llvmBody = this.@this.InScopedBlock<IRValue>(ctx, new Builders.BodyExprThunk(this.build, this.ctx, this.bodyExpr));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // As with the condition, the body can end in a different block than the one it
                 // started in. The back branch belongs at the end of the last body block.
-                IntPtr llvmBlockBodyEnd = LLVMInterop.jwx.Value(llvmCtx);
+                IntPtr llvmBlockBodyEnd = LLVMInterop.GetInsertBlock.Value(llvmCtx);
                 IntPtr llvmBlockWhileEnd = ctx.IRContext.LLVM;
                 // The end block is created only after the body is built, so in the function's
                 // block list it comes after every block the body added.
-                llvmBlockWhileEnd = LLVMInterop.jvn.Value(llvmBlockWhileEnd, llvmTy, Licensing.StringPool.ReadString(76628));
+                llvmBlockWhileEnd = LLVMInterop.AppendBasicBlockInContext.Value(llvmBlockWhileEnd, llvmTy, Licensing.StringPool.ReadString(76628));
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // Return to the entry block to add the jump into the loop. Until this point
                 // nothing has been appended to the entry block after the code that came before the
                 // loop.
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockEntry);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockEntry);
                 llvmCtx = ctx.IRBuilder.LLVM;
-                IntPtr llvmBr1 = LLVMInterop.jxi.Value(llvmCtx, llvmBlockWhileCheck);
+                IntPtr llvmBr1 = LLVMInterop.BuildBr.Value(llvmCtx, llvmBlockWhileCheck);
                 // Only this entry branch gets a debug location from the current begin position.
                 // The other two branches are tagged only when TryGetNativeHandle returns a value
                 // for their block.
                 IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(ctx, llvmBr1, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117587)));
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockCondEnd);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockCondEnd);
                 FSharpOption<IntPtr> igCondEnd = this.@this.TryGetNativeHandle(ctx, llvmBlockCondEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
                 IntPtr llvmCond = cond.LLVM;
                 // True goes to the body and false to the end. The value from the condition build
                 // is used as the branch condition as it stands.
-                IntPtr llvmLoopBr = LLVMInterop.jxj.Value(llvmCtx, llvmCond, llvmBlockWhileBody, llvmBlockWhileEnd);
+                IntPtr llvmLoopBr = LLVMInterop.BuildCondBr.Value(llvmCtx, llvmCond, llvmBlockWhileBody, llvmBlockWhileEnd);
                 // Nothing is tagged when the option is None, so loops whose blocks have no handle
                 // get no extra debug data on this branch.
                 OptionModule.Iterate<IntPtr>(new Builders.SetBranchDebugScope(llvmLoopBr), igCondEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockBodyEnd);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockBodyEnd);
                 FSharpOption<IntPtr> igBodyEnd = this.@this.TryGetNativeHandle(ctx, llvmBlockBodyEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // The back edge returns to the check block, not to the body, so the condition is
                 // tested again on every iteration.
-                IntPtr llvmBackBr = LLVMInterop.jxi.Value(llvmCtx, llvmBlockWhileCheck);
+                IntPtr llvmBackBr = LLVMInterop.BuildBr.Value(llvmCtx, llvmBlockWhileCheck);
                 OptionModule.Iterate<IntPtr>(new Builders.SetBranchDebugFlags(llvmBackBr), igBodyEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // Later code continues in the end block. The loop itself yields only a nop value.
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockWhileEnd);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockWhileEnd);
                 return IRCommonInstructionBuilder.Instance.BuildNop(ctx);
             }
         }
@@ -168,7 +168,7 @@ namespace Alea
                 IRValue index = ctx.CurrentIRFunctionBuildingContext.VariableTable[indexVar.Name];
                 // The comparison predicate comes from a stored constant. The result is the i1
                 // value that the conditional branch below tests.
-                IntPtr llvmCmp = LLVMInterop.LLVMBuildICmp(ctx.IRBuilder.LLVM, (LLVMInterop.__LLVMIntPredicate__)Licensing.EmbeddedData.ReadInt32(117591), index.LLVM, irEndIndex.LLVM, "");
+                IntPtr llvmCmp = LLVMInterop.BuildICmp.Value.Invoke(ctx.IRBuilder.LLVM, (LLVMInterop.__LLVMIntPredicate__)Licensing.EmbeddedData.ReadInt32(117591), index.LLVM, irEndIndex.LLVM, "");
                 IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(ctx, llvmCmp, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117595)));
                 return llvmCmp;
             }
@@ -212,7 +212,7 @@ namespace Alea
             /// </summary>
             public override Unit Invoke(IntPtr diLocation)
             {
-                LLVMInterop.jvz.Value(this.llvmBr, (uint)Licensing.EmbeddedData.ReadInt32(117599), diLocation);
+                LLVMInterop.SetMetadata.Value(this.llvmBr, (uint)Licensing.EmbeddedData.ReadInt32(117599), diLocation);
                 return null;
             }
         }
@@ -233,7 +233,7 @@ namespace Alea
             /// </summary>
             public override Unit Invoke(IntPtr diLocation)
             {
-                LLVMInterop.jvz.Value(this.llvmBr, (uint)Licensing.EmbeddedData.ReadInt32(117603), diLocation);
+                LLVMInterop.SetMetadata.Value(this.llvmBr, (uint)Licensing.EmbeddedData.ReadInt32(117603), diLocation);
                 return null;
             }
         }
@@ -253,7 +253,7 @@ namespace Alea
             /// </summary>
             public override Unit Invoke(IntPtr diLocation)
             {
-                LLVMInterop.jvz.Value(this.llvmBr, (uint)Licensing.EmbeddedData.ReadInt32(117607), diLocation);
+                LLVMInterop.SetMetadata.Value(this.llvmBr, (uint)Licensing.EmbeddedData.ReadInt32(117607), diLocation);
                 return null;
             }
         }
@@ -299,39 +299,39 @@ namespace Alea
                 // is emitted in the entry block and runs once.
                 IRCommonInstructionBuilder.Instance.BuildVarBind(ctx, indexVar, beginIndex, VariableType.Auto);
                 IntPtr llvmCtx = ctx.IRBuilder.LLVM;
-                IntPtr llvmBlockEntry = LLVMInterop.jwx.Value(llvmCtx);
-                IntPtr llvmFunction = LLVMInterop.jve.Value(llvmBlockEntry);
+                IntPtr llvmBlockEntry = LLVMInterop.GetInsertBlock.Value(llvmCtx);
+                IntPtr llvmFunction = LLVMInterop.GetBasicBlockParent.Value(llvmBlockEntry);
                 IntPtr llvmBlockCond = ctx.IRContext.LLVM;
-                llvmBlockCond = LLVMInterop.jvn.Value(llvmBlockCond, llvmFunction, Licensing.StringPool.ReadString(76647));
+                llvmBlockCond = LLVMInterop.AppendBasicBlockInContext.Value(llvmBlockCond, llvmFunction, Licensing.StringPool.ReadString(76647));
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockCond);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockCond);
                 IntPtr llvmCond = this.@this.InScopedBlock<IntPtr>(ctx, new Builders.ForLoopConditionThunk(ctx, indexVar, endIndex));
                 llvmCtx = ctx.IRBuilder.LLVM;
-                IntPtr llvmBlockCondEnd = LLVMInterop.jwx.Value(llvmCtx);
+                IntPtr llvmBlockCondEnd = LLVMInterop.GetInsertBlock.Value(llvmCtx);
                 IntPtr llvmBlockBody = ctx.IRContext.LLVM;
-                llvmBlockBody = LLVMInterop.jvn.Value(llvmBlockBody, llvmFunction, Licensing.StringPool.ReadString(76664));
+                llvmBlockBody = LLVMInterop.AppendBasicBlockInContext.Value(llvmBlockBody, llvmFunction, Licensing.StringPool.ReadString(76664));
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockBody);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockBody);
                 // The body's result is not used. The variable is overwritten a few lines down with
                 // the index variable's current value.
                 IRValue index = this.@this.InScopedBlock<IRValue>(ctx, new Builders.ForLoopBodyThunk(this.build, ctx, this.bodyExpr));
                 llvmCtx = ctx.IRBuilder.LLVM;
-                IntPtr llvmBlockBodyEnd = LLVMInterop.jwx.Value(llvmCtx);
+                IntPtr llvmBlockBodyEnd = LLVMInterop.GetInsertBlock.Value(llvmCtx);
                 IntPtr llvmBlockIncrement = ctx.IRContext.LLVM;
-                llvmBlockIncrement = LLVMInterop.jvn.Value(llvmBlockIncrement, llvmFunction, Licensing.StringPool.ReadString(76681));
+                llvmBlockIncrement = LLVMInterop.AppendBasicBlockInContext.Value(llvmBlockIncrement, llvmFunction, Licensing.StringPool.ReadString(76681));
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockIncrement);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockIncrement);
                 // The index is looked up again instead of reusing an earlier value, because the
                 // body may have rebound or changed the variable.
                 index = ctx.CurrentIRFunctionBuildingContext.VariableTable[indexVar.Name];
                 llvmCtx = ctx.IRBuilder.LLVM;
                 IntPtr llvmIndex = index.LLVM;
                 IntPtr llvmIntTy = ctx.IRContext.LLVM;
-                llvmIntTy = LLVMInterop.jkh.Value(llvmIntTy);
+                llvmIntTy = LLVMInterop.Int32TypeInContext.Value(llvmIntTy);
                 // The step constant is built on the integer type that jkh returns for the context.
                 // Its value and sign flag come from stored constants.
-                IntPtr llvmStep = LLVMInterop.jpt.Value(llvmIntTy, (ulong)Licensing.EmbeddedData.ReadInt64(117611), Licensing.EmbeddedData.ReadInt32(117619));
-                IntPtr llvmNext = LLVMInterop.ElementPtrDelegate.Value(llvmCtx, llvmIndex, llvmStep, "");
+                IntPtr llvmStep = LLVMInterop.ConstInt.Value(llvmIntTy, (ulong)Licensing.EmbeddedData.ReadInt64(117611), Licensing.EmbeddedData.ReadInt32(117619));
+                IntPtr llvmNext = LLVMInterop.BuildAdd.Value(llvmCtx, llvmIndex, llvmStep, "");
                 IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(ctx, llvmNext, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117623)));
                 // The new value keeps the index's original type, so the following VarSet stores it
                 // with the same type as the variable.
@@ -341,44 +341,44 @@ namespace Alea
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // Saved for the branch back to the condition. The set may have left the builder in
                 // a block other than the increment block.
-                IntPtr llvmBlockIncrementEnd = LLVMInterop.jwx.Value(llvmCtx);
+                IntPtr llvmBlockIncrementEnd = LLVMInterop.GetInsertBlock.Value(llvmCtx);
                 IntPtr llvmBlockEnd = ctx.IRContext.LLVM;
                 // The end block is created last, so it comes after the body and increment blocks
                 // in the function.
-                llvmBlockEnd = LLVMInterop.jvn.Value(llvmBlockEnd, llvmFunction, Licensing.StringPool.ReadString(76696));
+                llvmBlockEnd = LLVMInterop.AppendBasicBlockInContext.Value(llvmBlockEnd, llvmFunction, Licensing.StringPool.ReadString(76696));
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockEnd);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // The branch into the loop goes at the end of the entry block, after the index
                 // bind that was emitted there.
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockEntry);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockEntry);
                 llvmCtx = ctx.IRBuilder.LLVM;
-                IntPtr llvmHeadBr = LLVMInterop.jxi.Value(llvmCtx, llvmBlockCond);
+                IntPtr llvmHeadBr = LLVMInterop.BuildBr.Value(llvmCtx, llvmBlockCond);
                 IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByBegin(ctx, llvmHeadBr, FSharpOption<int>.Some(Licensing.EmbeddedData.ReadInt32(117631)));
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockCondEnd);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockCondEnd);
                 FSharpOption<IntPtr> igCondEnd = this.@this.TryGetNativeHandle(ctx, llvmBlockCondEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // This branch uses the i1 value from the condition thunk, and it is placed in the
                 // block where that condition ended.
-                IntPtr llvmCondBr = LLVMInterop.jxj.Value(llvmCtx, llvmCond, llvmBlockBody, llvmBlockEnd);
+                IntPtr llvmCondBr = LLVMInterop.BuildCondBr.Value(llvmCtx, llvmCond, llvmBlockBody, llvmBlockEnd);
                 OptionModule.Iterate<IntPtr>(new Builders.LoopEntryBranchTagger(llvmCondBr), igCondEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockBodyEnd);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockBodyEnd);
                 FSharpOption<IntPtr> igBodyEnd = this.@this.TryGetNativeHandle(ctx, llvmBlockBodyEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
-                IntPtr llvmBodyBr = LLVMInterop.jxi.Value(llvmCtx, llvmBlockIncrement);
+                IntPtr llvmBodyBr = LLVMInterop.BuildBr.Value(llvmCtx, llvmBlockIncrement);
                 OptionModule.Iterate<IntPtr>(new Builders.LoopBodyBranchTagger(llvmBodyBr), igBodyEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockIncrementEnd);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockIncrementEnd);
                 FSharpOption<IntPtr> igIncrementEnd = this.@this.TryGetNativeHandle(ctx, llvmBlockIncrementEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
                 // Closes the loop by going back to the condition, so the index is compared again
                 // after each increment.
-                IntPtr llvmLoopBr = LLVMInterop.jxi.Value(llvmCtx, llvmBlockCond);
+                IntPtr llvmLoopBr = LLVMInterop.BuildBr.Value(llvmCtx, llvmBlockCond);
                 OptionModule.Iterate<IntPtr>(new Builders.LoopExitBranchTagger(llvmLoopBr), igIncrementEnd);
                 llvmCtx = ctx.IRBuilder.LLVM;
-                LLVMInterop.jww.Value(llvmCtx, llvmBlockEnd);
+                LLVMInterop.PositionBuilderAtEnd.Value(llvmCtx, llvmBlockEnd);
                 return IRCommonInstructionBuilder.Instance.BuildNop(ctx);
             }
         }

@@ -145,7 +145,7 @@ namespace Alea
             // The predicate comes from a resource lookup rather than a literal. LLVM integer
             // comparison requires the tag and the constant built from unionCase.Tag to have the
             // same integer type.
-            var comparison = LLVMInterop.LLVMBuildICmp(context.IRBuilder.LLVM, (LLVMInterop.__LLVMIntPredicate__)Licensing.EmbeddedData.ReadInt32(115019), tag.LLVM, caseTag.LLVM, "");
+            var comparison = LLVMInterop.BuildICmp.Value.Invoke(context.IRBuilder.LLVM, (LLVMInterop.__LLVMIntPredicate__)Licensing.EmbeddedData.ReadInt32(115019), tag.LLVM, caseTag.LLVM, "");
             return new Constructs.IRValue(comparison, boolType);
         }
         /// <summary>

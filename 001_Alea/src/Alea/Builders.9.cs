@@ -223,7 +223,7 @@ namespace Alea
         }
 
         // The nop takes no arguments, so a null argument array with a count of zero is passed.
-        var llvmValue = LLVMInterop.LLVMBuildCall(ctx.IRBuilder.LLVM, irNopValue.LLVM, (nint*)IntPtr.Zero.ToPointer(), 0, "");
+        var llvmValue = LLVMInterop.BuildCall.Value.Invoke(ctx.IRBuilder.LLVM, irNopValue.LLVM, IntPtr.Zero, 0, "");
         var irValue = new IRValue(llvmValue, irUnitType);
         this.TryTagCurrentDebugLocationByEnd(ctx, irValue, FSharpOption<int>.Some(3093));
         return irValue;

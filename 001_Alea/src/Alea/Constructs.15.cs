@@ -79,7 +79,7 @@ namespace Alea
                         {
                             Microsoft.FSharp.Core.FSharpOption<System.IntPtr> llvm108160 = _result106376;
                             System.IntPtr _input = llvm108160.Value;
-                            return LLVMInterop.jmk.Value.Invoke(_input) == Licensing.EmbeddedData.ReadInt32(122375);
+                            return LLVMInterop.IsConstant.Value.Invoke(_input) == Licensing.EmbeddedData.ReadInt32(122375);
                         }
                     }
                 }
@@ -324,7 +324,7 @@ namespace Alea
                                     // Constness of an ordinary value is decided by comparing the
                                     // native handle's kind with a stored constant.
                                     System.IntPtr _input1185966 = llvm91.Value;
-                                    return LLVMInterop.jmk.Value.Invoke(_input1185966) == Licensing.EmbeddedData.ReadInt32(122399);
+                                    return LLVMInterop.IsConstant.Value.Invoke(_input1185966) == Licensing.EmbeddedData.ReadInt32(122399);
                                 }
                             }
                         }
@@ -376,7 +376,7 @@ namespace Alea
                             // Only a handle whose kind matches the stored constant gets a full
                             // value description through DescribeValue; any other handle kind falls
                             // back to the same type-only text as a value with no handle.
-                            if (LLVMInterop.jmk.Value.Invoke(_input1108177) == Licensing.EmbeddedData.ReadInt32(122403))
+                            if (LLVMInterop.IsConstant.Value.Invoke(_input1108177) == Licensing.EmbeddedData.ReadInt32(122403))
                             {
                                 format112187 = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, string>>>(new Constructs.DescribeNamedType(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, string>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, Constructs.IRType>>(Licensing.StringPool.ReadString(82540)));
                                 clauseVal110611 = Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRType>.InvokeFast<string>(new Constructs.ApplyNamedDescription(format112187), this107941.DescribeValue(_input1108177, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValueProperties>.Some(this.Properties3), _input1), _input1);

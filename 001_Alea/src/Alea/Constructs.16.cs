@@ -19,7 +19,7 @@ namespace Alea
       {
         // Every later branch hands valuePtr to native LLVM calls, so an invalid handle is rejected
         // here before any of them can read it.
-        if (LLVM.IsValidValue.Value.Invoke(valuePtr) == 0)
+        if (LLVMInterop.IsValidValue.Value.Invoke(valuePtr) == 0)
         {
           throw new Exception("NULL VALUE");
         }
@@ -33,7 +33,7 @@ namespace Alea
         {
           // A boolean constant is read zero-extended and only its low byte is tested; zero prints
           // "false" and any other value prints "true".
-          switch ((sbyte) LLVM.ConstIntGetZExtValue.Value.Invoke(valuePtr))
+          switch ((sbyte) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr))
           {
             case (sbyte) 0:
               return "false";
@@ -58,24 +58,24 @@ namespace Alea
               // Signed types are read with sign extension and then narrowed, so an 8-bit all-ones
               // constant prints as -1 rather than 255.
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<sbyte, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc8(), (PrintfFormat<FSharpFunc<sbyte, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<sbyte, string>, Unit, string, string, sbyte>("%d")).Invoke((sbyte) LLVM.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<sbyte, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc8(), (PrintfFormat<FSharpFunc<sbyte, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<sbyte, string>, Unit, string, string, sbyte>("%d")).Invoke((sbyte) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
               // Unsigned types are read with zero extension, so the same 8-bit all-ones constant
               // prints as 255.
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<byte, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc9(), (PrintfFormat<FSharpFunc<byte, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<byte, string>, Unit, string, string, byte>("%d")).Invoke((byte) LLVM.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<byte, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc9(), (PrintfFormat<FSharpFunc<byte, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<byte, string>, Unit, string, string, byte>("%d")).Invoke((byte) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             case 16:
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<short, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc6(), (PrintfFormat<FSharpFunc<short, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<short, string>, Unit, string, string, short>("%d")).Invoke((short) LLVM.ConstIntGetSExtValue.Value.Invoke(valuePtr));
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc7(), (PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string, ushort>("%d")).Invoke((ushort) LLVM.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<short, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc6(), (PrintfFormat<FSharpFunc<short, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<short, string>, Unit, string, string, short>("%d")).Invoke((short) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc7(), (PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string, ushort>("%d")).Invoke((ushort) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             case 32:
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc4(), (PrintfFormat<FSharpFunc<int, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("%d")).Invoke((int) LLVM.ConstIntGetSExtValue.Value.Invoke(valuePtr));
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<uint, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc5(), (PrintfFormat<FSharpFunc<uint, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<uint, string>, Unit, string, string, uint>("%d")).Invoke((uint) LLVM.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc4(), (PrintfFormat<FSharpFunc<int, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("%d")).Invoke((int) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<uint, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc5(), (PrintfFormat<FSharpFunc<uint, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<uint, string>, Unit, string, string, uint>("%d")).Invoke((uint) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             case 64:
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<long, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc2(), (PrintfFormat<FSharpFunc<long, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>("%d")).Invoke(LLVM.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<long, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc2(), (PrintfFormat<FSharpFunc<long, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>("%d")).Invoke(LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
               // A 64-bit unsigned value goes straight through as ulong, so values above the signed
               // 64-bit range still print as positive numbers.
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc3(), (PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string, ulong>("%d")).Invoke(LLVM.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc3(), (PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string, ulong>("%d")).Invoke(LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             default:
               return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<Constructs.IRType, string>>((FSharpFunc<string, string>) new Constructs.ThrowingStringFunc2(), (PrintfFormat<FSharpFunc<Constructs.IRType, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<Constructs.IRType, string>, Unit, string, string, Constructs.IRType>("(unknown %O)")).Invoke(type);
           }
@@ -540,7 +540,7 @@ namespace Alea
       /// </summary>
       public override Unit Invoke(IntPtr llvm)
       {
-        LLVM.Dispose.Value.Invoke(llvm);
+        LLVMInterop.ContextDispose.Value.Invoke(llvm);
         return null;
       }
     }

@@ -237,7 +237,7 @@ namespace Alea
         nint debugType = info.fieldType.GetOrCreateDIType(diBuilder, diHelper);
         // No scope and no line are given, so the member is attached only to the file handle, at
         // line 0 with no flags.
-        return LLVMInterop.LLVMDIBuilderCreateMemberType(diBuilder.LLVM, (nint)(0.0 * 0), name, @file, (uint)0, num, alignInBits, offsetInBits, (uint)0, debugType);
+        return LLVMInterop.DIBuilderCreateMemberType.Value.Invoke(diBuilder.LLVM, (nint)(0.0 * 0), name, @file, (uint)0, num, alignInBits, offsetInBits, (uint)0, debugType);
       }
     }
 

@@ -153,7 +153,7 @@ namespace Alea
                 addressSpaceId = (uint)addressSpace.Int;
                 // The pointer type depends on both the pointee and the address space number. The
                 // same pointee in two address spaces gives two different types.
-                return LLVMInterop.jlu.Value.Invoke(pointee, addressSpaceId);
+                return LLVMInterop.PointerType.Value.Invoke(pointee, addressSpaceId);
             }
         }
 
@@ -656,7 +656,7 @@ namespace Alea
                     // changes which representation the pointer refers to.
                     llvm = type.LLVM;
                     addressSpaceId = (uint)addressSpace.Int;
-                    return LLVMInterop.jlu.Value.Invoke(llvm, addressSpaceId);
+                    return LLVMInterop.PointerType.Value.Invoke(llvm, addressSpaceId);
                 }
                 Constructs.IRFunctionParamSlot.ByVal byVal;
                 // Every slot that is not ByRef is treated as ByVal. A slot of any other case
@@ -704,13 +704,13 @@ namespace Alea
                     addressSpace = byRef.item3;
                     // The result type is built from the LLVM context only. The real return type is
                     // carried by the pointer parameter added below.
-                    resultType = LLVMInterop.jly.Value.Invoke(llvmContext);
+                    resultType = LLVMInterop.VoidTypeInContext.Value.Invoke(llvmContext);
                     returnLlvm = returnType.LLVM;
                     addressSpaceId = (uint)addressSpace.Int;
                     // Cons puts the return pointer ahead of the mapped parameters, making it the
                     // first argument. Appending it instead would change which argument the callee
                     // reads as its return location.
-                    allParamTypes = FSharpList<IntPtr>.Cons(LLVMInterop.jlu.Value.Invoke(returnLlvm, addressSpaceId), paramTypes);
+                    allParamTypes = FSharpList<IntPtr>.Cons(LLVMInterop.PointerType.Value.Invoke(returnLlvm, addressSpaceId), paramTypes);
                     paramArray = ArrayModule.OfList<IntPtr>(allParamTypes);
                     // With a by-ref return, the LLVM function's result type comes from the context
                     // alone and the return storage travels as an extra parameter, so every

@@ -17,9 +17,9 @@ namespace Alea
             // from the plain LLVM type used in ResolveFieldSlotLLVM.
             if (paddingOrField is IRStructFieldSlot.Padding)
             {
-                var byteType = LLVMInterop.LLVMInt8TypeInContext.Value.Invoke(ptr);
+                var byteType = LLVMInterop.Int8TypeInContext.Value.Invoke(ptr);
                 // The byte count is cast to uint without a check, so a negative count would wrap.
-                return LLVMInterop.LLVMArrayType.Value.Invoke(byteType, (uint)(((IRStructFieldSlot.Padding) paddingOrField).item));
+                return LLVMInterop.ArrayType.Value.Invoke(byteType, (uint)(((IRStructFieldSlot.Padding) paddingOrField).item));
             }
             else
             {
@@ -31,8 +31,8 @@ namespace Alea
         {
             if (paddingOrField is IRStructFieldSlot.Padding)
             {
-                var byteType = LLVMInterop.LLVMInt8TypeInContext.Value.Invoke(ptr);
-                return LLVMInterop.LLVMArrayType.Value.Invoke(byteType, (uint)(((IRStructFieldSlot.Padding) paddingOrField).item));
+                var byteType = LLVMInterop.Int8TypeInContext.Value.Invoke(ptr);
+                return LLVMInterop.ArrayType.Value.Invoke(byteType, (uint)(((IRStructFieldSlot.Padding) paddingOrField).item));
             }
             else
             {
@@ -45,40 +45,40 @@ namespace Alea
             // The length passed is the count of UTF-16 chars, which equals the byte length only
             // for ASCII names.
             uint len = (uint)name.Length;
-            return LLVMInterop.LLVMStructCreateNamed.Value.Invoke(ty.irContext.LLVM, name, len);
+            return LLVMInterop.StructCreateNamed.Value.Invoke(ty.irContext.LLVM, name, len);
         }
 
         internal static IntPtr ConstantStructFromUint(IRStructType ty, uint buildingParam)
         {
             // The constant is always an i32 whatever the struct is; the final argument 0 makes it
             // zero-extended, not sign-extended.
-            var context = LLVMInterop.LLVMInt32TypeInContext.Value.Invoke(ty.irContext.LLVM);
-            return LLVMInterop.LLVMConstInt.Value.Invoke(context, buildingParam, 0);
+            var context = LLVMInterop.Int32TypeInContext.Value.Invoke(ty.irContext.LLVM);
+            return LLVMInterop.ConstInt.Value.Invoke(context, buildingParam, 0);
         }
 
         internal static IntPtr ConstantStructFromUlong(IRStructType ty, ulong buildingParam)
         {
             // The ulong value is narrowed to i32 by LLVMConstInt, so bits above 32 are dropped.
-            var context = LLVMInterop.LLVMInt32TypeInContext.Value.Invoke(ty.irContext.LLVM);
-            return LLVMInterop.LLVMConstInt.Value.Invoke(context, buildingParam, 0);
+            var context = LLVMInterop.Int32TypeInContext.Value.Invoke(ty.irContext.LLVM);
+            return LLVMInterop.ConstInt.Value.Invoke(context, buildingParam, 0);
         }
 
         internal static IntPtr CreateUnionNamedString(IRUnionType ty, string name)
         {
             uint len = (uint)name.Length;
-            return LLVMInterop.LLVMStructCreateNamed.Value.Invoke(ty.irContext.LLVM, name, len);
+            return LLVMInterop.StructCreateNamed.Value.Invoke(ty.irContext.LLVM, name, len);
         }
 
         internal static IntPtr ConstantUnionFromUint(IRUnionType ty, uint buildingParam)
         {
-            var context = LLVMInterop.LLVMInt32TypeInContext.Value.Invoke(ty.irContext.LLVM);
-            return LLVMInterop.LLVMConstInt.Value.Invoke(context, buildingParam, 0);
+            var context = LLVMInterop.Int32TypeInContext.Value.Invoke(ty.irContext.LLVM);
+            return LLVMInterop.ConstInt.Value.Invoke(context, buildingParam, 0);
         }
 
         internal static IntPtr ConstantUnionFromUlong(IRUnionType ty, ulong buildingParam)
         {
-            var context = LLVMInterop.LLVMInt32TypeInContext.Value.Invoke(ty.irContext.LLVM);
-            return LLVMInterop.LLVMConstInt.Value.Invoke(context, buildingParam, 0);
+            var context = LLVMInterop.Int32TypeInContext.Value.Invoke(ty.irContext.LLVM);
+            return LLVMInterop.ConstInt.Value.Invoke(context, buildingParam, 0);
         }
 
         internal static DUCaseInfo BuildDUCaseInfo(FSharpFunc<Type, IRType> irTypeBuilder, UnionCaseInfo unionCaseInfo)
@@ -291,8 +291,8 @@ namespace Alea
             var fieldName = field.name2;
             // The field's IR index becomes a constant of type vty, which serves as the element
             // index for the extract.
-            var index = LLVMInterop.LLVMConstInt.Value.Invoke(vty.LLVM, (ulong)field.irIndex, 0);
-            var ptr = LLVMInterop.LLVMConstExtractElement.Value.Invoke(refValueIRTypeOptionLLVM, index);
+            var index = LLVMInterop.ConstInt.Value.Invoke(vty.LLVM, (ulong)field.irIndex, 0);
+            var ptr = LLVMInterop.ConstExtractElement.Value.Invoke(refValueIRTypeOptionLLVM, index);
             var content = _.DescribeValue(ptr, null, field.fieldType);
             var format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(
                 new FieldFormatter(),

@@ -211,7 +211,7 @@ namespace Alea
                 // Size and alignment are kept in bytes, and the debug type needs bits, so both are
                 // multiplied by 8. For example, a 4-byte int becomes 32 bits of size and 32 bits
                 // of alignment.
-                return LLVMInterop.LLVMDIBuilderCreateBasicType(diBuilder.LLVM, str, (ulong)(irIntegerType.Size * 8), (ulong)(irIntegerType.Alignment * 8), tag);
+                return LLVMInterop.DIBuilderCreateBasicType.Value.Invoke(diBuilder.LLVM, str, (ulong)(irIntegerType.Size * 8), (ulong)(irIntegerType.Alignment * 8), tag);
             }
 
             public static IRType CreateS8(IRContext irContext)
@@ -376,7 +376,7 @@ namespace Alea
                 uint encoding = tuple.Item2;
                 // As with integers, byte size and alignment are converted to bits for the debug
                 // type.
-                return LLVMInterop.LLVMDIBuilderCreateBasicType(diBuilder.LLVM, name, (ulong)(floatingPointType.Size * 8), (ulong)(floatingPointType.Alignment * 8), encoding);
+                return LLVMInterop.DIBuilderCreateBasicType.Value.Invoke(diBuilder.LLVM, name, (ulong)(floatingPointType.Size * 8), (ulong)(floatingPointType.Alignment * 8), encoding);
             }
 
             public static IRType CreateDouble(IRContext irContext)
@@ -517,7 +517,7 @@ namespace Alea
                 }
                 // Encoding 2 is the DWARF boolean encoding. The size comes from this type's size
                 // info, which can differ from the one-bit value type.
-                return LLVMInterop.LLVMDIBuilderCreateBasicType(diBuilder.LLVM, "Bool", (ulong)(irBoolType.Size * 8), (ulong)(irBoolType.Alignment * 8), 2U);
+                return LLVMInterop.DIBuilderCreateBasicType.Value.Invoke(diBuilder.LLVM, "Bool", (ulong)(irBoolType.Size * 8), (ulong)(irBoolType.Alignment * 8), 2U);
             }
 
             public static IRType Create(IRContext irContext)

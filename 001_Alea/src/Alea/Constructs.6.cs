@@ -133,7 +133,7 @@ namespace Alea
         // Size and Alignment each pass through a fixed scale factor before reaching LLVM's debug
         // builder. They are multiplied as int and only then widened to ulong. The element's debug
         // type is passed as the base type.
-        return global::Alea.LLVMInterop.LLVMDIBuilderCreateArrayType(diBuilder.LLVM, (ulong)(that.Size * global::Licensing.EmbeddedData.ReadInt32(119111)), (ulong)(that.Alignment * global::Licensing.EmbeddedData.ReadInt32(119115)), elementTy, global::Alea.LLVMInterop.LLVMDIBuilderGetOrCreateArrayEx(diBuilder.LLVM, elements));
+        return global::Alea.LLVMInterop.DIBuilderCreateArrayType.Value.Invoke(diBuilder.LLVM, (ulong)(that.Size * global::Licensing.EmbeddedData.ReadInt32(119111)), (ulong)(that.Alignment * global::Licensing.EmbeddedData.ReadInt32(119115)), elementTy, global::Alea.LLVMInterop.LLVMDIBuilderGetOrCreateArrayEx(diBuilder.LLVM, elements));
       }
 
       /// <summary>

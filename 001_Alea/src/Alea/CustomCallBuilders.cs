@@ -215,8 +215,8 @@ namespace Alea
                 if (bits == Licensing.EmbeddedData.GetValue(76867) || bits == Licensing.EmbeddedData.GetValue(76871))
                 {
                     promotedValue = promotedType.Integer.Signed
-                        ? new Constructs.IRValue(LLVMInterop.LLVMBuildSExt.Value.Invoke(ctx.IRBuilder.LLVM, value.LLVM, promotedType.LLVM, ""), promotedType)
-                        : new Constructs.IRValue(LLVMInterop.LLVMBuildZExt.Value.Invoke(ctx.IRBuilder.LLVM, value.LLVM, promotedType.LLVM, ""), promotedType);
+                        ? new Constructs.IRValue(LLVMInterop.BuildSExt.Value.Invoke(ctx.IRBuilder.LLVM, value.LLVM, promotedType.LLVM, ""), promotedType)
+                        : new Constructs.IRValue(LLVMInterop.BuildZExt.Value.Invoke(ctx.IRBuilder.LLVM, value.LLVM, promotedType.LLVM, ""), promotedType);
                 }
                 else
                 {
@@ -295,8 +295,8 @@ namespace Alea
                 if (bits == Licensing.EmbeddedData.GetValue(76895) || bits == Licensing.EmbeddedData.GetValue(76899))
                 {
                     promotedValue = irType.Integer.Signed
-                        ? new Constructs.IRValue(LLVMInterop.LLVMBuildSExt.Value.Invoke(ctx.IRBuilder.LLVM, value.LLVM, promotedType.LLVM, ""), promotedType)
-                        : new Constructs.IRValue(LLVMInterop.LLVMBuildZExt.Value.Invoke(ctx.IRBuilder.LLVM, value.LLVM, promotedType.LLVM, ""), promotedType);
+                        ? new Constructs.IRValue(LLVMInterop.BuildSExt.Value.Invoke(ctx.IRBuilder.LLVM, value.LLVM, promotedType.LLVM, ""), promotedType)
+                        : new Constructs.IRValue(LLVMInterop.BuildZExt.Value.Invoke(ctx.IRBuilder.LLVM, value.LLVM, promotedType.LLVM, ""), promotedType);
                 }
                 else
                 {

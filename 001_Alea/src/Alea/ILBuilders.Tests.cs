@@ -418,7 +418,7 @@ namespace Alea
           System.IntPtr llvmType = localType.LLVM;
           // Storage is created from the LLVM type before the variable is bound, so the binding
           // always points at memory of the local's exact type.
-          System.IntPtr storage = LLVMInterop.jpq.Value.Invoke(llvmType);
+          System.IntPtr storage = LLVMInterop.GetUndef.Value.Invoke(llvmType);
           Constructs.IRValue value = new Constructs.IRValue(storage, localType);
           // The variable is bound with the Auto kind, so later loads and stores of this name
           // resolve to this storage.

@@ -276,13 +276,13 @@ namespace Alea
 
                 // Both indices are cast to the IR type built for long before the multiply. The
                 // product is then computed at that width instead of at the caller's index width.
-                IntPtr rowIndex = LLVMInterop.IntCastDelegate.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, indexType.LLVM, "");
-                IntPtr columnIndex = LLVMInterop.IntCastDelegate.Value.Invoke(ctx.IRBuilder.LLVM, column.LLVM, indexType.LLVM, "");
+                IntPtr rowIndex = LLVMInterop.BuildIntCast.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, indexType.LLVM, "");
+                IntPtr columnIndex = LLVMInterop.BuildIntCast.Value.Invoke(ctx.IRBuilder.LLVM, column.LLVM, indexType.LLVM, "");
                 // The row offset is the row index times the row length. For example, row 2 with a
                 // row length of 5 gives an offset of 10. Column 1 is then combined with it, which
                 // makes 11 in row-major order.
-                IntPtr rowOffset = LLVMInterop.MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, rowIndex, rowLength.LLVM, "");
-                IntPtr flatIndex = LLVMInterop.ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, rowOffset, columnIndex, "");
+                IntPtr rowOffset = LLVMInterop.BuildMul.Value.Invoke(ctx.IRBuilder.LLVM, rowIndex, rowLength.LLVM, "");
+                IntPtr flatIndex = LLVMInterop.BuildAdd.Value.Invoke(ctx.IRBuilder.LLVM, rowOffset, columnIndex, "");
                 // The flat index takes its IR type from rowLength, not from indexType.
                 Constructs.IRValue index = new Constructs.IRValue(flatIndex, rowLength.Type);
 
@@ -310,12 +310,12 @@ namespace Alea
                 Constructs.IRValue rowLength = common.BuildArrayElementGet(ctx, lengths, dimension);
                 Constructs.IRType indexType = Builders.IRTypeBuilder.Instance.Build(ctx, typeof(long));
 
-                IntPtr rowIndex = LLVMInterop.IntCastDelegate.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, indexType.LLVM, "");
-                IntPtr columnIndex = LLVMInterop.IntCastDelegate.Value.Invoke(ctx.IRBuilder.LLVM, column.LLVM, indexType.LLVM, "");
+                IntPtr rowIndex = LLVMInterop.BuildIntCast.Value.Invoke(ctx.IRBuilder.LLVM, row.LLVM, indexType.LLVM, "");
+                IntPtr columnIndex = LLVMInterop.BuildIntCast.Value.Invoke(ctx.IRBuilder.LLVM, column.LLVM, indexType.LLVM, "");
                 // The row offset is the row index times the row length. For example, row 3 with a
                 // row length of 4 gives an offset of 12 before the column index is combined.
-                IntPtr rowOffset = LLVMInterop.MulDelegate.Value.Invoke(ctx.IRBuilder.LLVM, rowIndex, rowLength.LLVM, "");
-                IntPtr flatIndex = LLVMInterop.ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, rowOffset, columnIndex, "");
+                IntPtr rowOffset = LLVMInterop.BuildMul.Value.Invoke(ctx.IRBuilder.LLVM, rowIndex, rowLength.LLVM, "");
+                IntPtr flatIndex = LLVMInterop.BuildAdd.Value.Invoke(ctx.IRBuilder.LLVM, rowOffset, columnIndex, "");
                 Constructs.IRValue index = new Constructs.IRValue(flatIndex, rowLength.Type);
 
                 // BuildArrayElementSet receives the value along with the flattened index. What it

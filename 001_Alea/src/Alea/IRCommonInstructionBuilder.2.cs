@@ -21,7 +21,7 @@ namespace Alea
 
                 // The final 0 is the sign-extend flag, so the value is zero-extended to the type
                 // width.
-                return new IRValue(LLVMInterop.LLVMConstInt.Value.Invoke(irType.LLVM, clrValue, 0), irType, new IRValueProperties(FSharpOption<object>.Some(clrValue), defaults.ExprSlot, defaults.ExtraSlot, defaults.AutoTagFlag));
+                return new IRValue(LLVMInterop.ConstInt.Value.Invoke(irType.LLVM, clrValue, 0), irType, new IRValueProperties(FSharpOption<object>.Some(clrValue), defaults.ExprSlot, defaults.ExtraSlot, defaults.AutoTagFlag));
             }
 
             public IRValue BuildConstant(IRModuleBuildingContext ctx, ulong clrValue)
@@ -29,7 +29,7 @@ namespace Alea
                 var irType = IRTypeBuilder.Instance.Build(ctx, typeof(ulong));
                 var defaults = IRValueProperties.Default;
 
-                return new IRValue(LLVMInterop.LLVMConstInt.Value.Invoke(irType.LLVM, clrValue, 0), irType, new IRValueProperties(FSharpOption<object>.Some(clrValue), defaults.ExprSlot, defaults.ExtraSlot, defaults.AutoTagFlag));
+                return new IRValue(LLVMInterop.ConstInt.Value.Invoke(irType.LLVM, clrValue, 0), irType, new IRValueProperties(FSharpOption<object>.Some(clrValue), defaults.ExprSlot, defaults.ExtraSlot, defaults.AutoTagFlag));
             }
 
             public IRValue BuildConstant(IRModuleBuildingContext ctx, float clrValue)
@@ -37,7 +37,7 @@ namespace Alea
                 var irType = IRTypeBuilder.Instance.Build(ctx, typeof (float));
                 var defaults = IRValueProperties.Default;
 
-                return new IRValue(LLVMInterop.LLVMConstReal.Value.Invoke(irType.LLVM, clrValue), irType, new IRValueProperties(FSharpOption<object>.Some(clrValue), defaults.ExprSlot, defaults.ExtraSlot, defaults.AutoTagFlag));
+                return new IRValue(LLVMInterop.ConstReal.Value.Invoke(irType.LLVM, clrValue), irType, new IRValueProperties(FSharpOption<object>.Some(clrValue), defaults.ExprSlot, defaults.ExtraSlot, defaults.AutoTagFlag));
             }
 
             public IRValue BuildConstant(IRModuleBuildingContext ctx, double clrValue)
@@ -45,7 +45,7 @@ namespace Alea
                 var irType = IRTypeBuilder.Instance.Build(ctx, typeof(double));
                 var defaults = IRValueProperties.Default;
 
-                return new IRValue(LLVMInterop.LLVMConstReal.Value.Invoke(irType.LLVM, clrValue), irType, new IRValueProperties(FSharpOption<object>.Some(clrValue), defaults.ExprSlot, defaults.ExtraSlot, defaults.AutoTagFlag));
+                return new IRValue(LLVMInterop.ConstReal.Value.Invoke(irType.LLVM, clrValue), irType, new IRValueProperties(FSharpOption<object>.Some(clrValue), defaults.ExprSlot, defaults.ExtraSlot, defaults.AutoTagFlag));
             }
 
             public IRValue BuildConstant(IRModuleBuildingContext ctx, string clrValue)
@@ -58,15 +58,15 @@ namespace Alea
                 // The string is passed with its own length and a zero "don't null terminate" flag,
                 // so LLVM appends the terminator; for "abc" this gives 4 bytes, matching the
                 // Length + 1 array type above.
-                var irConstStrI8Handle = LLVMInterop.LLVMConstStringInContext.Value.Invoke(ctx.IRContext.LLVM, clrValue, (uint) clrValue.Length, 0);
+                var irConstStrI8Handle = LLVMInterop.ConstStringInContext.Value.Invoke(ctx.IRContext.LLVM, clrValue, (uint) clrValue.Length, 0);
 
                 // add global i8 array constant in the constant address space
-                var irGlo = LLVMInterop.LLVMAddGlobalInAddressSpace.Value.Invoke(ctx.IRModule.LLVM, irI8ConstantArrayType.LLVM, "global", (uint) AddressSpace.Constant.Int);
-                LLVMInterop.LLVMSetInitializer.Value.Invoke(irGlo, irConstStrI8Handle);
+                var irGlo = LLVMInterop.AddGlobalInAddressSpace.Value.Invoke(ctx.IRModule.LLVM, irI8ConstantArrayType.LLVM, "global", (uint) AddressSpace.Constant.Int);
+                LLVMInterop.SetInitializer.Value.Invoke(irGlo, irConstStrI8Handle);
                 // Link-once ODR linkage lets copies of the same global in several modules merge
                 // into one at link time instead of clashing.
-                LLVMInterop.LLVMSetLinkage.Value.Invoke(irGlo, LLVMInterop.__LLVMLinkage__.LLVMLinkOnceODRLinkage);
-                LLVMInterop.LLVMSetGlobalConstant.Value.Invoke(irGlo, 1);
+                LLVMInterop.SetLinkage.Value.Invoke(irGlo, LLVMInterop.__LLVMLinkage__.LLVMLinkOnceODRLinkage);
+                LLVMInterop.SetGlobalConstant.Value.Invoke(irGlo, 1);
 
                 // add GEP(global, 0, 0) and convert it to a generic pointer
                 var irGloType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressMode, irI8ConstantArrayType, new TypeQualifier(true, false), FSharpOption<AddressSpace>.Some(AddressSpace.Constant), null);
@@ -119,10 +119,10 @@ namespace Alea
                     // in the generic space because no address space is given.
                     var irFunType = IRTypeBuilder.Instance.BuildDeviceFunctionType(ctx, irI32Type, ListModule.OfArray(new[] { irI8PtrGenericType, irI8PtrGenericType }));
                     var irPrintFunType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressMode, irFunType, new TypeQualifier(false, false), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
-                    var irPrintF = LLVMInterop.LLVMAddFunction.Value.Invoke(ctx.IRModule.LLVM, funName, irFunType.LLVM);
-                    LLVMInterop.LLVMAddFunctionAttr.Value.Invoke(irPrintF, LLVMInterop.__LLVMAttribute__.LLVMNoUnwindAttribute);
-                    var irFirstParam = LLVMInterop.LLVMGetFirstParam.Value.Invoke(irPrintF);
-                    LLVMInterop.LLVMAddAttribute.Value.Invoke(irFirstParam, LLVMInterop.__LLVMAttribute__.LLVMAttributeNoneST);
+                    var irPrintF = LLVMInterop.AddFunction.Value.Invoke(ctx.IRModule.LLVM, funName, irFunType.LLVM);
+                    LLVMInterop.AddFunctionAttr.Value.Invoke(irPrintF, LLVMInterop.__LLVMAttribute__.LLVMNoUnwindAttribute);
+                    var irFirstParam = LLVMInterop.GetFirstParam.Value.Invoke(irPrintF);
+                    LLVMInterop.AddAttribute.Value.Invoke(irFirstParam, LLVMInterop.__LLVMAttribute__.LLVMAttributeNoneST);
 
                     irFun = new IRValue(irPrintF, irPrintFunType);
                     ctx.IRResources.Add(funName, irFun);
@@ -145,7 +145,7 @@ namespace Alea
                 // The inttoptr is always emitted into the generic address space, and only then
                 // converted to the requested space, so the integer is read as a generic address.
                 var dstType = irDstPointerType.Pointer.NewWith(AddressSpace.Generic);
-                var irPtr = LLVMInterop.LLVMBuildIntToPtr.Value.Invoke(ctx.IRBuilder.LLVM, irSrcHandle.LLVM, dstType.LLVM, "");
+                var irPtr = LLVMInterop.BuildIntToPtr.Value.Invoke(ctx.IRBuilder.LLVM, irSrcHandle.LLVM, dstType.LLVM, "");
                 var irCast = new IRValue(irPtr, dstType);
                 return builder.BuildPointerConvert(ctx, irCast, irDstPointerType.Pointer.AddressSpace);
             }
@@ -162,7 +162,7 @@ namespace Alea
                 // Leaving the generic space first means the integer always holds a generic
                 // address, whatever space the source pointer was in, which keeps it symmetric with
                 // BuildIntToPtr.
-                var handle = LLVMInterop.LLVMBuildPtrToInt.Value.Invoke(ctx.IRBuilder.LLVM, pointerConv.LLVM, irDstHandleType.LLVM, "");
+                var handle = LLVMInterop.BuildPtrToInt.Value.Invoke(ctx.IRBuilder.LLVM, pointerConv.LLVM, irDstHandleType.LLVM, "");
                 return new IRValue(handle, irDstHandleType);
             }
 
@@ -174,7 +174,7 @@ namespace Alea
                 // other pair goes to FormatValueAndType.
                 var dstHandle =
                     irSrcType.TryInteger != null && irDstType.TryInteger != null ?
-                    (irSrcType.Integer.Bits == irDstType.Integer.Bits ? irSrcValue.LLVM : LLVMInterop.LLVMBuildIntCast.Value.Invoke(ctx.IRBuilder.LLVM, irSrcValue.LLVM, irDstType.LLVM, "")) :
+                    (irSrcType.Integer.Bits == irDstType.Integer.Bits ? irSrcValue.LLVM : LLVMInterop.BuildIntCast.Value.Invoke(ctx.IRBuilder.LLVM, irSrcValue.LLVM, irDstType.LLVM, "")) :
                     (irSrcType.TryFloatingPoint != null && irDstType.TryFloatingPoint != null && irSrcType.FloatingPoint.Kind.Tag == irDstType.FloatingPoint.Kind.Tag ?
                     irSrcValue.LLVM :
                     Builders.FormatValueAndType<IntPtr>(irSrcValue, irDstType, null));
@@ -256,7 +256,7 @@ namespace Alea
             public IntPtr BuildMetadataString(IRModuleBuildingContext ctx, string value)
             {
                 var len = (uint)value.Length;
-                return LLVMInterop.LLVMMDStringInContext.Value.Invoke(ctx.IRContext.LLVM, value, len);
+                return LLVMInterop.MDStringInContext.Value.Invoke(ctx.IRContext.LLVM, value, len);
             }
 
             public IRValue BuildArrayFromStaticArray(IRModuleBuildingContext ctx, IRValue irStaticArrayPointer, IRType irArrayType)
@@ -319,7 +319,7 @@ namespace Alea
                 // The dbg.value is attached to the base pointer of the variable's reference, so
                 // irVariable must be a reference value here.
                 var irVarMaybe = ctx.CompileOptions.DebugMode.Tag == DebugModeTag.DebugFull && diVarMaybe != null
-                    ? FSharpOption<IntPtr>.Some(LLVMInterop.LLVMBuildDbgValue.Value.Invoke(ctx.DIBuilder.LLVM, irVariable.Reference.BasePointer.LLVM, diVarMaybe.Value, LLVMInterop.LLVMGetCurrentDebugLocation.Value.Invoke(ctx.IRBuilder.LLVM)))
+                    ? FSharpOption<IntPtr>.Some(LLVMInterop.LLVMBuildDbgValue.Value.Invoke(ctx.DIBuilder.LLVM, irVariable.Reference.BasePointer.LLVM, diVarMaybe.Value, LLVMInterop.GetCurrentDebugLocation.Value.Invoke(ctx.IRBuilder.LLVM)))
                     : null;
 
                 switch (ctx.CompileOptions.DebugMode.Tag)

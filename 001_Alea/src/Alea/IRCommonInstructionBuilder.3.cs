@@ -43,7 +43,7 @@ namespace Alea
 							IntPtr value2 = _this.BuildArrayElementGet(ctx, irVector, index).LLVM;
 							IntPtr value3 = ctx.IRBuilder.LLVM;
 							IntPtr value4 = value;
-							value = LLVMInterop.jyc.Value.Invoke(value3, value4, value2, "");
+							value = LLVMInterop.BuildMul.Value.Invoke(value3, value4, value2, "");
 							index = index + 1;
 						} while (!(index == lastIndex + 1));
 					}
@@ -53,7 +53,7 @@ namespace Alea
 					IntPtr value5 = ctx.IRBuilder.LLVM;
 					IntPtr value6 = value;
 					IntPtr value7 = irValueType2.LLVM;
-					return new CUDAValue(LLVMInterop.kac.Value.Invoke(value5, value6, value7, ""), irValueType2);
+					return new CUDAValue(LLVMInterop.BuildTruncOrBitCast.Value.Invoke(value5, value6, value7, ""), irValueType2);
 				}
 				bool isArray = irArrayType.TryArray != null;
 				if (isArray == true)
@@ -73,7 +73,7 @@ namespace Alea
 			{
 				IntPtr value;
 				IntPtr value2 = irType.LLVM;
-				value = LLVMInterop.jpq.Value.Invoke(value2);
+				value = LLVMInterop.GetUndef.Value.Invoke(value2);
 				return new CUDAValue(value, irType);
 			}
 
@@ -85,7 +85,7 @@ namespace Alea
 			{
 				IntPtr value;
 				IntPtr value2 = irType.StorageLLVM;
-				value = LLVMInterop.jpo.Value.Invoke(value2);
+				value = LLVMInterop.ConstNull.Value.Invoke(value2);
 				return new CUDAValue(value, irType);
 			}
 
@@ -177,7 +177,7 @@ namespace Alea
 					value2 = 0;
 				}
 				int isAlignStackFlag = value2;
-				IntPtr llvmValue = LLVMInterop.LLVMConstInlineAsm(irFunctionType.LLVM, asm, constraints, hasSideEffectsFlag, isAlignStackFlag);
+				IntPtr llvmValue = LLVMInterop.ConstInlineAsm.Value.Invoke(irFunctionType.LLVM, asm, constraints, hasSideEffectsFlag, isAlignStackFlag);
 				// Parameters are passed by their raw LLVM handles with no slot or pointer
 				// conversion, unlike BuildCall. They must already match irFunctionType.
 				IntPtr[] irLLVMParams = Microsoft.FSharp.Collections.ArrayModule.OfList(Microsoft.FSharp.Collections.ListModule.Map<CUDAValue, IntPtr>(new LlvmHandleSelector(), irParams));

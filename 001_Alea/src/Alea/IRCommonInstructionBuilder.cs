@@ -93,7 +93,7 @@ namespace Alea
 			/// </summary>
 			internal void AttachDebugMetadata(IRModuleBuildingContext ctx, IntPtr llvmValue, int line, int col, IntPtr scope, IntPtr inlinedAt, bool overwrite)
 			{
-				bool isConstant = LLVMInterop.llvmIsConstant.Value.Invoke(llvmValue) == EmbeddedData.ReadInt32(115371);
+				bool isConstant = LLVMInterop.IsConstant.Value.Invoke(llvmValue) == EmbeddedData.ReadInt32(115371);
 
 				int enabled;
 				switch (ctx.CompileOptions.DiagnosticInfoValue.Tag)
@@ -124,7 +124,7 @@ namespace Alea
 					// the compared handle, so an existing location is kept.
 					canAttach = overwrite
 						? EmbeddedData.ReadInt32(115411)
-						: (LLVMInterop.llvmGetMetadata.Value.Invoke(llvmValue, (uint)EmbeddedData.ReadInt32(115415)) == (IntPtr)EmbeddedData.ReadInt64(115419) ? 1 : 0);
+						: (LLVMInterop.GetMetadata.Value.Invoke(llvmValue, (uint)EmbeddedData.ReadInt32(115415)) == (IntPtr)EmbeddedData.ReadInt64(115419) ? 1 : 0);
 				}
 				else
 				{
@@ -147,13 +147,13 @@ namespace Alea
 
 				var intType = Builders.IRTypeBuilder.Instance.Build(ctx, typeof(int));
 				// Line and column are stored as constants of the IR type built for int.
-				operands[EmbeddedData.ReadInt32(115495)] = LLVMInterop.llvmConstInt.Value.Invoke(intType.LLVM, (ulong)line, EmbeddedData.ReadInt32(115499));
-				operands[EmbeddedData.ReadInt32(115503)] = LLVMInterop.llvmConstInt.Value.Invoke(intType.LLVM, (ulong)col, EmbeddedData.ReadInt32(115507));
+				operands[EmbeddedData.ReadInt32(115495)] = LLVMInterop.ConstInt.Value.Invoke(intType.LLVM, (ulong)line, EmbeddedData.ReadInt32(115499));
+				operands[EmbeddedData.ReadInt32(115503)] = LLVMInterop.ConstInt.Value.Invoke(intType.LLVM, (ulong)col, EmbeddedData.ReadInt32(115507));
 				operands[EmbeddedData.ReadInt32(115511)] = scope;
 				operands[EmbeddedData.ReadInt32(115515)] = inlinedAt;
 
 				var md = LLVMInterop.LLVMMDNodeInContextEx(ctx.IRContext.LLVM, operands);
-				LLVMInterop.llvmSetMetadata.Value.Invoke(llvmValue, (uint)EmbeddedData.ReadInt32(115519), md);
+				LLVMInterop.SetMetadata.Value.Invoke(llvmValue, (uint)EmbeddedData.ReadInt32(115519), md);
 			}
 
 			public void TryTagDebugLocationByBegin(IRModuleBuildingContext ctx, IntPtr llvmValue, FSharpExpr expr, FSharpOption<int> col)

@@ -274,7 +274,7 @@ namespace Alea
                 var topScope = top.Value;
                 // The new lexical block is nested under the current top scope and starts at the
                 // quotation's start line.
-                var lbScope = LLVMInterop.LLVMDIBuilderCreateLexicalBlock(
+                var lbScope = LLVMInterop.DIBuilderCreateLexicalBlock.Value.Invoke(
                         this.moduleContext.DIBuilder.LLVM,
                         topScope.diScope,
                         file,

@@ -60,7 +60,7 @@ namespace Alea
 						// The address space's numeric code is passed to LLVM as the global's
 						// address space.
 						uint value3 = (uint) addressSpace.Int;
-						irVar = new CUDAValue(LLVMInterop.jtg.Value.Invoke(value, value2, name, value3), irVarType);
+						irVar = new CUDAValue(LLVMInterop.AddGlobalInAddressSpace.Value.Invoke(value, value2, name, value3), irVarType);
 					}
 					else
 					{
@@ -91,7 +91,7 @@ namespace Alea
 				{
 					IntPtr value;
 					IntPtr value2 = irPointer.Type.Pointer.PointeeType.LLVM;
-					value = LLVMInterop.jpq.Value.Invoke(value2);
+					value = LLVMInterop.GetUndef.Value.Invoke(value2);
 					CUDAValue irInitValue = new CUDAValue(value, irPointer.Type.Pointer.PointeeType);
 					this.Define(ctx, irPointer, irInitValue);
 				}

@@ -65,11 +65,11 @@ namespace Alea
                 if (i != 0) {
                     FSharpOption<IntPtr> elem;
                     try {
-                        IntPtr intPtr = LLVMInterop.jvw.Value.Invoke(source);
+                        IntPtr intPtr = LLVMInterop.GetLastInstruction.Value.Invoke(source);
                         if (intPtr != IntPtr.Zero) {
-                            int num = LLVMInterop.jvx.Value.Invoke(intPtr);
+                            int num = LLVMInterop.HasMetadata.Value.Invoke(intPtr);
                             if (num != 0) {
-                                elem = FSharpOption<IntPtr>.Some(LLVMInterop.jvy.Value.Invoke(intPtr, (uint)BuildFlags.Constants.ReadInt32(116843)));
+                                elem = FSharpOption<IntPtr>.Some(LLVMInterop.GetMetadata.Value.Invoke(intPtr, (uint)BuildFlags.Constants.ReadInt32(116843)));
                             } else {
                                 elem = null;
                             }

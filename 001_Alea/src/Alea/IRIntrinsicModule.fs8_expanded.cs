@@ -14,9 +14,9 @@ namespace Alea
     {
       public override Unit Invoke(IntPtr llvm)
       {
-        // Hands the llvm handle and the captured dataLayout to LLVMInterop.jjh. The layout is read
+        // Hands the llvm handle and the captured dataLayout to LLVMInterop.SetDataLayout. The layout is read
         // at call time, not when the closure is made.
-        LLVMInterop.jjh.Value.Invoke(llvm, dataLayout);
+        LLVMInterop.SetDataLayout.Value.Invoke(llvm, dataLayout);
         // F# represents unit as null, so returning null is the unit result.
         return null;
       }
@@ -39,7 +39,7 @@ namespace Alea
       public override Unit Invoke(IntPtr llvm)
       {
         // The triple is the one captured by the constructor. Each call reuses it unchanged.
-        LLVMInterop.jjj.Value.Invoke(llvm, this.triple);
+        LLVMInterop.SetTarget.Value.Invoke(llvm, this.triple);
         return null;
       }
     }
@@ -74,7 +74,7 @@ namespace Alea
       {
         IntPtr intType;
         var llvm = this.irContext.LLVM;
-        intType = LLVMInterop.jkh.Value.Invoke(llvm);
+        intType = LLVMInterop.Int32TypeInContext.Value.Invoke(llvm);
         // Operands go into the node in insertion order: major, minor, dmajor, dminor. Reordering
         // these Adds changes the node that is written.
         List<IntPtr> operands = new List<IntPtr>();
@@ -82,23 +82,23 @@ namespace Alea
         // An int converted to ulong is sign-extended, so a negative value turns into a huge
         // constant. For example, -1 becomes 18446744073709551615.
         ulong num = (ulong)this.major;
-        list.Add(LLVMInterop.jpt.Value.Invoke(intType, num, Licensing.EmbeddedData.ReadInt32(122507)));
+        list.Add(LLVMInterop.ConstInt.Value.Invoke(intType, num, Licensing.EmbeddedData.ReadInt32(122507)));
         List<IntPtr> list2 = operands;
         num = (ulong)this.minor;
-        list2.Add(LLVMInterop.jpt.Value.Invoke(intType, num, Licensing.EmbeddedData.ReadInt32(122511)));
+        list2.Add(LLVMInterop.ConstInt.Value.Invoke(intType, num, Licensing.EmbeddedData.ReadInt32(122511)));
         List<IntPtr> list3 = operands;
         num = (ulong)this.dmajor;
-        list3.Add(LLVMInterop.jpt.Value.Invoke(intType, num, Licensing.EmbeddedData.ReadInt32(122515)));
+        list3.Add(LLVMInterop.ConstInt.Value.Invoke(intType, num, Licensing.EmbeddedData.ReadInt32(122515)));
         List<IntPtr> list4 = operands;
         num = (ulong)this.dminor;
-        list4.Add(LLVMInterop.jpt.Value.Invoke(intType, num, Licensing.EmbeddedData.ReadInt32(122519)));
+        list4.Add(LLVMInterop.ConstInt.Value.Invoke(intType, num, Licensing.EmbeddedData.ReadInt32(122519)));
         IntPtr[] array = operands.ToArray();
         // The llvm variable now holds the node handle, not the context. Only the node is passed on
         // to jjs.
         llvm = LLVMInterop.LLVMMDNodeInContextEx(this.irContext.LLVM, array);
         // The node is built in irContext.LLVM, so it lives in that context rather than in the
         // context of llvmModule.
-        LLVMInterop.jjs.Value.Invoke(llvmModule, Licensing.StringPool.ReadString(82762), llvm);
+        LLVMInterop.AddNamedMetadataOperand.Value.Invoke(llvmModule, Licensing.StringPool.ReadString(82762), llvm);
         return null;
       }
     }
@@ -121,18 +121,18 @@ namespace Alea
       {
         IntPtr intType;
         var llvm = this.irContext.LLVM;
-        intType = LLVMInterop.jkh.Value.Invoke(llvm);
+        intType = LLVMInterop.Int32TypeInContext.Value.Invoke(llvm);
         List<IntPtr> operands = new List<IntPtr>();
         // The 64-bit value is reinterpreted as ulong, so negative stored values keep their bit
         // pattern.
-        operands.Add(LLVMInterop.jpt.Value.Invoke(intType, (ulong)Licensing.EmbeddedData.ReadInt64(122523), Licensing.EmbeddedData.ReadInt32(122531)));
+        operands.Add(LLVMInterop.ConstInt.Value.Invoke(intType, (ulong)Licensing.EmbeddedData.ReadInt64(122523), Licensing.EmbeddedData.ReadInt32(122531)));
         List<IntPtr> list = operands;
         llvm = this.irContext.LLVM;
-        list.Add(LLVMInterop.juu.Value.Invoke(llvm, Licensing.StringPool.ReadString(82791), (uint)Licensing.EmbeddedData.ReadInt32(122535)));
-        operands.Add(LLVMInterop.jpt.Value.Invoke(intType, (ulong)Licensing.EmbeddedData.ReadInt64(122539), Licensing.EmbeddedData.ReadInt32(122547)));
+        list.Add(LLVMInterop.MDStringInContext.Value.Invoke(llvm, Licensing.StringPool.ReadString(82791), (uint)Licensing.EmbeddedData.ReadInt32(122535)));
+        operands.Add(LLVMInterop.ConstInt.Value.Invoke(intType, (ulong)Licensing.EmbeddedData.ReadInt64(122539), Licensing.EmbeddedData.ReadInt32(122547)));
         IntPtr[] array = operands.ToArray();
         llvm = LLVMInterop.LLVMMDNodeInContextEx(this.irContext.LLVM, array);
-        LLVMInterop.jjs.Value.Invoke(llvmModule, Licensing.StringPool.ReadString(82828), llvm);
+        LLVMInterop.AddNamedMetadataOperand.Value.Invoke(llvmModule, Licensing.StringPool.ReadString(82828), llvm);
         return null;
       }
     }
@@ -156,7 +156,7 @@ namespace Alea
 
       public override Unit Invoke(IntPtr llvm)
       {
-        LLVMInterop.jjf.Value.Invoke(llvm);
+        LLVMInterop.DisposeModule.Value.Invoke(llvm);
         return null;
       }
     }
@@ -175,7 +175,7 @@ namespace Alea
       {
         // The module name is passed first and the context second, which is the reverse of the
         // Invoke parameter.
-        return LLVMInterop.jje.Value.Invoke(this.moduleName, llvmContext);
+        return LLVMInterop.ModuleCreateWithNameInContext.Value.Invoke(this.moduleName, llvmContext);
       }
     }
 
@@ -197,7 +197,7 @@ namespace Alea
 
       public override Unit Invoke(IntPtr llvm)
       {
-        LLVMInterop.jxb.Value.Invoke(llvm);
+        LLVMInterop.DisposeBuilder.Value.Invoke(llvm);
         return null;
       }
     }
@@ -209,7 +209,7 @@ namespace Alea
 
       public override IntPtr Invoke(IntPtr llvmContext)
       {
-        return LLVMInterop.jws.Value.Invoke(llvmContext);
+        return LLVMInterop.CreateBuilderInContext.Value.Invoke(llvmContext);
       }
     }
 
@@ -231,7 +231,7 @@ namespace Alea
 
       public override Unit Invoke(IntPtr llvm)
       {
-        LLVMInterop.kcd.Value.Invoke(llvm);
+        LLVMInterop.DisposeDIBuilder.Value.Invoke(llvm);
         return null;
       }
     }
@@ -243,7 +243,7 @@ namespace Alea
 
       public override IntPtr Invoke(IntPtr llvmModule)
       {
-        return LLVMInterop.kcc.Value.Invoke(llvmModule);
+        return LLVMInterop.CreateDIBuilder.Value.Invoke(llvmModule);
       }
     }
 
@@ -289,7 +289,7 @@ namespace Alea
         // irFunctionPointer.LLVM is read on every call, not when the closure is built.
         var irFunctionPointer = this.irFunctionPointer;
         var llvm = irFunctionPointer.LLVM;
-        return LLVMInterop.jvn.Value.Invoke(llvmContext, llvm, this.name);
+        return LLVMInterop.AppendBasicBlockInContext.Value.Invoke(llvmContext, llvm, this.name);
       }
     }
 
@@ -581,7 +581,7 @@ namespace Alea
 
       public override IntPtr Invoke(IntPtr llvmContext)
       {
-        return LLVMInterop.jly.Value.Invoke(llvmContext);
+        return LLVMInterop.VoidTypeInContext.Value.Invoke(llvmContext);
       }
     }
 
@@ -592,7 +592,7 @@ namespace Alea
 
       public override IntPtr Invoke(IntPtr llvmContext)
       {
-        return LLVMInterop.jke.Value.Invoke(llvmContext);
+        return LLVMInterop.Int1TypeInContext.Value.Invoke(llvmContext);
       }
     }
 
@@ -603,7 +603,7 @@ namespace Alea
 
       public override IntPtr Invoke(IntPtr llvmContext)
       {
-        return LLVMInterop.jkf.Value.Invoke(llvmContext);
+        return LLVMInterop.Int8TypeInContext.Value.Invoke(llvmContext);
       }
     }
 
@@ -638,26 +638,26 @@ namespace Alea
         switch (bits - Licensing.EmbeddedData.ReadInt32(122551))
         {
           case 0:
-            // This is the same LLVMInterop.jkf call that ContextValueGetter4 makes.
-            return LLVMInterop.jkf.Value.Invoke(llvmContext);
+            // This is the same LLVMInterop.Int8TypeInContext call that ContextValueGetter4 makes.
+            return LLVMInterop.Int8TypeInContext.Value.Invoke(llvmContext);
 
           default:
             switch (bits - Licensing.EmbeddedData.ReadInt32(122555))
             {
               case 0:
-                return LLVMInterop.jkg.Value.Invoke(llvmContext);
+                return LLVMInterop.Int16TypeInContext.Value.Invoke(llvmContext);
 
               default:
                 switch (bits - Licensing.EmbeddedData.ReadInt32(122559))
                 {
                   case 0:
-                    return LLVMInterop.jkh.Value.Invoke(llvmContext);
+                    return LLVMInterop.Int32TypeInContext.Value.Invoke(llvmContext);
 
                   default:
                     switch (bits - Licensing.EmbeddedData.ReadInt32(122563))
                     {
                       case 0:
-                        return LLVMInterop.jki.Value.Invoke(llvmContext);
+                        return LLVMInterop.Int64TypeInContext.Value.Invoke(llvmContext);
 
                       // Any width outside the four fails here and is never mapped to a default
                       // type. FailWithStringHandle throws a System.Exception carrying the
@@ -716,11 +716,11 @@ namespace Alea
         // through to jkt.
         if (this.@this.kind.Tag == Licensing.EmbeddedData.ReadInt32(122567))
         {
-          return LLVMInterop.jks.Value.Invoke(llvmContext);
+          return LLVMInterop.FloatTypeInContext.Value.Invoke(llvmContext);
         }
         else
         {
-          return LLVMInterop.jkt.Value.Invoke(llvmContext);
+          return LLVMInterop.DoubleTypeInContext.Value.Invoke(llvmContext);
         }
       }
     }
@@ -760,7 +760,7 @@ namespace Alea
         // The cast keeps only the low 32 bits, so a negative length becomes a large count. For
         // example, -1 becomes 4294967295.
         var length = (uint)irArrayType.length;
-        return LLVMInterop.jls.Value.Invoke(storageLLVM, length);
+        return LLVMInterop.ArrayType.Value.Invoke(storageLLVM, length);
       }
     }
 

@@ -1,4 +1,4 @@
-using Alea.Interop.LLVM;
+using static Alea.LLVMInterop;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using System;

@@ -281,7 +281,7 @@ namespace Alea {
                 destType = wordType.LLVM;
                 // The converted value is tagged with the word type, not the original type, because
                 // that is the type the assembly operand is built from.
-                converted = new Constructs.IRValue(LLVMInterop.jzo.Value.Invoke(builder, source, destType, ""), wordType);
+                converted = new Constructs.IRValue(LLVMInterop.BuildZExt.Value.Invoke(builder, source, destType, ""), wordType);
                 break;
             }
             operand = converted;
@@ -304,7 +304,7 @@ namespace Alea {
                 destType = valueType.LLVM;
                 // The returned value carries the caller's value type, so callers get back the type
                 // they passed in, not the word type.
-                return new Constructs.IRValue(LLVMInterop.kaf.Value.Invoke(builder, source, destType, ""), valueType);
+                return new Constructs.IRValue(LLVMInterop.BuildIntCast.Value.Invoke(builder, source, destType, ""), valueType);
             }
         }
     }

@@ -65,11 +65,11 @@ namespace Alea
         binOp = Intrinsic.FailUnsupportedOperation<LLVMInterop.__LLVMAtomicRMWBinOp__>(attribute, value);
       // The ordering and the single-thread flag are fixed values, so every atomic built here has
       // the same memory semantics whatever the operation is.
-      IntPtr instruction = LLVMInterop.LLVMBuildAtomicRMW(context.IRBuilder.LLVM, binOp, pointer.LLVM, value.LLVM, (LLVMInterop.__LLVMAtomicOrdering__) global::Licensing.EmbeddedData.ReadInt32(111404), global::Licensing.EmbeddedData.ReadInt32(111408));
+      IntPtr instruction = LLVMInterop.BuildAtomicRMW.Value.Invoke(context.IRBuilder.LLVM, binOp, pointer.LLVM, value.LLVM, (LLVMInterop.__LLVMAtomicOrdering__) global::Licensing.EmbeddedData.ReadInt32(111404), global::Licensing.EmbeddedData.ReadInt32(111408));
       // A volatile pointer has to stay volatile after lowering. Otherwise LLVM could merge or
       // remove the atomic access.
       if (pointer.Type.Pointer.IsVolatile)
-        LLVMInterop.jzm.Value.Invoke(instruction, global::Licensing.EmbeddedData.ReadInt32(111412));
+        LLVMInterop.SetVolatile.Value.Invoke(instruction, global::Licensing.EmbeddedData.ReadInt32(111412));
       return new Constructs.IRValue(instruction, value.Type);
     }
 

@@ -138,12 +138,12 @@ namespace Alea
                     argRef = argAsInt.LLVM;
                     // The result is wrapped with resultType, not the value's own type, so callers
                     // see the requested integer type.
-                    return FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(LLVMInterop.jyp.Value.Invoke(builder, valueRef, argRef, ""), resultType));
+                    return FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(LLVMInterop.BuildAShr.Value.Invoke(builder, valueRef, argRef, ""), resultType));
                 }
                 builder = context.IRBuilder.LLVM;
                 valueRef = value.LLVM;
                 argRef = argAsInt.LLVM;
-                return FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(LLVMInterop.jyo.Value.Invoke(builder, valueRef, argRef, ""), resultType));
+                return FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(LLVMInterop.BuildLShr.Value.Invoke(builder, valueRef, argRef, ""), resultType));
             }
 
             /// <summary>

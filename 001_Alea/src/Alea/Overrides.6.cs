@@ -218,7 +218,7 @@ namespace Alea
                             ? lhs.Type.LLVM == rhs.Type.LLVM
                             : EmbeddedData.ReadInt32(94749) != 0;
                         if (isInteger)
-                            return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.ElementPtrDelegate.Value.Invoke(ctx.IRBuilder.LLVM, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
+                            return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildAdd.Value.Invoke(ctx.IRBuilder.LLVM, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
 
                         // Checked only when the integer path did not return. Same rule: both
                         // operands must share one LLVM type.
@@ -226,7 +226,7 @@ namespace Alea
                             ? lhs.Type.LLVM == rhs.Type.LLVM
                             : EmbeddedData.ReadInt32(94753) != 0;
                         if (isFloatingPoint)
-                            return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.FAddDelegate.Value.Invoke(ctx.IRBuilder.LLVM, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
+                            return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildFAdd.Value.Invoke(ctx.IRBuilder.LLVM, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
                     }
 
                     // Fallback for wrong argument counts or mismatched types. It needs at least as
@@ -305,13 +305,13 @@ namespace Alea
                             ? lhs.Type.LLVM == rhs.Type.LLVM
                             : EmbeddedData.ReadInt32(94765) != 0;
                         if (isInteger)
-                            return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.SubDelegate.Value.Invoke(ctx.IRBuilder.LLVM, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
+                            return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildSub.Value.Invoke(ctx.IRBuilder.LLVM, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
 
                         bool isFloatingPoint = lhs.Type.TryFloatingPoint != null
                             ? lhs.Type.LLVM == rhs.Type.LLVM
                             : EmbeddedData.ReadInt32(94769) != 0;
                         if (isFloatingPoint)
-                            return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.FSubDelegate.Value.Invoke(ctx.IRBuilder.LLVM, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
+                            return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildFSub.Value.Invoke(ctx.IRBuilder.LLVM, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
                     }
 
                     // Same fallback and the same generic-argument requirement as the addition

@@ -34,7 +34,7 @@ namespace Alea
                         IntPtr builder = ctx.IRBuilder.LLVM;
                         IntPtr arg1 = lhs.LLVM;
                         IntPtr arg2 = rhs.LLVM;
-                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.jyc.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
+                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildMul.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
                     }
                 }
 
@@ -49,7 +49,7 @@ namespace Alea
                         IntPtr builder = ctx.IRBuilder.LLVM;
                         IntPtr arg1 = lhs.LLVM;
                         IntPtr arg2 = rhs.LLVM;
-                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.jyf.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
+                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildFMul.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
                     }
                 }
 
@@ -134,12 +134,12 @@ namespace Alea
                             IntPtr builder = ctx.IRBuilder.LLVM;
                             IntPtr arg1 = lhs.LLVM;
                             IntPtr arg2 = rhs.LLVM;
-                            return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.jyh.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
+                            return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildSDiv.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
                         }
                         IntPtr builder1 = ctx.IRBuilder.LLVM;
                         IntPtr arg11 = lhs.LLVM;
                         IntPtr arg21 = rhs.LLVM;
-                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.jyg.Value.Invoke(builder1, arg11, arg21, ""), lhs.Type));
+                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildUDiv.Value.Invoke(builder1, arg11, arg21, ""), lhs.Type));
                     }
                 }
 
@@ -152,7 +152,7 @@ namespace Alea
                         IntPtr builder = ctx.IRBuilder.LLVM;
                         IntPtr arg1 = lhs.LLVM;
                         IntPtr arg2 = rhs.LLVM;
-                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.jyj.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
+                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildFDiv.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
                     }
                 }
 
@@ -250,7 +250,7 @@ namespace Alea
                         IntPtr builder = ctx.IRBuilder.LLVM;
                         IntPtr arg1 = lhs.LLVM;
                         IntPtr arg2 = converted.LLVM;
-                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.jyn.Value.Invoke(builder, arg1, arg2, ""), irtyp));
+                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildShl.Value.Invoke(builder, arg1, arg2, ""), irtyp));
                     }
 
                     return null;
@@ -306,7 +306,7 @@ namespace Alea
                         IntPtr builder = ctx.IRBuilder.LLVM;
                         IntPtr arg1 = lhs.LLVM;
                         IntPtr arg2 = rhs.LLVM;
-                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.jyq.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
+                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildAnd.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
                     }
 
                     return null;
@@ -334,7 +334,7 @@ namespace Alea
                         IntPtr builder = ctx.IRBuilder.LLVM;
                         IntPtr arg1 = lhs.LLVM;
                         IntPtr arg2 = rhs.LLVM;
-                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.jyr.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
+                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildOr.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
                     }
 
                     return null;
@@ -361,7 +361,7 @@ namespace Alea
                         IntPtr builder = ctx.IRBuilder.LLVM;
                         IntPtr arg1 = lhs.LLVM;
                         IntPtr arg2 = rhs.LLVM;
-                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.jys.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
+                        return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildXor.Value.Invoke(builder, arg1, arg2, ""), lhs.Type));
                     }
 
                     return null;

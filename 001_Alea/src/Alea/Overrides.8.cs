@@ -108,8 +108,8 @@ namespace Alea
                                             // contiguous. With Rows = 3, element (2, 1) maps to 1
                                             // * 3 + 2 = 5.
                                             var rows = Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, arrayType.Rows);
-                                            var scaled = LLVMInterop.MulDelegate.Value.Invoke(context.IRBuilder.LLVM, index1.LLVM, rows.LLVM, "");
-                                            var offset = LLVMInterop.ElementPtrDelegate.Value.Invoke(context.IRBuilder.LLVM, scaled, index0.LLVM, "");
+                                            var scaled = LLVMInterop.BuildMul.Value.Invoke(context.IRBuilder.LLVM, index1.LLVM, rows.LLVM, "");
+                                            var offset = LLVMInterop.BuildAdd.Value.Invoke(context.IRBuilder.LLVM, scaled, index0.LLVM, "");
                                             // The result takes the IR type of the scaled index, so
                                             // both indices are expected to share one integer type.
                                             linearIndex = new Constructs.IRValue(offset, index1.Type);
@@ -120,8 +120,8 @@ namespace Alea
                                             // row is contiguous. With Cols = 4, element (2, 1)
                                             // maps to 2 * 4 + 1 = 9.
                                             var cols = Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, arrayType.Cols);
-                                            var scaled = LLVMInterop.MulDelegate.Value.Invoke(context.IRBuilder.LLVM, index0.LLVM, cols.LLVM, "");
-                                            var offset = LLVMInterop.ElementPtrDelegate.Value.Invoke(context.IRBuilder.LLVM, scaled, index1.LLVM, "");
+                                            var scaled = LLVMInterop.BuildMul.Value.Invoke(context.IRBuilder.LLVM, index0.LLVM, cols.LLVM, "");
+                                            var offset = LLVMInterop.BuildAdd.Value.Invoke(context.IRBuilder.LLVM, scaled, index1.LLVM, "");
                                             linearIndex = new Constructs.IRValue(offset, index0.Type);
                                         }
                                         // The 2D read becomes a one-dimensional read at the
@@ -212,8 +212,8 @@ namespace Alea
                                                 // times Rows. For example, (2, 1) with Rows = 3
                                                 // gives 5.
                                                 var rows = Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, arrayType.Rows);
-                                                var scaled = LLVMInterop.MulDelegate.Value.Invoke(context.IRBuilder.LLVM, index1.LLVM, rows.LLVM, "");
-                                                var offset = LLVMInterop.ElementPtrDelegate.Value.Invoke(context.IRBuilder.LLVM, scaled, index0.LLVM, "");
+                                                var scaled = LLVMInterop.BuildMul.Value.Invoke(context.IRBuilder.LLVM, index1.LLVM, rows.LLVM, "");
+                                                var offset = LLVMInterop.BuildAdd.Value.Invoke(context.IRBuilder.LLVM, scaled, index0.LLVM, "");
                                                 linearIndex = new Constructs.IRValue(offset, index1.Type);
                                             }
                                             else
@@ -222,8 +222,8 @@ namespace Alea
                                                 // index is added. For example, (2, 1) with Cols = 4
                                                 // gives 9.
                                                 var cols = Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, arrayType.Cols);
-                                                var scaled = LLVMInterop.MulDelegate.Value.Invoke(context.IRBuilder.LLVM, index0.LLVM, cols.LLVM, "");
-                                                var offset = LLVMInterop.ElementPtrDelegate.Value.Invoke(context.IRBuilder.LLVM, scaled, index1.LLVM, "");
+                                                var scaled = LLVMInterop.BuildMul.Value.Invoke(context.IRBuilder.LLVM, index0.LLVM, cols.LLVM, "");
+                                                var offset = LLVMInterop.BuildAdd.Value.Invoke(context.IRBuilder.LLVM, scaled, index1.LLVM, "");
                                                 linearIndex = new Constructs.IRValue(offset, index0.Type);
                                             }
                                             // The write is emitted on the flattened

@@ -31,7 +31,7 @@ namespace Alea
                         patternInput1 = context.IRBuilder.LLVM;
                         patternInput2 = value.LLVM;
                         patternInput3 = targetType.LLVM;
-                        patternInput = LLVMInterop.jzp.Value.Invoke(patternInput1, patternInput2, patternInput3, "");
+                        patternInput = LLVMInterop.BuildSExt.Value.Invoke(patternInput1, patternInput2, patternInput3, "");
                         return FSharpOption<IRValue>.Some(new IRValue(patternInput, targetType));
                     }
                     else
@@ -39,7 +39,7 @@ namespace Alea
                         patternInput1 = context.IRBuilder.LLVM;
                         patternInput2 = value.LLVM;
                         patternInput3 = targetType.LLVM;
-                        patternInput = LLVMInterop.jzo.Value.Invoke(patternInput1, patternInput2, patternInput3, "");
+                        patternInput = LLVMInterop.BuildZExt.Value.Invoke(patternInput1, patternInput2, patternInput3, "");
                         return FSharpOption<IRValue>.Some(new IRValue(patternInput, targetType));
                     }
                 }
@@ -49,7 +49,7 @@ namespace Alea
                     patternInput1 = context.IRBuilder.LLVM;
                     patternInput2 = value.LLVM;
                     patternInput3 = targetType.LLVM;
-                    patternInput = LLVMInterop.kac.Value.Invoke(patternInput1, patternInput2, patternInput3, "");
+                    patternInput = LLVMInterop.BuildTruncOrBitCast.Value.Invoke(patternInput1, patternInput2, patternInput3, "");
                     return FSharpOption<IRValue>.Some(new IRValue(patternInput, targetType));
                 }
                 else
@@ -94,7 +94,7 @@ namespace Alea
                         IntPtr patternInput = context.IRBuilder.LLVM;
                         IntPtr patternInput1 = value.LLVM;
                         IntPtr patternInput2 = targetType.LLVM;
-                        IntPtr converted = LLVMInterop.jzr.Value.Invoke(patternInput, patternInput1, patternInput2, "");
+                        IntPtr converted = LLVMInterop.BuildFPToSI.Value.Invoke(patternInput, patternInput1, patternInput2, "");
                         return FSharpOption<IRValue>.Some(new IRValue(converted, targetType));
                     }
                     else
@@ -102,7 +102,7 @@ namespace Alea
                         IntPtr patternInput = context.IRBuilder.LLVM;
                         IntPtr patternInput1 = value.LLVM;
                         IntPtr patternInput2 = targetType.LLVM;
-                        IntPtr converted = LLVMInterop.jzq.Value.Invoke(patternInput, patternInput1, patternInput2, "");
+                        IntPtr converted = LLVMInterop.BuildFPToUI.Value.Invoke(patternInput, patternInput1, patternInput2, "");
                         return FSharpOption<IRValue>.Some(new IRValue(converted, targetType));
                     }
                 }
@@ -218,7 +218,7 @@ namespace Alea
                         patternInput = context.IRBuilder.LLVM;
                         patternInput1 = value.LLVM;
                         patternInput2 = targetType.LLVM;
-                        IntPtr converted = LLVMInterop.kag.Value.Invoke(patternInput, patternInput1, patternInput2, "");
+                        IntPtr converted = LLVMInterop.BuildFPCast.Value.Invoke(patternInput, patternInput1, patternInput2, "");
                         return FSharpOption<IRValue>.Some(new IRValue(converted, targetType));
                     }
                     else
@@ -239,7 +239,7 @@ namespace Alea
                             patternInput = context.IRBuilder.LLVM;
                             patternInput1 = value.LLVM;
                             patternInput2 = targetType.LLVM;
-                            IntPtr converted = LLVMInterop.jzt.Value.Invoke(patternInput, patternInput1, patternInput2, "");
+                            IntPtr converted = LLVMInterop.BuildSIToFP.Value.Invoke(patternInput, patternInput1, patternInput2, "");
                             return FSharpOption<IRValue>.Some(new IRValue(converted, targetType));
                         }
                         else
@@ -247,7 +247,7 @@ namespace Alea
                             patternInput = context.IRBuilder.LLVM;
                             patternInput1 = value.LLVM;
                             patternInput2 = targetType.LLVM;
-                            IntPtr converted = LLVMInterop.jzs.Value.Invoke(patternInput, patternInput1, patternInput2, "");
+                            IntPtr converted = LLVMInterop.BuildUIToFP.Value.Invoke(patternInput, patternInput1, patternInput2, "");
                             return FSharpOption<IRValue>.Some(new IRValue(converted, targetType));
                         }
                     }
@@ -279,7 +279,7 @@ namespace Alea
                         patternInput = context.IRBuilder.LLVM;
                         patternInput1 = value.LLVM;
                         patternInput2 = targetType.LLVM;
-                        IntPtr converted = LLVMInterop.kag.Value.Invoke(patternInput, patternInput1, patternInput2, "");
+                        IntPtr converted = LLVMInterop.BuildFPCast.Value.Invoke(patternInput, patternInput1, patternInput2, "");
                         return FSharpOption<IRValue>.Some(new IRValue(converted, targetType));
                     }
                     else
@@ -296,7 +296,7 @@ namespace Alea
                             patternInput = context.IRBuilder.LLVM;
                             patternInput1 = value.LLVM;
                             patternInput2 = targetType.LLVM;
-                            IntPtr converted = LLVMInterop.jzt.Value.Invoke(patternInput, patternInput1, patternInput2, "");
+                            IntPtr converted = LLVMInterop.BuildSIToFP.Value.Invoke(patternInput, patternInput1, patternInput2, "");
                             return FSharpOption<IRValue>.Some(new IRValue(converted, targetType));
                         }
                         else
@@ -304,7 +304,7 @@ namespace Alea
                             patternInput = context.IRBuilder.LLVM;
                             patternInput1 = value.LLVM;
                             patternInput2 = targetType.LLVM;
-                            IntPtr converted = LLVMInterop.jzs.Value.Invoke(patternInput, patternInput1, patternInput2, "");
+                            IntPtr converted = LLVMInterop.BuildUIToFP.Value.Invoke(patternInput, patternInput1, patternInput2, "");
                             return FSharpOption<IRValue>.Some(new IRValue(converted, targetType));
                         }
                     }

@@ -43,8 +43,8 @@ namespace Alea
 
                         // Read zero-extended, so a negative constant becomes a huge unsigned value
                         // before the int cast.
-                        var length = LLVMInterop.LLVMConstIntGetZExtValue(lengthRepr.LLVM);
-                        var alignment = (int)LLVMInterop.LLVMConstIntGetZExtValue(alignmentRepr.LLVM);
+                        var length = LLVMInterop.ConstIntGetZExtValue.Value.Invoke(lengthRepr.LLVM);
+                        var alignment = (int)LLVMInterop.ConstIntGetZExtValue.Value.Invoke(alignmentRepr.LLVM);
 
 						// Alignment is restricted to the listed values before it reaches the
 						// alloca.
@@ -78,7 +78,7 @@ namespace Alea
 
                     if (!lengthRepr.IsConstantLLVM) throw new Exception("Length argument for DArray.CreateLocal is not a constant LLVM");
 
-                    var length = LLVMInterop.LLVMConstIntGetZExtValue(lengthRepr.LLVM);
+                    var length = LLVMInterop.ConstIntGetZExtValue.Value.Invoke(lengthRepr.LLVM);
 
                     var arrayType = IRArrayType.Create(context.IRContext, rawType, (int)length, null);
 
@@ -129,8 +129,8 @@ namespace Alea
             if (!columnRepr.IsConstantLLVM) throw new Exception("Column argument for DArray.CreateLocal is not a constant LLVM");
 
             // Both dimensions must be constants; they are zero-extended and then truncated to int.
-            var rowLength = LLVMInterop.LLVMConstIntGetZExtValue(rowRepr.LLVM);
-            var columnLength = LLVMInterop.LLVMConstIntGetZExtValue(columnRepr.LLVM);
+            var rowLength = LLVMInterop.ConstIntGetZExtValue.Value.Invoke(rowRepr.LLVM);
+            var columnLength = LLVMInterop.ConstIntGetZExtValue.Value.Invoke(columnRepr.LLVM);
 
             // Storage order from the attribute fixes how row and column indices map to memory.
             var arrayType = IRArray2DType.Create(context.IRContext, rawType, (int)rowLength, (int)columnLength, order, null);

@@ -57,9 +57,9 @@ namespace Alea
                             var arg1Ptr = arg1.LLVM;
                             // Both extents are read as unsigned constants and cast to int. Values
                             // above int.MaxValue become negative.
-                            var m = (int)LLVMInterop.get_const_uval_const.Value(arg1Ptr);
+                            var m = (int)LLVMInterop.ConstIntGetZExtValue.Value(arg1Ptr);
                             var arg2Ptr = arg2.LLVM;
-                            var n = (int)LLVMInterop.get_const_uval_const.Value(arg2Ptr);
+                            var n = (int)LLVMInterop.ConstIntGetZExtValue.Value(arg2Ptr);
 
                             // array type
                             var arrayType = IRArray2DType.Create(irmodule.IRContext, typeIR, m, n, order, null);
@@ -74,15 +74,15 @@ namespace Alea
                             var llvmModule = irmodule.IRModule.LLVM;
                             var llvmType = arrayType.LLVM;
                             var llvmQualifiedType = addressSpace.Int;
-                            var arrayPtr = LLVMInterop.add_global_qualified.Value(llvmModule, llvmType, StringPool.ReadString(9126), (uint)llvmQualifiedType);
+                            var arrayPtr = LLVMInterop.AddGlobalInAddressSpace.Value(llvmModule, llvmType, StringPool.ReadString(9126), (uint)llvmQualifiedType);
                             // This form takes no alignment argument, so the type's natural
                             // alignment always applies.
-                            LLVMInterop.set_alignment.Value(arrayPtr, (uint)arrayType.SizeInfo.alignment);
+                            LLVMInterop.SetAlignment.Value(arrayPtr, (uint)arrayType.SizeInfo.alignment);
                             var valueDefaultPtr = valueDefault.LLVM;
                             // The default initializer makes this a defined global rather than a
                             // declaration.
-                            LLVMInterop.set_initializer.Value(arrayPtr, valueDefaultPtr);
-                            LLVMInterop.set_linkage.Value(arrayPtr, (LLVMInterop.__LLVMLinkage__)EmbeddedData.ReadInt32(8476));
+                            LLVMInterop.SetInitializer.Value(arrayPtr, valueDefaultPtr);
+                            LLVMInterop.SetLinkage.Value(arrayPtr, (LLVMInterop.__LLVMLinkage__)EmbeddedData.ReadInt32(8476));
 
                             // result array
                             var resultValue = new IRValue(arrayPtr, resultType);

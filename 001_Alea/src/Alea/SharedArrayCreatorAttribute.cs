@@ -57,9 +57,9 @@ namespace Alea
                         var arg1Ptr = arg1.LLVM;
                         // The constant is read as unsigned and cast to int, so values above
                         // int.MaxValue become negative.
-                        var n = (int)LLVMInterop.get_const_uval_const.Value(arg1Ptr);
+                        var n = (int)LLVMInterop.ConstIntGetZExtValue.Value(arg1Ptr);
                         var arg2Ptr = arg2.LLVM;
-                        var align = (int)LLVMInterop.get_const_uval_const.Value(arg2Ptr);
+                        var align = (int)LLVMInterop.ConstIntGetZExtValue.Value(arg2Ptr);
                         // The requested alignment must be one of the reserved codes. Any other
                         // value goes to the throwing format closure.
                         if (!PlatformInterop.ReservedCodes.Contains(align)) PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, Unit>>(new FunctionClosures2.ThrowingUnitC(), new PrintfFormat<FSharpFunc<int, Unit>, Unit, string, Unit, int>(StringPool.ReadString(8835))).Invoke(align);
@@ -84,15 +84,15 @@ namespace Alea
                         var llvmModule = irmodule.IRModule.LLVM;
                         var llvmType = arrayType.LLVM;
                         var llvmQualifiedType = addressSpace.Int;
-                        var arrayPtr = LLVMInterop.add_global_qualified.Value(llvmModule, llvmType, StringPool.ReadString(9126), (uint)llvmQualifiedType);
+                        var arrayPtr = LLVMInterop.AddGlobalInAddressSpace.Value(llvmModule, llvmType, StringPool.ReadString(9126), (uint)llvmQualifiedType);
                         // The validated requested alignment is used here, not the array type's own
                         // alignment.
-                        LLVMInterop.set_alignment.Value(arrayPtr, (uint)align);
+                        LLVMInterop.SetAlignment.Value(arrayPtr, (uint)align);
                         var valueDefaultPtr = valueDefault.LLVM;
                         // The zeroed default initializer gives the global a definition, so it is
                         // not treated as an external declaration.
-                        LLVMInterop.set_initializer.Value(arrayPtr, valueDefaultPtr);
-                        LLVMInterop.set_linkage.Value(arrayPtr, (LLVMInterop.__LLVMLinkage__)EmbeddedData.ReadInt32(8456));
+                        LLVMInterop.SetInitializer.Value(arrayPtr, valueDefaultPtr);
+                        LLVMInterop.SetLinkage.Value(arrayPtr, (LLVMInterop.__LLVMLinkage__)EmbeddedData.ReadInt32(8456));
 
                         // result array
                         var resultType = IRPointerType.Create(irmodule.IRContext, pointerAddressSize, arrayType, qualifier, FSharpOption<AddressSpace>.Some(addressSpace), null);
@@ -114,7 +114,7 @@ namespace Alea
                     // first argument
                     if (!arg1.IsConstantLLVM) throw new Exception(StringPool.ReadString(8587));
                     var arg1Ptr = arg1.LLVM;
-                    var n = (int)LLVMInterop.get_const_uval_const.Value(arg1Ptr);
+                    var n = (int)LLVMInterop.ConstIntGetZExtValue.Value(arg1Ptr);
 
                     // array type
                     var arrayType = IRArrayType.Create(irmodule.IRContext, typeIR, n, null);
@@ -126,12 +126,12 @@ namespace Alea
                     var llvmModule = irmodule.IRModule.LLVM;
                     var llvmType = arrayType.LLVM;
                     var llvmQualifiedType = addressSpace.Int;
-                    var arrayPtr = LLVMInterop.add_global_qualified.Value(llvmModule, llvmType, StringPool.ReadString(9126), (uint)llvmQualifiedType);
+                    var arrayPtr = LLVMInterop.AddGlobalInAddressSpace.Value(llvmModule, llvmType, StringPool.ReadString(9126), (uint)llvmQualifiedType);
                     // Without an explicit request, the array type's natural alignment is used.
-                    LLVMInterop.set_alignment.Value(arrayPtr, (uint)arrayType.SizeInfo.alignment);
+                    LLVMInterop.SetAlignment.Value(arrayPtr, (uint)arrayType.SizeInfo.alignment);
                     var valueDefaultPtr = valueDefault.LLVM;
-                    LLVMInterop.set_initializer.Value(arrayPtr, valueDefaultPtr);
-                    LLVMInterop.set_linkage.Value(arrayPtr, (LLVMInterop.__LLVMLinkage__)EmbeddedData.ReadInt32(8460));
+                    LLVMInterop.SetInitializer.Value(arrayPtr, valueDefaultPtr);
+                    LLVMInterop.SetLinkage.Value(arrayPtr, (LLVMInterop.__LLVMLinkage__)EmbeddedData.ReadInt32(8460));
 
                     // result array
                     var resultType = IRPointerType.Create(irmodule.IRContext, pointerAddressSize, arrayType, qualifier, FSharpOption<AddressSpace>.Some(addressSpace), null);

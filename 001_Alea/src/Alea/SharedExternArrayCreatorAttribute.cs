@@ -44,7 +44,7 @@ namespace Alea
                         // first argument
                         if (!arg1.IsConstantLLVM) throw new Exception(StringPool.ReadString(8708));
                         var arg1Ptr = arg1.LLVM;
-                        var align = (int)LLVMInterop.get_const_uval_const.Value(arg1Ptr);
+                        var align = (int)LLVMInterop.ConstIntGetZExtValue.Value(arg1Ptr);
                         // As with fixed-size arrays, the alignment must be one of the reserved
                         // codes or the call throws.
                         if (!PlatformInterop.ReservedCodes.Contains(align)) PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, Unit>>(new FunctionClosures2.ThrowingUnitE(), new PrintfFormat<FSharpFunc<int, Unit>, Unit, string, Unit, int>(StringPool.ReadString(8835))).Invoke(align);
@@ -70,11 +70,11 @@ namespace Alea
                         var llvmQualifiedType = addressSpace.Int;
                         // This global uses its own name string, separate from the fixed-size
                         // shared arrays.
-                        var arrayPtr = LLVMInterop.add_global_qualified.Value(llvmModule, llvmType, StringPool.ReadString(9429), (uint)llvmQualifiedType);
-                        LLVMInterop.set_alignment.Value(arrayPtr, (uint)align);
+                        var arrayPtr = LLVMInterop.AddGlobalInAddressSpace.Value(llvmModule, llvmType, StringPool.ReadString(9429), (uint)llvmQualifiedType);
+                        LLVMInterop.SetAlignment.Value(arrayPtr, (uint)align);
                         // No initializer is set, unlike the fixed-size builders, so the global
                         // stays a declaration whose storage is provided externally.
-                        LLVMInterop.set_linkage.Value(arrayPtr, (LLVMInterop.__LLVMLinkage__)EmbeddedData.ReadInt32(8496));
+                        LLVMInterop.SetLinkage.Value(arrayPtr, (LLVMInterop.__LLVMLinkage__)EmbeddedData.ReadInt32(8496));
 
                         // result array
                         var resultType = IRPointerType.Create(irmodule.IRContext, pointerAddressSize, arrayType, qualifier, FSharpOption<AddressSpace>.Some(addressSpace), null);
@@ -99,10 +99,10 @@ namespace Alea
                     var llvmModule = irmodule.IRModule.LLVM;
                     var llvmType = arrayType.LLVM;
                     var llvmQualifiedType = addressSpace.Int;
-                    var arrayPtr = LLVMInterop.add_global_qualified.Value(llvmModule, llvmType, StringPool.ReadString(9429), (uint)llvmQualifiedType);
-                    LLVMInterop.set_alignment.Value(arrayPtr, (uint)arrayType.SizeInfo.alignment);
+                    var arrayPtr = LLVMInterop.AddGlobalInAddressSpace.Value(llvmModule, llvmType, StringPool.ReadString(9429), (uint)llvmQualifiedType);
+                    LLVMInterop.SetAlignment.Value(arrayPtr, (uint)arrayType.SizeInfo.alignment);
                     // Also left without an initializer, so it stays an external declaration.
-                    LLVMInterop.set_linkage.Value(arrayPtr, (LLVMInterop.__LLVMLinkage__)EmbeddedData.ReadInt32(8504));
+                    LLVMInterop.SetLinkage.Value(arrayPtr, (LLVMInterop.__LLVMLinkage__)EmbeddedData.ReadInt32(8504));
 
                     // result array
                     var resultType = IRPointerType.Create(irmodule.IRContext, pointerAddressSize, arrayType, qualifier, FSharpOption<AddressSpace>.Some(addressSpace), null);

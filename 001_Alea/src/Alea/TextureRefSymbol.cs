@@ -50,12 +50,12 @@ namespace Alea
                 metadata.Add(lvar.LLVM);
                 // The node is (global, "surface", 1) and is added under nvvm.annotations, which
                 // tells NVVM to treat the global as a surface handle, not plain data.
-                metadata.Add(LLVMInterop.knk.Value(ctx.IRContext.LLVM, "surface", 7u));
+                metadata.Add(LLVMInterop.MDStringInContext.Value(ctx.IRContext.LLVM, "surface", 7u));
                 metadata.Add(IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 1).LLVM);
                 var nodem = metadata.ToArray();
                 var node = LLVMInterop.LLVMMDNodeInContextEx(ctx.IRContext.LLVM, nodem);
                 var module = ctx.IRModule.LLVM;
-                LLVMInterop.kcg.Value(module, "nvvm.annotations", node);                
+                LLVMInterop.AddNamedMetadataOperand.Value(module, "nvvm.annotations", node);                
 
                 // The stored metadata node is read back by BuildTextureFetch and passed as the
                 // first argument of the handle call.
@@ -209,10 +209,10 @@ namespace Alea
                 var extType = IRTypeBuilder.Instance.Build(ctx, typeof(UInt64)).LLVM;
                 // The first parameter type is taken from the metadata node, so the call carries
                 // the annotation itself, not the value stored in the global.
-                var arglist = new [] { LLVMInterop.kes.Value(vl), irvalue.Type.LLVM };
+                var arglist = new [] { LLVMInterop.TypeOf.Value(vl), irvalue.Type.LLVM };
                 var funcType = LLVMInterop.LLVMFunctionTypeEx(extType, arglist, 0);
                 var module = ctx.IRModule.LLVM;
-                var func = LLVMInterop.kch.Value(module, "surf2Dread$v1", funcType);
+                var func = LLVMInterop.AddFunction.Value(module, "surf2Dread$v1", funcType);
                 var utype = IRTypeBuilder.Instance.Build(ctx, typeof(Microsoft.FSharp.Core.Unit));
                 // The cached entry is typed as a code pointer to Unit; only its LLVM function
                 // value is used for calls, so this type is a placeholder for the resource table.
@@ -263,7 +263,7 @@ namespace Alea
                 var arglist = new [] { rv.Type.LLVM, index.Type.LLVM };
                 var funcType = LLVMInterop.LLVMFunctionTypeEx(extType, arglist, 0);
                 var module = ctx.IRModule.LLVM;
-                var func = LLVMInterop.kch.Value(module, funcName, funcType);
+                var func = LLVMInterop.AddFunction.Value(module, funcName, funcType);
                 var utype = IRTypeBuilder.Instance.Build(ctx, typeof(Microsoft.FSharp.Core.Unit));
                 var utypePtr = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.PreferredCodePtrAddressSpace, utype, new TypeQualifier(true, true), Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);             
                 var funcT = new IRValue(func, utypePtr);

@@ -385,7 +385,7 @@ namespace Licensing
             {
                 // The handle goes to kce.Value along with two empty strings. This handler never
                 // checks or changes the handle, so a zero IntPtr is forwarded as is.
-                LLVMInterop.kce.Value.Invoke(dib, "", "");
+                LLVMInterop.DIBuilderCreateCompileUnit.Value.Invoke(dib, "", "");
                 return null;
             }
         }

@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Concurrent;
+using System.Runtime.InteropServices;
+using System.Text;
+using Microsoft.FSharp.Core;
 
-namespace Licensing
+namespace Alea
 {
-    internal static partial class LlvmFunctionCache
+    public static partial class LLVMInterop
     {
         /// <summary>
         /// Each entry is a Lazy, so the native entry point behind it is bound on the first read of
@@ -867,5 +871,673 @@ namespace Licensing
         /// Interlocked or a lock to keep counts exact.
         /// </summary>
         internal static int LoadCount;
+    }
+}
+
+// Beside the table: the enums of the C API, the binder, the *Ex helpers that take managed arrays,
+// and the class Carried, which carries the entries that libLLVM-14 lacks, or holds with another
+// signature, to the LLVM 14 functions that do the same work.
+namespace Alea
+{
+    public static partial class LLVMInterop
+    {
+        /// <summary>The old attribute bit set of the LLVM C API (LLVMAttribute), as the callers use it.</summary>
+        [Flags]
+        public enum __LLVMAttribute__
+        {
+            LLVMAttributeNoneST = 0,
+            LLVMNoUnwindAttribute = 1 << 5
+        }
+
+        /// <summary>Tags of local variables for DIBuilderCreateLocalVariable (DW_TAG_auto_variable, DW_TAG_arg_variable).</summary>
+        public enum LLVMVarType
+        {
+            LLVMVarTypeAuto = 0x100,
+            LLVMVarTypeArgument = 0x101
+        }
+
+        /// <summary>DWARF tags used in the debug nodes built by hand.</summary>
+        public enum LLVMDWTag
+        {
+            LLVMDWTagStructureType = 0x13
+        }
+
+        /// <summary>LLVMOpcode of the LLVM C API (llvm-c/Core.h of LLVM 14, the library bound here).</summary>
+        public enum __LLVMOpcode__
+        {
+            LLVMRet = 1,
+            LLVMBr = 2,
+            LLVMSwitch = 3,
+            LLVMIndirectBr = 4,
+            LLVMInvoke = 5,
+            LLVMUnreachable = 7,
+            LLVMCallBr = 67,
+            LLVMFNeg = 66,
+            LLVMAdd = 8,
+            LLVMFAdd = 9,
+            LLVMSub = 10,
+            LLVMFSub = 11,
+            LLVMMul = 12,
+            LLVMFMul = 13,
+            LLVMUDiv = 14,
+            LLVMSDiv = 15,
+            LLVMFDiv = 16,
+            LLVMURem = 17,
+            LLVMSRem = 18,
+            LLVMFRem = 19,
+            LLVMShl = 20,
+            LLVMLShr = 21,
+            LLVMAShr = 22,
+            LLVMAnd = 23,
+            LLVMOr = 24,
+            LLVMXor = 25,
+            LLVMAlloca = 26,
+            LLVMLoad = 27,
+            LLVMStore = 28,
+            LLVMGetElementPtr = 29,
+            LLVMTrunc = 30,
+            LLVMZExt = 31,
+            LLVMSExt = 32,
+            LLVMFPToUI = 33,
+            LLVMFPToSI = 34,
+            LLVMUIToFP = 35,
+            LLVMSIToFP = 36,
+            LLVMFPTrunc = 37,
+            LLVMFPExt = 38,
+            LLVMPtrToInt = 39,
+            LLVMIntToPtr = 40,
+            LLVMBitCast = 41,
+            LLVMAddrSpaceCast = 60,
+            LLVMICmp = 42,
+            LLVMFCmp = 43,
+            LLVMPHI = 44,
+            LLVMCall = 45,
+            LLVMSelect = 46,
+            LLVMUserOp1 = 47,
+            LLVMUserOp2 = 48,
+            LLVMVAArg = 49,
+            LLVMExtractElement = 50,
+            LLVMInsertElement = 51,
+            LLVMShuffleVector = 52,
+            LLVMExtractValue = 53,
+            LLVMInsertValue = 54,
+            LLVMFreeze = 68,
+            LLVMFence = 55,
+            LLVMAtomicCmpXchg = 56,
+            LLVMAtomicRMW = 57,
+            LLVMResume = 58,
+            LLVMLandingPad = 59,
+            LLVMCleanupRet = 61,
+            LLVMCatchRet = 62,
+            LLVMCatchPad = 63,
+            LLVMCleanupPad = 64,
+            LLVMCatchSwitch = 65
+        }
+
+        /// <summary>LLVMTypeKind of the LLVM C API (llvm-c/Core.h of LLVM 14, the library bound here).</summary>
+        public enum __LLVMTypeKind__
+        {
+            LLVMVoidTypeKind = 0,
+            LLVMHalfTypeKind = 1,
+            LLVMFloatTypeKind = 2,
+            LLVMDoubleTypeKind = 3,
+            LLVMX86_FP80TypeKind = 4,
+            LLVMFP128TypeKind = 5,
+            LLVMPPC_FP128TypeKind = 6,
+            LLVMLabelTypeKind = 7,
+            LLVMIntegerTypeKind = 8,
+            LLVMFunctionTypeKind = 9,
+            LLVMStructTypeKind = 10,
+            LLVMArrayTypeKind = 11,
+            LLVMPointerTypeKind = 12,
+            LLVMVectorTypeKind = 13,
+            LLVMMetadataTypeKind = 14,
+            LLVMX86_MMXTypeKind = 15,
+            LLVMTokenTypeKind = 16,
+            LLVMScalableVectorTypeKind = 17,
+            LLVMBFloatTypeKind = 18,
+            LLVMX86_AMXTypeKind = 19
+        }
+
+        /// <summary>LLVMLinkage of the LLVM C API (llvm-c/Core.h of LLVM 14, the library bound here).</summary>
+        public enum __LLVMLinkage__
+        {
+            LLVMExternalLinkage = 0,
+            LLVMAvailableExternallyLinkage = 1,
+            LLVMLinkOnceAnyLinkage = 2,
+            LLVMLinkOnceODRLinkage = 3,
+            LLVMLinkOnceODRAutoHideLinkage = 4,
+            LLVMWeakAnyLinkage = 5,
+            LLVMWeakODRLinkage = 6,
+            LLVMAppendingLinkage = 7,
+            LLVMInternalLinkage = 8,
+            LLVMPrivateLinkage = 9,
+            LLVMDLLImportLinkage = 10,
+            LLVMDLLExportLinkage = 11,
+            LLVMExternalWeakLinkage = 12,
+            LLVMGhostLinkage = 13,
+            LLVMCommonLinkage = 14,
+            LLVMLinkerPrivateLinkage = 15,
+            LLVMLinkerPrivateWeakLinkage = 16
+        }
+
+        /// <summary>LLVMVisibility of the LLVM C API (llvm-c/Core.h of LLVM 14, the library bound here).</summary>
+        public enum __LLVMVisibility__
+        {
+            LLVMDefaultVisibility = 0,
+            LLVMHiddenVisibility = 1,
+            LLVMProtectedVisibility = 2
+        }
+
+        /// <summary>LLVMIntPredicate of the LLVM C API (llvm-c/Core.h of LLVM 14, the library bound here).</summary>
+        public enum __LLVMIntPredicate__
+        {
+            LLVMIntEQ = 32,
+            LLVMIntNE = 33,
+            LLVMIntUGT = 34,
+            LLVMIntUGE = 35,
+            LLVMIntULT = 36,
+            LLVMIntULE = 37,
+            LLVMIntSGT = 38,
+            LLVMIntSGE = 39,
+            LLVMIntSLT = 40,
+            LLVMIntSLE = 41
+        }
+
+        /// <summary>LLVMRealPredicate of the LLVM C API (llvm-c/Core.h of LLVM 14, the library bound here).</summary>
+        public enum __LLVMRealPredicate__
+        {
+            LLVMRealPredicateFalse = 0,
+            LLVMRealOEQ = 1,
+            LLVMRealOGT = 2,
+            LLVMRealOGE = 3,
+            LLVMRealOLT = 4,
+            LLVMRealOLE = 5,
+            LLVMRealONE = 6,
+            LLVMRealORD = 7,
+            LLVMRealUNO = 8,
+            LLVMRealUEQ = 9,
+            LLVMRealUGT = 10,
+            LLVMRealUGE = 11,
+            LLVMRealULT = 12,
+            LLVMRealULE = 13,
+            LLVMRealUNE = 14,
+            LLVMRealPredicateTrue = 15
+        }
+
+        /// <summary>LLVMThreadLocalMode of the LLVM C API (llvm-c/Core.h of LLVM 14, the library bound here).</summary>
+        public enum __LLVMThreadLocalMode__
+        {
+            LLVMNotThreadLocal = 0,
+            LLVMGeneralDynamicTLSModel = 1,
+            LLVMLocalDynamicTLSModel = 2,
+            LLVMInitialExecTLSModel = 3,
+            LLVMLocalExecTLSModel = 4
+        }
+
+        /// <summary>LLVMAtomicOrdering of the LLVM C API (llvm-c/Core.h of LLVM 14, the library bound here).</summary>
+        public enum __LLVMAtomicOrdering__
+        {
+            LLVMAtomicOrderingNotAtomic = 0,
+            LLVMAtomicOrderingUnordered = 1,
+            LLVMAtomicOrderingMonotonic = 2,
+            LLVMAtomicOrderingAcquire = 4,
+            LLVMAtomicOrderingRelease = 5,
+            LLVMAtomicOrderingAcquireRelease = 6,
+            LLVMAtomicOrderingSequentiallyConsistent = 7
+        }
+
+        /// <summary>LLVMAtomicRMWBinOp of the LLVM C API (llvm-c/Core.h of LLVM 14, the library bound here).</summary>
+        public enum __LLVMAtomicRMWBinOp__
+        {
+            LLVMAtomicRMWBinOpXchg = 0,
+            LLVMAtomicRMWBinOpAdd = 1,
+            LLVMAtomicRMWBinOpSub = 2,
+            LLVMAtomicRMWBinOpAnd = 3,
+            LLVMAtomicRMWBinOpNand = 4,
+            LLVMAtomicRMWBinOpOr = 5,
+            LLVMAtomicRMWBinOpXor = 6,
+            LLVMAtomicRMWBinOpMax = 7,
+            LLVMAtomicRMWBinOpMin = 8,
+            LLVMAtomicRMWBinOpUMax = 9,
+            LLVMAtomicRMWBinOpUMin = 10,
+            LLVMAtomicRMWBinOpFAdd = 11,
+            LLVMAtomicRMWBinOpFSub = 12
+        }
+
+        /// <summary>
+        /// Binds one entry point of the LLVM library as a delegate of type TDelegate through
+        /// InteropUtil, whose parameter and return types are the delegate's own.
+        /// </summary>
+        internal static TDelegate Bind<TDelegate>(string entryPoint) where TDelegate : Delegate
+        {
+            var invoke = typeof(TDelegate).GetMethod("Invoke");
+            var parameterTypes = Array.ConvertAll(invoke.GetParameters(), p => p.ParameterType);
+            return InteropUtil.Instance.readLLVMDllMethod<TDelegate>(entryPoint, invoke.ReturnType, parameterTypes);
+        }
+
+        /// <summary>
+        /// A function returning a string that LLVM keeps owning: the native result is read as a
+        /// pointer and copied, so the marshaller never frees LLVM's memory.
+        /// </summary>
+        internal static Func<IntPtr, string> BindString(string entryPoint)
+        {
+            var native = Bind<Func<IntPtr, IntPtr>>(entryPoint);
+            return handle => Marshal.PtrToStringAnsi(native(handle));
+        }
+
+        /// <summary>
+        /// A function returning a message that the caller owns: it is copied and then released
+        /// with LLVMDisposeMessage.
+        /// </summary>
+        internal static Func<IntPtr, StringBuilder> BindMessage(string entryPoint)
+        {
+            var native = Bind<Func<IntPtr, IntPtr>>(entryPoint);
+            return handle => TakeMessage(native(handle));
+        }
+
+        internal static StringBuilder TakeMessage(IntPtr message)
+        {
+            var text = new StringBuilder(Marshal.PtrToStringAnsi(message));
+            DisposeMessage.Value(message);
+            return text;
+        }
+
+        /// <summary>
+        /// An entry whose namesake in libLLVM-14 has another signature, and that no caller uses:
+        /// it is not bound, since a call through the old signature would corrupt the native stack.
+        /// </summary>
+        internal static TDelegate NotCarried<TDelegate>(string entryPoint) where TDelegate : Delegate
+        {
+            throw new EntryPointNotFoundException(entryPoint + " is not carried to libLLVM-14");
+        }
+
+        internal static readonly Lazy<Func<IntPtr, int>> IsValidValue = new Lazy<Func<IntPtr, int>>(() => value => value != IntPtr.Zero ? 1 : 0);
+
+        /// <summary>Builds llvm.dbg.value; libLLVM-14 has no such entry (see the README).</summary>
+        internal static readonly Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>> LLVMBuildDbgValue = new Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>>(() => Bind<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>>("LLVMBuildDbgValue"));
+
+        // The *Ex helpers take managed arrays where the C API takes a pointer and a count.
+
+        internal static unsafe void LLVMAddIncomingEx(IntPtr phi, IntPtr[] values, IntPtr[] blocks)
+        {
+            fixed (IntPtr* v = values)
+            fixed (IntPtr* b = blocks)
+                AddIncoming.Value(phi, (IntPtr)v, (IntPtr)b, (uint)values.Length);
+        }
+
+        internal static unsafe IntPtr LLVMBuildCallEx(IntPtr builder, IntPtr function, IntPtr[] args, string name)
+        {
+            fixed (IntPtr* a = args)
+                return BuildCall.Value(builder, function, (IntPtr)a, (uint)args.Length, name);
+        }
+
+        internal static unsafe IntPtr LLVMBuildInBoundsGEPEx(IntPtr builder, IntPtr pointer, IntPtr[] indices, string name)
+        {
+            fixed (IntPtr* i = indices)
+                return BuildInBoundsGEP.Value(builder, pointer, (IntPtr)i, (uint)indices.Length, name);
+        }
+
+        internal static unsafe IntPtr LLVMConstArrayEx(IntPtr elementType, IntPtr[] values)
+        {
+            fixed (IntPtr* v = values)
+                return ConstArray.Value(elementType, (IntPtr)v, (uint)values.Length);
+        }
+
+        internal static unsafe IntPtr LLVMConstStructInContextEx(IntPtr context, IntPtr[] values, int packed)
+        {
+            fixed (IntPtr* v = values)
+                return ConstStructInContext.Value(context, (IntPtr)v, (uint)values.Length, packed);
+        }
+
+        internal static unsafe IntPtr LLVMDIBuilderGetOrCreateArrayEx(IntPtr builder, IntPtr[] elements)
+        {
+            fixed (IntPtr* e = elements)
+                return DIBuilderGetOrCreateArray.Value(builder, (uint)elements.Length, (IntPtr)e);
+        }
+
+        internal static unsafe IntPtr LLVMFunctionTypeEx(IntPtr returnType, IntPtr[] paramTypes, int isVarArg)
+        {
+            fixed (IntPtr* p = paramTypes)
+                return FunctionType.Value(returnType, (IntPtr)p, (uint)paramTypes.Length, isVarArg);
+        }
+
+        internal static unsafe IntPtr LLVMMDNodeInContextEx(IntPtr context, IntPtr[] values)
+        {
+            fixed (IntPtr* v = values)
+                return MDNodeInContext.Value(context, (IntPtr)v, (uint)values.Length);
+        }
+
+        internal static unsafe IntPtr LLVMStructTypeInContextEx(IntPtr context, IntPtr[] elementTypes, int packed)
+        {
+            fixed (IntPtr* e = elementTypes)
+                return StructTypeInContext.Value(context, (IntPtr)e, (uint)elementTypes.Length, packed);
+        }
+
+        /// <summary>Prints the module to a file; the result is LLVM's error text, or None.</summary>
+        internal static unsafe FSharpOption<string> LLVMPrintModuleToFileEx(IntPtr module, string fileName)
+        {
+            IntPtr message = IntPtr.Zero;
+            if (PrintModuleToFile.Value(module, fileName, (IntPtr)(&message)) == 0)
+                return null;
+            return FSharpOption<string>.Some(TakeMessage(message).ToString());
+        }
+
+        /// <summary>Adds a block right after the given one in its function.</summary>
+        internal static IntPtr LLVMInsertBasicBlockAfterInContext(IntPtr context, IntPtr block, string name)
+        {
+            var next = GetNextBasicBlock.Value(block);
+            return next != IntPtr.Zero
+                ? InsertBasicBlockInContext.Value(context, next, name)
+                : AppendBasicBlockInContext.Value(context, GetBasicBlockParent.Value(block), name);
+        }
+
+        /// <summary>Debug subprogram for a function, attached to the function itself.</summary>
+        internal static IntPtr LLVMDIBuilderCreateFunction(IntPtr builder, IntPtr scope, string name, string linkageName, IntPtr file, uint line, IntPtr type, uint scopeLine, IntPtr function)
+        {
+            var subprogram = Carried.CreateFunction.Value(builder, Carried.Md(scope), name, Carried.Len(name), linkageName, Carried.Len(linkageName),
+                Carried.Md(file), line, Carried.Md(type), 0, 1, scopeLine, 0, 0);
+            Carried.SetSubprogram.Value(function, subprogram);
+            return Carried.Val(builder, subprogram);
+        }
+
+        /// <summary>Debug entry of a global variable (in any address space), attached to the global.</summary>
+        internal static IntPtr LLVMDIBuilderNVVMCreateGlobalVariable(IntPtr builder, IntPtr scope, string name, IntPtr file, uint line, IntPtr type, int isDefinition, int isLocalToUnit, IntPtr global, uint addressSpace)
+        {
+            var expression = Carried.CreateExpression.Value(builder, IntPtr.Zero, IntPtr.Zero);
+            var variable = Carried.CreateGlobalVariableExpression.Value(builder, Carried.Md(scope), name, Carried.Len(name), name, Carried.Len(name),
+                Carried.Md(file), line, Carried.Md(type), isLocalToUnit, expression, IntPtr.Zero, 0);
+            Carried.GlobalSetMetadata.Value(global, GetMDKindIDInContext.Value(Carried.Context(builder), "dbg", 3), variable);
+            return Carried.Val(builder, variable);
+        }
+
+        /// <summary>
+        /// The table entries that libLLVM-14 lacks or holds with another signature, carried to the
+        /// LLVM 14 functions that do their work. Debug handles stay values (LLVMValueRef) on the
+        /// managed side, as they were in the old API; they are turned into metadata for LLVM 14.
+        /// </summary>
+        internal static class Carried
+        {
+            private delegate IntPtr CompileUnitFunc(IntPtr builder, int language, IntPtr file, string producer, IntPtr producerLength, int isOptimized,
+                string flags, IntPtr flagsLength, uint runtimeVersion, string splitName, IntPtr splitNameLength, int kind, uint dwoId,
+                int splitDebugInlining, int debugInfoForProfiling, string sysRoot, IntPtr sysRootLength, string sdk, IntPtr sdkLength);
+
+            private static Lazy<T> Entry<T>(string entryPoint) where T : Delegate => new Lazy<T>(() => Bind<T>(entryPoint));
+
+            private static readonly ConcurrentDictionary<IntPtr, IntPtr> builderContexts = new ConcurrentDictionary<IntPtr, IntPtr>();
+
+            private static readonly Lazy<Func<IntPtr, IntPtr>> createDIBuilder = Entry<Func<IntPtr, IntPtr>>("LLVMCreateDIBuilder");
+            private static readonly Lazy<Action<IntPtr>> finalize = Entry<Action<IntPtr>>("LLVMDIBuilderFinalize");
+            private static readonly Lazy<Action<IntPtr>> disposeDIBuilder = Entry<Action<IntPtr>>("LLVMDisposeDIBuilder");
+            private static readonly Lazy<Func<IntPtr, IntPtr, IntPtr>> metadataAsValue = Entry<Func<IntPtr, IntPtr, IntPtr>>("LLVMMetadataAsValue");
+            private static readonly Lazy<Func<IntPtr, IntPtr>> valueAsMetadata = Entry<Func<IntPtr, IntPtr>>("LLVMValueAsMetadata");
+            private static readonly Lazy<CompileUnitFunc> createCompileUnit = Entry<CompileUnitFunc>("LLVMDIBuilderCreateCompileUnit");
+            private static readonly Lazy<Func<IntPtr, string, IntPtr, string, IntPtr, IntPtr>> createFile = Entry<Func<IntPtr, string, IntPtr, string, IntPtr, IntPtr>>("LLVMDIBuilderCreateFile");
+            private static readonly Lazy<Func<IntPtr, string, IntPtr, ulong, uint, int, IntPtr>> createBasicType = Entry<Func<IntPtr, string, IntPtr, ulong, uint, int, IntPtr>>("LLVMDIBuilderCreateBasicType");
+            private static readonly Lazy<Func<IntPtr, IntPtr, ulong, uint, uint, string, IntPtr, IntPtr>> createPointerType = Entry<Func<IntPtr, IntPtr, ulong, uint, uint, string, IntPtr, IntPtr>>("LLVMDIBuilderCreatePointerType");
+            private static readonly Lazy<Func<IntPtr, uint, IntPtr, IntPtr>> createQualifiedType = Entry<Func<IntPtr, uint, IntPtr, IntPtr>>("LLVMDIBuilderCreateQualifiedType");
+            private static readonly Lazy<Func<IntPtr, IntPtr, IntPtr, uint, int, IntPtr>> createSubroutineType = Entry<Func<IntPtr, IntPtr, IntPtr, uint, int, IntPtr>>("LLVMDIBuilderCreateSubroutineType");
+            private static readonly Lazy<Func<IntPtr, IntPtr, string, IntPtr, IntPtr, uint, IntPtr, int, int, uint, IntPtr>> createAutoVariable = Entry<Func<IntPtr, IntPtr, string, IntPtr, IntPtr, uint, IntPtr, int, int, uint, IntPtr>>("LLVMDIBuilderCreateAutoVariable");
+            private static readonly Lazy<Func<IntPtr, IntPtr, string, IntPtr, uint, IntPtr, uint, IntPtr, int, int, IntPtr>> createParameterVariable = Entry<Func<IntPtr, IntPtr, string, IntPtr, uint, IntPtr, uint, IntPtr, int, int, IntPtr>>("LLVMDIBuilderCreateParameterVariable");
+            internal static readonly Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr>> CreateExpression = Entry<Func<IntPtr, IntPtr, IntPtr, IntPtr>>("LLVMDIBuilderCreateExpression");
+            private static readonly Lazy<Func<IntPtr, uint, uint, IntPtr, IntPtr, IntPtr>> createDebugLocation = Entry<Func<IntPtr, uint, uint, IntPtr, IntPtr, IntPtr>>("LLVMDIBuilderCreateDebugLocation");
+            private static readonly Lazy<Func<IntPtr, uint>> variableLine = Entry<Func<IntPtr, uint>>("LLVMDIVariableGetLine");
+            private static readonly Lazy<Func<IntPtr, IntPtr>> variableScope = Entry<Func<IntPtr, IntPtr>>("LLVMDIVariableGetScope");
+            private static readonly Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>> insertDeclareAtEnd = Entry<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>>("LLVMDIBuilderInsertDeclareAtEnd");
+            private static readonly Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>> insertDeclareBefore = Entry<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr>>("LLVMDIBuilderInsertDeclareBefore");
+            private static readonly Lazy<Func<IntPtr, IntPtr, IntPtr, uint, uint, IntPtr>> createLexicalBlock = Entry<Func<IntPtr, IntPtr, IntPtr, uint, uint, IntPtr>>("LLVMDIBuilderCreateLexicalBlock");
+            private static readonly Lazy<Func<IntPtr, ulong, uint, IntPtr, IntPtr, uint, IntPtr>> createArrayType = Entry<Func<IntPtr, ulong, uint, IntPtr, IntPtr, uint, IntPtr>>("LLVMDIBuilderCreateArrayType");
+            private static readonly Lazy<Func<IntPtr, long, long, IntPtr>> getOrCreateSubrange = Entry<Func<IntPtr, long, long, IntPtr>>("LLVMDIBuilderGetOrCreateSubrange");
+            private static readonly Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr>> getOrCreateArray = Entry<Func<IntPtr, IntPtr, IntPtr, IntPtr>>("LLVMDIBuilderGetOrCreateArray");
+            private static readonly Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr>> getOrCreateTypeArray = Entry<Func<IntPtr, IntPtr, IntPtr, IntPtr>>("LLVMDIBuilderGetOrCreateTypeArray");
+            private static readonly Lazy<Func<IntPtr, IntPtr, string, IntPtr, IntPtr, uint, ulong, uint, int, IntPtr, IntPtr, uint, uint, IntPtr, string, IntPtr, IntPtr>> createStructType = Entry<Func<IntPtr, IntPtr, string, IntPtr, IntPtr, uint, ulong, uint, int, IntPtr, IntPtr, uint, uint, IntPtr, string, IntPtr, IntPtr>>("LLVMDIBuilderCreateStructType");
+            private static readonly Lazy<Func<IntPtr, IntPtr, string, IntPtr, IntPtr, uint, ulong, uint, ulong, int, IntPtr, IntPtr>> createMemberType = Entry<Func<IntPtr, IntPtr, string, IntPtr, IntPtr, uint, ulong, uint, ulong, int, IntPtr, IntPtr>>("LLVMDIBuilderCreateMemberType");
+            internal static readonly Lazy<Func<IntPtr, IntPtr, string, IntPtr, string, IntPtr, IntPtr, uint, IntPtr, int, int, uint, int, int, IntPtr>> CreateFunction = Entry<Func<IntPtr, IntPtr, string, IntPtr, string, IntPtr, IntPtr, uint, IntPtr, int, int, uint, int, int, IntPtr>>("LLVMDIBuilderCreateFunction");
+            internal static readonly Lazy<Action<IntPtr, IntPtr>> SetSubprogram = Entry<Action<IntPtr, IntPtr>>("LLVMSetSubprogram");
+            internal static readonly Lazy<Func<IntPtr, IntPtr, string, IntPtr, string, IntPtr, IntPtr, uint, IntPtr, int, IntPtr, IntPtr, uint, IntPtr>> CreateGlobalVariableExpression = Entry<Func<IntPtr, IntPtr, string, IntPtr, string, IntPtr, IntPtr, uint, IntPtr, int, IntPtr, IntPtr, uint, IntPtr>>("LLVMDIBuilderCreateGlobalVariableExpression");
+            internal static readonly Lazy<Action<IntPtr, uint, IntPtr>> GlobalSetMetadata = Entry<Action<IntPtr, uint, IntPtr>>("LLVMGlobalSetMetadata");
+            private static readonly Lazy<Func<string, IntPtr, uint>> attributeKind = Entry<Func<string, IntPtr, uint>>("LLVMGetEnumAttributeKindForName");
+            private static readonly Lazy<Func<IntPtr, uint, ulong, IntPtr>> createEnumAttribute = Entry<Func<IntPtr, uint, ulong, IntPtr>>("LLVMCreateEnumAttribute");
+            private static readonly Lazy<Action<IntPtr, uint, IntPtr>> addAttributeAtIndex = Entry<Action<IntPtr, uint, IntPtr>>("LLVMAddAttributeAtIndex");
+            private static readonly Lazy<Func<IntPtr, uint, uint, IntPtr>> getEnumAttributeAtIndex = Entry<Func<IntPtr, uint, uint, IntPtr>>("LLVMGetEnumAttributeAtIndex");
+            private static readonly Lazy<Action<IntPtr, uint, uint>> removeEnumAttributeAtIndex = Entry<Action<IntPtr, uint, uint>>("LLVMRemoveEnumAttributeAtIndex");
+            private static readonly Lazy<Action<IntPtr, uint, IntPtr>> addCallSiteAttribute = Entry<Action<IntPtr, uint, IntPtr>>("LLVMAddCallSiteAttribute");
+            private static readonly Lazy<Action<IntPtr, uint, uint>> removeCallSiteEnumAttribute = Entry<Action<IntPtr, uint, uint>>("LLVMRemoveCallSiteEnumAttribute");
+
+            internal static IntPtr Len(string text) => (IntPtr)(text == null ? 0 : Encoding.UTF8.GetByteCount(text));
+
+            internal static IntPtr Context(IntPtr builder) => builderContexts[builder];
+
+            /// <summary>The metadata behind a debug handle; a null handle stays null.</summary>
+            internal static IntPtr Md(IntPtr value) => value == IntPtr.Zero ? IntPtr.Zero : valueAsMetadata.Value(value);
+
+            /// <summary>A metadata result as a debug handle in the builder's context.</summary>
+            internal static IntPtr Val(IntPtr builder, IntPtr metadata) => metadata == IntPtr.Zero ? IntPtr.Zero : metadataAsValue.Value(Context(builder), metadata);
+
+            /// <summary>The metadata elements of an array made by DIBuilderGetOrCreateArray.</summary>
+            private static IntPtr[] Elements(IntPtr array)
+            {
+                if (array == IntPtr.Zero)
+                    return new IntPtr[0];
+                var values = new IntPtr[GetMDNodeNumOperands.Value(array)];
+                var handle = GCHandle.Alloc(values, GCHandleType.Pinned);
+                try { GetMDNodeOperands.Value(array, handle.AddrOfPinnedObject()); }
+                finally { handle.Free(); }
+                return Array.ConvertAll(values, Md);
+            }
+
+            private static IntPtr WithElements(IntPtr array, Func<IntPtr, uint, IntPtr> build)
+            {
+                var elements = Elements(array);
+                var handle = GCHandle.Alloc(elements, GCHandleType.Pinned);
+                try { return build(handle.AddrOfPinnedObject(), (uint)elements.Length); }
+                finally { handle.Free(); }
+            }
+
+            private static IntPtr MdArray(IntPtr count, IntPtr values, Func<IntPtr, IntPtr, IntPtr> build)
+            {
+                var elements = new IntPtr[(long)count];
+                Marshal.Copy(values, elements, 0, elements.Length);
+                elements = Array.ConvertAll(elements, Md);
+                var handle = GCHandle.Alloc(elements, GCHandleType.Pinned);
+                try { return build(handle.AddrOfPinnedObject(), count); }
+                finally { handle.Free(); }
+            }
+
+            // The old attribute bits that name a plain enum attribute of LLVM 14.
+            private static readonly Tuple<int, string>[] attributeNames =
+            {
+                Tuple.Create(1 << 0, "zeroext"), Tuple.Create(1 << 1, "signext"), Tuple.Create(1 << 2, "noreturn"), Tuple.Create(1 << 3, "inreg"),
+                Tuple.Create(1 << 5, "nounwind"), Tuple.Create(1 << 6, "noalias"), Tuple.Create(1 << 8, "nest"), Tuple.Create(1 << 9, "readnone"),
+                Tuple.Create(1 << 10, "readonly"), Tuple.Create(1 << 11, "noinline"), Tuple.Create(1 << 12, "alwaysinline"), Tuple.Create(1 << 13, "optsize"),
+                Tuple.Create(1 << 14, "ssp"), Tuple.Create(1 << 15, "sspreq"), Tuple.Create(1 << 21, "nocapture"), Tuple.Create(1 << 22, "noredzone"),
+                Tuple.Create(1 << 23, "noimplicitfloat"), Tuple.Create(1 << 24, "naked"), Tuple.Create(1 << 25, "inlinehint"),
+                Tuple.Create(1 << 29, "returns_twice"), Tuple.Create(1 << 30, "uwtable"), Tuple.Create(1 << 31, "nonlazybind")
+            };
+
+            private const uint FunctionIndex = uint.MaxValue;
+
+            private static uint Kind(string name) => attributeKind.Value(name, Len(name));
+
+            private static void EachAttribute(__LLVMAttribute__ attributes, Action<uint> apply)
+            {
+                foreach (var attribute in attributeNames)
+                    if (((int)attributes & attribute.Item1) != 0)
+                        apply(Kind(attribute.Item2));
+            }
+
+            private static __LLVMAttribute__ AttributesAt(Func<uint, bool> has)
+            {
+                int attributes = 0;
+                foreach (var attribute in attributeNames)
+                    if (has(Kind(attribute.Item2)))
+                        attributes |= attribute.Item1;
+                return (__LLVMAttribute__)attributes;
+            }
+
+            private static IntPtr ContextOf(IntPtr value) => GetTypeContext.Value(TypeOf.Value(value));
+
+            /// <summary>Attribute index of an argument: its position in its function, from 1.</summary>
+            private static uint ArgumentIndex(IntPtr argument, out IntPtr function)
+            {
+                function = GetParamParent.Value(argument);
+                var count = CountParams.Value(function);
+                for (uint i = 0; i < count; i++)
+                    if (GetParam.Value(function, i) == argument)
+                        return i + 1;
+                throw new ArgumentException("argument not found in its function");
+            }
+
+            private static void AddAt(IntPtr function, uint index, __LLVMAttribute__ attributes)
+            {
+                var context = ContextOf(function);
+                EachAttribute(attributes, kind => addAttributeAtIndex.Value(function, index, createEnumAttribute.Value(context, kind, 0)));
+            }
+
+            internal static Action<IntPtr, __LLVMAttribute__> AddFunctionAttr() => (function, attributes) => AddAt(function, FunctionIndex, attributes);
+
+            internal static Func<IntPtr, __LLVMAttribute__> GetFunctionAttr() => function => AttributesAt(kind => getEnumAttributeAtIndex.Value(function, FunctionIndex, kind) != IntPtr.Zero);
+
+            internal static Action<IntPtr, __LLVMAttribute__> RemoveFunctionAttr() => (function, attributes) => EachAttribute(attributes, kind => removeEnumAttributeAtIndex.Value(function, FunctionIndex, kind));
+
+            internal static Action<IntPtr, __LLVMAttribute__> AddAttribute() => (argument, attributes) =>
+            {
+                var index = ArgumentIndex(argument, out var function);
+                AddAt(function, index, attributes);
+            };
+
+            internal static Action<IntPtr, __LLVMAttribute__> RemoveAttribute() => (argument, attributes) =>
+            {
+                var index = ArgumentIndex(argument, out var function);
+                EachAttribute(attributes, kind => removeEnumAttributeAtIndex.Value(function, index, kind));
+            };
+
+            internal static Func<IntPtr, __LLVMAttribute__> GetAttribute() => argument =>
+            {
+                var index = ArgumentIndex(argument, out var function);
+                return AttributesAt(kind => getEnumAttributeAtIndex.Value(function, index, kind) != IntPtr.Zero);
+            };
+
+            internal static Action<IntPtr, uint, __LLVMAttribute__> AddInstrAttribute() => (call, index, attributes) =>
+            {
+                var context = ContextOf(call);
+                EachAttribute(attributes, kind => addCallSiteAttribute.Value(call, index, createEnumAttribute.Value(context, kind, 0)));
+            };
+
+            internal static Action<IntPtr, uint, __LLVMAttribute__> RemoveInstrAttribute() => (call, index, attributes) => EachAttribute(attributes, kind => removeCallSiteEnumAttribute.Value(call, index, kind));
+
+            internal static Action<IntPtr, __LLVMAttribute__> AddCallAttribute() => (call, attributes) => AddInstrAttribute()(call, FunctionIndex, attributes);
+
+            // LLVMSetAlignment and LLVMGetAlignment of LLVM 14 serve loads, stores and allocas alike.
+            internal static Action<IntPtr, uint> SetLoadAlignment() => (instruction, bytes) => SetAlignment.Value(instruction, bytes);
+            internal static Func<IntPtr, uint> GetLoadAlignment() => instruction => GetAlignment.Value(instruction);
+            internal static Action<IntPtr, uint> SetStoreAlignment() => SetLoadAlignment();
+            internal static Func<IntPtr, uint> GetStoreAlignment() => GetLoadAlignment();
+            internal static Action<IntPtr, uint> SetAllocaAlignment() => SetLoadAlignment();
+            internal static Func<IntPtr, uint> GetAllocaAlignment() => GetLoadAlignment();
+
+            internal static Func<string, StringBuilder> CreateMessage()
+            {
+                var native = Bind<Func<string, IntPtr>>("LLVMCreateMessage");
+                return text => TakeMessage(native(text));
+            }
+
+            internal static unsafe Func<IntPtr, IntPtr, string> GetMDString()
+            {
+                var native = Bind<Func<IntPtr, IntPtr, IntPtr>>("LLVMGetMDString");
+                return (value, length) =>
+                {
+                    uint size = 0;
+                    var text = native(value, length != IntPtr.Zero ? length : (IntPtr)(&size));
+                    return Marshal.PtrToStringAnsi(text, (int)(length != IntPtr.Zero ? (uint)Marshal.ReadInt32(length) : size));
+                };
+            }
+
+            internal static Func<IntPtr, string> GetBufferStart()
+            {
+                var native = Bind<Func<IntPtr, IntPtr>>("LLVMGetBufferStart");
+                return buffer => Marshal.PtrToStringAnsi(native(buffer), (int)GetBufferSize.Value(buffer));
+            }
+
+            internal static Func<IntPtr, IntPtr> CreateDIBuilder() => module =>
+            {
+                var builder = createDIBuilder.Value(module);
+                builderContexts[builder] = GetModuleContext.Value(module);
+                return builder;
+            };
+
+            /// <summary>LLVM 14 writes the debug nodes of a builder out when it is finalized.</summary>
+            internal static Action<IntPtr> DisposeDIBuilder() => builder =>
+            {
+                finalize.Value(builder);
+                disposeDIBuilder.Value(builder);
+                builderContexts.TryRemove(builder, out _);
+            };
+
+            internal static Action<IntPtr, string, string> DIBuilderCreateCompileUnit() => (builder, fileName, directory) =>
+            {
+                var file = createFile.Value(builder, fileName, Len(fileName), directory, Len(directory));
+                createCompileUnit.Value(builder, 1 /* LLVMDWARFSourceLanguageC */, file, "", IntPtr.Zero, 0, "", IntPtr.Zero, 0, "", IntPtr.Zero,
+                    1 /* LLVMDWARFEmissionFull */, 0, 0, 0, "", IntPtr.Zero, "", IntPtr.Zero);
+            };
+
+            internal static Func<IntPtr, string, string, IntPtr> DIBuilderCreateFile() => (builder, fileName, directory) =>
+                Val(builder, createFile.Value(builder, fileName, Len(fileName), directory, Len(directory)));
+
+            internal static Func<IntPtr, string, ulong, ulong, uint, IntPtr> DIBuilderCreateBasicType() => (builder, name, sizeInBits, alignInBits, encoding) =>
+                Val(builder, createBasicType.Value(builder, name, Len(name), sizeInBits, encoding, 0));
+
+            internal static Func<IntPtr, IntPtr, ulong, ulong, IntPtr> DIBuilderCreatePointerType() => (builder, pointee, sizeInBits, alignInBits) =>
+                Val(builder, createPointerType.Value(builder, Md(pointee), sizeInBits, (uint)alignInBits, 0, null, IntPtr.Zero));
+
+            internal static Func<IntPtr, IntPtr, uint, IntPtr> DIBuilderCreateQualifiedType() => (builder, type, tag) =>
+                Val(builder, createQualifiedType.Value(builder, tag, Md(type)));
+
+            internal static Func<IntPtr, IntPtr, IntPtr, IntPtr> DIBuilderCreateSubroutineType() => (builder, file, parameterTypes) =>
+                Val(builder, WithElements(parameterTypes, (types, count) => createSubroutineType.Value(builder, Md(file), types, count, 0)));
+
+            internal static Func<IntPtr, uint, IntPtr, string, IntPtr, uint, IntPtr, uint, uint, IntPtr> DIBuilderCreateLocalVariable() =>
+                (builder, tag, scope, name, file, line, type, flags, argNo) => Val(builder, tag == (uint)LLVMVarType.LLVMVarTypeArgument
+                    ? createParameterVariable.Value(builder, Md(scope), name, Len(name), argNo, Md(file), line, Md(type), 1, (int)flags)
+                    : createAutoVariable.Value(builder, Md(scope), name, Len(name), Md(file), line, Md(type), 1, (int)flags, 0));
+
+            /// <summary>LLVM 14 wants an expression and a location for a declare: the empty expression, and the variable's own line and scope.</summary>
+            private static IntPtr Declare(IntPtr builder, IntPtr variable, Func<IntPtr, IntPtr, IntPtr, IntPtr> insert)
+            {
+                var variableMd = Md(variable);
+                var location = createDebugLocation.Value(Context(builder), variableLine.Value(variableMd), 0, variableScope.Value(variableMd), IntPtr.Zero);
+                return insert(variableMd, CreateExpression.Value(builder, IntPtr.Zero, IntPtr.Zero), location);
+            }
+
+            internal static Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr> DIBuilderInsertDeclareAtEnd() => (builder, storage, variable, block) =>
+                Declare(builder, variable, (v, expression, location) => insertDeclareAtEnd.Value(builder, storage, v, expression, location, block));
+
+            internal static Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr> DIBuilderInsertDeclareBefore() => (builder, storage, variable, instruction) =>
+                Declare(builder, variable, (v, expression, location) => insertDeclareBefore.Value(builder, storage, v, expression, location, instruction));
+
+            internal static Func<IntPtr, IntPtr, IntPtr, uint, uint, IntPtr> DIBuilderCreateLexicalBlock() => (builder, scope, file, line, column) =>
+                Val(builder, createLexicalBlock.Value(builder, Md(scope), Md(file), line, column));
+
+            internal static Func<IntPtr, ulong, ulong, IntPtr, IntPtr, IntPtr> DIBuilderCreateArrayType() => (builder, sizeInBits, alignInBits, elementType, subscripts) =>
+                Val(builder, WithElements(subscripts, (elements, count) => createArrayType.Value(builder, sizeInBits, (uint)alignInBits, Md(elementType), elements, count)));
+
+            internal static Func<IntPtr, ulong, ulong, IntPtr> DIBuilderGetOrCreateSubrange() => (builder, lowerBound, count) =>
+                Val(builder, getOrCreateSubrange.Value(builder, (long)lowerBound, (long)count));
+
+            internal static Func<IntPtr, uint, IntPtr, IntPtr> DIBuilderGetOrCreateArray() => (builder, count, elements) =>
+                Val(builder, MdArray((IntPtr)count, elements, (data, n) => getOrCreateArray.Value(builder, data, n)));
+
+            internal static Func<IntPtr, uint, IntPtr, IntPtr> DIBuilderGetOrCreateTypeArray() => (builder, count, elements) =>
+                Val(builder, MdArray((IntPtr)count, elements, (data, n) => getOrCreateTypeArray.Value(builder, data, n)));
+
+            internal static Func<IntPtr, IntPtr, string, IntPtr, uint, ulong, ulong, uint, IntPtr, IntPtr> DIBuilderCreateStructType() =>
+                (builder, scope, name, file, line, sizeInBits, alignInBits, flags, members) => Val(builder, WithElements(members, (elements, count) =>
+                    createStructType.Value(builder, Md(scope), name, Len(name), Md(file), line, sizeInBits, (uint)alignInBits, (int)flags, IntPtr.Zero,
+                        elements, count, 0, IntPtr.Zero, null, IntPtr.Zero)));
+
+            internal static Func<IntPtr, IntPtr, string, IntPtr, uint, ulong, ulong, ulong, uint, IntPtr, IntPtr> DIBuilderCreateMemberType() =>
+                (builder, scope, name, file, line, sizeInBits, alignInBits, offsetInBits, flags, type) =>
+                    Val(builder, createMemberType.Value(builder, Md(scope), name, Len(name), Md(file), line, sizeInBits, (uint)alignInBits, offsetInBits, (int)flags, Md(type)));
+        }
     }
 }
