@@ -14,5 +14,15 @@ namespace Alea {
         /// argument.
         /// </summary>
         internal int alignment;
+
+        public AlignAttribute(int alignment)
+        {
+            this.alignment = alignment;
+        }
+
+        public int Alignment
+        {
+            get { return alignment; }
+        }
     }
 }

@@ -69,6 +69,15 @@ namespace Alea
                 _tag = tag;
             }
 
+            /// <summary>The values of Tag, one per case.</summary>
+            public static class Tags
+            {
+                public const int WithoutPayload = 0;
+                public const int WithPayload = 1;
+                public const int SingleCaseWithoutFields = 2;
+                public const int SingleCaseWithFields = 3;
+            }
+
             public static DUStorageScheme NewWithoutPayload(IRType _irDUType)
             {
                 return new WithoutPayload(_irDUType);

@@ -141,6 +141,24 @@ namespace Alea
             internal FSharpOption<IRPointerType> tryPointer;
             internal int initializationState;
 
+            public IRPointerType(IRContext irContext, AddressSize addressSize, IRType pointeeType, TypeQualifier qualifier, AddressSpace addressSpace, FSharpOption<IRType> tryReflectedType, FSharpOption<Type> tryOriginCLRType)
+            {
+                base.irContext = irContext;
+                this.irContext = irContext;
+                this.addressSize = addressSize;
+                this.pointeeType = pointeeType;
+                this.qualifier = qualifier;
+                this.addressSpace = addressSpace;
+                this.tryReflectedType = tryReflectedType;
+                this.tryOriginCLRType = tryOriginCLRType;
+                this.level = Constructs.CountPointerDepth(pointeeType, 1);
+                this.tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new PointerLlvmTypeFactory(this), irContext.TryLLVM);
+                var size = addressSize.IsAddress64 ? 8 : 4;
+                this.trySizeInfo = FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(size, size, size));
+                this.tryPointer = FSharpOption<IRPointerType>.Some(this);
+                this.initializationState = 1;
+            }
+
             public int Level
             {
                 get { return level; }

@@ -40,6 +40,15 @@ namespace Alea
 
             internal int initState;
 
+            /// <summary>A boxed value is handled through its pointer type impl.</summary>
+            public IRBoxingType(IRContext irContext, IRType impl)
+            {
+                this.irContext = irContext;
+                this.impl = impl;
+                this.tryBoxing = FSharpOption<IRBoxingType>.Some(this);
+                this.initState = 7;
+            }
+
             public IRType ImplPointerType
             {
                 get
@@ -145,7 +154,7 @@ namespace Alea
         [Serializable]
         [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
         [DebuggerDisplay("{DebugDisplay(),nq}")]
-        [CompilationMapping(SourceConstructFlags.UnionType)]
+        [CompilationMapping(SourceConstructFlags.SumType)]
         public abstract partial class IRFunctionParamSlot : IEquatable<IRFunctionParamSlot>, IStructuralEquatable
         {
             [DebuggerNonUserCode]
@@ -421,6 +430,39 @@ namespace Alea
                     return this.Equals(iRFunctionParamSlot);
                 }
                 return false;
+            }
+
+            /// <summary>Debugger proxies that show the fields of the two cases.</summary>
+            internal class ByValDebugProxy
+            {
+                [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+                internal ByVal target;
+
+                [DebuggerNonUserCode]
+                public ByValDebugProxy(ByVal obj)
+                {
+                    target = obj;
+                }
+
+                public IRType Item => target.item;
+            }
+
+            internal class ByRefDebugProxy
+            {
+                [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+                internal ByRef target;
+
+                [DebuggerNonUserCode]
+                public ByRefDebugProxy(ByRef obj)
+                {
+                    target = obj;
+                }
+
+                public IRType Item1 => target.item1;
+
+                public TypeQualifier Item2 => target.item2;
+
+                public AddressSpace Item3 => target.item3;
             }
 
             [Serializable]

@@ -432,11 +432,30 @@ namespace Alea
       }
     }
 
+    /// <summary>
+    /// The name of a field given as a quotation that reads it (a property or a field), paired with
+    /// its IR type; any other quotation is reported.
+    /// </summary>
+    internal static global::System.Tuple<string, global::Alea.Constructs.IRType> ExtractFieldNameAndType(global::Microsoft.FSharp.Quotations.FSharpExpr expr, global::Alea.Constructs.IRType irType)
+    {
+      var propertyGet = global::Microsoft.FSharp.Quotations.PatternsModule.PropertyGetPattern(expr);
+      if (propertyGet != null)
+        return new global::System.Tuple<string, global::Alea.Constructs.IRType>(propertyGet.Value.Item2.Name, irType);
+      var fieldGet = global::Microsoft.FSharp.Quotations.PatternsModule.FieldGetPattern(expr);
+      if (fieldGet != null)
+        return new global::System.Tuple<string, global::Alea.Constructs.IRType>(fieldGet.Value.Item2.Name, irType);
+      return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::System.Tuple<string, global::Alea.Constructs.IRType>, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::System.Tuple<string, global::Alea.Constructs.IRType>>>(new global::Alea.Constructs.StringToNameTypePairFunc(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::System.Tuple<string, global::Alea.Constructs.IRType>>, global::Microsoft.FSharp.Core.Unit, string, global::System.Tuple<string, global::Alea.Constructs.IRType>, global::Microsoft.FSharp.Quotations.FSharpExpr>("Not a field: %A")).Invoke(expr);
+    }
+
     [global::System.Serializable]
     internal class StringToNameTypePairFunc : global::Microsoft.FSharp.Core.FSharpFunc<string, global::System.Tuple<string, global::Alea.Constructs.IRType>>
     {
       internal StringToNameTypePairFunc()
       {
+      }
+      public override global::System.Tuple<string, global::Alea.Constructs.IRType> Invoke(string message)
+      {
+        throw new global::System.Exception(message);
       }
     }
 

@@ -253,6 +253,11 @@ namespace Alea
             internal SizeInfoParserFunc()
             {
             }
+
+            public override IRTypeSizeInfo Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -260,6 +265,11 @@ namespace Alea
         {
             internal TypeResolverFunc()
             {
+            }
+
+            public override System.Type Invoke(string message)
+            {
+                throw new Exception(message);
             }
         }
 
@@ -269,6 +279,11 @@ namespace Alea
             internal TextToUnitFunc()
             {
             }
+
+            public override Microsoft.FSharp.Core.Unit Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -276,6 +291,11 @@ namespace Alea
         {
             internal RefTypeHintParserFunc()
             {
+            }
+
+            public override IRRefTypeHint Invoke(string message)
+            {
+                throw new Exception(message);
             }
         }
 
@@ -285,6 +305,11 @@ namespace Alea
             internal CreateDITypeErrorFormatter()
             {
             }
+
+            public override IntPtr Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -292,6 +317,11 @@ namespace Alea
         {
             internal VoidTypeParserFunc()
             {
+            }
+
+            public override IRVoidType Invoke(string message)
+            {
+                throw new Exception(message);
             }
         }
 
@@ -301,6 +331,11 @@ namespace Alea
             internal BoolTypeParserFunc()
             {
             }
+
+            public override IRBoolType Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -308,6 +343,11 @@ namespace Alea
         {
             internal IntegerTypeParserFunc()
             {
+            }
+
+            public override IRIntegerType Invoke(string message)
+            {
+                throw new Exception(message);
             }
         }
 
@@ -317,6 +357,11 @@ namespace Alea
             internal FloatingPointTypeParserFunc()
             {
             }
+
+            public override IRFloatingPointType Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -324,6 +369,11 @@ namespace Alea
         {
             internal ArrayTypeParserFunc()
             {
+            }
+
+            public override IRArrayType Invoke(string message)
+            {
+                throw new Exception(message);
             }
         }
 
@@ -333,6 +383,11 @@ namespace Alea
             internal Array2DTypeParserFunc()
             {
             }
+
+            public override IRArray2DType Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -340,6 +395,11 @@ namespace Alea
         {
             internal StructTypeParserFunc()
             {
+            }
+
+            public override IRStructType Invoke(string message)
+            {
+                throw new Exception(message);
             }
         }
 
@@ -349,6 +409,11 @@ namespace Alea
             internal UnionTypeParserFunc()
             {
             }
+
+            public override IRUnionType Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -356,6 +421,11 @@ namespace Alea
         {
             internal DiscriminatedUnionTypeParserFunc()
             {
+            }
+
+            public override IRDiscriminatedUnionType Invoke(string message)
+            {
+                throw new Exception(message);
             }
         }
 
@@ -365,6 +435,11 @@ namespace Alea
             internal PointerTypeParserFunc()
             {
             }
+
+            public override IRPointerType Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -372,6 +447,11 @@ namespace Alea
         {
             internal FunctionTypeParserFunc()
             {
+            }
+
+            public override IRFunctionType Invoke(string message)
+            {
+                throw new Exception(message);
             }
         }
 
@@ -381,6 +461,11 @@ namespace Alea
             internal LambdaTypeParserFunc()
             {
             }
+
+            public override IRLambdaType Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -388,6 +473,11 @@ namespace Alea
         {
             internal ClrObjectTypeParserFunc()
             {
+            }
+
+            public override IRCLRObjectType Invoke(string message)
+            {
+                throw new Exception(message);
             }
         }
 
@@ -397,6 +487,11 @@ namespace Alea
             internal DynamicTypeParserFunc()
             {
             }
+
+            public override IRDynamicType Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -405,6 +500,11 @@ namespace Alea
             internal SelfReferenceTypeParserFunc()
             {
             }
+
+            public override IRSelfReferenceType Invoke(string message)
+            {
+                throw new Exception(message);
+            }
         }
 
         [Serializable]
@@ -412,6 +512,11 @@ namespace Alea
         {
             internal BoxingTypeParserFunc()
             {
+            }
+
+            public override IRBoxingType Invoke(string message)
+            {
+                throw new Exception(message);
             }
         }
 

@@ -382,6 +382,19 @@ namespace Alea
             {
                 this.title = title;
             }
+
+            /// <summary>
+            /// The column of printables: the title, when there is one, then one line per input.
+            /// </summary>
+            public override string[] Invoke(FSharpFunc<T, string> getStr, IEnumerable<T> inputs)
+            {
+                var lines = new List<string>();
+                if (title != null)
+                    lines.Add(title.Value);
+                foreach (var input in inputs)
+                    lines.Add(getStr.Invoke(input));
+                return lines.ToArray();
+            }
         }
 
         /// <summary>
@@ -443,6 +456,20 @@ namespace Alea
             internal ListTitleHolder(FSharpOption<string> title)
             {
                 this.title = title;
+            }
+
+            /// <summary>
+            /// As the join form, but an input whose text runs over several lines gives one line
+            /// each.
+            /// </summary>
+            public override string[] Invoke(FSharpFunc<T, string> getStr, IEnumerable<T> inputs)
+            {
+                var lines = new List<string>();
+                if (title != null)
+                    lines.Add(title.Value);
+                foreach (var input in inputs)
+                    lines.AddRange(getStr.Invoke(input).Split('\n'));
+                return lines.ToArray();
             }
         }
 

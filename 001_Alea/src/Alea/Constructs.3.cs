@@ -288,7 +288,7 @@ namespace Alea
 
             [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            [DebuggerStepThrough]
+            [DebuggerNonUserCode]
             public static IRTypeStaticInfo NoStaticInfo
             {
                 get
@@ -298,7 +298,7 @@ namespace Alea
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            [DebuggerStepThrough]
+            [DebuggerNonUserCode]
             public bool IsNoStaticInfo
             {
                 get
@@ -314,7 +314,7 @@ namespace Alea
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            [DebuggerStepThrough]
+            [DebuggerNonUserCode]
             public bool IsDelegateInfo
             {
                 get
@@ -330,7 +330,7 @@ namespace Alea
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            [DebuggerStepThrough]
+            [DebuggerNonUserCode]
             public bool IsInstanceInfo
             {
                 get
@@ -349,7 +349,7 @@ namespace Alea
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            [DebuggerStepThrough]
+            [DebuggerNonUserCode]
             public bool IsComposedInfo
             {
                 get
@@ -359,7 +359,7 @@ namespace Alea
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            [DebuggerStepThrough]
+            [DebuggerNonUserCode]
             public int Tag
             {
                 [DebuggerStepThrough]
@@ -462,7 +462,7 @@ namespace Alea
                     _methodInfo = methodInfo;
                 }
 
-                [DebuggerStepThrough]
+                [DebuggerNonUserCode]
                 [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
                 public MethodInfo methodInfo
                 {
@@ -494,7 +494,7 @@ namespace Alea
                     _instance = instance;
                 }
 
-                [DebuggerStepThrough]
+                [DebuggerNonUserCode]
                 [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
                 public object instance
                 {
@@ -530,7 +530,7 @@ namespace Alea
                     this.item2 = item2;
                 }
 
-                [DebuggerStepThrough]
+                [DebuggerNonUserCode]
                 [CompilationMapping(SourceConstructFlags.Field, 3, 0)]
                 public IRTypeStaticInfo Item1
                 {
@@ -542,7 +542,7 @@ namespace Alea
                 }
 
                 [CompilationMapping(SourceConstructFlags.Field, 3, 1)]
-                [DebuggerStepThrough]
+                [DebuggerNonUserCode]
                 public FSharpList<IRTypeStaticInfo> Item2
                 {
                     [DebuggerStepThrough]
@@ -568,7 +568,7 @@ namespace Alea
                     this.info = info;
                 }
 
-                [DebuggerStepThrough]
+                [DebuggerNonUserCode]
                 [CompilationMapping(SourceConstructFlags.Field, 1, 0)]
                 public MethodInfo methodInfo
                 {
@@ -592,7 +592,7 @@ namespace Alea
                     this.info = info;
                 }
 
-                [DebuggerStepThrough]
+                [DebuggerNonUserCode]
                 [CompilationMapping(SourceConstructFlags.Field, 2, 0)]
                 public object instance
                 {
@@ -619,7 +619,7 @@ namespace Alea
                     this.composedInfo = composedInfo;
                 }
 
-                [DebuggerStepThrough]
+                [DebuggerNonUserCode]
                 [CompilationMapping(SourceConstructFlags.Field, 3, 0)]
                 public IRTypeStaticInfo Item1
                 {

@@ -305,6 +305,13 @@ namespace Alea
 
             #endregion
 
+            public IRTypeSizeInfo(int size, int naturalAlignment, int alignment)
+            {
+                this.size = size;
+                this.naturalAlignment = naturalAlignment;
+                this.alignment = alignment;
+            }
+
             #region Properties
 
             public int Size { get { return size; } }

@@ -15,6 +15,18 @@ namespace Alea
             internal readonly Microsoft.FSharp.Core.FSharpOption<IRIntegerType> tryInteger;
             internal int integerInitLevel;
 
+            public IRIntegerType(IRContext irContext, int bits, bool signed)
+            {
+                base.irContext = irContext;
+                this.irContext = irContext;
+                this.bits = bits;
+                this.signed = signed;
+                this.tryLLVM = Microsoft.FSharp.Core.OptionModule.Map<IntPtr, IntPtr>(new IntegerTypeHandleGetter(this), irContext.TryLLVM);
+                this.trySizeInfo = Microsoft.FSharp.Core.FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(bits / 8, bits / 8, bits / 8));
+                this.tryInteger = Microsoft.FSharp.Core.FSharpOption<IRIntegerType>.Some(this);
+                this.integerInitLevel = 1;
+            }
+
             public int Bits
             {
                 get
@@ -278,6 +290,17 @@ namespace Alea
             internal readonly Microsoft.FSharp.Core.FSharpOption<IRFloatingPointType> tryFloatingPoint;
             internal int floatInitLevel;
 
+            public IRFloatingPointType(IRContext irContext, FloatingPointKind kind)
+            {
+                this.irContext = irContext;
+                this.kind = kind;
+                this.tryLLVM = Microsoft.FSharp.Core.OptionModule.Map<IntPtr, IntPtr>(new FloatingPointHandleGetter(this), irContext.TryLLVM);
+                var size = kind.IsSingle ? 4 : 8;
+                this.trySizeInfo = Microsoft.FSharp.Core.FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(size, size, size));
+                this.tryFloatingPoint = Microsoft.FSharp.Core.FSharpOption<IRFloatingPointType>.Some(this);
+                this.floatInitLevel = 1;
+            }
+
             public FloatingPointKind Kind
             {
                 get
@@ -358,17 +381,17 @@ namespace Alea
                 }
                 string str;
                 uint tag;
-                // Tag 0 of the kind is treated as double and every other tag as float. Both use
+                // Tag 0 of the kind is Single, named float, and every other tag double. Both use
                 // encoding 4, the DWARF float encoding, so only the name and the size tell them
                 // apart in the debugger.
                 if (this.kind.Tag == 0)
                 {
-                    str = "double";
+                    str = "float";
                     tag = 4U;
                 }
                 else
                 {
-                    str = "float";
+                    str = "double";
                     tag = 4U;
                 }
                 Tuple<string, uint> tuple = new Tuple<string, uint>(str, tag);
@@ -403,6 +426,19 @@ namespace Alea
             internal readonly Microsoft.FSharp.Core.FSharpOption<IRTypeSizeInfo> trySizeInfo;
             internal readonly Microsoft.FSharp.Core.FSharpOption<IRBoolType> tryBool;
             internal int boolInitLevel;
+
+            /// <summary>
+            /// A bool is an i1 as a value and is stored as a byte, so it takes one byte in memory.
+            /// </summary>
+            public IRBoolType(IRContext irContext)
+            {
+                this.irContext = irContext;
+                this.tryLLVM = Microsoft.FSharp.Core.OptionModule.Map<IntPtr, IntPtr>(new ContextValueGetter3(), irContext.TryLLVM);
+                this.tryStorageLLVM = Microsoft.FSharp.Core.OptionModule.Map<IntPtr, IntPtr>(new ContextValueGetter4(), irContext.TryLLVM);
+                this.trySizeInfo = Microsoft.FSharp.Core.FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(1, 1, 1));
+                this.tryBool = Microsoft.FSharp.Core.FSharpOption<IRBoolType>.Some(this);
+                this.boolInitLevel = 1;
+            }
 
             public override bool IsValType
             {
@@ -580,6 +616,14 @@ namespace Alea
             internal readonly Microsoft.FSharp.Core.FSharpOption<IRVoidType> tryVoid;
             internal int voidInitLevel;
 
+            public IRVoidType(IRContext irContext)
+            {
+                this.irContext = irContext;
+                this.tryLLVM = Microsoft.FSharp.Core.OptionModule.Map<IntPtr, IntPtr>(new ContextValueGetter2(), irContext.TryLLVM);
+                this.tryVoid = Microsoft.FSharp.Core.FSharpOption<IRVoidType>.Some(this);
+                this.voidInitLevel = 1;
+            }
+
             public override Microsoft.FSharp.Core.FSharpOption<IntPtr> TryLLVM
             {
                 get
@@ -646,6 +690,23 @@ namespace Alea
             /// and the members that read it are elsewhere.
             /// </summary>
             internal int InitializationStamp;
+
+            /// <summary>
+            /// The elements lie one after another, so the array has the element's alignment and
+            /// length times its size; an element type without size gives an array without size.
+            /// </summary>
+            public IRArrayType(IRContext irContext, IRType elementType, int length, IRRefTypeHint refTypeHint)
+            {
+                this.irContext = irContext;
+                this.elementType = elementType;
+                this.length = length;
+                this.tryLLVM = Microsoft.FSharp.Core.OptionModule.Map<IntPtr, IntPtr>(new ArrayTypeHandleGetter(this), irContext.TryLLVM);
+                var elementSize = elementType.TrySizeInfo;
+                this.trySizeInfo = elementSize == null ? null : Microsoft.FSharp.Core.FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(elementSize.Value.Size * length, elementSize.Value.NaturalAlignment, elementSize.Value.Alignment));
+                this.tryArray = Microsoft.FSharp.Core.FSharpOption<IRArrayType>.Some(this);
+                this.tryRefTypeHint = Microsoft.FSharp.Core.FSharpOption<IRRefTypeHint>.Some(refTypeHint);
+                this.InitializationStamp = 1;
+            }
         }
     }
 }

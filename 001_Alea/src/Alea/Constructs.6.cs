@@ -169,6 +169,17 @@ namespace Alea
       /// </summary>
       internal int Array2DInitializationStamp;
 
+      public IRArray2DType(global::Alea.Constructs.IRContext irContext, global::Alea.Constructs.IRType elementType, int rows, int cols, global::Alea.MatrixStorageOrder order, global::Alea.Constructs.IRRefTypeHint refTypeHint)
+        : base(irContext, elementType, rows * cols, refTypeHint)
+      {
+        this.elementType = elementType;
+        this.rows = rows;
+        this.cols = cols;
+        this.order = order;
+        this.tryArray2D = global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRArray2DType>.Some(this);
+        this.Array2DInitializationStamp = 1;
+      }
+
       public int Rows
       {
         get

@@ -32,6 +32,50 @@ namespace Alea
             hash = global::Licensing.EmbeddedData.ReadInt32(117955) + (layout.SizeBytes + ((hash << global::Licensing.EmbeddedData.ReadInt32(117959)) + (hash >> global::Licensing.EmbeddedData.ReadInt32(117963))));
             return hash;
         }
+
+        /// <summary>
+        /// The fields of a layout after size and offset, in record order.
+        /// </summary>
+        private static int[] FieldLayoutKeys(Constructs.IRStructFieldLayout layout)
+        {
+            return new[] { layout.NextOffsetBytes, layout.PaddingBytes, layout.NaturalPaddingBytes, layout.AlignmentBytes,
+                layout.NextAlignmentBytes, layout.NaturalAlignmentBytes, layout.NextNaturalAlignmentBytes };
+        }
+
+        /// <summary>
+        /// Compares two layouts whose sizes and offsets are equal, on the remaining fields in
+        /// record order.
+        /// </summary>
+        internal static int CompareFieldLayouts(Constructs.IRStructFieldLayout layout, Constructs.IRStructFieldLayout other, global::Microsoft.FSharp.Core.Unit unit)
+        {
+            var keys = FieldLayoutKeys(layout);
+            var otherKeys = FieldLayoutKeys(other);
+            for (var i = 0; i < keys.Length; i++)
+            {
+                if (keys[i] != otherKeys[i])
+                    return keys[i] < otherKeys[i] ? -1 : 1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Goes on from the comparison of the offsets: a later offset decides, equal offsets
+        /// leave the remaining fields to decide.
+        /// </summary>
+        internal static int CompareFieldLayoutsFrom(Constructs.IRStructFieldLayout layout, Constructs.IRStructFieldLayout other, int offsetComparison, global::Microsoft.FSharp.Core.Unit unit)
+        {
+            return offsetComparison != 0 ? offsetComparison : CompareFieldLayouts(layout, other, unit);
+        }
+
+        internal static bool FieldLayoutsEqual(Constructs.IRStructFieldLayout layout, Constructs.IRStructFieldLayout other, global::Microsoft.FSharp.Core.Unit unit)
+        {
+            return layout.SizeBytes == other.SizeBytes && layout.OffsetBytes == other.OffsetBytes && CompareFieldLayouts(layout, other, unit) == 0;
+        }
+
+        internal static bool FieldLayoutsEqualWithComparer(Constructs.IRStructFieldLayout layout, Constructs.IRStructFieldLayout other, global::Microsoft.FSharp.Core.Unit unit)
+        {
+            return FieldLayoutsEqual(layout, other, unit);
+        }
         
         
         /// <summary>

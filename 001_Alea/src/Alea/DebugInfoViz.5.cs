@@ -27,6 +27,18 @@ namespace Alea
       {
         this._tag = tag;
       }
+
+      /// <summary>The values of Tag, one per case.</summary>
+      public static class Tags
+      {
+        public const int File = 0;
+        public const int SubProgram = 1;
+        public const int Block = 2;
+        public const int Location = 3;
+        public const int AutoVar = 4;
+        public const int ArgVar = 5;
+        public const int GlobalVar = 6;
+      }
       /// <summary>
       /// This wraps a DIFile as the File case, with tag 0 in the union mapping.
       /// </summary>

@@ -576,6 +576,11 @@ namespace Alea
       internal StringIdentity()
       {
       }
+
+      public override string Invoke(string x)
+      {
+        return x;
+      }
     }
   }
 }

@@ -11,6 +11,14 @@ namespace Alea
     {
         internal partial class ArgVarFormatter : FSharpFunc<int, FSharpFunc<int, FSharpFunc<string, FSharpFunc<int, string>>>>
         {
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public FSharpFunc<int, FSharpFunc<int, FSharpFunc<string, FSharpFunc<int, string>>>> Inner;
+
+            internal ArgVarFormatter(FSharpFunc<int, FSharpFunc<int, FSharpFunc<string, FSharpFunc<int, string>>>> inner)
+            {
+                Inner = inner;
+            }
+
             public override FSharpFunc<int, FSharpFunc<string, FSharpFunc<int, string>>> Invoke(int value)
             {
                 // Apply only the first argument, then wrap the partial result so each later
@@ -205,6 +213,64 @@ namespace Alea
                 return null;
             }
         }
+        /// <summary>
+        /// Takes the remaining arguments of a partly applied format one at a time.
+        /// </summary>
+        [Serializable]
+        internal class IntToStringToIntStringPartialFactory : FSharpFunc<int, FSharpFunc<string, FSharpFunc<int, string>>>
+        {
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public FSharpFunc<int, FSharpFunc<string, FSharpFunc<int, string>>> Inner;
+
+            internal IntToStringToIntStringPartialFactory(FSharpFunc<int, FSharpFunc<string, FSharpFunc<int, string>>> inner)
+            {
+                Inner = inner;
+            }
+
+            public override FSharpFunc<string, FSharpFunc<int, string>> Invoke(int value)
+            {
+                return Inner.Invoke(value);
+            }
+        }
+
+        [Serializable]
+        internal class IntToIntToStringFactoryFirst : FSharpFunc<int, FSharpFunc<int, string>>
+        {
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public FSharpFunc<int, FSharpFunc<int, string>> Inner;
+
+            internal IntToIntToStringFactoryFirst(FSharpFunc<int, FSharpFunc<int, string>> inner)
+            {
+                Inner = inner;
+            }
+
+            public override FSharpFunc<int, string> Invoke(int value)
+            {
+                return Inner.Invoke(value);
+            }
+        }
+
+        /// <summary>
+        /// Writes the links between a scope and the scopes below it; DIScopeWriter writes the
+        /// scopes themselves.
+        /// </summary>
+        [Serializable]
+        internal class ScopeWriterFunc : FSharpFunc<DIScope, Unit>
+        {
+            public StringBuilder StringBuilder;
+
+            internal ScopeWriterFunc(StringBuilder builder)
+            {
+                StringBuilder = builder;
+            }
+
+            public override Unit Invoke(DIScope scope)
+            {
+                WriteScopeTree(StringBuilder, scope);
+                return null;
+            }
+        }
+
         [Serializable]
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public class DIScope
@@ -217,6 +283,14 @@ namespace Alea
             internal DIObject diObject;
             internal FSharpOption<DIScope> parent;
             internal List<DIScope> children;
+
+            internal DIScope(int id, DIObject diObject)
+            {
+                this.id = id;
+                this.diObject = diObject;
+                this.parent = null;
+                this.children = new List<DIScope>();
+            }
         }
 
     }

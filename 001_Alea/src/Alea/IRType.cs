@@ -321,7 +321,7 @@ namespace Alea
 
             internal FSharpOption<IntPtr> diType;
 
-            internal IRTypeStaticInfo staticInfo;
+            internal IRTypeStaticInfo staticInfo = IRTypeStaticInfo.NoStaticInfo;
 
             internal bool needTrack;
 
@@ -337,6 +337,315 @@ namespace Alea
                         return this.staticInfo.CanCache;
                     }
                     else return copt.Value;
+                }
+            }
+
+            public IRContext IRContext => this.irContext;
+
+            public IRTypeStaticInfo StaticInfo => this.staticInfo;
+
+            /// <summary>
+            /// Reports a type that lacks what a member asks for: the message names this type, and
+            /// the continuation throws it.
+            /// </summary>
+            private TResult Fail<TResult>(FSharpFunc<string, TResult> thrower, string format)
+            {
+                return PrintfModule.PrintFormatToStringThen<TResult, FSharpFunc<IRType, TResult>>(thrower, new PrintfFormat<FSharpFunc<IRType, TResult>, Unit, string, TResult, IRType>(format)).Invoke(this);
+            }
+
+            /// <summary>
+            /// Each kind overrides the queries it answers; the base answers None, so a type never
+            /// has a handle, a size or a kind it does not declare.
+            /// </summary>
+            public virtual FSharpOption<IntPtr> TryLLVM => null;
+
+            /// <summary>
+            /// The type a value is stored as in memory; it is the type itself unless a kind stores
+            /// its values otherwise (bool is stored as a byte).
+            /// </summary>
+            public virtual FSharpOption<IntPtr> TryStorageLLVM => this.TryLLVM;
+
+            public bool HasLLVM
+            {
+                get
+                {
+                    var tryLLVM = this.TryLLVM;
+                    return tryLLVM != null && tryLLVM.Value != IntPtr.Zero;
+                }
+            }
+
+            public virtual FSharpOption<IRTypeSizeInfo> TrySizeInfo => null;
+
+            public bool HasSize => this.TrySizeInfo != null;
+
+            public IRTypeSizeInfo SizeInfo
+            {
+                get
+                {
+                    var trySizeInfo = this.TrySizeInfo;
+                    return trySizeInfo != null ? trySizeInfo.Value : Fail(new SizeInfoParserFunc(), "%A has no size");
+                }
+            }
+
+            /// <summary>The CLR type this IR type was built from, when known.</summary>
+            public virtual FSharpOption<Type> TryOriginCLRType => null;
+
+            public Type OriginCLRType
+            {
+                get
+                {
+                    var tryOriginCLRType = this.TryOriginCLRType;
+                    return tryOriginCLRType != null ? tryOriginCLRType.Value : Fail(new TypeResolverFunc(), "%A has no origin CLR type");
+                }
+            }
+
+            public virtual bool IsValType => false;
+
+            public virtual FSharpOption<IRRefTypeHint> TryRefTypeHint => null;
+
+            /// <summary>
+            /// A type is a reference type when it carries a hint; a hint on a value type is a
+            /// contradiction and is reported.
+            /// </summary>
+            public bool IsRefType
+            {
+                get
+                {
+                    if (this.TryRefTypeHint == null)
+                        return false;
+                    if (this.IsValType)
+                        Fail(new TextToUnitFunc(), "%A is a value type with a reference type hint");
+                    return true;
+                }
+            }
+
+            public IRRefTypeHint RefTypeHint => this.IsRefType ? this.TryRefTypeHint.Value : Fail(new RefTypeHintParserFunc(), "%A is not a reference type");
+
+            /// <summary>A struct passed and stored by value.</summary>
+            public bool IsValStruct => this.IsStruct && this.IsValType;
+
+            /// <summary>
+            /// The debug type is built once per type and kept; a later call returns the same
+            /// handle.
+            /// </summary>
+            public IntPtr GetOrCreateDIType(DIBuilder diBuilder, DITypeBuildHelper diHelper)
+            {
+                if (this.diType == null)
+                    this.diType = FSharpOption<IntPtr>.Some(this.CreateDIType(diBuilder, diHelper));
+                return this.diType.Value;
+            }
+
+            /// <summary>Turns a value of this type into its storage form; most kinds store values as they are.</summary>
+            public virtual IntPtr LLVMToStorageValue(IRBuilder irBuilder, IntPtr llvmValue) => llvmValue;
+
+            /// <summary>Turns a stored value back into a value of this type.</summary>
+            public virtual IntPtr LLVMOfStorageValue(IRBuilder irBuilder, IntPtr llvmValue) => llvmValue;
+
+            public virtual FSharpOption<IRVoidType> TryVoid => null;
+
+            public bool IsVoid => this.TryVoid != null;
+
+            public IRVoidType Void
+            {
+                get
+                {
+                    var tryVoid = this.TryVoid;
+                    return tryVoid != null ? tryVoid.Value : Fail(new VoidTypeParserFunc(), "%A is not a void type");
+                }
+            }
+
+            public virtual FSharpOption<IRBoolType> TryBool => null;
+
+            public bool IsBool => this.TryBool != null;
+
+            public IRBoolType Bool
+            {
+                get
+                {
+                    var tryBool = this.TryBool;
+                    return tryBool != null ? tryBool.Value : Fail(new BoolTypeParserFunc(), "%A is not a bool type");
+                }
+            }
+
+            public virtual FSharpOption<IRIntegerType> TryInteger => null;
+
+            public bool IsInteger => this.TryInteger != null;
+
+            public IRIntegerType Integer
+            {
+                get
+                {
+                    var tryInteger = this.TryInteger;
+                    return tryInteger != null ? tryInteger.Value : Fail(new IntegerTypeParserFunc(), "%A is not an integer type");
+                }
+            }
+
+            public virtual FSharpOption<IRFloatingPointType> TryFloatingPoint => null;
+
+            public bool IsFloatingPoint => this.TryFloatingPoint != null;
+
+            public IRFloatingPointType FloatingPoint
+            {
+                get
+                {
+                    var tryFloatingPoint = this.TryFloatingPoint;
+                    return tryFloatingPoint != null ? tryFloatingPoint.Value : Fail(new FloatingPointTypeParserFunc(), "%A is not a floating-point type");
+                }
+            }
+
+            public virtual FSharpOption<IRArrayType> TryArray => null;
+
+            public bool IsArray => this.TryArray != null;
+
+            public IRArrayType Array
+            {
+                get
+                {
+                    var tryArray = this.TryArray;
+                    return tryArray != null ? tryArray.Value : Fail(new ArrayTypeParserFunc(), "%A is not an array type");
+                }
+            }
+
+            public virtual FSharpOption<IRArray2DType> TryArray2D => null;
+
+            public bool IsArray2D => this.TryArray2D != null;
+
+            public IRArray2DType Array2D
+            {
+                get
+                {
+                    var tryArray2D = this.TryArray2D;
+                    return tryArray2D != null ? tryArray2D.Value : Fail(new Array2DTypeParserFunc(), "%A is not a 2D array type");
+                }
+            }
+
+            public virtual FSharpOption<IRStructType> TryStruct => null;
+
+            public bool IsStruct => this.TryStruct != null;
+
+            public IRStructType Struct
+            {
+                get
+                {
+                    var tryStruct = this.TryStruct;
+                    return tryStruct != null ? tryStruct.Value : Fail(new StructTypeParserFunc(), "%A is not a struct type");
+                }
+            }
+
+            public virtual FSharpOption<IRUnionType> TryUnion => null;
+
+            public bool IsUnion => this.TryUnion != null;
+
+            public IRUnionType Union
+            {
+                get
+                {
+                    var tryUnion = this.TryUnion;
+                    return tryUnion != null ? tryUnion.Value : Fail(new UnionTypeParserFunc(), "%A is not a union type");
+                }
+            }
+
+            public virtual FSharpOption<IRDiscriminatedUnionType> TryDiscriminatedUnion => null;
+
+            public bool IsDiscriminatedUnion => this.TryDiscriminatedUnion != null;
+
+            public IRDiscriminatedUnionType DiscriminatedUnion
+            {
+                get
+                {
+                    var tryDiscriminatedUnion = this.TryDiscriminatedUnion;
+                    return tryDiscriminatedUnion != null ? tryDiscriminatedUnion.Value : Fail(new DiscriminatedUnionTypeParserFunc(), "%A is not a discriminated union type");
+                }
+            }
+
+            public virtual FSharpOption<IRPointerType> TryPointer => null;
+
+            public bool IsPointer => this.TryPointer != null;
+
+            public IRPointerType Pointer
+            {
+                get
+                {
+                    var tryPointer = this.TryPointer;
+                    return tryPointer != null ? tryPointer.Value : Fail(new PointerTypeParserFunc(), "%A is not a pointer type");
+                }
+            }
+
+            public virtual FSharpOption<IRFunctionType> TryFunction => null;
+
+            public bool IsFunction => this.TryFunction != null;
+
+            public IRFunctionType Function
+            {
+                get
+                {
+                    var tryFunction = this.TryFunction;
+                    return tryFunction != null ? tryFunction.Value : Fail(new FunctionTypeParserFunc(), "%A is not a function type");
+                }
+            }
+
+            public virtual FSharpOption<IRLambdaType> TryLambda => null;
+
+            public bool IsLambda => this.TryLambda != null;
+
+            public IRLambdaType Lambda
+            {
+                get
+                {
+                    var tryLambda = this.TryLambda;
+                    return tryLambda != null ? tryLambda.Value : Fail(new LambdaTypeParserFunc(), "%A is not a lambda type");
+                }
+            }
+
+            public virtual FSharpOption<IRCLRObjectType> TryCLRObject => null;
+
+            public bool IsCLRObject => this.TryCLRObject != null;
+
+            public IRCLRObjectType CLRObject
+            {
+                get
+                {
+                    var tryCLRObject = this.TryCLRObject;
+                    return tryCLRObject != null ? tryCLRObject.Value : Fail(new ClrObjectTypeParserFunc(), "%A is not a CLR object type");
+                }
+            }
+
+            public virtual FSharpOption<IRDynamicType> TryDynamic => null;
+
+            public bool IsDynamic => this.TryDynamic != null;
+
+            public IRDynamicType Dynamic
+            {
+                get
+                {
+                    var tryDynamic = this.TryDynamic;
+                    return tryDynamic != null ? tryDynamic.Value : Fail(new DynamicTypeParserFunc(), "%A is not a dynamic type");
+                }
+            }
+
+            public virtual FSharpOption<IRSelfReferenceType> TrySelfReference => null;
+
+            public bool IsSelfReference => this.TrySelfReference != null;
+
+            public IRSelfReferenceType SelfReference
+            {
+                get
+                {
+                    var trySelfReference = this.TrySelfReference;
+                    return trySelfReference != null ? trySelfReference.Value : Fail(new SelfReferenceTypeParserFunc(), "%A is not a self-reference type");
+                }
+            }
+
+            public virtual FSharpOption<IRBoxingType> TryBoxing => null;
+
+            public bool IsBoxing => this.TryBoxing != null;
+
+            public IRBoxingType Boxing
+            {
+                get
+                {
+                    var tryBoxing = this.TryBoxing;
+                    return tryBoxing != null ? tryBoxing.Value : Fail(new BoxingTypeParserFunc(), "%A is not a boxing type");
                 }
             }
         }

@@ -25,6 +25,12 @@ namespace Alea
 
         internal bool isConst;
 
+        public TypeQualifier(bool isConst, bool isVolatile)
+        {
+            this.isConst = isConst;
+            this.isVolatile = isVolatile;
+        }
+
         /// <summary>
         /// Determines whether this instance is a mutable qualifier.
         /// </summary>
