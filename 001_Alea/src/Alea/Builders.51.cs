@@ -280,6 +280,16 @@ namespace Alea
       FSharpOption<OfUnmanagedMarshalResult> Marshal(OfUnmanagedMarshalContext p0, Constructs.IRType p1, Type p2, nint p3);
     }
 
+    /// <summary>
+    /// An attribute on a field, or on the type declaring it, that gives the field's IR type in a
+    /// struct or union; None leaves the field to the other builders.
+    /// </summary>
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    public interface ICustomStructOrUnionFieldTypeBuilder
+    {
+      FSharpOption<Constructs.IRType> Build(IRModuleBuildingContext p0, IRTypeBuilderContext p1, FieldInfo p2);
+    }
+
     [CompilationMapping(SourceConstructFlags.ObjectType)]
     public interface ICustomPropertyGetBuilder
     {

@@ -302,6 +302,47 @@ namespace Alea {
             internal Microsoft.FSharp.Core.FSharpOption<Constructs.IRDiscriminatedUnionType> tryDiscriminatedUnion;
             internal static int staticInitializationState;
             internal int initializationState;
+            /// <summary>The field names are set by the start-up code of this file (Licensing.TypeBootstrap).</summary>
+            static IRDiscriminatedUnionType() {
+                Licensing.TypeBootstrap.InitFlag = 0;
+            }
+            /// <summary>
+            /// Chooses how the union is stored: one case keeps only its fields, cases without any
+            /// field keep only a 32-bit tag, and otherwise the tag is followed by a payload that
+            /// overlays one struct per case that has fields, named after the case. The last
+            /// argument is the stored flag that Create passes; the construction does not use it.
+            /// </summary>
+            public IRDiscriminatedUnionType(Constructs.IRContext irContext, System.Type clrDUType, Microsoft.FSharp.Core.FSharpFunc<System.Type, Constructs.IRType> buildIRType, bool flag) {
+                this.irContext = irContext;
+                this.clrDUType = clrDUType;
+                this.caseInfos = System.Array.ConvertAll(Microsoft.FSharp.Reflection.FSharpType.GetUnionCases(clrDUType, null), unionCaseInfo => Constructs.BuildDUCaseInfo(buildIRType, unionCaseInfo));
+                this.caseInfosByTag = Microsoft.FSharp.Collections.MapModule.OfArray(Microsoft.FSharp.Collections.ArrayModule.Map(new Constructs.CaseTagPairFactory(), this.caseInfos));
+                Constructs.IRStructOrUnionAlignmentKind kind = new Constructs.AlignmentKindFromAttribute(this).Invoke(null);
+                System.Func<System.Tuple<string, Constructs.IRType>[], Constructs.IRType> structOf = fields =>
+                    new Constructs.IRStructType(irContext, Constructs.IRStructOrUnionBuildingParam.Create(fields, Microsoft.FSharp.Core.FSharpOption<Constructs.IRStructOrUnionAlignmentKind>.Some(kind), null), null);
+                if (this.caseInfos.Length == 1) {
+                    Microsoft.FSharp.Core.FSharpOption<Constructs.IRType> caseStruct = Constructs.BuildCaseStructType(irContext, kind, this.caseInfos[0]).Item2;
+                    this.irDUType = caseStruct != null ? caseStruct.Value : structOf(new System.Tuple<string, Constructs.IRType>[0]);
+                    this.storageScheme = caseStruct != null ? Constructs.DUStorageScheme.NewSingleCaseWithFields(this.irDUType) : Constructs.DUStorageScheme.NewSingleCaseWithoutFields(this.irDUType);
+                }
+                else {
+                    Constructs.IRType tagType = new Constructs.IRTypeThunk(irContext).Invoke(null);
+                    System.Tuple<string, Constructs.IRType> tagField = new System.Tuple<string, Constructs.IRType>(TagFieldName, tagType);
+                    if (Microsoft.FSharp.Collections.ArrayModule.Exists(new Constructs.HasFieldsPredicate(), this.caseInfos)) {
+                        System.Tuple<string, Constructs.IRType>[] caseStructs = Microsoft.FSharp.Collections.ArrayModule.Choose(new Constructs.NamedFieldSelector(),
+                            System.Array.ConvertAll(this.caseInfos, caseInfo => Constructs.BuildCaseStructType(irContext, kind, caseInfo)));
+                        Constructs.IRType payloadType = new Constructs.IRUnionType(irContext, Constructs.IRStructOrUnionBuildingParam.Create(caseStructs, Microsoft.FSharp.Core.FSharpOption<Constructs.IRStructOrUnionAlignmentKind>.Some(kind), null), null);
+                        this.irDUType = structOf(new[] { tagField, new System.Tuple<string, Constructs.IRType>(PayloadFieldName, payloadType) });
+                        this.storageScheme = Constructs.DUStorageScheme.NewWithPayload(this.irDUType, tagType, payloadType);
+                    }
+                    else {
+                        this.irDUType = structOf(new[] { tagField });
+                        this.storageScheme = Constructs.DUStorageScheme.NewWithoutPayload(this.irDUType);
+                    }
+                }
+                this.tryDiscriminatedUnion = Microsoft.FSharp.Core.FSharpOption<Constructs.IRDiscriminatedUnionType>.Some(this);
+                this.initializationState = 1;
+            }
             public static string TagFieldName {
                 get {
                     // Static field names are only valid once the type's static initialization has

@@ -48,7 +48,7 @@ namespace Alea
                         // Field CLR types come from the reflected properties in declaration order.
                         // They must line up with the case struct's fields for the marshalled
                         // values to fit MakeUnion.
-                        fieldTypes = Array.ConvertAll(caseInfo.sizedFieldInfoArray, field => field.reflectedProperty.PropertyType);
+                        fieldTypes = System.Array.ConvertAll(caseInfo.sizedFieldInfoArray, field => field.reflectedProperty.PropertyType);
                         fieldValues = caseStruct.MarshalOfUnmanaged(ctx, fieldTypes, payloadBuffer, marshal);
                         return FSharpValue.MakeUnion(caseInfo.unionCaseInfo, fieldValues, null);
                     }
@@ -61,7 +61,7 @@ namespace Alea
                         var singleCase = (DUStorageScheme.SingleCaseWithFields)scheme;
                         IRStructType caseStruct = singleCase.irDUType.Struct;
                         caseInfo = caseInfos[Licensing.EmbeddedData.ReadInt32(121483)];
-                        fieldTypes = Array.ConvertAll(caseInfo.sizedFieldInfoArray, field => field.reflectedProperty.PropertyType);
+                        fieldTypes = System.Array.ConvertAll(caseInfo.sizedFieldInfoArray, field => field.reflectedProperty.PropertyType);
                         // With a single case there is no tag, so the case's fields start at the
                         // buffer itself rather than at an offset.
                         fieldValues = caseStruct.MarshalOfUnmanaged(ctx, fieldTypes, buffer, marshal);
@@ -337,7 +337,7 @@ namespace Alea
                 IntPtr constDIType;
                 if (IsConst)
                 {
-                    constDIType = LLVMInterop.DIBuilderCreateQualifiedType.Value.Invoke(diBuilder.LLVM, (uint)Licensing.EmbeddedData.ReadInt32(121739), pointerDIType);
+                    constDIType = LLVMInterop.DIBuilderCreateQualifiedType.Value.Invoke(diBuilder.LLVM, pointerDIType, (uint)Licensing.EmbeddedData.ReadInt32(121739));
                 }
                 else
                 {
@@ -345,7 +345,7 @@ namespace Alea
                 }
                 if (IsVolatile)
                 {
-                    return LLVMInterop.DIBuilderCreateQualifiedType.Value.Invoke(diBuilder.LLVM, (uint)Licensing.EmbeddedData.ReadInt32(121743), constDIType);
+                    return LLVMInterop.DIBuilderCreateQualifiedType.Value.Invoke(diBuilder.LLVM, constDIType, (uint)Licensing.EmbeddedData.ReadInt32(121743));
                 }
                 return constDIType;
             }

@@ -348,6 +348,14 @@ namespace Alea
 
             internal int InitState;
 
+            public IRLambdaValue(IRType lambdaType, FSharpFunc<FSharpList<FSharpList<IRValue>>, IRValue> apply)
+            {
+                this.apply = apply;
+                this.tryType = FSharpOption<IRType>.Some(lambdaType);
+                this.tryLambda = FSharpOption<IRLambdaValue>.Some(this);
+                this.InitState = 1;
+            }
+
             public FSharpFunc<FSharpList<FSharpList<IRValue>>, IRValue> Apply
             {
                 get
@@ -433,6 +441,33 @@ namespace Alea
             internal FSharpOption<IRValue> dereferenceCache;
 
             internal int InitStage;
+
+            /// <summary>
+            /// basePointer points level loads away from the value; the value's type is the
+            /// pointee reached through as many pointer types.
+            /// </summary>
+            public IRReferenceValue(IRValue basePointer, int level, FSharpFunc<IRValue, IRValue> load)
+            {
+                this.basePointer = basePointer;
+                this.level = level;
+                this.load = load;
+                this.basePointerType = basePointer.Type.Pointer;
+                var type = basePointer.Type;
+                for (var i = 0; i < level; i++)
+                    type = type.Pointer.PointeeType;
+                this.tryType = FSharpOption<IRType>.Some(type);
+                this.tryReference = FSharpOption<IRReferenceValue>.Some(this);
+                this.dereferenceCache = null;
+                this.InitStage = 1;
+            }
+
+            /// <summary>The pointer to the value: level - 1 loads from the base pointer.</summary>
+            internal IRValue MakePointer(int level, IRValue pointer)
+            {
+                for (var i = 1; i < level; i++)
+                    pointer = load.Invoke(pointer);
+                return pointer;
+            }
 
             public IRValue BasePointer
             {
@@ -625,6 +660,38 @@ namespace Alea
             /// null name throws ArgumentNullException.
             /// </summary>
             internal Dictionary<string, object> bag;
+
+            internal IRValue()
+            {
+                this.Properties3 = IRValueProperties.Default;
+                this.bag = new Dictionary<string, object>();
+            }
+
+            /// <summary>A value known by its type only, with no LLVM value (yet).</summary>
+            public IRValue(IRType irType) : this(irType, IRValueProperties.Default)
+            {
+            }
+
+            public IRValue(IRType irType, IRValueProperties properties) : this()
+            {
+                this.tryType = FSharpOption<IRType>.Some(irType);
+                this.Properties3 = properties;
+            }
+
+            public IRValue(nint llvm, IRType irType) : this(llvm, irType, IRValueProperties.Default)
+            {
+            }
+
+            public IRValue(nint llvm, IRType irType, IRValueProperties properties)
+                : this(Microsoft.FSharp.Control.LazyExtensions.CreateFromValue(llvm), irType, properties)
+            {
+            }
+
+            /// <summary>The LLVM value is made on the first read of LLVM.</summary>
+            public IRValue(Lazy<nint> llvm, IRType irType, IRValueProperties properties) : this(irType, properties)
+            {
+                this.tryLLVM = FSharpOption<Lazy<nint>>.Some(llvm);
+            }
 
             public void SetBagItem(string name, object item)
             {

@@ -45,7 +45,7 @@ namespace Alea
             // The length passed is the count of UTF-16 chars, which equals the byte length only
             // for ASCII names.
             uint len = (uint)name.Length;
-            return LLVMInterop.StructCreateNamed.Value.Invoke(ty.irContext.LLVM, name, len);
+            return LLVMInterop.MDStringInContext.Value.Invoke(ty.irContext.LLVM, name, len);
         }
 
         internal static IntPtr ConstantStructFromUint(IRStructType ty, uint buildingParam)
@@ -66,7 +66,7 @@ namespace Alea
         internal static IntPtr CreateUnionNamedString(IRUnionType ty, string name)
         {
             uint len = (uint)name.Length;
-            return LLVMInterop.StructCreateNamed.Value.Invoke(ty.irContext.LLVM, name, len);
+            return LLVMInterop.MDStringInContext.Value.Invoke(ty.irContext.LLVM, name, len);
         }
 
         internal static IntPtr ConstantUnionFromUint(IRUnionType ty, uint buildingParam)
@@ -283,6 +283,17 @@ namespace Alea
         internal static FSharpFunc<FSharpFunc<T, string>, FSharpFunc<IEnumerable<T>, string[]>> CreateSplitFormatter<T>(FSharpOption<string> kernelModuleName)
         {
             return new SplitFormatter<T>(kernelModuleName);
+        }
+
+        /// <summary>
+        /// Describes the element at index of a constant array; the index type is not needed to
+        /// read a constant aggregate, which takes its indices as plain numbers.
+        /// </summary>
+        internal static unsafe string DescribeArrayElement(IRValue _this, IntPtr arrayLLVM, IRType indexType, IRType elementType, int index)
+        {
+            var position = (uint)index;
+            var element = LLVMInterop.ConstExtractValue.Value.Invoke(arrayLLVM, (IntPtr)(&position), 1u);
+            return _this.DescribeValue(element, null, elementType);
         }
 
         internal static string DescribeStructField(IRValue _this, IntPtr refValueIRTypeOptionLLVM, IRType vty, IRStructFieldInfo field)

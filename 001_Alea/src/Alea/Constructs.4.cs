@@ -176,6 +176,12 @@ namespace Alea
         [Serializable]
         public class IRContext : DisposableLLVMObject 
         {
+            /// <summary>None makes a context that lays out types without LLVM.</summary>
+            public IRContext(FSharpOption<IntPtr> tryLLVM)
+            {
+                this.tryLLVM = tryLLVM;
+            }
+
             public override string ToString() { return string.Format("IRContext[{0}]", base.ToString()); }
 
             public override void Dispose(bool disposing)
@@ -192,6 +198,11 @@ namespace Alea
         [Serializable]
         public class IRModule : DisposableLLVMObject
         {
+            public IRModule(IRContext irContext, string moduleName)
+            {
+                this.tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new ModuleCreator(moduleName), irContext.TryLLVM);
+            }
+
             public void SetDataLayout(string dataLayout)
             {
                 var self = this;
@@ -233,6 +244,11 @@ namespace Alea
         [Serializable]
         public class IRBuilder : DisposableLLVMObject
         {
+            public IRBuilder(IRContext irContext)
+            {
+                this.tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new ContextValueGetter1(), irContext.TryLLVM);
+            }
+
             public override string ToString() { return string.Format("IRBuilder[{0}]", base.ToString()); }
 
             public override void Dispose(bool disposing)
@@ -246,6 +262,11 @@ namespace Alea
         [Serializable]
         public class DIBuilder : DisposableLLVMObject
         {
+            public DIBuilder(IRModule irModule)
+            {
+                this.tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new ModuleHandleGetter(), irModule.TryLLVM);
+            }
+
             public override string ToString() { return string.Format("IRDIBuilder[{0}]", base.ToString()); }
 
             public override void Dispose(bool disposing)

@@ -95,6 +95,71 @@ namespace Alea
             internal FSharpOption<IRUnionType> tryUnion;
             internal int initLevel;
 
+            /// <summary>
+            /// Every field starts at offset 0; the largest field is the data the union is stored
+            /// as, and padding rounds its size up to the union's alignment. A layout with problems
+            /// throws.
+            /// </summary>
+            public IRUnionType(IRContext irContext, IRStructOrUnionBuildingParam param, FSharpOption<IRRefTypeHint> refTypeHint)
+            {
+                base.irContext = irContext;
+                this.irContext = irContext;
+                this.tryRefTypeHint = refTypeHint;
+                var fields = param.Fields;
+                var n = fields.Length;
+                packed = param.AlignmentKind.IsPacked;
+                fieldNames = new string[n];
+                fieldTypes = new IRType[n];
+                fieldOffsets = new int[n];
+                unionAlignment = 1;
+                unionNaturalAlignment = 1;
+                for (var i = 0; i < n; i++)
+                {
+                    fieldNames[i] = fields[i].Item1;
+                    fieldTypes[i] = fields[i].Item2;
+                    var sizeInfo = fieldTypes[i].SizeInfo;
+                    unionAlignment = Math.Max(unionAlignment, packed ? 1 : sizeInfo.Alignment);
+                    unionNaturalAlignment = Math.Max(unionNaturalAlignment, sizeInfo.NaturalAlignment);
+                    if (dataFieldType == null || sizeInfo.Size > dataSize)
+                    {
+                        dataFieldType = fieldTypes[i];
+                        dataSize = sizeInfo.Size;
+                    }
+                }
+                if (n == 0)
+                    PrintfModule.PrintFormatToStringThen(new FailWithTypeIntTupleFunc(), new PrintfFormat<Tuple<IRType, int>, Unit, string, Tuple<IRType, int>>("union without fields"));
+                if (param.AlignmentKind.IsSpecified)
+                    unionAlignment = ((IRStructOrUnionAlignmentKind.Specified)param.AlignmentKind).item;
+                unionSize = (dataSize + unionAlignment - 1) / unionAlignment * unionAlignment;
+                paddingSize = unionSize - dataSize;
+                fieldInfos = ArrayModule.Map2(new UnionFieldInfoFactory(), fieldNames, fieldTypes);
+                fieldInfoDict = MapModule.Empty<string, IRUnionFieldInfo>();
+                for (var i = 0; i < n; i++)
+                    fieldInfoDict = fieldInfoDict.Add(fieldNames[i], fieldInfos[i]);
+                tryLLVM = OptionModule.Map<nint, nint>(FSharpFunc<nint, nint>.FromConverter(llvmContext =>
+                {
+                    var data = dataFieldType.StorageLLVM;
+                    var slots = paddingSize > 0
+                        ? new IntPtr[] { data, LLVMInterop.ArrayType.Value.Invoke(LLVMInterop.Int8TypeInContext.Value.Invoke(llvmContext), (uint)paddingSize) }
+                        : new IntPtr[] { data };
+                    return LLVMInterop.LLVMStructTypeInContextEx(llvmContext, slots, packed ? 1 : 0);
+                }), irContext.TryLLVM);
+                trySizeInfo = FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(unionSize, unionNaturalAlignment, unionAlignment));
+                tryUnion = FSharpOption<IRUnionType>.Some(this);
+                initLevel = 3;
+                var problems = CheckLayout();
+                if (problems.Length > 0)
+                    throw new Exception(string.Join(Environment.NewLine, problems));
+            }
+
+            /// <summary>The debug member of a field: it lies at offset 0 of the union.</summary>
+            private static IntPtr DIVisitMemberDecl(DIBuilder diBuilder, DITypeBuildHelper diHelper, IntPtr scope, IRUnionFieldInfo fieldInfo)
+            {
+                var fieldType = fieldInfo.fieldType;
+                return LLVMInterop.DIBuilderCreateMemberType.Value.Invoke(diBuilder.LLVM, IntPtr.Zero, fieldInfo.fieldName, scope, 0u,
+                    (ulong)(fieldType.Size * 8), (ulong)(fieldType.Alignment * 8), 0ul, 0u, fieldType.GetOrCreateDIType(diBuilder, diHelper));
+            }
+
             public FSharpMap<string, IRUnionFieldInfo> FieldInfoDict
             {
                 get

@@ -348,6 +348,98 @@ namespace Alea
             /// </summary>
             internal int initStage;
 
+            /// <summary>
+            /// Lays the fields out: each field's offset comes from the layout hint, or is the end
+            /// of the field before it rounded up to its own alignment (the struct's alignment
+            /// closes the last). The slots are the fields with an explicit padding slot wherever
+            /// the padding differs from what natural alignment gives. A layout with problems
+            /// throws.
+            /// </summary>
+            public IRStructType(IRContext irContext, IRStructOrUnionBuildingParam param, FSharpOption<IRRefTypeHint> refTypeHint)
+            {
+                base.irContext = irContext;
+                this.irContext = irContext;
+                this.param = param;
+                this.tryRefTypeHint = refTypeHint;
+                var fields = param.Fields;
+                var n = fields.Length;
+                this.packed = param.AlignmentKind.IsPacked;
+                this.fieldNames = new string[n];
+                this.fieldTypes = new IRType[n];
+                var sizes = new int[n];
+                var alignments = new int[n];
+                var naturalAlignments = new int[n];
+                this.structAlignment = 1;
+                this.structNaturalAlignment = 1;
+                for (var i = 0; i < n; i++)
+                {
+                    this.fieldNames[i] = fields[i].Item1;
+                    this.fieldTypes[i] = fields[i].Item2;
+                    var sizeInfo = this.fieldTypes[i].SizeInfo;
+                    sizes[i] = sizeInfo.Size;
+                    naturalAlignments[i] = sizeInfo.NaturalAlignment;
+                    alignments[i] = this.packed ? 1 : sizeInfo.Alignment;
+                    this.structAlignment = Math.Max(this.structAlignment, alignments[i]);
+                    this.structNaturalAlignment = Math.Max(this.structNaturalAlignment, naturalAlignments[i]);
+                }
+                if (param.AlignmentKind.IsSpecified)
+                    this.structAlignment = ((IRStructOrUnionAlignmentKind.Specified)param.AlignmentKind).item;
+                Func<int[], int, int, int> next = (values, i, last) => i == n - 1 ? last : values[i + 1];
+                Func<int, int, int> alignUp = (offset, alignment) => (offset + alignment - 1) / alignment * alignment;
+                int[] offsets;
+                if (param.LayoutHint != null)
+                {
+                    offsets = param.LayoutHint.Value.FieldOffsets;
+                    this.structSize = param.LayoutHint.Value.StructSize;
+                }
+                else
+                {
+                    offsets = new int[n];
+                    var offset = 0;
+                    for (var i = 0; i < n; i++)
+                    {
+                        offsets[i] = offset;
+                        offset = alignUp(offset + sizes[i], next(alignments, i, this.structAlignment));
+                    }
+                    this.structSize = offset;
+                }
+                this.fieldLayouts = new IRStructFieldLayout[n];
+                for (var i = 0; i < n; i++)
+                {
+                    var nextOffset = next(offsets, i, this.structSize);
+                    var nextNaturalAlignment = next(naturalAlignments, i, this.structNaturalAlignment);
+                    this.fieldLayouts[i] = new IRStructFieldLayout(sizes[i], offsets[i], nextOffset, nextOffset - sizes[i] - offsets[i],
+                        alignUp(offsets[i] + sizes[i], nextNaturalAlignment) - sizes[i] - offsets[i],
+                        alignments[i], next(alignments, i, this.structAlignment), naturalAlignments[i], nextNaturalAlignment);
+                }
+                var slots = new List<IRStructFieldSlot>();
+                for (var i = 0; i < n; i++)
+                {
+                    var layout = this.fieldLayouts[i];
+                    if (i == 0 && layout.OffsetBytes != 0)
+                        slots.Add(IRStructFieldSlot.NewPadding(layout.OffsetBytes));
+                    slots.Add(IRStructFieldSlot.NewField(i, this.fieldNames[i], this.fieldTypes[i]));
+                    if (layout.PaddingBytes != layout.NaturalPaddingBytes)
+                        slots.Add(IRStructFieldSlot.NewPadding(layout.PaddingBytes));
+                }
+                this.fieldSlots = slots.ToArray();
+                this.hasTailPadding = this.fieldSlots.Length > 0 && this.fieldSlots[this.fieldSlots.Length - 1].IsPadding;
+                this.fieldSlotsWithoutTailPadding = this.hasTailPadding ? ArrayModule.Take(this.fieldSlots.Length - 1, this.fieldSlots) : this.fieldSlots;
+                this.fieldInfos = ArrayModule.SortBy(new FieldInfoIndexSelector(), ArrayModule.Choose(new FieldSlotToInfoMapper(),
+                    ArrayModule.MapIndexed(new IndexSlotPairFactory(), this.fieldSlots)));
+                this.fieldInfoDict = MapModule.Empty<string, IRStructFieldInfo>();
+                foreach (var fieldInfo in this.fieldInfos)
+                    this.fieldInfoDict = this.fieldInfoDict.Add(fieldInfo.name2, fieldInfo);
+                this.tryLLVM = OptionModule.Map<nint, nint>(new StructLlvmTypeBuilder(this), irContext.TryLLVM);
+                this.tryLLVMWithoutTailPadding = OptionModule.Map<nint, nint>(new TaillessStructLlvmTypeBuilder(this), irContext.TryLLVM);
+                this.trySizeInfo = FSharpOption<IRTypeSizeInfo>.Some(new IRTypeSizeInfo(this.structSize, this.structNaturalAlignment, this.structAlignment));
+                this.tryStruct = FSharpOption<IRStructType>.Some(this);
+                this.initStage = 1;
+                this.errors = n > 0 ? this.GetLayoutProblems() : new string[0];
+                if (this.errors.Length > 0)
+                    throw new Exception(string.Join(Environment.NewLine, this.errors));
+            }
+
             public IRStructOrUnionBuildingParam Param
             {
                 get

@@ -15,5 +15,18 @@ namespace Alea {
         /// A HashSet keeps each symbol name only once, so adding a duplicate has no effect.
         /// </summary>
         internal HashSet<string> symbols;
+
+        public DIScope(IntPtr diScope, string filepath)
+        {
+            this.diScope = diScope;
+            this.filepath = filepath;
+            this.symbols = new HashSet<string>();
+        }
+
+        /// <summary>Records a name that has a debug entry in this scope.</summary>
+        public void AddSymbol(string name)
+        {
+            symbols.Add(name);
+        }
     }
 }

@@ -23,7 +23,7 @@ namespace Alea
 		/// </summary>
 		public static string Define(IRModuleBuildingContext ctx, AddressSpace addressSpace, System.Type elementType, int length)
 		{
-			var baseName = ctx.IRGlobalVariableNameBuilder.Global(NameSchema.Auto);
+			var baseName = ctx.IRGlobalVariableNameBuilder.Build(NameSchema.Auto);
 			TypeQualifier qualifier;
 			switch (addressSpace.Tag)
 			{

@@ -21,7 +21,7 @@ namespace Alea
 		/// </summary>
 		public static string Define(IRModuleBuildingContext ctx, AddressSpace addressSpace, System.Type valueType, Microsoft.FSharp.Core.FSharpOption<object> clrInitValue)
 		{
-			var baseName = ctx.IRGlobalVariableNameBuilder.Global(NameSchema.Auto);
+			var baseName = ctx.IRGlobalVariableNameBuilder.Build(NameSchema.Auto);
 			TypeQualifier qualifier;
 			switch (addressSpace.Tag)
 			{

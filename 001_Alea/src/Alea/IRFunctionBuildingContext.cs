@@ -442,4 +442,30 @@ namespace Alea
             throw new Exception("Quotation source location expr not available.");
         }
     }
+
+    /// <summary>
+    /// What a kernel keeps of the function it was built from: how its parameters are tracked and
+    /// the cache and shared memory configurations it asks for.
+    /// </summary>
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    public class IRFunctionAttributes
+    {
+        internal ParamTrackerEntry[] paramTracker;
+        internal FSharpOption<CacheConfig> cacheConfigOpt;
+        internal FSharpOption<SharedMemConfig> sharedMemConfigOpt;
+
+        public IRFunctionAttributes(ParamTrackerEntry[] paramTracker, FSharpOption<CacheConfig> cacheConfigOpt, FSharpOption<SharedMemConfig> sharedMemConfigOpt)
+        {
+            this.paramTracker = paramTracker;
+            this.cacheConfigOpt = cacheConfigOpt;
+            this.sharedMemConfigOpt = sharedMemConfigOpt;
+        }
+
+        public ParamTrackerEntry[] ParamTracker => this.paramTracker;
+
+        public FSharpOption<CacheConfig> CacheConfigOpt => this.cacheConfigOpt;
+
+        public FSharpOption<SharedMemConfig> SharedMemConfigOpt => this.sharedMemConfigOpt;
+    }
 }

@@ -67,6 +67,17 @@ namespace Alea
 
             internal FSharpOption<IRFunctionType> tryFunction;
 
+            public IRFunctionType(IRContext irContext, IRFunctionParamSlot returnSlot, FSharpList<IRFunctionParamSlot> paramSlots)
+            {
+                base.irContext = irContext;
+                this.irContext = irContext;
+                this.returnSlot = returnSlot;
+                this.paramSlots = paramSlots;
+                this.numParams = new Lazy<int>(() => paramSlots.Length);
+                this.tryLLVM = OptionModule.Map<IntPtr, IntPtr>(new FunctionLlvmTypeBuilder(this), irContext.TryLLVM);
+                this.tryFunction = FSharpOption<IRFunctionType>.Some(this);
+            }
+
             public IRFunctionParamSlot ReturnSlot
             {
                 get { return this.returnSlot; }
@@ -132,6 +143,15 @@ namespace Alea
             internal FSharpOption<IRType> inputType;
 
             internal FSharpOption<IRLambdaType> tryLambda;
+
+            /// <summary>Input and output are None while the signature is not known.</summary>
+            public IRLambdaType(IRContext irContext, FSharpOption<IRType> inputType, FSharpOption<IRType> outputType)
+            {
+                this.irContext = irContext;
+                this.inputType = inputType;
+                this.outputType = outputType;
+                this.tryLambda = FSharpOption<IRLambdaType>.Some(this);
+            }
 
             public IRType InputType
             {
@@ -199,6 +219,13 @@ namespace Alea
 
             internal FSharpOption<IRCLRObjectType> tryCLRObject;
 
+            public IRCLRObjectType(IRContext irContext, Type clrType)
+            {
+                this.irContext = irContext;
+                this.clrType = clrType;
+                this.tryCLRObject = FSharpOption<IRCLRObjectType>.Some(this);
+            }
+
             public Type CLRType
             {
                 get { return this.clrType; }
@@ -235,6 +262,15 @@ namespace Alea
             internal IRType impl;
 
             internal IRTypeStaticInfo staticTypeInfo;
+
+            /// <summary>Stands for impl, with the static info of the object it was built for.</summary>
+            public IRDynamicType(IRType impl, IRTypeStaticInfo staticTypeInfo)
+            {
+                this.irContext = impl.IRContext;
+                this.impl = impl;
+                this.staticTypeInfo = staticTypeInfo;
+                this.staticInfo = staticTypeInfo;
+            }
 
             public override FSharpOption<IntPtr> TryLLVM
             {

@@ -26,7 +26,7 @@ namespace Alea
         /// </summary>
         public static string Define(IRModuleBuildingContext ctx, Type elementType)
         {
-            var name = ctx.IRGlobalVariableNameBuilder.NextName(NameSchema.Auto);
+            var name = ctx.IRGlobalVariableNameBuilder.Build(NameSchema.Auto);
 
             var sourceLocation = "TextureRefSymbol.Define(" + name + ", " + elementType.ToString() + ")";
 

@@ -1644,7 +1644,7 @@ public override KernelSymbol<T> Invoke(Alea.IRModuleBuildingContext ctx) {
 Type functionType = typeof(T);
 string name;
 Alea.NameSchema nameSchema = Alea.NameSchema.Auto;
-name = ctx.IRKernelFunctionNameBuilder.cb0cba01116abfa5640866045f3615364(nameSchema);
+name = ctx.IRKernelFunctionNameBuilder.Build(nameSchema);
 Alea.IRFunctionBuildingContext functionContext = new Alea.IRFunctionBuildingContext(ctx, name);
 ctx.PushIRResourceBuildingContext(functionContext);
 Alea.SourceLocation location;
@@ -1707,7 +1707,7 @@ public override FunctionSymbol<T> Invoke(Alea.IRModuleBuildingContext ctx) {
 Type functionType = typeof(T);
 string name;
 Alea.NameSchema nameSchema = Alea.NameSchema.Auto;
-name = ctx.IRDeviceFunctionNameBuilder.cb0cba01116abfa5640866045f3615364(nameSchema);
+name = ctx.IRDeviceFunctionNameBuilder.Build(nameSchema);
 Alea.IRFunctionBuildingContext functionContext = new Alea.IRFunctionBuildingContext(ctx, name);
 ctx.PushIRResourceBuildingContext(functionContext);
 Alea.SourceLocation location;
