@@ -762,6 +762,24 @@ namespace Alea
             /// it points to contain this same instance.
             /// </summary>
             internal IRType impl;
+
+            internal FSharpOption<IRSelfReferenceType> trySelfReference;
+
+            /// <summary>Stands in a struct's field for the struct itself; impl is what it is stored as.</summary>
+            public IRSelfReferenceType(IRType impl)
+            {
+                this.irContext = impl.IRContext;
+                this.impl = impl;
+                this.trySelfReference = FSharpOption<IRSelfReferenceType>.Some(this);
+            }
+
+            public override FSharpOption<IntPtr> TryLLVM => impl.TryLLVM;
+
+            public override FSharpOption<IRTypeSizeInfo> TrySizeInfo => impl.TrySizeInfo;
+
+            public override bool IsValType => impl.IsValType;
+
+            public override FSharpOption<IRSelfReferenceType> TrySelfReference => trySelfReference;
         }
     }
 }

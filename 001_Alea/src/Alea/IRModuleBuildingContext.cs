@@ -745,4 +745,22 @@ namespace Alea
 
         public string Name => this.name;
     }
+
+    /// <summary>
+    /// A part of a GPU module (a kernel, a function, a global) not yet built: BuildFunction builds
+    /// it in the module building context it is given.
+    /// </summary>
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    public class Template<T>
+    {
+        internal FSharpFunc<IRModuleBuildingContext, T> buildFunction;
+
+        public Template(FSharpFunc<IRModuleBuildingContext, T> buildFunction)
+        {
+            this.buildFunction = buildFunction;
+        }
+
+        public FSharpFunc<IRModuleBuildingContext, T> BuildFunction => this.buildFunction;
+    }
 }
