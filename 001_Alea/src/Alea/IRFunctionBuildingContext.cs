@@ -274,7 +274,7 @@ namespace Alea
                 var topScope = top.Value;
                 // The new lexical block is nested under the current top scope and starts at the
                 // quotation's start line.
-                var lbScope = LLVMInterop.LLVMDIBuilderCreateLexicalBlock(
+                var lbScope = LLVMInterop.DIBuilderCreateLexicalBlock.Value.Invoke(
                         this.moduleContext.DIBuilder.LLVM,
                         topScope.diScope,
                         file,
@@ -441,5 +441,31 @@ namespace Alea
             }
             throw new Exception("Quotation source location expr not available.");
         }
+    }
+
+    /// <summary>
+    /// What a kernel keeps of the function it was built from: how its parameters are tracked and
+    /// the cache and shared memory configurations it asks for.
+    /// </summary>
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    public class IRFunctionAttributes
+    {
+        internal ParamTrackerEntry[] paramTracker;
+        internal FSharpOption<CacheConfig> cacheConfigOpt;
+        internal FSharpOption<SharedMemConfig> sharedMemConfigOpt;
+
+        public IRFunctionAttributes(ParamTrackerEntry[] paramTracker, FSharpOption<CacheConfig> cacheConfigOpt, FSharpOption<SharedMemConfig> sharedMemConfigOpt)
+        {
+            this.paramTracker = paramTracker;
+            this.cacheConfigOpt = cacheConfigOpt;
+            this.sharedMemConfigOpt = sharedMemConfigOpt;
+        }
+
+        public ParamTrackerEntry[] ParamTracker => this.paramTracker;
+
+        public FSharpOption<CacheConfig> CacheConfigOpt => this.cacheConfigOpt;
+
+        public FSharpOption<SharedMemConfig> SharedMemConfigOpt => this.sharedMemConfigOpt;
     }
 }
