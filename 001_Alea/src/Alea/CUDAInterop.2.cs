@@ -20,7 +20,7 @@ namespace Alea
         // The getter adds no logic of its own and only passes through the field, so any binding
         // behaviour has to be changed in CudaDriverBindings.
         get {
-          return Licensing.CudaDriverBindings.cb01bbb18a88866da4dfedc8a5621f417;
+          return Licensing.CudaDriverBindings.CudaFunc4ArgLoaderGLazy;
         }
     }
 
@@ -32,7 +32,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHHH2
     {
         get {
-          return Licensing.CudaDriverBindings.c34765377441697be0e56b0d3a37dc062;
+          return Licensing.CudaDriverBindings.CudaFunc4ArgLoaderHLazy;
         }
     }
 
@@ -44,7 +44,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHHHH
     {
         get {
-          return Licensing.CudaDriverBindings.c9ba4d54cc507cfdf271968c6e255c529;
+          return Licensing.CudaDriverBindings.CudaFunc5ArgLoaderCLazy;
         }
     }
 
@@ -56,7 +56,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHHHH2
     {
         get {
-          return Licensing.CudaDriverBindings.c95a7b3c58098f14dc2088848e36cbfc7;
+          return Licensing.CudaDriverBindings.CudaFunc5ArgLoaderDLazy;
         }
     }
 
@@ -68,7 +68,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH
     {
         get {
-          return Licensing.CudaDriverBindings.c2b6d3cee0de197bc6914fb1e9fcb4498;
+          return Licensing.CudaDriverBindings.IntPtrPairLoaderOneLazy;
         }
     }
 
@@ -76,7 +76,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH2
     {
         get {
-          return Licensing.CudaDriverBindings.cf573cd57fdcb8703d31fa5c06a035819;
+          return Licensing.CudaDriverBindings.IntPtrPairLoaderTwoLazy;
         }
     }
 
@@ -84,7 +84,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH3
     {
         get {
-          return Licensing.CudaDriverBindings.cdc5eb1515a93a1c0f36ce2461908389e;
+          return Licensing.CudaDriverBindings.IntPtrPairLoaderThreeLazy;
         }
     }
 
@@ -97,7 +97,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, byte, IntPtr, CUDAInterop.cudaError_enum>> InvokeHBH
     {
         get {
-          return Licensing.CudaDriverBindings.ca1836d2667104039a0643e564941b5dd;
+          return Licensing.CudaDriverBindings.IntPtrByteIntPtrLoaderLazy;
         }
     }
 
@@ -105,7 +105,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, ushort, IntPtr, CUDAInterop.cudaError_enum>> InvokeHSH
     {
         get {
-          return Licensing.CudaDriverBindings.cf61e2cf284205b7dc352eb00b5f46d7e;
+          return Licensing.CudaDriverBindings.IntPtrUShortIntPtrLoaderLazy;
         }
     }
 
@@ -113,7 +113,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, uint, IntPtr, CUDAInterop.cudaError_enum>> InvokeHUH
     {
         get {
-          return Licensing.CudaDriverBindings.c11fc2011a2b6c53a9120d5c9bbd7b2a9;
+          return Licensing.CudaDriverBindings.IntPtrUIntIntPtrLoaderLazy;
         }
     }
 
@@ -125,7 +125,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, byte, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHBHH
     {
         get {
-          return Licensing.CudaDriverBindings.c002e1bd7f313b4eb26dc4f9791dde54b;
+          return Licensing.CudaDriverBindings.TwoIntPtrByteTwoIntPtrLoaderLazy;
         }
     }
 
@@ -133,7 +133,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, ushort, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHSHH
     {
         get {
-          return Licensing.CudaDriverBindings.c0e625f5279ea55e8d8e18b228a2a53b9;
+          return Licensing.CudaDriverBindings.TwoIntPtrUShortTwoIntPtrLoaderLazy;
         }
     }
 
@@ -141,7 +141,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, uint, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHUHH
     {
         get {
-          return Licensing.CudaDriverBindings.c17d18f0d77e8398d9213959f32921d33;
+          return Licensing.CudaDriverBindings.TwoIntPtrUIntTwoIntPtrLoaderLazy;
         }
     }
 
@@ -152,7 +152,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, byte, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHBHH
     {
         get {
-          return Licensing.CudaDriverBindings.cbecbe9a327349e47b5a314a98aefdf74;
+          return Licensing.CudaDriverBindings.IntPtrByteTwoIntPtrLoaderLazy;
         }
     }
 
@@ -160,7 +160,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, ushort, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHSHH
     {
         get {
-          return Licensing.CudaDriverBindings.c9055d99853c7f5caa2bd0daa7db73e75;
+          return Licensing.CudaDriverBindings.IntPtrUShortTwoIntPtrLoaderLazy;
         }
     }
 
@@ -168,7 +168,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, uint, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHUHH
     {
         get {
-          return Licensing.CudaDriverBindings.c21af8f1b2f8106d62695ff6d927cc830;
+          return Licensing.CudaDriverBindings.IntPtrUIntTwoIntPtrLoaderLazy;
         }
     }
 
@@ -180,7 +180,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, byte, IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHBHHH
     {
         get {
-          return Licensing.CudaDriverBindings.c1b4aaf6721cee22fac34eb045f8f2669;
+          return Licensing.CudaDriverBindings.TwoIntPtrByteThreeIntPtrLoaderLazy;
         }
     }
 
@@ -188,7 +188,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, ushort, IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHSHHH
     {
         get {
-          return Licensing.CudaDriverBindings.cfbbfc82a73323bfa02ffa8223d14ec88;
+          return Licensing.CudaDriverBindings.TwoIntPtrUShortThreeIntPtrLoaderLazy;
         }
     }
 
@@ -196,7 +196,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, uint, IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHUHHH
     {
         get {
-          return Licensing.CudaDriverBindings.c09190a6212058a0c08958f5bd7ced3c5;
+          return Licensing.CudaDriverBindings.TwoIntPtrUIntThreeIntPtrLoaderLazy;
         }
     }
 
@@ -204,7 +204,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH4
     {
         get {
-          return Licensing.CudaDriverBindings.ca33b665d24e3fd548a47dd4dad982b3b;
+          return Licensing.CudaDriverBindings.IntPtrPairLoaderFourLazy;
         }
     }
 
@@ -212,7 +212,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH5
     {
         get {
-          return Licensing.CudaDriverBindings.c774a1f19e91718633a1356b5b3895900;
+          return Licensing.CudaDriverBindings.IntPtrPairLoaderFiveLazy;
         }
     }
 
@@ -224,7 +224,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.cudaError_enum>> InvokeH
     {
         get {
-          return Licensing.CudaDriverBindings.cfa7aef69e6a406b265ec1b26c4698f41;
+          return Licensing.CudaDriverBindings.SingleIntPtrLoaderLazy;
         }
     }
 
@@ -232,7 +232,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH6
     {
         get {
-          return Licensing.CudaDriverBindings.c20ba5fc1b3c3baaabe34c652d66b0cd5;
+          return Licensing.CudaDriverBindings.IntPtrPairLoaderSixLazy;
         }
     }
 
@@ -240,7 +240,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH7
     {
         get {
-          return Licensing.CudaDriverBindings.c8e8330950e88af0113f010d2d26df606;
+          return Licensing.CudaDriverBindings.IntPtrPairLoaderSevenLazy;
         }
     }
 
@@ -252,7 +252,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHHU
     {
         get {
-          return Licensing.CudaDriverBindings.c213da76f8df67b9f96028fb0ac5c3878;
+          return Licensing.CudaDriverBindings.IntPtrPairUIntLoaderLazy;
         }
     }
 
@@ -260,7 +260,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHHU2
     {
         get {
-          return Licensing.CudaDriverBindings.c0bed33661948835dc3d8c72c704c9b3a;
+          return Licensing.CudaDriverBindings.PointerPointerUintLoaderBLazy;
         }
     }
 
@@ -268,7 +268,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.cudaError_enum>> InvokeH2
     {
         get {
-          return Licensing.CudaDriverBindings.cab3de97c09f463f913b5368bcf5b2967;
+          return Licensing.CudaDriverBindings.PointerLoaderALazy;
         }
     }
 
@@ -280,7 +280,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.CUpointer_attribute_enum, IntPtr, CUDAInterop.cudaError_enum>> InvokeHAttrH
     {
         get {
-          return Licensing.CudaDriverBindings.c7e06e38a53b89dd9964add40eb9a4ceb;
+          return Licensing.CudaDriverBindings.PointerAttributeLoaderALazy;
         }
     }
 
@@ -291,7 +291,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.CUpointer_attribute_enum, IntPtr, CUDAInterop.cudaError_enum>> InvokeHAttrH2
     {
         get {
-          return Licensing.CudaDriverBindings.ce2baa3ccaad2c4d032004ca0a9496ded;
+          return Licensing.CudaDriverBindings.PointerAttributeLoaderBLazy;
         }
     }
 
@@ -299,7 +299,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHU
     {
         get {
-          return Licensing.CudaDriverBindings.c5ecbcf3e5a93eed9724f1c2827f44992;
+          return Licensing.CudaDriverBindings.PointerUintLoaderLazy;
         }
     }
 
@@ -311,7 +311,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, uint, int, CUDAInterop.cudaError_enum>> InvokeHUI
     {
         get {
-          return Licensing.CudaDriverBindings.c07bf696f718d8f04b54adeb55f4ae508;
+          return Licensing.CudaDriverBindings.PointerUintIntLoaderLazy;
         }
     }
 
@@ -319,7 +319,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH8
     {
         get {
-          return Licensing.CudaDriverBindings.cf5b899360a1f7f8012a1982b417698f9;
+          return Licensing.CudaDriverBindings.PointerPointerLoaderALazy;
         }
     }
 
@@ -327,7 +327,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH9
     {
         get {
-          return Licensing.CudaDriverBindings.cebd4eb8d0ebe9ced7406d63091aa8c2f;
+          return Licensing.CudaDriverBindings.PointerPointerLoaderBLazy;
         }
     }
 
@@ -335,7 +335,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHHU22
     {
         get {
-          return Licensing.CudaDriverBindings.c000965d3ba70f0e42cb56e787ea1ac89;
+          return Licensing.CudaDriverBindings.PointerPointerUintLoaderCLazy;
         }
     }
 
@@ -346,7 +346,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHHHU
     {
         get {
-          return Licensing.CudaDriverBindings.c98f3d9e5b16d3e11f628c64b4feb7280;
+          return Licensing.CudaDriverBindings.PointerPointerPointerUintLoaderLazy;
         }
     }
 
@@ -354,7 +354,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.cudaError_enum>> InvokeH3
     {
         get {
-          return Licensing.CudaDriverBindings.cee15fcc8f53bb10ae9e675f0761d5dda;
+          return Licensing.CudaDriverBindings.PointerLoaderBLazy;
         }
     }
 
@@ -362,7 +362,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.cudaError_enum>> InvokeH4
     {
         get {
-          return Licensing.CudaDriverBindings.cbf68504320b3d289943a563fb1ad7f25;
+          return Licensing.CudaDriverBindings.PointerLoaderCLazy;
         }
     }
 
@@ -370,7 +370,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.cudaError_enum>> InvokeH5
     {
         get {
-          return Licensing.CudaDriverBindings.cff7a50d5c4cd194f5cf3ab59060e7eaf;
+          return Licensing.CudaDriverBindings.PointerLoaderDLazy;
         }
     }
 
@@ -378,7 +378,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHU2
     {
         get {
-          return Licensing.CudaDriverBindings.c86cbc63531a9a96621f11ddbdf36839e;
+          return Licensing.CudaDriverBindings.PointerUintLoaderBLazy;
         }
     }
 
@@ -386,7 +386,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH10
     {
         get {
-          return Licensing.CudaDriverBindings.cb6dd9f719386caf309d0c7536df004c9;
+          return Licensing.CudaDriverBindings.PointerPointerLoaderCLazy;
         }
     }
 
@@ -394,7 +394,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.cudaError_enum>> InvokeH6
     {
         get {
-          return Licensing.CudaDriverBindings.c6ad0e5000e9dac18bfbd1d049560d4de;
+          return Licensing.CudaDriverBindings.PointerLoaderELazy;
         }
     }
 
@@ -402,7 +402,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.cudaError_enum>> InvokeH7
     {
         get {
-          return Licensing.CudaDriverBindings.c86357c2bdd3e946656d769ce8c3b75c1;
+          return Licensing.CudaDriverBindings.PointerLoaderFLazy;
         }
     }
 
@@ -410,7 +410,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.cudaError_enum>> InvokeH8
     {
         get {
-          return Licensing.CudaDriverBindings.c4097e490ad6500571af8d3537fc2bd4a;
+          return Licensing.CudaDriverBindings.PointerLoaderGLazy;
         }
     }
 
@@ -418,7 +418,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHH
     {
         get {
-          return Licensing.CudaDriverBindings.c2f68d0b2dcb00558ad3fe7bfc8d8571f;
+          return Licensing.CudaDriverBindings.PointerPointerPointerLoaderLazy;
         }
     }
 
@@ -429,7 +429,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.CUfunction_attribute_enum, IntPtr, CUDAInterop.cudaError_enum>> InvokeHFuncAttrH
     {
         get {
-          return Licensing.CudaDriverBindings.cb46f1fe725909717ad631e531b84320e;
+          return Licensing.CudaDriverBindings.FunctionAttributeLoaderLazy;
         }
     }
 
@@ -440,7 +440,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.CUfunc_cache_enum, CUDAInterop.cudaError_enum>> InvokeHFuncCache
     {
         get {
-          return Licensing.CudaDriverBindings.c2481a95e767a0c6ef03246a3de50828e;
+          return Licensing.CudaDriverBindings.FunctionCacheLoaderLazy;
         }
     }
 
@@ -451,7 +451,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.CUsharedconfig_enum, CUDAInterop.cudaError_enum>> InvokeHSharedConfig
     {
         get {
-          return Licensing.CudaDriverBindings.c7f865893e9f9cde491e5869bfb28d708;
+          return Licensing.CudaDriverBindings.SharedConfigLoaderLazy;
         }
     }
 
@@ -463,7 +463,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, uint, uint, uint, uint, uint, uint, uint, IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHSevenUInt
     {
         get {
-          return Licensing.CudaDriverBindings.c06ea5c3d3363744ff063974a31743ce3;
+          return Licensing.CudaDriverBindings.KernelLaunchLoaderLazy;
         }
     }
 
@@ -474,7 +474,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, int, int, int, CUDAInterop.cudaError_enum>> InvokeHIII
     {
         get {
-          return Licensing.CudaDriverBindings.cace79aacf18617a26797561da19dadf4;
+          return Licensing.CudaDriverBindings.PointerInt3LoaderLazy;
         }
     }
 
@@ -482,7 +482,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHU3
     {
         get {
-          return Licensing.CudaDriverBindings.cb1f68f78eec2ec7e5eaf00d0410c7e1a;
+          return Licensing.CudaDriverBindings.PointerUIntLoaderLazy;
         }
     }
 
@@ -490,7 +490,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHU4
     {
         get {
-          return Licensing.CudaDriverBindings.c5e2e45bb1bfe353cb29892d62c7f5d46;
+          return Licensing.CudaDriverBindings.PointerUIntQueryLoaderLazy;
         }
     }
 
@@ -502,7 +502,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, int, uint, CUDAInterop.cudaError_enum>> InvokeHIU
     {
         get {
-          return Licensing.CudaDriverBindings.c7d10877927bb2fa7dfbb213f7af5ac8d;
+          return Licensing.CudaDriverBindings.PointerIntUIntLoaderLazy;
         }
     }
 
@@ -514,7 +514,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, int, float, CUDAInterop.cudaError_enum>> InvokeHIF
     {
         get {
-          return Licensing.CudaDriverBindings.c68cd1eb342cad78e1042fc19d9f5fed3;
+          return Licensing.CudaDriverBindings.PointerIntFloatLoaderLazy;
         }
     }
 
@@ -525,7 +525,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, int, IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHIHU
     {
         get {
-          return Licensing.CudaDriverBindings.c53ca45e8a5dc63408b9d98bfc4d3b14b;
+          return Licensing.CudaDriverBindings.PointerIntPointerUIntLoaderLazy;
         }
     }
 
@@ -533,7 +533,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.cudaError_enum>> InvokeH9
     {
         get {
-          return Licensing.CudaDriverBindings.c93a2865364a94568bd458548ca6c9ba6;
+          return Licensing.CudaDriverBindings.PointerLoaderLazy;
         }
     }
 
@@ -545,7 +545,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, int, int, CUDAInterop.cudaError_enum>> InvokeHII
     {
         get {
-          return Licensing.CudaDriverBindings.c81bcf34b737f76d1da5069353af5ac14;
+          return Licensing.CudaDriverBindings.PointerIntIntLoaderLazy;
         }
     }
 
@@ -553,7 +553,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, int, int, IntPtr, CUDAInterop.cudaError_enum>> InvokeHIIH
     {
         get {
-          return Licensing.CudaDriverBindings.cfabc1da8c68ac775b10313dbd44b44e7;
+          return Licensing.CudaDriverBindings.PointerIntIntPointerLoaderLazy;
         }
     }
 
@@ -561,7 +561,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, int, IntPtr, CUDAInterop.cudaError_enum>> InvokeHIH
     {
         get {
-          return Licensing.CudaDriverBindings.c251a49919fe60affef274528005c9017;
+          return Licensing.CudaDriverBindings.PointerIntPointerLoaderLazy;
         }
     }
 
@@ -572,7 +572,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, int, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHIH
     {
         get {
-          return Licensing.CudaDriverBindings.c39dd48f6ff6441aebb999d395fd15dc0;
+          return Licensing.CudaDriverBindings.PointerPointerIntPointerLoaderLazy;
         }
     }
 
@@ -580,7 +580,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHHU3
     {
         get {
-          return Licensing.CudaDriverBindings.c1280905277830bbe99cbf6220ddecf17;
+          return Licensing.CudaDriverBindings.PointerPointerSizeLoaderLazy;
         }
     }
 
@@ -588,7 +588,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHHU4
     {
         get {
-          return Licensing.CudaDriverBindings.c566d054c0f9a174cfdca4b7185690925;
+          return Licensing.CudaDriverBindings.PointerPointerSizeQueryLoaderLazy;
         }
     }
 
@@ -599,7 +599,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHHH22
     {
         get {
-          return Licensing.CudaDriverBindings.cf3c9b68b471a11d9d6e7a040e568408c;
+          return Licensing.CudaDriverBindings.FourPointerLoaderLazy;
         }
     }
 
@@ -607,7 +607,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHHH3
     {
         get {
-          return Licensing.CudaDriverBindings.c13f4aec6168e2a227305ff275293f746;
+          return Licensing.CudaDriverBindings.FourPointerAltLoaderLazy;
         }
     }
 
@@ -618,7 +618,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.CUarray_format_enum, int, CUDAInterop.cudaError_enum>> InvokeHArrayFormatInt
     {
         get {
-          return Licensing.CudaDriverBindings.c77c5a82252904a715a341dd94d3f0ec3;
+          return Licensing.CudaDriverBindings.PointerFormatIntLoaderLazy;
         }
     }
 
@@ -630,7 +630,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, int, CUDAInterop.CUaddress_mode_enum, CUDAInterop.cudaError_enum>> InvokeHAddressMode
     {
         get {
-          return Licensing.CudaDriverBindings.cd36b2cdd3eca961faa2fbb7a369d6e93;
+          return Licensing.CudaDriverBindings.PointerIntAddressModeLoaderLazy;
         }
     }
 
@@ -641,7 +641,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.CUfilter_mode_enum, CUDAInterop.cudaError_enum>> InvokeHFilterMode
     {
         get {
-          return Licensing.CudaDriverBindings.c1539952967cd79b870bbc2bac14baa13;
+          return Licensing.CudaDriverBindings.PointerFilterModeLoaderLazy;
         }
     }
 
@@ -649,7 +649,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, CUDAInterop.CUfilter_mode_enum, CUDAInterop.cudaError_enum>> InvokeHFilterMode2
     {
         get {
-          return Licensing.CudaDriverBindings.cbf1c6da12164be93af8ac1f72050ec8d;
+          return Licensing.CudaDriverBindings.PointerFilterModeAltLoaderLazy;
         }
     }
 
@@ -660,7 +660,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, float, CUDAInterop.cudaError_enum>> InvokeHF
     {
         get {
-          return Licensing.CudaDriverBindings.c9d606d7e2abfa9bd122c238f089a7429;
+          return Licensing.CudaDriverBindings.PointerFloatLoaderLazy;
         }
     }
 
@@ -668,7 +668,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, float, float, CUDAInterop.cudaError_enum>> InvokeHFF
     {
         get {
-          return Licensing.CudaDriverBindings.c06af76eb26b0a9ea2b87e10b667552e8;
+          return Licensing.CudaDriverBindings.PointerFloatPairLoaderLazy;
         }
     }
 
@@ -676,7 +676,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHU5
     {
         get {
-          return Licensing.CudaDriverBindings.cbbbda7aaf19a219ca346fc14e63c7cc7;
+          return Licensing.CudaDriverBindings.PtrUIntLoaderLazy;
         }
     }
 
@@ -684,7 +684,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, uint, CUDAInterop.cudaError_enum>> InvokeHU6
     {
         get {
-          return Licensing.CudaDriverBindings.c5bb439b2899c9859fd3b1cc89b2624e5;
+          return Licensing.CudaDriverBindings.PtrUIntSetterLazy;
         }
     }
 
@@ -692,7 +692,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH11
     {
         get {
-          return Licensing.CudaDriverBindings.c3dfa5322cf9c249ae54eb77853ad7f59;
+          return Licensing.CudaDriverBindings.PtrPairLoaderLazy;
         }
     }
 
@@ -700,7 +700,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH12
     {
         get {
-          return Licensing.CudaDriverBindings.c2c751604dae3ea413499d385379682d9;
+          return Licensing.CudaDriverBindings.PtrPairSetterLazy;
         }
     }
 
@@ -708,7 +708,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH13
     {
         get {
-          return Licensing.CudaDriverBindings.c7500c7afcb2edbe30e0b5e4a96b643df;
+          return Licensing.CudaDriverBindings.PtrPairBinderLazy;
         }
     }
 
@@ -719,7 +719,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, int, CUDAInterop.cudaError_enum>> InvokeHHI
     {
         get {
-          return Licensing.CudaDriverBindings.c5efad00fc6f5101593d83221009bf23d;
+          return Licensing.CudaDriverBindings.PtrPairIntLoaderLazy;
         }
     }
 
@@ -727,7 +727,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH14
     {
         get {
-          return Licensing.CudaDriverBindings.c22cbbdd4c649167c79fcf992d5d14acb;
+          return Licensing.CudaDriverBindings.PtrPairResolverLazy;
         }
     }
 
@@ -738,7 +738,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHHH2
     {
         get {
-          return Licensing.CudaDriverBindings.c538d4b7abf5ed20ba56d84ee042248c6;
+          return Licensing.CudaDriverBindings.PtrTripleLoaderLazy;
         }
     }
 
@@ -746,7 +746,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH15
     {
         get {
-          return Licensing.CudaDriverBindings.c4b8c2714b1cd096d86bf181a27ee1731;
+          return Licensing.CudaDriverBindings.PtrPairCopierLazy;
         }
     }
 
@@ -754,7 +754,7 @@ namespace Alea
     public static Lazy<Func<IntPtr, IntPtr, CUDAInterop.cudaError_enum>> InvokeHH16
     {
         get {
-          return Licensing.CudaDriverBindings.c5980e7d527b8d971b83ccc638345e90b;
+          return Licensing.CudaDriverBindings.PtrPairFetcherLazy;
         }
     }
 

@@ -210,7 +210,7 @@ namespace Alea
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(CUDAInterop.cudaError_enum);
                 typeArray[1] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -232,7 +232,7 @@ namespace Alea
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(CUDAInterop.cudaError_enum);
                 typeArray[1] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -254,7 +254,7 @@ namespace Alea
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(uint);
-                return instance.GetDynamicInvokeWrapper<System.Func<uint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<uint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -274,7 +274,7 @@ namespace Alea
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -297,7 +297,7 @@ namespace Alea
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -315,7 +315,7 @@ namespace Alea
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -339,7 +339,7 @@ namespace Alea
                 typeArray[0] = typeof(System.Text.StringBuilder);
                 typeArray[1] = typeof(int);
                 typeArray[2] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<System.Text.StringBuilder, int, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<System.Text.StringBuilder, int, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -358,7 +358,7 @@ namespace Alea
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -382,7 +382,7 @@ namespace Alea
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(CUDAInterop.CUdevice_attribute_enum);
                 typeArray[2] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, CUDAInterop.CUdevice_attribute_enum, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, CUDAInterop.CUdevice_attribute_enum, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -401,7 +401,7 @@ namespace Alea
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -425,7 +425,7 @@ namespace Alea
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(nint);
                 typeArray[2] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -448,7 +448,7 @@ namespace Alea
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(uint);
                 typeArray[2] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, uint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, uint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -466,7 +466,7 @@ namespace Alea
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -484,7 +484,7 @@ namespace Alea
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
     }

@@ -27,7 +27,7 @@ namespace Alea
                 // generic signature, the return type and the parameterTypes array must all
                 // describe the same native signature, since nothing here checks them against each
                 // other.
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(90948), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(90948), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -39,7 +39,7 @@ namespace Alea
             {
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141855)];
                 parameterTypes[EmbeddedData.ReadInt32(141859)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(90985), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(90985), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -51,7 +51,7 @@ namespace Alea
             {
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141863)];
                 parameterTypes[EmbeddedData.ReadInt32(141867)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91016), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91016), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -63,7 +63,7 @@ namespace Alea
             {
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141871)];
                 parameterTypes[EmbeddedData.ReadInt32(141875)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91047), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91047), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -79,7 +79,7 @@ namespace Alea
                 // No slots are filled, so this lookup only matches an entry point taking no
                 // arguments; the count read from embedded data must therefore be zero, otherwise
                 // the array holds null types.
-                return InteropUtil.Instance.getDelegate<Func<cudaError_enum>>(StringPool.ReadString(91076), typeof(cudaError_enum), new Type[EmbeddedData.ReadInt32(141879)]); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<cudaError_enum>>(StringPool.ReadString(91076), typeof(cudaError_enum), new Type[EmbeddedData.ReadInt32(141879)]); 
             }
         }
 
@@ -98,7 +98,7 @@ namespace Alea
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141883)];
                 parameterTypes[EmbeddedData.ReadInt32(141887)] = typeof(CUlimit_enum);
                 parameterTypes[EmbeddedData.ReadInt32(141891)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<CUlimit_enum, IntPtr, cudaError_enum>>(StringPool.ReadString(91109), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<CUlimit_enum, IntPtr, cudaError_enum>>(StringPool.ReadString(91109), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -115,7 +115,7 @@ namespace Alea
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141895)];
                 parameterTypes[EmbeddedData.ReadInt32(141899)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(141903)] = typeof(CUlimit_enum);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, CUlimit_enum, cudaError_enum>>(StringPool.ReadString(91136), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, CUlimit_enum, cudaError_enum>>(StringPool.ReadString(91136), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -127,7 +127,7 @@ namespace Alea
             {
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141907)];
                 parameterTypes[EmbeddedData.ReadInt32(141911)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91163), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91163), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -142,7 +142,7 @@ namespace Alea
             {
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141915)];
                 parameterTypes[EmbeddedData.ReadInt32(141919)] = typeof(CUfunc_cache_enum);
-                return InteropUtil.Instance.getDelegate<Func<CUfunc_cache_enum, cudaError_enum>>(StringPool.ReadString(91202), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<CUfunc_cache_enum, cudaError_enum>>(StringPool.ReadString(91202), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -154,7 +154,7 @@ namespace Alea
             {
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141923)];
                 parameterTypes[EmbeddedData.ReadInt32(141927)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91241), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91241), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -169,7 +169,7 @@ namespace Alea
             {
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141931)];
                 parameterTypes[EmbeddedData.ReadInt32(141935)] = typeof(CUsharedconfig_enum);
-                return InteropUtil.Instance.getDelegate<Func<CUsharedconfig_enum, cudaError_enum>>(StringPool.ReadString(91288), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<CUsharedconfig_enum, cudaError_enum>>(StringPool.ReadString(91288), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -186,7 +186,7 @@ namespace Alea
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141939)];
                 parameterTypes[EmbeddedData.ReadInt32(141943)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(141947)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91335), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91335), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -199,7 +199,7 @@ namespace Alea
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141951)];
                 parameterTypes[EmbeddedData.ReadInt32(141955)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(141959)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91372), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91372), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -216,7 +216,7 @@ namespace Alea
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141963)];
                 parameterTypes[EmbeddedData.ReadInt32(141967)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(141971)] = typeof(uint);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, uint, cudaError_enum>>(StringPool.ReadString(91427), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, uint, cudaError_enum>>(StringPool.ReadString(91427), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -228,7 +228,7 @@ namespace Alea
             {
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141975)];
                 parameterTypes[EmbeddedData.ReadInt32(141979)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91450), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91450), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -245,7 +245,7 @@ namespace Alea
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141983)];
                 parameterTypes[EmbeddedData.ReadInt32(141987)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(141991)] = typeof(string);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, string, cudaError_enum>>(StringPool.ReadString(91473), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, string, cudaError_enum>>(StringPool.ReadString(91473), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -258,7 +258,7 @@ namespace Alea
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(141995)];
                 parameterTypes[EmbeddedData.ReadInt32(141999)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142003)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91498), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91498), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -280,7 +280,7 @@ namespace Alea
                 parameterTypes[EmbeddedData.ReadInt32(142019)] = typeof(uint);
                 parameterTypes[EmbeddedData.ReadInt32(142023)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142027)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, IntPtr, uint, IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91531), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91531), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -293,7 +293,7 @@ namespace Alea
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(142031)];
                 parameterTypes[EmbeddedData.ReadInt32(142035)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142039)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91568), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91568), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -305,7 +305,7 @@ namespace Alea
             {
                 Type[] parameterTypes = new Type[EmbeddedData.ReadInt32(142043)];
                 parameterTypes[EmbeddedData.ReadInt32(142047)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91611), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(StringPool.ReadString(91611), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -322,7 +322,7 @@ namespace Alea
                 parameterTypes[EmbeddedData.ReadInt32(142055)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142059)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142063)] = typeof(string);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, IntPtr, string, cudaError_enum>>(StringPool.ReadString(91640), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, string, cudaError_enum>>(StringPool.ReadString(91640), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -340,7 +340,7 @@ namespace Alea
                 parameterTypes[EmbeddedData.ReadInt32(142075)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142079)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142083)] = typeof(string);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, IntPtr, IntPtr, string, cudaError_enum>>(StringPool.ReadString(91679), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, string, cudaError_enum>>(StringPool.ReadString(91679), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -354,7 +354,7 @@ namespace Alea
                 parameterTypes[EmbeddedData.ReadInt32(142091)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142095)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142099)] = typeof(string);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, IntPtr, string, cudaError_enum>>(StringPool.ReadString(91720), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, string, cudaError_enum>>(StringPool.ReadString(91720), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -368,7 +368,7 @@ namespace Alea
                 parameterTypes[EmbeddedData.ReadInt32(142107)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142111)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142115)] = typeof(string);
-                return InteropUtil.Instance.getDelegate<Func<IntPtr, IntPtr, string, cudaError_enum>>(StringPool.ReadString(91755), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, string, cudaError_enum>>(StringPool.ReadString(91755), typeof(cudaError_enum), parameterTypes); 
             }
         }
 
@@ -387,7 +387,7 @@ namespace Alea
                 parameterTypes[EmbeddedData.ReadInt32(142127)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142131)] = typeof(IntPtr);
                 parameterTypes[EmbeddedData.ReadInt32(142135)] = typeof(IntPtr);
-                return InteropUtil.Instance.getDelegate<Func<uint, IntPtr, IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91792), typeof(cudaError_enum), parameterTypes); 
+                return InteropUtil.Instance.readCUDADllMethod<Func<uint, IntPtr, IntPtr, IntPtr, cudaError_enum>>(StringPool.ReadString(91792), typeof(cudaError_enum), parameterTypes); 
             }
         }
 

@@ -22,7 +22,7 @@ namespace Alea
                 // entry with the wrong call shape, which fails at call time rather than here. The
                 // name is read from the pool by index on every call, so the index and the
                 // signature must be changed together.
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, CUjitInputType_enum, IntPtr, IntPtr, string, uint, IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91823), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, CUjitInputType_enum, IntPtr, IntPtr, string, uint, IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91823), typeof(cudaError_enum),
                                                                                                                                                                   new[]
                                                                                                                                                                       {
                                                                                                                                                                           typeof(IntPtr), typeof(CUjitInputType_enum),
@@ -54,7 +54,7 @@ namespace Alea
             /// </summary>
             public override Func<IntPtr, CUjitInputType_enum, string, uint, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, CUjitInputType_enum, string, uint, IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91856), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, CUjitInputType_enum, string, uint, IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91856), typeof(cudaError_enum),
                                                                                                                                                        new[]
                                                                                                                                                            {
                                                                                                                                                                typeof(IntPtr), typeof(CUjitInputType_enum),
@@ -78,7 +78,7 @@ namespace Alea
             /// </summary>
             public override Func<IntPtr, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91889), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91889), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
             }
         }
 
@@ -94,7 +94,7 @@ namespace Alea
                 // A single-handle signature, the shape used for tearing down or unloading; several
                 // factories here share this shape and differ only in the pooled name, so the index
                 // alone selects which native function is bound.
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91918), typeof(cudaError_enum), new[] { typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91918), typeof(cudaError_enum), new[] { typeof(IntPtr) });
             }
         }
 
@@ -110,7 +110,7 @@ namespace Alea
                 // Two-handle shape shared by several factories below; swapping the pool index
                 // between them silently binds a different native function with an identical
                 // signature, so no type check will catch the mistake.
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91945), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91945), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
             }
         }
 
@@ -123,7 +123,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91976), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(91976), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
             }
         }
 
@@ -139,7 +139,7 @@ namespace Alea
                 // Four handles followed by a uint, the shape used by occupancy queries where the
                 // trailing value is passed by value; it must stay uint to match the 32-bit native
                 // parameter.
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92003), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92003), typeof(cudaError_enum),
                                                                                                                                 new[]
                                                                                                                                     {
                                                                                                                                         typeof(IntPtr), typeof(IntPtr), typeof(IntPtr),
@@ -157,7 +157,7 @@ namespace Alea
 
             public override Func<IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92040), typeof(cudaError_enum), new[] { typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92040), typeof(cudaError_enum), new[] { typeof(IntPtr) });
             }
         }
 
@@ -170,7 +170,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92065), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92065), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
             }
         }
 
@@ -183,7 +183,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92112), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92112), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
             }
         }
 
@@ -196,7 +196,7 @@ namespace Alea
 
             public override Func<IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92147), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92147), typeof(cudaError_enum),
                                                                                                    new[] { typeof(IntPtr) });
             }
         }
@@ -212,7 +212,7 @@ namespace Alea
             {
                 // The uint trailing argument is passed by value as a 32-bit count or flag;
                 // widening it to a 64-bit type would shift the native stack layout.
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92174), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92174), typeof(cudaError_enum),
                                                                                                                   new[] { typeof(IntPtr), typeof(IntPtr), typeof(uint) });
             }
         }
@@ -226,7 +226,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, uint, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92203), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92203), typeof(cudaError_enum),
                                                                                                                   new[] { typeof(IntPtr), typeof(IntPtr), typeof(uint) });
             }
         }
@@ -240,7 +240,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92260), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92260), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
             }
         }
 
@@ -253,7 +253,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, uint, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92295), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92295), typeof(cudaError_enum),
                                                                                                                   new[] { typeof(IntPtr), typeof(IntPtr), typeof(uint) });
             }
         }
@@ -269,7 +269,7 @@ namespace Alea
             {
                 // The string is marshalled as an input name; a null string reaches the native side
                 // as a null pointer.
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, string, cudaError_enum>>(Licensing.StringPool.ReadString(92330), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, string, cudaError_enum>>(Licensing.StringPool.ReadString(92330), typeof(cudaError_enum),
                                                                                                             new[] { typeof(IntPtr), typeof(string) });
             }
         }
@@ -286,7 +286,7 @@ namespace Alea
                 // The StringBuilder is marshalled as a writable character buffer; the caller must
                 // give it enough capacity for what the native side writes, since the ints carry
                 // sizes and the buffer is not grown on its own.
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<StringBuilder, int, int, cudaError_enum>>(Licensing.StringPool.ReadString(92373), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<StringBuilder, int, int, cudaError_enum>>(Licensing.StringPool.ReadString(92373), typeof(cudaError_enum),
                                                                                                                       new[] { typeof(StringBuilder), typeof(int), typeof(int) });
             }
         }
@@ -300,7 +300,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92412), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92412), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
             }
         }
 
@@ -316,7 +316,7 @@ namespace Alea
                 // The event handle struct is passed by value, so its managed layout must match the
                 // native one byte for byte; a layout change breaks every process sharing the
                 // handle.
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, CUipcEventHandle_st, cudaError_enum>>(Licensing.StringPool.ReadString(92451), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, CUipcEventHandle_st, cudaError_enum>>(Licensing.StringPool.ReadString(92451), typeof(cudaError_enum),
                                                                                                                         new[] { typeof(IntPtr), typeof(CUipcEventHandle_st) });
             }
         }
@@ -330,7 +330,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92492), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92492), typeof(cudaError_enum), new[] { typeof(IntPtr), typeof(IntPtr) });
             }
         }
 
@@ -345,7 +345,7 @@ namespace Alea
             {
                 // The memory handle struct is passed by value alongside a uint of flags; as with
                 // the event handle, its layout must match the native definition exactly.
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, CUipcMemHandle_st, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92527), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, CUipcMemHandle_st, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92527), typeof(cudaError_enum),
                                                                                                                             new[] { typeof(IntPtr), typeof(CUipcMemHandle_st), typeof(uint) });
             }
         }
@@ -359,7 +359,7 @@ namespace Alea
 
             public override Func<IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92564), typeof(cudaError_enum), new[] { typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(Licensing.StringPool.ReadString(92564), typeof(cudaError_enum), new[] { typeof(IntPtr) });
             }
         }
 
@@ -372,7 +372,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, uint, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.GetDynamicMethodDelegate<Func<IntPtr, IntPtr, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92603), typeof(cudaError_enum),
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(Licensing.StringPool.ReadString(92603), typeof(cudaError_enum),
                                                                                                                   new[] { typeof(IntPtr), typeof(IntPtr), typeof(uint) });
             }
         }

@@ -43,7 +43,7 @@ namespace Alea
                 // The return type and argTypes must agree with the Func type argument, one IntPtr
                 // per delegate parameter, or the bound delegate cannot represent the native
                 // signature.
-                return interop.LoadFunction<Func<IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -72,7 +72,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142503)] = typeof(IntPtr);
                 // The delegate takes three IntPtr values, so argTypes must hold exactly three
                 // IntPtr entries in the order the native function declares them.
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -100,7 +100,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142527)] = typeof(IntPtr);
                 // The result has the driver error code as its return value; callers check that
                 // code, because this loader adds no checking of its own.
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -124,7 +124,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142535)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142539)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142543)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -148,7 +148,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142551)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142555)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142559)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -172,7 +172,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142567)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142571)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142575)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -199,7 +199,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142595)] = typeof(IntPtr);
                 // The four IntPtr entries must stay in the native parameter order, since every
                 // slot has the same type and a swap would not show up as a type mismatch.
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -224,7 +224,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142607)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142611)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142615)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -249,7 +249,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142627)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142631)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142635)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -274,7 +274,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142647)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142651)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142655)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -300,7 +300,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142671)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142675)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142679)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -322,7 +322,7 @@ namespace Alea
                 // for a complete signature.
                 var argTypes = new Type[Licensing.EmbeddedData.ReadInt32(142683)];
                 argTypes[Licensing.EmbeddedData.ReadInt32(142687)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -344,7 +344,7 @@ namespace Alea
                 // for a complete signature.
                 var argTypes = new Type[Licensing.EmbeddedData.ReadInt32(142691)];
                 argTypes[Licensing.EmbeddedData.ReadInt32(142695)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -366,7 +366,7 @@ namespace Alea
                 // for a complete signature.
                 var argTypes = new Type[Licensing.EmbeddedData.ReadInt32(142699)];
                 argTypes[Licensing.EmbeddedData.ReadInt32(142703)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -388,7 +388,7 @@ namespace Alea
                 // for a complete signature.
                 var argTypes = new Type[Licensing.EmbeddedData.ReadInt32(142707)];
                 argTypes[Licensing.EmbeddedData.ReadInt32(142711)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -413,7 +413,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142723)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142727)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142731)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -442,7 +442,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142759)] = typeof(IntPtr);
                 // All six entries are IntPtr, so the delegate's parameter count is the only shape
                 // check; the native function's argument order must be kept by the caller.
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -467,7 +467,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142771)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142775)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142779)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -492,7 +492,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142791)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142795)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142799)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -517,7 +517,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142811)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142815)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142819)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 
@@ -543,7 +543,7 @@ namespace Alea
                 argTypes[Licensing.EmbeddedData.ReadInt32(142835)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142839)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(142843)] = typeof(IntPtr);
-                return interop.LoadFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
+                return interop.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(name, typeof(cudaError_enum), argTypes);
             }
         }
 

@@ -21,7 +21,7 @@ namespace Alea
                 // describe the same signature. The return type and parameter types are passed
                 // separately from the generic argument, so changing one without the others leaves
                 // them out of step. Keep all three in the same order.
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93327),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
@@ -49,7 +49,7 @@ namespace Alea
                 // The two IntPtr parameters follow the pointer-sized layout of the native call.
                 // Replacing either with int would shrink it to 32 bits on 64-bit processes and
                 // corrupt the arguments.
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93368),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr) });
@@ -69,7 +69,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93405),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr) });
@@ -85,7 +85,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93442),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr) });
@@ -108,7 +108,7 @@ namespace Alea
             {
                 // The parameter array is built fresh on each call, so the lookup never sees an
                 // array that other code has changed.
-                return InteropUtil.Instance.Interop<Func<IntPtr, byte, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, byte, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93481),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(byte), typeof(IntPtr) });
@@ -124,7 +124,7 @@ namespace Alea
 
             public override Func<IntPtr, ushort, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, ushort, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, ushort, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93508),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(ushort), typeof(IntPtr) });
@@ -140,7 +140,7 @@ namespace Alea
 
             public override Func<IntPtr, uint, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, uint, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, uint, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93537),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(uint), typeof(IntPtr) });
@@ -161,7 +161,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, byte, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, byte, IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, byte, IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93566),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr), typeof(byte), typeof(IntPtr), typeof(IntPtr) });
@@ -177,7 +177,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, ushort, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, ushort, IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, ushort, IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93597),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr), typeof(ushort), typeof(IntPtr), typeof(IntPtr) });
@@ -193,7 +193,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, uint, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, uint, IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93630),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr), typeof(uint), typeof(IntPtr), typeof(IntPtr) });
@@ -209,7 +209,7 @@ namespace Alea
 
             public override Func<IntPtr, byte, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, byte, IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, byte, IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93663),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(byte), typeof(IntPtr), typeof(IntPtr) });
@@ -225,7 +225,7 @@ namespace Alea
 
             public override Func<IntPtr, ushort, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, ushort, IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, ushort, IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93694),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(ushort), typeof(IntPtr), typeof(IntPtr) });
@@ -241,7 +241,7 @@ namespace Alea
 
             public override Func<IntPtr, uint, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, uint, IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, uint, IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93727),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(uint), typeof(IntPtr), typeof(IntPtr) });
@@ -261,7 +261,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, byte, IntPtr, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, byte, IntPtr, IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, byte, IntPtr, IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93760),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr), typeof(byte), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
@@ -277,7 +277,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, ushort, IntPtr, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, ushort, IntPtr, IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, ushort, IntPtr, IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93795),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr), typeof(ushort), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
@@ -293,7 +293,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, uint, IntPtr, IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, uint, IntPtr, IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, IntPtr, IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93832),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr), typeof(uint), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
@@ -313,7 +313,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93869),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr) });
@@ -329,7 +329,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93902),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr) });
@@ -352,7 +352,7 @@ namespace Alea
                 // The status code comes back as cudaError_enum. Callers must inspect it, because a
                 // failed driver call shows up in that value and not as an exception from the
                 // delegate.
-                return InteropUtil.Instance.Interop<Func<IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93949),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr) });
@@ -368,7 +368,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(93978),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr) });
@@ -384,7 +384,7 @@ namespace Alea
 
             public override Func<IntPtr, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Interop<Func<IntPtr, IntPtr, cudaError_enum>>(
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(
                     StringPool.ReadString(94015),
                     typeof(cudaError_enum),
                     new Type[] { typeof(IntPtr), typeof(IntPtr) });

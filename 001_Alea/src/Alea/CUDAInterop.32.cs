@@ -33,7 +33,7 @@ namespace Alea
                 paramTs[Licensing.EmbeddedData.ReadInt32(143239)] = typeof(uint);
                 // Any failure to resolve the export surfaces from this call, so it shows up when
                 // the binding is first used, not when the assembly loads.
-                return iu.DynamicInterop<Func<nint, nint, uint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, nint, uint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         /// <summary>
@@ -63,7 +63,7 @@ namespace Alea
                 paramTs[Licensing.EmbeddedData.ReadInt32(143251)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143255)] = typeof(uint);
                 return
-                  iu.DynamicInterop<Func<nint, nint, uint, cudaError_enum>>(
+                  iu.readCUDADllMethod<Func<nint, nint, uint, cudaError_enum>>(
                     name, retT, paramTs);
             }
         }
@@ -93,7 +93,7 @@ namespace Alea
                 Type[] paramTs =
                   new Type[Licensing.EmbeddedData.ReadInt32(143259)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143263)] = typeof(nint);
-                return iu.DynamicInterop<Func<nint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         /// <summary>
@@ -126,7 +126,7 @@ namespace Alea
                   typeof (CUDAInterop.CUpointer_attribute_enum);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143279)] = typeof(nint);
                 return
-                  iu.DynamicInterop<Func<nint, CUpointer_attribute_enum, nint, cudaError_enum>>(
+                  iu.readCUDADllMethod<Func<nint, CUpointer_attribute_enum, nint, cudaError_enum>>(
                     name, retT, paramTs);
             }
         }
@@ -155,7 +155,7 @@ namespace Alea
                   typeof (CUDAInterop.CUpointer_attribute_enum);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143295)] = typeof(nint);
                 return
-                  iu.DynamicInterop<Func<nint, CUpointer_attribute_enum, nint, cudaError_enum>>(
+                  iu.readCUDADllMethod<Func<nint, CUpointer_attribute_enum, nint, cudaError_enum>>(
                     name, retT, paramTs);
             }
         }
@@ -180,7 +180,7 @@ namespace Alea
                   new Type[Licensing.EmbeddedData.ReadInt32(143299)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143303)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143307)] = typeof(uint);
-                return iu.DynamicInterop<Func<nint, uint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, uint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         /// <summary>
@@ -205,7 +205,7 @@ namespace Alea
                 paramTs[Licensing.EmbeddedData.ReadInt32(143315)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143319)] = typeof(uint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143323)] = typeof(int);
-                return iu.DynamicInterop<Func<nint, uint, int, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, uint, int, cudaError_enum>>(name, retT, paramTs);
             }
         }
         /// <summary>
@@ -228,7 +228,7 @@ namespace Alea
                   new Type[Licensing.EmbeddedData.ReadInt32(143327)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143331)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143335)] = typeof(nint);
-                return iu.DynamicInterop<Func<nint, nint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         [Serializable]
@@ -248,7 +248,7 @@ namespace Alea
                 paramTs[Licensing.EmbeddedData.ReadInt32(143343)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143347)] = typeof(nint);
                 return
-                  iu.DynamicInterop<Func<nint, nint, cudaError_enum>>(name, retT, paramTs);
+                  iu.readCUDADllMethod<Func<nint, nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         /// <summary>
@@ -273,7 +273,7 @@ namespace Alea
                 paramTs[Licensing.EmbeddedData.ReadInt32(143359)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143363)] = typeof(uint);
                 return
-                  iu.DynamicInterop<Func<nint, nint, uint, cudaError_enum>>(
+                  iu.readCUDADllMethod<Func<nint, nint, uint, cudaError_enum>>(
                     name, retT, paramTs);
             }
         }
@@ -300,7 +300,7 @@ namespace Alea
                 paramTs[Licensing.EmbeddedData.ReadInt32(143379)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143383)] = typeof(uint);
                 return
-                  iu.DynamicInterop<Func<nint, nint, nint, uint, cudaError_enum>>(
+                  iu.readCUDADllMethod<Func<nint, nint, nint, uint, cudaError_enum>>(
                     name, retT, paramTs);
             }
         }
@@ -322,7 +322,7 @@ namespace Alea
                 Type[] paramTs =
                   new Type[Licensing.EmbeddedData.ReadInt32(143387)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143391)] = typeof(nint);
-                return iu.DynamicInterop<Func<nint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         [Serializable]
@@ -340,7 +340,7 @@ namespace Alea
                 Type[] paramTs =
                   new Type[Licensing.EmbeddedData.ReadInt32(143395)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143399)] = typeof(nint);
-                return iu.DynamicInterop<Func<nint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         [Serializable]
@@ -358,7 +358,7 @@ namespace Alea
                 Type[] paramTs =
                   new Type[Licensing.EmbeddedData.ReadInt32(143403)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143407)] = typeof(nint);
-                return iu.DynamicInterop<Func<nint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         /// <summary>
@@ -380,7 +380,7 @@ namespace Alea
                   new Type[Licensing.EmbeddedData.ReadInt32(143411)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143415)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143419)] = typeof(uint);
-                return iu.DynamicInterop<Func<nint, uint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, uint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         [Serializable]
@@ -399,7 +399,7 @@ namespace Alea
                   new Type[Licensing.EmbeddedData.ReadInt32(143423)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143427)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143431)] = typeof(nint);
-                return iu.DynamicInterop<Func<nint, nint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         [Serializable]
@@ -417,7 +417,7 @@ namespace Alea
                 Type[] paramTs =
                   new Type[Licensing.EmbeddedData.ReadInt32(143435)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143439)] = typeof(nint);
-                return iu.DynamicInterop<Func<nint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         [Serializable]
@@ -435,7 +435,7 @@ namespace Alea
                 Type[] paramTs =
                   new Type[Licensing.EmbeddedData.ReadInt32(143443)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143447)] = typeof(nint);
-                return iu.DynamicInterop<Func<nint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         [Serializable]
@@ -453,7 +453,7 @@ namespace Alea
                 Type[] paramTs =
                   new Type[Licensing.EmbeddedData.ReadInt32(143451)];
                 paramTs[Licensing.EmbeddedData.ReadInt32(143455)] = typeof(nint);
-                return iu.DynamicInterop<Func<nint, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
         /// <summary>
@@ -478,7 +478,7 @@ namespace Alea
                 paramTs[Licensing.EmbeddedData.ReadInt32(143467)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143471)] = typeof(nint);
                 return
-                  iu.DynamicInterop
+                  iu.readCUDADllMethod
                     <Func<nint, nint, nint, cudaError_enum>>(name, retT, paramTs);
             }
         }
@@ -508,7 +508,7 @@ namespace Alea
                   typeof (CUDAInterop.CUfunction_attribute_enum);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143487)] = typeof(nint);
                 return
-                  iu.DynamicInterop
+                  iu.readCUDADllMethod
                     <Func<nint, CUfunction_attribute_enum, nint, cudaError_enum>>(
                     name, retT, paramTs);
             }
@@ -534,7 +534,7 @@ namespace Alea
                 paramTs[Licensing.EmbeddedData.ReadInt32(143495)] = typeof(nint);
                 paramTs[Licensing.EmbeddedData.ReadInt32(143499)] =
                   typeof (CUDAInterop.CUfunc_cache_enum);
-                return iu.DynamicInterop<Func<nint, CUfunc_cache_enum, cudaError_enum>>(name, retT, paramTs);
+                return iu.readCUDADllMethod<Func<nint, CUfunc_cache_enum, cudaError_enum>>(name, retT, paramTs);
             }
         }
         /// <summary>
@@ -560,7 +560,7 @@ namespace Alea
                 paramTs[Licensing.EmbeddedData.ReadInt32(143511)] =
                   typeof (CUDAInterop.CUsharedconfig_enum);
                 return
-                  iu.DynamicInterop<Func<nint, CUsharedconfig_enum, cudaError_enum>>(
+                  iu.readCUDADllMethod<Func<nint, CUsharedconfig_enum, cudaError_enum>>(
                     name, retT, paramTs);
             }
         }

@@ -20,7 +20,7 @@ namespace Alea
                 // values, then three pointers. The type array must match the Func type parameters
                 // exactly, in order and count, or the built delegate will not line up with the
                 // native signature.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, uint, uint, uint, uint, uint, uint, uint, IntPtr, IntPtr, IntPtr, cudaError_enum>>(StringPool.GetMessage(94945), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(uint), typeof(uint), typeof(uint), typeof(uint), typeof(uint), typeof(uint), typeof(uint), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, uint, uint, uint, uint, uint, uint, uint, IntPtr, IntPtr, IntPtr, cudaError_enum>>(StringPool.GetMessage(94945), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(uint), typeof(uint), typeof(uint), typeof(uint), typeof(uint), typeof(uint), typeof(uint), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr)});
             }
         }
         /// <summary>
@@ -39,7 +39,7 @@ namespace Alea
             {
                 // The return type passed here must stay cudaError_enum to agree with the last type
                 // parameter of the Func.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, int, int, int, cudaError_enum>>(StringPool.GetMessage(94974), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(int), typeof(int)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, int, int, int, cudaError_enum>>(StringPool.GetMessage(94974), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(int), typeof(int)});
             }
         }
         [Serializable]
@@ -51,7 +51,7 @@ namespace Alea
 
             public override Func<IntPtr, uint, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, uint, cudaError_enum>>(StringPool.GetMessage(95013), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(uint)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, uint, cudaError_enum>>(StringPool.GetMessage(95013), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(uint)});
             }
         }
         [Serializable]
@@ -66,7 +66,7 @@ namespace Alea
                 // Same signature as PointerUIntLoader but a different pool entry, so it binds a
                 // different native entry point. The two classes cannot be merged without changing
                 // which function is loaded.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, uint, cudaError_enum>>(StringPool.GetMessage(95052), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(uint)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, uint, cudaError_enum>>(StringPool.GetMessage(95052), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(uint)});
             }
         }
         [Serializable]
@@ -80,7 +80,7 @@ namespace Alea
             {
                 // The int and uint argument types are distinct here; swapping them in either list
                 // would change how the values are marshalled.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, int, uint, cudaError_enum>>(StringPool.GetMessage(95081), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(uint)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, int, uint, cudaError_enum>>(StringPool.GetMessage(95081), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(uint)});
             }
         }
         [Serializable]
@@ -94,7 +94,7 @@ namespace Alea
             {
                 // The float is passed as a 32-bit single; changing it to double would break the
                 // native call.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, int, float, cudaError_enum>>(StringPool.GetMessage(95104), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(float)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, int, float, cudaError_enum>>(StringPool.GetMessage(95104), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(float)});
             }
         }
         [Serializable]
@@ -108,7 +108,7 @@ namespace Alea
             {
                 // Two pointers separated by an int, then a uint. The order of the type array
                 // follows the native argument order, not any grouping by type.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, int, IntPtr, uint, cudaError_enum>>(StringPool.GetMessage(95127), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(uint)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, int, IntPtr, uint, cudaError_enum>>(StringPool.GetMessage(95127), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(uint)});
             }
         }
         [Serializable]
@@ -122,7 +122,7 @@ namespace Alea
             {
                 // Single-pointer form; the pointer is passed through as given, so a zero pointer
                 // reaches the runtime unchanged and any check is the runtime's.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, cudaError_enum>>(StringPool.GetMessage(95150), typeof(cudaError_enum), new[]{typeof(IntPtr)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(StringPool.GetMessage(95150), typeof(cudaError_enum), new[]{typeof(IntPtr)});
             }
         }
         [Serializable]
@@ -134,7 +134,7 @@ namespace Alea
 
             public override Func<IntPtr, int, int, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, int, int, cudaError_enum>>(StringPool.GetMessage(95167), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(int)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, int, int, cudaError_enum>>(StringPool.GetMessage(95167), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(int)});
             }
         }
         [Serializable]
@@ -146,7 +146,7 @@ namespace Alea
 
             public override Func<IntPtr, int, int, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, int, int, IntPtr, cudaError_enum>>(StringPool.GetMessage(95192), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(int), typeof(IntPtr)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, int, int, IntPtr, cudaError_enum>>(StringPool.GetMessage(95192), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(int), typeof(IntPtr)});
             }
         }
         [Serializable]
@@ -158,7 +158,7 @@ namespace Alea
 
             public override Func<IntPtr, int, IntPtr, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, int, IntPtr, cudaError_enum>>(StringPool.GetMessage(95227), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(IntPtr)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, int, IntPtr, cudaError_enum>>(StringPool.GetMessage(95227), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(IntPtr)});
             }
         }
         [Serializable]
@@ -172,7 +172,7 @@ namespace Alea
             {
                 // The int sits between the second and third pointer; the type list must keep that
                 // position.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, IntPtr, int, IntPtr, cudaError_enum>>(StringPool.GetMessage(95260), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, int, IntPtr, cudaError_enum>>(StringPool.GetMessage(95260), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr)});
             }
         }
         [Serializable]
@@ -186,7 +186,7 @@ namespace Alea
             {
                 // The uint last argument is 32 bits wide on every platform, unlike IntPtr, which
                 // follows the process word size.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, IntPtr, uint, cudaError_enum>>(StringPool.GetMessage(95347), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(IntPtr), typeof(uint)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(StringPool.GetMessage(95347), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(IntPtr), typeof(uint)});
             }
         }
         [Serializable]
@@ -200,7 +200,7 @@ namespace Alea
             {
                 // Shares its signature with PointerPointerSizeLoader; only the pool entry differs,
                 // and that selects the native function.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, IntPtr, uint, cudaError_enum>>(StringPool.GetMessage(95380), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(IntPtr), typeof(uint)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(StringPool.GetMessage(95380), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(IntPtr), typeof(uint)});
             }
         }
         [Serializable]
@@ -214,7 +214,7 @@ namespace Alea
             {
                 // Four pointers with no other arguments. FourPointerAltLoader has the same shape,
                 // so the pool entry is the only thing telling them apart.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(StringPool.GetMessage(95431), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(StringPool.GetMessage(95431), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr)});
             }
         }
         [Serializable]
@@ -228,7 +228,7 @@ namespace Alea
             {
                 // Identical shape to FourPointerLoader; keep the pool entries distinct, or both
                 // delegates bind the same entry point.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(StringPool.GetMessage(95474), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>>(StringPool.GetMessage(95474), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr)});
             }
         }
         [Serializable]
@@ -242,7 +242,7 @@ namespace Alea
             {
                 // The enum argument is marshalled through its underlying integer type, so its
                 // values must agree with the native ones.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, CUarray_format_enum, int, cudaError_enum>>(StringPool.GetMessage(95521), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(CUarray_format_enum), typeof(int)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, CUarray_format_enum, int, cudaError_enum>>(StringPool.GetMessage(95521), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(CUarray_format_enum), typeof(int)});
             }
         }
         [Serializable]
@@ -256,7 +256,7 @@ namespace Alea
             {
                 // Argument order is handle, int, then the address-mode enum; the enum comes last
                 // here, unlike the format loader, where it is second.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, int, CUaddress_mode_enum, cudaError_enum>>(StringPool.GetMessage(95556), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(CUaddress_mode_enum)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, int, CUaddress_mode_enum, cudaError_enum>>(StringPool.GetMessage(95556), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(int), typeof(CUaddress_mode_enum)});
             }
         }
         [Serializable]
@@ -269,7 +269,7 @@ namespace Alea
             public override Func<IntPtr, CUfilter_mode_enum, cudaError_enum> Invoke(Unit _arg1)
             {
                 // PointerFilterModeAltLoader repeats this signature with its own pool entry.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, CUfilter_mode_enum, cudaError_enum>>(StringPool.GetMessage(95601), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(CUfilter_mode_enum)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, CUfilter_mode_enum, cudaError_enum>>(StringPool.GetMessage(95601), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(CUfilter_mode_enum)});
             }
         }
         [Serializable]
@@ -282,7 +282,7 @@ namespace Alea
             public override Func<IntPtr, CUfilter_mode_enum, cudaError_enum> Invoke(Unit _arg1)
             {
                 // Same shape as PointerFilterModeLoader; only the pool entry differs.
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, CUfilter_mode_enum, cudaError_enum>>(StringPool.GetMessage(95644), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(CUfilter_mode_enum)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, CUfilter_mode_enum, cudaError_enum>>(StringPool.GetMessage(95644), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(CUfilter_mode_enum)});
             }
         }
         [Serializable]
@@ -294,7 +294,7 @@ namespace Alea
 
             public override Func<IntPtr, float, cudaError_enum> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.CreateFunction<Func<IntPtr, float, cudaError_enum>>(StringPool.GetMessage(95699), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(float)});
+                return InteropUtil.Instance.readCUDADllMethod<Func<IntPtr, float, cudaError_enum>>(StringPool.GetMessage(95699), typeof(cudaError_enum), new[]{typeof(IntPtr), typeof(float)});
             }
         }
         [Serializable]

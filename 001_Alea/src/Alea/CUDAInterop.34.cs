@@ -14,7 +14,7 @@ namespace Alea
         // generic arguments of the Func. The separate return type must match its last argument. If
         // they drift apart, the signature requested from LoadDelegate no longer agrees with the
         // delegate type the caller receives.
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, float, float, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95752), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (float), typeof (float) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, float, float, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95752), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (float), typeof (float) });
       }
     }
 
@@ -42,7 +42,7 @@ namespace Alea
         // PtrUIntSetter and PtrUIntFetcher share this exact signature, so the pool index is the
         // only thing that tells the three apart. Swapping indices between them still compiles and
         // loads, but binds a different entry point.
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, uint, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95807), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (uint) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, uint, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95807), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (uint) });
       }
     }
 
@@ -60,7 +60,7 @@ namespace Alea
       {
         // Keep the index distinct from the other (IntPtr, uint) loaders, because the signature
         // check cannot catch a mix-up between them.
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, uint, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95856), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (uint) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, uint, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95856), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (uint) });
       }
     }
 
@@ -81,7 +81,7 @@ namespace Alea
         // With nine loaders sharing this signature, the pool index is the only distinguishing
         // input. A wrong index yields a working delegate for the wrong function rather than a load
         // error.
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95889), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95889), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -97,7 +97,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95932), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95932), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -113,7 +113,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95965), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(95965), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -132,7 +132,7 @@ namespace Alea
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, int, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
         // Three types are declared here, matching the three inputs of the Func.
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, int, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96016), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr), typeof (int) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, int, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96016), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr), typeof (int) });
       }
     }
 
@@ -145,7 +145,7 @@ namespace Alea
 
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96061), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96061), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -162,7 +162,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96104), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96104), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -178,7 +178,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96139), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96139), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -191,7 +191,7 @@ namespace Alea
 
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96194), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96194), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -208,7 +208,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96247), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96247), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -221,7 +221,7 @@ namespace Alea
 
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96302), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96302), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -234,7 +234,7 @@ namespace Alea
 
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96351), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96351), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -253,7 +253,7 @@ namespace Alea
       {
         // The type array has exactly one element here; an empty or longer array would describe a
         // different native signature.
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96384), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[1]{ typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96384), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[1]{ typeof (global::System.IntPtr) });
       }
     }
 
@@ -269,7 +269,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96413), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[1]{ typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96413), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[1]{ typeof (global::System.IntPtr) });
       }
     }
 
@@ -287,7 +287,7 @@ namespace Alea
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, uint, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
         // Three types are declared here, matching the three inputs of the Func.
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, uint, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96444), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr), typeof (uint) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, uint, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96444), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr), typeof (uint) });
       }
     }
 
@@ -303,7 +303,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96479), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96479), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (global::System.IntPtr) });
       }
     }
 
@@ -321,7 +321,7 @@ namespace Alea
       public override global::System.Func<ulong, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
         // ULongSetter uses the same signature; only the pool index differs.
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<ulong, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96514), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[1]{ typeof (ulong) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<ulong, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96514), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[1]{ typeof (ulong) });
       }
     }
 
@@ -339,7 +339,7 @@ namespace Alea
       public override global::System.Func<global::System.IntPtr, ulong, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
         // PtrULongSetter shares this signature; only the pool index separates them.
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, ulong, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96551), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (ulong) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, ulong, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96551), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (ulong) });
       }
     }
 
@@ -352,7 +352,7 @@ namespace Alea
 
       public override global::System.Func<global::System.IntPtr, ulong, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, ulong, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96602), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (ulong) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, ulong, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96602), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (ulong) });
       }
     }
 
@@ -368,7 +368,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<ulong, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<ulong, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96663), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[1]{ typeof (ulong) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<ulong, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96663), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[1]{ typeof (ulong) });
       }
     }
 
@@ -385,7 +385,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<global::System.IntPtr, int, int, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, int, int, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96702), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (int), typeof (int) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, int, int, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96702), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[3]{ typeof (global::System.IntPtr), typeof (int), typeof (int) });
       }
     }
 
@@ -401,7 +401,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<global::System.IntPtr, uint, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, uint, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96745), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (uint) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, uint, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96745), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[2]{ typeof (global::System.IntPtr), typeof (uint) });
       }
     }
 
@@ -418,7 +418,7 @@ namespace Alea
       /// </summary>
       public override global::System.Func<global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
       {
-        return global::Alea.InteropUtil.Instance.LoadDelegate<global::System.Func<global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96788), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[1]{ typeof (global::System.IntPtr) });
+        return global::Alea.InteropUtil.Instance.readCUDADllMethod<global::System.Func<global::System.IntPtr, global::Alea.CUDAInterop.cudaError_enum>>(global::Licensing.StringPool.ReadString(96788), typeof (global::Alea.CUDAInterop.cudaError_enum), new global::System.Type[1]{ typeof (global::System.IntPtr) });
       }
     }
 

@@ -39,7 +39,7 @@ namespace Alea
                 };
                 // The delegate's generic arguments are the parameter types followed by the return
                 // type. Keep them in the same order as parameterTypes and returnType.
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, uint, IntPtr, CUd3d9DeviceList_enum, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, uint, IntPtr, CUd3d9DeviceList_enum, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
 
             #endregion
@@ -83,7 +83,7 @@ namespace Alea
                     typeof(uint),
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, uint, IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, uint, IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -112,7 +112,7 @@ namespace Alea
                     typeof(IntPtr),
                     typeof(int)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, uint, IntPtr, int, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, uint, IntPtr, int, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -139,7 +139,7 @@ namespace Alea
                 {
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -166,7 +166,7 @@ namespace Alea
                     typeof(IntPtr),
                     typeof(uint)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -190,7 +190,7 @@ namespace Alea
                     typeof(IntPtr),
                     typeof(uint)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -215,7 +215,7 @@ namespace Alea
                 {
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -244,7 +244,7 @@ namespace Alea
                     typeof(uint),
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<uint, IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<uint, IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -271,7 +271,7 @@ namespace Alea
                     typeof(uint),
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<uint, IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<uint, IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -299,7 +299,7 @@ namespace Alea
                     typeof(IntPtr),
                     typeof(uint)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -331,7 +331,7 @@ namespace Alea
                     typeof(uint),
                     typeof(uint)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, uint, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, uint, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -361,7 +361,7 @@ namespace Alea
                     typeof(uint),
                     typeof(uint)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, uint, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, uint, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -391,7 +391,7 @@ namespace Alea
                     typeof(uint),
                     typeof(uint)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, uint, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, uint, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -420,7 +420,7 @@ namespace Alea
                     typeof(uint),
                     typeof(uint)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, uint, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, uint, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -451,7 +451,7 @@ namespace Alea
                     typeof(uint),
                     typeof(uint)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, IntPtr, uint, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, uint, uint, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -474,7 +474,7 @@ namespace Alea
                 {
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -499,7 +499,7 @@ namespace Alea
                 // An empty Type array, not null, describes a parameterless signature and matches
                 // Func<cudaError_enum>.
                 var parameterTypes = new Type[0];
-                return interopUtil.CreateDelegateDynamicMethod<Func<cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -522,7 +522,7 @@ namespace Alea
                 {
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -551,7 +551,7 @@ namespace Alea
                     typeof(IntPtr),
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -576,7 +576,7 @@ namespace Alea
                 {
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -601,7 +601,7 @@ namespace Alea
                 {
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -629,7 +629,7 @@ namespace Alea
                     typeof(IntPtr),
                     typeof(IntPtr)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }
@@ -663,7 +663,7 @@ namespace Alea
                     typeof(IntPtr),
                     typeof(CUd3d10DeviceList_enum)
                 };
-                return interopUtil.CreateDelegateDynamicMethod<Func<IntPtr, IntPtr, uint, IntPtr, CUd3d10DeviceList_enum, cudaError_enum>>(methodName, returnType, parameterTypes);
+                return interopUtil.readCUDADllMethod<Func<IntPtr, IntPtr, uint, IntPtr, CUd3d10DeviceList_enum, cudaError_enum>>(methodName, returnType, parameterTypes);
             }
         }
     }

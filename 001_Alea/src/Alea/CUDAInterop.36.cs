@@ -31,7 +31,7 @@ namespace Alea
                 argTypes[2] = typeof(uint);
                 // The generic delegate type, the return type and the argument descriptors are
                 // passed separately, so all three must be kept in step when the signature changes.
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -63,7 +63,7 @@ namespace Alea
                 argTypes[1] = typeof(nint);
                 argTypes[2] = typeof(uint);
                 argTypes[3] = typeof(nint);
-                return instance.GetFunctionWraper
+                return instance.readCUDADllMethod
                     <Func<IntPtr, IntPtr, uint, IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
@@ -88,7 +88,7 @@ namespace Alea
                 // The last parameter is a signed int, not a uint; on the native side the two have
                 // the same width, but the descriptor must still say int to match the delegate.
                 argTypes[3] = typeof(int);
-                return instance.GetFunctionWraper
+                return instance.readCUDADllMethod
                     <Func<IntPtr, uint, IntPtr, int, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
@@ -109,7 +109,7 @@ namespace Alea
                 Type returnType = typeof(cudaError_enum);
                 Type[] argTypes = new Type[1];
                 argTypes[0] = typeof(nint);
-                return instance.GetFunctionWraper<Func<IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -130,7 +130,7 @@ namespace Alea
                 Type[] argTypes = new Type[2];
                 argTypes[0] = typeof(nint);
                 argTypes[1] = typeof(uint);
-                return instance.GetFunctionWraper<Func<IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -149,7 +149,7 @@ namespace Alea
                 Type returnType = typeof(cudaError_enum);
                 Type[] argTypes = new Type[1];
                 argTypes[0] = typeof(nint);
-                return instance.GetFunctionWraper
+                return instance.readCUDADllMethod
                     <Func<IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
@@ -170,7 +170,7 @@ namespace Alea
                 Type[] argTypes = new Type[2];
                 argTypes[0] = typeof(uint);
                 argTypes[1] = typeof(nint);
-                return instance.GetFunctionWraper<Func<uint, IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<uint, IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -190,7 +190,7 @@ namespace Alea
                 Type[] argTypes = new Type[2];
                 argTypes[0] = typeof(uint);
                 argTypes[1] = typeof(nint);
-                return instance.GetFunctionWraper
+                return instance.readCUDADllMethod
                     <Func<uint, IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
@@ -211,7 +211,7 @@ namespace Alea
                 Type[] argTypes = new Type[2];
                 argTypes[0] = typeof(nint);
                 argTypes[1] = typeof(uint);
-                return instance.GetFunctionWraper<Func<IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -233,7 +233,7 @@ namespace Alea
                 argTypes[0] = typeof(nint);
                 argTypes[1] = typeof(nint);
                 argTypes[2] = typeof(uint);
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -251,7 +251,7 @@ namespace Alea
                 argTypes[0] = typeof(nint);
                 argTypes[1] = typeof(nint);
                 argTypes[2] = typeof(uint);
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -269,7 +269,7 @@ namespace Alea
                 argTypes[0] = typeof(nint);
                 argTypes[1] = typeof(nint);
                 argTypes[2] = typeof(uint);
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -291,7 +291,7 @@ namespace Alea
                 argTypes[1] = typeof(nint);
                 argTypes[2] = typeof(nint);
                 argTypes[3] = typeof(uint);
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -314,7 +314,7 @@ namespace Alea
                 argTypes[2] = typeof(nint);
                 argTypes[3] = typeof(nint);
                 argTypes[4] = typeof(uint);
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -331,7 +331,7 @@ namespace Alea
                 Type[] argTypes = new Type[2];
                 argTypes[0] = typeof(nint);
                 argTypes[1] = typeof(nint);
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -360,7 +360,7 @@ namespace Alea
                 // Must be the enum type itself, not int, or the descriptor would no longer match
                 // the delegate's fifth parameter.
                 argTypes[4] = typeof(CUd3d11DeviceList_enum);
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, uint, IntPtr, CUd3d11DeviceList_enum, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, IntPtr, CUd3d11DeviceList_enum, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -378,7 +378,7 @@ namespace Alea
                 argTypes[0] = typeof(nint);
                 argTypes[1] = typeof(nint);
                 argTypes[2] = typeof(uint);
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -397,7 +397,7 @@ namespace Alea
                 argTypes[1] = typeof(nint);
                 argTypes[2] = typeof(uint);
                 argTypes[3] = typeof(nint);
-                return instance.GetFunctionWraper
+                return instance.readCUDADllMethod
                     <Func<IntPtr, IntPtr, uint, IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
@@ -421,7 +421,7 @@ namespace Alea
                 argTypes[1] = typeof(uint);
                 argTypes[2] = typeof(nint);
                 argTypes[3] = typeof(int);
-                return instance.GetFunctionWraper<Func<IntPtr, uint, IntPtr, int, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, uint, IntPtr, int, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -437,7 +437,7 @@ namespace Alea
                 Type returnType = typeof(cudaError_enum);
                 Type[] argTypes = new Type[1];
                 argTypes[0] = typeof(nint);
-                return instance.GetFunctionWraper<Func<IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -461,7 +461,7 @@ namespace Alea
                 argTypes[2] = typeof(int);
                 argTypes[3] = typeof(nint);
                 argTypes[4] = typeof(uint);
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, int, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, int, IntPtr, uint, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 
@@ -486,7 +486,7 @@ namespace Alea
                 argTypes[3] = typeof(nint);
                 argTypes[4] = typeof(nint);
                 argTypes[5] = typeof(int);
-                return instance.GetFunctionWraper<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, cudaError_enum>>(bindingName, returnType, argTypes);
+                return instance.readCUDADllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, cudaError_enum>>(bindingName, returnType, argTypes);
             }
         }
 

@@ -123,7 +123,7 @@ namespace Alea
                 {
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145267)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145271)] = typeof(NVVMInterop.__nvvmResult__);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<NVVMInterop.__nvvmResult__, System.IntPtr>>(Licensing.StringPool.ReadString(100657), typeof(System.IntPtr), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<NVVMInterop.__nvvmResult__, System.IntPtr>>(Licensing.StringPool.ReadString(100657), typeof(System.IntPtr), argumentTypes);
                 }
             }
         }
@@ -141,7 +141,7 @@ namespace Alea
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145275)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145279)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145283)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100694), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100694), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -158,7 +158,7 @@ namespace Alea
                 {
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145287)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145291)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100717), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100717), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -175,7 +175,7 @@ namespace Alea
                 {
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145295)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145299)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100752), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100752), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -195,7 +195,7 @@ namespace Alea
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145311)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145315)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145319)] = typeof(string);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, System.IntPtr, System.IntPtr, string, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100789), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, System.IntPtr, System.IntPtr, string, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100789), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -214,7 +214,7 @@ namespace Alea
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145327)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145331)] = typeof(Int32);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145335)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, Int32, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100834), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, Int32, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100834), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -233,7 +233,7 @@ namespace Alea
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145343)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145347)] = typeof(Int32);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145351)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, Int32, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100871), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, Int32, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100871), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -251,7 +251,7 @@ namespace Alea
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145355)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145359)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145363)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100906), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100906), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -269,7 +269,7 @@ namespace Alea
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145367)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145371)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145375)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100957), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100957), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -287,7 +287,7 @@ namespace Alea
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145379)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145383)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145387)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(101000), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(101000), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -305,7 +305,7 @@ namespace Alea
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145391)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145395)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145399)] = typeof(StringBuilder);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, StringBuilder, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(101043), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, StringBuilder, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(101043), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }

@@ -13,7 +13,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 // The routine name is taken from the string pool by key. Changing the key changes
                 // which native routine is bound, with no compile-time check.
                 string name = Licensing.StringPool.ReadString(37211);
@@ -37,7 +37,7 @@ namespace Alea.cuBLAS
                 // The generic delegate type, returnType and argTypes describe the same signature
                 // three times. Change all three together, or the delegate will not match the
                 // native routine.
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -55,7 +55,7 @@ namespace Alea.cuBLAS
             internal TriangularSolveVariantFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37240);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The length key differs from the other loaders' keys. Each loader reads its own
@@ -70,7 +70,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36504)] = typeof(int);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36508)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36512)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -84,7 +84,7 @@ namespace Alea.cuBLAS
             internal TriangularSolveBatchFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37269);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The count must still equal nine here, matching the Func type parameters in the
@@ -99,7 +99,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36544)] = typeof(int);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36548)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36552)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -113,7 +113,7 @@ namespace Alea.cuBLAS
             internal TriangularSolveOffsetFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37298);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The array must have ten slots, one per delegate parameter before Status.
@@ -132,7 +132,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36596)] = typeof(int);
                 // The delegate type lists two ints before the first IntPtr, agreeing with the
                 // argTypes set above.
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -146,7 +146,7 @@ namespace Alea.cuBLAS
             internal TriangularSolveStrideFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37327);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The length has to be ten to match the delegate type returned at the end.
@@ -161,7 +161,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36632)] = typeof(int);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36636)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36640)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -175,7 +175,7 @@ namespace Alea.cuBLAS
             internal TriangularSolveWideFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37356);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The length has to be ten, with each index read from this loader's own embedded
@@ -191,7 +191,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36676)] = typeof(int);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36680)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36684)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -205,7 +205,7 @@ namespace Alea.cuBLAS
             internal TriangularSolveComplexFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37385);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The length has to be ten. A smaller value would make one of the index writes
@@ -221,7 +221,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36720)] = typeof(int);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36724)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36728)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -235,7 +235,7 @@ namespace Alea.cuBLAS
             internal TriangularMultiplyFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37414);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The length has to be eight, matching the shorter delegate type in the return
@@ -251,7 +251,7 @@ namespace Alea.cuBLAS
                 // and seventh positions, as in the Func type.
                 argTypes[Licensing.EmbeddedData.ReadInt32(36760)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36764)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -265,7 +265,7 @@ namespace Alea.cuBLAS
             internal TriangularMultiplyBatchFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37443);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The length has to be eight to match the delegate type.
@@ -278,7 +278,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36792)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36796)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36800)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -292,7 +292,7 @@ namespace Alea.cuBLAS
             internal TriangularMultiplyStrideFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37472);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The length has to be eight, one slot per parameter before Status.
@@ -305,7 +305,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36828)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36832)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36836)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -319,7 +319,7 @@ namespace Alea.cuBLAS
             internal TriangularMultiplyWideFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37501);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The length has to be eight to match the Func type parameters below.
@@ -332,7 +332,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36864)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36868)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36872)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -346,7 +346,7 @@ namespace Alea.cuBLAS
             internal SymmetricUpdateFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37530);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The length has to be nine, agreeing with the delegate type returned below.
@@ -360,7 +360,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36904)] = typeof(int);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36908)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36912)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -374,7 +374,7 @@ namespace Alea.cuBLAS
             internal SymmetricUpdateBatchFactory() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                Alea.cuBLAS.InteropUtil util = Alea.cuBLAS.InteropUtil.Instance;
+                Alea.InteropUtil util = Alea.InteropUtil.Instance;
                 string name = Licensing.StringPool.ReadString(37559);
                 System.Type returnType = typeof(Alea.cuBLAS.Status);
                 // The length has to be nine. An index outside zero to eight would throw when it is
@@ -389,7 +389,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(36944)] = typeof(int);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36948)] = typeof(System.IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(36952)] = typeof(int);
-                return util.LoadFunction<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<System.Func<System.IntPtr, FillMode, Operation, Alea.cuBLAS.DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>(name, returnType, argTypes);
             }
         }
 

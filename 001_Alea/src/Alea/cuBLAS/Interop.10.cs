@@ -42,7 +42,7 @@ namespace Alea.cuBLAS
                 // The generic argument and argTypes describe the same signature twice. Editing one
                 // without the other makes them disagree, and the compiler does not check that they
                 // match.
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -87,7 +87,7 @@ namespace Alea.cuBLAS
                 argTypes[9] = typeof(int);
                 // The type argument must stay identical to the base class's result type, or the
                 // override no longer matches.
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -124,7 +124,7 @@ namespace Alea.cuBLAS
                 argTypes[7] = typeof(int);
                 argTypes[8] = typeof(System.IntPtr);
                 argTypes[9] = typeof(int);
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -161,7 +161,7 @@ namespace Alea.cuBLAS
                 argTypes[7] = typeof(int);
                 argTypes[8] = typeof(System.IntPtr);
                 argTypes[9] = typeof(int);
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -199,7 +199,7 @@ namespace Alea.cuBLAS
                 argTypes[7] = typeof(int);
                 argTypes[8] = typeof(System.IntPtr);
                 argTypes[9] = typeof(int);
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -236,7 +236,7 @@ namespace Alea.cuBLAS
                 argTypes[7] = typeof(int);
                 argTypes[8] = typeof(System.IntPtr);
                 argTypes[9] = typeof(int);
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -273,7 +273,7 @@ namespace Alea.cuBLAS
                 argTypes[7] = typeof(int);
                 argTypes[8] = typeof(System.IntPtr);
                 argTypes[9] = typeof(int);
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -311,7 +311,7 @@ namespace Alea.cuBLAS
                 argTypes[6] = typeof(System.IntPtr);
                 argTypes[7] = typeof(int);
                 argTypes[8] = typeof(System.IntPtr);
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -347,7 +347,7 @@ namespace Alea.cuBLAS
                 argTypes[6] = typeof(System.IntPtr);
                 argTypes[7] = typeof(int);
                 argTypes[8] = typeof(System.IntPtr);
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -381,7 +381,7 @@ namespace Alea.cuBLAS
                 argTypes[6] = typeof(System.IntPtr);
                 argTypes[7] = typeof(int);
                 argTypes[8] = typeof(System.IntPtr);
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -417,7 +417,7 @@ namespace Alea.cuBLAS
                 argTypes[6] = typeof(System.IntPtr);
                 argTypes[7] = typeof(int);
                 argTypes[8] = typeof(System.IntPtr);
-                return instance.CreateDelegate2<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -464,7 +464,7 @@ namespace Alea.cuBLAS
                 argTypes[13] = typeof(int);
                 // The type argument here must list the same fourteen inputs in the same order as
                 // argTypes above.
-                return instance.CreateDelegate2<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(funcName, returnType, argTypes);
             }
         }
 
@@ -508,7 +508,7 @@ namespace Alea.cuBLAS
                 argTypes[13] = typeof(int);
                 // The generic argument repeats the fourteen inputs listed in argTypes and must be
                 // kept in step with it.
-                return instance.CreateDelegate2<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(funcName, returnType, argTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(funcName, returnType, argTypes);
             }
         }
     }

@@ -29,7 +29,7 @@ namespace Alea.cuBLAS
             {
                 // The entry-point name comes from a string pool by index rather than a literal.
                 // Each loader must use its own index so that it binds a different export.
-                return InteropUtil.Instance.declare<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     Licensing.StringPool.ReadString(39180), typeof(Status), new Type[] {
                     typeof(IntPtr), typeof(FillMode), typeof(Operation),
                     typeof(int), typeof(int),
@@ -55,7 +55,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.declare<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     Licensing.StringPool.ReadString(39209), typeof(Status), new Type[] {
                     typeof(IntPtr), typeof(FillMode), typeof(Operation),
                     typeof(int), typeof(int),
@@ -80,7 +80,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.declare<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     Licensing.StringPool.ReadString(39238), typeof(Status), new Type[] {
                     typeof(IntPtr), typeof(FillMode), typeof(Operation),
                     typeof(int), typeof(int),
@@ -101,7 +101,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.declare<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     Licensing.StringPool.ReadString(39267), typeof(Status), new Type[] {
                     typeof(IntPtr), typeof(FillMode), typeof(Operation),
                     typeof(int), typeof(int),
@@ -122,7 +122,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.declare<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     Licensing.StringPool.ReadString(39296), typeof(Status), new Type[] {
                     typeof(IntPtr), typeof(FillMode), typeof(Operation),
                     typeof(int), typeof(int),
@@ -147,7 +147,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.declare<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     Licensing.StringPool.ReadString(39325), typeof(Status), new Type[] {
                     typeof(IntPtr), typeof(FillMode), typeof(Operation),
                     typeof(int), typeof(int),
@@ -172,7 +172,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.declare<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     Licensing.StringPool.ReadString(39354), typeof(Status), new Type[] {
                     typeof(IntPtr), typeof(FillMode), typeof(Operation),
                     typeof(int), typeof(int),

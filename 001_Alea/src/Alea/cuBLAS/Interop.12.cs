@@ -19,7 +19,7 @@ namespace Alea.cuBLAS
                 // generic delegate type, and typeof(Status) must match its return type; if they
                 // diverge, the lookup and the delegate signature no longer describe the same
                 // native routine.
-                return InteropUtil.Instance.GetProcDelegate<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39385),
                     typeof(Status),
                     new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) });
@@ -51,7 +51,7 @@ namespace Alea.cuBLAS
                 // Only the string pool index differs from the neighbouring loaders; changing it
                 // binds this delegate to a different native entry point while keeping the same
                 // signature.
-                return InteropUtil.Instance.GetProcDelegate<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39416),
                     typeof(Status),
                     new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) });
@@ -70,7 +70,7 @@ namespace Alea.cuBLAS
                 // The string pool offsets climb by 31 between the earlier loaders and by 25 from
                 // NativeFunctionLoader07 onward, so an edit to the pool that shifts offsets must
                 // be matched here.
-                return InteropUtil.Instance.GetProcDelegate<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39447),
                     typeof(Status),
                     new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) });
@@ -86,7 +86,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.GetProcDelegate<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39478),
                     typeof(Status),
                     new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) });
@@ -104,7 +104,7 @@ namespace Alea.cuBLAS
             {
                 // A lookup failure surfaces from GetProcDelegate at first use, not at type load,
                 // because nothing calls Invoke until the lazy value is forced.
-                return InteropUtil.Instance.GetProcDelegate<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39509),
                     typeof(Status),
                     new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) });
@@ -120,7 +120,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.GetProcDelegate<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39540),
                     typeof(Status),
                     new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) });
@@ -138,7 +138,7 @@ namespace Alea.cuBLAS
             {
                 // From here on the index step falls from 31 to 25, so the entry name read at this
                 // index is shorter than the ones before it.
-                return InteropUtil.Instance.GetProcDelegate<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39565),
                     typeof(Status),
                     new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) });
@@ -154,7 +154,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.GetProcDelegate<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39590),
                     typeof(Status),
                     new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) });
@@ -170,7 +170,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.GetProcDelegate<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39615),
                     typeof(Status),
                     new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) });
@@ -189,7 +189,7 @@ namespace Alea.cuBLAS
                 // This is the last explicit loader in this file; any routine added with the same
                 // signature needs its own subclass with its own index, because the index is the
                 // only thing that tells the loaders apart.
-                return InteropUtil.Instance.GetProcDelegate<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39640),
                     typeof(Status),
                     new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) });

@@ -41,7 +41,7 @@ namespace Alea.cuBLAS
         // The generic argument repeats the type list above plus the Status return type. If a slot
         // is edited, this type, the class's base type and the Invoke return type must change with
         // it.
-        return interopUtil.Run<Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -84,7 +84,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -111,7 +111,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -138,7 +138,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -165,7 +165,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -192,7 +192,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -219,7 +219,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -256,7 +256,7 @@ namespace Alea.cuBLAS
         // Returns a delegate whose signature is fixed by the type argument, so callers invoke it
         // without any runtime type check of their own. A signature that does not match the native
         // routine is not caught here.
-        return interopUtil.Run<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -282,7 +282,7 @@ namespace Alea.cuBLAS
         argumentTypes[9] = typeof(int);
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -308,7 +308,7 @@ namespace Alea.cuBLAS
         argumentTypes[9] = typeof(int);
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 

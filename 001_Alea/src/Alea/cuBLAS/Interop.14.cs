@@ -49,7 +49,7 @@ namespace Alea.cuBLAS
                 // same signature twice. Changing one without the other gives a mismatch that this
                 // method does not check.
                 return
-                    util.CreateDelegate
+                    util.readCUBLASDllMethod
                         <Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int
                             , Status>>(name, returnType, argTypes);
             }
@@ -103,7 +103,7 @@ namespace Alea.cuBLAS
                 }
                 ;
                 return
-                    util.CreateDelegate
+                    util.readCUBLASDllMethod
                         <Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int
                             , IntPtr, int, Status>>(name, returnType, argTypes);
             }
@@ -145,7 +145,7 @@ namespace Alea.cuBLAS
                 }
                 ;
                 return
-                    util.CreateDelegate
+                    util.readCUBLASDllMethod
                         <Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int
                             , IntPtr, int, Status>>(name, returnType, argTypes);
             }
@@ -184,7 +184,7 @@ namespace Alea.cuBLAS
                 }
                 ;
                 return
-                    util.CreateDelegate
+                    util.readCUBLASDllMethod
                         <Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int
                             , IntPtr, int, Status>>(name, returnType, argTypes);
             }
@@ -223,7 +223,7 @@ namespace Alea.cuBLAS
                 }
                 ;
                 return
-                    util.CreateDelegate
+                    util.readCUBLASDllMethod
                         <Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int
                             , IntPtr, int, Status>>(name, returnType, argTypes);
             }
@@ -270,7 +270,7 @@ namespace Alea.cuBLAS
                 }
                 ;
                 return
-                    util.CreateDelegate<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr,
+                    util.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr,
                         int, IntPtr, IntPtr, int, int, Status>>(name, returnType, argTypes);
             }
         }
@@ -312,7 +312,7 @@ namespace Alea.cuBLAS
                 }
                 ;
                 return
-                    util.CreateDelegate<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr,
+                    util.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr,
                         int, IntPtr, IntPtr, int, int, Status>>(name, returnType, argTypes);
             }
         }
@@ -351,7 +351,7 @@ namespace Alea.cuBLAS
                 }
                 ;
                 return
-                    util.CreateDelegate<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr,
+                    util.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr,
                         int, IntPtr, IntPtr, int, int, Status>>(name, returnType, argTypes);
             }
         }
@@ -391,7 +391,7 @@ namespace Alea.cuBLAS
                 }
                 ;
                 return
-                    util.CreateDelegate
+                    util.readCUBLASDllMethod
                         <Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr,
                             IntPtr, int, int, Status>>(name, returnType, argTypes);
             }
@@ -436,7 +436,7 @@ namespace Alea.cuBLAS
                 }
                 ;
                 return
-                    util.CreateDelegate
+                    util.readCUBLASDllMethod
                         <Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr,
                             int, Status>>(name, returnType, argTypes);
             }

@@ -39,7 +39,7 @@ namespace Alea.cuBLAS
         // The generic delegate type, the returnType and the parameterTypes array describe the same
         // signature three times; any change to one must be made to all, or the binding will not
         // match the native routine.
-        return ifunc.GetFunction<Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -80,7 +80,7 @@ namespace Alea.cuBLAS
           typeof(IntPtr),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -117,7 +117,7 @@ namespace Alea.cuBLAS
           typeof(int),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -151,7 +151,7 @@ namespace Alea.cuBLAS
           typeof(int),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -185,7 +185,7 @@ namespace Alea.cuBLAS
           typeof(int),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -219,7 +219,7 @@ namespace Alea.cuBLAS
           typeof(int),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -249,7 +249,7 @@ namespace Alea.cuBLAS
           typeof(IntPtr),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -279,7 +279,7 @@ namespace Alea.cuBLAS
           typeof(IntPtr),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -309,7 +309,7 @@ namespace Alea.cuBLAS
           typeof(IntPtr),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -339,7 +339,7 @@ namespace Alea.cuBLAS
           typeof(IntPtr),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -370,7 +370,7 @@ namespace Alea.cuBLAS
           typeof(IntPtr),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -399,7 +399,7 @@ namespace Alea.cuBLAS
           typeof(IntPtr),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
       }
     }
     
@@ -428,7 +428,7 @@ namespace Alea.cuBLAS
           typeof(IntPtr),
           typeof(int)
         };
-        return ifunc.GetFunction<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+        return ifunc.readCUBLASDllMethod<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
       }
     }
     

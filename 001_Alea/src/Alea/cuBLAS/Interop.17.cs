@@ -35,7 +35,7 @@ namespace Alea.cuBLAS
                 };
                 // Native failures come back as the Status value from calling this delegate. This
                 // loader does not look at it, so callers must check it.
-                return util.CreateUnmanagedFunction<Func<nint, int, int, nint, int, nint, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, int, int, nint, int, nint, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -79,7 +79,7 @@ namespace Alea.cuBLAS
                 };
                 // The generic arguments here and the paramTypes entries above must be edited
                 // together.
-                return util.CreateUnmanagedFunction<Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -116,7 +116,7 @@ namespace Alea.cuBLAS
                 };
                 // The generic arguments here and the paramTypes entries above must be edited
                 // together.
-                return util.CreateUnmanagedFunction<Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -148,7 +148,7 @@ namespace Alea.cuBLAS
                 };
                 // The generic arguments here and the paramTypes entries above must be edited
                 // together.
-                return util.CreateUnmanagedFunction<Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -180,7 +180,7 @@ namespace Alea.cuBLAS
                 };
                 // The generic arguments here and the paramTypes entries above must be edited
                 // together.
-                return util.CreateUnmanagedFunction<Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -214,7 +214,7 @@ namespace Alea.cuBLAS
                 };
                 // With ten arguments, the delegate type and the ten paramTypes entries must line
                 // up one for one.
-                return util.CreateUnmanagedFunction<Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -242,7 +242,7 @@ namespace Alea.cuBLAS
                     typeof(nint),
                     typeof(int)
                 };
-                return util.CreateUnmanagedFunction<Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -270,7 +270,7 @@ namespace Alea.cuBLAS
                     typeof(nint),
                     typeof(int)
                 };
-                return util.CreateUnmanagedFunction<Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -298,7 +298,7 @@ namespace Alea.cuBLAS
                     typeof(nint),
                     typeof(int)
                 };
-                return util.CreateUnmanagedFunction<Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -329,7 +329,7 @@ namespace Alea.cuBLAS
                 };
                 // With six arguments, the delegate type and the six paramTypes entries must line
                 // up one for one.
-                return util.CreateUnmanagedFunction<Func<nint, FillMode, int, nint, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -353,7 +353,7 @@ namespace Alea.cuBLAS
                     typeof(nint),
                     typeof(int)
                 };
-                return util.CreateUnmanagedFunction<Func<nint, FillMode, int, nint, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -377,7 +377,7 @@ namespace Alea.cuBLAS
                     typeof(nint),
                     typeof(int)
                 };
-                return util.CreateUnmanagedFunction<Func<nint, FillMode, int, nint, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -401,7 +401,7 @@ namespace Alea.cuBLAS
                     typeof(nint),
                     typeof(int)
                 };
-                return util.CreateUnmanagedFunction<Func<nint, FillMode, int, nint, nint, int, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, int, Status>>(name, returnType, paramTypes);
             }
         }
         
@@ -433,7 +433,7 @@ namespace Alea.cuBLAS
                     typeof(int),
                     typeof(nint)
                 };
-                return util.CreateUnmanagedFunction<Func<nint, FillMode, int, nint, int, nint, Status>>(name, returnType, paramTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, int, nint, Status>>(name, returnType, paramTypes);
             }
         }
     }

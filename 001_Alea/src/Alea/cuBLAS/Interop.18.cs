@@ -40,7 +40,7 @@ namespace Alea.cuBLAS
                 // The argument types listed above must match the six parameters of the delegate
                 // type, handle, fill mode, int, pointer, int, pointer, in that order, since the
                 // native entry is bound against both.
-                return util.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -63,7 +63,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(43216)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(43220)] = typeof(int);
                 argTypes[Licensing.EmbeddedData.ReadInt32(43224)] = typeof(IntPtr);
-                return util.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>(name, returnType, argTypes);
             }
         }
 
@@ -86,7 +86,7 @@ namespace Alea.cuBLAS
                 argTypes[Licensing.EmbeddedData.ReadInt32(43244)] = typeof(IntPtr);
                 argTypes[Licensing.EmbeddedData.ReadInt32(43248)] = typeof(int);
                 argTypes[Licensing.EmbeddedData.ReadInt32(43252)] = typeof(IntPtr);
-                return util.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>(name, returnType, argTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>(name, returnType, argTypes);
             }
         }
     }

@@ -23,7 +23,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.declare<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     Licensing.StringPool.ReadString(39072), typeof(Status), new Type[] {
                     typeof(IntPtr), typeof(Operation), typeof(Operation),
                     typeof(int), typeof(int), typeof(int),
@@ -45,7 +45,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.declare<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     Licensing.StringPool.ReadString(39101), typeof(Status), new Type[] {
                     typeof(IntPtr), typeof(Operation), typeof(Operation),
                     typeof(int), typeof(int), typeof(int),
@@ -68,7 +68,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
-                return InteropUtil.Instance.declare<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     Licensing.StringPool.ReadString(39130), typeof(Status), new Type[] {
                     typeof(IntPtr), typeof(Operation), typeof(Operation),
                     typeof(int), typeof(int), typeof(int),
@@ -95,7 +95,7 @@ namespace Alea.cuBLAS
                 // The Type array groups the arguments visually as handle, operation and size
                 // arguments, the first pointer, three pointer/DataType/int groups, and one lone
                 // pointer. The flat order must still match the FuncEx type arguments one for one.
-                return InteropUtil.Instance.declare<FuncEx<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, DataType, int, IntPtr, DataType, int, IntPtr, IntPtr, DataType, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<FuncEx<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, DataType, int, IntPtr, DataType, int, IntPtr, IntPtr, DataType, int, Status>>(
                     Licensing.StringPool.ReadString(39153), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(Operation), typeof(Operation), typeof(int), typeof(int), typeof(int),

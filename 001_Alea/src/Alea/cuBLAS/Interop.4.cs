@@ -21,7 +21,7 @@ namespace Alea.cuBLAS
                 // Here that is int, int, int, IntPtr, int, IntPtr, int, IntPtr, so eight entries
                 // for a Func of nine type arguments. A missing, extra or swapped entry gives a
                 // delegate whose shape disagrees with the native routine's arguments.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35298), typeof(Status),
                         new System.Type[]
                     {
@@ -57,7 +57,7 @@ namespace Alea.cuBLAS
                 // type where the other loaders pass typeof(Status). If it were changed to
                 // typeof(Status), the bound routine would no longer agree with Action<string,
                 // int>.
-                return InteropUtil.Instance.genericInvokeHandle<Action<string, int>>(global::Licensing.StringPool.ReadString(35339), typeof(Unit),
+                return InteropUtil.Instance.readCUBLASDllMethod<Action<string, int>>(global::Licensing.StringPool.ReadString(35339), typeof(Unit),
                     new System.Type[]
                 {
                     typeof(string),
@@ -90,7 +90,7 @@ namespace Alea.cuBLAS
                 // The pooled string names the native entry point to bind. Each loader reads a
                 // different pool index, and a wrong index binds a different routine, which still
                 // fits the delegate shape whenever both share a signature.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35364), typeof(Status),
                     new System.Type[]
                     {
@@ -114,7 +114,7 @@ namespace Alea.cuBLAS
             {
                 // This loader binds the name at its own pool index, with the same five-argument
                 // shape as loader A.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35393), typeof(Status),
                     new System.Type[]
                     {
@@ -137,7 +137,7 @@ namespace Alea.cuBLAS
             public override System.Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 // The Type array is the same as in loaders A and B; only the pooled name differs.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35422), typeof(Status),
                     new System.Type[]
                     {
@@ -160,7 +160,7 @@ namespace Alea.cuBLAS
             public override System.Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 // This is the last of the five-argument loaders that share this delegate shape.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35453), typeof(Status),
                     new System.Type[]
                     {
@@ -189,7 +189,7 @@ namespace Alea.cuBLAS
                 // Seven entries alternate IntPtr and int and end on IntPtr, matching the seven
                 // generic arguments before Status. Adding or dropping one pair means editing the
                 // Func type and this array together.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35484), typeof(Status),
                     new System.Type[]
                     {
@@ -215,7 +215,7 @@ namespace Alea.cuBLAS
             {
                 // The argument layout is the same as in loader A of this group, so only the pool
                 // index tells the routines apart.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35511), typeof(Status),
                     new System.Type[]
                     {
@@ -241,7 +241,7 @@ namespace Alea.cuBLAS
             {
                 // The arrays must be kept identical across this group, and so must their agreement
                 // with the Func type.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35538), typeof(Status),
                     new System.Type[]
                     {
@@ -266,7 +266,7 @@ namespace Alea.cuBLAS
             public override System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 // Only the pooled name differs from the other seven-argument loaders.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35567), typeof(Status),
                     new System.Type[]
                     {
@@ -291,7 +291,7 @@ namespace Alea.cuBLAS
             public override System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 // Only the pooled name differs from the other seven-argument loaders.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35596), typeof(Status),
                     new System.Type[]
                     {
@@ -316,7 +316,7 @@ namespace Alea.cuBLAS
             public override System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 // This is the last loader with the seven-argument shape.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(
                     global::Licensing.StringPool.ReadString(35625), typeof(Status),
                     new System.Type[]
                     {
@@ -347,7 +347,7 @@ namespace Alea.cuBLAS
                 // This shape differs from the quintet loaders: two IntPtr values sit next to each
                 // other in the third and fourth places, and it ends on int. The array has to keep
                 // that order rather than the alternating pattern used elsewhere.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     global::Licensing.StringPool.ReadString(35654), typeof(Status),
                     new System.Type[]
                     {
@@ -370,7 +370,7 @@ namespace Alea.cuBLAS
             public override System.Func<IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 // The array keeps the same layout as loader A of this group.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     global::Licensing.StringPool.ReadString(35683), typeof(Status),
                     new System.Type[]
                     {
@@ -393,7 +393,7 @@ namespace Alea.cuBLAS
             public override System.Func<IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 // Only the pool index differs within this group.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     global::Licensing.StringPool.ReadString(35712), typeof(Status),
                     new System.Type[]
                     {
@@ -416,7 +416,7 @@ namespace Alea.cuBLAS
             public override System.Func<IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 // Only the pool index differs within this group.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     global::Licensing.StringPool.ReadString(35741), typeof(Status),
                     new System.Type[]
                     {
@@ -439,7 +439,7 @@ namespace Alea.cuBLAS
             public override System.Func<IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 // Only the pool index differs within this group.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     global::Licensing.StringPool.ReadString(35772), typeof(Status),
                     new System.Type[]
                     {
@@ -463,7 +463,7 @@ namespace Alea.cuBLAS
             {
                 // This is the last loader of this group; its array must still match the Func type
                 // argument for argument.
-                return InteropUtil.Instance.genericInvokeHandle<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
+                return InteropUtil.Instance.readCUBLASDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     global::Licensing.StringPool.ReadString(35801), typeof(Status),
                     new System.Type[]
                     {

@@ -36,7 +36,7 @@ namespace Alea.cuBLAS
                 // The element types in paramTypes, the Status return type and the Func type
                 // argument describe one native signature. Changing any one of them without the
                 // others makes the delegate disagree with the export.
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -75,7 +75,7 @@ namespace Alea.cuBLAS
                 paramTypes[4] = typeof(int);
                 paramTypes[5] = typeof(IntPtr);
                 paramTypes[6] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -105,7 +105,7 @@ namespace Alea.cuBLAS
                 paramTypes[4] = typeof(int);
                 paramTypes[5] = typeof(IntPtr);
                 paramTypes[6] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -134,7 +134,7 @@ namespace Alea.cuBLAS
                 paramTypes[4] = typeof(int);
                 paramTypes[5] = typeof(IntPtr);
                 paramTypes[6] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -173,7 +173,7 @@ namespace Alea.cuBLAS
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
                 paramTypes[5] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -199,7 +199,7 @@ namespace Alea.cuBLAS
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
                 paramTypes[5] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -225,7 +225,7 @@ namespace Alea.cuBLAS
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
                 paramTypes[5] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -251,7 +251,7 @@ namespace Alea.cuBLAS
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
                 paramTypes[5] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -279,7 +279,7 @@ namespace Alea.cuBLAS
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
                 paramTypes[5] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -305,7 +305,7 @@ namespace Alea.cuBLAS
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
                 paramTypes[5] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -331,7 +331,7 @@ namespace Alea.cuBLAS
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
                 paramTypes[5] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -357,7 +357,7 @@ namespace Alea.cuBLAS
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
                 paramTypes[5] = typeof(int);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>(name, type, paramTypes);
             }
         }
 
@@ -389,7 +389,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = typeof(IntPtr);
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
             }
         }
 
@@ -414,7 +414,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = typeof(IntPtr);
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
             }
         }
 
@@ -439,7 +439,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = typeof(IntPtr);
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
             }
         }
 
@@ -464,7 +464,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = typeof(IntPtr);
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
             }
         }
 
@@ -492,7 +492,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = typeof(IntPtr);
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
             }
         }
 
@@ -519,7 +519,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = typeof(IntPtr);
                 paramTypes[3] = typeof(int);
                 paramTypes[4] = typeof(IntPtr);
-                return instance.LoadFunctionDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, Status>>(name, type, paramTypes);
             }
         }
 

@@ -33,7 +33,7 @@ namespace Alea.cuBLAS
                 // they must agree in count and order. At runtime typeof(nint) is System.IntPtr, so
                 // the nint in paramTypes and the IntPtr in the type argument are one type. If one
                 // of them is edited alone, the delegate no longer matches the declared layout.
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -67,7 +67,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = (typeof(nint));
                 paramTypes[3] = (typeof(int));
                 paramTypes[4] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -89,7 +89,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = (typeof(nint));
                 paramTypes[3] = (typeof(int));
                 paramTypes[4] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -111,7 +111,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = (typeof(nint));
                 paramTypes[3] = (typeof(int));
                 paramTypes[4] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -133,7 +133,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = (typeof(nint));
                 paramTypes[3] = (typeof(int));
                 paramTypes[4] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -155,7 +155,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = (typeof(nint));
                 paramTypes[3] = (typeof(int));
                 paramTypes[4] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -185,7 +185,7 @@ namespace Alea.cuBLAS
                 paramTypes[5] = (typeof(int));
                 paramTypes[6] = (typeof(nint));
                 paramTypes[7] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -214,7 +214,7 @@ namespace Alea.cuBLAS
                 paramTypes[5] = (typeof(int));
                 paramTypes[6] = (typeof(nint));
                 paramTypes[7] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -239,7 +239,7 @@ namespace Alea.cuBLAS
                 paramTypes[5] = (typeof(int));
                 paramTypes[6] = (typeof(nint));
                 paramTypes[7] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -264,7 +264,7 @@ namespace Alea.cuBLAS
                 paramTypes[5] = (typeof(int));
                 paramTypes[6] = (typeof(nint));
                 paramTypes[7] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -289,7 +289,7 @@ namespace Alea.cuBLAS
                 paramTypes[5] = (typeof(int));
                 paramTypes[6] = (typeof(nint));
                 paramTypes[7] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -314,7 +314,7 @@ namespace Alea.cuBLAS
                 paramTypes[5] = (typeof(int));
                 paramTypes[6] = (typeof(nint));
                 paramTypes[7] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -341,7 +341,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = (typeof(nint));
                 paramTypes[3] = (typeof(nint));
                 paramTypes[4] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -367,7 +367,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = (typeof(nint));
                 paramTypes[3] = (typeof(nint));
                 paramTypes[4] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -389,7 +389,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = (typeof(nint));
                 paramTypes[3] = (typeof(nint));
                 paramTypes[4] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -411,7 +411,7 @@ namespace Alea.cuBLAS
                 paramTypes[2] = (typeof(nint));
                 paramTypes[3] = (typeof(nint));
                 paramTypes[4] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 
@@ -440,7 +440,7 @@ namespace Alea.cuBLAS
                 paramTypes[4] = (typeof(nint));
                 paramTypes[5] = (typeof(int));
                 paramTypes[6] = (typeof(nint));
-                return _instance.CreateDelegate<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
+                return _instance.readCUBLASDllMethod<Func<IntPtr, Int32, IntPtr, Int32, IntPtr, Int32, IntPtr, Status>>(dllName, returnType, paramTypes);
             }
         }
 

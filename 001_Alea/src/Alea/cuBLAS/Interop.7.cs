@@ -31,7 +31,7 @@ namespace Alea.cuBLAS
                 // the delegate type, so adding, dropping or swapping an entry without changing the
                 // Func the same way describes two different call shapes for one symbol.
                 var parameterTypes = new[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr) };
-                return util.GetDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -59,7 +59,7 @@ namespace Alea.cuBLAS
                 // Six pointer-sized arguments in this order. The same list is repeated in the Func
                 // type two lines down, and both have to be kept in step.
                 var parameterTypes = new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -81,7 +81,7 @@ namespace Alea.cuBLAS
                 var name = "cublasStrmm";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -107,7 +107,7 @@ namespace Alea.cuBLAS
                 // middle of the list is only layout.
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -125,7 +125,7 @@ namespace Alea.cuBLAS
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) }; 
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -143,7 +143,7 @@ namespace Alea.cuBLAS
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -161,7 +161,7 @@ namespace Alea.cuBLAS
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) }; 
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -186,7 +186,7 @@ namespace Alea.cuBLAS
                 // Miscounting here is easy because several runs of IntPtr and int repeat.
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -207,7 +207,7 @@ namespace Alea.cuBLAS
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -225,7 +225,7 @@ namespace Alea.cuBLAS
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -243,7 +243,7 @@ namespace Alea.cuBLAS
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -269,7 +269,7 @@ namespace Alea.cuBLAS
                 // below.
                 var parameterTypes = new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int)
                                            , typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 

@@ -24,7 +24,7 @@ namespace Alea.cuBLAS
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
                 // The generic argument, the status type and the array describe one signature three
                 // times. Changing one without the other two breaks the binding.
-                return util.LoadFunction<Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         /// <summary>
@@ -49,7 +49,7 @@ namespace Alea.cuBLAS
                 // This signature is the same as the one above with a different entry name. The
                 // eleven types must stay in step with the delegate's type arguments.
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
-                return util.LoadFunction<Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         [Serializable]
@@ -64,7 +64,7 @@ namespace Alea.cuBLAS
                 var entryName = Licensing.StringPool.ReadString(38023);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
-                return util.LoadFunction<Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         /// <summary>
@@ -85,7 +85,7 @@ namespace Alea.cuBLAS
                 // The fourth type is the extra int that sets this group apart. Removing it here
                 // alone would bind a twelve-argument delegate to an eleven-argument description.
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
-                return util.LoadFunction<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         [Serializable]
@@ -100,7 +100,7 @@ namespace Alea.cuBLAS
                 var entryName = Licensing.StringPool.ReadString(38081);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
-                return util.LoadFunction<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         [Serializable]
@@ -115,7 +115,7 @@ namespace Alea.cuBLAS
                 var entryName = Licensing.StringPool.ReadString(38110);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
-                return util.LoadFunction<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         [Serializable]
@@ -130,7 +130,7 @@ namespace Alea.cuBLAS
                 var entryName = Licensing.StringPool.ReadString(38139);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
-                return util.LoadFunction<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         /// <summary>
@@ -152,7 +152,7 @@ namespace Alea.cuBLAS
                 // The three nint values after the first int come straight after one another. The
                 // single int then sits in the seventh place, not the sixth.
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
-                return util.LoadFunction<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         [Serializable]
@@ -167,7 +167,7 @@ namespace Alea.cuBLAS
                 var entryName = Licensing.StringPool.ReadString(38197);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
-                return util.LoadFunction<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         [Serializable]
@@ -182,7 +182,7 @@ namespace Alea.cuBLAS
                 var entryName = Licensing.StringPool.ReadString(38226);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
-                return util.LoadFunction<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         [Serializable]
@@ -197,7 +197,7 @@ namespace Alea.cuBLAS
                 var entryName = Licensing.StringPool.ReadString(38255);
                 var returnType = typeof(Status);
                 var argumentTypes = new Type[] { typeof(nint), typeof(FillMode), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(int) };
-                return util.LoadFunction<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         /// <summary>
@@ -220,7 +220,7 @@ namespace Alea.cuBLAS
                 var argumentTypes = new Type[] { typeof(nint), typeof(int), typeof(int), typeof(nint), typeof(nint), typeof(int), typeof(nint), typeof(int), typeof(nint), typeof(int) };
                 // The last int follows a single nint rather than two, unlike the fill-mode
                 // loaders.
-                return util.LoadFunction<Func<nint, int, int, nint, nint, int, nint, int, nint, int, Status>>(entryName, returnType, argumentTypes);
+                return util.readCUBLASDllMethod<Func<nint, int, int, nint, nint, int, nint, int, nint, int, Status>>(entryName, returnType, argumentTypes);
             }
         }
         [Serializable]

@@ -18,7 +18,7 @@ namespace Alea.cuBLAS
                 // The routine name comes from Licensing.StringPool by index, so each binder's
                 // index selects which native routine it binds; two binders sharing one index would
                 // bind the same routine twice.
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38311), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38311), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(int),
                     typeof(int),
@@ -58,7 +58,7 @@ namespace Alea.cuBLAS
                 // Adding a parameter means changing the FSharpFunc base type, the Invoke return
                 // type, the LoadFunction generic argument and this array together, or the class
                 // will not compile or will bind the wrong shape.
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38338), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38338), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(int),
                     typeof(int),
@@ -86,7 +86,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38367), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38367), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(int),
                     typeof(int),
@@ -113,7 +113,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38396), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38396), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(int),
                     typeof(int),
@@ -140,7 +140,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38425), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38425), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(int),
                     typeof(int),
@@ -175,7 +175,7 @@ namespace Alea.cuBLAS
             {
                 // FillMode must sit second in this array as it does in the delegate type, or the
                 // call's arguments will not match the routine's parameters.
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38454), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38454), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(FillMode),
                     typeof(int),
@@ -201,7 +201,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38481), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38481), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(FillMode),
                     typeof(int),
@@ -226,7 +226,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38508), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38508), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(FillMode),
                     typeof(int),
@@ -251,7 +251,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38535), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38535), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(FillMode),
                     typeof(int),
@@ -276,7 +276,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38562), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38562), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(FillMode),
                     typeof(int),
@@ -301,7 +301,7 @@ namespace Alea.cuBLAS
             /// </summary>
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38589), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>(Licensing.StringPool.ReadString(38589), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(FillMode),
                     typeof(int),
@@ -333,7 +333,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 // Seven entries here must match the seven generic parameters before Status.
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>(Licensing.StringPool.ReadString(38616), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>(Licensing.StringPool.ReadString(38616), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(FillMode),
                     typeof(int),
@@ -356,7 +356,7 @@ namespace Alea.cuBLAS
             {
                 // Same seven-parameter short fill-mode shape; the pool index alone selects the
                 // routine.
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>(Licensing.StringPool.ReadString(38643), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>(Licensing.StringPool.ReadString(38643), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(FillMode),
                     typeof(int),
@@ -379,7 +379,7 @@ namespace Alea.cuBLAS
             {
                 // Same seven-parameter short fill-mode shape; the pool index alone selects the
                 // routine.
-                return InteropUtil.Instance.LoadFunction<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>(Licensing.StringPool.ReadString(38670), typeof(Status), new Type[] {
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>(Licensing.StringPool.ReadString(38670), typeof(Status), new Type[] {
                     typeof(IntPtr),
                     typeof(FillMode),
                     typeof(int),

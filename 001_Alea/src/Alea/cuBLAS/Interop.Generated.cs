@@ -15,19 +15,19 @@ namespace Alea.cuBLAS
         internal static Lazy<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
             AxpyRoutine
         {
-            get { return Licensing.BlasClosures.AxpyRoutine; }
+            get { return Licensing.BlasClosures.cublasDgeqrfBatched; }
         }
 
         internal static Lazy<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
             CopyRoutine
         {
-            get { return Licensing.BlasClosures.CopyRoutine; }
+            get { return Licensing.BlasClosures.cublasCgeqrfBatched; }
         }
 
         internal static Lazy<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
             DotRoutine
         {
-            get { return Licensing.BlasClosures.DotRoutine; }
+            get { return Licensing.BlasClosures.cublasZgeqrfBatched; }
         }
 
         /// <summary>
@@ -38,25 +38,25 @@ namespace Alea.cuBLAS
         internal static Lazy<Func<IntPtr, Operation, int, int, int, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status
             >> GemmOperationRoutineA
         {
-            get { return Licensing.BlasClosures.GemmOperationRoutineA; }
+            get { return Licensing.BlasClosures.cublasSgelsBatched; }
         }
 
         internal static Lazy<Func<IntPtr, Operation, int, int, int, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status
             >> GemmOperationRoutineB
         {
-            get { return Licensing.BlasClosures.GemmOperationRoutineB; }
+            get { return Licensing.BlasClosures.cublasDgelsBatched; }
         }
 
         internal static Lazy<Func<IntPtr, Operation, int, int, int, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status
             >> GemmOperationRoutineC
         {
-            get { return Licensing.BlasClosures.GemmOperationRoutineC; }
+            get { return Licensing.BlasClosures.cublasCgelsBatched; }
         }
 
         internal static Lazy<Func<IntPtr, Operation, int, int, int, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status
             >> GemmOperationRoutineD
         {
-            get { return Licensing.BlasClosures.GemmOperationRoutineD; }
+            get { return Licensing.BlasClosures.cublasZgelsBatched; }
         }
 
         /// <summary>
@@ -65,25 +65,25 @@ namespace Alea.cuBLAS
         internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
             SideModeRoutineA
         {
-            get { return Licensing.BlasClosures.SideModeRoutineA; }
+            get { return Licensing.BlasClosures.cublasSdgmm; }
         }
 
         internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
             SideModeRoutineB
         {
-            get { return Licensing.BlasClosures.SideModeRoutineB; }
+            get { return Licensing.BlasClosures.cublasDdgmm; }
         }
 
         internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
             SideModeRoutineC
         {
-            get { return Licensing.BlasClosures.SideModeRoutineC; }
+            get { return Licensing.BlasClosures.cublasCdgmm; }
         }
 
         internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
             SideModeRoutineD
         {
-            get { return Licensing.BlasClosures.SideModeRoutineD; }
+            get { return Licensing.BlasClosures.cublasZdgmm; }
         }
 
         /// <summary>
@@ -92,22 +92,22 @@ namespace Alea.cuBLAS
         /// </summary>
         internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineA
         {
-            get { return Licensing.BlasClosures.FillModeRoutineA; }
+            get { return Licensing.BlasClosures.cublasStpttr; }
         }
 
         internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineB
         {
-            get { return Licensing.BlasClosures.FillModeRoutineB; }
+            get { return Licensing.BlasClosures.cublasDtpttr; }
         }
 
         internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineC
         {
-            get { return Licensing.BlasClosures.FillModeRoutineC; }
+            get { return Licensing.BlasClosures.cublasCtpttr; }
         }
 
         internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineD
         {
-            get { return Licensing.BlasClosures.FillModeRoutineD; }
+            get { return Licensing.BlasClosures.cublasZtpttr; }
         }
 
         /// <summary>
@@ -117,22 +117,22 @@ namespace Alea.cuBLAS
         /// </summary>
         internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineA
         {
-            get { return Licensing.BlasClosures.FillModeStridedRoutineA; }
+            get { return Licensing.BlasClosures.cublasStrttp; }
         }
 
         internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineB
         {
-            get { return Licensing.BlasClosures.FillModeStridedRoutineB; }
+            get { return Licensing.BlasClosures.cublasDtrttp; }
         }
 
         internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineC
         {
-            get { return Licensing.BlasClosures.FillModeStridedRoutineC; }
+            get { return Licensing.BlasClosures.cublasCtrttp; }
         }
 
         internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineD
         {
-            get { return Licensing.BlasClosures.FillModeStridedRoutineD; }
+            get { return Licensing.BlasClosures.cublasZtrttp; }
         }
 
         [Serializable]
@@ -174,7 +174,7 @@ namespace Alea.cuBLAS
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34080)] = typeof (IntPtr);
                 // The generic argument, returnType and parameterTypes describe one signature three
                 // ways. Changing any one of them without the other two makes them disagree.
-                return instance.LoadFunction<Func<IntPtr, Status>>(name, returnType, parameterTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -192,7 +192,7 @@ namespace Alea.cuBLAS
                 var returnType = typeof (Status);
                 var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34084)];
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34088)] = typeof (IntPtr);
-                return instance.LoadFunction<Func<IntPtr, Status>>(name, returnType, parameterTypes);
+                return instance.readCUBLASDllMethod<Func<IntPtr, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -215,7 +215,7 @@ namespace Alea.cuBLAS
                 var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34092)];
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34096)] = typeof (IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34100)] = typeof (IntPtr);
-                return instance.LoadFunction<Func<IntPtr, IntPtr, Status>>(name, returnType,
+                return instance.readCUBLASDllMethod<Func<IntPtr, IntPtr, Status>>(name, returnType,
                     parameterTypes);
             }
         }
@@ -235,7 +235,7 @@ namespace Alea.cuBLAS
                 var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34104)];
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34108)] = typeof (IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34112)] = typeof (IntPtr);
-                return instance.LoadFunction<Func<IntPtr, IntPtr, Status>>(name, returnType,
+                return instance.readCUBLASDllMethod<Func<IntPtr, IntPtr, Status>>(name, returnType,
                     parameterTypes);
             }
         }
@@ -255,7 +255,7 @@ namespace Alea.cuBLAS
                 var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34116)];
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34120)] = typeof (IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34124)] = typeof (IntPtr);
-                return instance.LoadFunction<Func<IntPtr, IntPtr, Status>>(name, returnType,
+                return instance.readCUBLASDllMethod<Func<IntPtr, IntPtr, Status>>(name, returnType,
                     parameterTypes);
             }
         }
@@ -275,7 +275,7 @@ namespace Alea.cuBLAS
                 var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34128)];
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34132)] = typeof (IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34136)] = typeof (IntPtr);
-                return instance.LoadFunction<Func<IntPtr, IntPtr, Status>>(name, returnType,
+                return instance.readCUBLASDllMethod<Func<IntPtr, IntPtr, Status>>(name, returnType,
                     parameterTypes);
             }
         }
@@ -301,7 +301,7 @@ namespace Alea.cuBLAS
                 // The enum is passed by its underlying integer value, so the PointerMode members
                 // must carry the numbers the native routine expects.
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34148)] = typeof (PointerMode);
-                return instance.LoadFunction<Func<IntPtr, PointerMode, Status>>(name, returnType,
+                return instance.readCUBLASDllMethod<Func<IntPtr, PointerMode, Status>>(name, returnType,
                     parameterTypes);
             }
         }
@@ -321,7 +321,7 @@ namespace Alea.cuBLAS
                 var parameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(34152)];
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34156)] = typeof (IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34160)] = typeof (IntPtr);
-                return instance.LoadFunction<Func<IntPtr, IntPtr, Status>>(name, returnType,
+                return instance.readCUBLASDllMethod<Func<IntPtr, IntPtr, Status>>(name, returnType,
                     parameterTypes);
             }
         }
@@ -347,7 +347,7 @@ namespace Alea.cuBLAS
                 // The enum is passed by its underlying integer value, so the AtomicsMode members
                 // must carry the numbers the native routine expects.
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34172)] = typeof (AtomicsMode);
-                return instance.LoadFunction<Func<IntPtr, AtomicsMode, Status>>(name, returnType,
+                return instance.readCUBLASDllMethod<Func<IntPtr, AtomicsMode, Status>>(name, returnType,
                     parameterTypes);
             }
         }
@@ -377,7 +377,7 @@ namespace Alea.cuBLAS
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34192)] = typeof (int);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34196)] = typeof (IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34200)] = typeof (int);
-                return instance.LoadFunction<Func<int, int, IntPtr, int, IntPtr, int, Status>>(name,
+                return instance.readCUBLASDllMethod<Func<int, int, IntPtr, int, IntPtr, int, Status>>(name,
                     returnType, parameterTypes);
             }
         }
@@ -401,7 +401,7 @@ namespace Alea.cuBLAS
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34220)] = typeof (int);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34224)] = typeof (IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34228)] = typeof (int);
-                return instance.LoadFunction<Func<int, int, IntPtr, int, IntPtr, int, Status>>(name,
+                return instance.readCUBLASDllMethod<Func<int, int, IntPtr, int, IntPtr, int, Status>>(name,
                     returnType, parameterTypes);
             }
         }
@@ -432,7 +432,7 @@ namespace Alea.cuBLAS
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34256)] = typeof (IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34260)] = typeof (int);
                 return instance
-                    .LoadFunction<Func<int, int, int, IntPtr, int, IntPtr, int, Status>>(name,
+                    .readCUBLASDllMethod<Func<int, int, int, IntPtr, int, IntPtr, int, Status>>(name,
                         returnType, parameterTypes);
             }
         }
@@ -458,7 +458,7 @@ namespace Alea.cuBLAS
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34288)] = typeof (IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34292)] = typeof (int);
                 return instance
-                    .LoadFunction<Func<int, int, int, IntPtr, int, IntPtr, int, Status>>(name,
+                    .readCUBLASDllMethod<Func<int, int, int, IntPtr, int, IntPtr, int, Status>>(name,
                         returnType, parameterTypes);
             }
         }
@@ -491,7 +491,7 @@ namespace Alea.cuBLAS
                 // GemmExStatusLoader signature.
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34324)] = typeof (IntPtr);
                 return instance
-                    .LoadFunction<Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name,
+                    .readCUBLASDllMethod<Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name,
                         returnType, parameterTypes);
             }
         }
@@ -517,7 +517,7 @@ namespace Alea.cuBLAS
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34352)] = typeof (int);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34356)] = typeof (IntPtr);
                 return instance
-                    .LoadFunction<Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name,
+                    .readCUBLASDllMethod<Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name,
                         returnType, parameterTypes);
             }
         }
@@ -551,7 +551,7 @@ namespace Alea.cuBLAS
                 // throws.
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(34392)] = typeof (IntPtr);
                 return instance
-                    .LoadFunction
+                    .readCUBLASDllMethod
                     <Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name, returnType, parameterTypes);
             }
         }

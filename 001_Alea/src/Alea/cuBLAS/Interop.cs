@@ -19,7 +19,7 @@ namespace Alea.cuBLAS
             {
                 // Failure comes back as a Status value. Nothing in this file turns a failing
                 // Status into an exception, so each caller has to check the result itself.
-                return Licensing.BlasClosures.CreateHandleLazy;
+                return Licensing.BlasClosures.cublasCreate;
             }
         }
 
@@ -32,7 +32,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.DestroyHandleLazy;
+                return Licensing.BlasClosures.cublasDestroy;
             }
         }
 
@@ -45,7 +45,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SetStreamLazy;
+                return Licensing.BlasClosures.cublasGetVersion;
             }
         }
 
@@ -58,7 +58,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GetStreamLazy;
+                return Licensing.BlasClosures.cublasSetStream;
             }
         }
 
@@ -67,7 +67,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GetVersionLazy;
+                return Licensing.BlasClosures.cublasGetStream;
             }
         }
 
@@ -76,7 +76,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SetWorkspaceLazy;
+                return Licensing.BlasClosures.cublasGetPointerMode;
             }
         }
 
@@ -89,7 +89,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SetPointerModeLazy;
+                return Licensing.BlasClosures.cublasSetPointerMode;
             }
         }
 
@@ -98,7 +98,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GetPointerModeLazy;
+                return Licensing.BlasClosures.cublasGetAtomicsMode;
             }
         }
 
@@ -107,7 +107,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SetAtomicsModeLazy;
+                return Licensing.BlasClosures.cublasSetAtomicsMode;
             }
         }
 
@@ -120,7 +120,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SetVectorAsyncLazy;
+                return Licensing.BlasClosures.cublasSetVector;
             }
         }
 
@@ -129,7 +129,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GetVectorAsyncLazy;
+                return Licensing.BlasClosures.cublasGetVector;
             }
         }
 
@@ -142,7 +142,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SetMatrixAsyncLazy;
+                return Licensing.BlasClosures.cublasSetMatrix;
             }
         }
 
@@ -151,7 +151,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GetMatrixAsyncLazy;
+                return Licensing.BlasClosures.cublasGetMatrix;
             }
         }
 
@@ -164,7 +164,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.AxpyBatchedLazy;
+                return Licensing.BlasClosures.cublasSetVectorAsync;
             }
         }
 
@@ -173,7 +173,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.ScalBatchedLazy;
+                return Licensing.BlasClosures.cublasGetVectorAsync;
             }
         }
 
@@ -186,7 +186,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GemvBatchedLazy;
+                return Licensing.BlasClosures.cublasSetMatrixAsync;
             }
         }
 
@@ -195,7 +195,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GemmBatchedLazy;
+                return Licensing.BlasClosures.cublasGetMatrixAsync;
             }
         }
 
@@ -208,7 +208,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.LogMessageLazy;
+                return Licensing.BlasClosures.cublasXerbla;
             }
         }
 
@@ -221,7 +221,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.DotProductLazy;
+                return Licensing.BlasClosures.cublasSnrm2;
             }
         }
 
@@ -230,7 +230,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Nrm2NormLazy;
+                return Licensing.BlasClosures.cublasDnrm2;
             }
         }
 
@@ -239,7 +239,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.AsumSumLazy;
+                return Licensing.BlasClosures.cublasScnrm2;
             }
         }
 
@@ -248,7 +248,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.IamaxIndexLazy;
+                return Licensing.BlasClosures.cublasDznrm2;
             }
         }
 
@@ -261,7 +261,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.RotgRotationLazy;
+                return Licensing.BlasClosures.cublasSdot;
             }
         }
 
@@ -270,7 +270,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.RotmRotationLazy;
+                return Licensing.BlasClosures.cublasDdot;
             }
         }
 
@@ -279,7 +279,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.RotmgRotationLazy;
+                return Licensing.BlasClosures.cublasCdotu;
             }
         }
 
@@ -288,7 +288,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SwapVectorsLazy;
+                return Licensing.BlasClosures.cublasCdotc;
             }
         }
 
@@ -297,7 +297,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.CopyVectorsLazy;
+                return Licensing.BlasClosures.cublasZdotu;
             }
         }
 
@@ -306,7 +306,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.ScaleVectorLazy;
+                return Licensing.BlasClosures.cublasZdotc;
             }
         }
 
@@ -319,7 +319,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SymvSymmetricLazy;
+                return Licensing.BlasClosures.cublasSscal;
             }
         }
 
@@ -328,7 +328,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.HemvHermitianLazy;
+                return Licensing.BlasClosures.cublasDscal;
             }
         }
 
@@ -337,7 +337,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SbmvBandLazy;
+                return Licensing.BlasClosures.cublasCscal;
             }
         }
 
@@ -346,7 +346,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SpmvPackedLazy;
+                return Licensing.BlasClosures.cublasCsscal;
             }
         }
 
@@ -355,7 +355,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.TrmvTriangularLazy;
+                return Licensing.BlasClosures.cublasZscal;
             }
         }
 
@@ -364,7 +364,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.TrsvSolveLazy;
+                return Licensing.BlasClosures.cublasZdscal;
             }
         }
 
@@ -377,7 +377,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GerRankOneLazy;
+                return Licensing.BlasClosures.cublasSaxpy;
             }
         }
 
@@ -386,7 +386,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SyrRankUpdateLazy;
+                return Licensing.BlasClosures.cublasDaxpy;
             }
         }
 
@@ -395,7 +395,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.HerRankUpdateLazy;
+                return Licensing.BlasClosures.cublasCaxpy;
             }
         }
 
@@ -404,7 +404,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Syr2UpdateLazy;
+                return Licensing.BlasClosures.cublasZaxpy;
             }
         }
 
@@ -417,7 +417,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GemmStridedLazy;
+                return Licensing.BlasClosures.cublasScopy;
             }
         }
 
@@ -426,7 +426,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.TrmmMultiplyLazy;
+                return Licensing.BlasClosures.cublasDcopy;
             }
         }
 
@@ -435,7 +435,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.TrsmSolveLazy;
+                return Licensing.BlasClosures.cublasCcopy;
             }
         }
 
@@ -444,7 +444,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SymmMultiplyLazy;
+                return Licensing.BlasClosures.cublasZcopy;
             }
         }
 
@@ -453,7 +453,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SyrkUpdateLazy;
+                return Licensing.BlasClosures.cublasSswap;
             }
         }
 
@@ -462,7 +462,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Syr2kUpdateLazy;
+                return Licensing.BlasClosures.cublasDswap;
             }
         }
 
@@ -471,7 +471,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.HemmMultiplyLazy;
+                return Licensing.BlasClosures.cublasCswap;
             }
         }
 
@@ -480,7 +480,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.HerkUpdateLazy;
+                return Licensing.BlasClosures.cublasZswap;
             }
         }
 
@@ -493,7 +493,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.DgmmScaleLazy;
+                return Licensing.BlasClosures.cublasIsamax;
             }
         }
 
@@ -502,7 +502,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GeamAddLazy;
+                return Licensing.BlasClosures.cublasIdamax;
             }
         }
 
@@ -511,7 +511,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Gemv2Lazy;
+                return Licensing.BlasClosures.cublasIcamax;
             }
         }
 
@@ -520,7 +520,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Gemm2Lazy;
+                return Licensing.BlasClosures.cublasIzamax;
             }
         }
 
@@ -529,7 +529,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Trsm2Lazy;
+                return Licensing.BlasClosures.cublasIsamin;
             }
         }
 
@@ -538,7 +538,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GetSetVectorLazy;
+                return Licensing.BlasClosures.cublasIdamin;
             }
         }
 
@@ -547,7 +547,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Nrm2BatchedLazy;
+                return Licensing.BlasClosures.cublasIcamin;
             }
         }
 
@@ -556,7 +556,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.DotBatchedLazy;
+                return Licensing.BlasClosures.cublasIzamin;
             }
         }
 
@@ -565,7 +565,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Dot2Lazy;
+                return Licensing.BlasClosures.cublasSasum;
             }
         }
 
@@ -574,7 +574,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Axpy2Lazy;
+                return Licensing.BlasClosures.cublasDasum;
             }
         }
 
@@ -583,7 +583,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Copy2Lazy;
+                return Licensing.BlasClosures.cublasScasum;
             }
         }
 
@@ -592,7 +592,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Swap2Lazy;
+                return Licensing.BlasClosures.cublasDzasum;
             }
         }
 
@@ -605,7 +605,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GemmExLazy;
+                return Licensing.BlasClosures.cublasSrot;
             }
         }
 
@@ -614,7 +614,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GemmExBatchedLazy;
+                return Licensing.BlasClosures.cublasDrot;
             }
         }
 
@@ -623,7 +623,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.TrsmBatchedExLazy;
+                return Licensing.BlasClosures.cublasCrot;
             }
         }
 
@@ -632,7 +632,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SyrkExLazy;
+                return Licensing.BlasClosures.cublasCsrot;
             }
         }
 
@@ -641,7 +641,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.HerkExLazy;
+                return Licensing.BlasClosures.cublasZrot;
             }
         }
 
@@ -650,7 +650,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Gemm3mExLazy;
+                return Licensing.BlasClosures.cublasZdrot;
             }
         }
 
@@ -664,7 +664,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GetLastErrorLazy;
+                return Licensing.BlasClosures.cublasSrotg;
             }
         }
 
@@ -673,7 +673,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.ResetDeviceLazy;
+                return Licensing.BlasClosures.cublasDrotg;
             }
         }
 
@@ -682,7 +682,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.SetFlagsLazy;
+                return Licensing.BlasClosures.cublasCrotg;
             }
         }
 
@@ -691,7 +691,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.ReleaseLibraryLazy;
+                return Licensing.BlasClosures.cublasZrotg;
             }
         }
 
@@ -704,7 +704,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.RotgExLazy;
+                return Licensing.BlasClosures.cublasSrotm;
             }
         }
 
@@ -713,7 +713,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.RotmExLazy;
+                return Licensing.BlasClosures.cublasDrotm;
             }
         }
 
@@ -726,7 +726,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.DotExLazy;
+                return Licensing.BlasClosures.cublasSrotmg;
             }
         }
 
@@ -735,7 +735,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.NrmExLazy;
+                return Licensing.BlasClosures.cublasDrotmg;
             }
         }
 
@@ -748,7 +748,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GemmComplexExLazy;
+                return Licensing.BlasClosures.cublasSgemv;
             }
         }
 
@@ -757,7 +757,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.GemmComplexBatchedLazy;
+                return Licensing.BlasClosures.cublasDgemv;
             }
         }
 
@@ -766,7 +766,7 @@ namespace Alea.cuBLAS
         {
             get
             {
-                return Licensing.BlasClosures.Trsm3ExLazy;
+                return Licensing.BlasClosures.cublasCgemv;
             }
         }
     }

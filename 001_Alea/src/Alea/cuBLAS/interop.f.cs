@@ -30,7 +30,7 @@ namespace Alea.cuBLAS
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
         // The return type is passed separately because Status, the Func type's last argument, is
         // not part of parameterTypes.
-        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -57,7 +57,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37617);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -79,7 +79,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37646);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -97,7 +97,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37675);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -115,7 +115,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37704);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -133,7 +133,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37733);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -155,7 +155,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37762);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -173,7 +173,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37791);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -191,7 +191,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37820);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -209,7 +209,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37849);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -232,7 +232,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37878);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -250,7 +250,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37907);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 
@@ -268,7 +268,7 @@ namespace Alea.cuBLAS
         var methodName = Licensing.StringPool.GetString(37936);
         var returnType = typeof(Status);
         var parameterTypes = new System.Type[] { typeof(IntPtr), typeof(FillMode), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-        return instance.Create<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
+        return instance.readCUBLASDllMethod<System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(methodName, returnType, parameterTypes);
       }
     }
 

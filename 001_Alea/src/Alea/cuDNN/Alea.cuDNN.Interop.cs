@@ -25,7 +25,7 @@ namespace Alea.cuDNN
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 // The type argument, the return type and the args array together describe one
                 // native signature. Change all three together or none of them.
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         /// <summary>
@@ -51,7 +51,7 @@ namespace Alea.cuDNN
                 // Func type. Both the native call and the delegate take them by value, in that
                 // order.
                 var args = new System.Type[] { typeof(IntPtr), typeof(DataType), typeof(TensorFormat), typeof(int), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -67,7 +67,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnCreateConvolutionDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -83,7 +83,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnCreateFilterDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -99,7 +99,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnCreateTensorDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -115,7 +115,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnSetConvolution2dDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(ConvolutionMode) };
-                return util.GetDelegate<System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -134,7 +134,7 @@ namespace Alea.cuDNN
                 // This is the same as ConvolutionDescriptorSetLoader's list plus a final DataType.
                 // Keep that entry last to match the Func type.
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(ConvolutionMode), typeof(DataType) };
-                return util.GetDelegate<System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, DataType, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, DataType, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -150,7 +150,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnGetConvolution2dDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -166,7 +166,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnGetConvolution2dDescriptor_v5";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -182,7 +182,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnActivationForward";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -198,7 +198,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnCreateConvolutionDescriptor_v5";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(ConvolutionMode), typeof(DataType) };
-                return util.GetDelegate<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -214,7 +214,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnGetConvolution2dDescriptor_v4";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -230,7 +230,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnDestroyTensorDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -245,7 +245,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnDestroyConvolutionDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -261,7 +261,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnGetConvolutionBackwardFilterWorkspaceSize";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -280,7 +280,7 @@ namespace Alea.cuDNN
                 // Any miscount in this long list shifts every later argument. Count the entries
                 // against the Func type when editing.
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]

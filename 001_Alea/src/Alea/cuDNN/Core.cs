@@ -480,7 +480,7 @@ namespace Alea.cuDNN
 	/// </summary>
 	[global::System.Serializable]
 	[global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
-	public class OpTensorDescriptor : global::Alea.cuDNN.DisposableObject
+	public class OpTensorDescriptor : global::Alea.DisposableObject
 	{
 		internal nint handle;
 		public override void Dispose(bool disposing)
@@ -524,7 +524,7 @@ namespace Alea.cuDNN
 	}
 	[global::System.Serializable]
 	[global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
-	public partial class TensorDescriptor : global::Alea.cuDNN.DisposableObject
+	public partial class TensorDescriptor : global::Alea.DisposableObject
 	{
 		/// <summary>
 		/// Non-zero only while a native tensor descriptor is held.

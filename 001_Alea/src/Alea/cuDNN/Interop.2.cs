@@ -17,7 +17,7 @@ namespace Alea.cuDNN
                 // is given separately as the return type; if an argument is added, removed or
                 // reordered in the Func, this array must change with it, or the delegate is bound
                 // to a signature that does not match the generic type.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, nint, Status>>(global::Licensing.StringPool.ReadString(27253), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, Status>>(global::Licensing.StringPool.ReadString(27253), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint) });
             }
         }
 
@@ -36,7 +36,7 @@ namespace Alea.cuDNN
             {
                 // Same signature as BinaryHandleLoader but a different pooled name, so the two
                 // loaders bind different native routines despite matching types.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, nint, Status>>(global::Licensing.StringPool.ReadString(27282), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, Status>>(global::Licensing.StringPool.ReadString(27282), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint) });
             }
         }
 
@@ -48,7 +48,7 @@ namespace Alea.cuDNN
             {
                 // One handle in, Status out; several loaders in this class share this shape, each
                 // with its own pooled name.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, Status>>(global::Licensing.StringPool.ReadString(27311), typeof(Status), new global::System.Type[] { typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, Status>>(global::Licensing.StringPool.ReadString(27311), typeof(Status), new global::System.Type[] { typeof(nint) });
             }
         }
 
@@ -61,7 +61,7 @@ namespace Alea.cuDNN
                 // TensorFormat comes before DataType here, while TensorFormatDescriptorBinder
                 // takes DataType first; the two loaders bind different native names, so swapping
                 // either order breaks the call it binds to.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, TensorFormat, DataType, int, int, int, int, Status>>(global::Licensing.StringPool.ReadString(27366), typeof(Status), new global::System.Type[] { typeof(nint), typeof(TensorFormat), typeof(DataType), typeof(int), typeof(int), typeof(int), typeof(int) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, TensorFormat, DataType, int, int, int, int, Status>>(global::Licensing.StringPool.ReadString(27366), typeof(Status), new global::System.Type[] { typeof(nint), typeof(TensorFormat), typeof(DataType), typeof(int), typeof(int), typeof(int), typeof(int) });
             }
         }
 
@@ -74,7 +74,7 @@ namespace Alea.cuDNN
                 // Eight int values follow the handle and DataType, and the type array lists
                 // exactly eight typeof(int) entries; adding or dropping one here without doing the
                 // same in the Func type gives a mismatched delegate.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, DataType, int, int, int, int, int, int, int, int, Status>>(global::Licensing.StringPool.ReadString(27419), typeof(Status), new global::System.Type[] { typeof(nint), typeof(DataType), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, DataType, int, int, int, int, int, int, int, int, Status>>(global::Licensing.StringPool.ReadString(27419), typeof(Status), new global::System.Type[] { typeof(nint), typeof(DataType), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int) });
             }
         }
 
@@ -87,7 +87,7 @@ namespace Alea.cuDNN
                 // Ten nint parameters, all listed in the array; because every slot has the same
                 // type, a missing or extra entry is easy to miss, so count against the Func type
                 // when editing.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27476), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27476), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         [global::System.Serializable]
@@ -98,7 +98,7 @@ namespace Alea.cuDNN
             {
                 // The int sits between DataType and the two trailing handles; this order is fixed
                 // by the Func type and must stay the same in the array.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, DataType, int, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27529), typeof(Status), new global::System.Type[] { typeof(nint), typeof(DataType), typeof(int), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, DataType, int, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27529), typeof(Status), new global::System.Type[] { typeof(nint), typeof(DataType), typeof(int), typeof(nint), typeof(nint) });
             }
         }
 
@@ -110,7 +110,7 @@ namespace Alea.cuDNN
             {
                 // A single int follows the first handle, then four handles; the array mirrors that
                 // order exactly.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, int, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27582), typeof(Status), new global::System.Type[] { typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, int, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27582), typeof(Status), new global::System.Type[] { typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         [global::System.Serializable]
@@ -121,7 +121,7 @@ namespace Alea.cuDNN
             {
                 // Single-handle loader; its name index is distinct from the other single-handle
                 // loaders in this class.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, Status>>(global::Licensing.StringPool.ReadString(27635), typeof(Status), new global::System.Type[] { typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, Status>>(global::Licensing.StringPool.ReadString(27635), typeof(Status), new global::System.Type[] { typeof(nint) });
             }
         }
 
@@ -134,7 +134,7 @@ namespace Alea.cuDNN
                 // Shares its signature with SevenHandleStatusLoader and SevenHandleLoaderFirst;
                 // only the pooled name tells them apart, so check the name index when copying one
                 // loader into another.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27692), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27692), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
 
@@ -146,7 +146,7 @@ namespace Alea.cuDNN
             {
                 // Same seven-handle shape as SevenHandleStatusBinder, bound under a different
                 // pooled name.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27733), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27733), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         [global::System.Serializable]
@@ -156,7 +156,7 @@ namespace Alea.cuDNN
             public override global::System.Func<nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Single-handle loader bound under its own pooled name.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, Status>>(global::Licensing.StringPool.ReadString(27762), typeof(Status), new global::System.Type[] { typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, Status>>(global::Licensing.StringPool.ReadString(27762), typeof(Status), new global::System.Type[] { typeof(nint) });
             }
         }
         [global::System.Serializable]
@@ -168,7 +168,7 @@ namespace Alea.cuDNN
                 // Enum arguments are declared by their enum types, not as int, so the delegate's
                 // signature keeps OpTensorOp, DataType and NanPropagation as distinct parameter
                 // types.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, OpTensorOp, DataType, NanPropagation, Status>>(global::Licensing.StringPool.ReadString(27821), typeof(Status), new global::System.Type[] { typeof(nint), typeof(OpTensorOp), typeof(DataType), typeof(NanPropagation) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, OpTensorOp, DataType, NanPropagation, Status>>(global::Licensing.StringPool.ReadString(27821), typeof(Status), new global::System.Type[] { typeof(nint), typeof(OpTensorOp), typeof(DataType), typeof(NanPropagation) });
             }
         }
         [global::System.Serializable]
@@ -178,7 +178,7 @@ namespace Alea.cuDNN
             public override global::System.Func<nint, nint, nint, nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Four handles in, Status out; the array lists four nint entries to match.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27874), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27874), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         [global::System.Serializable]
@@ -189,7 +189,7 @@ namespace Alea.cuDNN
             {
                 // Single-handle loader; the signature is the same as the other one-argument
                 // loaders, and only the name differs.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, Status>>(global::Licensing.StringPool.ReadString(27927), typeof(Status), new global::System.Type[] { typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, Status>>(global::Licensing.StringPool.ReadString(27927), typeof(Status), new global::System.Type[] { typeof(nint) });
             }
         }
 
@@ -201,7 +201,7 @@ namespace Alea.cuDNN
             {
                 // Eleven nint parameters; keep the count in the type array equal to the Func's,
                 // the same as in the ten-handle loader.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27988), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27988), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         [global::System.Serializable]
@@ -212,7 +212,7 @@ namespace Alea.cuDNN
             {
                 // Same four-handle shape as QuadHandleStatusBinder and QuadHandleStatusProbe; the
                 // pooled name alone selects the routine.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(28015), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(28015), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         [global::System.Serializable]
@@ -223,7 +223,7 @@ namespace Alea.cuDNN
             {
                 // Four-handle loader with its own pooled name, separate from the other four-handle
                 // loaders.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(28044), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(28044), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         [global::System.Serializable]
@@ -233,7 +233,7 @@ namespace Alea.cuDNN
             public override global::System.Func<nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Single-handle loader bound under its own pooled name.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, Status>>(global::Licensing.StringPool.ReadString(28077), typeof(Status), new global::System.Type[] { typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, Status>>(global::Licensing.StringPool.ReadString(28077), typeof(Status), new global::System.Type[] { typeof(nint) });
             }
         }
         [global::System.Serializable]
@@ -245,7 +245,7 @@ namespace Alea.cuDNN
                 // DataType comes before TensorFormat here, the reverse of
                 // TensorDescriptorSetBinder; keep each order matched to its own native name, not
                 // to the other loader.
-                return InteropUtil.Instance.GetDelegate<global::System.Func<nint, DataType, TensorFormat, int, int, int, int, Status>>(global::Licensing.StringPool.ReadString(28132), typeof(Status), new global::System.Type[] { typeof(nint), typeof(DataType), typeof(TensorFormat), typeof(int), typeof(int), typeof(int), typeof(int) });
+                return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, DataType, TensorFormat, int, int, int, int, Status>>(global::Licensing.StringPool.ReadString(28132), typeof(Status), new global::System.Type[] { typeof(nint), typeof(DataType), typeof(TensorFormat), typeof(int), typeof(int), typeof(int), typeof(int) });
             }
         }
         [global::System.Serializable]

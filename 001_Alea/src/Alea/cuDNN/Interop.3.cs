@@ -17,7 +17,7 @@ namespace Alea.cuDNN
 				// The type array must list the native parameters in the same order and count as
 				// the generic delegate's arguments, with Status as the return type. A mismatch
 				// only surfaces when the delegate is created or called, not at compile time.
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionFwdPreference, nint, nint, Status>>("cudnnGetConvolutionForwardAlgorithm", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, ConvolutionFwdPreference, nint, nint, Status>>("cudnnGetConvolutionForwardAlgorithm", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -52,7 +52,7 @@ namespace Alea.cuDNN
 			{
 				// Seven parameters here against eight for the algorithm query: the preference and
 				// memory-limit pair is replaced by the chosen algorithm.
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, Status>>("cudnnGetConvolutionForwardWorkspaceSize", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, Status>>("cudnnGetConvolutionForwardWorkspaceSize", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -79,7 +79,7 @@ namespace Alea.cuDNN
 				// Same native entry point that ForwardExtendedFactory binds, but with a different
 				// delegate shape. The two must not be swapped where a specific signature is
 				// expected.
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Status>>("cudnnConvolutionForward", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Status>>("cudnnConvolutionForward", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -108,7 +108,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, nint, nint, Status>>("cudnnConvolutionBackwardBias", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, Status>>("cudnnConvolutionBackwardBias", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -132,7 +132,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, int, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>("cudnnGetConvolutionNdForwardOutputDim", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>("cudnnGetConvolutionNdForwardOutputDim", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -157,7 +157,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>("cudnnConvolutionForward", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>("cudnnConvolutionForward", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -187,7 +187,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterPreference, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterPreference, nint, nint, Status>>("cudnnGetConvolutionBackwardFilterAlgorithm", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterPreference, nint, nint, Status>>("cudnnGetConvolutionBackwardFilterAlgorithm", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -212,7 +212,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, Status>>("cudnnGetConvolutionBackwardFilterWorkspaceSize", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, Status>>("cudnnGetConvolutionBackwardFilterWorkspaceSize", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -236,7 +236,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Status>>("cudnnConvolutionBackwardFilter", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Status>>("cudnnConvolutionBackwardFilter", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -265,7 +265,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, int, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>("cudnnGetFilterNdDescriptor", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>("cudnnGetFilterNdDescriptor", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -290,7 +290,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>("cudnnConvolutionBackwardFilter", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>("cudnnConvolutionBackwardFilter", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -320,7 +320,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, ConvolutionBwdDataPreference, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionBwdDataPreference, nint, nint, Status>>("cudnnGetConvolutionBackwardDataAlgorithm", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, ConvolutionBwdDataPreference, nint, nint, Status>>("cudnnGetConvolutionBackwardDataAlgorithm", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -344,7 +344,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.create<Func<nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, Status>>("cudnnGetConvolutionBackwardDataWorkspaceSize", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, Status>>("cudnnGetConvolutionBackwardDataWorkspaceSize", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),

@@ -22,7 +22,7 @@ namespace Alea.cuDNN
                 // as the Func type arguments, and typeof(Status) must match its last argument. The
                 // Import call gets these separately from the generic argument, so editing one
                 // without the other makes them disagree.
-                return InteropUtil.Instance.Import<Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30234), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(ConvolutionBwdDataAlgo), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30234), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(ConvolutionBwdDataAlgo), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         
@@ -45,7 +45,7 @@ namespace Alea.cuDNN
             {
                 // The six nint arguments are passed as native-sized integers, so pointer width
                 // follows the process, 4 bytes in a 32-bit process and 8 in a 64-bit one.
-                return InteropUtil.Instance.Import<Func<nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30291), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30291), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         
@@ -60,7 +60,7 @@ namespace Alea.cuDNN
             {
                 // The enum arguments sit between the nint handles at positions 2 and 3. They must
                 // stay there in both the generic arguments and the Type array.
-                return InteropUtil.Instance.Import<Func<nint, SoftmaxAlgorithm, SoftmaxMode, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30314), typeof(Status), new Type[] { typeof(nint), typeof(SoftmaxAlgorithm), typeof(SoftmaxMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, SoftmaxAlgorithm, SoftmaxMode, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30314), typeof(Status), new Type[] { typeof(nint), typeof(SoftmaxAlgorithm), typeof(SoftmaxMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         
@@ -76,7 +76,7 @@ namespace Alea.cuDNN
                 // This has two more nint parameters than the softmax forward delegate above,
                 // eleven arguments in all against nine. The two signatures are not
                 // interchangeable.
-                return InteropUtil.Instance.Import<Func<nint, SoftmaxAlgorithm, SoftmaxMode, nint, nint, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30353), typeof(Status), new Type[] { typeof(nint), typeof(SoftmaxAlgorithm), typeof(SoftmaxMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, SoftmaxAlgorithm, SoftmaxMode, nint, nint, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30353), typeof(Status), new Type[] { typeof(nint), typeof(SoftmaxAlgorithm), typeof(SoftmaxMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         
@@ -92,7 +92,7 @@ namespace Alea.cuDNN
                 // These single-handle loaders, here and at lines 163 and 202, share the delegate
                 // type Func<nint, Status>. The pool index alone decides which native function each
                 // one returns.
-                return InteropUtil.Instance.Import<Func<nint, Status>>(StringPool.ReadString(30394), typeof(Status), new Type[] { typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, Status>>(StringPool.ReadString(30394), typeof(Status), new Type[] { typeof(nint) });
             }
         }
         
@@ -108,7 +108,7 @@ namespace Alea.cuDNN
                 // Six int arguments follow the enums here, where the pooling delegate at line 111
                 // has one int followed by nint values. Each 32-bit int must not be widened to
                 // nint, because the native side would then read the wrong widths.
-                return InteropUtil.Instance.Import<Func<nint, PoolingMode, NanPropagation, int, int, int, int, int, int, Status>>(StringPool.ReadString(30451), typeof(Status), new Type[] { typeof(nint), typeof(PoolingMode), typeof(NanPropagation), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, PoolingMode, NanPropagation, int, int, int, int, int, int, Status>>(StringPool.ReadString(30451), typeof(Status), new Type[] { typeof(nint), typeof(PoolingMode), typeof(NanPropagation), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int) });
             }
         }
         
@@ -121,7 +121,7 @@ namespace Alea.cuDNN
 
             public override Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Import<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30506), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30506), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         
@@ -136,7 +136,7 @@ namespace Alea.cuDNN
             {
                 // The one int comes before the three trailing nint values. Moving it would change
                 // how every later argument is read.
-                return InteropUtil.Instance.Import<Func<nint, PoolingMode, NanPropagation, int, nint, nint, nint, Status>>(StringPool.ReadString(30561), typeof(Status), new Type[] { typeof(nint), typeof(PoolingMode), typeof(NanPropagation), typeof(int), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, PoolingMode, NanPropagation, int, nint, nint, nint, Status>>(StringPool.ReadString(30561), typeof(Status), new Type[] { typeof(nint), typeof(PoolingMode), typeof(NanPropagation), typeof(int), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         
@@ -151,7 +151,7 @@ namespace Alea.cuDNN
             {
                 // The int is the second parameter, between two nint values, and the Type array at
                 // that position must be typeof(int).
-                return InteropUtil.Instance.Import<Func<nint, int, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30616), typeof(Status), new Type[] { typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, int, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30616), typeof(Status), new Type[] { typeof(nint), typeof(int), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         
@@ -165,7 +165,7 @@ namespace Alea.cuDNN
             public override Func<nint, nint, int, nint, Status> Invoke(Unit _arg1)
             {
                 // The int comes third, after two nint values and before the last nint.
-                return InteropUtil.Instance.Import<Func<nint, nint, int, nint, Status>>(StringPool.ReadString(30671), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(int), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, int, nint, Status>>(StringPool.ReadString(30671), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(int), typeof(nint) });
             }
         }
         
@@ -180,7 +180,7 @@ namespace Alea.cuDNN
             {
                 // This has the same shape as the six-handle loader at line 33 but reads a
                 // different pool entry, so the two return different native functions.
-                return InteropUtil.Instance.Import<Func<nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30738), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30738), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         
@@ -193,7 +193,7 @@ namespace Alea.cuDNN
 
             public override Func<nint, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Import<Func<nint, Status>>(StringPool.ReadString(30805), typeof(Status), new Type[] { typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, Status>>(StringPool.ReadString(30805), typeof(Status), new Type[] { typeof(nint) });
             }
         }
         
@@ -206,7 +206,7 @@ namespace Alea.cuDNN
 
             public override Func<nint, nint, nint, nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Import<Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30864), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30864), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         
@@ -221,7 +221,7 @@ namespace Alea.cuDNN
             {
                 // There are twelve nint parameters. Func supports at most sixteen arguments, so
                 // this shape still fits one generic Func.
-                return InteropUtil.Instance.Import<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30903), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>(StringPool.ReadString(30903), typeof(Status), new Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         
@@ -234,7 +234,7 @@ namespace Alea.cuDNN
 
             public override Func<nint, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.Import<Func<nint, Status>>(StringPool.ReadString(30944), typeof(Status), new Type[] { typeof(nint) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, Status>>(StringPool.ReadString(30944), typeof(Status), new Type[] { typeof(nint) });
             }
         }
         
@@ -249,7 +249,7 @@ namespace Alea.cuDNN
             {
                 // The last argument is a double, passed as an 8-byte floating value, so it must
                 // stay typeof(double) in the array.
-                return InteropUtil.Instance.Import<Func<nint, ActivationMode, NanPropagation, double, Status>>(StringPool.ReadString(31007), typeof(Status), new Type[] { typeof(nint), typeof(ActivationMode), typeof(NanPropagation), typeof(double) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, ActivationMode, NanPropagation, double, Status>>(StringPool.ReadString(31007), typeof(Status), new Type[] { typeof(nint), typeof(ActivationMode), typeof(NanPropagation), typeof(double) });
             }
         }
         

@@ -17,7 +17,7 @@ namespace Alea.cuDNN
                 // The generic delegate type and the typeof array describe the same signature
                 // twice. They must list the same types in the same order, or the delegate will not
                 // match the native call.
-                return InteropUtil.Instance.Invoke<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnDestroyTensorDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnDestroyTensorDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -39,7 +39,7 @@ namespace Alea.cuDNN
             {
                 // One pointer-sized argument. The nint width follows the process, so 8 bytes in a
                 // 64-bit process and 4 in a 32-bit one.
-                return InteropUtil.Instance.Invoke<System.Func<nint, Alea.cuDNN.Status>>("cudnnCreateConvolutionDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, Alea.cuDNN.Status>>("cudnnCreateConvolutionDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
             }
         }
 
@@ -54,7 +54,7 @@ namespace Alea.cuDNN
             {
                 // Eight pointer-sized arguments, all passed as nint. Scalars and buffers alike
                 // travel as raw addresses here, so no managed type checking guards their order.
-                return InteropUtil.Instance.Invoke<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnConvolutionForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnConvolutionForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -69,7 +69,7 @@ namespace Alea.cuDNN
             {
                 // Twelve nint arguments. Inserting or dropping a typeof entry shifts every later
                 // argument by one slot.
-                return InteropUtil.Instance.Invoke<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnConvolutionBackwardBias", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnConvolutionBackwardBias", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -83,7 +83,7 @@ namespace Alea.cuDNN
             public override System.Func<nint, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Same single-nint shape as SinglePointerStatusFunc, bound to a different export.
-                return InteropUtil.Instance.Invoke<System.Func<nint, Alea.cuDNN.Status>>("cudnnDestroyActivationDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, Alea.cuDNN.Status>>("cudnnDestroyActivationDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
             }
         }
 
@@ -103,7 +103,7 @@ namespace Alea.cuDNN
             {
                 // The status is the return type and is not an out parameter, so failures arrive
                 // only through the returned Status value.
-                return InteropUtil.Instance.Invoke<System.Func<nint, uint, double, double, double, Alea.cuDNN.Status>>("cudnnSetActivationDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(uint), typeof(double), typeof(double), typeof(double)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, uint, double, double, double, Alea.cuDNN.Status>>("cudnnSetActivationDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(uint), typeof(double), typeof(double), typeof(double)});
             }
         }
 
@@ -117,7 +117,7 @@ namespace Alea.cuDNN
             public override System.Func<nint, nint, nint, nint, nint, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Five pointer-sized arguments, with the Status value returned directly.
-                return InteropUtil.Instance.Invoke<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnActivationForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnActivationForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -132,7 +132,7 @@ namespace Alea.cuDNN
             {
                 // Same shape as the other single-pointer loaders, differing only in the export
                 // name it binds.
-                return InteropUtil.Instance.Invoke<System.Func<nint, Alea.cuDNN.Status>>("cudnnDestroyLRNDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, Alea.cuDNN.Status>>("cudnnDestroyLRNDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
             }
         }
 
@@ -147,7 +147,7 @@ namespace Alea.cuDNN
             {
                 // LRNMode is passed by value as an enum in the third position, so it marshals as
                 // its underlying integer type.
-                return InteropUtil.Instance.Invoke<System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnLRNCrossChannelForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(Alea.cuDNN.LRNMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnLRNCrossChannelForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(Alea.cuDNN.LRNMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -162,7 +162,7 @@ namespace Alea.cuDNN
             {
                 // Thirteen arguments, with the mode third, matching the forward variant above. The
                 // remaining ten are raw pointers.
-                return InteropUtil.Instance.Invoke<System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnLRNCrossChannelBackward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(Alea.cuDNN.LRNMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnLRNCrossChannelBackward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(Alea.cuDNN.LRNMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -177,7 +177,7 @@ namespace Alea.cuDNN
             {
                 // DivNormMode sits third, between two handles and nine pointer arguments, for
                 // twelve in total.
-                return InteropUtil.Instance.Invoke<System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnDivisiveNormalizationForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(Alea.cuDNN.DivNormMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnDivisiveNormalizationForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(Alea.cuDNN.DivNormMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -192,7 +192,7 @@ namespace Alea.cuDNN
             {
                 // Fourteen arguments, still within the 16-parameter limit of System.Func, so no
                 // FuncEx is needed.
-                return InteropUtil.Instance.Invoke<System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnDivisiveNormalizationBackward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(Alea.cuDNN.DivNormMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnDivisiveNormalizationBackward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(Alea.cuDNN.DivNormMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -207,7 +207,7 @@ namespace Alea.cuDNN
             {
                 // Three arguments, two handles followed by a BatchNormMode value, so the enum
                 // comes last here rather than third.
-                return InteropUtil.Instance.Invoke<System.Func<nint, nint, Alea.cuDNN.BatchNormMode, Alea.cuDNN.Status>>("cudnnDeriveBNTensorDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(Alea.cuDNN.BatchNormMode)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, Alea.cuDNN.BatchNormMode, Alea.cuDNN.Status>>("cudnnDeriveBNTensorDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(Alea.cuDNN.BatchNormMode)});
             }
         }
 
@@ -228,7 +228,7 @@ namespace Alea.cuDNN
                 // leading arguments, a double, two pointers, a double, two pointers), so the wider
                 // FuncEx delegate is used here. The generic arguments and the typeof array must
                 // stay the same length and order.
-                return InteropUtil.Instance.Invoke<FuncEx<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Alea.cuDNN.Status>>("cudnnBatchNormalizationForwardTraining", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(Alea.cuDNN.BatchNormMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(double), typeof(nint), typeof(nint), typeof(double), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<FuncEx<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Alea.cuDNN.Status>>("cudnnBatchNormalizationForwardTraining", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(Alea.cuDNN.BatchNormMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(double), typeof(nint), typeof(nint), typeof(double), typeof(nint), typeof(nint)});
             }
         }
 
@@ -243,7 +243,7 @@ namespace Alea.cuDNN
             {
                 // Fourteen arguments ending in a double. The BatchNormMode sits second, right
                 // after the first handle.
-                return InteropUtil.Instance.Invoke<System.Func<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Alea.cuDNN.Status>>("cudnnBatchNormalizationForwardInference", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(Alea.cuDNN.BatchNormMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(double)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Alea.cuDNN.Status>>("cudnnBatchNormalizationForwardInference", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(Alea.cuDNN.BatchNormMode), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(double)});
             }
         }
     }

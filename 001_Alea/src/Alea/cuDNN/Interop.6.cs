@@ -10,7 +10,7 @@ namespace Alea.cuDNN
         /// would not fail to compile but would pass arguments into the wrong native slots.
         /// </summary>
         [global::System.Serializable]
-        internal class BatchNormFunctionLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,Alea.cuDNN.FuncEx<System.IntPtr,Alea.cuDNN.BatchNormMode,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,double,System.IntPtr,System.IntPtr,Alea.cuDNN.Status>>
+        internal class BatchNormFunctionLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,Alea.FuncEx<System.IntPtr,Alea.cuDNN.BatchNormMode,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,double,System.IntPtr,System.IntPtr,Alea.cuDNN.Status>>
         {
             internal BatchNormFunctionLoader()
                 : base()
@@ -22,7 +22,7 @@ namespace Alea.cuDNN
             /// the native symbol, so the lookup is deferred until the delegate is first needed
             /// rather than done when the class loads.
             /// </summary>
-            public override Alea.cuDNN.FuncEx<System.IntPtr,Alea.cuDNN.BatchNormMode,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,double,System.IntPtr,System.IntPtr,Alea.cuDNN.Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
+            public override Alea.FuncEx<System.IntPtr,Alea.cuDNN.BatchNormMode,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,double,System.IntPtr,System.IntPtr,Alea.cuDNN.Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil arg0 = InteropUtil.Instance;
                 // The entry-point name is not written as a literal here. It is read from the
@@ -60,7 +60,7 @@ namespace Alea.cuDNN
                 // The generic delegate type must match the return type and every entry of the
                 // argument array. If they disagree, the resulting delegate would call the native
                 // function with a layout it does not expect.
-                return arg0.GetFSharpFunc<global::Alea.cuDNN.FuncEx<System.IntPtr,Alea.cuDNN.BatchNormMode,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,double,System.IntPtr,System.IntPtr,Alea.cuDNN.Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::Alea.FuncEx<System.IntPtr,Alea.cuDNN.BatchNormMode,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,double,System.IntPtr,System.IntPtr,Alea.cuDNN.Status>>(arg1, arg2, arg3);
             }
         }
 
@@ -89,7 +89,7 @@ namespace Alea.cuDNN
                 {
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
 
@@ -119,7 +119,7 @@ namespace Alea.cuDNN
                     typeof(int),
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,SamplerType,DataType,int,System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,SamplerType,DataType,int,System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
 
@@ -144,7 +144,7 @@ namespace Alea.cuDNN
                 {
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
 
@@ -173,7 +173,7 @@ namespace Alea.cuDNN
                     typeof(System.IntPtr),
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
 
@@ -201,7 +201,7 @@ namespace Alea.cuDNN
                     typeof(System.IntPtr),
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
 
@@ -234,7 +234,7 @@ namespace Alea.cuDNN
                     typeof(System.IntPtr),
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
         
@@ -272,7 +272,7 @@ namespace Alea.cuDNN
                     typeof(System.IntPtr),
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
 
@@ -296,7 +296,7 @@ namespace Alea.cuDNN
                 {
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
         
@@ -320,7 +320,7 @@ namespace Alea.cuDNN
                 {
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
         
@@ -345,7 +345,7 @@ namespace Alea.cuDNN
                     typeof(System.IntPtr),
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
         
@@ -371,7 +371,7 @@ namespace Alea.cuDNN
                     typeof(System.IntPtr),
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
 
@@ -402,7 +402,7 @@ namespace Alea.cuDNN
                     typeof(System.IntPtr),
                     typeof(System.UInt64)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,System.IntPtr,float,System.IntPtr,System.IntPtr,System.UInt64,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,System.IntPtr,float,System.IntPtr,System.IntPtr,System.UInt64,Status>>(arg1, arg2, arg3);
             }
         }
 
@@ -433,7 +433,7 @@ namespace Alea.cuDNN
                     typeof(System.IntPtr),
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
         
@@ -465,7 +465,7 @@ namespace Alea.cuDNN
                     typeof(System.IntPtr),
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
         
@@ -489,7 +489,7 @@ namespace Alea.cuDNN
                 {
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
         
@@ -513,7 +513,7 @@ namespace Alea.cuDNN
                 {
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
         
@@ -549,7 +549,7 @@ namespace Alea.cuDNN
                     typeof(RNNMode),
                     typeof(DataType)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,int,int,System.IntPtr,RNNInputMode,DirectionMode,RNNMode,DataType,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,int,int,System.IntPtr,RNNInputMode,DirectionMode,RNNMode,DataType,Status>>(arg1, arg2, arg3);
             }
         }
         
@@ -578,7 +578,7 @@ namespace Alea.cuDNN
                     typeof(System.IntPtr),
                     typeof(System.IntPtr)
                 };
-                return arg0.GetFSharpFunc<global::System.Func<System.IntPtr,System.IntPtr,int,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
+                return arg0.readCUDNNDllMethod<global::System.Func<System.IntPtr,System.IntPtr,int,System.IntPtr,System.IntPtr,Status>>(arg1, arg2, arg3);
             }
         }
         

@@ -40,7 +40,7 @@ namespace Alea.cuDNN
                 // The delegate type and parameterTypes describe the same native signature twice,
                 // so a change to one must be copied to the other. The result is built anew on
                 // every Invoke, since nothing here caches it.
-                return interop.GetDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -76,7 +76,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33500)] = typeof(DataType);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33504)] = typeof(int);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33508)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, DataType, int, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, DataType, int, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -103,7 +103,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33524)] = typeof(TensorFormat);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33528)] = typeof(int);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33532)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -129,7 +129,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33548)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33552)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33556)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -156,7 +156,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33576)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33580)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33584)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -186,7 +186,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33612)] = typeof(int);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33616)] = typeof(int);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33620)] = typeof(int);
-                return interop.GetDelegate<Func<IntPtr, PoolingMode, int, int, int, int, int, int, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, PoolingMode, int, int, int, int, int, int, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -218,7 +218,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33652)] = typeof(int);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33656)] = typeof(int);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33660)] = typeof(int);
-                return interop.GetDelegate<Func<IntPtr, PoolingMode, NanPropagation, int, int, int, int, int, int, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, PoolingMode, NanPropagation, int, int, int, int, int, int, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -250,7 +250,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33688)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33692)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33696)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -279,7 +279,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33728)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33732)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33736)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -305,7 +305,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33756)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33760)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33764)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, PoolingMode, int, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, PoolingMode, int, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -333,7 +333,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33788)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33792)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33796)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, PoolingMode, NanPropagation, int, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, PoolingMode, NanPropagation, int, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -361,7 +361,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33820)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33824)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33828)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -389,7 +389,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33856)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33860)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33864)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -418,7 +418,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33892)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33896)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33900)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, ActivationMode, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, ActivationMode, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 
@@ -447,7 +447,7 @@ namespace Alea.cuDNN
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33928)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33932)] = typeof(IntPtr);
                 parameterTypes[Licensing.EmbeddedData.ReadInt32(33936)] = typeof(IntPtr);
-                return interop.GetDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
+                return interop.readCUDNNDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(entryPoint, returnType, parameterTypes);
             }
         }
 

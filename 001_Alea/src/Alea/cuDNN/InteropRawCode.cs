@@ -669,7 +669,7 @@ namespace Alea.cuDNN
                 // slot holds null. The Func<nint> type argument and the retType passed here must
                 // describe the same signature, or the bound delegate will not match the native
                 // function.
-                return InteropUtil.Instance.LoadFunction<Func<nint>>(StringPool.ReadString(27135), typeof(nint), new Type[EmbeddedData.ReadInt32(29892)]);
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint>>(StringPool.ReadString(27135), typeof(nint), new Type[EmbeddedData.ReadInt32(29892)]);
             }
         }
         /// <summary>
@@ -702,7 +702,7 @@ namespace Alea.cuDNN
                 // The name, the return type and the argument types together select and shape the
                 // binding. Changing one without the others gives a delegate whose signature
                 // disagrees with what the caller invokes.
-                return instance.LoadFunction<Func<Status, nint>>(str, retType, argTypes);
+                return instance.readCUDNNDllMethod<Func<Status, nint>>(str, retType, argTypes);
             }
         }
         [Serializable]
@@ -728,7 +728,7 @@ namespace Alea.cuDNN
                 // Marks the single handle argument as pointer-sized so it matches the nint
                 // parameter of Func<nint, Status>.
                 argTypes[EmbeddedData.ReadInt32(29908)] = typeof(nint);
-                return instance.LoadFunction<Func<nint, Status>>(str, type, argTypes);
+                return instance.readCUDNNDllMethod<Func<nint, Status>>(str, type, argTypes);
             }
         }
         [Serializable]
@@ -750,7 +750,7 @@ namespace Alea.cuDNN
                 // As above, the index read on the next line must be less than this length.
                 Type[] argTypes = new Type[EmbeddedData.ReadInt32(29912)];
                 argTypes[EmbeddedData.ReadInt32(29916)] = typeof(nint);
-                return instance.LoadFunction<Func<nint, Status>>(str, type, argTypes);
+                return instance.readCUDNNDllMethod<Func<nint, Status>>(str, type, argTypes);
             }
         }
         [Serializable]

@@ -70,7 +70,7 @@ namespace Alea.cuRAND
               // The delegate type and the argTypes array must agree in both arity and order.
               // Swapping two entries gives a delegate whose parameters are passed in the wrong
               // order.
-              return util.CreateDelegate<System.Func<nint, RngType, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, RngType, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -104,7 +104,7 @@ namespace Alea.cuRAND
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(44828)];
               argTypes[EmbeddedData.ReadInt32(44832)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44836)] = typeof(RngType);
-              return util.CreateDelegate<System.Func<nint, RngType, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, RngType, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -136,7 +136,7 @@ namespace Alea.cuRAND
               System.Type returnType = typeof(Status);
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(44840)];
               argTypes[EmbeddedData.ReadInt32(44844)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -168,7 +168,7 @@ namespace Alea.cuRAND
               System.Type returnType = typeof(Status);
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(44848)];
               argTypes[EmbeddedData.ReadInt32(44852)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -202,7 +202,7 @@ namespace Alea.cuRAND
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(44856)];
               argTypes[EmbeddedData.ReadInt32(44860)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44864)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -234,7 +234,7 @@ namespace Alea.cuRAND
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(44868)];
               argTypes[EmbeddedData.ReadInt32(44872)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44876)] = typeof(ulong);
-              return util.CreateDelegate<System.Func<nint, ulong, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, ulong, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -266,7 +266,7 @@ namespace Alea.cuRAND
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(44880)];
               argTypes[EmbeddedData.ReadInt32(44884)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44888)] = typeof(ulong);
-              return util.CreateDelegate<System.Func<nint, ulong, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, ulong, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -299,7 +299,7 @@ namespace Alea.cuRAND
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(44892)];
               argTypes[EmbeddedData.ReadInt32(44896)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44900)] = typeof(Ordering);
-              return util.CreateDelegate<System.Func<nint, Ordering, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, Ordering, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -331,7 +331,7 @@ namespace Alea.cuRAND
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(44904)];
               argTypes[EmbeddedData.ReadInt32(44908)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44912)] = typeof(uint);
-              return util.CreateDelegate<System.Func<nint, uint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, uint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -365,7 +365,7 @@ namespace Alea.cuRAND
               argTypes[EmbeddedData.ReadInt32(44920)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44924)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44928)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, nint, nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -398,7 +398,7 @@ namespace Alea.cuRAND
               argTypes[EmbeddedData.ReadInt32(44936)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44940)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44944)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, nint, nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -431,7 +431,7 @@ namespace Alea.cuRAND
               argTypes[EmbeddedData.ReadInt32(44952)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44956)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44960)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, nint, nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -464,7 +464,7 @@ namespace Alea.cuRAND
               argTypes[EmbeddedData.ReadInt32(44968)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44972)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44976)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, nint, nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -500,7 +500,7 @@ namespace Alea.cuRAND
               argTypes[EmbeddedData.ReadInt32(44992)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(44996)] = typeof(float);
               argTypes[EmbeddedData.ReadInt32(45000)] = typeof(float);
-              return util.CreateDelegate<System.Func<nint, nint, nint, float, float, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, nint, float, float, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -534,7 +534,7 @@ namespace Alea.cuRAND
               argTypes[EmbeddedData.ReadInt32(45016)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(45020)] = typeof(double);
               argTypes[EmbeddedData.ReadInt32(45024)] = typeof(double);
-              return util.CreateDelegate<System.Func<nint, nint, nint, double, double, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, nint, double, double, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -569,7 +569,7 @@ namespace Alea.cuRAND
               argTypes[EmbeddedData.ReadInt32(45040)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(45044)] = typeof(float);
               argTypes[EmbeddedData.ReadInt32(45048)] = typeof(float);
-              return util.CreateDelegate<System.Func<nint, nint, nint, float, float, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, nint, float, float, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -603,7 +603,7 @@ namespace Alea.cuRAND
               argTypes[EmbeddedData.ReadInt32(45064)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(45068)] = typeof(double);
               argTypes[EmbeddedData.ReadInt32(45072)] = typeof(double);
-              return util.CreateDelegate<System.Func<nint, nint, nint, double, double, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, nint, double, double, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -635,7 +635,7 @@ namespace Alea.cuRAND
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(45076)];
               argTypes[EmbeddedData.ReadInt32(45080)] = typeof(double);
               argTypes[EmbeddedData.ReadInt32(45084)] = typeof(nint);
-              return util.CreateDelegate<System.Func<double, nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<double, nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -666,7 +666,7 @@ namespace Alea.cuRAND
               System.Type returnType = typeof(Status);
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(45088)];
               argTypes[EmbeddedData.ReadInt32(45092)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -700,7 +700,7 @@ namespace Alea.cuRAND
               argTypes[EmbeddedData.ReadInt32(45104)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(45108)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(45112)] = typeof(double);
-              return util.CreateDelegate<System.Func<nint, nint, nint, double, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, nint, double, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -735,7 +735,7 @@ namespace Alea.cuRAND
               argTypes[EmbeddedData.ReadInt32(45128)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(45132)] = typeof(double);
               argTypes[EmbeddedData.ReadInt32(45136)] = typeof(Method);
-              return util.CreateDelegate<System.Func<nint, nint, nint, double, Method, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, nint, nint, double, Method, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -765,7 +765,7 @@ namespace Alea.cuRAND
               System.Type returnType = typeof(Status);
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(45140)];
               argTypes[EmbeddedData.ReadInt32(45144)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -796,7 +796,7 @@ namespace Alea.cuRAND
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(45148)];
               argTypes[EmbeddedData.ReadInt32(45152)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(45156)] = typeof(DirectionVectorSet);
-              return util.CreateDelegate<System.Func<nint, DirectionVectorSet, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, DirectionVectorSet, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -826,7 +826,7 @@ namespace Alea.cuRAND
               System.Type returnType = typeof(Status);
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(45160)];
               argTypes[EmbeddedData.ReadInt32(45164)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -858,7 +858,7 @@ namespace Alea.cuRAND
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(45168)];
               argTypes[EmbeddedData.ReadInt32(45172)] = typeof(nint);
               argTypes[EmbeddedData.ReadInt32(45176)] = typeof(DirectionVectorSet);
-              return util.CreateDelegate<System.Func<nint, DirectionVectorSet, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, DirectionVectorSet, Status>>(entryPoint, returnType, argTypes); }
         }
 
 
@@ -888,7 +888,7 @@ namespace Alea.cuRAND
               System.Type returnType = typeof(Status);
               System.Type[] argTypes = new System.Type[EmbeddedData.ReadInt32(45180)];
               argTypes[EmbeddedData.ReadInt32(45184)] = typeof(nint);
-              return util.CreateDelegate<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
+              return util.readCuRANDDllMethod<System.Func<nint, Status>>(entryPoint, returnType, argTypes); }
         }
     }
 }
