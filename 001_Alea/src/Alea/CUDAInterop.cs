@@ -1095,3 +1095,47 @@ namespace Alea
         }
     }
 }
+
+// The entry points that callers use as functions.
+namespace Alea
+{
+    /// <summary>
+    /// The driver entry points that are called as functions, and the checks of their results.
+    /// </summary>
+    public static partial class CUDAInterop
+    {
+        /// <summary>
+        /// Raises when a CUDA call returns anything but CUDA_SUCCESS, so the caller stops at the failing call.
+        /// </summary>
+        public static void cuSafeCall(cudaError_enum status)
+        {
+            if (status != cudaError_enum.CUDA_SUCCESS)
+                throw new System.Exception(string.Format("CUDA error: {0}", status));
+        }
+
+        /// <summary>
+        /// Like cuSafeCall, but a failure is written to the console instead of raised, for the
+        /// release paths that must not throw.
+        /// </summary>
+        public static void cuSafeCallNoThrow(cudaError_enum status)
+        {
+            if (status != cudaError_enum.CUDA_SUCCESS)
+                System.Console.Error.WriteLine("CUDA error: {0}", status);
+        }
+
+        public static unsafe cudaError_enum cuLaunchKernel(System.IntPtr f, uint gridDimX, uint gridDimY, uint gridDimZ, uint blockDimX, uint blockDimY, uint blockDimZ, uint sharedMemBytes, System.IntPtr hStream, nint* kernelParams, nint* extra)
+        {
+            return InvokeHSevenUInt.Value.Invoke(f, gridDimX, gridDimY, gridDimZ, blockDimX, blockDimY, blockDimZ, sharedMemBytes, hStream, (System.IntPtr)kernelParams, (System.IntPtr)extra);
+        }
+
+        public static cudaError_enum cuMemcpyPeer(System.IntPtr dstPtr, System.IntPtr contextDst, System.IntPtr srcPtr, System.IntPtr contextSrc, System.IntPtr size)
+        {
+            return ErrorFromFivePtrs.Value.Invoke(dstPtr, contextDst, srcPtr, contextSrc, size);
+        }
+
+        public static cudaError_enum cuMemcpyPeerAsync(System.IntPtr dstPtr, System.IntPtr contextDst, System.IntPtr srcPtr, System.IntPtr contextSrc, System.IntPtr size, System.IntPtr stream)
+        {
+            return ErrorFromSixPtrs.Value.Invoke(dstPtr, contextDst, srcPtr, contextSrc, size, stream);
+        }
+    }
+}

@@ -107,7 +107,7 @@ namespace Licensing
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> ConvolutionForwardAlgorithmEx;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> PoolingBackward2;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> FindConvolutionForwardAlgorithmEx;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionFwdPreference, nint, nint, Alea.cuDNN.Status>> GetConvolutionForwardAlgorithmLimited;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

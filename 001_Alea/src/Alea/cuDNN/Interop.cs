@@ -420,3 +420,92 @@ namespace Alea.cuDNN
         }
     }
 }
+
+// The entry points that callers use as functions.
+namespace Alea.cuDNN
+{
+    /// <summary>
+    /// The cuDNN entry points that the descriptor and Dnn closures call by their library names.
+    /// </summary>
+    public static partial class Interop
+    {
+        /// <summary>
+        /// Raises when a cuDNN call returns anything but Success, so the caller stops at the failing call.
+        /// </summary>
+        internal static void cudnnSafeCall(Status status)
+        {
+            if (status != Status.Success)
+                throw new System.Exception(string.Format("cuDNN error: {0}", status));
+        }
+
+        internal static Status cudnnDropoutBackward(System.IntPtr handle, System.IntPtr dropoutDesc, System.IntPtr dydesc, System.IntPtr dy, System.IntPtr dxdesc, System.IntPtr dx, System.IntPtr reserveSpace, System.IntPtr reserveSpaceSizeInBytes)
+        {
+            return EightHandleAltFunction.Value.Invoke(handle, dropoutDesc, dydesc, dy, dxdesc, dx, reserveSpace, reserveSpaceSizeInBytes);
+        }
+
+        internal static Status cudnnDropoutForward(System.IntPtr handle, System.IntPtr dropoutDesc, System.IntPtr xdesc, System.IntPtr x, System.IntPtr ydesc, System.IntPtr y, System.IntPtr reserveSpace, System.IntPtr reserveSpaceSizeInBytes)
+        {
+            return EightHandleFunction.Value.Invoke(handle, dropoutDesc, xdesc, x, ydesc, y, reserveSpace, reserveSpaceSizeInBytes);
+        }
+
+        internal static unsafe Status cudnnRNNBackwardData(System.IntPtr handle, System.IntPtr rnnDesc, int seqLength, nint* yDescPinned, System.IntPtr y, nint* dyDescPinned, System.IntPtr dy, System.IntPtr dhyDesc, System.IntPtr dhy, System.IntPtr dcyDesc, System.IntPtr dcy, System.IntPtr wDesc, System.IntPtr w, System.IntPtr hxDesc, System.IntPtr hx, System.IntPtr cxDesc, System.IntPtr cx, nint* dxDescPinned, System.IntPtr dx, System.IntPtr dhxDesc, System.IntPtr dhx, System.IntPtr dcxDesc, System.IntPtr dcx, System.IntPtr workspace, System.IntPtr workSpaceSizeInBytes, System.IntPtr reserveSpace, System.IntPtr reserveSpaceSizeInBytes)
+        {
+            return XXLargeConvolutionFunction.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)yDescPinned, y, (System.IntPtr)dyDescPinned, dy, dhyDesc, dhy, dcyDesc, dcy, wDesc, w, hxDesc, hx, cxDesc, cx, (System.IntPtr)dxDescPinned, dx, dhxDesc, dhx, dcxDesc, dcx, workspace, workSpaceSizeInBytes, reserveSpace, reserveSpaceSizeInBytes);
+        }
+
+        internal static unsafe Status cudnnRNNBackwardWeights(System.IntPtr handle, System.IntPtr rnnDesc, int seqLength, nint* xDescPinned, System.IntPtr x, System.IntPtr hxDesc, System.IntPtr hx, nint* yDescPinned, System.IntPtr y, System.IntPtr workspace, System.IntPtr workSpaceSizeInBytes, System.IntPtr dwDesc, System.IntPtr dw, System.IntPtr reserveSpace, System.IntPtr reserveSpaceSizeInBytes)
+        {
+            return ConvolutionAlgoFunction.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)xDescPinned, x, hxDesc, hx, (System.IntPtr)yDescPinned, y, workspace, workSpaceSizeInBytes, dwDesc, dw, reserveSpace, reserveSpaceSizeInBytes);
+        }
+
+        internal static unsafe Status cudnnRNNForwardInference(System.IntPtr handle, System.IntPtr rnnDesc, int seqLength, nint* xDescPinned, System.IntPtr x, System.IntPtr hxDesc, System.IntPtr hx, System.IntPtr cxDesc, System.IntPtr cx, System.IntPtr wDesc, System.IntPtr w, nint* yDescPinned, System.IntPtr y, System.IntPtr hyDesc, System.IntPtr hy, System.IntPtr cyDesc, System.IntPtr cy, System.IntPtr workspace, System.IntPtr workSpaceSizeInBytes)
+        {
+            return LargeConvolutionFunction.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)xDescPinned, x, hxDesc, hx, cxDesc, cx, wDesc, w, (System.IntPtr)yDescPinned, y, hyDesc, hy, cyDesc, cy, workspace, workSpaceSizeInBytes);
+        }
+
+        internal static unsafe Status cudnnRNNForwardTraining(System.IntPtr handle, System.IntPtr rnnDesc, int seqLength, nint* xDescPinned, System.IntPtr x, System.IntPtr hxDesc, System.IntPtr hx, System.IntPtr cxDesc, System.IntPtr cx, System.IntPtr wDesc, System.IntPtr w, nint* yDescPinned, System.IntPtr y, System.IntPtr hyDesc, System.IntPtr hy, System.IntPtr cyDesc, System.IntPtr cy, System.IntPtr workspace, System.IntPtr workSpaceSizeInBytes, System.IntPtr reserveSpace, System.IntPtr reserveSpaceSizeInBytes)
+        {
+            return XLargeConvolutionFunction.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)xDescPinned, x, hxDesc, hx, cxDesc, cx, wDesc, w, (System.IntPtr)yDescPinned, y, hyDesc, hy, cyDesc, cy, workspace, workSpaceSizeInBytes, reserveSpace, reserveSpaceSizeInBytes);
+        }
+
+        internal static Status cudnnSetConvolution2dDescriptor(System.IntPtr handle, int pad_h, int pad_w, int u, int v, int upscalex, int upscaley, ConvolutionMode mode)
+        {
+            return SetConvolution2dDescriptor.Value.Invoke(handle, pad_h, pad_w, u, v, upscalex, upscaley, mode);
+        }
+
+        internal static Status cudnnSetDropoutDescriptor(System.IntPtr handle, System.IntPtr dnn, float dropout, System.IntPtr states, System.IntPtr stateSizeInBytes, ulong seed)
+        {
+            return ScaledPairFunction.Value.Invoke(handle, dnn, dropout, states, stateSizeInBytes, seed);
+        }
+
+        internal static Status cudnnSetFilter4dDescriptor(System.IntPtr handle, DataType dataType, TensorFormat format, int k, int c, int h, int w)
+        {
+            return SetFilter4dDescriptor.Value.Invoke(handle, dataType, format, k, c, h, w);
+        }
+
+        internal static Status cudnnSetLRNDescriptor(System.IntPtr handle, uint lrnN, double lrnAlpha, double lrnBeta, double lrnK)
+        {
+            return ScaledBlendFunction.Value.Invoke(handle, lrnN, lrnAlpha, lrnBeta, lrnK);
+        }
+
+        internal static Status cudnnSetPooling2dDescriptor(System.IntPtr handle, PoolingMode mode, NanPropagation maxpoolingNanOpt, int windowHeight, int windowWidth, int verticalPadding, int horizontalPadding, int verticalStride, int horizontalStride)
+        {
+            return SetPooling2dDescriptor.Value.Invoke(handle, mode, maxpoolingNanOpt, windowHeight, windowWidth, verticalPadding, horizontalPadding, verticalStride, horizontalStride);
+        }
+
+        internal static Status cudnnSetRNNDescriptor(System.IntPtr handle, int hiddenSize, int numLayers, System.IntPtr dropoutDesc, RNNInputMode inputMode, DirectionMode direction, RNNMode mode, DataType dataType)
+        {
+            return RnnDescriptorFunction.Value.Invoke(handle, hiddenSize, numLayers, dropoutDesc, inputMode, direction, mode, dataType);
+        }
+
+        internal static Status cudnnSetTensor4dDescriptor(System.IntPtr handle, TensorFormat format, DataType dataType, int n, int c, int h, int w)
+        {
+            return SetTensor4dDescriptor.Value.Invoke(handle, format, dataType, n, c, h, w);
+        }
+
+        internal static Status cudnnSetTensor4dDescriptorEx(System.IntPtr handle, DataType dataType, int n, int c, int h, int w, int nStride, int cStride, int hStride, int wStride)
+        {
+            return SetTensorNdDescriptor.Value.Invoke(handle, dataType, n, c, h, w, nStride, cStride, hStride, wStride);
+        }
+    }
+}

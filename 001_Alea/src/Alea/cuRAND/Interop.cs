@@ -892,3 +892,47 @@ namespace Alea.cuRAND
         }
     }
 }
+
+// The entry points that callers use as functions.
+namespace Alea.cuRAND
+{
+    /// <summary>
+    /// The cuRAND entry points that the generator closures call with typed pointers.
+    /// </summary>
+    public static partial class Interop
+    {
+        /// <summary>
+        /// Raises when a cuRAND call returns anything but SUCCESS, so the caller stops at the failing call.
+        /// </summary>
+        internal static void curandSafeCall(Status status)
+        {
+            if (status != Status.SUCCESS)
+                throw new System.Exception(string.Format("cuRAND error: {0}", status));
+        }
+
+        internal static unsafe Status curandGenerateLogNormal(System.IntPtr handle, float* outputPtr, System.IntPtr num, float mean, float stddev)
+        {
+            return GenerateLogNormalSingle.Value.Invoke(handle, (System.IntPtr)outputPtr, num, mean, stddev);
+        }
+
+        internal static unsafe Status curandGenerateLogNormalDouble(System.IntPtr handle, double* outputPtr, System.IntPtr num, double mean, double stddev)
+        {
+            return GenerateLogNormalDouble.Value.Invoke(handle, (System.IntPtr)outputPtr, num, mean, stddev);
+        }
+
+        internal static unsafe Status curandGenerateNormal(System.IntPtr handle, float* outputPtr, System.IntPtr num, float mean, float stddev)
+        {
+            return GenerateNormalSingle.Value.Invoke(handle, (System.IntPtr)outputPtr, num, mean, stddev);
+        }
+
+        internal static unsafe Status curandGenerateNormalDouble(System.IntPtr handle, double* outputPtr, System.IntPtr num, double mean, double stddev)
+        {
+            return GenerateNormalDouble.Value.Invoke(handle, (System.IntPtr)outputPtr, num, mean, stddev);
+        }
+
+        internal static unsafe Status curandGeneratePoissonMethod(System.IntPtr handle, uint* outputPtr, System.IntPtr num, double lambda, Method method)
+        {
+            return GeneratePoissonMethod.Value.Invoke(handle, (System.IntPtr)outputPtr, num, lambda, method);
+        }
+    }
+}
