@@ -246,5 +246,69 @@ namespace Alea
         acc = acc + i;
       return acc;
     }
+
+    // The libdevice routines below are looked up by name or called by the math builders. On the
+    // host they compute the same function with System.Math, widened to double for the float forms.
+    [Intrinsic.LibDeviceFunction]
+    public static double __nv_sin(double x) { return Math.Sin(x); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static float __nv_sinf(float x) { return (float)Math.Sin(x); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static double __nv_cos(double x) { return Math.Cos(x); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static float __nv_cosf(float x) { return (float)Math.Cos(x); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static double __nv_tan(double x) { return Math.Tan(x); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static float __nv_tanf(float x) { return (float)Math.Tan(x); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static double __nv_atan(double x) { return Math.Atan(x); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static float __nv_atanf(float x) { return (float)Math.Atan(x); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static double __nv_asinh(double x) { return Math.Sign(x) * Math.Log(Math.Abs(x) + Math.Sqrt(x * x + 1.0)); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static float __nv_asinhf(float x) { return (float)__nv_asinh(x); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static double __nv_pow(double x, double y) { return Math.Pow(x, y); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static float __nv_powf(float x, float y) { return (float)Math.Pow(x, y); }
+
+    [Intrinsic.LibDeviceFunction]
+    public static void __nv_sincos(double x, FSharpRef<double> sptr, FSharpRef<double> cptr)
+    {
+      sptr.contents = Math.Sin(x);
+      cptr.contents = Math.Cos(x);
+    }
+
+    [Intrinsic.LibDeviceFunction]
+    public static void __nv_sincosf(float x, FSharpRef<float> sptr, FSharpRef<float> cptr)
+    {
+      sptr.contents = (float)Math.Sin(x);
+      cptr.contents = (float)Math.Cos(x);
+    }
+
+    [Intrinsic.LibDeviceFunction]
+    public static double __nv_normcdf(double x)
+    {
+      throw new Exception(String.Format("__nv_normcdf({0}){1}", x, Environment.NewLine));
+    }
+
+    [Intrinsic.LibDeviceFunction]
+    public static float __nv_normcdff(float x)
+    {
+      throw new Exception(String.Format("__nv_normcdff({0}){1}", x, Environment.NewLine));
+    }
   }
 }

@@ -26,97 +26,97 @@ namespace Alea
       // The arguments are never used. The message is a fixed string for each function, and the
       // formatter object given as the continuation sets what happens with it. The same format
       // string is shared by every stub of this kind.
-      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new RoundDoubleDown(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63750));
+      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63750));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static double __nv_ll2double_rn(long x)
     {
-      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new RoundDoubleNearest(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63785));
+      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63785));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static double __nv_ll2double_ru(long x)
     {
-      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new RoundDoubleUp(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63820));
+      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63820));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static double __nv_ll2double_rz(long x)
     {
-      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new RoundDoubleZero(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63855));
+      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63855));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static float __nv_ll2float_rd(long x)
     {
-      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new RoundFloatDown(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63890));
+      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63890));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static float __nv_ll2float_rn(long x)
     {
-      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new RoundFloatNearest(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63923));
+      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63923));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static float __nv_ll2float_ru(long x)
     {
-      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new RoundFloatUp(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63956));
+      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63956));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static float __nv_ll2float_rz(long x)
     {
-      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new RoundFloatZero(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63989));
+      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(63989));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static long __nv_llrint(double x)
     {
-      return PrintfModule.PrintFormatToStringThen<long, FSharpFunc<string, long>>(new RoundLongRint(), new PrintfFormat<FSharpFunc<string, long>, Unit, string, long, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64022));
+      return PrintfModule.PrintFormatToStringThen<long, FSharpFunc<string, long>>(new Licensing.SourceComparers.ThrowingFunc<long>(), new PrintfFormat<FSharpFunc<string, long>, Unit, string, long, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64022));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static long __nv_llrintf(float x)
     {
-      return PrintfModule.PrintFormatToStringThen<long, FSharpFunc<string, long>>(new RoundLongRintf(), new PrintfFormat<FSharpFunc<string, long>, Unit, string, long, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64045));
+      return PrintfModule.PrintFormatToStringThen<long, FSharpFunc<string, long>>(new Licensing.SourceComparers.ThrowingFunc<long>(), new PrintfFormat<FSharpFunc<string, long>, Unit, string, long, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64045));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static long __nv_llround(double x)
     {
-      return PrintfModule.PrintFormatToStringThen<long, FSharpFunc<string, long>>(new RoundLongRound(), new PrintfFormat<FSharpFunc<string, long>, Unit, string, long, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64070));
+      return PrintfModule.PrintFormatToStringThen<long, FSharpFunc<string, long>>(new Licensing.SourceComparers.ThrowingFunc<long>(), new PrintfFormat<FSharpFunc<string, long>, Unit, string, long, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64070));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static long __nv_llroundf(float x)
     {
-      return PrintfModule.PrintFormatToStringThen<long, FSharpFunc<string, long>>(new RoundLongRoundf(), new PrintfFormat<FSharpFunc<string, long>, Unit, string, long, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64095));
+      return PrintfModule.PrintFormatToStringThen<long, FSharpFunc<string, long>>(new Licensing.SourceComparers.ThrowingFunc<long>(), new PrintfFormat<FSharpFunc<string, long>, Unit, string, long, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64095));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static double __nv_log1p(double x)
     {
-      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Log1pDoubleFormatter(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64122));
+      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64122));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static float __nv_log1pf(float x)
     {
-      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Log1pFloatFormatter(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64143));
+      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64143));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static double __nv_logb(double x)
     {
-      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new LogbDoubleFormatter(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64166));
+      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64166));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static float __nv_logbf(float x)
     {
-      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new LogbFloatFormatter(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64185));
+      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64185));
     }
     
     [Intrinsic.LibDeviceFunction]
@@ -124,45 +124,45 @@ namespace Alea
     {
       // The reference b is never written here, so a caller must not rely on it receiving the
       // integral part on this path.
-      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new ModfDoubleFormatter(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64206));
+      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64206));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static float __nv_modff(float x, FSharpRef<float> b)
     {
       // As with the double version, b is left untouched.
-      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new ModfFloatFormatter(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64225));
+      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64225));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static int __nv_mul24(int x, int y)
     {
-      return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new Mul24Formatter(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64246));
+      return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new Licensing.SourceComparers.ThrowingFunc<int>(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64246));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static long __nv_mul64hi(long x, long y)
     {
-      return PrintfModule.PrintFormatToStringThen<long, FSharpFunc<string, long>>(new Mul64HiFormatter(), new PrintfFormat<FSharpFunc<string, long>, Unit, string, long, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64267));
+      return PrintfModule.PrintFormatToStringThen<long, FSharpFunc<string, long>>(new Licensing.SourceComparers.ThrowingFunc<long>(), new PrintfFormat<FSharpFunc<string, long>, Unit, string, long, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64267));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static int __nv_mulhi(int x, int y)
     {
-      return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new MulHiFormatter(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64292));
+      return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new Licensing.SourceComparers.ThrowingFunc<int>(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64292));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static double __nv_nan(string tag)
     {
       // The tag is ignored. Only the fixed message reaches the formatter.
-      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new NanDoubleFormatter(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64313));
+      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64313));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static float __nv_nanf(string tag)
     {
-      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new NanFloatFormatter(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64330));
+      return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64330));
     }
     
     [Intrinsic.LibDeviceFunction]
@@ -201,8 +201,8 @@ namespace Alea
       // Only NaN gets here, because every ordered comparison and the equality test are false when
       // x or y is NaN. Both operands go into the formatted text, and the formatter's continuation
       // decides the outcome.
-      FSharpFunc<double, FSharpFunc<double, double>> format = PrintfModule.PrintFormatToStringThen<double, FSharpFunc<double, FSharpFunc<double, double>>>(new NextAfterDoubleFormatter(), new PrintfFormat<FSharpFunc<double, FSharpFunc<double, double>>, Unit, string, double, Tuple<double, double>>(StringPool.ReadString(64349)));
-      return FSharpFunc<double, double>.InvokeFast<double>(new DoubleFunctionCurry(format), x, y);
+      FSharpFunc<double, FSharpFunc<double, double>> format = PrintfModule.PrintFormatToStringThen<double, FSharpFunc<double, FSharpFunc<double, double>>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<double, FSharpFunc<double, double>>, Unit, string, double, Tuple<double, double>>(StringPool.ReadString(64349)));
+      return FSharpFunc<double, double>.InvokeFast<double>(format, x, y);
     }
     
     [Intrinsic.LibDeviceFunction]
@@ -237,8 +237,8 @@ namespace Alea
       
       // As in the double version, only NaN reaches this point, and both operands are passed to the
       // formatter.
-      FSharpFunc<float, FSharpFunc<float, float>> format = PrintfModule.PrintFormatToStringThen<float, FSharpFunc<float, FSharpFunc<float, float>>>(new NextAfterFloatFormatter(), new PrintfFormat<FSharpFunc<float, FSharpFunc<float, float>>, Unit, string, float, Tuple<float, float>>(StringPool.ReadString(64349)));
-      return FSharpFunc<float, float>.InvokeFast<float>(new FloatFunctionCurry(format), x, y);
+      FSharpFunc<float, FSharpFunc<float, float>> format = PrintfModule.PrintFormatToStringThen<float, FSharpFunc<float, FSharpFunc<float, float>>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<float, FSharpFunc<float, float>>, Unit, string, float, Tuple<float, float>>(StringPool.ReadString(64349)));
+      return FSharpFunc<float, float>.InvokeFast<float>(format, x, y);
     }
     
     [Intrinsic.LibDeviceFunction]
@@ -262,14 +262,23 @@ namespace Alea
     {
       // The 64-bit count is not computed directly like the 32-bit one. It goes to the formatter
       // like the other stubs.
-      return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new PopcllFormatter(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64412));
+      return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new Licensing.SourceComparers.ThrowingFunc<int>(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64412));
     }
     
     [Intrinsic.LibDeviceFunction]
     public static double __nv_remquo(double x, double y, FSharpRef<int> c)
     {
       // The quotient reference c is never written on this path.
-      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new RemquoFormatter(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64435));
+      return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(64435));
+    }
+
+    /// <summary>The folder of SumRange: adds each element to the running total.</summary>
+    [Serializable]
+    internal class FloatBinaryClosure : OptimizedClosures.FSharpFunc<float, float, float>
+    {
+      internal FloatBinaryClosure() { }
+
+      public override float Invoke(float acc, float x) { return acc + x; }
     }
   }
 }

@@ -19,7 +19,7 @@ namespace Alea
             // The template is rebuilt on each call. Only the continuation object and the message
             // id differ between these stubs.
             var format = new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new RemquofFormatter(), format).Invoke(StringPool.ReadString(64458));
+            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), format).Invoke(StringPool.ReadString(64458));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -27,7 +27,7 @@ namespace Alea
         public static int __nv_sad(int x, int y, int z)
         {
             var format = new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new SadFormatter(), format).Invoke(StringPool.ReadString(64483));
+            return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new Licensing.SourceComparers.ThrowingFunc<int>(), format).Invoke(StringPool.ReadString(64483));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -35,7 +35,7 @@ namespace Alea
         public static double __nv_scalbn(double x, int y)
         {
             var format = new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new ScalbnFormatter(), format).Invoke(StringPool.ReadString(64500));
+            return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), format).Invoke(StringPool.ReadString(64500));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -43,14 +43,14 @@ namespace Alea
         public static float __nv_scalbnf(float x, int y)
         {
             var format = new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new ScalbnfFormatter(), format).Invoke(StringPool.ReadString(64523));
+            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), format).Invoke(StringPool.ReadString(64523));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static int __nv_signbitf(float x)
         {
             var format = new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new SignbitfFormatter(), format).Invoke(StringPool.ReadString(64548));
+            return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new Licensing.SourceComparers.ThrowingFunc<int>(), format).Invoke(StringPool.ReadString(64548));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -58,7 +58,7 @@ namespace Alea
         public static void __nv_sincospi(double x, FSharpRef<double> sref, FSharpRef<double> cref)
         {
             var format = new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583));
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new SincospiFormatter(), format).Invoke(StringPool.ReadString(64575));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new Licensing.SourceComparers.ThrowingFunc<Unit>(), format).Invoke(StringPool.ReadString(64575));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -66,21 +66,21 @@ namespace Alea
         public static void __nv_sincospif(float x, FSharpRef<float> sptr, FSharpRef<float> cptr)
         {
             var format = new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583));
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new SincospifFormatter(), format).Invoke(StringPool.ReadString(64602));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new Licensing.SourceComparers.ThrowingFunc<Unit>(), format).Invoke(StringPool.ReadString(64602));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_tgamma(double x)
         {
             var format = new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new StringToDoubleParser11(), format).Invoke(StringPool.ReadString(64631));
+            return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), format).Invoke(StringPool.ReadString(64631));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_tgammaf(float x)
         {
             var format = new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new StringToFloatParser11(), format).Invoke(StringPool.ReadString(64654));
+            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), format).Invoke(StringPool.ReadString(64654));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -157,7 +157,7 @@ namespace Alea
             var format = new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(StringPool.ReadString(6583));
             // Like the other stubs, this reports the stored message rather than multiplying on the
             // CPU.
-            return PrintfModule.PrintFormatToStringThen<uint, FSharpFunc<string, uint>>(new StringToUIntParser1(), format).Invoke(StringPool.ReadString(64679));
+            return PrintfModule.PrintFormatToStringThen<uint, FSharpFunc<string, uint>>(new Licensing.SourceComparers.ThrowingFunc<uint>(), format).Invoke(StringPool.ReadString(64679));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -165,7 +165,7 @@ namespace Alea
         public static ulong __nv_umul64hi(ulong x, ulong y)
         {
             var format = new PrintfFormat<FSharpFunc<string, ulong>, Unit, string, ulong, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<ulong, FSharpFunc<string, ulong>>(new StringToULongParser1(), format).Invoke(StringPool.ReadString(64702));
+            return PrintfModule.PrintFormatToStringThen<ulong, FSharpFunc<string, ulong>>(new Licensing.SourceComparers.ThrowingFunc<ulong>(), format).Invoke(StringPool.ReadString(64702));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -173,35 +173,35 @@ namespace Alea
         public static uint __nv_usad(uint x, uint y, uint z)
         {
             var format = new PrintfFormat<FSharpFunc<string, uint>, Unit, string, uint, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<uint, FSharpFunc<string, uint>>(new StringToUIntParser2(), format).Invoke(StringPool.ReadString(64729));
+            return PrintfModule.PrintFormatToStringThen<uint, FSharpFunc<string, uint>>(new Licensing.SourceComparers.ThrowingFunc<uint>(), format).Invoke(StringPool.ReadString(64729));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_y0(double x)
         {
             var format = new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new StringToDoubleParser12(), format).Invoke(StringPool.ReadString(64748));
+            return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), format).Invoke(StringPool.ReadString(64748));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_y0f(float x)
         {
             var format = new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new StringToFloatParser12(), format).Invoke(StringPool.ReadString(64763));
+            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), format).Invoke(StringPool.ReadString(64763));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_y1(double x)
         {
             var format = new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new StringToDoubleParser13(), format).Invoke(StringPool.ReadString(64780));
+            return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), format).Invoke(StringPool.ReadString(64780));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_y1f(float x)
         {
             var format = new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new StringToFloatParser13(), format).Invoke(StringPool.ReadString(64795));
+            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), format).Invoke(StringPool.ReadString(64795));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -209,7 +209,7 @@ namespace Alea
         public static double __nv_yn(int n, double x)
         {
             var format = new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new StringToDoubleParser14(), format).Invoke(StringPool.ReadString(64812));
+            return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), format).Invoke(StringPool.ReadString(64812));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -217,7 +217,7 @@ namespace Alea
         public static float __nv_ynf(int n, float x)
         {
             var format = new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583));
-            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new StringToFloatParser14(), format).Invoke(StringPool.ReadString(64827));
+            return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), format).Invoke(StringPool.ReadString(64827));
         }
     }
 }

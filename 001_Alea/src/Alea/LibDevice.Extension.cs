@@ -28,7 +28,7 @@ namespace Alea
                         MethodInfo method;
                         // Float32 maps to the single-precision routine; every other floating-point
                         // kind, including Float64, gets the double-precision one.
-                        if (arg.Type.FloatingPoint.Kind == FloatingPointKind.Float32)
+                        if (arg.Type.FloatingPoint.Kind == FloatingPointKind.Single)
                             method = typeof(LibDevice).GetMethod("__nv_asinhf", new[] { typeof(float) });
                         else
                             method = typeof(LibDevice).GetMethod("__nv_asinh", new[] { typeof(double) });
@@ -86,7 +86,7 @@ namespace Alea
                     if (t.TryFloatingPoint != null)
                     {
                         MethodInfo method;
-                        if (arg.Type.FloatingPoint.Kind == FloatingPointKind.Float32)
+                        if (arg.Type.FloatingPoint.Kind == FloatingPointKind.Single)
                             method = typeof(LibDevice).GetMethod("__nv_normcdff", new[] { typeof(float) });
                         else
                             method = typeof(LibDevice).GetMethod("__nv_normcdf", new[] { typeof(double) });
@@ -99,6 +99,15 @@ namespace Alea
                 }
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Builds __normcdf_as the way NormCDF builds __normcdf: as a call to the device library's
+        /// normal cumulative distribution routine of the argument's precision.
+        /// </summary>
+        [Serializable]
+        public class NormCdfASAttribute : NormCDFAttribute
+        {
         }
 
         [Serializable]

@@ -776,6 +776,17 @@ namespace Alea
         return (obj != null ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(51799);
       }
 
+      public bool Equals(GInt2Float obj)
+      {
+        return obj != null;
+      }
+
+      public sealed override bool Equals(object obj)
+      {
+        GInt2Float other = obj as GInt2Float;
+        return other != null && this.Equals(other);
+      }
+
       /// <summary>
       /// Only sbyte is accepted as a source here. Every sbyte value from -128 to 127 fits exactly
       /// in float and in double, so these conversions never round.

@@ -11,55 +11,55 @@ namespace Alea
             // Host placeholder: the call text, with its arguments, is formatted into a message for
             // the formatter, which raises the explanatory error instead of computing a result. The
             // same pattern repeats for every formatter-backed function below.
-            return new DoubleFormatStep27().Invoke(String.Format("__nv_erfcinv({0}){1}", x, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<double>().Invoke(String.Format("__nv_erfcinv({0}){1}", x, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_erfcinvf(float x)
         {
-            return new ErfcinvfFormatter().Invoke(String.Format("__nv_erfcinvf({0}){1}", x, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_erfcinvf({0}){1}", x, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_erfinv(double x)
         {
-            return new DoubleFormatStep29().Invoke(String.Format("__nv_erfinv({0}){1}", x, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<double>().Invoke(String.Format("__nv_erfinv({0}){1}", x, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_erfinvf(float x)
         {
-            return new ErfinvfFormatter().Invoke(String.Format("__nv_erfinvf({0}){1}", x, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_erfinvf({0}){1}", x, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fadd_rd(float x, float y)
         {
-            return new FaddRdFormatter().Invoke(String.Format("__nv_fadd_rd({0}, {1}){2}", x, y, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fadd_rd({0}, {1}){2}", x, y, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fadd_rn(float x, float y)
         {
-            return new FaddRnFormatter().Invoke(String.Format("__nv_fadd_rn({0}, {1}){2}", x, y, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fadd_rn({0}, {1}){2}", x, y, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fadd_ru(float x, float y)
         {
-            return new FaddRuFormatter().Invoke(String.Format("__nv_fadd_ru({0}, {1}){2}", x, y, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fadd_ru({0}, {1}){2}", x, y, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fadd_rz(float x, float y)
         {
-            return new FaddRzFormatter().Invoke(String.Format("__nv_fadd_rz({0}, {1}){2}", x, y, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fadd_rz({0}, {1}){2}", x, y, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fast_powf(float x, float y)
         {
-            return new FastPowfFormatter().Invoke(String.Format("__nv_fast_powf({0}, {1}){2}", x, y, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fast_powf({0}, {1}){2}", x, y, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -67,37 +67,37 @@ namespace Alea
         {
             // The FSharpRef outputs are never written on the host. Only their text goes into the
             // message.
-            new FastSincosfFormatter().Invoke(String.Format("__nv_fast_sincosf({0}, {1}, {2}){3}", x, sref, cref, Environment.NewLine));
+            new Licensing.SourceComparers.ThrowingFunc<Unit>().Invoke(String.Format("__nv_fast_sincosf({0}, {1}, {2}){3}", x, sref, cref, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fast_tanf(float x)
         {
-            return new FastTanfFormatter().Invoke(String.Format("__nv_fast_tanf({0}){1}", x, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fast_tanf({0}){1}", x, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fdiv_rd(float x, float y)
         {
-            return new FdivRdFormatter().Invoke(String.Format("__nv_fdiv_rd({0}, {1}){2}", x, y, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fdiv_rd({0}, {1}){2}", x, y, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fdiv_rn(float x, float y)
         {
-            return new FdivRnFormatter().Invoke(String.Format("__nv_fdiv_rn({0}, {1}){2}", x, y, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fdiv_rn({0}, {1}){2}", x, y, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fdiv_ru(float x, float y)
         {
-            return new FdivRuFormatter().Invoke(String.Format("__nv_fdiv_ru({0}, {1}){2}", x, y, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fdiv_ru({0}, {1}){2}", x, y, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fdiv_rz(float x, float y)
         {
-            return new FdivRzFormatter().Invoke(String.Format("__nv_fdiv_rz({0}, {1}){2}", x, y, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fdiv_rz({0}, {1}){2}", x, y, Environment.NewLine));
         }
 
         /// <summary>
@@ -153,67 +153,67 @@ namespace Alea
         public static short __nv_float2half_rn(float f)
         {
             // Returns the half-precision bit pattern as a short, not as a float value.
-            return new Float2halfRnFormatter().Invoke(String.Format("__nv_float2half_rn({0}){1}", f, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<short>().Invoke(String.Format("__nv_float2half_rn({0}){1}", f, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_fma(double x, double y, double z)
         {
-            return new DoubleFormatStep43().Invoke(String.Format("__nv_fma({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<double>().Invoke(String.Format("__nv_fma({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_fma_rd(double x, double y, double z)
         {
-            return new DoubleFormatStep44().Invoke(String.Format("__nv_fma_rd({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<double>().Invoke(String.Format("__nv_fma_rd({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_fma_rn(double x, double y, double z)
         {
-            return new DoubleFormatStep45().Invoke(String.Format("__nv_fma_rn({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<double>().Invoke(String.Format("__nv_fma_rn({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_fma_ru(double x, double y, double z)
         {
-            return new DoubleFormatStep46().Invoke(String.Format("__nv_fma_ru({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<double>().Invoke(String.Format("__nv_fma_ru({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_fma_rz(double x, double y, double z)
         {
-            return new DoubleFormatStep47().Invoke(String.Format("__nv_fma_rz({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<double>().Invoke(String.Format("__nv_fma_rz({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fmaf(float x, float y, float z)
         {
-            return new FloatFormatStep48().Invoke(String.Format("__nv_fmaf({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fmaf({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fmaf_rd(float x, float y, float z)
         {
-            return new FloatFormatStep49().Invoke(String.Format("__nv_fmaf_rd({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fmaf_rd({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fmaf_rn(float x, float y, float z)
         {
-            return new FloatFormatStep50().Invoke(String.Format("__nv_fmaf_rn({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fmaf_rn({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fmaf_ru(float x, float y, float z)
         {
-            return new FloatFormatStep51().Invoke(String.Format("__nv_fmaf_ru({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fmaf_ru({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_fmaf_rz(float x, float y, float z)
         {
-            return new FloatFormatStep52().Invoke(String.Format("__nv_fmaf_rz({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
+            return new Licensing.SourceComparers.ThrowingFunc<float>().Invoke(String.Format("__nv_fmaf_rz({0}, {1}, {2}){3}", x, y, z, Environment.NewLine));
         }
 
         /// <summary>

@@ -592,6 +592,17 @@ namespace Alea
                 }
             }
 
+            public bool Equals(LibDeviceEx.Rsqrt obj)
+            {
+                return obj != null;
+            }
+
+            public sealed override bool Equals(object obj)
+            {
+                LibDeviceEx.Rsqrt other = obj as LibDeviceEx.Rsqrt;
+                return other != null && Equals(other);
+            }
+
             /// <summary>
             /// Host fallback that divides a stored constant by Math.Sqrt(x). A negative x gives
             /// NaN, because Math.Sqrt returns NaN. For x = 0 the result is an infinity or NaN,

@@ -125,6 +125,33 @@ namespace Alea
         public static b __uint32_to_float_normalized<b>(uint x) { throw new NotSupportedException(); }
 
         /// <summary>
+        /// Builds __uint32_to_float_normalized from the reflected definition that matches the
+        /// requested result type: uint32ToFloat32Normalized for float, uint32ToFloatNormalized for
+        /// double. Any other result type is left to the default builder.
+        /// </summary>
+        [Serializable]
+        public class Uint32ToFloatNormalizedAttribute : Attribute, ICustomCallBuilder
+        {
+            FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext ctx, FSharpOption<IRValue> self, MethodInfo methodInfo, FSharpList<IRValue> arguments)
+            {
+                if (self == null && arguments.Length == 1)
+                {
+                    string name;
+                    if (methodInfo.ReturnType == typeof(float))
+                        name = "uint32ToFloat32Normalized";
+                    else if (methodInfo.ReturnType == typeof(double))
+                        name = "uint32ToFloatNormalized";
+                    else
+                        return null;
+                    MethodInfo method = typeof(LibDeviceEx).GetMethod(name, new[] { typeof(uint) });
+                    var expr = Microsoft.FSharp.Quotations.FSharpExpr.Call(method, FSharpList<Microsoft.FSharp.Quotations.FSharpExpr>.Cons(arguments.Head.Properties3.Expr, FSharpList<Microsoft.FSharp.Quotations.FSharpExpr>.Empty));
+                    return FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.Build(ctx, expr));
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
         /// Lowers a conversion call into the IR conversion operator for the method's last generic
         /// type argument.
         /// </summary>

@@ -146,6 +146,25 @@ namespace Alea
             }
 
             /// <summary>
+            /// The type has one case and no fields, so any two instances are equal and only null
+            /// sorts below an instance.
+            /// </summary>
+            public int CompareTo(SignedIntToUnsigned obj)
+            {
+                return obj != null ? 0 : 1;
+            }
+
+            public int CompareTo(object obj)
+            {
+                return CompareTo((SignedIntToUnsigned)obj);
+            }
+
+            public int CompareTo(object obj, IComparer comp)
+            {
+                return CompareTo((SignedIntToUnsigned)obj);
+            }
+
+            /// <summary>
             /// A null argument returns false; any non-null argument returns true.
             /// </summary>
             public bool Equals(SignedIntToUnsigned obj)

@@ -48,6 +48,11 @@ namespace Alea
         /// </summary>
         internal string category;
 
+        public SRegTripleAttribute(string category)
+        {
+            this.category = category;
+        }
+
         FSharpOption<IRValue> ICustomPropertyGetBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, PropertyInfo property, FSharpList<IRValue> args)
         {
             // Matches only a static access with no index arguments: no instance, and an empty args

@@ -46,9 +46,9 @@ namespace Alea
             // The table format must take exactly two ints, matching the curried function type and
             // the Tuple<int, int> argument here.
             FSharpFunc<int, FSharpFunc<int, string>> printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, string>>>(
-                new Licensing.SourceComparers.Int2Prefix(),
+                new Licensing.SourceComparers.IdentityStringFunc1(),
                 new PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string, Tuple<int, int>>(Licensing.StringPool.GetString(3996)));
-            return FSharpFunc<int, int>.InvokeFast<string>(new Licensing.SourceComparers.Int2Printer(printer), x, y);
+            return FSharpFunc<int, int>.InvokeFast<string>(new Licensing.SourceComparers.IntIntToStringWrapper1(printer), x, y);
         }
 
         public bool Equals(int2 obj)

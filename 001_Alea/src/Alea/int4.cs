@@ -60,9 +60,9 @@ namespace Alea
             // The table format must take exactly four ints, matching the curried function type and
             // the Tuple<int, int, int, int> argument.
             FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>> printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>>(
-                new Licensing.SourceComparers.Int4Prefix(),
+                new Licensing.SourceComparers.IdentityStringFunc1(),
                 new PrintfFormat<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>, Unit, string, string, Tuple<int, int, int, int>>(Licensing.StringPool.GetString(4032)));
-            return FSharpFunc<int, int>.InvokeFast<int, int, string>(new Licensing.SourceComparers.Int4Printer(printer), x, y, z, w);
+            return FSharpFunc<int, int>.InvokeFast<int, int, string>(new Licensing.SourceComparers.Int4ToStringWrapper1(printer), x, y, z, w);
         }
 
         public bool Equals(int4 obj)
