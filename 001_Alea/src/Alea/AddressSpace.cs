@@ -50,6 +50,17 @@ namespace Alea
         public static AddressSpace Local { get { return LocalInstance; } }
         public bool IsLocal { get { return this.Tag == 5; } }
 
+        /// <summary>The tag numbers of the six cases, for switches over Tag.</summary>
+        public static class Tags
+        {
+            public const int Code = 0;
+            public const int Generic = 1;
+            public const int Global = 2;
+            public const int Shared = 3;
+            public const int Constant = 4;
+            public const int Local = 5;
+        }
+
         public int Tag
         {
             [System.Diagnostics.DebuggerNonUserCode]
@@ -59,7 +70,7 @@ namespace Alea
         [System.Diagnostics.DebuggerNonUserCode]
         internal Object __DebugDisplay37()
         {
-            return PrintfModule.PrintFormatToString(new PrintfFormat<FSharpFunc<AddressSpace, string>, Unit, string, string>("%+A")).Invoke(this);
+            return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<AddressSpace, string>, Unit, string, string>("%+A")).Invoke(this);
         }
 
         public int CompareTo(AddressSpace obj)
@@ -247,7 +258,7 @@ namespace Alea
                 default:
                     // Any other code goes to InvalidValueHandler along with the code, and the
                     // handler's result is returned.
-                    return PrintfModule.PrintFormatToStringThen<AddressSpace, FSharpFunc<uint, AddressSpace>>(new Licensing.SourceComparers.InvalidValueHandler(), new PrintfFormat<FSharpFunc<uint, AddressSpace>, Unit, string, AddressSpace, uint>("$0")).Invoke(addressSpace);
+                    return PrintfModule.PrintFormatToStringThen<AddressSpace, FSharpFunc<uint, AddressSpace>>(new Licensing.SourceComparers.ThrowingAddressSpaceFunc(), new PrintfFormat<FSharpFunc<uint, AddressSpace>, Unit, string, AddressSpace, uint>("$0")).Invoke(addressSpace);
             }
         }
 

@@ -137,7 +137,7 @@ namespace Alea
                     {
                         AddressSize addressSize = context.CompileOptions.AddressSize;
                         int addrtyp = irObjectSType.Integer.Bits;
-                        if (addressSize.IsBits32)
+                        if (addressSize.IsAddress32)
                         {
                             return addrtyp == 32 ? TryBuildFieldSetAtAddress(context, field, irValue, irObjectS, null) : null;
                         }

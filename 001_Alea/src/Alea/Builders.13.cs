@@ -208,10 +208,10 @@ namespace Alea
             /// </summary>
             internal FSharpOption<Constructs.IRValue> TryBuildCustomCall(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, FSharpList<Constructs.IRValue> args)
             {
-                if (!ctx.CompileOptions.CustomOptions.ContainsKey(Licensing.StringPool.ReadString(3255)))
+                if (!ctx.CompileOptions.Extensions.ContainsKey(Licensing.StringPool.ReadString(3255)))
                     return null;
 
-                var builder = ctx.CompileOptions.CustomOptions[Licensing.StringPool.ReadString(3255)] as ICustomCallBuilder;
+                var builder = ctx.CompileOptions.Extensions[Licensing.StringPool.ReadString(3255)] as ICustomCallBuilder;
                 if (builder == null)
                     return null;
 

@@ -100,7 +100,7 @@ namespace Alea
                 return ctx.IRResources[functionName];
  
             // The function is addressed through a pointer in the code address space.
-            var irPointerType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.Target, irFunctionType, new TypeQualifier(Licensing.EmbeddedData.GetValue(116935) != 0, Licensing.EmbeddedData.GetValue(116939) != 0), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
+            var irPointerType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irFunctionType, new TypeQualifier(Licensing.EmbeddedData.GetValue(116935) != 0, Licensing.EmbeddedData.GetValue(116939) != 0), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
             var irFunctionPointer = default(IRValue);
        
             // A detached context gets a placeholder that carries only the pointer type and has no

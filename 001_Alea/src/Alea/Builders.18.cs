@@ -20,16 +20,16 @@ namespace Alea
 				// value must be non-null, since GetType is called on it without a check.
 				Type type = value.GetType();
 
-				bool isStruct = BuildFlags.Reflection2.ReflectionUtil.IsSimpleValueType(type)
+				bool isStruct = Licensing.PlatformInterop.ReflectionUtil.IsSimpleValueType(type)
 					? (object)irType.TryStruct != null
-					: BuildFlags.Constants.ReadInt32(117079) != 0;
+					: Licensing.EmbeddedData.ReadInt32(117079) != 0;
 				if (isStruct)
 				{
-					if (BuildFlags.Reflection2.ReflectionUtil.IsBlittable(type))
+					if (Licensing.PlatformInterop.ReflectionUtil.IsBlittable(type))
 					{
 						// Blittable structs skip per-field reflection and are copied in one block
 						// by the runtime.
-						Marshal.StructureToPtr(value, pointer, BuildFlags.Constants.ReadInt32(117083) != 0);
+						Marshal.StructureToPtr(value, pointer, Licensing.EmbeddedData.ReadInt32(117083) != 0);
 					}
 					else
 					{
@@ -38,13 +38,13 @@ namespace Alea
 						IRStructFieldInfo[] fieldInfos = irType.Struct.FieldInfos;
 						if (fieldInfos == null)
 						{
-							throw new ArgumentNullException(BuildFlags.Messages.ReadString(4068));
+							throw new ArgumentNullException(Licensing.StringPool.ReadString(4068));
 						}
 						// fieldValues keeps the IR field order, which is the order
 						// MarshalToUnmanaged receives them in.
 						object[] fieldValues = new object[fieldInfos.Length];
-						int index = BuildFlags.Constants.ReadInt32(117087);
-						int last = fieldInfos.Length - BuildFlags.Constants.ReadInt32(117091);
+						int index = Licensing.EmbeddedData.ReadInt32(117087);
+						int last = fieldInfos.Length - Licensing.EmbeddedData.ReadInt32(117091);
 						// When there are no fields the loop is skipped and an empty array is still
 						// handed on.
 						if (last >= index)
@@ -52,10 +52,10 @@ namespace Alea
 							do
 							{
 								IRStructFieldInfo fieldInfo = fieldInfos[index];
-								fieldValues[index] = type.GetField(fieldInfo.name2, BuildFlags.Reflection2.ReflectionUtil.BindingFlag).GetValue(value);
-								index += BuildFlags.Constants.ReadInt32(117095);
+								fieldValues[index] = type.GetField(fieldInfo.name2, Licensing.PlatformInterop.ReflectionUtil.BindingFlag).GetValue(value);
+								index += Licensing.EmbeddedData.ReadInt32(117095);
 							}
-							while (index != last + BuildFlags.Constants.ReadInt32(117099));
+							while (index != last + Licensing.EmbeddedData.ReadInt32(117099));
 						}
 						irType.Struct.MarshalToUnmanaged(context, fieldValues, pointer, marshal);
 					}
@@ -75,27 +75,27 @@ namespace Alea
 
 				bool isIRArray = type.IsArray
 					? (object)irType.TryArray != null
-					: BuildFlags.Constants.ReadInt32(117103) != 0;
+					: Licensing.EmbeddedData.ReadInt32(117103) != 0;
 				bool isFixedArray = isIRArray
-					? BuildFlags.Reflection2.ReflectionUtil.GetArrayRank(value) == BuildFlags.Constants.ReadInt32(117107)
-					: BuildFlags.Constants.ReadInt32(117111) != 0;
+					? Licensing.PlatformInterop.ReflectionUtil.GetArrayRank(value) == Licensing.EmbeddedData.ReadInt32(117107)
+					: Licensing.EmbeddedData.ReadInt32(117111) != 0;
 				if (isFixedArray)
 				{
 					// The runtime length must equal the length fixed in the IR type, because the
 					// native buffer is laid out for exactly that many elements.
-					int length = (int)type.GetProperty(BuildFlags.Messages.ReadString(61819)).GetGetMethod().Invoke(value, new object[BuildFlags.Constants.ReadInt32(117115)]);
+					int length = (int)type.GetProperty(Licensing.StringPool.ReadString(61819)).GetGetMethod().Invoke(value, new object[Licensing.EmbeddedData.ReadInt32(117115)]);
 					IRType elementType = irType.Array.ElementType;
 					if (length != irType.Array.Length)
 					{
-						throw new Exception(BuildFlags.Messages.ReadString(75152));
+						throw new Exception(Licensing.StringPool.ReadString(75152));
 					}
 
-					Type[] getterParameterTypes = new Type[BuildFlags.Constants.ReadInt32(117119)];
-					getterParameterTypes[BuildFlags.Constants.ReadInt32(117123)] = typeof(int);
-					MethodInfo elementGetter = type.GetMethod(BuildFlags.Messages.ReadString(75243), getterParameterTypes);
+					Type[] getterParameterTypes = new Type[Licensing.EmbeddedData.ReadInt32(117119)];
+					getterParameterTypes[Licensing.EmbeddedData.ReadInt32(117123)] = typeof(int);
+					MethodInfo elementGetter = type.GetMethod(Licensing.StringPool.ReadString(75243), getterParameterTypes);
 
-					int index = BuildFlags.Constants.ReadInt32(117127);
-					int last = length - BuildFlags.Constants.ReadInt32(117131);
+					int index = Licensing.EmbeddedData.ReadInt32(117127);
+					int last = length - Licensing.EmbeddedData.ReadInt32(117131);
 					if (last >= index)
 					{
 						do
@@ -103,22 +103,22 @@ namespace Alea
 							// Elements sit back to back at the IR element size, so with a size of
 							// 8, element 3 goes at pointer + 24.
 							IntPtr elementPointer = pointer + index * elementType.SizeInfo.size;
-							object[] arguments = new object[BuildFlags.Constants.ReadInt32(117135)];
-							arguments[BuildFlags.Constants.ReadInt32(117139)] = index;
+							object[] arguments = new object[Licensing.EmbeddedData.ReadInt32(117135)];
+							arguments[Licensing.EmbeddedData.ReadInt32(117139)] = index;
 							object element = elementGetter.Invoke(value, arguments);
 							// Each element goes back through the full marshal function, so nested
 							// structs and arrays are handled the same way.
 							FSharpFunc<ToUnmanagedMarshalContext, IRType>.InvokeFast<object, IntPtr, Unit>(marshal, context, elementType, element, elementPointer);
-							index += BuildFlags.Constants.ReadInt32(117143);
+							index += Licensing.EmbeddedData.ReadInt32(117143);
 						}
-						while (index != last + BuildFlags.Constants.ReadInt32(117147));
+						while (index != last + Licensing.EmbeddedData.ReadInt32(117147));
 					}
 					return FSharpOption<Unit>.Some(null);
 				}
 
 				bool isStructArray = type.IsArray
 					? (object)irType.TryStruct != null
-					: BuildFlags.Constants.ReadInt32(117151) != 0;
+					: Licensing.EmbeddedData.ReadInt32(117151) != 0;
 				if (isStructArray)
 				{
 					Type key = typeof(Array);
@@ -167,8 +167,8 @@ namespace Alea
 			{
 				Type type = value.GetType();
 				bool isClosureClass = !type.IsValueType
-					? (typeof(MulticastDelegate).IsAssignableFrom(type.BaseType) ? 1 : 0) == BuildFlags.Constants.ReadInt32(117155)
-					: BuildFlags.Constants.ReadInt32(117159) != 0;
+					? (typeof(MulticastDelegate).IsAssignableFrom(type.BaseType) ? 1 : 0) == Licensing.EmbeddedData.ReadInt32(117155)
+					: Licensing.EmbeddedData.ReadInt32(117159) != 0;
 				if (!isClosureClass)
 				{
 					return null;
@@ -178,20 +178,20 @@ namespace Alea
 					IRStructFieldInfo[] fieldInfos = irType.Struct.FieldInfos;
 					if (fieldInfos == null)
 					{
-						throw new ArgumentNullException(BuildFlags.Messages.ReadString(4068));
+						throw new ArgumentNullException(Licensing.StringPool.ReadString(4068));
 					}
 					object[] fieldValues = new object[fieldInfos.Length];
-					int index = BuildFlags.Constants.ReadInt32(117163);
-					int last = fieldInfos.Length - BuildFlags.Constants.ReadInt32(117167);
+					int index = Licensing.EmbeddedData.ReadInt32(117163);
+					int last = fieldInfos.Length - Licensing.EmbeddedData.ReadInt32(117167);
 					if (last >= index)
 					{
 						do
 						{
 							IRStructFieldInfo fieldInfo = fieldInfos[index];
-							fieldValues[index] = type.GetField(fieldInfo.name2, (BindingFlags)BuildFlags.Constants.ReadInt32(117171)).GetValue(value);
-							index += BuildFlags.Constants.ReadInt32(117175);
+							fieldValues[index] = type.GetField(fieldInfo.name2, (BindingFlags)Licensing.EmbeddedData.ReadInt32(117171)).GetValue(value);
+							index += Licensing.EmbeddedData.ReadInt32(117175);
 						}
-						while (index != last + BuildFlags.Constants.ReadInt32(117179));
+						while (index != last + Licensing.EmbeddedData.ReadInt32(117179));
 					}
 					irType.Struct.MarshalToUnmanaged(context, fieldValues, pointer, marshal);
 					return FSharpOption<Unit>.Some(null);

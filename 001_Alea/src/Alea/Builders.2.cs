@@ -153,7 +153,7 @@ namespace Alea
       if (context.IRResources.ContainsKey(cacheKey))
         return context.IRResources[cacheKey];
 
-      AddressSize pointerSize = context.CompileOptions.PtrSize;
+      AddressSize pointerSize = context.CompileOptions.AddressSize;
 
       Constructs.IRType byteType =
         Builders.IRTypeBuilder.Instance.Build(
@@ -253,7 +253,7 @@ namespace Alea
       if (context.IRResources.ContainsKey(cacheKey))
         return context.IRResources[cacheKey];
 
-      AddressSize pointerSize = context.CompileOptions.PtrSize;
+      AddressSize pointerSize = context.CompileOptions.AddressSize;
 
       Constructs.IRType byteType =
         Builders.IRTypeBuilder.Instance.Build(

@@ -183,7 +183,7 @@ namespace Alea
             /// </summary>
             public override Unit Invoke(FSharpVar variable, Constructs.IRValue irParam)
             {
-                if (ctx.CompileOptions.DebugLevel.Tag == Licensing.EmbeddedData.GetValue(117355))
+                if (ctx.CompileOptions.DiagnosticInfo.Tag == Licensing.EmbeddedData.GetValue(117355))
                 {
                     @this.BuildVarBind(ctx, variable, irParam, VariableType.Auto);
                     return null;

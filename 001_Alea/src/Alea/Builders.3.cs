@@ -147,7 +147,7 @@ namespace Alea
             {
                 diDecl = null;
             }
-            else if (context.CompileOptions.gok.Tag == EmbeddedData.ReadInt32(114575))
+            else if (context.CompileOptions.DiagnosticInfo.Tag == EmbeddedData.ReadInt32(114575))
             {
                 var scope = context.CurrentIRFunctionBuildingContext.TryCurrentDIScope;
                 var location = context.TryCurrentQuotationSourceLocation;
@@ -171,7 +171,7 @@ namespace Alea
             // Without a store, a declare marker is placed at the builder's current insert point
             // for the base pointer. With a store, a value marker ties the variable to the stored
             // instruction.
-            if (context.CompileOptions.gok.Tag == EmbeddedData.ReadInt32(114579) && diDecl != null)
+            if (context.CompileOptions.DiagnosticInfo.Tag == EmbeddedData.ReadInt32(114579) && diDecl != null)
             {
                 if (storeInstruction == null)
                 {
@@ -196,12 +196,12 @@ namespace Alea
             // The option level alone decides whether source locations are attached; this is
             // checked apart from whether a marker was made.
             int emitLocations;
-            switch (context.CompileOptions.gok.Tag)
+            switch (context.CompileOptions.DiagnosticInfo.Tag)
             {
-                case DebugOptions.Tags.None:
+                case DiagnosticInfo.Tags.NoInfo:
                     emitLocations = EmbeddedData.ReadInt32(114587);
                     break;
-                case DebugOptions.Tags.Line:
+                case DiagnosticInfo.Tags.LineInfo:
                     emitLocations = EmbeddedData.ReadInt32(114591);
                     break;
                 default:
@@ -254,6 +254,33 @@ namespace Alea
                 return SpillOperandToStack(builder, context, variable, value,
                     variableType, qualifier, null);
             }
+        }
+
+        /// <summary>
+        /// Gives a non-const value operand its own stack slot holding the current value, and
+        /// returns a reference to the slot, described to the debugger from the store on.
+        /// </summary>
+        internal static Constructs.IRValue SpillOperandToStack(Builders.IRCommonInstructionBuilder builder,
+            IRModuleBuildingContext context, FSharpVar variable, Constructs.IRValue value,
+            VariableType variableType, TypeQualifier qualifier, Unit unit)
+        {
+            var current = value.IsMutableReference ? value.Reference.Value() : value;
+            var slot = builder.BuildAlloca(context, current.Type, FSharpOption<TypeQualifier>.Some(qualifier), null);
+            var storeInst = builder.BuildStore(context, slot, current, FSharpOption<bool>.Some(true));
+            var slotRef = builder.BuildReference(context, slot, null);
+            EmitDebugDeclaration(builder, context, variable, variableType, slotRef, FSharpOption<Constructs.IRValue>.Some(storeInst));
+            return slotRef;
+        }
+
+        /// <summary>
+        /// Binds a const operand to the storage it already has, with no copy.
+        /// </summary>
+        internal static Constructs.IRValue BindConstReference(Builders.IRCommonInstructionBuilder builder,
+            IRModuleBuildingContext context, FSharpVar variable, VariableType variableType, Constructs.IRValue pointer, FSharpOption<string> name)
+        {
+            var pointerRef = builder.BuildReference(context, pointer, null);
+            EmitDebugDeclaration(builder, context, variable, variableType, pointerRef, null);
+            return pointerRef;
         }
 
         /// <summary>

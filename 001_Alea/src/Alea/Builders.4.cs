@@ -18,7 +18,7 @@ namespace Alea
                 // Fields below the threshold index are read directly from this struct; higher
                 // indices are reached by descending into a nested struct, so very wide structs are
                 // laid out as a chain of nested structs.
-                if (index < BuildFlags.Constants.ReadInt32(114755))
+                if (index < Licensing.EmbeddedData.ReadInt32(114755))
                 {
                     var fieldInfo = struct0.Type.Struct.FieldInfo(index);
                     return builder.BuildStructFieldGet(context, struct0, fieldInfo);
@@ -26,11 +26,11 @@ namespace Alea
                 // The nested remainder of the chain sits in a fixed field slot; each descent
                 // subtracts a fixed offset from the index until it falls inside the current
                 // struct.
-                var fieldInfo2 = struct0.Type.Struct.FieldInfo(BuildFlags.Constants.ReadInt32(114759));
+                var fieldInfo2 = struct0.Type.Struct.FieldInfo(Licensing.EmbeddedData.ReadInt32(114759));
                 var newBuilder = builder;
                 var context2 = context;
                 var newStruct = builder.BuildStructFieldGet(context, struct0, fieldInfo2);
-                var newIndex = index - BuildFlags.Constants.ReadInt32(114763);
+                var newIndex = index - Licensing.EmbeddedData.ReadInt32(114763);
                 index = newIndex;
                 struct0 = newStruct;
                 context = context2;
@@ -59,47 +59,47 @@ namespace Alea
         internal static IRValue BuildDefaultValue2(IRCommonInstructionBuilder builder, IRModuleBuildingContext context, IRType type)
         {
             if (type.TryBool != null)
-                return builder.BuildConstant(context, BuildFlags.Constants.ReadInt32(114787) != 0);
+                return builder.BuildConstant(context, Licensing.EmbeddedData.ReadInt32(114787) != 0);
             if (type.TryInteger != null)
             {
                 var bits = type.Integer.Bits;
                 var signed = type.Integer.Signed;
                 // Each supported integer width gets a constant of the matching CLR type, so the
                 // constant's IR width and signedness match the requested type.
-                if (bits == BuildFlags.Constants.ReadInt32(114791))
+                if (bits == Licensing.EmbeddedData.ReadInt32(114791))
                 {
                     if (signed)
-                        return builder.BuildConstant(context, (sbyte)BuildFlags.Constants.ReadInt32(114839));
-                    return builder.BuildConstant(context, (byte)BuildFlags.Constants.ReadInt32(114843));
+                        return builder.BuildConstant(context, (sbyte)Licensing.EmbeddedData.ReadInt32(114839));
+                    return builder.BuildConstant(context, (byte)Licensing.EmbeddedData.ReadInt32(114843));
                 }
-                if (bits == BuildFlags.Constants.ReadInt32(114795))
+                if (bits == Licensing.EmbeddedData.ReadInt32(114795))
                 {
                     if (signed)
-                        return builder.BuildConstant(context, (short)BuildFlags.Constants.ReadInt32(114831));
-                    return builder.BuildConstant(context, (ushort)BuildFlags.Constants.ReadInt32(114835));
+                        return builder.BuildConstant(context, (short)Licensing.EmbeddedData.ReadInt32(114831));
+                    return builder.BuildConstant(context, (ushort)Licensing.EmbeddedData.ReadInt32(114835));
                 }
-                if (bits == BuildFlags.Constants.ReadInt32(114799))
+                if (bits == Licensing.EmbeddedData.ReadInt32(114799))
                 {
                     if (signed)
-                        return builder.BuildConstant(context, BuildFlags.Constants.ReadInt32(114823));
-                    return builder.BuildConstant(context, (uint)BuildFlags.Constants.ReadInt32(114827));
+                        return builder.BuildConstant(context, Licensing.EmbeddedData.ReadInt32(114823));
+                    return builder.BuildConstant(context, (uint)Licensing.EmbeddedData.ReadInt32(114827));
                 }
-                if (bits == BuildFlags.Constants.ReadInt32(114803))
+                if (bits == Licensing.EmbeddedData.ReadInt32(114803))
                 {
                     if (signed)
-                        return builder.BuildConstant(context, BuildFlags.Constants.ReadInt64(114807));
-                    return builder.BuildConstant(context, (ulong)BuildFlags.Constants.ReadInt64(114815));
+                        return builder.BuildConstant(context, Licensing.EmbeddedData.ReadInt64(114807));
+                    return builder.BuildConstant(context, (ulong)Licensing.EmbeddedData.ReadInt64(114815));
                 }
                 // Reached for integer widths outside the four handled above.
-                return PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRType, IRValue>>(new FailWithIRValueAlt(), new PrintfFormat<FSharpFunc<IRType, IRValue>, Unit, string, IRValue, IRType>(BuildFlags.Messages.ReadString(69689))).Invoke(type);
+                return PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRType, IRValue>>(new FailWithIRValueAlt(), new PrintfFormat<FSharpFunc<IRType, IRValue>, Unit, string, IRValue, IRType>(Licensing.StringPool.ReadString(69689))).Invoke(type);
             }
             if (type.TryFloatingPoint != null)
             {
                 // The floating-point kind tag selects single precision; every other kind falls
                 // back to a double constant.
-                if (type.FloatingPoint.Kind.Tag == BuildFlags.Constants.ReadInt32(114847))
-                    return builder.BuildConstant(context, BuildFlags.Constants.ReadSingle(114851));
-                return builder.BuildConstant(context, BuildFlags.Constants.ReadDouble(114855));
+                if (type.FloatingPoint.Kind.Tag == Licensing.EmbeddedData.ReadInt32(114847))
+                    return builder.BuildConstant(context, Licensing.EmbeddedData.ReadSingle(114851));
+                return builder.BuildConstant(context, Licensing.EmbeddedData.ReadDouble(114855));
             }
             if (type.TryPointer != null)
             {
@@ -107,10 +107,10 @@ namespace Alea
                 // The address is built as a 64-bit or 32-bit integer depending on the target
                 // platform, so the integer-to-pointer conversion matches the platform's pointer
                 // width.
-                if (context.CompileOptions.Platform.Tag == BuildFlags.Constants.ReadInt32(114863))
-                    addrValue = IRCommonInstructionBuilder.Instance.BuildConstant(context, BuildFlags.Constants.ReadInt64(114867));
+                if (context.CompileOptions.AddressSize.Tag == Licensing.EmbeddedData.ReadInt32(114863))
+                    addrValue = IRCommonInstructionBuilder.Instance.BuildConstant(context, Licensing.EmbeddedData.ReadInt64(114867));
                 else
-                    addrValue = IRCommonInstructionBuilder.Instance.BuildConstant(context, BuildFlags.Constants.ReadInt32(114875));
+                    addrValue = IRCommonInstructionBuilder.Instance.BuildConstant(context, Licensing.EmbeddedData.ReadInt32(114875));
                 return IRCommonInstructionBuilder.Instance.BuildIntToPtr(context, addrValue, type);
             }
             if (type.TryArray != null)
@@ -129,11 +129,11 @@ namespace Alea
                 // A struct type with no field array is treated as an error rather than as an empty
                 // struct.
                 if (fieldInfos == null)
-                    throw new ArgumentNullException(BuildFlags.Messages.ReadString(4068));
+                    throw new ArgumentNullException(Licensing.StringPool.ReadString(4068));
                 var length = fieldInfos.Length;
                 var fieldValues = new IRValue[length];
-                var i = BuildFlags.Constants.ReadInt32(114879);
-                var last = length - BuildFlags.Constants.ReadInt32(114883);
+                var i = Licensing.EmbeddedData.ReadInt32(114879);
+                var last = length - Licensing.EmbeddedData.ReadInt32(114883);
                 // The guard skips the loop for a struct with no fields, since the do-while body
                 // would otherwise run once with an invalid index.
                 if (last >= i)
@@ -142,8 +142,8 @@ namespace Alea
                     {
                         var fieldInfo = fieldInfos[i];
                         fieldValues[i] = BuildDefaultValue2(builder, context, fieldInfo.fieldType);
-                        i = i + BuildFlags.Constants.ReadInt32(114887);
-                    } while (i != last + BuildFlags.Constants.ReadInt32(114891));
+                        i = i + Licensing.EmbeddedData.ReadInt32(114887);
+                    } while (i != last + Licensing.EmbeddedData.ReadInt32(114891));
                 }
                 var elems = ListModule.OfArray(fieldValues);
                 return builder.BuildStructValue(context, structType, elems);
@@ -157,7 +157,7 @@ namespace Alea
                 var dataValue = BuildDefaultValue2(builder, context, dataFieldType);
                 return builder.BuildUnionValue(context, unionType, dataValue);
             }
-            return PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRType, IRValue>>(new FailWithIRValueSecond(), new PrintfFormat<FSharpFunc<IRType, IRValue>, Unit, string, IRValue, IRType>(BuildFlags.Messages.ReadString(69689))).Invoke(type);
+            return PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRType, IRValue>>(new FailWithIRValueSecond(), new PrintfFormat<FSharpFunc<IRType, IRValue>, Unit, string, IRValue, IRType>(Licensing.StringPool.ReadString(69689))).Invoke(type);
         }
         internal static FSharpFunc<FSharpList<FSharpList<IRValue>>, IRValue> CreateLambdaBuilder(IRCommonInstructionBuilder builder, IRModuleBuildingContext context, FSharpExpr quotation, FSharpExpr callee, FSharpFunc<FSharpExpr, IRValue> transformExpr, SymbolTable<IRValue> symbols, FSharpList<FSharpList<FSharpVar>> params_)
         {
@@ -196,12 +196,12 @@ namespace Alea
             {
                 var body2 = pattern_input.Value.Item2;
                 var variablesGroups = pattern_input.Value.Item1;
-                var attributes = callee0.GetCustomAttributes(typeof(DeviceFunctionAttribute), BuildFlags.Constants.ReadInt32(114907) != 0);
+                var attributes = callee0.GetCustomAttributes(typeof(DeviceFunctionAttribute), Licensing.EmbeddedData.ReadInt32(114907) != 0);
                 bool hasAttribute;
                 if (attributes != null)
-                    hasAttribute = attributes.Length > BuildFlags.Constants.ReadInt32(114911);
+                    hasAttribute = attributes.Length > Licensing.EmbeddedData.ReadInt32(114911);
                 else
-                    hasAttribute = BuildFlags.Constants.ReadInt32(114915) != 0;
+                    hasAttribute = Licensing.EmbeddedData.ReadInt32(114915) != 0;
                 // An explicitly supplied flag overrides the attribute found on the method.
                 var isDeviceFunction = Operators.DefaultArg(hasDeviceAttr, hasAttribute);
                 if (!isDeviceFunction)
@@ -215,7 +215,7 @@ namespace Alea
                     // Parameter count and argument count must agree exactly, or the binding below
                     // would pair them wrongly.
                     if (variables.Length != args3.Length)
-                        throw new Exception(BuildFlags.Messages.ReadString(69736));
+                        throw new Exception(Licensing.StringPool.ReadString(69736));
                     var opt = builder.TryBuildNop(context);
                     // A new variable scope and debug-info block are opened before parameters are
                     // bound, so the inlined parameters stay local to this body; both are closed
@@ -238,7 +238,7 @@ namespace Alea
                     var variables = ListModule.Concat<FSharpVar>(variablesGroups);
                     var args2 = callee != null ? FSharpList<IRValue>.Cons(callee.Value, args) : args;
                     if (variables.Length != args2.Length)
-                        throw new Exception(BuildFlags.Messages.ReadString(69736));
+                        throw new Exception(Licensing.StringPool.ReadString(69736));
                     var factory = new AutoGeneratedFunctionFactory(context, callee0, body, args2);
                     // The generated function is cached per method, so repeated calls reuse it
                     // instead of regenerating it.

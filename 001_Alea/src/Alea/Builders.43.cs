@@ -460,7 +460,7 @@ namespace Alea
             {
                 // The value is built only when the thunk is invoked, so its instructions land
                 // wherever the builder is at that time.
-                return this.@this.cb0cba01116abfa5640866045f3615364(ctx, valueExpr);
+                return this.@this.BuildExpr(ctx, valueExpr);
             }
         }
 
@@ -484,7 +484,7 @@ namespace Alea
             /// </summary>
             public override IRValue Invoke(FSharpExpr expr)
             {
-                return this.@this.cb0cba01116abfa5640866045f3615364(ctx, expr);
+                return this.@this.BuildExpr(ctx, expr);
             }
         }
 
@@ -504,7 +504,7 @@ namespace Alea
 
             public override IRValue Invoke(FSharpExpr expr)
             {
-                return this.@this.cb0cba01116abfa5640866045f3615364(ctx, expr);
+                return this.@this.BuildExpr(ctx, expr);
             }
         }
 
@@ -524,7 +524,7 @@ namespace Alea
 
             public override IRValue Invoke(FSharpExpr expr)
             {
-                return this.@this.cb0cba01116abfa5640866045f3615364(ctx, expr);
+                return this.@this.BuildExpr(ctx, expr);
             }
         }
 
@@ -545,7 +545,7 @@ namespace Alea
             /// </summary>
             public override IRValue Invoke(IRModuleBuildingContext ctx, FSharpExpr expr)
             {
-                return this.@this.cb0cba01116abfa5640866045f3615364(ctx, expr);
+                return this.@this.BuildExpr(ctx, expr);
             }
         }
 
@@ -562,7 +562,7 @@ namespace Alea
 
             public override IRValue Invoke(IRModuleBuildingContext ctx, FSharpExpr expr)
             {
-                return this.@this.cb0cba01116abfa5640866045f3615364(ctx, expr);
+                return this.@this.BuildExpr(ctx, expr);
             }
         }
     }

@@ -19,7 +19,7 @@ namespace Alea
             if (arg00.IsArray) {
             } else if (arg00.IsValueType) {
             } else {
-                var fmt = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<Type, FSharpFunc<System.Reflection.FieldInfo, Unit>>>(new PrintSink(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<System.Reflection.FieldInfo, Unit>>, Unit, string, Unit, Tuple<Type, System.Reflection.FieldInfo>>(BuildFlags.Messages.ReadString(69823)));
+                var fmt = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<Type, FSharpFunc<System.Reflection.FieldInfo, Unit>>>(new PrintSink(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<System.Reflection.FieldInfo, Unit>>, Unit, string, Unit, Tuple<Type, System.Reflection.FieldInfo>>(Licensing.StringPool.ReadString(69823)));
                 FSharpFunc<Type, System.Reflection.FieldInfo>.InvokeFast<Unit>(new FieldTypeApplier(fmt), declaringType, field);
             }
             var fieldDecName = field.Name;
@@ -46,17 +46,17 @@ namespace Alea
                 // The dimensions are an IR array of arrRank longs, e.g. a rank 2 array gets two
                 // long lengths.
                 var tyArr = Constructs.IRArrayType.Create(moduleContext.IRContext, FSharpFunc<IRTypeBuilderContext, Type>.InvokeFast<Constructs.IRType>(buildType, new IRTypeBuilderContext(LazyExtensions.Create<FSharpOption<object>>(new LazyLongType()), typeContext.closureSet), typeof(long)), arrRank, null);
-                var tyPtr = Constructs.IRPointerType.Create(moduleContext.IRContext, moduleContext.CompileOptions.goh, tyElem, new TypeQualifier(BuildFlags.Constants.ReadInt32(114919) != 0, BuildFlags.Constants.ReadInt32(114923) != 0), null, null);
+                var tyPtr = Constructs.IRPointerType.Create(moduleContext.IRContext, moduleContext.CompileOptions.AddressSize, tyElem, new TypeQualifier(Licensing.EmbeddedData.ReadInt32(114919) != 0, Licensing.EmbeddedData.ReadInt32(114923) != 0), null, null);
                 // The array type is a struct of two named fields: a pointer to the element data
                 // and the dimension array.
-                var fields = new Tuple<string, Constructs.IRType>[BuildFlags.Constants.ReadInt32(114927)];
-                fields[BuildFlags.Constants.ReadInt32(114931)] = new Tuple<string, Constructs.IRType>(BuildFlags.Messages.ReadString(51365), tyPtr);
-                fields[BuildFlags.Constants.ReadInt32(114935)] = new Tuple<string, Constructs.IRType>(BuildFlags.Messages.ReadString(58388), tyArr);
+                var fields = new Tuple<string, Constructs.IRType>[Licensing.EmbeddedData.ReadInt32(114927)];
+                fields[Licensing.EmbeddedData.ReadInt32(114931)] = new Tuple<string, Constructs.IRType>(Licensing.StringPool.ReadString(51365), tyPtr);
+                fields[Licensing.EmbeddedData.ReadInt32(114935)] = new Tuple<string, Constructs.IRType>(Licensing.StringPool.ReadString(58388), tyArr);
                 var sbparam = Constructs.IRStructOrUnionBuildingParam.Create(fields, null, null);
-                var result = new Constructs.IRStructType(moduleContext.IRContext, sbparam, FSharpOption<Constructs.IRRefTypeHint>.Some(new Constructs.IRRefTypeHint(new TypeQualifier(BuildFlags.Constants.ReadInt32(114939) != 0, BuildFlags.Constants.ReadInt32(114943) != 0), AddressSpace.Generic)));
+                var result = new Constructs.IRStructType(moduleContext.IRContext, sbparam, FSharpOption<Constructs.IRRefTypeHint>.Some(new Constructs.IRRefTypeHint(new TypeQualifier(Licensing.EmbeddedData.ReadInt32(114939) != 0, Licensing.EmbeddedData.ReadInt32(114943) != 0), AddressSpace.Generic)));
                 // needTrack is set on this struct alone; the pointer and dimension types keep
                 // their defaults.
-                result.needTrack = BuildFlags.Constants.ReadInt32(114947) != 0;
+                result.needTrack = Licensing.EmbeddedData.ReadInt32(114947) != 0;
                 return FSharpOption<Constructs.IRType>.Some(result);
             }
             return null as FSharpOption<Constructs.IRType>;
@@ -73,18 +73,18 @@ namespace Alea
             // is produced through ThrowingOptionTypeFunction instead of a type.
             if (env == null)
             {
-                return PrintfModule.PrintFormatToStringThen<FSharpOption<Constructs.IRType>, FSharpFunc<Type, FSharpOption<Constructs.IRType>>>(new ThrowingOptionTypeFunction(), new PrintfFormat<FSharpFunc<Type, FSharpOption<Constructs.IRType>>, Unit, string, FSharpOption<Constructs.IRType>, Type>(BuildFlags.Messages.ReadString(70033))).Invoke(type);
+                return PrintfModule.PrintFormatToStringThen<FSharpOption<Constructs.IRType>, FSharpFunc<Type, FSharpOption<Constructs.IRType>>>(new ThrowingOptionTypeFunction(), new PrintfFormat<FSharpFunc<Type, FSharpOption<Constructs.IRType>>, Unit, string, FSharpOption<Constructs.IRType>, Type>(Licensing.StringPool.ReadString(70033))).Invoke(type);
             }
 
             var envValue = env.Value;
 
-            var envOption = BuildFlags.Reflection2.ReflectionUtil.TryResolveDelegate(envValue);
+            var envOption = Licensing.PlatformInterop.ReflectionUtil.TryResolveDelegate(envValue);
             Tuple<FSharpOption<object>, System.Reflection.MethodInfo> envMatch;
             // An object that does not resolve to a delegate target and method is reported with
             // both the type and the object in the message.
             if (envOption == null)
             {
-                var fmt = PrintfModule.PrintFormatToStringThen<FSharpOption<Constructs.IRType>, FSharpFunc<Type, FSharpFunc<object, FSharpOption<Constructs.IRType>>>>(new FailingIRTypeLookup(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<object, FSharpOption<Constructs.IRType>>>, Unit, string, FSharpOption<Constructs.IRType>, Tuple<Type, object>>(BuildFlags.Messages.ReadString(70128)));
+                var fmt = PrintfModule.PrintFormatToStringThen<FSharpOption<Constructs.IRType>, FSharpFunc<Type, FSharpFunc<object, FSharpOption<Constructs.IRType>>>>(new FailingIRTypeLookup(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<object, FSharpOption<Constructs.IRType>>>, Unit, string, FSharpOption<Constructs.IRType>, Tuple<Type, object>>(Licensing.StringPool.ReadString(70128)));
                 return FSharpFunc<Type, object>.InvokeFast<FSharpOption<Constructs.IRType>>(new ObjectTypeResolver(fmt), type, envValue);
             }
             else
@@ -127,7 +127,7 @@ namespace Alea
             var owner = ownerOption.Value;
             var cur = typeContext.clrObject.Value.Value;
 
-            var ownerMatch = BuildFlags.Reflection2.ReflectionUtil.TryResolveDelegate(owner);
+            var ownerMatch = Licensing.PlatformInterop.ReflectionUtil.TryResolveDelegate(owner);
             if (ownerMatch != null)
             {
                 if (ownerMatch.Value.Item1 != null)
@@ -158,7 +158,7 @@ namespace Alea
                     if (typeContext.closureSet.Contains(ownerMatch.Value.Item1.Value) == true)
                     {
                         var capture = ownerMatch.Value.Item1.Value;
-                        var fmt = PrintfModule.PrintFormatToStringThen<FSharpOption<Tuple<string, Constructs.IRType>>, FSharpFunc<Type, FSharpFunc<System.Reflection.FieldInfo, FSharpOption<Tuple<string, Constructs.IRType>>>>>(new FailingTypedFieldLookup(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<System.Reflection.FieldInfo, FSharpOption<Tuple<string, Constructs.IRType>>>>, Unit, string, FSharpOption<Tuple<string, Constructs.IRType>>, Tuple<Type, System.Reflection.FieldInfo>>(BuildFlags.Messages.ReadString(70258)));
+                        var fmt = PrintfModule.PrintFormatToStringThen<FSharpOption<Tuple<string, Constructs.IRType>>, FSharpFunc<Type, FSharpFunc<System.Reflection.FieldInfo, FSharpOption<Tuple<string, Constructs.IRType>>>>>(new FailingTypedFieldLookup(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<System.Reflection.FieldInfo, FSharpOption<Tuple<string, Constructs.IRType>>>>, Unit, string, FSharpOption<Tuple<string, Constructs.IRType>>, Tuple<Type, System.Reflection.FieldInfo>>(Licensing.StringPool.ReadString(70258)));
                         return FSharpFunc<Type, System.Reflection.FieldInfo>.InvokeFast<FSharpOption<Tuple<string, Constructs.IRType>>>(new FieldTypeResolver(fmt), type, field);
                     }
                 }
@@ -187,13 +187,13 @@ namespace Alea
         /// </summary>
         internal static TResult FormatNamedType<TResult>(string name, Constructs.IRType irType, Unit unit)
         {
-            var fmt = PrintfModule.PrintFormatToStringThen<TResult, FSharpFunc<string, FSharpFunc<Constructs.IRType, TResult>>>(new FormatSink<TResult>(), new PrintfFormat<FSharpFunc<string, FSharpFunc<Constructs.IRType, TResult>>, Unit, string, TResult, Tuple<string, Constructs.IRType>>(BuildFlags.Messages.ReadString(70505)));
+            var fmt = PrintfModule.PrintFormatToStringThen<TResult, FSharpFunc<string, FSharpFunc<Constructs.IRType, TResult>>>(new FormatSink<TResult>(), new PrintfFormat<FSharpFunc<string, FSharpFunc<Constructs.IRType, TResult>>, Unit, string, TResult, Tuple<string, Constructs.IRType>>(Licensing.StringPool.ReadString(70505)));
             return FSharpFunc<string, Constructs.IRType>.InvokeFast<TResult>(new ConstrainedFormatApplier<TResult>(fmt), name, irType);
         }
         internal static string ConcatFiveStrings(string first, string second, string third, string fourth, string fifth)
         {
             // A fixed prefix comes before the five strings, which are joined in the order given.
-            return string.Concat(string.Concat(string.Concat(string.Concat(BuildFlags.Messages.ReadString(58677) + first, second), third), fourth), fifth);
+            return string.Concat(string.Concat(string.Concat(string.Concat(Licensing.StringPool.ReadString(58677) + first, second), third), fourth), fifth);
         }
     }
 }

@@ -152,7 +152,7 @@ namespace Alea
                 // A missing addressSize falls back to the bitness of the running process. So the
                 // same call can give different results in a 32-bit process and a 64-bit process.
                 var addressSize_ = Operators.DefaultArg(addressSize, PlatformUtil.Instance.processBitness);
-                return addressSize_.IsBit32 ? Build32(clrType) : Build64(clrType);
+                return addressSize_.IsAddress32 ? Build32(clrType) : Build64(clrType);
             }
 
             /// <summary>
@@ -206,7 +206,7 @@ namespace Alea
                 // Size depends on address size. Without an explicit value the process bitness
                 // decides, for the same reason as in Build.
                 var addressSize_ = Operators.DefaultArg(addressSize, PlatformUtil.Instance.processBitness);
-                return addressSize_.IsBit32 ? SizeOf32(clrType) : SizeOf64(clrType);
+                return addressSize_.IsAddress32 ? SizeOf32(clrType) : SizeOf64(clrType);
             }
 
             /// <summary>
@@ -257,7 +257,7 @@ namespace Alea
             {
                 // Alignment follows the same defaulting rule as SizeOf and Build.
                 var addressSize_ = Operators.DefaultArg(addressSize, PlatformUtil.Instance.processBitness);
-                return addressSize_.IsBit32 ? AlignOf32(clrType) : AlignOf64(clrType);
+                return addressSize_.IsAddress32 ? AlignOf32(clrType) : AlignOf64(clrType);
             }
 
             /// <summary>

@@ -14,7 +14,7 @@ namespace Alea
       /// <summary>Tag the current debug location by its begin position when debug info is on and the value is a plain non-constant instruction.</summary>
       public void TryTagCurrentDebugLocationByBegin(IRModuleBuildingContext ctx, IRValue irValue, FSharpOption<int> col)
       {
-        if (!ctx.CompileOptions.DebugLevel.IsNone)
+        if (!ctx.CompileOptions.DiagnosticInfo.IsNoInfo)
         {
           // References, lambdas and constants are never tagged; only plain instructions with an
           // LLVM value get a location.
@@ -34,7 +34,7 @@ namespace Alea
       /// <summary>Tag the current debug location by its end position when debug info is on and the value is a plain non-constant instruction.</summary>
       public void TryTagCurrentDebugLocationByEnd(IRModuleBuildingContext ctx, IRValue irValue, FSharpOption<int> col)
       {
-        if (!ctx.CompileOptions.DebugLevel.IsNone)
+        if (!ctx.CompileOptions.DiagnosticInfo.IsNoInfo)
         {
           // Same conditions as tagging by begin, checked in a different order; the tag records the
           // end position instead.
@@ -133,6 +133,66 @@ namespace Alea
         // field type.
         var irValuePointerType = irStructPointer.Type.Pointer.NewWith(irFieldInfo.fieldType, irStructPointer.Type.Pointer.PointeeType);
         return new IRValue(llvmValue, irValuePointerType);
+      }
+
+      /// <summary>Build a load through a pointer, volatile when the pointer type is.</summary>
+      public IRValue BuildLoad(IRModuleBuildingContext ctx, IRValue irPointer)
+      {
+        var irPointerType = irPointer.Type.Pointer;
+        var irPointeeType = irPointerType.PointeeType;
+        nint irPointerLLVM;
+        // A struct with tail padding is loaded through a pointer to its layout without the
+        // padding; the value keeps the full pointee type.
+        if (irPointeeType.TryStruct != null && irPointeeType.Struct.HasTailPadding)
+        {
+          var irNewPointer = LLVMInterop.LLVMPointerType.Value.Invoke(irPointeeType.Struct.LLVMWithoutTailPadding, (uint)irPointerType.AddressSpace.Int);
+          irPointerLLVM = LLVMInterop.LLVMBuildBitCast.Value.Invoke(ctx.IRBuilder.LLVM, irPointer.LLVM, irNewPointer, "");
+        }
+        else irPointerLLVM = irPointer.LLVM;
+        var loadInst = LLVMInterop.LLVMBuildLoad.Value.Invoke(ctx.IRBuilder.LLVM, irPointerLLVM, "");
+        if (irPointerType.IsVolatile) LLVMInterop.LLVMSetVolatile.Value.Invoke(loadInst, 1);
+        // A pointer retyped from a reflected type keeps that type's alignment.
+        var irReflectedType = irPointerType.TryReflectedType;
+        LLVMInterop.LLVMSetAlignment.Value.Invoke(loadInst, (uint)(irReflectedType == null ? irPointeeType : irReflectedType.Value).SizeInfo.alignment);
+        return new IRValue(loadInst, irPointeeType);
+      }
+
+      /// <summary>
+      /// Build a store through a pointer. A store through a const pointer only warns, unless
+      /// bypassQualifierCheck is true.
+      /// </summary>
+      public IRValue BuildStore(IRModuleBuildingContext ctx, IRValue irPointer, IRValue irValue, [OptionalArgument] FSharpOption<bool> bypassQualifierCheck)
+      {
+        var irPointerType = irPointer.Type.Pointer;
+        var irPointeeType = irPointerType.PointeeType;
+        // A pointer stored into a pointer slot is first converted to the slot's address space.
+        var irConvertedValue = irPointeeType.TryPointer != null ? this.BuildPointerConvert(ctx, irValue, irPointeeType.Pointer.AddressSpace) : irValue;
+        if (!Operators.DefaultArg(bypassQualifierCheck, false) && irPointerType.IsConst)
+          Console.Error.WriteLine("WARNING: store through a const pointer: {0}", irPointer);
+        var irValueLLVM = irConvertedValue.LLVM;
+        nint irPointerLLVM;
+        if (irPointeeType.TryStruct != null && irPointeeType.Struct.HasTailPadding
+            && LLVMInterop.LLVMCountStructElementTypes.Value.Invoke(LLVMInterop.LLVMTypeOf.Value.Invoke(irValueLLVM)) == LLVMInterop.LLVMCountStructElementTypes.Value.Invoke(irPointeeType.Struct.LLVMWithoutTailPadding))
+        {
+          var irNewPointer = LLVMInterop.LLVMPointerType.Value.Invoke(irPointeeType.Struct.LLVMWithoutTailPadding, (uint)irPointerType.AddressSpace.Int);
+          irPointerLLVM = LLVMInterop.LLVMBuildBitCast.Value.Invoke(ctx.IRBuilder.LLVM, irPointer.LLVM, irNewPointer, "");
+        }
+        else irPointerLLVM = irPointer.LLVM;
+        var storeInst = LLVMInterop.LLVMBuildStore.Value.Invoke(ctx.IRBuilder.LLVM, irValueLLVM, irPointerLLVM);
+        if (irPointerType.IsVolatile) LLVMInterop.LLVMSetVolatile.Value.Invoke(storeInst, 1);
+        var irReflectedType = irPointerType.TryReflectedType;
+        LLVMInterop.LLVMSetAlignment.Value.Invoke(storeInst, (uint)(irReflectedType == null ? irPointeeType : irReflectedType.Value).SizeInfo.alignment);
+        // A store has no value; the result only carries the instruction.
+        return new IRValue(storeInst, IRTypeBuilder.Instance.Build(ctx, typeof(void)));
+      }
+
+      /// <summary>
+      /// Takes the current value of a mutable reference, so later stores to its storage do not
+      /// change it. Any other value is returned as it is.
+      /// </summary>
+      public IRValue BuildValueFreeze(IRModuleBuildingContext ctx, IRValue irValue)
+      {
+        return irValue.IsMutableReference ? irValue.Reference.Dereference() : irValue;
       }
 
       /// <summary>Build an alloca instruction to allocate a value of a type in the entry block of the current function.</summary>
@@ -235,7 +295,7 @@ namespace Alea
       public FSharpOption<IRValue> TryBuildNop(IRModuleBuildingContext ctx)
       {
         var self = this;
-        if (ctx.CompileOptions.DebugLevel.IsFull) return FSharpOption<IRValue>.Some(self.BuildNop(ctx));
+        if (ctx.CompileOptions.DiagnosticInfo.IsDebugInfo) return FSharpOption<IRValue>.Some(self.BuildNop(ctx));
         else return null;
       }
 
@@ -310,5 +370,15 @@ namespace Alea
         return new IRValue(llvmValue, irUInt16Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
     }
+  }
+}
+
+namespace Alea
+{
+  /// <summary>Names the compiler gives to the functions it adds to a module on its own.</summary>
+  internal static class ProgramStructure
+  {
+    /// <summary>The no-argument, unit-returning device function that BuildNop calls.</summary>
+    internal const string NopFunName = "__alea_nop";
   }
 }

@@ -29,7 +29,7 @@ namespace Alea
                 return null;
 
             // For a 32-bit real result, the exponent is brought to 32-bit float.
-            if (returnIRType.FloatingPoint.Kind.IsReal32)
+            if (returnIRType.FloatingPoint.Kind.IsSingle)
             {
                 // An integer exponent goes through the 32-bit integer conversion emitter.
                 if (parameterIRType.TryInteger != null)
@@ -37,7 +37,7 @@ namespace Alea
                 if (parameterIRType.TryFloatingPoint == null)
                     return null;
                 // A 32-bit float exponent already matches and is returned unchanged.
-                if (parameterIRType.FloatingPoint.Kind.IsReal32)
+                if (parameterIRType.FloatingPoint.Kind.IsSingle)
                     return FSharpOption<Constructs.IRValue>.Some(exponent);
 
                 // Other floating exponents are narrowed by building an F# float32 call,
@@ -53,7 +53,7 @@ namespace Alea
                 return Licensing.IntegerConversionEmitter.BuildIntegerConversion64(context, exponent, parameterIRType, null);
             if (parameterIRType.TryFloatingPoint == null)
                 return null;
-            if (parameterIRType.FloatingPoint.Kind.IsReal32)
+            if (parameterIRType.FloatingPoint.Kind.IsSingle)
             {
                 // A 32-bit float exponent is widened through an F# float call instantiated at
                 // float.
@@ -64,6 +64,12 @@ namespace Alea
             // A non-32-bit floating exponent passes through unchanged.
             return FSharpOption<Constructs.IRValue>.Some(exponent);
         }
+    }
+
+    /// real type traits of one real type
+    [Serializable]
+    public abstract class RealTraits<T>
+    {
     }
 
     /// real type traits
@@ -272,6 +278,38 @@ namespace Alea
             if (target != null && parameters.IsEmpty)
                 return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildStructFieldGet(context, target.Value, propertyInfo.Name));
             return null;
+        }
+    }
+}
+
+namespace Licensing
+{
+    using Alea;
+
+    /// <summary>
+    /// Brings an integer exponent of the real power operator to the real type of the result, and
+    /// holds the traits instances of the two real types.
+    /// </summary>
+    internal static class IntegerConversionEmitter
+    {
+        internal static FSharpOption<Constructs.IRValue> BuildIntegerConversion32(IRModuleBuildingContext context, Constructs.IRValue value, Constructs.IRType irType, Unit unitVar)
+        {
+            return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildNumericConvert(context, value, Builders.IRTypeBuilder.Instance.Build(context, typeof(float))));
+        }
+
+        internal static FSharpOption<Constructs.IRValue> BuildIntegerConversion64(IRModuleBuildingContext context, Constructs.IRValue value, Constructs.IRType irType, Unit unitVar)
+        {
+            return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildNumericConvert(context, value, Builders.IRTypeBuilder.Instance.Build(context, typeof(double))));
+        }
+
+        [Serializable]
+        internal sealed class Real32Traits : RealTraits<float>
+        {
+        }
+
+        [Serializable]
+        internal sealed class Real64Traits : RealTraits<double>
+        {
         }
     }
 }

@@ -120,7 +120,7 @@ namespace Alea
                                 IRValue x = args.HeadOrDefault;
                                 // The whole argument list is forwarded, so the routine receives
                                 // the single checked argument unchanged.
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_ilogbf", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_ilogbf", typeof(float), args));
                             }
 
                     // Declining here leaves calls with an instance argument, zero arguments or two
@@ -142,7 +142,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_isfinitef", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_isfinitef", typeof(float), args));
                             }
 
                     return null;
@@ -162,7 +162,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_isinff", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_isinff", typeof(float), args));
                             }
 
                     return null;
@@ -182,7 +182,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_isnanf", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_isnanf", typeof(float), args));
                             }
 
                     return null;
@@ -203,7 +203,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_ldexpf", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_ldexpf", typeof(float), args));
                             }
 
                     return null;
@@ -223,7 +223,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_llrintf", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_llrintf", typeof(float), args));
                             }
 
                     return null;
@@ -243,7 +243,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_llroundf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_llroundf", typeof(double), args));
                             }
 
                     return null;
@@ -263,7 +263,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_log2f", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_log2f", typeof(double), args));
                             }
 
                     return null;
@@ -283,7 +283,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_logbf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_logbf", typeof(double), args));
                             }
 
                     return null;
@@ -303,7 +303,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_longJmpf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_longJmpf", typeof(double), args));
                             }
 
                     return null;
@@ -323,7 +323,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_lrintf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_lrintf", typeof(double), args));
                             }
 
                     return null;
@@ -343,7 +343,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.BuildCall(moduleContext, "__nv_lroundf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_lroundf", typeof(double), args));
                             }
 
                     return null;

@@ -199,6 +199,13 @@ namespace Alea {
                 return object.ReferenceEquals(obj, null);
             }
         }
+        /// <summary>The tag numbers of the three cases, for switches over Tag.</summary>
+        public static class Tags {
+            public const int DebugInfo = 0;
+            public const int LineInfo = 1;
+            public const int NoInfo = 2;
+        }
+
         public bool NeedDebugInfo {
             get {
                 {

@@ -72,6 +72,13 @@ namespace Alea
             }
         }
 
+        /// <summary>The tag numbers of the two cases, for switches over Tag.</summary>
+        public static class Tags
+        {
+            public const int Single = 0;
+            public const int Double = 1;
+        }
+
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         [global::System.Diagnostics.DebuggerNonUserCode]
         public int Tag {

@@ -390,7 +390,7 @@ namespace Alea
                 IRModuleBuildingContext moduleContext = ctx.ModuleContext;
                 // BuildOrFail throws instead of returning None when the expression cannot be
                 // lowered.
-                return Instance.BuildOrFail(moduleContext, arg00);
+                return Instance.BuildExpr(moduleContext, arg00);
             }
         }
 

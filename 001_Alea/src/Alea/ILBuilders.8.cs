@@ -136,7 +136,7 @@ namespace Alea
                 // Each of the quotation converters translates an F# quotation into an IR value
                 // within the module context of the function being built, not the function context
                 // itself.
-                return Alea.Builders.IRInstructionBuilder.Instance.cb0cba01116abfa5640866045f3615364(this.ctx.ModuleContext, expr);
+                return Alea.Builders.IRInstructionBuilder.Instance.BuildExpr(this.ctx.ModuleContext, expr);
             }
         }
 
@@ -168,7 +168,7 @@ namespace Alea
             }
             public override T.IRValue Invoke(FSharpExpr expr)
             {
-                return Alea.Builders.IRInstructionBuilder.Instance.cb0cba01116abfa5640866045f3615364(this.ctx.ModuleContext, expr);
+                return Alea.Builders.IRInstructionBuilder.Instance.BuildExpr(this.ctx.ModuleContext, expr);
             }
         }
 
@@ -200,7 +200,7 @@ namespace Alea
             }
             public override T.IRValue Invoke(FSharpExpr expr)
             {
-                return Alea.Builders.IRInstructionBuilder.Instance.cb0cba01116abfa5640866045f3615364(this.ctx.ModuleContext, expr);
+                return Alea.Builders.IRInstructionBuilder.Instance.BuildExpr(this.ctx.ModuleContext, expr);
             }
         }
 
@@ -373,7 +373,7 @@ namespace Alea
             }
             public override T.IRValue Invoke(FSharpExpr expr)
             {
-                return Alea.Builders.IRInstructionBuilder.Instance.cb0cba01116abfa5640866045f3615364(this.ctx.ModuleContext, expr);
+                return Alea.Builders.IRInstructionBuilder.Instance.BuildExpr(this.ctx.ModuleContext, expr);
             }
         }
 

@@ -360,7 +360,7 @@ namespace Alea
 
       internal global::Alea.Constructs.IRValue BuildExpression(global::Microsoft.FSharp.Quotations.FSharpExpr expr)
       {
-        return global::Alea.Builders.IRInstructionBuilder.Instance.cb0cba01116abfa5640866045f3615364(this.ModuleContext, expr);
+        return global::Alea.Builders.IRInstructionBuilder.Instance.BuildExpr(this.ModuleContext, expr);
       }
 
       internal global::Alea.Constructs.IRValue CreateObjectValue(object obj)

@@ -69,7 +69,7 @@ namespace Alea
                 LLVMInterop.LLVMSetGlobalConstant.Value.Invoke(irGlo, 1);
 
                 // add GEP(global, 0, 0) and convert it to a generic pointer
-                var irGloType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressMode, irI8ConstantArrayType, new TypeQualifier(true, false), FSharpOption<AddressSpace>.Some(AddressSpace.Constant), null);
+                var irGloType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irI8ConstantArrayType, new TypeQualifier(true, false), FSharpOption<AddressSpace>.Some(AddressSpace.Constant), null);
                 var irGlobal = new IRValue(irGlo, irGloType);
                 var irZero = builder.BuildConstant(ctx, 0UL);
                 // The two zero indices step through the global pointer and then into the array,
@@ -78,7 +78,7 @@ namespace Alea
                 var irConstStrI8Cast = builder.BuildPointerConvert(ctx, irGepStr8, AddressSpace.Generic);
 
                 // copy with string pointer type to track the string value
-                var irConstStrI8Type = IRPointerType.CreateString(ctx.IRContext, ctx.CompileOptions.AddressMode, new TypeQualifier(false, false), FSharpOption<AddressSpace>.Some(AddressSpace.Generic));
+                var irConstStrI8Type = IRPointerType.CreateString(ctx.IRContext, ctx.CompileOptions.AddressSize, new TypeQualifier(false, false), FSharpOption<AddressSpace>.Some(AddressSpace.Generic));
                 // This reuses the same LLVM value under the string pointer type; only the IR type
                 // changes, so no instruction is emitted.
                 var irConstStrI8CastCopy = new IRValue(irConstStrI8Cast.LLVM, irConstStrI8Type);
@@ -92,11 +92,11 @@ namespace Alea
 
             public IRValue BuildNullPointer(IRModuleBuildingContext ctx, IRType irPointeeType, TypeQualifier typeQualifier, AddressSpace addressSpace)
             {
-                var irPtrType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressMode, irPointeeType, typeQualifier, FSharpOption<AddressSpace>.Some(addressSpace), null);
+                var irPtrType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irPointeeType, typeQualifier, FSharpOption<AddressSpace>.Some(addressSpace), null);
                 // Null is an integer zero turned into a pointer, and the zero's width must match
                 // the address mode: 64-bit mode uses a ulong zero and every other mode a uint
                 // zero.
-                var irAddrNull = ctx.CompileOptions.AddressMode.Tag == AddressModeTag.Bits64 ? Instance.BuildConstant(ctx, 0UL) : Instance.BuildConstant(ctx, 0U);
+                var irAddrNull = ctx.CompileOptions.AddressSize.Tag == AddressSize.Tags.Address64 ? Instance.BuildConstant(ctx, 0UL) : Instance.BuildConstant(ctx, 0U);
                 return Instance.BuildIntToPtr(ctx, irAddrNull, irPtrType);
             }
 
@@ -113,12 +113,12 @@ namespace Alea
                 {
                     var irI32Type = IRTypeBuilder.Instance.Build(ctx, typeof(int));
                     var irI8Type = IRTypeBuilder.Instance.Build(ctx, typeof(byte));
-                    var irI8PtrGenericType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressMode, irI8Type, new TypeQualifier(false, false), null, null);
+                    var irI8PtrGenericType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irI8Type, new TypeQualifier(false, false), null, null);
 
                     // The declaration is int vprintf(i8* format, i8* buffer), with both pointers
                     // in the generic space because no address space is given.
                     var irFunType = IRTypeBuilder.Instance.BuildDeviceFunctionType(ctx, irI32Type, ListModule.OfArray(new[] { irI8PtrGenericType, irI8PtrGenericType }));
-                    var irPrintFunType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressMode, irFunType, new TypeQualifier(false, false), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
+                    var irPrintFunType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irFunType, new TypeQualifier(false, false), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
                     var irPrintF = LLVMInterop.LLVMAddFunction.Value.Invoke(ctx.IRModule.LLVM, funName, irFunType.LLVM);
                     LLVMInterop.LLVMAddFunctionAttr.Value.Invoke(irPrintF, LLVMInterop.__LLVMAttribute__.LLVMNoUnwindAttribute);
                     var irFirstParam = LLVMInterop.LLVMGetFirstParam.Value.Invoke(irPrintF);
@@ -298,6 +298,29 @@ namespace Alea
             }
 
             /// <summary>
+            /// Binds a variable to a value in the current variable table. Sized values are given
+            /// storage that matches the variable's mutability: a mutable variable gets its own
+            /// slot, an immutable one uses the value in place.
+            /// </summary>
+            public void BuildVarBind(IRModuleBuildingContext ctx, FSharpVar var, IRValue irValue, VariableType varType)
+            {
+                var qualifier = var.IsMutable ? new TypeQualifier(false, false) : new TypeQualifier(true, false);
+                var irValueType = irValue.Type;
+                IRValue irVariable;
+                // Values with no size info or with a dynamic type are bound by name, as BuildVarSet
+                // rebinds them.
+                if (irValueType.TrySizeInfo == null || irValueType.TryDynamic != null)
+                    irVariable = irValue;
+                else if (irValueType.IsRefType)
+                    irVariable = Builders.ResolveReferenceOperand(this, ctx, var, irValue, varType, qualifier, null);
+                else if (irValueType.IsValType)
+                    irVariable = Builders.ResolveOperandValue(this, ctx, var, irValue, varType, qualifier, null);
+                else
+                    irVariable = new ThrowIRValueMessage().Invoke(string.Format("irValue must be of ref or val type but got {0}", irValue));
+                ctx.CurrentIRFunctionBuildingContext.VariableTable[var.Name] = irVariable;
+            }
+
+            /// <summary>
             /// Builds the debug information of a variable under a new name.
             /// </summary>
             public void BuildDIVarRebind(IRModuleBuildingContext ctx, string newName, IRValue irVariable, VariableType varType)
@@ -306,7 +329,7 @@ namespace Alea
                 // A debug variable is only made with full debug info, and only when both a current
                 // debug scope and a source location exist; if not, diVarMaybe stays empty and
                 // nothing is emitted.
-                if (ctx.CompileOptions.DebugMode.Tag == DebugModeTag.DebugFull)
+                if (ctx.CompileOptions.DiagnosticInfo.Tag == DiagnosticInfo.Tags.DebugInfo)
                 {
                     var diScopeMaybe = ctx.CurrentIRFunctionBuildingContext.TryCurrentDIScope;
                     var locMaybe = ctx.TryCurrentQuotationSourceLocation;
@@ -318,15 +341,15 @@ namespace Alea
 
                 // The dbg.value is attached to the base pointer of the variable's reference, so
                 // irVariable must be a reference value here.
-                var irVarMaybe = ctx.CompileOptions.DebugMode.Tag == DebugModeTag.DebugFull && diVarMaybe != null
+                var irVarMaybe = ctx.CompileOptions.DiagnosticInfo.Tag == DiagnosticInfo.Tags.DebugInfo && diVarMaybe != null
                     ? FSharpOption<IntPtr>.Some(LLVMInterop.LLVMBuildDbgValue.Value.Invoke(ctx.DIBuilder.LLVM, irVariable.Reference.BasePointer.LLVM, diVarMaybe.Value, LLVMInterop.LLVMGetCurrentDebugLocation.Value.Invoke(ctx.IRBuilder.LLVM)))
                     : null;
 
-                switch (ctx.CompileOptions.DebugMode.Tag)
+                switch (ctx.CompileOptions.DiagnosticInfo.Tag)
                 {
-                    case DebugModeTag.NoDebug:
-                    case DebugModeTag.DebugLineInfo:
-                    case DebugModeTag.DebugFull:
+                    case DiagnosticInfo.Tags.NoInfo:
+                    case DiagnosticInfo.Tags.LineInfo:
+                    case DiagnosticInfo.Tags.DebugInfo:
                     default:
                         // Every debug mode runs the same code; with no dbg.value, Iterate does
                         // nothing.

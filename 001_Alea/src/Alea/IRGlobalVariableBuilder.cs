@@ -48,7 +48,7 @@ namespace Alea
 				}
 				else
 				{
-					AddressSize addrSize = ctx.CompileOptions.goh;
+					AddressSize addrSize = ctx.CompileOptions.AddressSize;
 					CUDAType irVarType = Alea.Constructs.IRPointerType.Create(ctx.IRContext, addrSize, irType, qualifier, Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(addressSpace), null);
 					CUDAValue irVar;
 					// When the context is detached, a type-only value is registered without an

@@ -17,7 +17,7 @@ namespace Alea
             /// Init guard: reading the singleton before static initialisation has passed the
             /// threshold fails instead of handing out a half-built instance.
             /// </summary>
-            public static IRNewObjectBuilder Instance { get { if ((Volatile.Read(ref InstanceCounter) < BuildFlags.Constants.ReadInt32(116775))) IntrinsicFunctions.FailStaticInit(); return InstanceLazy.Value; } }
+            public static IRNewObjectBuilder Instance { get { if ((Volatile.Read(ref InstanceCounter) < Licensing.EmbeddedData.ReadInt32(116775))) IntrinsicFunctions.FailStaticInit(); return InstanceLazy.Value; } }
             /// <summary>
             /// Strict entry point: a constructor no builder in the chain accepts raises an
             /// exception rather than returning nothing.
@@ -25,7 +25,7 @@ namespace Alea
             public IRValue Build(FSharpFunc<FSharpExpr, IRValue> a, IRModuleBuildingContext ctx, IRType irType, ConstructorInfo info, FSharpList<IRValue> irParams)
             {
                 IRNewObjectBuilder b = this;
-                if ((Volatile.Read(ref InitState) < BuildFlags.Constants.ReadInt32(116779))) IntrinsicFunctions.FailInit();
+                if ((Volatile.Read(ref InitState) < Licensing.EmbeddedData.ReadInt32(116779))) IntrinsicFunctions.FailInit();
                 return b.BuildOrFail(a, ctx, irType, info, irParams);
             }
             /// <summary>
@@ -35,7 +35,7 @@ namespace Alea
             public FSharpOption<IRValue> TryBuild(FSharpFunc<FSharpExpr, IRValue> a, IRModuleBuildingContext ctx, IRType irType, ConstructorInfo info, FSharpList<IRValue> irParams)
             {
                 IRNewObjectBuilder b = this;
-                if ((Volatile.Read(ref InitState) < BuildFlags.Constants.ReadInt32(116783))) IntrinsicFunctions.FailInit();
+                if ((Volatile.Read(ref InitState) < Licensing.EmbeddedData.ReadInt32(116783))) IntrinsicFunctions.FailInit();
                 return b.TryBuildFirstMatch(a, ctx, irType, info, irParams);
             }
 
@@ -47,7 +47,7 @@ namespace Alea
             [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
             internal FSharpOption<IRValue> TryBuildFromCustomAttributes(FSharpFunc<FSharpExpr, IRValue> build, IRModuleBuildingContext ctx, IRType irType, ConstructorInfo info, FSharpList<IRValue> irParams)
             {
-                return ArrayModule.TryPick<Object, IRValue>(new ConstructorBuildAttempt(ctx, irType, info, irParams), ((MemberInfo)info).GetCustomAttributes(typeof(ICustomNewObjectBuilder), BuildFlags.Constants.ReadInt32(116787) != 0));
+                return ArrayModule.TryPick<Object, IRValue>(new ConstructorBuildAttempt(ctx, irType, info, irParams), ((MemberInfo)info).GetCustomAttributes(typeof(ICustomNewObjectBuilder), Licensing.EmbeddedData.ReadInt32(116787) != 0));
             }
 
             /// <summary>
@@ -57,7 +57,7 @@ namespace Alea
             [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
             internal FSharpOption<IRValue> TryBuildFromReflectedTypeAttributes(FSharpFunc<FSharpExpr, IRValue> build, IRModuleBuildingContext ctx, IRType irType, ConstructorInfo info, FSharpList<IRValue> irParams)
             {
-                return ArrayModule.TryPick<Object, IRValue>(new ConstructorBuildAttemptCopy(ctx, irType, info, irParams), ((MemberInfo)((MemberInfo)info).ReflectedType).GetCustomAttributes(typeof(ICustomNewObjectBuilder), BuildFlags.Constants.ReadInt32(116791) != 0));
+                return ArrayModule.TryPick<Object, IRValue>(new ConstructorBuildAttemptCopy(ctx, irType, info, irParams), ((MemberInfo)((MemberInfo)info).ReflectedType).GetCustomAttributes(typeof(ICustomNewObjectBuilder), Licensing.EmbeddedData.ReadInt32(116791) != 0));
             }
 
             /// <summary>
@@ -82,7 +82,7 @@ namespace Alea
             [CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
             internal T ThrowNoBuilderMatch<T>(IRModuleBuildingContext ctx, IRType irType, ConstructorInfo info, FSharpList<IRValue> irParams)
             {
-                throw new Exception(BuildFlags.Messages.ReadString(74406));
+                throw new Exception(Licensing.StringPool.ReadString(74406));
             }
 
             /// <summary>

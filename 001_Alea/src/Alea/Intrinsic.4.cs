@@ -47,10 +47,10 @@ namespace Alea {
                         spliceExprs[EmbeddedData.ReadInt32(112959)] = Microsoft.FSharp.Quotations.FSharpExpr.ValueWithName(context, StringPool.ReadString(66293));
                         var bytes = new byte[EmbeddedData.ReadInt32(112963)];
                         EmbeddedData.CopyPackedBlock(bytes, 112967);
-                        var value = Microsoft.FSharp.Quotations.FSharpExpr.Cast<int>(Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof (QuotationHost), referencedTypes, spliceTypes, spliceExprs, bytes));
+                        var value = Microsoft.FSharp.Quotations.FSharpExpr.Cast<int>(Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof (Licensing.BuilderRegistry2), referencedTypes, spliceTypes, spliceExprs, bytes));
                         var irInstructionBuilder = IRInstructionBuilder.Instance;
                         var expr = value;
-                        return FSharpOption<IRValue>.Some(irInstructionBuilder.BuildExpression(context, expr));
+                        return FSharpOption<IRValue>.Some(irInstructionBuilder.BuildExpr(context, expr));
                     }
                     // The device function type comes from a unit-to-int lambda type, so the
                     // assembly takes no operands and yields a single int.
@@ -80,6 +80,11 @@ namespace Alea {
             /// built, so each attribute instance selects its own mask.
             /// </summary>
             internal string Operation;
+
+            public LaneMaskAttribute(string operation)
+            {
+                this.Operation = operation;
+            }
 
             /// <summary>
             /// Handles only a static call with no arguments; anything else returns None so other
@@ -332,6 +337,11 @@ namespace Alea {
             /// The shuffle variant, passed to EmitShuffle for each chunk.
             /// </summary>
             internal string kind;
+
+            public ShuffleAttribute(string kind)
+            {
+                this.kind = kind;
+            }
 
             /// <summary>
             /// Matches a static call with exactly three arguments. The first is the value to

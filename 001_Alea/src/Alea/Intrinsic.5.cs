@@ -169,6 +169,11 @@ namespace Alea
             /// </summary>
             internal string operation;
 
+            public AtomicOperationAttribute(string operation)
+            {
+                this.operation = operation;
+            }
+
             /// <summary>
             /// Turns a call to a method marked with this attribute into IR. The operation field
             /// selects the path. A result is returned on every path except where the general

@@ -18,8 +18,8 @@ namespace Alea
                 {
                     // The marked method must be generic, or this index throws.
                     var valueType = method.GetGenericArguments()[0];
-                    var irValueType = Alea.Builders.TypeBuilder.build(MetadataCache.create(), ctx, valueType);
-                    return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Intrinsic.ToIR.constInt32(Intrinsic.ToIR.context(), ctx, Intrinsic.Helpers.layoutOf(irValueType).alignment));
+                    var irValueType = Alea.Builders.IRTypeBuilder.Instance.Build(ctx, valueType);
+                    return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, irValueType.SizeInfo.alignment));
                 }
 
                 return null;
@@ -38,14 +38,14 @@ namespace Alea
                 if (thiz == null && args.TailOrNull == null)
                 {
                     var valueType = method.GetGenericArguments()[0];
-                    var irValueType = Alea.Builders.TypeBuilder.build(MetadataCache.create(), ctx, valueType);
-                    var irPointerType = Alea.Constructs.IRPointerType.create(Intrinsic.Helpers.targetOf(ctx), Intrinsic.Helpers.addressSpacesOf(ctx).Generic, irValueType, Alea.Constructs.IRQualifiers.create(false, false), null, null);
+                    var irValueType = Alea.Builders.IRTypeBuilder.Instance.Build(ctx, valueType);
+                    var irPointerType = Alea.Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irValueType, new TypeQualifier(false, false), Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(AddressSpace.Generic), null);
                     // The zero integer must match the generic address space's pointer width: Int64
                     // 0 for 64 bits, otherwise Int32 0.
-                    var irValue = Intrinsic.Helpers.pointerBits(Intrinsic.Helpers.addressSpacesOf(ctx).Generic) == 64 ? Intrinsic.ToIR.constInt64(Intrinsic.ToIR.context(), ctx, 0L) : Intrinsic.ToIR.constInt32(Intrinsic.ToIR.context(), ctx, 0);
+                    var irValue = ctx.CompileOptions.AddressSize.IsAddress64 ? Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 0L) : Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 0);
                     // The integer is converted to a pointer so the result carries the typed
                     // pointer type, not an integer type.
-                    var irResult = Intrinsic.ToIR.i2p(Intrinsic.ToIR.context(), ctx, irValue, irPointerType);
+                    var irResult = Alea.Builders.IRCommonInstructionBuilder.Instance.BuildIntToPtr(ctx, irValue, irPointerType);
                     
                     return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(irResult);
                 }
@@ -67,11 +67,8 @@ namespace Alea
                 {
                     // The type comes from the return type, not a generic argument, so the marked
                     // method need not be generic.
-                    var irTypeType = Alea.Builders.TypeBuilder.build(MetadataCache.create(), ctx, method.ReturnType);
-                    var typeRef = Intrinsic.Helpers.llvmTypeOf(irTypeType);
-                    var undefValue = Intrinsic.LLVM.getUndef().Value.Invoke(typeRef);
-                    
-                    return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Constructs.IRValue.ofHandle(undefValue, irTypeType));
+                    var irTypeType = Alea.Builders.IRTypeBuilder.Instance.Build(ctx, method.ReturnType);
+                                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.BuildUndefValue(ctx, irTypeType));
                 }
 
                 return null;
@@ -90,8 +87,8 @@ namespace Alea
                 if (thiz == null && args.TailOrNull == null)
                 {
                     var valueType = method.GetGenericArguments()[0];
-                    var irValueType = Alea.Builders.TypeBuilder.build(MetadataCache.create(), ctx, valueType);
-                    return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Intrinsic.ToIR.defaultValue(Intrinsic.ToIR.context(), ctx, irValueType));
+                    var irValueType = Alea.Builders.IRTypeBuilder.Instance.Build(ctx, valueType);
+                    return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.BuildDefaultValue(ctx, irValueType));
                 }
 
                 return null;
@@ -117,8 +114,8 @@ namespace Alea
                         var exprValue = args0.HeadOrDefault;
                         // The argument must be an IR constant that wraps an F# quotation object;
                         // any other kind of constant fails this unbox.
-                        var expr = Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Microsoft.FSharp.Quotations.FSharpExpr>(Intrinsic.Helpers.constObject(exprValue.Const));
-                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.QuotationBuilder.build(Alea.Builders.QuotationBuilder.create(), ctx, expr));
+                        var expr = Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Microsoft.FSharp.Quotations.FSharpExpr>(exprValue.Properties.Object);
+                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRInstructionBuilder.Instance.Build(ctx, expr));
                     }
                 }
 
@@ -143,7 +140,7 @@ namespace Alea
                         var value = args0.HeadOrDefault;
                         // The argument must be an IR constant whose zero-extended value is exactly
                         // 1. A value only known at run time counts as false.
-                        var valueIsTrue = Alea.Constructs.IRValue.isRConst(value) && (long)Intrinsic.LLVM.constIntGetZExtValue().Value.Invoke(Intrinsic.Helpers.llvmValueOf(value)) == 1L;
+                        var valueIsTrue = (value.IsConstantLLVM) && (long)LLVMInterop.LLVMConstIntGetZExtValue.Value.Invoke(value.LLVM) == 1L;
                         if (!valueIsTrue)
                         {
                             // A false or non-constant condition stops the build with an exception
@@ -152,10 +149,25 @@ namespace Alea
                         }
 
                         // On success the call leaves only a void value in the IR.
-                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Intrinsic.ToIR.defaultReturnVoidValue(Intrinsic.ToIR.context(), ctx));
+                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.BuildNop(ctx));
                     }
                 }
 
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Answers at compile time whether the single argument is a constant, as a bool constant.
+        /// </summary>
+        [System.Serializable]
+        [System.AttributeUsage(System.AttributeTargets.Method, AllowMultiple = false)]
+        internal class IsStaticConstantAttribute : System.Attribute, Alea.Builders.ICustomCallBuilder
+        {
+            Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Alea.Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> thiz, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Alea.Constructs.IRValue> args)
+            {
+                if (thiz == null && args.TailOrNull != null && args.TailOrNull.TailOrNull == null)
+                    return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, args.HeadOrDefault.IsConstantLLVM));
                 return null;
             }
         }
@@ -175,7 +187,7 @@ namespace Alea
                     if (args0.TailOrNull.TailOrNull == null) 
                     {
                         var value = args0.HeadOrDefault;
-                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Intrinsic.ToIR.box(Intrinsic.ToIR.context(), ctx, value));
+                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.BuildBox(ctx, value));
                     }
                 }
 
@@ -195,7 +207,7 @@ namespace Alea
                     if (args0.TailOrNull.TailOrNull == null) 
                     {
                         var value = args0.HeadOrDefault;
-                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Intrinsic.ToIR.unbox(Intrinsic.ToIR.context(), ctx, value));
+                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.BuildUnbox(ctx, value));
                     }
                 }
 
@@ -218,21 +230,21 @@ namespace Alea
                     if (args0.TailOrNull.TailOrNull == null)
                     {
                         var arr = args0.HeadOrDefault;
-                        var irType = Alea.Constructs.IRValue.type(arr);
+                        var irType = arr.Type;
                         // The array case is tried first. When the argument is not an array, the
                         // pointer case below gets it.
-                        if (Intrinsic.Helpers.isArrayType(irType) != null)
+                        if (irType.TryArray != null)
                         {
-                            var arrValue = Intrinsic.Helpers.dataPointer(Intrinsic.Helpers.objectOf(arr));
-                            var zero = Intrinsic.ToIR.constInt64(Intrinsic.ToIR.context(), ctx, 0L);
+                            var arrValue = arr.Reference.Pointer;
+                            var zero = Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 0L);
                             // Two zero indices address element 0 of the data the array object
                             // points to. This gives the address of the first element, not of the
                             // array value itself.
-                            var irArrValue = Intrinsic.ToIR.gep(Intrinsic.ToIR.context(), ctx, arrValue, Microsoft.FSharp.Collections.FSharpList<Alea.Constructs.IRValue>.Cons(zero, Microsoft.FSharp.Collections.FSharpList<Alea.Constructs.IRValue>.Cons(zero, Microsoft.FSharp.Collections.FSharpList<Alea.Constructs.IRValue>.Empty)));
-                            var irMethodType = Alea.Builders.TypeBuilder.build(MetadataCache.create(), ctx, method.ReturnType);
+                            var irArrValue = Alea.Builders.IRCommonInstructionBuilder.Instance.BuildGEP(ctx, arrValue, Microsoft.FSharp.Collections.FSharpList<Alea.Constructs.IRValue>.Cons(zero, Microsoft.FSharp.Collections.FSharpList<Alea.Constructs.IRValue>.Cons(zero, Microsoft.FSharp.Collections.FSharpList<Alea.Constructs.IRValue>.Empty)));
+                            var irMethodType = Alea.Builders.IRTypeBuilder.Instance.Build(ctx, method.ReturnType);
                             // The element pointer is recast to the element type of the method's
                             // device pointer return type, so the two types agree.
-                            return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Intrinsic.ToIR.bitcast(Intrinsic.ToIR.context(), ctx, irArrValue, Intrinsic.Helpers.pointerTypeOf(Intrinsic.Helpers.deviceptrElementType(irMethodType))));
+                            return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.BuildPointerBitCast(ctx, irArrValue, irMethodType.Pointer.PointeeType));
                         }
                     
                     }
@@ -244,14 +256,14 @@ namespace Alea
                     if (args1.TailOrNull.TailOrNull == null)
                     {
                         var arr = args1.HeadOrDefault;
-                        var irType = Alea.Constructs.IRValue.type(arr);
+                        var irType = arr.Type;
                         // When the argument is neither an array nor a pointer, both cases fail and
                         // the call is declined.
-                        if (Intrinsic.Helpers.isPtrType(irType) != null)
+                        if (irType.TryPointer != null)
                         {
                             var exprValue = args1.HeadOrDefault;
                             // The string names the operation for the helper to use.
-                            return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Intrinsic.ToIR.ptrToDeviceptr(Intrinsic.ToIR.context(), ctx, exprValue, "Intrinsic_Core_Unchecked.addressOf"));
+                            return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.DetectPointerValue(ctx, exprValue, method.ReturnType));
                         }
                     }
                 }
@@ -299,7 +311,7 @@ namespace Alea
                     if (args0.TailOrNull.TailOrNull == null)
                     {
                         var o = args0.HeadOrDefault;
-                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Intrinsic.Helpers.dataPointer(Intrinsic.Helpers.objectOf(o)));
+                        return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(o.Reference.Pointer);
                     }
                 }
             

@@ -4,6 +4,7 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Quotations;
 using static Alea.Constructs;
 using static Alea.Builders;
+using static Alea.Intrinsic____;
 
 namespace Alea
 {
@@ -29,7 +30,7 @@ namespace Alea
         [Lab]
         public static void __lab()
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FailWithUnitFunc(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>("%s")).Invoke("__lab");
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new GenericMessageThrower<Unit>(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>("%s")).Invoke("__lab");
         }
 
         [Debug]
@@ -78,19 +79,19 @@ namespace Alea
         {
             // The host call always fails, so an undefined value never becomes an ordinary CLR
             // value.
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithFunc<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("%s")).Invoke("__undef");
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new GenericMessageThrower<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("%s")).Invoke("__undef");
         }
 
         [__DefaultValue]
         public static T __default_value<T>()
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithValueFunc<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("%s")).Invoke("__default_value");
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new GenericMessageThrower<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("%s")).Invoke("__default_value");
         }
 
         [Eval]
         public static T __eval<T>(FSharpExpr<T> expr)
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithResultFunc<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("%s")).Invoke("__eval");
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new GenericMessageThrower<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("%s")).Invoke("__eval");
         }
 
         [StaticAssert]
@@ -108,31 +109,31 @@ namespace Alea
         [BoxFunction]
         public static T __box<T>(T x)
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithOutcomeFunc<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("%s")).Invoke("__box");
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new GenericMessageThrower<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("%s")).Invoke("__box");
         }
 
         [UnboxFunction]
         public static T __unbox<T>(T x)
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FailWithReturnFunc<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("%s")).Invoke("__unbox");
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new GenericMessageThrower<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("%s")).Invoke("__unbox");
         }
 
         [AddressOfArray]
         public static deviceptr<T> __address_of_array<T>(T[] array)
         {
-            return PrintfModule.PrintFormatToStringThen<deviceptr<T>, FSharpFunc<string, deviceptr<T>>>(new FailWithDevicePointerFunc<T>(), new PrintfFormat<FSharpFunc<string, deviceptr<T>>, Unit, string, deviceptr<T>, string>("%s")).Invoke("__address_of_array");
+            return PrintfModule.PrintFormatToStringThen<deviceptr<T>, FSharpFunc<string, deviceptr<T>>>(new GenericMessageThrower<deviceptr<T>>(), new PrintfFormat<FSharpFunc<string, deviceptr<T>>, Unit, string, deviceptr<T>, string>("%s")).Invoke("__address_of_array");
         }
 
         [AddressOfArray]
         public static deviceptr<T> __address_of_array2d<T>(T[,] array)
         {
-            return PrintfModule.PrintFormatToStringThen<deviceptr<T>, FSharpFunc<string, deviceptr<T>>>(new FailWithDevicePointerSlotFunc<T>(), new PrintfFormat<FSharpFunc<string, deviceptr<T>>, Unit, string, deviceptr<T>, string>("%s")).Invoke("__address_of_array2d");
+            return PrintfModule.PrintFormatToStringThen<deviceptr<T>, FSharpFunc<string, deviceptr<T>>>(new GenericMessageThrower<deviceptr<T>>(), new PrintfFormat<FSharpFunc<string, deviceptr<T>>, Unit, string, deviceptr<T>, string>("%s")).Invoke("__address_of_array2d");
         }
 
         [AddressOfArray]
         public static deviceptr<T> __address_of_array3d<T>(T[,,] array)
         {
-            return PrintfModule.PrintFormatToStringThen<deviceptr<T>, FSharpFunc<string, deviceptr<T>>>(new FailWithDevicePointerRefFunc<T>(), new PrintfFormat<FSharpFunc<string, deviceptr<T>>, Unit, string, deviceptr<T>, string>("%s")).Invoke("__address_of_array3d");
+            return PrintfModule.PrintFormatToStringThen<deviceptr<T>, FSharpFunc<string, deviceptr<T>>>(new GenericMessageThrower<deviceptr<T>>(), new PrintfFormat<FSharpFunc<string, deviceptr<T>>, Unit, string, deviceptr<T>, string>("%s")).Invoke("__address_of_array3d");
         }
 
         [RefToPtrFunction]

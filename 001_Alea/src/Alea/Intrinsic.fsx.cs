@@ -66,7 +66,7 @@ namespace Alea
     
     [global::System.Serializable()]
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
-    internal class ObjToPtrFunctionAttribute : Builders.ICustomCallBuilder
+    internal class ObjToPtrFunctionAttribute : global::System.Attribute, Builders.ICustomCallBuilder
     {
       /// <summary>
       /// This builder takes the same single static argument but returns the pointer behind the
@@ -106,7 +106,7 @@ namespace Alea
     
     [global::System.Serializable()]
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
-    internal class PtrToObjFunctionAttribute : Builders.ICustomCallBuilder
+    internal class PtrToObjFunctionAttribute : global::System.Attribute, Builders.ICustomCallBuilder
     {
       /// <summary>
       /// This is the inverse of the object-to-pointer hook. A single pointer argument is wrapped
@@ -521,10 +521,10 @@ namespace Alea
               // The quotation is rebuilt on every call from the packed bytes. It gets one named
               // value, "context", so the expression can refer to the building context it is
               // lowered in.
-              global::Microsoft.FSharp.Quotations.FSharpExpr<int> quotation = global::Microsoft.FSharp.Quotations.FSharpExpr.Cast<int>(global::Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof(global::Licensing.QuotationHost), new global::System.Type[]{ typeof(global::Microsoft.FSharp.Core.Operators), typeof(int), typeof(global::Alea.Intrinsic), typeof(global::System.Tuple<,>), typeof(string), typeof(global::System.Tuple<,,,,>), typeof(DeviceArch), typeof(IRModuleBuildingContext), typeof(CompileOptions)}, new global::System.Type[global::Licensing.EmbeddedData.ReadInt32(111632)], new global::Microsoft.FSharp.Quotations.FSharpExpr[]{ global::Microsoft.FSharp.Quotations.FSharpExpr.ValueWithName<IRModuleBuildingContext>(context, "context")}, data));
+              global::Microsoft.FSharp.Quotations.FSharpExpr<int> quotation = global::Microsoft.FSharp.Quotations.FSharpExpr.Cast<int>(global::Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof(global::Licensing.BuilderRegistry2), new global::System.Type[]{ typeof(global::Microsoft.FSharp.Core.Operators), typeof(int), typeof(global::Alea.Intrinsic), typeof(global::System.Tuple<,>), typeof(string), typeof(global::System.Tuple<,,,,>), typeof(DeviceArch), typeof(IRModuleBuildingContext), typeof(CompileOptions)}, new global::System.Type[global::Licensing.EmbeddedData.ReadInt32(111632)], new global::Microsoft.FSharp.Quotations.FSharpExpr[]{ global::Microsoft.FSharp.Quotations.FSharpExpr.ValueWithName<IRModuleBuildingContext>(context, "context")}, data));
               Builders.IRInstructionBuilder builder = Builders.IRInstructionBuilder.Instance;
               global::Microsoft.FSharp.Quotations.FSharpExpr expr = quotation;
-              return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.cb0cba01116abfa5640866045f3615364(context, expr));
+              return global::Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, expr));
             }
             else
             {

@@ -192,6 +192,11 @@ namespace Alea
         [DefaultValue]
         internal int MinimalArch;
 
+        public IntrinsicFunctionAttribute(string functionName)
+        {
+            this.functionName = functionName;
+        }
+
         FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> thisOption, 
             MethodInfo minfo, FSharpList<IRValue> args)
         {
@@ -201,7 +206,7 @@ namespace Alea
             if (MinimalArch == 0) MinimalArch = Licensing.EmbeddedData.ReadInt32(111464);
             // Compiling for an architecture below the function's minimum throws. The format takes
             // the function name and then the required architecture number.
-            if (MinimalArch > context.CompileOptions.goi.number)
+            if (MinimalArch > context.CompileOptions.MinimalArch.number)
             {
                 var fail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, FSharpFunc<int, Unit>>>(
                     new MessageThrower(),
@@ -355,7 +360,7 @@ namespace Alea
             context.SetLibDeviceFlag();
             // Same architecture check and message format as IntrinsicFunctionAttribute, but here
             // the minimum is passed in and not cached.
-            if (minimalArch > context.CompileOptions.goi.number)
+            if (minimalArch > context.CompileOptions.MinimalArch.number)
             {
                 var fail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, FSharpFunc<int, Unit>>>(
                     new UnitMessageThrower(),

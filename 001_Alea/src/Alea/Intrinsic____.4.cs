@@ -13,6 +13,10 @@ namespace Alea
     {
         internal partial class IntrinsicFunctionAttribute : System.Attribute, ICustomCallBuilder
         {
+            [DefaultValue]
+            internal int MinimalArch;
+            internal string functionName;
+
             FSharpOption<Value> ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<Value> instance, MethodInfo info, FSharpList<Value> args)
             {
                 // The 0 default is rewritten in place to 10, so after the first build this
@@ -22,7 +26,7 @@ namespace Alea
 
                 // A target older than the required arch is rejected at build time with an
                 // exception naming the function, instead of emitting a call the device cannot run.
-                if (MinimalArch > context.Target.got.number)
+                if (MinimalArch > context.CompileOptions.MinimalArch.number)
                     throw new Exception(string.Format("function {0} is only available on arch >= {1}", functionName, MinimalArch));
 
                 // Only static calls are emitted; for an instance call null is returned, which is
@@ -33,10 +37,10 @@ namespace Alea
                     // arguments, not from the managed signature, so the declared function matches
                     // what is passed.
                     var argTypes = ListModule.Map(FSharpFunc<Value, IRType>.FromConverter(value => value.Type), args);
-                    var retType = IRTypeBuilder.Instance.ToIRType(context, info.ReturnType);
-                    var funcType = IRTypeBuilder.Instance.FunctionType(context, retType, argTypes);
-                    var func = IRFunctionBuilder.Instance.Function(context, functionName, funcType);
-                    return FSharpOption<Value>.Some(IRValueBuilder.Instance.Call(context, func, args));
+                    var retType = IRTypeBuilder.Instance.Build(context, info.ReturnType);
+                    var funcType = IRTypeBuilder.Instance.BuildDeviceFunctionType(context, retType, argTypes);
+                    var func = IRFunctionBuilder.Instance.Declare(context, functionName, funcType);
+                    return FSharpOption<Value>.Some(IRCommonInstructionBuilder.Instance.BuildCall(context, func, args));
                 }
                 return null;
             }
@@ -54,7 +58,7 @@ namespace Alea
             {
                 // Any call to a device-only method compiles to a line value, so the method body is
                 // never translated.
-                return FSharpOption<Value>.Some(IRValueBuilder.Instance.Line(cnt));
+                return FSharpOption<Value>.Some(IRCommonInstructionBuilder.Instance.BuildNop(cnt));
             }
         }
 
@@ -103,30 +107,30 @@ namespace Alea
             internal static Value MakeExternalCall(IRModuleBuildingContext context, string funcName, Type retType, FSharpList<Value> args)
             {
                 return LibDeviceFunctionAttribute.MakeExternalCall(context, 10, funcName,
-                    IRTypeBuilder.Instance.ToIRType(context, retType), args);
+                    IRTypeBuilder.Instance.Build(context, retType), args);
             }
 
             internal static Value MakeExternalCall(IRModuleBuildingContext context, int minimalArch, string funcName, Type retType, 
                 FSharpList<Value> args)
             {
                 return LibDeviceFunctionAttribute.MakeExternalCall(context, minimalArch, funcName, 
-                    IRTypeBuilder.Instance.ToIRType(context, retType), args);
+                    IRTypeBuilder.Instance.Build(context, retType), args);
             }
 
             internal static Value MakeExternalCall(IRModuleBuildingContext context, int minimalArch, string funcName, IRType retType,
                 FSharpList<Value> args)
             {
-                context.LinkLibDevice();
+                context.SetLibDeviceFlag();
 
                 // The arch check runs after LinkLibDevice, so a too-old target still has libdevice
                 // linked before the exception is thrown.
-                if (minimalArch > context.Target.got.number)
+                if (minimalArch > context.CompileOptions.MinimalArch.number)
                     throw new Exception(string.Format("function {0} is only available on arch >= {1}", funcName, minimalArch));
                 var argTypes = ListModule.Map(FSharpFunc<Value, IRType>.FromConverter(value => value.Type), args);
-                var funcType = IRTypeBuilder.Instance.FunctionType(context, retType, argTypes);
-                var func = IRFunctionBuilder.Instance.Function(context, funcName, funcType);
+                var funcType = IRTypeBuilder.Instance.BuildDeviceFunctionType(context, retType, argTypes);
+                var func = IRFunctionBuilder.Instance.Declare(context, funcName, funcType);
 
-                return IRValueBuilder.Instance.Call(context, func, args);
+                return IRCommonInstructionBuilder.Instance.BuildCall(context, func, args);
             }
 
             FSharpOption<Value> ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<Value> instance, MethodInfo info, FSharpList<Value> args)
@@ -140,8 +144,8 @@ namespace Alea
                     var managed = info.Name;
                     // A managed name absent from the table fails the build with
                     // InvalidOperationException rather than emitting a call to an unknown symbol.
-                    if (FunctionNameTable.ContainsKeyR(managed))
-                        functionName = FunctionNameTable.GetL(managed);
+                    if (managed.StartsWith("__nv_"))
+                        functionName = managed;
                     else
                         throw new InvalidOperationException("Function name is not does not exist in the functionname table. Maybe it is not support yet?");
                 }
@@ -165,11 +169,11 @@ namespace Alea
                 if (instance == null && args.IsEmpty)
                 {
                     var t = info.GetGenericArguments()[0];
-                    var irType = IRTypeBuilder.Instance.ToIRType(context, t);
+                    var irType = IRTypeBuilder.Instance.Build(context, t);
                     // The size comes from the IR type's layout, so it is the device-side size and
                     // may differ from the managed size.
-                    var irValue = irType.Layout.size;
-                    return FSharpOption<Value>.Some(IRValueBuilder.Instance.Value(context, irValue));
+                    var irValue = irType.SizeInfo.size;
+                    return FSharpOption<Value>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(context, irValue));
                 }
                 return null;
 
@@ -186,18 +190,40 @@ namespace Alea
                 {
                     // The label string carries an explicit trailing NUL so it can serve as a C
                     // string.
-                    var formatString = IRValueBuilder.Instance.String(context, "loop\0");
-                    var prefetch = IRValueBuilder.Instance.Prefetch(context,
-                        IRTypeBuilder.Instance.ToIRType(context, typeof (byte)),
-                        new PrefetchHint(true, true),
-                        PrefetchTarget.Default);
+                    var formatString = IRCommonInstructionBuilder.Instance.BuildConstant(context, "loop\0");
+                    var prefetch = Prefetch(context,
+                        IRTypeBuilder.Instance.Build(context, typeof (byte)),
+                        true, true);
                     // The label is attached to a byte prefetch, and the call yields only a line
                     // value; the attach result is not returned.
-                    var res = IRValueBuilder.Instance.Attach(context, formatString, prefetch);
-                    return FSharpOption<Value>.Some(IRValueBuilder.Instance.Line(context));
+                    var res = Attach(context, formatString, prefetch);
+                    return FSharpOption<Value>.Some(IRCommonInstructionBuilder.Instance.BuildNop(context));
                 }
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Emits llvm.prefetch of a null pointer to the given type: write or read, and high or no
+        /// temporal locality, on the data cache.
+        /// </summary>
+        internal static Value Prefetch(IRModuleBuildingContext context, IRType irType, bool write, bool keep)
+        {
+            var irPointerType = Alea.Constructs.IRPointerType.Create(context.IRContext, context.CompileOptions.AddressSize, irType, new TypeQualifier(false, false), FSharpOption<AddressSpace>.Some(AddressSpace.Generic), null);
+            var irInt32 = IRTypeBuilder.Instance.Build(context, typeof(int));
+            var irFunctionType = IRTypeBuilder.Instance.BuildDeviceFunctionType(context, IRTypeBuilder.Instance.Build(context, typeof(void)), ListModule.OfArray(new[] { irPointerType, irInt32, irInt32, irInt32 }));
+            var func = IRFunctionBuilder.Instance.Declare(context, "llvm.prefetch", irFunctionType);
+            var builder = IRCommonInstructionBuilder.Instance;
+            return builder.BuildCall(context, func, ListModule.OfArray(new[] { builder.BuildNullPointer(context, irType, new TypeQualifier(false, false), AddressSpace.Generic), builder.BuildConstant(context, write ? 1 : 0), builder.BuildConstant(context, keep ? 3 : 0), builder.BuildConstant(context, 1) }));
+        }
+
+        /// <summary>Attaches a string to an instruction as its alea.label metadata.</summary>
+        internal static Value Attach(IRModuleBuildingContext context, Value label, Value instruction)
+        {
+            var kind = LLVMInterop.LLVMGetMDKindIDInContext.Value.Invoke(context.IRContext.LLVM, "alea.label", 10u);
+            var node = LLVMInterop.LLVMMDNodeInContext.Value.Invoke(context.IRContext.LLVM, new[] { label.LLVM }, 1u);
+            LLVMInterop.LLVMSetMetadata.Value.Invoke(instruction.LLVM, kind, node);
+            return instruction;
         }
 
         [CompilationMapping(SourceConstructFlags.ObjectType)]
@@ -218,10 +244,10 @@ namespace Alea
                     
                     var type = value.Type;
                     // Struct types also get their layout description printed.
-                    if (IRTypeInfo.TryStruct(type) != null)
-                        DebugPrinter.Print(IRTypeInfo.Describe(value.Type));
+                    if (type.TryStruct != null)
+                        Console.WriteLine(value.Type.Struct);
                     
-                    return FSharpOption<Value>.Some(IRValueBuilder.Instance.Line(context));
+                    return FSharpOption<Value>.Some(IRCommonInstructionBuilder.Instance.BuildNop(context));
                 }
                 return null;
             }
@@ -238,8 +264,8 @@ namespace Alea
                 {
                     // Sets the flag on the building context as a side effect; the call itself
                     // yields only a line value.
-                    context.SetNeedUnroll(true);
-                    return FSharpOption<Value>.Some(IRValueBuilder.Instance.Line(context));
+                    context.UnrollFlag = true;
+                    return FSharpOption<Value>.Some(IRCommonInstructionBuilder.Instance.BuildNop(context));
                 }
                 return null;
             }

@@ -42,7 +42,7 @@ namespace Alea
                                 // method. The argument expressions are passed in the same order as
                                 // the call's arguments.
                                 var expr = Q.Call(typeof(LibDevice).GetMethod("__nv_sincosf", new[] { typeof(float), typeof(FSharpRef<float>), typeof(FSharpRef<float>) }), ListModule.OfArray(new[] { x.Properties3.Expr, sref.Properties3.Expr, cref.Properties3.Expr }));
-                                return FSharpOption<Constructs.IRValue>.Some(irBuilder.Call(context, expr));
+                                return FSharpOption<Constructs.IRValue>.Some(irBuilder.BuildExpr(context, expr));
                             }
                             else
                             {
@@ -50,7 +50,7 @@ namespace Alea
                                 // Uses the same argument order as the single-precision branch, but
                                 // with double and FSharpRef<double> parameter types.
                                 var expr = Q.Call(typeof(LibDevice).GetMethod("__nv_sincos", new[] { typeof(double), typeof(FSharpRef<double>), typeof(FSharpRef<double>) }), ListModule.OfArray(new[] { x.Properties3.Expr, sref.Properties3.Expr, cref.Properties3.Expr }));
-                                return FSharpOption<Constructs.IRValue>.Some(irBuilder.Call(context, expr));
+                                return FSharpOption<Constructs.IRValue>.Some(irBuilder.BuildExpr(context, expr));
                             }
                         }
                     }
@@ -180,13 +180,13 @@ namespace Alea
                                 // The parameter types must match the LibDevice overload exactly
                                 // for GetMethod to find it.
                                 var expr = Q.Call(typeof(LibDevice).GetMethod("__nv_powf", new[] { typeof(float), typeof(float) }), ListModule.OfArray(new[] { x1.Properties3.Expr, y.Properties3.Expr }));
-                                return FSharpOption<Constructs.IRValue>.Some(irBuilder.Call(context, expr));
+                                return FSharpOption<Constructs.IRValue>.Some(irBuilder.BuildExpr(context, expr));
                             }
                             else
                             {
                                 var irBuilder = Builders.IRInstructionBuilder.Instance;
                                 var expr = Q.Call(typeof(LibDevice).GetMethod("__nv_pow", new[] { typeof(double), typeof(double) }), ListModule.OfArray(new[] { x1.Properties3.Expr, y.Properties3.Expr }));
-                                return FSharpOption<Constructs.IRValue>.Some(irBuilder.Call(context, expr));
+                                return FSharpOption<Constructs.IRValue>.Some(irBuilder.BuildExpr(context, expr));
                             }
                         }
                     }

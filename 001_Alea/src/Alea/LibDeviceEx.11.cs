@@ -86,10 +86,10 @@ namespace Alea
                                         expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(qualifyingType, referencedTypes, spliceTypes, spliceExprs, bytes);
                                         // The target list is read here but not passed on, so the
                                         // emitted call is the same for every target.
-                                        targets = context.CompileOptions.gow;
+                                        targets = context.CompileOptions.TargetGPUs;
                                         // Some means the call was handled. The value returned is
                                         // whatever IR the builder emitted for the quotation.
-                                        return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.cb0cba01116abfa5640866045f3615364(context, expr));
+                                        return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, expr));
                                     }
                                     else
                                     {
@@ -114,8 +114,8 @@ namespace Alea
                                         byte[] bytes = new byte[Licensing.EmbeddedData.ReadInt32(60282)];
                                         Licensing.EmbeddedData.CopyPackedBlock(bytes, 60286);
                                         expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(qualifyingType, referencedTypes, spliceTypes, spliceExprs, bytes);
-                                        targets = context.CompileOptions.gow;
-                                        return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.cb0cba01116abfa5640866045f3615364(context, expr));
+                                        targets = context.CompileOptions.TargetGPUs;
+                                        return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, expr));
                                     }
                                 }
                             }
@@ -421,8 +421,8 @@ namespace Alea
                                 Licensing.EmbeddedData.CopyPackedBlock(bytes, 61206);
                                 expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(qualifyingType, referencedTypes, spliceTypes, spliceExprs, bytes);
                                 // Read but unused, so the lowering is independent of target.
-                                targets = context.CompileOptions.gow;
-                                return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.cb0cba01116abfa5640866045f3615364(context, expr));
+                                targets = context.CompileOptions.TargetGPUs;
+                                return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, expr));
                             }
                             else
                             {
@@ -442,8 +442,8 @@ namespace Alea
                                 byte[] bytes = new byte[Licensing.EmbeddedData.ReadInt32(61697)];
                                 Licensing.EmbeddedData.CopyPackedBlock(bytes, 61701);
                                 expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(qualifyingType, referencedTypes, spliceTypes, spliceExprs, bytes);
-                                targets = context.CompileOptions.gow;
-                                return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.cb0cba01116abfa5640866045f3615364(context, expr));
+                                targets = context.CompileOptions.TargetGPUs;
+                                return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, expr));
                             }
                         }
                     }

@@ -77,7 +77,7 @@ namespace Alea
                     var buffer = new byte[EmbeddedData.ReadInt32(64401)];
                     EmbeddedData.CopyPackedBlock(buffer, 64405);
                     FSharpExpr arg = FSharpExpr.Deserialize40(type2, typeArray2, typeArray3, exprArray, buffer);
-                    return FSharpOption<IRValue>.Some(instance.Leaf(context, arg));
+                    return FSharpOption<IRValue>.Some(instance.BuildExpr(context, arg));
                 }
                 IRInstructionBuilder builder3 = IRInstructionBuilder.Instance;
                 Type type3 = typeof(DeviceMathFunctions);
@@ -95,7 +95,7 @@ namespace Alea
                 var buffer2 = new byte[EmbeddedData.ReadInt32(64901)];
                 EmbeddedData.CopyPackedBlock(buffer2, 64905);
                 FSharpExpr expr2 = FSharpExpr.Deserialize40(type3, typeArray, typeArray4, exprArray2, buffer2);
-                return FSharpOption<IRValue>.Some(builder3.Leaf(context, expr2));
+                return FSharpOption<IRValue>.Some(builder3.BuildExpr(context, expr2));
             }
         }
 
@@ -298,7 +298,7 @@ namespace Alea
                     var buffer = new byte[EmbeddedData.ReadInt32(65472)];
                     EmbeddedData.CopyPackedBlock(buffer, 65476);
                     FSharpExpr arg = FSharpExpr.Deserialize40(type2, typeArray2, typeArray3, exprArray, buffer);
-                    return FSharpOption<IRValue>.Some(instance.Leaf(context, arg));
+                    return FSharpOption<IRValue>.Some(instance.BuildExpr(context, arg));
                 }
                 IRInstructionBuilder builder3 = IRInstructionBuilder.Instance;
                 Type type3 = typeof(DeviceMathFunctions);
@@ -314,7 +314,7 @@ namespace Alea
                 var buffer2 = new byte[EmbeddedData.ReadInt32(65972)];
                 EmbeddedData.CopyPackedBlock(buffer2, 65976);
                 FSharpExpr expr2 = FSharpExpr.Deserialize40(type3, typeArray, typeArray4, exprArray2, buffer2);
-                return FSharpOption<IRValue>.Some(builder3.Leaf(context, expr2));
+                return FSharpOption<IRValue>.Some(builder3.BuildExpr(context, expr2));
             }
         }
 

@@ -31,7 +31,7 @@ namespace Alea
                     {
                         // Only Float32 gets the single-precision literal. Every other
                         // floating-point kind falls through to the double literal.
-                        if (type.FloatingPoint.Kind.Tag == FloatingPointType.Tags.Float32)
+                        if (type.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                         {
                             // This literal matches the value SqrtTwoConstant(float) returns on the
                             // CPU. Keep the two in step so device and host results agree.
@@ -246,7 +246,7 @@ namespace Alea
                     {
                         // Only Float32 gets 0.5f. Every other floating-point kind receives the
                         // double 0.5, the same values __half returns on the CPU.
-                        if (type.FloatingPoint.Kind.Tag == FloatingPointType.Tags.Float32)
+                        if (type.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                         {
                             return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant(_arg3, 0.5f));
                         }
@@ -447,7 +447,7 @@ namespace Alea
                     {
                         // Only Float32 gets 0.25f. Every other floating-point kind receives the
                         // double 0.25, the same values __quarter returns on the CPU.
-                        if (type.FloatingPoint.Kind.Tag == FloatingPointType.Tags.Float32)
+                        if (type.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                         {
                             return Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>.Some(Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant(_arg3, 0.25f));
                         }

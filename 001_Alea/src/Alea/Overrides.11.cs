@@ -240,7 +240,7 @@ namespace Alea
                     // The branch on the compile options' tag picks the native integer width for
                     // the target, so the same managed IntPtr can map to different IR integer
                     // types. Both branches build a fresh type from the current IR context.
-                    if (buildingContext.CompileOptions.goh.Tag == EmbeddedData.ReadInt32(96560))
+                    if (buildingContext.CompileOptions.AddressSize.Tag == EmbeddedData.ReadInt32(96560))
                     {
                         context = buildingContext.IRContext;
                         var this_1 = new IRIntegerType(context, EmbeddedData.ReadInt32(96564), EmbeddedData.ReadInt32(96568) != 0);
@@ -264,7 +264,7 @@ namespace Alea
                     // This mirrors the IntPtr builder. The tag comparison and the width and
                     // signedness reads must stay paired with that builder's, or signed and
                     // unsigned native integers would differ in width on the same target.
-                    if (buildingContext.CompileOptions.goh.Tag == EmbeddedData.ReadInt32(96580))
+                    if (buildingContext.CompileOptions.AddressSize.Tag == EmbeddedData.ReadInt32(96580))
                     {
                         context = buildingContext.IRContext;
                         var this_1 = new IRIntegerType(context, EmbeddedData.ReadInt32(96584), EmbeddedData.ReadInt32(96588) != 0);

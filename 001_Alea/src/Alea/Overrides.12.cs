@@ -46,7 +46,7 @@ namespace Alea
                     return FSharpOption<Constructs.IRType>.Some(
                         Constructs.IRPointerType.CreateString(
                             context.IRContext,
-                            context.CompileOptions.goh,
+                            context.CompileOptions.AddressSize,
                             qualifier,
                             FSharpOption<AddressSpace>.Some(AddressSpace.Generic)));
                 }
@@ -68,7 +68,7 @@ namespace Alea
                         Licensing.EmbeddedData.ReadInt32(96612) != 0,
                         Licensing.EmbeddedData.ReadInt32(96616) != 0);
                     AddressSpace addressSpace = AddressSpace.Generic;
-                    AddressSize addressSize = context.CompileOptions.goh;
+                    AddressSize addressSize = context.CompileOptions.AddressSize;
                     return FSharpOption<Constructs.IRType>.Some(
                         Constructs.IRPointerType.Create(
                             context.IRContext,

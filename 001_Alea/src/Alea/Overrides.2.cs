@@ -184,7 +184,7 @@ namespace Alea
                                     byte[] serialized = new byte[EmbeddedData.ReadInt32(70140)];
                                     EmbeddedData.CopyPackedBlock(serialized, 70144);
                                     quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), referencedTypes, new Type[0], splices, serialized);
-                                    return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.cb0cba01116abfa5640866045f3615364(context, quotation));
+                                    return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.BuildExpr(context, quotation));
                                 }
                                 else
                                 {
@@ -194,7 +194,7 @@ namespace Alea
                                     byte[] serialized = new byte[EmbeddedData.ReadInt32(70809)];
                                     EmbeddedData.CopyPackedBlock(serialized, 70813);
                                     quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), referencedTypes, new Type[0], splices, serialized);
-                                    return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.cb0cba01116abfa5640866045f3615364(context, quotation));
+                                    return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.BuildExpr(context, quotation));
                                 }
                             }
 
@@ -210,7 +210,7 @@ namespace Alea
                                     byte[] serialized = new byte[EmbeddedData.ReadInt32(68795)];
                                     EmbeddedData.CopyPackedBlock(serialized, 68799);
                                     quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), referencedTypes, new Type[0], splices, serialized);
-                                    return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.cb0cba01116abfa5640866045f3615364(context, quotation));
+                                    return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.BuildExpr(context, quotation));
                                 }
                                 else
                                 {
@@ -220,7 +220,7 @@ namespace Alea
                                     byte[] serialized = new byte[EmbeddedData.ReadInt32(69469)];
                                     EmbeddedData.CopyPackedBlock(serialized, 69473);
                                     quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), referencedTypes, new Type[0], splices, serialized);
-                                    return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.cb0cba01116abfa5640866045f3615364(context, quotation));
+                                    return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.BuildExpr(context, quotation));
                                 }
                             }
 
@@ -245,7 +245,7 @@ namespace Alea
                         byte[] serialized = new byte[EmbeddedData.ReadInt32(71486)];
                         EmbeddedData.CopyPackedBlock(serialized, 71490);
                         quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), referencedTypes, new Type[0], splices, serialized);
-                        return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.cb0cba01116abfa5640866045f3615364(context, quotation));
+                        return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.BuildExpr(context, quotation));
                     }
                     else
                     {
@@ -256,7 +256,7 @@ namespace Alea
                         byte[] serialized = new byte[EmbeddedData.ReadInt32(72162)];
                         EmbeddedData.CopyPackedBlock(serialized, 72166);
                         quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), referencedTypes, new Type[0], splices, serialized);
-                        return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.cb0cba01116abfa5640866045f3615364(context, quotation));
+                        return FSharpOption<Constructs.IRValue>.Some(instructionBuilder.BuildExpr(context, quotation));
                     }
                 }
                 // Reached only for types that are neither integer nor floating point.

@@ -82,11 +82,11 @@ namespace Alea
                                         bytes);
                                 // The GPU targets are read but not passed on. The quotation alone
                                 // decides the routine.
-                                var gpu = irmbc.CompileOptions.GPUTargets;
+                                var gpu = irmbc.CompileOptions.TargetGPUs;
                                 // The deserialized quotation is emitted as an indirect call, so it
                                 // is compiled like any other device function.
                                 return
-                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildIndirectCall( 
+                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildExpr( 
                                             irmbc, expr) 
                                     );
                             }
@@ -101,9 +101,9 @@ namespace Alea
                                         new[] {typeof (LibDevice), typeof (long), typeof (Tuple<,>), typeof (string), typeof (Tuple<,,,,>), typeof (int)}, new Type[0],
                                         new FSharpExpr[] {head.Properties3.Expr},
                                         bytes);
-                                var gpu = irmbc.CompileOptions.GPUTargets;
+                                var gpu = irmbc.CompileOptions.TargetGPUs;
                                 return
-                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildIndirectCall(irmbc, expr));
+                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildExpr(irmbc, expr));
                             }
                             // Integer widths other than 32 and 64 are declined. They do not fall
                             // into the floating-point branch.
@@ -113,7 +113,7 @@ namespace Alea
                         {
                             // Float32 selects the single-precision routine. Every other
                             // floating-point kind takes the else branch and the double routine.
-                            if (headType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Float32)
+                            if (headType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                             {
                                 var bytes = new byte[EmbeddedData.ReadInt32(78014)];
                                 EmbeddedData.CopyPackedBlock(bytes, 78018);
@@ -122,9 +122,9 @@ namespace Alea
                                         new[] {typeof (LibDevice), typeof (float), typeof (Tuple<,>), typeof (string), typeof (Tuple<,,,,>), typeof (int)}, new Type[0], 
                                         new FSharpExpr[] {head.Properties3.Expr},
                                         bytes);
-                                var gpu = irmbc.CompileOptions.GPUTargets;
+                                var gpu = irmbc.CompileOptions.TargetGPUs;
                                 return
-                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildIndirectCall(irmbc, expr));
+                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildExpr(irmbc, expr));
                             }
                             else
                             {
@@ -135,9 +135,9 @@ namespace Alea
                                         new[] {typeof (LibDevice), typeof (double), typeof (Tuple<,>), typeof (string), typeof (Tuple<,,,,>), typeof (int)}, new Type[0], 
                                         new FSharpExpr[] {head.Properties3.Expr},
                                         bytes);
-                                var gpu = irmbc.CompileOptions.GPUTargets;
+                                var gpu = irmbc.CompileOptions.TargetGPUs;
                                 return
-                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildIndirectCall(irmbc, expr));
+                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildExpr(irmbc, expr));
                             }
                         }
                     }
@@ -166,7 +166,7 @@ namespace Alea
                         if (headType.TryFloatingPoint != null)
                         {
                             // Only Float32 is told apart. Any other kind is treated as double.
-                            if (headType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Float32)
+                            if (headType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                             {
                                 // The length prefix is at 79001 and the data at 79005, four bytes
                                 // apart.
@@ -177,9 +177,9 @@ namespace Alea
                                         new[] {typeof (LibDevice), typeof (float), typeof (Tuple<,>), typeof (string), typeof (Tuple<,,,,>), typeof (int)}, new Type[0], 
                                         new FSharpExpr[] {head.Properties3.Expr},
                                         bytes);
-                                var gpu = irmbc.CompileOptions.GPUTargets;
+                                var gpu = irmbc.CompileOptions.TargetGPUs;
                                 return
-                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildIndirectCall(irmbc, expr));
+                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildExpr(irmbc, expr));
                             }
                             else
                             {
@@ -190,9 +190,9 @@ namespace Alea
                                         new[] { typeof(LibDevice), typeof(double), typeof(Tuple<,>), typeof(string), typeof(Tuple<,,,,>), typeof(int) }, new Type[0],
                                         new FSharpExpr[] { head.Properties3.Expr },
                                         bytes);
-                                var gpu = irmbc.CompileOptions.GPUTargets;
+                                var gpu = irmbc.CompileOptions.TargetGPUs;
                                 return
-                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildIndirectCall(irmbc, expr));
+                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildExpr(irmbc, expr));
                             }
                         }
                     }
@@ -221,7 +221,7 @@ namespace Alea
                         {
                             // Float32 takes the single-precision intrinsic quotation. Every other
                             // floating-point kind is treated as double.
-                            if (headType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Float32)
+                            if (headType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                             {
                                 // The length is read at 79990 and the bytes are copied from 79994,
                                 // four bytes later.
@@ -232,9 +232,9 @@ namespace Alea
                                         new[] {typeof (LibDevice), typeof (float), typeof (Tuple<,>), typeof (string), typeof (Tuple<,,,,>), typeof (int)}, new Type[0],
                                         new FSharpExpr[] {head.Properties3.Expr},
                                         bytes);
-                                var gpu = irmbc.CompileOptions.GPUTargets;
+                                var gpu = irmbc.CompileOptions.TargetGPUs;
                                 return
-                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildIndirectCall(irmbc, expr));
+                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildExpr(irmbc, expr));
                             }
                             else
                             {
@@ -245,9 +245,9 @@ namespace Alea
                                         new[] {typeof (LibDevice), typeof (double), typeof (Tuple<,>), typeof (string), typeof (Tuple<,,,,>), typeof (int)}, new Type[0],
                                         new FSharpExpr[] {head.Properties3.Expr},
                                         bytes);
-                                var gpu = irmbc.CompileOptions.GPUTargets;
+                                var gpu = irmbc.CompileOptions.TargetGPUs;
                                 return
-                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildIndirectCall(irmbc, expr));
+                                    FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.BuildExpr(irmbc, expr));
                             }
                         }
                     }

@@ -83,11 +83,11 @@ namespace Alea
                                     // must stay in step, or deserialization fails or binds the
                                     // wrong types.
                                     var expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof(BuilderRegistry2), typeArgs, spliceTypes, spliceExprs, pickled);
-                                    var targetGpus = ctx.CompileOptions.TargetGpus;
+                                    var targetGpus = ctx.CompileOptions.TargetGPUs;
                                     // The built IR value is always wrapped in Some on this path.
                                     // Declining is expressed only by returning null, which is
                                     // None.
-                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildCall(ctx, expr));
+                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(ctx, expr));
                                 }
                                 else
                                 {
@@ -105,8 +105,8 @@ namespace Alea
                                     var pickled = new byte[EmbeddedData.ReadInt32(89366)];
                                     EmbeddedData.CopyPackedBlock(pickled, 89370);
                                     var expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof(BuilderRegistry2), typeArgs, spliceTypes, spliceExprs, pickled);
-                                    var targetGpus = ctx.CompileOptions.TargetGpus;
-                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildCall(ctx, expr));
+                                    var targetGpus = ctx.CompileOptions.TargetGPUs;
+                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(ctx, expr));
                                 }
                             }
                             else
@@ -160,8 +160,8 @@ namespace Alea
                                     var pickled = new byte[EmbeddedData.ReadInt32(89860)];
                                     EmbeddedData.CopyPackedBlock(pickled, 89864);
                                     var expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof(BuilderRegistry2), typeArgs, spliceTypes, spliceExprs, pickled);
-                                    var targetGpus = ctx.CompileOptions.TargetGpus;
-                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildCall(ctx, expr));
+                                    var targetGpus = ctx.CompileOptions.TargetGPUs;
+                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(ctx, expr));
                                 }
                                 else
                                 {
@@ -181,8 +181,8 @@ namespace Alea
                                     var pickled = new byte[EmbeddedData.ReadInt32(90352)];
                                     EmbeddedData.CopyPackedBlock(pickled, 90356);
                                     var expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof(BuilderRegistry2), typeArgs, spliceTypes, spliceExprs, pickled);
-                                    var targetGpus = ctx.CompileOptions.TargetGpus;
-                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildCall(ctx, expr));
+                                    var targetGpus = ctx.CompileOptions.TargetGPUs;
+                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(ctx, expr));
                                 }
                             }
                             else
@@ -236,8 +236,8 @@ namespace Alea
                                     var pickled = new byte[EmbeddedData.ReadInt32(90847)];
                                     EmbeddedData.CopyPackedBlock(pickled, 90851);
                                     var expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof(BuilderRegistry2), typeArgs, spliceTypes, spliceExprs, pickled);
-                                    var targetGpus = ctx.CompileOptions.TargetGpus;
-                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildCall(ctx, expr));
+                                    var targetGpus = ctx.CompileOptions.TargetGPUs;
+                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(ctx, expr));
                                 }
                                 else
                                 {
@@ -255,8 +255,8 @@ namespace Alea
                                     var pickled = new byte[EmbeddedData.ReadInt32(91339)];
                                     EmbeddedData.CopyPackedBlock(pickled, 91343);
                                     var expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof(BuilderRegistry2), typeArgs, spliceTypes, spliceExprs, pickled);
-                                    var targetGpus = ctx.CompileOptions.TargetGpus;
-                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildCall(ctx, expr));
+                                    var targetGpus = ctx.CompileOptions.TargetGPUs;
+                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(ctx, expr));
                                 }
                             }
                             else
@@ -310,8 +310,8 @@ namespace Alea
                                     var pickled = new byte[EmbeddedData.ReadInt32(91834)];
                                     EmbeddedData.CopyPackedBlock(pickled, 91838);
                                     var expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof(BuilderRegistry2), typeArgs, spliceTypes, spliceExprs, pickled);
-                                    var targetGpus = ctx.CompileOptions.TargetGpus;
-                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildCall(ctx, expr));
+                                    var targetGpus = ctx.CompileOptions.TargetGPUs;
+                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(ctx, expr));
                                 }
                                 else
                                 {
@@ -331,8 +331,8 @@ namespace Alea
                                     var pickled = new byte[EmbeddedData.ReadInt32(92325)];
                                     EmbeddedData.CopyPackedBlock(pickled, 92329);
                                     var expr = Microsoft.FSharp.Quotations.FSharpExpr.Deserialize40(typeof(BuilderRegistry2), typeArgs, spliceTypes, spliceExprs, pickled);
-                                    var targetGpus = ctx.CompileOptions.TargetGpus;
-                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildCall(ctx, expr));
+                                    var targetGpus = ctx.CompileOptions.TargetGPUs;
+                                    return FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(ctx, expr));
                                 }
                             }
                             else

@@ -78,7 +78,7 @@ namespace Alea
             public override IRValue Invoke(FSharpExpr expr)
             {
                 IRInstructionBuilder instance = IRInstructionBuilder.Instance;
-                TargetGPU[] gow = this.ctx.CompileOptions.gow;
+                TargetGPU[] gow = this.ctx.CompileOptions.TargetGPUs;
                 return instance.Build(this.ctx, expr);
             }
         }

@@ -66,7 +66,7 @@ if (instance == null && (args.TailOrNull != null)) {
           quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), singleTypes, singleGenericArgs, singleSplices, singleData);
           // Returning Some tells the caller this builder handled the call. No later fallback runs
           // for it.
-          return (FSharpOption<Constructs.IRValue>.Some(builder.CallSpecial(context, quotation)));
+          return (FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, quotation)));
         }
         // This is reached for every floating-point kind that is not the single-precision tag. It
         // uses a separate type table and byte block with double in place of float.
@@ -88,7 +88,7 @@ if (instance == null && (args.TailOrNull != null)) {
         // quotation does not change the other.
         EmbeddedData.CopyPackedBlock(doubleData, 85424);
         quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), doubleTypes, doubleGenericArgs, doubleSplices, doubleData);
-        return (FSharpOption<Constructs.IRValue>.Some(builder.CallSpecial(context, quotation)));
+        return (FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, quotation)));
       }
     }
   }
@@ -133,7 +133,7 @@ if (instance == null && (args.TailOrNull != null)) {
           var singleData = new byte[EmbeddedData.ReadInt32(86901)];
           EmbeddedData.CopyPackedBlock(singleData, 86905);
           quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), singleTypes, singleGenericArgs, singleSplices, singleData);
-          return (FSharpOption<Constructs.IRValue>.Some(builder.CallSpecial(context, quotation)));
+          return (FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, quotation)));
         }
         builder = Builders.IRInstructionBuilder.Instance;
         var doubleTypes = new Type[EmbeddedData.ReadInt32(87353)];
@@ -149,7 +149,7 @@ if (instance == null && (args.TailOrNull != null)) {
         var doubleData = new byte[EmbeddedData.ReadInt32(87393)];
         EmbeddedData.CopyPackedBlock(doubleData, 87397);
         quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), doubleTypes, doubleGenericArgs, doubleSplices, doubleData);
-        return (FSharpOption<Constructs.IRValue>.Some(builder.CallSpecial(context, quotation)));
+        return (FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, quotation)));
       }
     }
   }
@@ -192,7 +192,7 @@ if (instance == null && (args.TailOrNull != null)) {
           var singleData = new byte[EmbeddedData.ReadInt32(85916)];
           EmbeddedData.CopyPackedBlock(singleData, 85920);
           quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), singleTypes, singleGenericArgs, singleSplices, singleData);
-          return (FSharpOption<Constructs.IRValue>.Some(builder.CallSpecial(context, quotation)));
+          return (FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, quotation)));
         }
         builder = Builders.IRInstructionBuilder.Instance;
         var doubleTypes = new Type[EmbeddedData.ReadInt32(86367)];
@@ -208,7 +208,7 @@ if (instance == null && (args.TailOrNull != null)) {
         var doubleData = new byte[EmbeddedData.ReadInt32(86407)];
         EmbeddedData.CopyPackedBlock(doubleData, 86411);
         quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), doubleTypes, doubleGenericArgs, doubleSplices, doubleData);
-        return (FSharpOption<Constructs.IRValue>.Some(builder.CallSpecial(context, quotation)));
+        return (FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, quotation)));
       }
     }
   }
@@ -251,7 +251,7 @@ if (instance == null && (args.TailOrNull != null)) {
           var singleData = new byte[EmbeddedData.ReadInt32(87888)];
           EmbeddedData.CopyPackedBlock(singleData, 87892);
           quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), singleTypes, singleGenericArgs, singleSplices, singleData);
-          return (FSharpOption<Constructs.IRValue>.Some(builder.CallSpecial(context, quotation)));
+          return (FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, quotation)));
         }
         builder = Builders.IRInstructionBuilder.Instance;
         var doubleTypes = new Type[EmbeddedData.ReadInt32(88340)];
@@ -267,7 +267,7 @@ if (instance == null && (args.TailOrNull != null)) {
         var doubleData = new byte[EmbeddedData.ReadInt32(88380)];
         EmbeddedData.CopyPackedBlock(doubleData, 88384);
         quotation = FSharpExpr.Deserialize40(typeof(BuilderRegistry2), doubleTypes, doubleGenericArgs, doubleSplices, doubleData);
-        return (FSharpOption<Constructs.IRValue>.Some(builder.CallSpecial(context, quotation)));
+        return (FSharpOption<Constructs.IRValue>.Some(builder.BuildExpr(context, quotation)));
       }
     }
   }

@@ -55,6 +55,13 @@ namespace Alea
             }
         }
         
+        /// <summary>The tag numbers of the two cases, for switches over Tag.</summary>
+        public static class Tags
+        {
+            public const int Address32 = 0;
+            public const int Address64 = 1;
+        }
+
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
         [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         public bool IsAddress64

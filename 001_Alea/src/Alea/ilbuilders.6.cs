@@ -114,7 +114,7 @@ namespace Alea
                             tuple4 = new Tuple<Constructs.IRType, bool>(typeExpr, EmbeddedData.ReadInt32(50655) != 0);
                         else if (typeExpr.IsValStruct)
                             tuple4 = new Tuple<Constructs.IRType, bool>(
-                                Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.goh, typeExpr,
+                                Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, typeExpr,
                                     new TypeQualifier(EmbeddedData.ReadInt32(50659) != 0, EmbeddedData.ReadInt32(50663) != 0),
                                     null,
                                     null), EmbeddedData.ReadInt32(50667) != 0);
