@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Security;
 using System.Threading;
 using System.IO;
+using System.Runtime.InteropServices;
 using Microsoft.FSharp.Core;
 using Alea;
 namespace Alea
@@ -25,6 +26,18 @@ namespace Alea
     internal nint handle;
     
     internal int initState;
+
+    public DeviceMemory2D(Type elementType, Context context, nint height, nint width) : base(MemorySpace.NewDevice(context), elementType)
+    {
+      this.width = width;
+      this.height = height;
+      this.context = context;
+      // The card chooses the pitch, so each row may take more bytes than width elements need.
+      Tuple<nint, nint> allocated = context.Eval<Tuple<nint, nint>>(new Licensing.ClosureHelpers.DeviceMemory2DAllocator(this, new FSharpRef<DeviceMemory2D>(this), this.elementSize * width));
+      this.handle = allocated.Item1;
+      this.pitch = allocated.Item2;
+      System.Threading.Volatile.Write(ref this.initState, 1);
+    }
     public override nint Handle
     {
       get
@@ -130,6 +143,23 @@ namespace Alea
     internal nint handle;
     
     internal Context context;
+    public override nint Handle
+    {
+      get
+      {
+        return this.handle;
+      }
+    }
+    /// <summary>
+    /// A bare pointer carries no length, so the block is unit size.
+    /// </summary>
+    public override FSharpOption<nint> IntPtrLengthOpt
+    {
+      get
+      {
+        return null;
+      }
+    }
     public override string ToString()
     {
       Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<nint, string>> format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<nint, string>>>(new Licensing.ClosureHelpers.StringIdentityNine(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<nint, string>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<int, nint>>(Licensing.StringPool.ReadString(20495)));
@@ -262,6 +292,13 @@ namespace Alea
   {
     
     internal Alea.DeviceMemory impl;
+    public DeviceMemory(Context context, nint length) : this(new Alea.DeviceMemory(typeof(T), context, length))
+    {
+    }
+    internal DeviceMemory(Alea.DeviceMemory impl) : base(impl)
+    {
+      this.impl = impl;
+    }
     public override nint Handle
     {
       get
@@ -327,6 +364,15 @@ namespace Alea
   {
     
     internal Alea.UnifiedMemory impl;
+    public UnifiedMemory(Context context, nint length, uint flag) : this(new Alea.UnifiedMemory(typeof(T), context, length, flag))
+    {
+    }
+    internal UnifiedMemory(Alea.UnifiedMemory impl) : base(impl)
+    {
+      this.impl = impl;
+      this.@get = HostElements<T>.Getter(impl);
+      this.@set = HostElements<T>.Setter(impl);
+    }
     
     /// <summary>
     /// get and set are functions stored when the object is built. The indexer only forwards to
@@ -391,6 +437,15 @@ namespace Alea
   {
     
     internal Alea.PinnedMemory impl;
+    public PinnedMemory(Context context, nint length) : this(new Alea.PinnedMemory(typeof(T), context, length))
+    {
+    }
+    internal PinnedMemory(Alea.PinnedMemory impl) : base(impl)
+    {
+      this.impl = impl;
+      this.@get = HostElements<T>.Getter(impl);
+      this.@set = HostElements<T>.Setter(impl);
+    }
     
     internal FSharpFunc<int, T> @get;
     
@@ -449,6 +504,13 @@ namespace Alea
   {
     
     internal Alea.DeviceMemory2D impl;
+    public DeviceMemory2D(Context context, nint height, nint width) : this(new Alea.DeviceMemory2D(typeof(T), context, height, width))
+    {
+    }
+    internal DeviceMemory2D(Alea.DeviceMemory2D impl) : base(impl)
+    {
+      this.impl = impl;
+    }
     public override nint Handle
     {
       get
@@ -580,6 +642,25 @@ namespace Alea
         System.GC.SuppressFinalize(inner);
       }
       base.Dispose(disposing);
+    }
+  }
+  /// <summary>
+  /// Element access for memory the host can address directly (pinned and unified): element i
+  /// sits i element sizes past the handle.
+  /// </summary>
+  internal static class HostElements<T>
+  {
+    internal static FSharpFunc<int, T> Getter(Alea.Memory memory)
+    {
+      return FSharpFunc<int, T>.FromConverter(i => (T)Marshal.PtrToStructure(memory.Handle + memory.ElementSize * i, typeof(T)));
+    }
+    internal static FSharpFunc<int, FSharpFunc<T, Unit>> Setter(Alea.Memory memory)
+    {
+      return FSharpFunc<int, FSharpFunc<T, Unit>>.FromConverter(i => FSharpFunc<T, Unit>.FromConverter(value =>
+      {
+        Marshal.StructureToPtr(value, memory.Handle + memory.ElementSize * i, false);
+        return null;
+      }));
     }
   }
   #endregion Memory

@@ -28,4 +28,14 @@ namespace Alea {
         /// </summary>
         PreferEqual
     }
+
+    /// <summary>
+    /// Shared memory bank sizes a kernel can ask for.
+    /// </summary>
+    [Serializable]
+    public enum SharedMemConfig {
+        DefaultBankSize,
+        FourBytesBankSize,
+        EightBytesBankSize
+    }
 }

@@ -59,6 +59,13 @@ namespace Alea
       this.TargetGPUsValue = targetGPUs;
       return;
     }
+    /// <summary>
+    /// Short names the builders read the options under.
+    /// </summary>
+    internal DiagnosticInfo gok { get { return this.DiagnosticInfoValue; } }
+    internal AddressSize goh { get { return this.AddressSizeValue; } }
+    internal TargetGPU[] gow { get { return this.TargetGPUsValue; } }
+    internal AddressSize PreferredCodePtrAddressSpace { get { return this.AddressSizeValue; } }
     [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
     public string ModuleName { get { return this.ModuleNameValue; } }
     [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]

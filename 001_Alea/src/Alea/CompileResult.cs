@@ -8,6 +8,31 @@ namespace Alea
     using Microsoft.FSharp.Core;
     using Licensing;
 
+    /// <summary>
+    /// A warning the compiler records with its source location. It has one case, Dummy, so all
+    /// warnings are equal.
+    /// </summary>
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.SumType)]
+    public sealed class CompileWarning : IEquatable<CompileWarning>
+    {
+        internal static readonly CompileWarning _unique_Dummy = new CompileWarning();
+
+        internal CompileWarning() { }
+
+        public static CompileWarning Dummy { [CompilationMapping(SourceConstructFlags.UnionCase, 0)] get { return _unique_Dummy; } }
+
+        public int Tag { get { return 0; } }
+
+        public bool Equals(CompileWarning obj) { return !object.ReferenceEquals(obj, null); }
+
+        public override bool Equals(object obj) { return obj is CompileWarning; }
+
+        public override int GetHashCode() { return 0; }
+
+        public override string ToString() { return "Dummy"; }
+    }
+
     [Serializable]
     [DebuggerDisplay("{__DebugDisplay(),nq}")]
     public abstract class CompileResult<T> : IEquatable<CompileResult<T>>, IStructuralEquatable

@@ -23,7 +23,9 @@ namespace Alea
         /// One context per device id, shared by every caller; Get never removes entries, so a
         /// disposed context stays in the cache with a zero handle.
         /// </summary>
-        internal static readonly ConcurrentDictionary<int, Context> ContextCache = new ConcurrentDictionary<int, Context>();
+        internal static ConcurrentDictionary<int, Context> ContextCache = new ConcurrentDictionary<int, Context>();
+
+        internal static int StaticInitState;
 
         internal IntPtr handle;
 

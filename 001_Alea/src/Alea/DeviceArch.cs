@@ -18,6 +18,21 @@ namespace Alea
         internal int warpThreads;
         internal int subscriptionFactor;
 
+        /// <summary>
+        /// The number puts major and minor in one ordered value: 3.5 is 35, 5.2 is 52. Every arch
+        /// has 32-thread warps; the subscription factor (how many warps a multiprocessor is
+        /// oversubscribed with when sizing work) grows with the older archs.
+        /// </summary>
+        public DeviceArch(int major, int minor)
+        {
+            this.major = major;
+            this.minor = minor;
+            this.number = major * 10 + minor;
+            this.logWarpThreads = 5;
+            this.warpThreads = 1 << this.logWarpThreads;
+            this.subscriptionFactor = major >= 3 ? 5 : (major >= 2 ? 3 : 10);
+        }
+
         public int Major
         {
             get

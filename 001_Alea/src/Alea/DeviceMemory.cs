@@ -20,6 +20,15 @@ namespace Alea
     internal IntPtr handle;
     internal ConcurrentDictionary<object, object> references;
     internal int DeviceInitState;
+
+    public DeviceMemory(Type elementType, Context context, IntPtr length) : base(MemorySpace.NewDevice(context), elementType) {
+      this.length = length;
+      this.context = context;
+      this.references = new ConcurrentDictionary<object, object>();
+      // The size in bytes is the element size times the length, allocated inside the context.
+      this.handle = context.Eval<IntPtr>(new ClosureHelpers.DeviceMemoryAllocator(this, this.elementSize * length));
+      Thread.VolatileWrite(ref this.DeviceInitState, 1);
+    }
     
     
     public override IntPtr Handle {

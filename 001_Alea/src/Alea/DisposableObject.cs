@@ -9,6 +9,17 @@ namespace Alea
   [Serializable]
   public partial class DisposableObject : IDisposable
   {
+    ~DisposableObject()
+    {
+      Dispose(false);
+    }
+
+    public void Dispose()
+    {
+      Dispose(true);
+      GC.SuppressFinalize(this);
+    }
+
     /// <exclude />
     public virtual void Dispose(bool disposing)
     {

@@ -4,9 +4,47 @@ using Microsoft.FSharp.Control;
 
 namespace Alea
 {
+    /// <summary>
+    /// How much a message matters; DefaultMonitor prints only High.
+    /// </summary>
+    public enum MessageImportance
+    {
+        High,
+        Normal,
+        Debug
+    }
+
+    /// <summary>
+    /// One logged message, with the local time it was raised.
+    /// </summary>
+    [Serializable]
+    public sealed class Message
+    {
+        internal DateTime time;
+        internal MessageImportance importance;
+        internal string text;
+
+        public Message(DateTime time, MessageImportance importance, string text)
+        {
+            this.time = time;
+            this.importance = importance;
+            this.text = text;
+        }
+
+        public DateTime Time { get { return time; } }
+        public MessageImportance Importance { get { return importance; } }
+        public string Text { get { return text; } }
+    }
+
+    /// <summary>
+    /// Raised with the description of each module that is loaded on a GPU.
+    /// </summary>
+    public delegate void JITCompiledEventHandler(string description);
+
     [Serializable]
     public sealed partial class Events
     {
+        internal static int initState;
         internal FSharpEvent<EventHandler<Message>, Message> messageEvent = new FSharpEvent<EventHandler<Message>, Message>();
         internal FSharpEvent<byte[]> irCodeEvent = new FSharpEvent<byte[]>();
         internal FSharpEvent<byte[]> ptxCodeEvent = new FSharpEvent<byte[]>();
@@ -106,6 +144,19 @@ namespace Alea
         internal void LogInfo(IEnumerable<string> messages)
         {
             this.WriteMessage(MessageImportance.Debug, messages);
+        }
+
+        internal void WriteMessage(MessageImportance importance, string message)
+        {
+            Licensing.EventLogging.RaiseMessage(this, message, importance, null);
+        }
+
+        internal void WriteMessage(MessageImportance importance, IEnumerable<string> messages)
+        {
+            foreach (var message in messages)
+            {
+                this.WriteMessage(importance, message);
+            }
         }
     }
 }

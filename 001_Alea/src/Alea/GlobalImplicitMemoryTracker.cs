@@ -17,6 +17,7 @@ namespace Alea
         /// so an unset field throws NullReferenceException.
         /// </summary>
         internal static ImplicitMemoryTracker Instance;
+        internal static int initState;
 
         /// <summary>
         /// Get the GPU global implicit memory tracker.

@@ -14,7 +14,8 @@ namespace Alea
         /// One Gpu per device ID, shared by every caller; GetOrAdd may run the factory more than
         /// once under a race, but only one instance is ever stored and returned.
         /// </summary>
-        private static readonly ConcurrentDictionary<int, Gpu> Instances = new ConcurrentDictionary<int, Gpu>();
+        internal static ConcurrentDictionary<int, Gpu> Instances = new ConcurrentDictionary<int, Gpu>();
+        internal static int InitFlag;
         internal Context context;
         internal GpuEntities entities;
         internal ConcurrentDictionary<object, object> programs;

@@ -11,6 +11,42 @@ namespace Alea
     using Microsoft.FSharp.Collections;
 
 
+    /// <summary>
+    /// The copy of one tracked object on one device, and whether that copy is out of date.
+    /// </summary>
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    internal class ImplicitMemoryTrackerDeviceEntry : DisposableObject
+    {
+        internal Memory memory;
+        internal bool isStale;
+
+        /// <summary>
+        /// A new device copy holds no data yet, so it starts stale.
+        /// </summary>
+        internal ImplicitMemoryTrackerDeviceEntry(Memory memory)
+        {
+            this.memory = memory;
+            this.isStale = true;
+        }
+
+        internal Memory Memory { get { return memory; } }
+
+        internal bool IsStale { get { return isStale; } set { isStale = value; } }
+
+        internal bool IsUpToDate { get { return !isStale; } }
+
+        public override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                memory.Dispose(true);
+                GC.SuppressFinalize(memory);
+            }
+            base.Dispose(disposing);
+        }
+    }
+
     [Serializable]
     [CompilationMapping(SourceConstructFlags.ObjectType)]
     internal partial class ImplicitMemoryTrackerEntry : DisposableObject
@@ -20,6 +56,33 @@ namespace Alea
         internal bool areAllDevicesStale;
         internal Dictionary<int, ImplicitMemoryTrackerDeviceEntry> deviceEntries;
         internal List<int> deviceIds;
+
+        /// <summary>
+        /// A new entry has no device copy, so the host copy is the current one.
+        /// </summary>
+        internal ImplicitMemoryTrackerEntry(FSharpFunc<Unit, Unit> onDisposing)
+        {
+            this.onDisposing = onDisposing;
+            this.isHostStale = false;
+            this.areAllDevicesStale = true;
+            this.deviceEntries = new Dictionary<int, ImplicitMemoryTrackerDeviceEntry>();
+            this.deviceIds = new List<int>();
+        }
+
+        /// <summary>
+        /// Reads a current device copy back into the host object through a temporary wrapper.
+        /// </summary>
+        internal void CopyDeviceToHost(FSharpFunc<Memory, Unit> setMemory, object targetObject)
+        {
+            var self = this;
+            Memory src = self.ResolveMemory(setMemory, null).Item1;
+            Memory dst = CreateManagedMemory(targetObject);
+            setMemory.Invoke(dst);
+            Memory.Copy(null, src, IntPtr.Zero, dst, IntPtr.Zero, dst.IntPtrLengthOpt);
+            dst.Dispose(true);
+            System.GC.SuppressFinalize(dst);
+            self.isHostStale = false;
+        }
 
         internal Memory GetDeviceMemory(Context context)
         {
@@ -88,7 +151,7 @@ namespace Alea
             onDisposing.Invoke(null);
             if (disposing)
             {
-                SeqModule.Iterate<ImplicitMemoryTrackerDeviceEntry>(new Licensing.ClosureHelpers.DisposeDeviceEntry(), deviceEntries.Values);
+                SeqModule.Iterate<ImplicitMemoryTrackerDeviceEntry>(new Licensing.ClosureHelpers.ImplicitDeviceEntryDisposer(), deviceEntries.Values);
             }
             base.Dispose(disposing);
         }
@@ -108,7 +171,7 @@ namespace Alea
             }
             // Anything that is not an array takes this error path, which is given the object's
             // runtime type.
-            return PrintfModule.PrintFormatToStringThen<Memory, FSharpFunc<Type, Memory>>(new Licensing.ClosureHelpers.UnsupportedArrayTypeError(), new PrintfFormat
+            return PrintfModule.PrintFormatToStringThen<Memory, FSharpFunc<Type, Memory>>(new Licensing.ClosureHelpers.MemoryErrorThrower(), new PrintfFormat
                 <FSharpFunc<Type, Memory>, Unit, string, Memory, Type>("The arguments in the input array are not supported by the Alea GPU Execution Model")).Invoke(targetObject.GetType());
         }
 
@@ -121,7 +184,7 @@ namespace Alea
                 var elementType = managedArray.GetType().GetElementType();
                 return new ManagedArrayMemory(elementType, managedArray);
             }
-            return PrintfModule.PrintFormatToStringThen<Memory, FSharpFunc<Type, Memory>>(new Licensing.ClosureHelpers.UnsupportedManagedTypeError(), new PrintfFormat
+            return PrintfModule.PrintFormatToStringThen<Memory, FSharpFunc<Type, Memory>>(new Licensing.ClosureHelpers.MemoryErrorRaiser(), new PrintfFormat
                 <FSharpFunc<Type, Memory>, Unit, string, Memory, Type>("The arguments in the input array are not supported by the Alea GPU Execution Model")).Invoke(targetObject.GetType());
         }
 
@@ -141,7 +204,7 @@ namespace Alea
             }
             FSharpOption<Memory> option;
             var entries = self.deviceEntries.Values;
-            option = SeqModule.TryPick<ImplicitMemoryTrackerDeviceEntry, Memory>(new Licensing.ClosureHelpers.FindFirstHostMemory(), entries);
+            option = SeqModule.TryPick<ImplicitMemoryTrackerDeviceEntry, Memory>(new Licensing.ClosureHelpers.DeviceEntryMemoryFilter(), entries);
 
             // Neither the host nor any device entry can supply current data.
             if (option == null) throw new Exception("no useable device copy");
@@ -278,6 +341,118 @@ namespace Alea
         internal static int instanceCount;
         internal int initState;
 
+        public ImplicitMemoryTracker() : this(true)
+        {
+        }
+
+        /// <summary>
+        /// Each object is tracked through a weak handle, so tracking does not keep it alive; the
+        /// handle is released when the object's entry is disposed.
+        /// </summary>
+        public ImplicitMemoryTracker(bool bringToHostWhenDisposing)
+        {
+            this.@this = new FSharpRef<ImplicitMemoryTracker>(this);
+            this.bringToHostWhenDisposing = bringToHostWhenDisposing;
+            this.tracker = new ConditionalWeakTable<object, ImplicitMemoryTrackerEntry>();
+            this.index = new HashSet<GCHandle>();
+            this.inManagedFlags = new ConcurrentDictionary<int, bool>();
+            this.createEntry = new ConditionalWeakTable<object, ImplicitMemoryTrackerEntry>.CreateValueCallback(target =>
+            {
+                var handle = GCHandle.Alloc(target, GCHandleType.Weak);
+                Licensing.ClosureHelpers.TrackPinnedHandle(this, handle, null);
+                return new ImplicitMemoryTrackerEntry(new Licensing.ClosureHelpers.TrackerHandleReleaseAction(this, handle));
+            });
+            Interlocked.Increment(ref instanceCount);
+            Volatile.Write(ref this.initState, 1);
+        }
+
+        /// <summary>
+        /// Runs the action on every object that is still alive and tracked.
+        /// </summary>
+        internal void barrierHelper(FSharpFunc<object, FSharpFunc<ImplicitMemoryTrackerEntry, Unit>> action)
+        {
+            Licensing.ClosureHelpers.ForEachTrackedHandle(this, action, null);
+        }
+
+        /// <summary>
+        /// The action releases entries, which removes their handles from the index, so it walks a
+        /// copy of the index; the emptied table then starts afresh.
+        /// </summary>
+        internal void freeAllHelper(FSharpFunc<object, FSharpFunc<ImplicitMemoryTrackerEntry, Unit>> action)
+        {
+            var finder = new Licensing.ClosureHelpers.HandleTrackedEntryFinder(action, this);
+            foreach (var handle in new List<GCHandle>(index))
+            {
+                finder.Invoke(handle);
+            }
+            this.tracker = new ConditionalWeakTable<object, ImplicitMemoryTrackerEntry>();
+        }
+
+        internal ImplicitMemoryTrackerEntry GetOrAddEntry(object instance)
+        {
+            return this.tracker.GetValue(instance, this.createEntry);
+        }
+
+        public Memory GetDeviceMemory(object instance, Context context)
+        {
+            return GetOrAddEntry(instance).GetDeviceMemory(context);
+        }
+
+        /// <summary>
+        /// The device is about to read the object: its device copy is brought up to date.
+        /// </summary>
+        public void DeviceReadBarrier(object instance, Context context)
+        {
+            Licensing.ClosureHelpers.AddMemoryEntry(this, instance, context, GetOrAddEntry(instance), null);
+        }
+
+        /// <summary>
+        /// The device is about to overwrite the object: no upload, and the other copies go stale.
+        /// </summary>
+        public void DeviceWriteBarrier(object instance, Context context)
+        {
+            Licensing.ClosureHelpers.RegisterDisposeHandler(this, instance, context, GetOrAddEntry(instance), null);
+        }
+
+        public void DeviceReadWriteBarrier(object instance, Context context)
+        {
+            Licensing.ClosureHelpers.RegisterCopyHandler(this, instance, context, GetOrAddEntry(instance), null);
+        }
+
+        /// <summary>
+        /// The host barriers act only on tracked objects; an untracked object is left alone.
+        /// </summary>
+        public void HostReadBarrier(object instance)
+        {
+            ImplicitMemoryTrackerEntry entry;
+            if (this.tracker.TryGetValue(instance, out entry)) Licensing.ClosureHelpers.RegisterSimpleHandler(this, instance, entry, null);
+        }
+
+        public void HostWriteBarrier(object instance)
+        {
+            ImplicitMemoryTrackerEntry entry;
+            if (this.tracker.TryGetValue(instance, out entry)) Licensing.ClosureHelpers.RegisterMemoryEventHandler(this, instance, entry, null);
+        }
+
+        public void HostReadWriteBarrier(object instance)
+        {
+            ImplicitMemoryTrackerEntry entry;
+            if (this.tracker.TryGetValue(instance, out entry)) Licensing.ClosureHelpers.RegisterFreeHandler(this, instance, entry, null);
+        }
+
+        /// <summary>
+        /// Brings the object's data back to the host, then releases its device copies.
+        /// </summary>
+        public void Free(object instance)
+        {
+            ImplicitMemoryTrackerEntry entry;
+            if (this.tracker.TryGetValue(instance, out entry))
+            {
+                Licensing.ClosureHelpers.DisposeTrackedEntry(this, instance, entry, null);
+                this.tracker.Remove(instance);
+            }
+        }
+
         // Internal implementation of IDisposable
         public override void Dispose(bool disposing)
         {
@@ -316,7 +491,7 @@ namespace Alea
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            self.barrierHelper(new Licensing.ClosureHelpers.ReadBarrierAction(this));
+            self.barrierHelper(new Licensing.ClosureHelpers.TrackerEntryAction(this));
         }
 
         public void HostWriteBarrierAll()
@@ -326,7 +501,7 @@ namespace Alea
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            self.barrierHelper(new Licensing.ClosureHelpers.WriteBarrierAction(this));
+            self.barrierHelper(new Licensing.ClosureHelpers.TrackerEntryActionAlt(this));
         }
 
         public void HostReadWriteBarrierAll()
@@ -336,7 +511,7 @@ namespace Alea
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            self.barrierHelper(new Licensing.ClosureHelpers.ReadWriteBarrierAction(this));
+            self.barrierHelper(new Licensing.ClosureHelpers.TrackerEntryActionExtra(this));
         }
 
         public void FreeAll(bool waitForGC)
@@ -346,7 +521,7 @@ namespace Alea
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            self.freeAllHelper(new Licensing.ClosureHelpers.FreeAllAction(this));
+            self.freeAllHelper(new Licensing.ClosureHelpers.TrackerEntryActionLast(this));
             // Forcing a collection and waiting for finalizers lets entries whose arrays are no
             // longer reachable run their disposal before FreeAll returns.
             if (waitForGC)
@@ -385,7 +560,7 @@ namespace Alea
         [CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
         internal void SetUnmanagedMarshalContext(bool useOrig, bool freeOrig, Context context, Memory memory)
         {
-            FSharpFunc<object, IntPtr> getPointer = new Licensing.ClosureHelpers.UnmanagedMarshalFunc(this, useOrig, freeOrig, context);
+            FSharpFunc<object, IntPtr> getPointer = new Licensing.ClosureHelpers.DeviceBarrierHandle(this, useOrig, freeOrig, context);
             memory.SetMarshalContext(
                 new ToUnmanagedMarshalContext(
                     FSharpOption<FSharpFunc<object, IntPtr>>.Some(getPointer)));
@@ -394,7 +569,7 @@ namespace Alea
         [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
         internal void SetManagedMarshalContext(bool useOrig, bool freeOrig, Memory memory)
         {
-            FSharpFunc<object, FSharpOption<OfUnmanagedMarshalResult>> getObject = new Licensing.ClosureHelpers.UnmanagedResultMarshalFunc(this, useOrig, freeOrig);
+            FSharpFunc<object, FSharpOption<OfUnmanagedMarshalResult>> getObject = new Licensing.ClosureHelpers.HostBarrierMarshaler(this, useOrig, freeOrig);
             // defaults supplies only the in-place object, so the new context keeps its default
             // value.
             var defaults = new OfUnmanagedMarshalContext(null, null);

@@ -7,6 +7,16 @@ using Microsoft.FSharp.Core;
 
 namespace Alea
 {
+    /// <summary>
+    /// Flags of the occupancy queries, with the driver's values.
+    /// </summary>
+    [Serializable]
+    public enum OccupancyFlag
+    {
+        Default = 0,
+        DisableCachingOverride = 1
+    }
+
     /// <summary>Represents a compiled GPU kernel.</summary>
     [Serializable]
     [HostOnly]
@@ -110,17 +120,17 @@ namespace Alea
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSize()
         {
-            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DefaultBlockSizeQuery(), null, null);
+            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DefaultDynamicSharedMemory(), null, null);
         }
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSize(int dynamicSMemSize)
         {
-            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DynamicSharedMemoryQuery(dynamicSMemSize), null, null);
+            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DynamicSharedMemoryOf(dynamicSMemSize), null, null);
         }
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSize(int dynamicSMemSize, int blockSizeLimit, OccupancyFlag flags)
         {
-            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.BlockSizeLimitQuery(dynamicSMemSize), FSharpOption<int>.Some(blockSizeLimit), FSharpOption<OccupancyFlag>.Some(flags));
+            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DynamicSharedMemoryFixed(dynamicSMemSize), FSharpOption<int>.Some(blockSizeLimit), FSharpOption<OccupancyFlag>.Some(flags));
         }
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSizeByFunction(FSharpFunc<dim3, int> blockSizeToDynamicSMemSize)
@@ -135,12 +145,12 @@ namespace Alea
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSizeByDelegate(Func<dim3, int> blockSizeToDynamicSMemSize)
         {
-            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DelegateBlockSizeQuery(blockSizeToDynamicSMemSize), null, null);
+            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.BlockSizeToDynamicSharedMemory(blockSizeToDynamicSMemSize), null, null);
         }
 
         public OccupancyMaxPotentialSize MaxPotentialBlockSizeByDelegate(Func<dim3, int> blockSizeToDynamicSMemSize, int blockSizeLimit, OccupancyFlag flags)
         {
-            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.DelegateLimitedBlockSizeQuery(blockSizeToDynamicSMemSize), FSharpOption<int>.Some(blockSizeLimit), FSharpOption<OccupancyFlag>.Some(flags));
+            return ComputeMaxPotentialBlockSize(new Licensing.ClosureHelpers.BlockSizeToDynamicSharedMemoryAlt(blockSizeToDynamicSMemSize), FSharpOption<int>.Some(blockSizeLimit), FSharpOption<OccupancyFlag>.Some(flags));
         }
 
         public void LaunchRaw(LaunchParam lp, FSharpOption<object> instanceOpt, FSharpList<object> args)
@@ -148,14 +158,25 @@ namespace Alea
             // A supplied instance becomes the first launch argument, ahead of the explicit
             // arguments.
             FSharpList<object> arguments = instanceOpt == null ? args : FSharpList<object>.Cons(instanceOpt.Value, args);
-            LaunchRaw(FSharpOption<GpuSession>.None, lp, arguments);
+            LaunchRaw(FSharpOption<Session>.None, lp, arguments);
         }
 
-        public void LaunchRaw(GpuSession session, LaunchParam lp, FSharpOption<object> instanceOpt, FSharpList<object> args)
+        public void LaunchRaw(Session session, LaunchParam lp, FSharpOption<object> instanceOpt, FSharpList<object> args)
         {
-            FSharpOption<GpuSession> sessionOpt = FSharpOption<GpuSession>.Some(session);
+            FSharpOption<Session> sessionOpt = FSharpOption<Session>.Some(session);
             FSharpList<object> arguments = instanceOpt == null ? args : FSharpList<object>.Cons(instanceOpt.Value, args);
             LaunchRaw(sessionOpt, lp, arguments);
+        }
+
+        /// <summary>
+        /// Arguments are marshaled with the session's tracker, or the global one without a
+        /// session, so host arrays reach the kernel as device pointers to up-to-date copies.
+        /// </summary>
+        internal void LaunchRaw(FSharpOption<Session> sessionOpt, LaunchParam lp, FSharpList<object> arguments)
+        {
+            ImplicitMemoryTracker tracker = sessionOpt == null ? GlobalImplicitMemoryTracker.Instance : sessionOpt.Value.tracker;
+            var marshalContext = new ToUnmanagedMarshalContext(FSharpOption<FSharpFunc<object, nint>>.Some(new Licensing.ClosureHelpers.DeviceBarrierHandle(tracker, true, true, context)));
+            context.Eval<Unit>(new Licensing.ClosureHelpers.KernelLauncher(this, lp, arguments, marshalContext));
         }
 
         // get pointer of paramPointBuffer for individual kernel call
@@ -189,17 +210,17 @@ namespace Alea
 
         internal int EvalMaxActiveBlocks(int blockSize, int dynamicSMemSize)
         {
-            return context.Eval<int>(new Licensing.ClosureHelpers.EvalActiveBlocks(this, blockSize, dynamicSMemSize));
+            return context.Eval<int>(new Licensing.ClosureHelpers.KernelBlockSizeQuery(this, blockSize, dynamicSMemSize));
         }
 
         internal int EvalMaxActiveBlocksWithFlags(int blockSize, int dynamicSMemSize, OccupancyFlag flags)
         {
-            return context.Eval<int>(new Licensing.ClosureHelpers.EvalActiveBlocksWithFlags(this, blockSize, dynamicSMemSize, flags));
+            return context.Eval<int>(new Licensing.ClosureHelpers.KernelOccupancyQuery(this, blockSize, dynamicSMemSize, flags));
         }
 
         internal int GetAttribute(CUDAInterop.CUfunction_attribute_enum attribute)
         {
-            return context.Eval<int>(new Licensing.ClosureHelpers.EvalFunctionAttribute(this, attribute));
+            return context.Eval<int>(new Licensing.ClosureHelpers.KernelAttributeQuery(this, attribute));
         }
 
         internal OccupancyMaxPotentialSize ComputeMaxPotentialBlockSize(FSharpFunc<dim3, int> blockSizeToDynamicSMemSize, FSharpOption<int> blockSizeLimitOpt, FSharpOption<OccupancyFlag> flags)
@@ -289,18 +310,18 @@ namespace Alea
         public override void Dispose(bool disposing)
         {
             // Unloading must not throw during dispose, so driver errors are swallowed here.
-            context.EvalNoThrow(new Licensing.ClosureHelpers.ProgramDisposeAction(this));
+            context.EvalNoThrow(new Licensing.ClosureHelpers.ProgramCleanupAction(this));
             base.Dispose(disposing);
         }
 
         internal nint GetSymbolHandle(KernelSymbol symbol)
         {
-            return context.Eval<nint>(new Licensing.ClosureHelpers.EvalKernelAddress(this, symbol));
+            return context.Eval<nint>(new Licensing.ClosureHelpers.KernelSymbolLookup(this, symbol));
         }
 
         internal Tuple<nint, nint> GetGlobalAddresses(GlobalSymbol symbol)
         {
-            return context.Eval<Tuple<nint, nint>>(new Licensing.ClosureHelpers.EvalGlobalAddressRange(this, symbol));
+            return context.Eval<Tuple<nint, nint>>(new Licensing.ClosureHelpers.GlobalSymbolLookup(this, symbol));
         }
     }
 
@@ -325,6 +346,15 @@ namespace Alea
         }
     }
 
+    internal static class ConditionalWeakTableExtension
+    {
+        internal static FSharpOption<TValue> TryFind<TKey, TValue>(ConditionalWeakTable<TKey, TValue> table, TKey key) where TKey : class where TValue : class
+        {
+            TValue value;
+            return table.TryGetValue(key, out value) ? FSharpOption<TValue>.Some(value) : null;
+        }
+    }
+
     [Serializable]
     internal static class GlobalExplicitMemoryTracker
     {
@@ -333,6 +363,7 @@ namespace Alea
         /// entry without keeping the memory reachable.
         /// </summary>
         internal static ConditionalWeakTable<object, Tuple<Memory, long[]>> trackedMemory = new ConditionalWeakTable<object, Tuple<Memory, long[]>>();
+        internal static int initCount;
 
         internal static void Track(object target, Memory memory, long[] dims)
         {

@@ -17,6 +17,22 @@ namespace Alea
     internal Array array;
     internal Memory impl;
     internal MemoryLayout layout;
+
+    
+    public ManagedArrayMemory(Type elementType, Array array) : base(MemorySpace.Managed, elementType) {
+      this.array = array;
+      // Blittable elements are used in place through a pinned array; others go through a
+      // marshaled copy.
+      if (PlatformInterop.ReflectionUtil.IsBlittable(elementType))
+        this.impl = new ManagedBlittableArrayMemory(elementType, array);
+      else
+        this.impl = new ManagedNonblittableArrayMemory(elementType, array);
+      // A 2D array keeps its rows and columns, with rows packed one after the other.
+      if (array.Rank == 2)
+        this.layout = MemoryLayout.NewLayout2D((IntPtr)array.GetLongLength(0), (IntPtr)array.GetLongLength(1), this.ElementSize * (IntPtr)array.GetLongLength(1));
+      else
+        this.layout = MemoryLayout.Layout1D;
+    }
     
     
     public Array Array {

@@ -17,6 +17,15 @@ namespace Alea
     internal GCHandle pinHandle;
     internal IntPtr handle;
     internal int BlittableInitState;
+
+    public ManagedBlittableArrayMemory(Type elementType, Array array) : base(MemorySpace.Managed, elementType) {
+      this.length = (IntPtr)array.LongLength;
+      this.array = array;
+      // The array is pinned for the life of this block, so its address stays valid for copies.
+      this.pinHandle = GCHandle.Alloc(array, GCHandleType.Pinned);
+      this.handle = this.pinHandle.AddrOfPinnedObject();
+      Thread.VolatileWrite(ref this.BlittableInitState, 1);
+    }
     
     
     public override IntPtr Handle {

@@ -25,6 +25,18 @@ namespace Alea
     internal ToUnmanagedMarshalContext ctxToUnmanagedMarshal;
     internal OfUnmanagedMarshalContext ctxOfUnmanagedMarshal;
     internal int NonblittableInitState;
+
+    public ManagedNonblittableArrayMemory(Type elementType, Array array) : base(MemorySpace.Managed, elementType) {
+      this.offset = IntPtr.Zero;
+      this.length = (IntPtr)array.LongLength;
+      this.array = array;
+      // The elements are marshaled one by one into this buffer by ToIntermedium and back by
+      // OfIntermedium.
+      this.buffer = Marshal.AllocHGlobal(this.ElementSize * this.length);
+      this.ctxToUnmanagedMarshal = ToUnmanagedMarshalContext.Default;
+      this.ctxOfUnmanagedMarshal = new OfUnmanagedMarshalContext(null, null);
+      Thread.VolatileWrite(ref this.NonblittableInitState, 1);
+    }
     
     
     public override IntPtr Handle {

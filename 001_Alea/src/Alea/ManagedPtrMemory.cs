@@ -11,6 +11,21 @@ namespace Alea
   public class ManagedPtrMemory : Memory
   {
     internal IntPtr handle;
+
+    public override IntPtr Handle {
+      get {
+        return this.handle;
+      }
+    }
+
+    /// <summary>
+    /// A bare pointer carries no length, so the block is unit size.
+    /// </summary>
+    public override FSharpOption<IntPtr> IntPtrLengthOpt {
+      get {
+        return null;
+      }
+    }
     
     public override string ToString() {
       // Formats the raw handle; this wrapper does not free anything of its own.

@@ -7,6 +7,15 @@ using static Alea.ILBuilders;
 
 namespace Alea
 {
+    /// <summary>
+    /// Marks a pointer parameter that the host method of a MapPtrToRef call takes by reference.
+    /// </summary>
+    [Serializable]
+    [AttributeUsage(AttributeTargets.Parameter)]
+    public class PtrToRefAttribute : Attribute
+    {
+    }
+
     [Serializable]
     public class MapPtrToRefAttribute : Attribute, ICustomCallBuilder
     {

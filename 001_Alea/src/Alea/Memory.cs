@@ -6,6 +6,11 @@ using Microsoft.FSharp.Core;
 
 namespace Alea
 {
+    /// <summary>
+    /// Raised after every generic memory copy with the copy's description.
+    /// </summary>
+    public delegate void MemoryCopiedEventHandler(MemoryCopyInfo info);
+
     [Serializable, AbstractClass, CompilationMapping(SourceConstructFlags.ObjectType),
     HostOnly]
     public abstract class Memory : DisposableObject
@@ -18,8 +23,23 @@ namespace Alea
         internal nint elementSize;
 
         internal static FSharpDelegateEvent<MemoryCopiedEventHandler> memoryCopiedEvent = new FSharpDelegateEvent<MemoryCopiedEventHandler>();
+        internal static int initializationState;
 
         #endregion
+
+        internal Memory()
+        { }
+
+        /// <summary>
+        /// The element's IR type and size are taken from the host runtime context, as on the card.
+        /// </summary>
+        internal Memory(MemorySpace space, Type elementType)
+        {
+            this.space = space;
+            this.elementType = elementType;
+            this.irElementType = Builders.IRTypeBuilder.Instance.Build(Builders.IRTypeBuilder.Instance.RuntimeContext, elementType);
+            this.elementSize = this.irElementType.SizeInfo.size;
+        }
 
         #region Overridables
 
@@ -479,5 +499,25 @@ namespace Alea
         }
 
         #endregion
+    }
+
+    /// <summary>
+    /// Memory of elements of type T; Ptr gives the typed pointer to its first element.
+    /// </summary>
+    [Serializable, AbstractClass, CompilationMapping(SourceConstructFlags.ObjectType), HostOnly]
+    public abstract class Memory<T> : Memory
+    {
+        internal Memory()
+        { }
+
+        internal Memory(Memory impl)
+        {
+            this.space = impl.space;
+            this.elementType = impl.elementType;
+            this.irElementType = impl.irElementType;
+            this.elementSize = impl.elementSize;
+        }
+
+        public abstract deviceptr<T> Ptr { get; }
     }
 }

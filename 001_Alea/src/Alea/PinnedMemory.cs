@@ -14,6 +14,13 @@ namespace Alea {
     internal Context context;
     internal IntPtr handle;
     internal int PinnedInitState;
+
+    public PinnedMemory(Type elementType, Context context, IntPtr length) : base(MemorySpace.NewHost(context), elementType) {
+      this.length = length;
+      this.context = context;
+      this.handle = context.Eval<IntPtr>(new ClosureHelpers.PinnedMemoryAllocator(this, this.elementSize * length));
+      Thread.VolatileWrite(ref this.PinnedInitState, 1);
+    }
     
     
     public override IntPtr Handle {

@@ -15,6 +15,13 @@ namespace Alea
     internal Context context;
     internal IntPtr handle;
     internal int UnifiedInitState;
+
+    public UnifiedMemory(Type elementType, Context context, IntPtr length, uint flag) : base(MemorySpace.NewDevice(context), elementType) {
+      this.length = length;
+      this.context = context;
+      this.handle = context.Eval<IntPtr>(new ClosureHelpers.UnifiedMemoryAllocator(this, flag, this.elementSize * length));
+      Thread.VolatileWrite(ref this.UnifiedInitState, 1);
+    }
     
     
     public override IntPtr Handle {

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.FSharp.Core;
+using Licensing;
 
 namespace GpuKernels
 {
@@ -191,6 +192,32 @@ namespace GpuKernels
         this.comp = comp;
         this.flags = flags;
       }
+    }
+  }
+
+  /// <summary>
+  /// Hidden-value readers (DESIGN.md): the numbers and strings of the kernels are kept in the
+  /// embedded resource that Licensing.StringPool and Licensing.EmbeddedData read, and are read
+  /// from there by offset. The resource is absent, so a read fails when it is made.
+  /// </summary>
+  internal static class IntConstants
+  {
+    internal static int ScanIntConstants(int offset)
+    {
+      return EmbeddedData.ReadInt32(offset);
+    }
+  }
+
+  internal static class StringTable
+  {
+    internal static string GetString(int offset)
+    {
+      return StringPool.ReadString(offset);
+    }
+
+    internal static string Get(int offset)
+    {
+      return StringPool.ReadString(offset);
     }
   }
 }

@@ -6,6 +6,20 @@ using Microsoft.FSharp.Quotations;
 
 namespace Alea.FSharp
 {
+    /// <summary>
+    /// A kernel made from a quotation: the template that compiles it into a launch function.
+    /// </summary>
+    [Serializable]
+    public class KernelDef<T>
+    {
+        internal Template<Entry<FSharpFunc<LaunchParam, T>>> template;
+
+        public KernelDef(Template<Entry<FSharpFunc<LaunchParam, T>>> template)
+        {
+            this.template = template;
+        }
+    }
+
     public static class Compiler
     {
         public static KernelDef<T> makeKernel<T>(FSharpExpr<T> kernel)

@@ -1,3 +1,4 @@
+using System.Runtime.InteropServices;
 using Microsoft.FSharp.Core;
 using System;
 using Licensing;
@@ -119,6 +120,83 @@ namespace Alea.Internal.FSharp.Core
         internal static FSharpFunc<Tuple<T1, T2, T3, T4>, TResult> ToTupledFSharpFunc<T1, T2, T3, T4, TResult>(Func<T1, T2, T3, T4, TResult> func)
         {
             return new FSharpClosures.TupledFuncClosure4<T1, T2, T3, T4, TResult>(func);
+        }
+    }
+}
+
+namespace Alea.Internal
+{
+    /// <summary>
+    /// Small accessors the custom call builders use to reach the LLVM handles of IR values and
+    /// builders.
+    /// </summary>
+    internal static class GetValueType
+    {
+        internal static Constructs.IRType Invoke(Constructs.IRValue value)
+        {
+            return value.Type;
+        }
+    }
+
+    internal static class ValueHandle
+    {
+        internal static IntPtr Invoke(Constructs.IRValue value)
+        {
+            return value.LLVM;
+        }
+    }
+
+    internal static class BuilderHandle
+    {
+        internal static IntPtr Invoke(Constructs.IRBuilder builder)
+        {
+            return builder.LLVM;
+        }
+    }
+
+    internal static class WrapValue
+    {
+        internal static Constructs.IRValue Create(IntPtr llvmValue, Constructs.IRType type)
+        {
+            return new Constructs.IRValue(llvmValue, type);
+        }
+    }
+
+    /// <summary>
+    /// Hidden-value reader (DESIGN.md): reads a stored number by offset from the embedded resource
+    /// that Licensing.EmbeddedData reads.
+    /// </summary>
+    internal static class Constants
+    {
+        internal static int Decode(int offset)
+        {
+            return Licensing.EmbeddedData.ReadInt32(offset);
+        }
+    }
+}
+
+namespace Alea.Internal.FSharp.NativeInterop
+{
+    /// <summary>
+    /// Keeps a managed array pinned while native code reads it through Ptr.
+    /// </summary>
+    public sealed class PinnedArray<T> : IDisposable
+    {
+        internal GCHandle handle;
+
+        public PinnedArray(T[] array)
+        {
+            this.handle = GCHandle.Alloc(array, GCHandleType.Pinned);
+        }
+
+        public IntPtr Ptr
+        {
+            get { return handle.AddrOfPinnedObject(); }
+        }
+
+        public void Dispose()
+        {
+            handle.Free();
         }
     }
 }
