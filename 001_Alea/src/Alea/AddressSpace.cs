@@ -26,6 +26,16 @@ namespace Alea
         internal static readonly AddressSpace ConstantInstance = new AddressSpace(4);
         internal static readonly AddressSpace LocalInstance = new AddressSpace(5);
 
+        public static class Tags
+        {
+            public const int Code = 0;
+            public const int Generic = 1;
+            public const int Global = 2;
+            public const int Shared = 3;
+            public const int Constant = 4;
+            public const int Local = 5;
+        }
+
         [System.Diagnostics.DebuggerNonUserCode]
         internal AddressSpace(int tag)
         {

@@ -143,6 +143,11 @@ namespace Alea
     internal nint handle;
     
     internal Context context;
+    public DevicePtrMemory(Type elementType, Context context, nint handle) : base(MemorySpace.NewDevice(context), elementType)
+    {
+      this.handle = handle;
+      this.context = context;
+    }
     public override nint Handle
     {
       get
@@ -682,6 +687,17 @@ namespace Alea
     internal Context context;
     
     internal nint handle;
+    /// <summary>
+    /// A created stream gets its own driver stream; otherwise this is the default stream, whose
+    /// handle is zero.
+    /// </summary>
+    public Stream(Gpu gpu, bool create)
+    {
+      this.gpu = gpu;
+      this.context = gpu.context;
+      this.isDefault = !create;
+      this.handle = create ? this.context.Eval<nint>(new Licensing.ClosureHelpers.HandleProvider()) : IntPtr.Zero;
+    }
     public Context Context
     {
       get
@@ -783,6 +799,11 @@ namespace Alea
     internal Context context;
     
     internal nint handle;
+    public Event(Context context)
+    {
+      this.context = context;
+      this.handle = context.Eval<nint>(new Licensing.ClosureHelpers.EventHandleProvider());
+    }
     public Context Context
     {
       get

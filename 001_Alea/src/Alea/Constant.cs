@@ -14,6 +14,15 @@ namespace Alea
 
         internal Type ilType;
 
+        /// <summary>
+        /// The value's own type is kept, so a subclass instance compiles as that subclass.
+        /// </summary>
+        public Constant(T value)
+        {
+            this.value = value;
+            this.ilType = value == null ? typeof(T) : value.GetType();
+        }
+
         public T Value { get { return this.value; } }
 
         public override string ToString()

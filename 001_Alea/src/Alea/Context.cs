@@ -164,6 +164,16 @@ namespace Alea
             }
         }
 
+        /// <summary>
+        /// The context is made current on the calling thread before f runs, so the driver calls in
+        /// f work on this context's device.
+        /// </summary>
+        internal TRet EvalCore<TRet>(FSharpFunc<Unit, TRet> f)
+        {
+            SetCurrent();
+            return f.Invoke(null);
+        }
+
         public void SetCurrent()
         {
             // Throws with the context name instead of calling the driver when the handle was

@@ -115,5 +115,13 @@ namespace Alea {
         /// Last entry of the attribute list.
         /// </summary>
         internal Lazy<int> lazyMax;
+
+        public int MaxThreadsPerBlock { get { return lazyMaxThreadsPerBlock.Value; } }
+
+        public int WarpSize { get { return lazyWarpSize.Value; } }
+
+        public int MultiprocessorCount { get { return lazyMultiprocessorCount.Value; } }
+
+        public int MaxThreadsPerMultiprocessor { get { return lazyMaxThreadsPerMultiprocessor.Value; } }
     }
 }

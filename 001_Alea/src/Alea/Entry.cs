@@ -10,5 +10,10 @@ namespace Alea {
         /// Maps a Program to the entry's result of type T.
         /// </summary>
         internal FSharpFunc<Program, T> Compute;
+
+        public Entry(FSharpFunc<Program, T> compute)
+        {
+            this.Compute = compute;
+        }
     }
 }

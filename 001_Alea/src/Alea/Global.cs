@@ -35,6 +35,10 @@ namespace Alea {
         /// Typed device pointer to the array's elements.
         /// </summary>
         internal deviceptr<T> ptr;
+
+        public deviceptr<T> Ptr { get { return ptr; } }
+
+        public int Length { get { return symbol.length; } }
     }
 
     [Serializable]
@@ -46,5 +50,14 @@ namespace Alea {
         /// </summary>
         internal GlobalVariableSymbol symbol;
         internal IntPtr handle;
+    }
+
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    [HostOnly]
+    public class GlobalVariable<T> : GlobalVariable {
+        internal deviceptr<T> ptr;
+
+        public deviceptr<T> Ptr { get { return ptr; } }
     }
 }

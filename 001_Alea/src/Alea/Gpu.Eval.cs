@@ -26,13 +26,13 @@ namespace Alea
 
         public void Synchronize()
         {
-            this.context.Eval(GpuModule.SynchronizeCommand());
+            this.context.Eval(new Licensing.ClosureHelpers.CallIzp());
         }
 
         public IntPtr PrintBufferSize
         {
-            get { return this.context.Eval(GpuModule.GetPrintBufferSizeCommand()); }
-            set { this.context.Eval(GpuModule.SetPrintBufferSizeCommand(value)); }
+            get { return this.context.Eval(new Licensing.ClosureHelpers.NativeIntThunk()); }
+            set { this.context.Eval(new Licensing.ClosureHelpers.SetCudaLimit(value)); }
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Alea
         {
             get
             {
-                var opts = GpuModule.DefaultCompileOptionsCommand();
+                var opts = Compiler.DefaultCompileOptions;
                 return new CompileOptions(opts.ModuleNameValue, opts.AddressSizeValue, context.Device.lazyArch.Value, true,
                     opts.DiagnosticInfoValue, opts.LibDeviceModeValue, opts.LinkageGValue, opts.LinkageGenerateLineInfoValue, opts.LinkageOptValue,
                     opts.LinkageFTZValue, opts.LinkagePrecSqrtValue, opts.LinkagePrecDivValue, opts.LinkageFMAValue, opts.JITMaxRegistersValue, opts.JITCacheModeValue, opts.ExtensionsValue, opts.TargetGPUsValue);

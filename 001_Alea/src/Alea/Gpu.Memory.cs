@@ -36,12 +36,12 @@ namespace Alea
 
         public Stream CreateStream()
         {
-            return GpuModule.createStream(this, true);
+            return new Stream(this, true);
         }
 
         public Event CreateEvent()
         {
-            return GpuModule.createEvent(context);
+            return new Event(context);
         }
 
         // *** LOAD PROGRAM ***
@@ -79,7 +79,7 @@ namespace Alea
             LicenseCore.LicenseEntry[] convManual = new LicenseCore.LicenseEntry[combinedLengthManual];
             for (int i = 0; i < combinedLengthManual; i++)
             {
-                convManual[i] = ClosureHelpers.OfKey(licensesTmp[i]);
+                convManual[i] = ClosureHelpers.GetOrCreateLicense(licensesTmp[i], null);
             }
             var licensesManual = ListModule.OfArray(convManual);
             // Licences are searched only when a requested target GPU matches this device's type;
@@ -102,11 +102,11 @@ namespace Alea
             }
             // Code assuming a newer architecture than this device is rejected before loading, e.g.
             // code for 5.2 on a 3.5 device fails here.
-            if (ptxm.linkOptions.gpuAssumeArch.number > this.Device.lazyArch.Value.number)
+            if (ptxm.linkOptions.targetArch.number > this.Device.lazyArch.Value.number)
             {
                 var fail = ExtraTopLevelOperators.PrintFormatToStringThenFail(
                     new PrintfFormat<FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>, Unit, string, Unit>("PTX JIT attemps to load code compiled for device architecture %A on device architecture %A"));
-                FSharpFunc<DeviceArch, DeviceArch>.InvokeFast(fail, ptxm.linkOptions.gpuAssumeArch, this.Device.lazyArch.Value);
+                FSharpFunc<DeviceArch, DeviceArch>.InvokeFast(fail, ptxm.linkOptions.targetArch, this.Device.lazyArch.Value);
             }
             // The actual module load runs inside the context's Eval, after the licence and
             // architecture checks.
@@ -183,8 +183,8 @@ namespace Alea
         {
             try
             {
-                var functionKey = FunctionKeyModule.fromTypes(kernelMethodInfo, instanceOpt, arguments);
-                var watch = entities.rwSlimLock;
+                var functionKey = Builders.IRCommonInstructionBuilder.CreateFunctionKey(kernelMethodInfo, instanceOpt, arguments);
+                var watch = entities.@lock;
                 watch.EnterWriteLock();
                 try
                 {
@@ -241,7 +241,7 @@ namespace Alea
                 var exnMsg_ = exnMsg.ToString();
                 // The inner exception is attached only when tracing is on; otherwise only the
                 // built message goes out.
-                if (Trace.traceEnabled.contents)
+                if (Settings.Instance.Diagnostics.Trace)
                 {
                     throw new System.Exception(exnMsg_, ex);
                 }
@@ -260,8 +260,8 @@ namespace Alea
         {
             try
             {
-                var functionKey = FunctionKeyModule.fromTypes(kernelMethodInfo, instanceOpt, arguments);
-                var watch = entities.rwSlimLock;
+                var functionKey = Builders.IRCommonInstructionBuilder.CreateFunctionKey(kernelMethodInfo, instanceOpt, arguments);
+                var watch = entities.@lock;
                 watch.EnterUpgradeableReadLock();
                 try
                 {
@@ -313,7 +313,7 @@ namespace Alea
                 // Unlike Load, the report is also written to standard output before it is
                 // rethrown.
                 Console.Out.WriteLine(exnMsg_);
-                if (Trace.traceEnabled.contents)
+                if (Settings.Instance.Diagnostics.Trace)
                 {
                     throw new System.Exception(exnMsg_, ex);
                 }
@@ -338,8 +338,8 @@ namespace Alea
         {
             // The destination's entry-size function, for the given stream, is put on the source
             // before the raw byte copy.
-            FSharpFunc<object, IntPtr> sizeOfEntry = BaseModule.entryOf(streamOpt, dst);
-            src.SetSizeOfEntry(BaseModule.sizeOfEntryOpt(FSharpOption<FSharpFunc<object, IntPtr>>.Some(sizeOfEntry)));
+            FSharpFunc<object, IntPtr> sizeOfEntry = new ClosureHelpers.DeviceBarrierHandle(GlobalImplicitMemoryTracker.Instance, true, false, dst.Context);
+            src.SetMarshalContext(new ToUnmanagedMarshalContext(FSharpOption<FSharpFunc<object, IntPtr>>.Some(sizeOfEntry)));
         }
 
         public static void RawCopy(FSharpOption<Stream> streamOpt, Memory src, IntPtr srcOffset, Memory dst, IntPtr dstOffset, FSharpOption<IntPtr> lengthOpt)
@@ -381,7 +381,7 @@ namespace Alea
             // Copies the shorter of the two lengths, so a longer host array is cut off, e.g. 10
             // host items into an 8-item global array copy 8.
             var length = (src.LongLength < dst.Length)? src.LongLength : dst.Length;
-            Copy<T>(src, IntPtr.Zero, dst.Buffer, dst.Ptr, length);
+            Copy<T>(src, 0L, dst.Gpu, dst.Ptr, length);
         }
 
         public static void Copy<T>(T src, GlobalVariable<T> dst)
@@ -389,7 +389,7 @@ namespace Alea
             // The scalar is wrapped in a one-item array so it goes through the array copy with a
             // length of 1.
             var src_ = new T[] { src };
-            Copy<T>(src_, IntPtr.Zero, dst.Buffer, dst.Ptr, (IntPtr)1);
+            Copy<T>(src_, 0L, dst.Gpu, dst.Ptr, 1L);
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace Alea
         /// </summary>
         public void Copy<T>(T src, GlobalVariableSymbol<T> dst)
         {
-            var watch = this.entities.rwSlimLock;
+            var watch = this.entities.@lock;
             watch.EnterWriteLock();
             try
             {
@@ -412,7 +412,7 @@ namespace Alea
 
         public void Copy<T>(Array src, GlobalArraySymbol<T> dst)
         {
-            var watch = this.entities.rwSlimLock;
+            var watch = this.entities.@lock;
             watch.EnterWriteLock();
             try
             {
@@ -658,17 +658,17 @@ namespace Alea
         public static void Free(Array mem)
         {
             GlobalExplicitMemoryTracker.Release(mem);
-            BaseModule.freeArray(mem);
+            GlobalImplicitMemoryTracker.Free(mem);
         }
 
         public static void FreeAllImplicitMemory(bool waitForGC)
         {
-            ImplicitMemoryTracker.freeAll(waitForGC);
+            GlobalImplicitMemoryTracker.FreeAll(waitForGC);
         }
 
         public static void FreeAllImplicitMemory()
         {
-            ImplicitMemoryTracker.freeAll(true);
+            GlobalImplicitMemoryTracker.FreeAll(true);
         }
 
         /// <summary>
@@ -691,22 +691,22 @@ namespace Alea
                 {
                     if (writeAccess)
                     {
-                        ImplicitMemoryTracker.arrayPtrWorkspace(array, context);
+                        GlobalImplicitMemoryTracker.DeviceReadWriteBarrier(array, context);
                     }
                     else
                     {
-                        ImplicitMemoryTracker.arrayPtrOut(array, context);
+                        GlobalImplicitMemoryTracker.DeviceReadBarrier(array, context);
                     }
                 }
                 else
                 {
                     if (writeAccess)
                     {
-                        ImplicitMemoryTracker.arrayPtrIn(array, context);
+                        GlobalImplicitMemoryTracker.DeviceWriteBarrier(array, context);
                     }
                 }
             }
-            return ImplicitMemoryTracker.getOrCreateArrayMem(array, context);
+            return GlobalImplicitMemoryTracker.GetDeviceMemory(array, context);
         }
 
         public static Memory ArrayGetMemory(Array array)
@@ -795,19 +795,170 @@ namespace Alea
         public static GlobalVariableSymbol<T> DefineConstantVariableSymbol<T>()
         {
             // Constant-space symbols are created with an empty name.
-            return new GlobalVariableSymbol<T>("",Program.AddrSpace.Const);
+            return new GlobalVariableSymbol<T>("", AddressSpace.Constant);
         }
 
         public static GlobalArraySymbol<T> DefineConstantArraySymbol<T>(int length)
         {
-            return new GlobalArraySymbol<T>("", Program.AddrSpace.Const, length);
+            return new GlobalArraySymbol<T>("", AddressSpace.Constant, length);
+        }
+
+        // *** POINTER COPIES ***
+        // A device pointer is copied through a unit-size memory over it on the pointer's GPU; the
+        // length counts elements of T.
+
+        internal static Memory PtrMemory<T>(Gpu gpu, deviceptr<T> ptr)
+        {
+            return new DevicePtrMemory(typeof(T), gpu.context, ptr.Handle);
+        }
+
+        public static void Copy<T>(Gpu srcGpu, deviceptr<T> src, Array dst, long dstOffset, long length)
+        {
+            BaseModule.copyMemory(null, PtrMemory(srcGpu, src), IntPtr.Zero, dst, (IntPtr)dstOffset, FSharpOption<IntPtr>.Some((IntPtr)length));
+        }
+
+        public static void Copy<T>(Array src, long srcOffset, Gpu dstGpu, deviceptr<T> dst, long length)
+        {
+            BaseModule.copyMemory(null, src, (IntPtr)srcOffset, PtrMemory(dstGpu, dst), IntPtr.Zero, FSharpOption<IntPtr>.Some((IntPtr)length));
+        }
+
+        public static void Copy<T>(Gpu srcGpu, deviceptr<T> src, Memory<T> dst, long dstOffset, long length)
+        {
+            BaseModule.copyMemory(null, PtrMemory(srcGpu, src), IntPtr.Zero, dst, (IntPtr)dstOffset, FSharpOption<IntPtr>.Some((IntPtr)length));
+        }
+
+        public static void Copy<T>(Stream stream, Gpu srcGpu, deviceptr<T> src, Gpu dstGpu, deviceptr<T> dst, long length)
+        {
+            BaseModule.copyMemory(FSharpOption<Stream>.Some(stream), PtrMemory(srcGpu, src), IntPtr.Zero, PtrMemory(dstGpu, dst), IntPtr.Zero, FSharpOption<IntPtr>.Some((IntPtr)length));
+        }
+
+        public static void Copy<T>(Stream stream, Array src, long srcOffset, Gpu dstGpu, deviceptr<T> dst, long length)
+        {
+            BaseModule.copyMemory(FSharpOption<Stream>.Some(stream), src, (IntPtr)srcOffset, PtrMemory(dstGpu, dst), IntPtr.Zero, FSharpOption<IntPtr>.Some((IntPtr)length));
+        }
+
+        public static void Copy<T>(Stream stream, Gpu srcGpu, deviceptr<T> src, Array dst, long dstOffset, long length)
+        {
+            BaseModule.copyMemory(FSharpOption<Stream>.Some(stream), PtrMemory(srcGpu, src), IntPtr.Zero, dst, (IntPtr)dstOffset, FSharpOption<IntPtr>.Some((IntPtr)length));
+        }
+
+        public static void Copy<T>(Stream stream, Memory<T> src, long srcOffset, Gpu dstGpu, deviceptr<T> dst, long length)
+        {
+            BaseModule.copyMemory(FSharpOption<Stream>.Some(stream), src, (IntPtr)srcOffset, PtrMemory(dstGpu, dst), IntPtr.Zero, FSharpOption<IntPtr>.Some((IntPtr)length));
+        }
+
+        /// <summary>
+        /// The device pointer of an array, after the barrier its access asks for; the receipt holds
+        /// the pointer while the caller uses it.
+        /// </summary>
+        public Reciept<deviceptr<T>> ArrayGetMemoryPtr<T>(Array array, Access access)
+        {
+            var memory = this.ArrayGetMemory(array, access.IsReadWrite || access.IsReadOnly, access.IsReadWrite || access.IsWriteOnly);
+            return new Reciept<deviceptr<T>>(new deviceptr<T>(memory.Handle));
         }
 
         public static Constructs.IRType GetIRType(Type ty)
         {
             DeviceTypes.checkExceptionCapable<int>();
-            return DeviceTypes.cTypeNames.Lookup(ty, null);
+            return Builders.IRTypeBuilder.Instance.Build(Builders.IRTypeBuilder.Instance.RuntimeContext, ty);
         }
 
+    }
+
+    /// <summary>
+    /// A value handed out for as long as the caller uses it. The access it was taken with is
+    /// already recorded by the memory tracker, so ending the receipt releases nothing more.
+    /// </summary>
+    public sealed class Reciept<T> : IDisposable
+    {
+        internal T value;
+
+        public Reciept(T value)
+        {
+            this.value = value;
+        }
+
+        public T Value { get { return value; } }
+
+        public void Dispose()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Checks a type before its size or alignment is taken: it must have a device form.
+    /// </summary>
+    internal static class DeviceTypes
+    {
+        internal static void checkExceptionCapable<T>()
+        {
+            Builders.IRTypeBuilder.Instance.Build(Builders.IRTypeBuilder.Instance.RuntimeContext, typeof(T));
+        }
+    }
+
+    /// <summary>
+    /// The generic copies. Each side is a Memory or a host array; an array allocated by
+    /// Gpu.Allocate stands for its device memory, any other array is wrapped for the copy only.
+    /// </summary>
+    internal static class BaseModule
+    {
+        internal static Tuple<Memory, bool> MemoryOf(object value)
+        {
+            var memory = value as Memory;
+            if (memory != null) return new Tuple<Memory, bool>(memory, false);
+            var array = (Array)value;
+            var tracked = GlobalExplicitMemoryTracker.TryGetTracked(array);
+            if (tracked != null) return new Tuple<Memory, bool>(tracked.Value.Item1, false);
+            return new Tuple<Memory, bool>(new ManagedArrayMemory(array.GetType().GetElementType(), array), true);
+        }
+
+        internal static void Release(Tuple<Memory, bool> memory)
+        {
+            if (memory.Item2)
+            {
+                memory.Item1.Dispose(true);
+                GC.SuppressFinalize(memory.Item1);
+            }
+        }
+
+        internal static void copyMemory(FSharpOption<Stream> streamOpt, object src, IntPtr srcOffset, object dst, IntPtr dstOffset, FSharpOption<IntPtr> lengthOpt)
+        {
+            var srcMemory = MemoryOf(src);
+            var dstMemory = MemoryOf(dst);
+            try
+            {
+                Memory.Copy(streamOpt, srcMemory.Item1, srcOffset, dstMemory.Item1, dstOffset, lengthOpt);
+            }
+            finally
+            {
+                Release(srcMemory);
+                Release(dstMemory);
+            }
+        }
+
+        internal static void copyMemory<T>(FSharpOption<Stream> streamOpt, Memory<T> src, IntPtr srcOffset, Memory<T> dst, IntPtr dstOffset, FSharpOption<IntPtr> lengthOpt)
+        {
+            Memory.Copy(streamOpt, src, srcOffset, dst, dstOffset, lengthOpt);
+        }
+
+        internal static void copyMemory2D(FSharpOption<Stream> streamOpt, object src, IntPtr srcRow, IntPtr srcCol, object dst, IntPtr dstRow, IntPtr dstCol, FSharpOption<IntPtr> numRowsOpt, FSharpOption<IntPtr> numColsOpt)
+        {
+            var srcMemory = MemoryOf(src);
+            var dstMemory = MemoryOf(dst);
+            try
+            {
+                Memory.Copy2D(streamOpt, srcMemory.Item1, srcRow, srcCol, dstMemory.Item1, dstRow, dstCol, numRowsOpt, numColsOpt);
+            }
+            finally
+            {
+                Release(srcMemory);
+                Release(dstMemory);
+            }
+        }
+
+        internal static void copyMemory2D<T>(FSharpOption<Stream> streamOpt, object src, IntPtr srcRow, IntPtr srcCol, object dst, IntPtr dstRow, IntPtr dstCol, FSharpOption<IntPtr> numRowsOpt, FSharpOption<IntPtr> numColsOpt)
+        {
+            copyMemory2D(streamOpt, src, srcRow, srcCol, dst, dstRow, dstCol, numRowsOpt, numColsOpt);
+        }
     }
 }

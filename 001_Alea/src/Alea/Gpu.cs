@@ -20,6 +20,13 @@ namespace Alea
         internal GpuEntities entities;
         internal ConcurrentDictionary<object, object> programs;
 
+        internal Gpu(int deviceId)
+        {
+            this.context = Context.Get(deviceId);
+            this.entities = new GpuEntities();
+            this.programs = new ConcurrentDictionary<object, object>();
+        }
+
         /// <summary>
         /// Returns the GPU device corresponding to the device ID provided.
         /// </summary>
@@ -53,7 +60,7 @@ namespace Alea
         /// </summary>
         public void ProfilerStart()
         {
-            this.context.Eval(GpuModule.ProfilerStartCommand());
+            this.context.Eval(new Licensing.ClosureHelpers.CallJfx());
         }
 
         /// <summary>
@@ -61,7 +68,7 @@ namespace Alea
         /// </summary>
         public void ProfilerStop()
         {
-            this.context.Eval(GpuModule.ProfilerStopCommand());
+            this.context.Eval(new Licensing.ClosureHelpers.CallJfy());
         }
 
         public override string ToString()

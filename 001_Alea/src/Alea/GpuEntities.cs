@@ -30,6 +30,69 @@ namespace Alea
         internal Dictionary<GlobalVariableSymbol, Array> globalVariableHosts;
         internal Dictionary<GlobalArraySymbol, Array> globalArrayHosts;
 
+        public GpuEntities()
+        {
+            this.@lock = new ReaderWriterLockSlim();
+            this.globalVariables = new Dictionary<GlobalVariableSymbol, List<GlobalVariable>>();
+            this.globalArrays = new Dictionary<GlobalArraySymbol, List<GlobalArray>>();
+            this.kernels = new Dictionary<Constructs.FunctionKey, Kernel>();
+            this.globalVariableHosts = new Dictionary<GlobalVariableSymbol, Array>();
+            this.globalArrayHosts = new Dictionary<GlobalArraySymbol, Array>();
+        }
+
+        /// <summary>
+        /// A host value is copied into every loaded global of the symbol, and kept, so a module
+        /// loaded later gets it too.
+        /// </summary>
+        internal void Copy<T>(FSharpOption<Stream> streamOpt, T value, GlobalVariableSymbol<T> symbol)
+        {
+            var host = new T[] { value };
+            globalVariableHosts[symbol] = host;
+            List<GlobalVariable> loaded;
+            if (globalVariables.TryGetValue(symbol, out loaded))
+                foreach (var variable in loaded) CopyToGlobal(streamOpt, host, variable.context, variable.handle);
+        }
+
+        internal void Copy(FSharpOption<Stream> streamOpt, Array values, GlobalArraySymbol symbol)
+        {
+            globalArrayHosts[symbol] = values;
+            List<GlobalArray> loaded;
+            if (globalArrays.TryGetValue(symbol, out loaded))
+                foreach (var array in loaded) CopyToGlobal(streamOpt, values, array.context, array.handle);
+        }
+
+        internal static void CopyToGlobal(FSharpOption<Stream> streamOpt, Array host, Context context, IntPtr handle)
+        {
+            var device = new DevicePtrMemory(host.GetType().GetElementType(), context, handle);
+            BaseModule.copyMemory(streamOpt, host, IntPtr.Zero, device, IntPtr.Zero, FSharpOption<IntPtr>.Some((IntPtr)host.LongLength));
+        }
+
+        /// <summary>
+        /// The globals of a new module receive the host values already copied to their symbols.
+        /// </summary>
+        internal void Add(GpuModuleEntities moduleEntities)
+        {
+            Array host;
+            foreach (var kv in moduleEntities.globalVariables)
+                if (globalVariableHosts.TryGetValue(kv.Key, out host)) CopyToGlobal(null, host, kv.Value.context, kv.Value.handle);
+            foreach (var kv in moduleEntities.globalArrays)
+                if (globalArrayHosts.TryGetValue(kv.Key, out host)) CopyToGlobal(null, host, kv.Value.context, kv.Value.handle);
+        }
+
+        internal void MergeGlobals(GpuModuleEntities moduleEntities)
+        {
+            foreach (var kv in moduleEntities.globalVariables)
+            {
+                if (!globalVariables.ContainsKey(kv.Key)) globalVariables.Add(kv.Key, new List<GlobalVariable>());
+                globalVariables[kv.Key].Add(kv.Value);
+            }
+            foreach (var kv in moduleEntities.globalArrays)
+            {
+                if (!globalArrays.ContainsKey(kv.Key)) globalArrays.Add(kv.Key, new List<GlobalArray>());
+                globalArrays[kv.Key].Add(kv.Value);
+            }
+        }
+
         /// <summary>
         /// Returns null, which F# reads as None, when no kernel is registered under the key.
         /// </summary>

@@ -7,6 +7,27 @@ using Microsoft.FSharp.Core;
 namespace Alea
 {
     /// <summary>
+    /// Options for the driver's JIT when a PTX module is loaded: a register limit and a cache
+    /// mode, each optional.
+    /// </summary>
+    [Serializable]
+    public sealed class JITOptions
+    {
+        internal FSharpOption<int> maxRegisters;
+        internal FSharpOption<JITCacheMode> cacheMode;
+
+        public JITOptions(FSharpOption<int> maxRegisters, FSharpOption<JITCacheMode> cacheMode)
+        {
+            this.maxRegisters = maxRegisters;
+            this.cacheMode = cacheMode;
+        }
+
+        public FSharpOption<int> MaxRegisters { get { return maxRegisters; } }
+
+        public FSharpOption<JITCacheMode> CacheMode { get { return cacheMode; } }
+    }
+
+    /// <summary>
     /// Entry points for building deferred GPU module templates; nothing is compiled until the
     /// template runs.
     /// </summary>
@@ -14,6 +35,11 @@ namespace Alea
     [HostOnly]
     public static class GpuModule
     {
+        public static JITOptions makeJITOptions(FSharpOption<int> maxRegisters, FSharpOption<JITCacheMode> cacheMode)
+        {
+            return new JITOptions(maxRegisters, cacheMode);
+        }
+
         /// <summary>
         /// Create a template computation to use GPU.
         /// </summary>

@@ -86,6 +86,14 @@ namespace Alea
         internal Dictionary<GlobalArraySymbol, GlobalArray> globalArrays;
         internal Dictionary<Constructs.FunctionKey, Kernel> kernels;
 
+        public GpuModuleEntities(string description)
+        {
+            this.description = description;
+            this.globalVariables = new Dictionary<GlobalVariableSymbol, GlobalVariable>();
+            this.globalArrays = new Dictionary<GlobalArraySymbol, GlobalArray>();
+            this.kernels = new Dictionary<Constructs.FunctionKey, Kernel>();
+        }
+
         /// <summary>
         /// Resolves every stored symbol against one compiled program and keeps the original keys,
         /// so callers look up entities by the same symbols they looked up symbols by.

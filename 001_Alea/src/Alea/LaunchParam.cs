@@ -15,6 +15,28 @@ namespace Alea
         internal int blockSizeLimit;
         internal dim3 blockDim;
 
+        public LaunchParam(dim3 gridDim, dim3 blockDim, FSharpFunc<dim3, int> blockSizeToSMemSize, FSharpOption<Stream> stream, int blockSizeLimit)
+        {
+            this.gridDim = gridDim;
+            this.blockDim = blockDim;
+            this.blockSizeToSMemSize = blockSizeToSMemSize;
+            this.stream = stream;
+            this.blockSizeLimit = blockSizeLimit;
+        }
+
+        /// <summary>
+        /// Fixed grid and block on the default stream, with the default shared memory size.
+        /// </summary>
+        public LaunchParam(dim3 gridDim, dim3 blockDim)
+            : this(gridDim, blockDim, new Licensing.ClosureHelpers.DefaultSharedMemoryFunc(), null, 0)
+        {
+        }
+
+        public LaunchParam(int gridDim, int blockDim)
+            : this(new dim3(gridDim), new dim3(blockDim), new Licensing.ClosureHelpers.ZeroSharedMemory(), null, 0)
+        {
+        }
+
         public dim3 GridDim
         {
             get { return gridDim; }

@@ -43,8 +43,8 @@ namespace Alea
             // queueing.
             switch (PlatformUtil.Instance.operatingSystem.Tag)
             {
-                case OperatingSystem.Tags.MacOS:
-                case OperatingSystem.Tags.Linux:
+                case 1:
+                case 2:
                     {
                         return BuildModule(irms, options);
                     }

@@ -26,6 +26,7 @@ namespace Alea
             {
                 // With a default of true, the version check runs unless a configuration file turns
                 // it off explicitly.
+                get { return (bool)this[StringPool.ReadString(121817)]; }
                 set { this[StringPool.ReadString(121817)] = value; }
             }
 
@@ -38,6 +39,7 @@ namespace Alea
             [ConfigurationProperty("trace", IsRequired = false, DefaultValue = false)]
             public bool Trace
             {
+                get { return (bool)this[StringPool.ReadString(121850)]; }
                 set { this[StringPool.ReadString(121850)] = value; }
             }
 
@@ -50,6 +52,7 @@ namespace Alea
             [ConfigurationProperty("innerException", IsRequired = false, DefaultValue = false)]
             public bool InnerException
             {
+                get { return (bool)this[StringPool.ReadString(121861)]; }
                 set { this[StringPool.ReadString(121861)] = value; }
             }
 
@@ -62,6 +65,7 @@ namespace Alea
             [ConfigurationProperty("dumpIR", IsRequired = false, DefaultValue = false)]
             public bool DumpIR
             {
+                get { return (bool)this[StringPool.ReadString(121890)]; }
                 set { this[StringPool.ReadString(121890)] = value; }
             }
 
@@ -73,6 +77,7 @@ namespace Alea
             [ConfigurationProperty("dumpPTX", IsRequired = false, DefaultValue = false)]
             public bool DumpPTX
             {
+                get { return (bool)this[StringPool.ReadString(121903)]; }
                 set { this[StringPool.ReadString(121903)] = value; }
             }
 
@@ -84,6 +89,7 @@ namespace Alea
             [ConfigurationProperty("dumpError", IsRequired = false, DefaultValue = false)]
             public bool DumpError
             {
+                get { return (bool)this[StringPool.ReadString(121918)]; }
                 set { this[StringPool.ReadString(121918)] = value; }
             }
 
@@ -95,6 +101,7 @@ namespace Alea
             [ConfigurationProperty("saveIR", IsRequired = false, DefaultValue = false)]
             public bool SaveIR
             {
+                get { return (bool)this[StringPool.ReadString(121937)]; }
                 set { this[StringPool.ReadString(121937)] = value; }
             }
 
@@ -106,6 +113,7 @@ namespace Alea
             [ConfigurationProperty("savePTX", IsRequired = false, DefaultValue = false)]
             public bool SavePTX
             {
+                get { return (bool)this[StringPool.ReadString(121950)]; }
                 set { this[StringPool.ReadString(121950)] = value; }
             }
         }
@@ -125,6 +133,7 @@ namespace Alea
             [ConfigurationProperty("path", IsRequired = false, DefaultValue = "@base")]
             public string Path
             {
+                get { return (string)this[StringPool.ReadString(121965)]; }
                 set { this[StringPool.ReadString(121965)] = value; }
             }
 
@@ -137,6 +146,7 @@ namespace Alea
             [ConfigurationProperty("assemblyPath", IsRequired = false, DefaultValue = "@base")]
             public string AssemblyPath
             {
+                get { return (string)this[StringPool.ReadString(121994)]; }
                 set { this[StringPool.ReadString(121994)] = value; }
             }
         }
@@ -231,6 +241,7 @@ namespace Alea
             {
                 // The level is held as free text with no validation here, and a misspelled value
                 // is accepted when the configuration is read.
+                get { return (string)this[StringPool.ReadString(122065)]; }
                 set { this[StringPool.ReadString(122065)] = value; }
             }
 
@@ -243,6 +254,7 @@ namespace Alea
             [ConfigurationProperty("issueVisualProfiler", IsRequired = false, DefaultValue = true)]
             public bool IssueVisualProfiler
             {
+                get { return (bool)this[StringPool.ReadString(122076)]; }
                 set { this[StringPool.ReadString(122076)] = value; }
             }
         }
@@ -265,7 +277,16 @@ namespace Alea
                 // Unlike the other setters in these elements, the value passes through FixPath
                 // before it is stored, so reading the property back may return something other
                 // than what was assigned.
+                get { return (string)this[StringPool.ReadString(121965)]; }
                 set { this[StringPool.ReadString(121965)] = FixPath(value); }
+            }
+
+            /// <summary>
+            /// Either slash is taken as the separator of the running system.
+            /// </summary>
+            internal static string FixPath(string path)
+            {
+                return path == null ? null : path.Replace('\\', System.IO.Path.DirectorySeparatorChar).Replace('/', System.IO.Path.DirectorySeparatorChar);
             }
 
             /// <summary>
@@ -279,6 +300,7 @@ namespace Alea
             {
                 // Kept as a string with an empty default, so an unset version cannot be told apart
                 // from one deliberately left blank.
+                get { return (string)this[StringPool.ReadString(1441)]; }
                 set { this[StringPool.ReadString(1441)] = value; }
             }
         }
@@ -302,6 +324,7 @@ namespace Alea
                 // No DefaultValue is declared, so an unset repository path reads back as the
                 // configuration system's default for a string property rather than as an empty
                 // string.
+                get { return (string)this[StringPool.ReadString(122115)]; }
                 set { this[StringPool.ReadString(122115)] = value; }
             }
 
@@ -314,6 +337,7 @@ namespace Alea
             [ConfigurationProperty("serverProxy", IsRequired = false)]
             public string ServerProxy
             {
+                get { return (string)this[StringPool.ReadString(122144)]; }
                 set { this[StringPool.ReadString(122144)] = value; }
             }
         }
@@ -334,6 +358,7 @@ namespace Alea
             public string Name
             {
                 // "none" is the default, so monitoring is off unless a name is given.
+                get { return (string)this[StringPool.ReadString(122167)]; }
                 set { this[StringPool.ReadString(122167)] = value; }
             }
 
@@ -346,6 +371,7 @@ namespace Alea
             [ConfigurationProperty("parameters", IsRequired = false, DefaultValue = "")]
             public string Parameters
             {
+                get { return (string)this[StringPool.ReadString(122176)]; }
                 set { this[StringPool.ReadString(122176)] = value; }
             }
         }
@@ -365,6 +391,7 @@ namespace Alea
             [ConfigurationProperty("allowNonBlittableMemoryTransfer", IsRequired = false, DefaultValue = false)]
             public bool AllowNonBlittableMemoryTransfer
             {
+                get { return (bool)this[StringPool.ReadString(122197)]; }
                 set { this[StringPool.ReadString(122197)] = value; }
             }
 
@@ -379,6 +406,7 @@ namespace Alea
             {
                 // Unlike the other memory switch, this one defaults to true and must be disabled
                 // explicitly.
+                get { return (bool)this[StringPool.ReadString(122260)]; }
                 set { this[StringPool.ReadString(122260)] = value; }
             }
         }
