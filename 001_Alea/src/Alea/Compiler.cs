@@ -82,12 +82,22 @@ namespace Alea
         }
 
         /// <summary>
-        /// Both caches are wrapped in Some as given, so a null argument reaches compile as
-        /// Some(null) rather than as None.
+        /// A null cache is None, so the template is built; given bitcode is used as it is.
         /// </summary>
         public static CompileResult<T> Compile<T>(Template<T> template, CompileOptions options, byte[] bitcodeCache, ModuleInfo moduleInfoCache)
         {
-            return Compiler.compile(template, options, FSharpOption<byte[]>.Some(bitcodeCache), FSharpOption<ModuleInfo>.Some(moduleInfoCache));
+            return Compiler.compile(template, options, bitcodeCache == null ? null : FSharpOption<byte[]>.Some(bitcodeCache), moduleInfoCache == null ? null : FSharpOption<ModuleInfo>.Some(moduleInfoCache));
+        }
+
+        /// <summary>
+        /// Builds the template in a fresh module context; a build error becomes a failed result.
+        /// </summary>
+        internal static CompileResult<T> compile<T>(Template<T> template, CompileOptions options, FSharpOption<byte[]> bitcodeCache, FSharpOption<ModuleInfo> moduleInfoCache)
+        {
+            using (var context = new IRModuleBuildingContext(options, bitcodeCache, moduleInfoCache, false))
+            {
+                return ModuleBuilderHelpers.CompileTemplateWithFallback(template, bitcodeCache, context, null);
+            }
         }
 
         #endregion
@@ -167,7 +177,42 @@ namespace Alea
 
         public static LinkResult<T> Link<T>(IRModule<T> irm, FSharpList<IRModule> libraries, LinkOptions options, byte[] bitcodeCache)
         {
-            return Compiler.link(irm, libraries, options, FSharpOption<byte[]>.Some(bitcodeCache));
+            return Compiler.link(irm, libraries, options, bitcodeCache == null ? null : FSharpOption<byte[]>.Some(bitcodeCache));
+        }
+
+        /// <summary>
+        /// Links the module with its libraries into PTX, unless linked PTX is given as the cache.
+        /// A failing link, or an exception on the way, becomes a failed result.
+        /// </summary>
+        internal static LinkResult<T> link<T>(IRModule<T> irm, FSharpList<IRModule> libraries, LinkOptions options, FSharpOption<byte[]> bitcodeCache)
+        {
+            try
+            {
+                byte[] ptx;
+                string log;
+                if (bitcodeCache != null)
+                {
+                    ptx = bitcodeCache.Value;
+                    log = "";
+                }
+                else
+                {
+                    var built = PTXModuleBuilder.Instance.Build(FSharpList<IRModule>.Cons(irm, libraries), options);
+                    var failed = built as PTXModuleBuildingResult.Fail;
+                    if (failed != null) return LinkResult<T>.NewFailure(failed.item);
+                    var success = (PTXModuleBuildingResult.Success)built;
+                    ptx = success.item1;
+                    log = success.item2;
+                }
+                var ptxm = new PTXModule<T>(irm, options, ptx);
+                Events.Instance.RaisePTXCode(ptx);
+                if (Settings.Instance.Diagnostics.DumpPTX) ptxm.Dump();
+                return LinkResult<T>.NewSuccess(ptxm, log);
+            }
+            catch (Exception exn)
+            {
+                return LinkResult<T>.NewFailure(LinkError.NewException(exn));
+            }
         }
 
         #endregion

@@ -17,6 +17,19 @@ namespace Alea
 
 		internal AddressSpace addressSpace;
 
+		public GlobalArraySymbol(string name, AddressSpace addressSpace, System.Type elementType, int length)
+		{
+			this.name = name;
+			base.addressSpace = addressSpace;
+			this.addressSpace = addressSpace;
+			this.elementType = elementType;
+			this.length = length;
+		}
+
+		public System.Type ElementType { get { return elementType; } }
+
+		public int Length { get { return length; } }
+
 		/// <summary>
 		/// Declares a fixed-length array in shared or local memory with no initializer and returns
 		/// its generated name; other address spaces throw.

@@ -7,6 +7,10 @@ namespace Alea
   public class 
     GlobalArraySymbol<T> : GlobalArraySymbol
   {
+		public GlobalArraySymbol(string name, AddressSpace addressSpace, int length) : base(name, addressSpace, typeof(T), length)
+		{
+		}
+
 		/// <summary>
 		/// Host calls always throw; only the compiled device code gives these members meaning.
 		/// </summary>

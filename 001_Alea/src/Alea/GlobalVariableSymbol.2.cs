@@ -6,6 +6,10 @@ namespace Alea
   [System.Serializable]
   public class GlobalVariableSymbol<T> : GlobalVariableSymbol
   {
+		public GlobalVariableSymbol(string name, AddressSpace addressSpace) : base(name, addressSpace, typeof(T))
+		{
+		}
+
 		/// <summary>
 		/// These members are placeholders for device code; called on the host they always throw,
 		/// naming the symbol.

@@ -15,6 +15,16 @@ namespace Alea
 
 		internal AddressSpace addressSpace;
 
+		public GlobalVariableSymbol(string name, AddressSpace addressSpace, System.Type valueType)
+		{
+			this.name = name;
+			base.addressSpace = addressSpace;
+			this.addressSpace = addressSpace;
+			this.valueType = valueType;
+		}
+
+		public System.Type ValueType { get { return valueType; } }
+
 		/// <summary>
 		/// Declares and defines a module-level variable in shared or local memory and returns its
 		/// generated name; any other address space throws.

@@ -19,6 +19,21 @@ namespace Alea
     internal int initState;
 
     /// <summary>
+    /// The launch function takes the launch parameters and gives the kernel's curried function,
+    /// which launches once all the arguments are given.
+    /// </summary>
+    internal Kernel(Program program, KernelSymbol<T> symbol) : base(program, symbol)
+    {
+      this.symbol = symbol;
+      var self = new FSharpRef<Kernel<T>>(this);
+      var split = this.SplitLambdaArguments();
+      var lp = new FSharpVar("lp", typeof(LaunchParam), null);
+      var body = ClosureHelpers.RebuildLambdaQuotation(split.Item2, FSharpExpr.Cast<LaunchParam>(FSharpExpr.Var(lp)), new ClosureHelpers.TypedKernelLauncher<T>(self), split.Item1);
+      this.launch = Microsoft.FSharp.Linq.QuotationEvaluator.Compile(FSharpExpr.Cast<FSharpFunc<LaunchParam, T>>(FSharpExpr.Lambda(lp, body))).Invoke(null);
+      this.initState = 1;
+    }
+
+    /// <summary>
     /// Launch function
     /// </summary>
     public FSharpFunc<LaunchParam, T> Launch
@@ -75,6 +90,14 @@ namespace Alea
       FSharpExpr i = ClosureHelpers.ComposeExprList(h);
 
       return new Tuple<FSharpList<FSharpVar>, FSharpExpr<FSharpList<object>>>(g, FSharpExpr.Cast<FSharpList<object>>(i));
+    }
+  }
+
+  public static class ProgramExtensions
+  {
+    public static Kernel<T> Apply<T>(Program program, KernelSymbol<T> symbol)
+    {
+      return new Kernel<T>(program, symbol);
     }
   }
 }

@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Control;
 
 namespace Alea
 {
@@ -41,6 +42,33 @@ namespace Alea
         internal Lazy<int> lazy_NumRegs;
         internal Lazy<int> lazy_PTXVersion;
         internal Lazy<int> lazy_BinaryVersion;
+
+        /// <summary>
+        /// A kernel of a loaded program: its handle, and one parameter buffer laid out by the
+        /// symbol, with the pointer array the launch passes to the driver.
+        /// </summary>
+        internal Kernel(Program program, KernelSymbol symbol)
+        {
+            this.program = program;
+            base.context = program.context;
+            this.context = program.context;
+            this.symbol = symbol;
+            this.handle = program.GetSymbolHandle(symbol);
+            this.numParams = symbol.numParams;
+            this.irParamTypes = symbol.irParamTypes;
+            this.paramBufferSlotSize = symbol.paramBufferSlotSize;
+            this.paramPointerBufferOffset = symbol.paramPointerBufferOffset;
+            this.paramBuffer = Marshal.AllocHGlobal(symbol.paramBufferSize);
+            FillParamPointers(this.paramBuffer);
+            unsafe { this.paramPointerBuffer = (nint)GetParamPointerBuffer(this.paramBuffer); }
+            this.lazy_MaxThreadsPerBlock = LazyExtensions.Create<int>(new Licensing.ClosureHelpers.KernelAttributeReaderOne(this));
+            this.lazy_SharedSizeBytes = LazyExtensions.Create<int>(new Licensing.ClosureHelpers.KernelAttributeReaderTwo(this));
+            this.lazy_ConstSizeBytes = LazyExtensions.Create<int>(new Licensing.ClosureHelpers.KernelAttributeReaderThree(this));
+            this.lazy_LocalSizeBytes = LazyExtensions.Create<int>(new Licensing.ClosureHelpers.KernelAttributeReaderFour(this));
+            this.lazy_NumRegs = LazyExtensions.Create<int>(new Licensing.ClosureHelpers.KernelAttributeReaderFive(this));
+            this.lazy_PTXVersion = LazyExtensions.Create<int>(new Licensing.ClosureHelpers.KernelAttributeReaderSix(this));
+            this.lazy_BinaryVersion = LazyExtensions.Create<int>(new Licensing.ClosureHelpers.KernelAttributeReaderSeven(this));
+        }
 
         public nint Handle
         {
@@ -322,6 +350,25 @@ namespace Alea
         internal Tuple<nint, nint> GetGlobalAddresses(GlobalSymbol symbol)
         {
             return context.Eval<Tuple<nint, nint>>(new Licensing.ClosureHelpers.GlobalSymbolLookup(this, symbol));
+        }
+
+        /// <summary>
+        /// The entities of this program that the symbols name: kernels, and globals at their
+        /// device addresses.
+        /// </summary>
+        internal Kernel ApplyUntyped(KernelSymbol symbol)
+        {
+            return new Kernel(this, symbol);
+        }
+
+        internal GlobalVariable ApplyUntyped(GlobalVariableSymbol symbol)
+        {
+            return new GlobalVariable { symbol = symbol, handle = GetGlobalAddresses(symbol).Item1, program = this, context = context };
+        }
+
+        internal GlobalArray ApplyUntyped(GlobalArraySymbol symbol)
+        {
+            return new GlobalArray { symbol = symbol, handle = GetGlobalAddresses(symbol).Item1, program = this, context = context };
         }
     }
 

@@ -27,6 +27,11 @@ namespace Alea
             this.libDeviceFlag = libDeviceFlag;
         }
 
+        internal bool gps
+        {
+            get { return this.libDeviceFlag; }
+        }
+
         [CompilationMapping(SourceConstructFlags.Field, 0)]
         public bool LibDeviceFlag
         {

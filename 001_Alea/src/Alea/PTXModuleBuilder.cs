@@ -2,6 +2,8 @@ namespace Alea
 {
     using System;
     using System.Collections.Generic;
+    using System.Runtime.InteropServices;
+    using System.Text;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Control;
     using Microsoft.FSharp.Collections;
@@ -53,6 +55,106 @@ namespace Alea
             // one at a time in arrival order and the caller blocks until the reply arrives; the
             // null argument means no timeout is set.
             return agent.Value.PostAndReply<PTXModuleBuildingResult>(new ModuleBuilderHelpers.MakeRequestTuple(irms, options), null);
+        }
+
+        /// <summary>
+        /// Adds one module's bitcode to an NVVM program; the bytes stay pinned for the call.
+        /// </summary>
+        internal void c2cf8986711a4f66cbc9ffe2a50f303c4(IntPtr program, byte[] bitcode, Unit unit)
+        {
+            var pin = GCHandle.Alloc(bitcode, GCHandleType.Pinned);
+            try
+            {
+                NVVMInterop.nvvmSafeCall(NVVMInterop.AttachSource.Value.Invoke(program, pin.AddrOfPinnedObject(), (IntPtr)bitcode.Length, null));
+            }
+            finally
+            {
+                pin.Free();
+            }
+        }
+
+        /// <summary>
+        /// Links the modules with NVVM: libdevice first when a module calls into it, then every
+        /// module, then the program is verified and compiled with the link options. A failed
+        /// compile gives Fail with the program log; otherwise the PTX bytes and the log.
+        /// </summary>
+        internal PTXModuleBuildingResult BuildModule(FSharpList<IRModule> irms, LinkOptions options)
+        {
+            IntPtr programRef = Marshal.AllocHGlobal(IntPtr.Size);
+            try
+            {
+                NVVMInterop.nvvmSafeCall(NVVMInterop.CreateHandle.Value.Invoke(programRef));
+                IntPtr program = Marshal.ReadIntPtr(programRef);
+                try
+                {
+                    if (ListModule.Exists(new ModuleBuilderHelpers.FilterGpsModules(), irms))
+                        this.c2cf8986711a4f66cbc9ffe2a50f303c4(program, GetLibDevice(options.targetArch), null);
+                    ListModule.Iterate(new ModuleBuilderHelpers.LoadBitcodeIntoProgram(this, program), irms);
+                    SetNvvmOption(program);
+                    string[] optionStrings = options.OptionStrings;
+                    IntPtr[] optionPtrs = new IntPtr[optionStrings.Length];
+                    for (int i = 0; i < optionStrings.Length; i++) optionPtrs[i] = Marshal.StringToHGlobalAnsi(optionStrings[i]);
+                    var optionsPin = GCHandle.Alloc(optionPtrs, GCHandleType.Pinned);
+                    NVVMInterop.__nvvmResult__ result;
+                    try
+                    {
+                        result = NVVMInterop.RunWithOptions.Value.Invoke(program, optionStrings.Length, optionsPin.AddrOfPinnedObject());
+                    }
+                    finally
+                    {
+                        optionsPin.Free();
+                        foreach (var ptr in optionPtrs) Marshal.FreeHGlobal(ptr);
+                    }
+                    string log = ReadLog(program);
+                    if (result != NVVMInterop.__nvvmResult__.NVVM_SUCCESS)
+                        return PTXModuleBuildingResult.NewFail(LinkError.NewError(result, log, string.Join(" ", optionStrings)));
+                    IntPtr sizeRef = Marshal.AllocHGlobal(IntPtr.Size);
+                    byte[] ptx;
+                    try
+                    {
+                        NVVMInterop.nvvmSafeCall(NVVMInterop.ReadSize.Value.Invoke(program, sizeRef));
+                        ptx = new byte[(long)Marshal.ReadIntPtr(sizeRef)];
+                    }
+                    finally
+                    {
+                        Marshal.FreeHGlobal(sizeRef);
+                    }
+                    var ptxPin = GCHandle.Alloc(ptx, GCHandleType.Pinned);
+                    try
+                    {
+                        NVVMInterop.nvvmSafeCall(NVVMInterop.ReadBuffer.Value.Invoke(program, ptxPin.AddrOfPinnedObject()));
+                    }
+                    finally
+                    {
+                        ptxPin.Free();
+                    }
+                    return PTXModuleBuildingResult.NewSuccess(ptx, log);
+                }
+                finally
+                {
+                    NVVMInterop.ReleaseHandle.Value.Invoke(programRef);
+                }
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(programRef);
+            }
+        }
+
+        internal static string ReadLog(IntPtr program)
+        {
+            IntPtr sizeRef = Marshal.AllocHGlobal(IntPtr.Size);
+            try
+            {
+                NVVMInterop.nvvmSafeCall(NVVMInterop.ReadLength.Value.Invoke(program, sizeRef));
+                var log = new StringBuilder((int)(long)Marshal.ReadIntPtr(sizeRef));
+                NVVMInterop.nvvmSafeCall(NVVMInterop.ReadLog.Value.Invoke(program, log));
+                return log.ToString();
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(sizeRef);
+            }
         }
 
         /// <summary>

@@ -130,6 +130,13 @@ namespace Alea
 
     internal byte[] bitcode;
 
+    public IRModule(ModuleInfo moduleInfo, CompileOptions compileOptions, byte[] bitcode)
+    {
+      this.moduleInfo = moduleInfo;
+      this.compileOptions = compileOptions;
+      this.bitcode = bitcode;
+    }
+
     internal CompilerInfo CompilerInfo => this.compilerInfo;
 
     public ModuleInfo ModuleInfo => this.moduleInfo;
@@ -157,6 +164,11 @@ namespace Alea
   {
     internal T entry;
 
+    public IRModule(ModuleInfo moduleInfo, CompileOptions compileOptions, byte[] bitcode, T entry) : base(moduleInfo, compileOptions, bitcode)
+    {
+      this.entry = entry;
+    }
+
     public T Entry
     {
       get { return this.entry; }
@@ -183,6 +195,18 @@ namespace Alea
 
     internal byte[] bitcode;
 
+    /// <summary>
+    /// The module keeps what the IR module was compiled with, and the PTX bytes linked from it.
+    /// </summary>
+    public PTXModule(IRModule irm, LinkOptions linkOptions, byte[] bitcode)
+    {
+      this.moduleInfo = irm.moduleInfo;
+      this.linkOptions = linkOptions;
+      this.compilerInfo = irm.compilerInfo;
+      this.compileOptions = irm.compileOptions;
+      this.bitcode = bitcode;
+    }
+
     internal CompilerInfo CompilerInfo => this.compilerInfo;
 
     public ModuleInfo ModuleInfo => this.moduleInfo;
@@ -208,6 +232,11 @@ namespace Alea
   public class PTXModule<T> : PTXModule
   {
     internal T entry;
+
+    public PTXModule(IRModule<T> irm, LinkOptions linkOptions, byte[] bitcode) : base(irm, linkOptions, bitcode)
+    {
+      this.entry = irm.entry;
+    }
 
     public T Entry
     {

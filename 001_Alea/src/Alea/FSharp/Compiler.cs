@@ -39,7 +39,7 @@ namespace Alea.FSharp
         {
             // Passing null for the last two arguments leaves those compile options to the compiler
             // defaults.
-            CompileResult<T> result = Alea.Compiler.CompileWithOptions<T>(template, options, null, null);
+            CompileResult<T> result = Alea.Compiler.Compile<T>(template, options, null, null);
             if (result.IsSuccess)
             {
                 return result.IRModule;

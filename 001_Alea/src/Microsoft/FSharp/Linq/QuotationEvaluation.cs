@@ -15,6 +15,55 @@ namespace Microsoft.FSharp.Linq
     internal static partial class QuotationEvaluation
     {
         /// <summary>
+        /// Hidden values (DESIGN.md): the call patterns of the operators the evaluator recognises,
+        /// built from stored quotations. They are not rebuilt here, so each stays unset; the
+        /// evaluation below hands the quotation to FSharp.Core's own converter.
+        /// </summary>
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern01;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern02;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern03;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern04;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern05;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern06;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern07;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern08;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern09;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern10;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern11;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern12;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern13;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern14;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern15;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern16;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern17;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern18;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern19;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern20;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern21;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern22;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern23;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern24;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern25;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern26;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern27;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern28;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern29;
+        internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> QuotationPattern30;
+
+        /// <summary>
+        /// The quotation is converted and run each time the returned function is invoked.
+        /// </summary>
+        internal static FSharpFunc<Unit, T> Compile<T>(FSharpExpr<T> e)
+        {
+            return FSharpFunc<Unit, T>.FromConverter(_ => (T)LeafExpressionConverter.EvaluateQuotation(e));
+        }
+
+        internal static System.Linq.Expressions.Expression ConvertToLinqExpression(FSharpExpr e)
+        {
+            return LeafExpressionConverter.QuotationToExpression(e);
+        }
+
+        /// <summary>
         /// Wraps the static QuotationPattern01 in an F# function value, so it can be passed
         /// wherever an FSharpFunc from expression to match result is expected. Marked Serializable
         /// to stay usable inside serialized object graphs.
@@ -500,6 +549,11 @@ namespace Microsoft.FSharp.Linq
             /// </summary>
             internal QuotationMatcher30()
             {
+            }
+
+            override public FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>> Invoke(FSharpExpr arg10)
+            {
+                return QuotationEvaluation.QuotationPattern30.Invoke(arg10);
             }
         }
     }
