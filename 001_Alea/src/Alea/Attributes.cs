@@ -176,6 +176,15 @@ namespace Alea
         internal object[] kernelParams;
         internal Kernel kernel;
 
+        /// <summary>
+        /// The parameters are given in launch order, an instance kernel's instance first.
+        /// </summary>
+        public KernelLauncher(Kernel kernel, bool deviceApply, object[] kernelParams)
+        {
+            this.kernel = kernel;
+            this.kernelParams = kernelParams;
+        }
+
         public Kernel Kernel { get { return kernel; } }
 
         /// <summary>

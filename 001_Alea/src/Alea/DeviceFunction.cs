@@ -10,7 +10,7 @@ namespace Alea
     [Microsoft.FSharp.Core.SealedAttribute()]
     [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
     [Microsoft.FSharp.Core.AbstractClassAttribute()]
-    public static class DeviceFunction
+    public static partial class DeviceFunction
     {
         /// <summary>
         /// There is one overload per array rank, from 1 to 3. Each overload uses its own generic
@@ -18,7 +18,7 @@ namespace Alea
         /// common format.
         /// </summary>
         [Microsoft.FSharp.Core.ReflectedDefinitionAttribute()]
-        public static Alea.deviceptr<T> AddressOfArray<T>(T[] array)
+        public static Alea.deviceptr<T> AddressOfArray<T>(this T[] array)
         {
             // Every host body here has the same shape. PrintFormatToStringThen fills the format at
             // pooled entry 6583 with a second pooled string, then hands the resulting text to the
@@ -29,12 +29,12 @@ namespace Alea
             return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Alea.deviceptr<T>, Microsoft.FSharp.Core.FSharpFunc<System.String, Alea.deviceptr<T>>>((Microsoft.FSharp.Core.FSharpFunc<string, Alea.deviceptr<T>>)new Licensing.ConversionBuilderLookup.StringToDevicePtr1<T>(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Alea.deviceptr<T>>, Microsoft.FSharp.Core.Unit, string, Alea.deviceptr<T>, string>(Licensing.StringPool.ReadString(6583))).Invoke(Licensing.StringPool.ReadString(10147));
         }
         [Microsoft.FSharp.Core.ReflectedDefinitionAttribute()]
-        public static Alea.deviceptr<T> AddressOfArray<T>(T[,] array)
+        public static Alea.deviceptr<T> AddressOfArray<T>(this T[,] array)
         {
             return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Alea.deviceptr<T>, Microsoft.FSharp.Core.FSharpFunc<System.String, Alea.deviceptr<T>>>((Microsoft.FSharp.Core.FSharpFunc<string, Alea.deviceptr<T>>)new Licensing.ConversionBuilderLookup.StringToDevicePtr2<T>(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Alea.deviceptr<T>>, Microsoft.FSharp.Core.Unit, string, Alea.deviceptr<T>, string>(Licensing.StringPool.ReadString(6583))).Invoke(Licensing.StringPool.ReadString(10184));
         }
         [Microsoft.FSharp.Core.ReflectedDefinitionAttribute()]
-        public static Alea.deviceptr<T> AddressOfArray<T>(T[,,] array)
+        public static Alea.deviceptr<T> AddressOfArray<T>(this T[,,] array)
         {
             return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Alea.deviceptr<T>, Microsoft.FSharp.Core.FSharpFunc<System.String, Alea.deviceptr<T>>>((Microsoft.FSharp.Core.FSharpFunc<string, Alea.deviceptr<T>>)new Licensing.ConversionBuilderLookup.StringToDevicePtr3<T>(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Alea.deviceptr<T>>, Microsoft.FSharp.Core.Unit, string, Alea.deviceptr<T>, string>(Licensing.StringPool.ReadString(6583))).Invoke(Licensing.StringPool.ReadString(10225));
         }

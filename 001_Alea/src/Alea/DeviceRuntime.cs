@@ -117,4 +117,112 @@ namespace Alea
             throw new Exception("");
         }
     }
+
+    /// <summary>
+    /// Thread and block indices of a one-dimensional launch, the minimum and maximum, and a
+    /// shuffle within lanes of a given width, for kernels written in C#.
+    /// </summary>
+    public static partial class DeviceFunction
+    {
+        public static int LinearTid1
+        {
+            get { return threadIdx.x; }
+        }
+
+        public static int LinearBid1
+        {
+            get { return blockIdx.x; }
+        }
+
+        public static int Min(int x, int y) { return x < y ? x : y; }
+
+        public static float Min(float x, float y) { return x < y ? x : y; }
+
+        public static double Min(double x, double y) { return x < y ? x : y; }
+
+        public static int Max(int x, int y) { return x > y ? x : y; }
+
+        public static float Max(float x, float y) { return x > y ? x : y; }
+
+        public static double Max(double x, double y) { return x > y ? x : y; }
+
+        public static T ShuffleDown<T>(T input, int delta, int width)
+        {
+            return Intrinsic.__shfl_down<T>(input, delta, width);
+        }
+    }
+
+    /// <summary>
+    /// Square root, logarithm and sine with cosine: the libdevice functions on the card, their
+    /// host forms here.
+    /// </summary>
+    public static partial class LibDevice
+    {
+        [Intrinsic.LibDeviceFunction]
+        public static double __nv_sqrt(double x) { return Math.Sqrt(x); }
+
+        [Intrinsic.LibDeviceFunction]
+        public static float __nv_sqrtf(float x) { return (float)Math.Sqrt(x); }
+
+        [Intrinsic.LibDeviceFunction]
+        public static double __nv_log(double x) { return Math.Log(x); }
+
+        [Intrinsic.LibDeviceFunction]
+        public static float __nv_logf(float x) { return (float)Math.Log(x); }
+
+        [Intrinsic.LibDeviceFunction]
+        [CompilationArgumentCounts(new[] { 1, 1, 1 })]
+        public static void __nv_sincos(double x, FSharpRef<double> sref, FSharpRef<double> cref)
+        {
+            sref.contents = Math.Sin(x);
+            cref.contents = Math.Cos(x);
+        }
+
+        [Intrinsic.LibDeviceFunction]
+        [CompilationArgumentCounts(new[] { 1, 1, 1 })]
+        public static void __nv_sincosf(float x, FSharpRef<float> sref, FSharpRef<float> cref)
+        {
+            sref.contents = (float)Math.Sin(x);
+            cref.contents = (float)Math.Cos(x);
+        }
+
+        /// <summary>
+        /// Sine and cosine together as (sin x, cos x).
+        /// </summary>
+        public static double2 __nv_sincos(double x)
+        {
+            var s = new FSharpRef<double>(0.0);
+            var c = new FSharpRef<double>(0.0);
+            __nv_sincos(x, s, c);
+            return new double2(s.contents, c.contents);
+        }
+
+        public static float2 __nv_sincosf(float x)
+        {
+            var s = new FSharpRef<float>(0.0f);
+            var c = new FSharpRef<float>(0.0f);
+            __nv_sincosf(x, s, c);
+            return new float2(s.contents, c.contents);
+        }
+    }
+
+    public static partial class LibDeviceEx
+    {
+        /// <summary>
+        /// The base-2 logarithm of a positive x, rounded down, or up when roundUp is set and x is
+        /// not a power of two: 8 gives 3, 9 gives 3, or 4 rounded up.
+        /// </summary>
+        public static int findLog2(int x, bool roundUp)
+        {
+            int y = 0;
+            while (y < 31 && ((uint)x >> (y + 1)) != 0) y++;
+            if (roundUp && (x & (x - 1)) != 0) y++;
+            return y;
+        }
+
+        public static int log2(int x)
+        {
+            return findLog2(x, false);
+        }
+    }
 }

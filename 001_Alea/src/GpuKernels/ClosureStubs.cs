@@ -220,4 +220,51 @@ namespace GpuKernels
       return StringPool.ReadString(offset);
     }
   }
+
+  /// <summary>
+  /// The launch functions the F# session extensions hand out.
+  /// </summary>
+  internal static class KernelThunks
+  {
+    /// <summary>
+    /// Looks the kernel's entry up on the session's GPU when the launch parameters are given.
+    /// </summary>
+    [Serializable]
+    internal class SessionKernelLaunch<T> : FSharpFunc<Alea.LaunchParam, T>
+    {
+      public Alea.Session session;
+
+      public Alea.FSharp.KernelDef<T> kernel;
+
+      internal SessionKernelLaunch(Alea.Session session, Alea.FSharp.KernelDef<T> kernel)
+      {
+        this.session = session;
+        this.kernel = kernel;
+      }
+
+      public override T Invoke(Alea.LaunchParam lp)
+      {
+        return this.session.Gpu.EntryOf<FSharpFunc<Alea.LaunchParam, T>>(this.kernel.template).Invoke(lp);
+      }
+    }
+
+    /// <summary>
+    /// Holds a unit kernel so that it can be launched as an Action.
+    /// </summary>
+    [Serializable]
+    internal class UnitKernelCaller
+    {
+      public FSharpFunc<Unit, Unit> kernel;
+
+      internal UnitKernelCaller(FSharpFunc<Unit, Unit> kernel)
+      {
+        this.kernel = kernel;
+      }
+
+      internal void InvokeKernel()
+      {
+        this.kernel.Invoke(null);
+      }
+    }
+  }
 }
