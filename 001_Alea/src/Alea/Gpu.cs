@@ -14,10 +14,18 @@ namespace Alea
         /// One Gpu per device ID, shared by every caller; GetOrAdd may run the factory more than
         /// once under a race, but only one instance is ever stored and returned.
         /// </summary>
-        private static readonly ConcurrentDictionary<int, Gpu> Instances = new ConcurrentDictionary<int, Gpu>();
+        internal static ConcurrentDictionary<int, Gpu> Instances = new ConcurrentDictionary<int, Gpu>();
+        internal static int InitFlag;
         internal Context context;
         internal GpuEntities entities;
         internal ConcurrentDictionary<object, object> programs;
+
+        internal Gpu(int deviceId)
+        {
+            this.context = Context.Get(deviceId);
+            this.entities = new GpuEntities();
+            this.programs = new ConcurrentDictionary<object, object>();
+        }
 
         /// <summary>
         /// Returns the GPU device corresponding to the device ID provided.
@@ -52,7 +60,7 @@ namespace Alea
         /// </summary>
         public void ProfilerStart()
         {
-            this.context.Eval(GpuModule.ProfilerStartCommand());
+            this.context.Eval(new Licensing.ClosureHelpers.CallJfx());
         }
 
         /// <summary>
@@ -60,7 +68,7 @@ namespace Alea
         /// </summary>
         public void ProfilerStop()
         {
-            this.context.Eval(GpuModule.ProfilerStopCommand());
+            this.context.Eval(new Licensing.ClosureHelpers.CallJfy());
         }
 
         public override string ToString()
