@@ -109,7 +109,7 @@ namespace Licensing
     {
       get
       {
-        this.EnsureLoaded();
+        this.Validate();
         return this.expiresAt;
       }
       set
@@ -137,7 +137,7 @@ namespace Licensing
     {
       get
       {
-        this.EnsureLoaded();
+        this.Validate();
         return (this.Options & StreamKind.NonBlocking) != 0;
       }
     }
@@ -154,7 +154,7 @@ namespace Licensing
     {
       get
       {
-        this.EnsureLoaded();
+        this.Validate();
         return this.data;
       }
 
@@ -184,7 +184,7 @@ namespace Licensing
     {
       get
       {
-        this.EnsureLoaded();
+        this.Validate();
         if (this.HasData)
         {
           return Convert.ToBase64String(this.data);
@@ -215,7 +215,7 @@ namespace Licensing
     {
       get
       {
-        this.EnsureLoaded();
+        this.Validate();
         return (this.Options &
                 StreamKind.Priority) != 0;
       }

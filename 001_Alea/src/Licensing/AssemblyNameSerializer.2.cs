@@ -8,9 +8,9 @@ internal partial class AssemblyNameSerializer
 	{
 		get
 		{
-			// CheckState runs before any flag or timer is read. The getters call it, but the limit
+			// Validate runs before any flag or timer is read. The getters call it, but the limit
 			// setters check only Initialized.
-			CheckState();
+			Validate();
 			// With Option8192 in State, elapsed is reported as the whole TimeToLive, so
 			// RemainingMinutes comes out as 0.
 			if ((State & CompileOptions2.Option8192) != 0)
@@ -59,7 +59,7 @@ internal partial class AssemblyNameSerializer
     {
         get
         {
-            CheckState();
+            Validate();
             return HitLimit;
         }
         set
@@ -91,7 +91,7 @@ internal partial class AssemblyNameSerializer
     {
         get
         {
-            CheckState();
+            Validate();
             // Counts are only read or written while at least one flag in CombinedAttribute36352 is
             // set. Otherwise reads return 0 and writes are dropped without error.
             if ((Flags & MemoryAttributes.CombinedAttribute36352) != 0)
@@ -105,7 +105,7 @@ internal partial class AssemblyNameSerializer
         }
         set
         {
-            CheckState();
+            Validate();
             if ((Flags & MemoryAttributes.CombinedAttribute36352) != 0)
             {
                 // This write is skipped when no flag in CombinedAttribute36352 is set, so the
@@ -129,7 +129,7 @@ internal partial class AssemblyNameSerializer
 	}
 	public bool IsLimited {
 		get {
-            CheckState();
+            Validate();
 			// True only while the last MaxHits value set was between 1 and 32766.
 			return (Flags & MemoryAttributes.Attribute32768) != 0;
 		}
@@ -138,7 +138,7 @@ internal partial class AssemblyNameSerializer
     {
         get
         {
-            CheckState();
+            Validate();
             return MissLimit;
         }
         set
@@ -163,7 +163,7 @@ internal partial class AssemblyNameSerializer
     }
 	public bool IsStale {
 		get {
-            CheckState();
+            Validate();
 			// True only while the last DefaultUsages value set was positive and not 32767.
 			return (Flags & MemoryAttributes.Attribute256) != 0;
 		}
@@ -172,7 +172,7 @@ internal partial class AssemblyNameSerializer
     {
         get
         {
-            CheckState();
+            Validate();
             return ErrorLimit;
         }
         set
@@ -199,7 +199,7 @@ internal partial class AssemblyNameSerializer
     {
         get
         {
-            CheckState();
+            Validate();
             if ((Flags & MemoryAttributes.CombinedAttribute36352) != 0)
             {
                 return (System.Int16)Clock.Misses;
@@ -211,7 +211,7 @@ internal partial class AssemblyNameSerializer
         }
         set
         {
-            CheckState();
+            Validate();
             if ((Flags & MemoryAttributes.CombinedAttribute36352) != 0)
             {
                 Clock.Misses = value;
@@ -233,7 +233,7 @@ internal partial class AssemblyNameSerializer
 	}
 	public bool IsLoaded {
 		get {
-            CheckState();
+            Validate();
 			// True only while the last MaxErrors value set was positive and not 32767.
 			return (Flags & MemoryAttributes.Attribute512) != 0;
 		}
@@ -242,7 +242,7 @@ internal partial class AssemblyNameSerializer
     {
         get
         {
-            CheckState();
+            Validate();
             return EvictionLimit;
         }
         set
@@ -269,7 +269,7 @@ internal partial class AssemblyNameSerializer
     {
         get
         {
-            CheckState();
+            Validate();
             if ((Flags & MemoryAttributes.CombinedAttribute36352) != 0)
             {
                 return (System.Int16)Clock.Errors;
@@ -281,7 +281,7 @@ internal partial class AssemblyNameSerializer
         }
         set
         {
-            CheckState();
+            Validate();
             if ((Flags & MemoryAttributes.CombinedAttribute36352) != 0)
             {
                 Clock.Errors = value;
@@ -303,7 +303,7 @@ internal partial class AssemblyNameSerializer
 	}
 	public bool IsFaulted {
 		get {
-            CheckState();
+            Validate();
 			// True only while the last MaxEvictions value set was positive and not 32767.
 			return (Flags & MemoryAttributes.Attribute1024) != 0;
 		}
@@ -312,7 +312,7 @@ internal partial class AssemblyNameSerializer
     {
         get
         {
-            CheckState();
+            Validate();
             return RetryLimit;
         }
         set
@@ -339,7 +339,7 @@ internal partial class AssemblyNameSerializer
     {
         get
         {
-            CheckState();
+            Validate();
             if ((Flags & MemoryAttributes.CombinedAttribute36352) != 0)
             {
                 return (System.Int16)Clock.Evictions;
@@ -351,7 +351,7 @@ internal partial class AssemblyNameSerializer
         }
         set
         {
-            CheckState();
+            Validate();
             if ((Flags & MemoryAttributes.CombinedAttribute36352) != 0)
             {
                 Clock.Evictions = value;
@@ -373,7 +373,7 @@ internal partial class AssemblyNameSerializer
 	}
 	public bool IsPinned {
 		get {
-            CheckState();
+            Validate();
 			// True only while the last MaxRetries value set was positive and not 32767.
 			return (Flags & MemoryAttributes.Attribute2048) != 0;
 		}

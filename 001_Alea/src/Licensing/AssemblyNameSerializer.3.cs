@@ -11,12 +11,12 @@ namespace Licensing {
         {
             get
             {
-                VerifyState();
+                Validate();
                 return (Flags & MemoryAttributes.Attribute2) != 0;
             }
             set
             {
-                // Setters check Initialized directly, while getters go through VerifyState, so
+                // Setters check Initialized directly, while getters go through Validate, so
                 // reads and writes may reject different states.
                 if (!Initialized)
                 {
@@ -78,7 +78,7 @@ namespace Licensing {
         {
             get
             {
-                VerifyState();
+                Validate();
                 return (Flags & MemoryAttributes.Attribute4) != 0;
             }
             set
@@ -141,7 +141,7 @@ namespace Licensing {
         {
             get
             {
-                VerifyState();
+                Validate();
                 return (Flags & MemoryAttributes.Attribute4096) != 0;
             }
             set
@@ -204,7 +204,7 @@ namespace Licensing {
         {
             get
             {
-                VerifyState();
+                Validate();
                 return (Flags & MemoryAttributes.Attribute131072) != 0;
             }
             set
@@ -267,7 +267,7 @@ namespace Licensing {
         {
             get
             {
-                VerifyState();
+                Validate();
                 return (Flags & MemoryAttributes.Attribute262144) != 0;
             }
             set
@@ -330,7 +330,7 @@ namespace Licensing {
         {
             get
             {
-                VerifyState();
+                Validate();
                 return (Flags & MemoryAttributes.Attribute2097152) != 0;
             }
             set

@@ -8,10 +8,10 @@ namespace Licensing
         {
             get
             {
-                // Getters call CheckState, while setters require Initialized and throw
+                // Getters call Validate, while setters require Initialized and throw
                 // InvalidOperationException otherwise. Every setter keeps the presence bit in
                 // Flags in step with the stored value.
-                CheckState();
+                Validate();
                 return FingerprintData;
             }
             set
@@ -47,7 +47,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 // This reads the stored array rather than Attribute8388608, so it stays correct
                 // even if Flags and FingerprintData get out of step.
                 if (FingerprintData != null)
@@ -64,7 +64,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return ModeValue;
             }
             set
@@ -88,7 +88,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 // This compares the stored value with None instead of testing Attribute1. It
                 // agrees with the flag only while the setter is the sole writer of ModeValue.
                 return ModeValue != global::Licensing.FeatureFlags2.None;
@@ -98,7 +98,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return IssuedOnTime;
             }
         }
@@ -106,7 +106,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 // An unset issue date (DateTime.MinValue) maps to file time 0, so callers see 0
                 // instead of an exception from ToFileTime.
                 if (IssuedOnTime == DateTime.MinValue)
@@ -134,7 +134,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return ExpiresOnTime;
             }
             set
@@ -159,7 +159,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return LifetimeSpan;
             }
             set
@@ -184,7 +184,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return (Flags & global::Licensing.MemoryAttributes.Attribute67108864) != 0;
             }
         }
@@ -192,7 +192,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 // Clock.ClockTime is read only when at least one bit of CombinedAttribute36352 is
                 // set. Otherwise the result is DateTime.MinValue.
                 if ((Flags & global::Licensing.MemoryAttributes.CombinedAttribute36352) != 0)
@@ -206,7 +206,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return (Flags & global::Licensing.MemoryAttributes.Attribute32) != 0;
             }
         }
@@ -214,7 +214,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return DescriptionText;
             }
             set
@@ -244,7 +244,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return (Flags & global::Licensing.MemoryAttributes.Attribute128) != 0;
             }
         }
@@ -252,7 +252,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return PayloadData;
             }
             set
@@ -278,7 +278,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 // Returns string.Empty, not null, when there is no payload, so the result can
                 // always be written back.
                 if (HasPayload)
@@ -309,7 +309,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return (Flags & global::Licensing.MemoryAttributes.Attribute64) != 0;
             }
         }

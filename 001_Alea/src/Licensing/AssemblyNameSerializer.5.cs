@@ -211,7 +211,7 @@ namespace Licensing
             if (string.IsNullOrEmpty(key)) return DefaultUsages;
             try
             {
-                string lic = ExtractField(key, StringPool.ReadString(130201));
+                string lic = GetValue(key, StringPool.ReadString(130201));
                 if (lic != null) return int.Parse(lic);
             }
             catch { }
@@ -226,11 +226,11 @@ namespace Licensing
             try
             {
                 string[] fieldNames = new string[] { StringPool.ReadString(130204), StringPool.ReadString(130227), StringPool.ReadString(130262) };
-                string[] fieldValues = new string[] { EncodeValue(LicenseName + StringPool.ReadString(130201) + licenseKey), System.Convert.ToBase64String(GetMachineNameBytes()), clientId };
+                string[] fieldValues = new string[] { Encrypt(LicenseName + StringPool.ReadString(130201) + licenseKey), System.Convert.ToBase64String(GetMachineNameBytes()), clientId };
                 string response = SendRequest(StringPool.ReadString(130295), fieldNames, fieldValues);
                 if (!string.IsNullOrEmpty(response))
                 {
-                    response = DecodeValue(response);
+                    response = Decrypt(response);
                     if (!string.IsNullOrEmpty(response))
                     {
                         // A response equal to the name text of Option33554432 is a status signal,
@@ -271,11 +271,11 @@ namespace Licensing
         private bool CheckOnlineLicense()
         {
             string[] fieldNames = new string[] { StringPool.ReadString(130204), StringPool.ReadString(130227), StringPool.ReadString(130262) };
-            string[] fieldValues = new string[] { EncodeValue(LicenseName + StringPool.ReadString(130201) + licenseKey), System.Convert.ToBase64String(GetMachineNameBytes()), clientId };
+            string[] fieldValues = new string[] { Encrypt(LicenseName + StringPool.ReadString(130201) + licenseKey), System.Convert.ToBase64String(GetMachineNameBytes()), clientId };
             string response = SendRequest(StringPool.ReadString(130295), fieldNames, fieldValues);
             if (!string.IsNullOrEmpty(response))
             {
-                response = DecodeValue(response);
+                response = Decrypt(response);
                 if (!string.IsNullOrEmpty(response))
                 {
                     AssemblyNameSerializer licManager = new AssemblyNameSerializer(response, Location);
@@ -292,11 +292,11 @@ namespace Licensing
             try
             {
                 string[] fieldNames = new string[] { StringPool.ReadString(130204), StringPool.ReadString(130227), StringPool.ReadString(130262) };
-                string[] fieldValues = new string[] { EncodeValue(LicenseName), System.Convert.ToBase64String(GetMachineNameBytes()), clientId };
+                string[] fieldValues = new string[] { Encrypt(LicenseName), System.Convert.ToBase64String(GetMachineNameBytes()), clientId };
                 string response = SendRequest(StringPool.ReadString(130312), fieldNames, fieldValues);
                 if (!string.IsNullOrEmpty(response))
                 {
-                    response = DecodeValue(response);
+                    response = Decrypt(response);
                     if (!string.IsNullOrEmpty(response))
                     {
                         if (bool.Parse(response)) State &= ~CompileOptions2.Option32768;
@@ -323,7 +323,7 @@ namespace Licensing
                 if ((Flags & MemoryAttributes.Attribute536870912) != 0 && !allowOffline) return;
                 if ((State & CompileOptions2.Option64) != 0) return;
                 string[] fieldNames = new string[] { StringPool.ReadString(130204), StringPool.ReadString(130227), StringPool.ReadString(130262) };
-                string[] fieldValues = new string[] { EncodeValue(LicenseName + StringPool.ReadString(130201) + licenseKey), System.Convert.ToBase64String(GetMachineNameBytes()), clientId };
+                string[] fieldValues = new string[] { Encrypt(LicenseName + StringPool.ReadString(130201) + licenseKey), System.Convert.ToBase64String(GetMachineNameBytes()), clientId };
                 SendRequest(StringPool.ReadString(130343), fieldNames, fieldValues);
             }
             catch { }
@@ -335,13 +335,13 @@ namespace Licensing
             {
                 // A malformed code returns Failed without contacting the server. Network or server
                 // errors give Pending, with the exception stored under Option2.
-                if (!IsKeyWellFormed(activationCode)) return ResultCode.Failed;
+                if (!IsWellFormedKey(activationCode)) return ResultCode.Failed;
                 string[] fieldNames = new string[] { StringPool.ReadString(130364), StringPool.ReadString(130227), StringPool.ReadString(130377), StringPool.ReadString(130262) };
-                string[] fieldValues = new string[] { EncodeValue(activationCode), System.Convert.ToBase64String(GetMachineNameBytes()), EncodeValue(note), clientId };
+                string[] fieldValues = new string[] { Encrypt(activationCode), System.Convert.ToBase64String(GetMachineNameBytes()), Encrypt(note), clientId };
                 string response = SendRequest(StringPool.ReadString(130394), fieldNames, fieldValues);
                 // This response is decoded without first checking it for empty, unlike the other
                 // calls.
-                response = DecodeValue(response);
+                response = Decrypt(response);
                 if (!string.IsNullOrEmpty(response))
                 {
                     ActivationToken = response;

@@ -13,86 +13,86 @@ namespace Licensing {
            
             int size = 4; //Always - 4 byte flags at the start of the output
             //Work out the size of the output
-            if ((Flags & Flags2.Attribute1) != 0) {
-                Flags |= Flags2.Attribute1;
+            if ((Flags & MemoryAttributes.Attribute1) != 0) {
+                Flags |= MemoryAttributes.Attribute1;
                 size += 4;
             }
     
             //Encrypt data if requested
-            if ((Flags & Flags2.Attribute8) != 0
-                && (Flags & Flags2.Attribute134217728) == 0) {
+            if ((Flags & MemoryAttributes.Attribute8) != 0
+                && (Flags & MemoryAttributes.Attribute134217728) == 0) {
                 // The encrypted payload is built by calling this method again with a reduced flag
                 // set. The full flags are kept here so they can be restored afterwards.
-                Flags2 savedFlags = Flags;
+                MemoryAttributes savedFlags = Flags;
                 // This first mask drops Attribute2 and keeps every other bit.
-                Flags = Flags & (Flags2.Attribute1 |
-                                                                                                                                                                    Flags2.Attribute4 | 
-                                                                                                                                                                    Flags2.Attribute8  |
-                                  Flags2.Attribute16 |
-                                  Flags2.Attribute32 |
-                                  Flags2.Attribute64 |
-                                  Flags2.Attribute128 |
-                                  Flags2.Attribute256 |
-                                  Flags2.Attribute512 |
-                                  Flags2.Attribute1024 |
-                                  Flags2.Attribute2048 | 
-                                  Flags2.Attribute4096 | 
-                                  Flags2.Attribute8192 | 
-                                  Flags2.Attribute16384 | 
-                                  Flags2.Attribute32768 | 
-                                  Flags2.Attribute65536 | 
-                                  Flags2.Attribute131072 | 
-                                  Flags2.Attribute262144 | 
-                                  Flags2.Attribute524288 | 
-                                  Flags2.Attribute1048576 | 
-                                  Flags2.Attribute2097152 | 
-                                  Flags2.Attribute4194304| 
-                                  Flags2.Attribute8388608 | 
-                                  Flags2.Attribute16777216 | 
-                                  Flags2.Attribute33554432 | 
-                                  Flags2.Attribute67108864 | 
-                                  Flags2.Attribute134217728 | 
-                                  Flags2.Attribute268435456 | 
-                                  Flags2.Attribute536870912 | 
-                                  Flags2.Attribute1073741824 |
-                                  Flags2.Attribute2147483648
+                Flags = Flags & (MemoryAttributes.Attribute1 |
+                                                                                                                                                                    MemoryAttributes.Attribute4 | 
+                                                                                                                                                                    MemoryAttributes.Attribute8  |
+                                  MemoryAttributes.Attribute16 |
+                                  MemoryAttributes.Attribute32 |
+                                  MemoryAttributes.Attribute64 |
+                                  MemoryAttributes.Attribute128 |
+                                  MemoryAttributes.Attribute256 |
+                                  MemoryAttributes.Attribute512 |
+                                  MemoryAttributes.Attribute1024 |
+                                  MemoryAttributes.Attribute2048 | 
+                                  MemoryAttributes.Attribute4096 | 
+                                  MemoryAttributes.Attribute8192 | 
+                                  MemoryAttributes.Attribute16384 | 
+                                  MemoryAttributes.Attribute32768 | 
+                                  MemoryAttributes.Attribute65536 | 
+                                  MemoryAttributes.Attribute131072 | 
+                                  MemoryAttributes.Attribute262144 | 
+                                  MemoryAttributes.Attribute524288 | 
+                                  MemoryAttributes.Attribute1048576 | 
+                                  MemoryAttributes.Attribute2097152 | 
+                                  MemoryAttributes.Attribute4194304| 
+                                  MemoryAttributes.Attribute8388608 | 
+                                  MemoryAttributes.Attribute16777216 | 
+                                  MemoryAttributes.Attribute33554432 | 
+                                  MemoryAttributes.Attribute67108864 | 
+                                  MemoryAttributes.Attribute134217728 | 
+                                  MemoryAttributes.Attribute268435456 | 
+                                  MemoryAttributes.Attribute536870912 | 
+                                  MemoryAttributes.Attribute1073741824 |
+                                  MemoryAttributes.Attribute2147483648
                                   );
                 //Need to remove everything except the lengths, as these will be encrypted
-                    Flags = Flags & (Flags2.Attribute1 |
-                    Flags2.Attribute2 |
-                    Flags2.Attribute4 |
-                    Flags2.Attribute16 |
-                    Flags2.Attribute32 |
-                    Flags2.Attribute64 |
-                    Flags2.Attribute128 |
-                    Flags2.Attribute256 |
-                    Flags2.Attribute512 |
-                    Flags2.Attribute1024 |
-                    Flags2.Attribute2048 |
-                    Flags2.Attribute4096 |
-                    Flags2.Attribute8192 |
-                    Flags2.Attribute16384 |
-                    Flags2.Attribute32768 |
-                    Flags2.Attribute65536 |
-                    Flags2.Attribute131072 |
-                    Flags2.Attribute262144 |
-                    Flags2.Attribute524288 |
-                    Flags2.Attribute1048576 | 
-                    Flags2.Attribute2097152 | 
-                    Flags2.Attribute4194304 |
-                    Flags2.Attribute8388608 |
-                    Flags2.Attribute16777216 |
-                    Flags2.Attribute33554432 |
-                    Flags2.Attribute67108864 |
-                    Flags2.Attribute134217728 |
-                    Flags2.Attribute268435456 | 
-                    Flags2.Attribute536870912 |
-                    Flags2.Attribute1073741824 |
-                    Flags2.Attribute2147483648
+                    Flags = Flags & (MemoryAttributes.Attribute1 |
+                    MemoryAttributes.Attribute2 |
+                    MemoryAttributes.Attribute4 |
+                    MemoryAttributes.Attribute16 |
+                    MemoryAttributes.Attribute32 |
+                    MemoryAttributes.Attribute64 |
+                    MemoryAttributes.Attribute128 |
+                    MemoryAttributes.Attribute256 |
+                    MemoryAttributes.Attribute512 |
+                    MemoryAttributes.Attribute1024 |
+                    MemoryAttributes.Attribute2048 |
+                    MemoryAttributes.Attribute4096 |
+                    MemoryAttributes.Attribute8192 |
+                    MemoryAttributes.Attribute16384 |
+                    MemoryAttributes.Attribute32768 |
+                    MemoryAttributes.Attribute65536 |
+                    MemoryAttributes.Attribute131072 |
+                    MemoryAttributes.Attribute262144 |
+                    MemoryAttributes.Attribute524288 |
+                    MemoryAttributes.Attribute1048576 | 
+                    MemoryAttributes.Attribute2097152 | 
+                    MemoryAttributes.Attribute4194304 |
+                    MemoryAttributes.Attribute8388608 |
+                    MemoryAttributes.Attribute16777216 |
+                    MemoryAttributes.Attribute33554432 |
+                    MemoryAttributes.Attribute67108864 |
+                    MemoryAttributes.Attribute134217728 |
+                    MemoryAttributes.Attribute268435456 | 
+                    MemoryAttributes.Attribute536870912 |
+                    MemoryAttributes.Attribute1073741824 |
+                    MemoryAttributes.Attribute2147483648
                     );
                 // Attribute4 is set only in the flags used for the inner call. The plain payload
                 // that gets encrypted therefore records that it came from this path.
-                Flags = Flags | Flags2.Attribute4;
+                Flags = Flags | MemoryAttributes.Attribute4;
                 // The encrypted block is produced once and cached in initVector. Later calls reuse
                 // it unchanged, even if fields have been edited since. Clear initVector to force
                 // the data to be encrypted again.
@@ -105,7 +105,7 @@ namespace Licensing {
                 // The outer flags are restored here. Attribute8 is forced on so the header tells
                 // the reader that an encrypted block follows. The plain fields whose bits are
                 // still set in savedFlags are also counted and written by the rest of this call.
-                Flags = savedFlags | Flags2.Attribute8;
+                Flags = savedFlags | MemoryAttributes.Attribute8;
                 // The cipher output length comes from CryptoHelper and may differ from the plain
                 // payload length. The size is therefore taken from the result itself.
                 size += initVector.Length;
@@ -114,25 +114,25 @@ namespace Licensing {
             // Each flagged field adds its fixed width to size here. The bytes are written further
             // down in a different order. Only the totals have to agree, and the write order below
             // is the layout a reader must follow.
-            if ((Flags & Flags2.Attribute16) != 0) {
-                Flags |= Flags2.Attribute16;
+            if ((Flags & MemoryAttributes.Attribute16) != 0) {
+                Flags |= MemoryAttributes.Attribute16;
                 size += 8;
             }
     
-            if ((Flags & Flags2.Attribute32) != 0) {
-                Flags |= Flags2.Attribute32;
+            if ((Flags & MemoryAttributes.Attribute32) != 0) {
+                Flags |= MemoryAttributes.Attribute32;
                 size += 8;
             }
     
-            if ((Flags & Flags2.Attribute64) != 0) {
-                Flags |= Flags2.Attribute64;
+            if ((Flags & MemoryAttributes.Attribute64) != 0) {
+                Flags |= MemoryAttributes.Attribute64;
                 // This is a 2-byte length followed by the raw bytes. For example, 10 bytes of
                 // PayloadData add 12.
                 size += 2 + PayloadData.Length;
             }
     
-            if ((Flags & Flags2.Attribute128) != 0) {
-                Flags |= Flags2.Attribute128;
+            if ((Flags & MemoryAttributes.Attribute128) != 0) {
+                Flags |= MemoryAttributes.Attribute128;
                 // The text is stored as a 2-byte length and then its UTF-8 bytes. For example,
                 // "abc" becomes 5 bytes. It is encoded now so that the size is known before the
                 // buffer is allocated.
@@ -144,86 +144,86 @@ namespace Licensing {
                 size += descriptionBytes.Length;
             }
     
-            if ((Flags & Flags2.Attribute256) != 0) {
-                Flags |= Flags2.Attribute256;
+            if ((Flags & MemoryAttributes.Attribute256) != 0) {
+                Flags |= MemoryAttributes.Attribute256;
                 size += 2;
             }
     
-            if ((Flags & Flags2.Attribute1024) != 0) {
-                Flags |= Flags2.Attribute1024;
+            if ((Flags & MemoryAttributes.Attribute1024) != 0) {
+                Flags |= MemoryAttributes.Attribute1024;
                 size += 2;
             }
     
-            if ((Flags & Flags2.Attribute512) != 0) {
-                Flags |= Flags2.Attribute512;
+            if ((Flags & MemoryAttributes.Attribute512) != 0) {
+                Flags |= MemoryAttributes.Attribute512;
                 size += 2;
             }
     
-            if ((Flags & Flags2.Attribute2048) != 0) {
-                Flags |= Flags2.Attribute2048;
+            if ((Flags & MemoryAttributes.Attribute2048) != 0) {
+                Flags |= MemoryAttributes.Attribute2048;
                 size += 2;
             }
     
-            if ((Flags & Flags2.Attribute8192) != 0) {
-                Flags |= Flags2.Attribute8192;
+            if ((Flags & MemoryAttributes.Attribute8192) != 0) {
+                Flags |= MemoryAttributes.Attribute8192;
                 // LevelValue is written as a single byte, so only its low 8 bits are kept.
                 size += 1;
             }
     
-            if ((Flags & Flags2.Attribute16384) != 0) {
-                Flags |= Flags2.Attribute16384;
+            if ((Flags & MemoryAttributes.Attribute16384) != 0) {
+                Flags |= MemoryAttributes.Attribute16384;
                 size += 2;
             }
     
-            if ((Flags & Flags2.Attribute32768) != 0) {
-                Flags |= Flags2.Attribute32768;
+            if ((Flags & MemoryAttributes.Attribute32768) != 0) {
+                Flags |= MemoryAttributes.Attribute32768;
                 size += 2;
             }
     
-            if ((Flags & Flags2.Attribute65536) != 0) {
-                Flags |= Flags2.Attribute65536;
+            if ((Flags & MemoryAttributes.Attribute65536) != 0) {
+                Flags |= MemoryAttributes.Attribute65536;
                 size += 2;
             }
     
             byte[] assemblyBytes = null;
-            if ((Flags & Flags2.Attribute524288) != 0) {
-                Flags |= Flags2.Attribute524288;
+            if ((Flags & MemoryAttributes.Attribute524288) != 0) {
+                Flags |= MemoryAttributes.Attribute524288;
     
                 // A second, one-byte flag set records which parts of the assembly identity are
                 // present. The reader must check it before reading each part.
                 AccessFlags assemblyFlags = AccessFlags.None;
-                if (TargetAssemblyName != null) {
+                if (AssemblyIdentity != null) {
                     // The name.
-                    if (!StringChecks.IsNullOrEmpty(TargetAssemblyName.Name))
+                    if (!StringChecks.IsNullOrEmpty(AssemblyIdentity.Name))
                     {
                         assemblyFlags |= AccessFlags.Flag1;
                     }
                     // The version.
-                    if (TargetAssemblyName.Version.Major < Int32.MaxValue && TargetAssemblyName.Version.Major >= 0)
+                    if (AssemblyIdentity.Version.Major < Int32.MaxValue && AssemblyIdentity.Version.Major >= 0)
                     {
                         assemblyFlags |= AccessFlags.Flag2;
                     }
-                    if (TargetAssemblyName.Version.Minor < Int32.MaxValue && TargetAssemblyName.Version.Minor >= 0)
+                    if (AssemblyIdentity.Version.Minor < Int32.MaxValue && AssemblyIdentity.Version.Minor >= 0)
                     {
                         assemblyFlags |= AccessFlags.Flag4;
                     }
-                    if (TargetAssemblyName.Version.Build < Int32.MaxValue && TargetAssemblyName.Version.Build >= 0)
+                    if (AssemblyIdentity.Version.Build < Int32.MaxValue && AssemblyIdentity.Version.Build >= 0)
                     {
                         assemblyFlags |= AccessFlags.Flag8;
                     }
-                    if (TargetAssemblyName.Version.Revision < Int32.MaxValue && TargetAssemblyName.Version.Revision >= 0)
+                    if (AssemblyIdentity.Version.Revision < Int32.MaxValue && AssemblyIdentity.Version.Revision >= 0)
                     {
                         assemblyFlags |= AccessFlags.Flag16;
                     }
                     // The key.
-                    if (!StringChecks.IsNullOrEmpty(TargetAssemblyName.GetPublicKeyToken()))
+                    if (!StringChecks.IsNullOrEmpty(AssemblyIdentity.GetPublicKeyToken()))
                     {
                         assemblyFlags |= AccessFlags.Flag64;
                     }
                 }
-                // TargetFlags is overwritten on every call. It always reflects the identity that
+                // Channel is overwritten on every call. It always reflects the identity that
                 // is being written now.
-                TargetFlags = assemblyFlags;
+                Channel = assemblyFlags;
     
                 // Serialize the values appropriately.
                 MemoryStream stream = new MemoryStream();
@@ -231,24 +231,24 @@ namespace Licensing {
                 // version part as 4 bytes. This section therefore has no fixed width, and its
                 // length is measured from the stream.
                 BinaryWriter writer = new BinaryWriter(stream, Encoding.UTF8);
-                writer.Write((byte)TargetFlags);
-                if ((TargetFlags & AccessFlags.Flag1) != 0) {
-                    writer.Write(TargetAssemblyName.Name);
+                writer.Write((byte)Channel);
+                if ((Channel & AccessFlags.Flag1) != 0) {
+                    writer.Write(AssemblyIdentity.Name);
                 }
-                if ((TargetFlags & AccessFlags.Flag2) != 0) {
-                    writer.Write(TargetAssemblyName.Version.Major);
+                if ((Channel & AccessFlags.Flag2) != 0) {
+                    writer.Write(AssemblyIdentity.Version.Major);
                 }
-                if ((TargetFlags & AccessFlags.Flag4) != 0) {
-                    writer.Write(TargetAssemblyName.Version.Minor);
+                if ((Channel & AccessFlags.Flag4) != 0) {
+                    writer.Write(AssemblyIdentity.Version.Minor);
                 }
-                if ((TargetFlags & AccessFlags.Flag8) != 0) {
-                    writer.Write(TargetAssemblyName.Version.Build);
+                if ((Channel & AccessFlags.Flag8) != 0) {
+                    writer.Write(AssemblyIdentity.Version.Build);
                 }
-                if ((TargetFlags & AccessFlags.Flag16) != 0) {
-                    writer.Write(TargetAssemblyName.Version.Revision);
+                if ((Channel & AccessFlags.Flag16) != 0) {
+                    writer.Write(AssemblyIdentity.Version.Revision);
                 }
-                if ((TargetFlags & AccessFlags.Flag64) != 0) {
-                    byte[] token = TargetAssemblyName.GetPublicKeyToken();
+                if ((Channel & AccessFlags.Flag64) != 0) {
+                    byte[] token = AssemblyIdentity.GetPublicKeyToken();
                     if (token == null) {
                         token = new byte[0];
                     }
@@ -264,8 +264,8 @@ namespace Licensing {
             }
     
             byte[] addressBytes = null;
-            if ((Flags & Flags2.Attribute4194304) != 0) {
-                Flags |= Flags2.Attribute4194304;
+            if ((Flags & MemoryAttributes.Attribute4194304) != 0) {
+                Flags |= MemoryAttributes.Attribute4194304;
                 
     
                 byte[] textBytes = System.Text.Encoding.UTF8.GetBytes(Address);
@@ -276,21 +276,21 @@ namespace Licensing {
                 size += addressBytes.Length;
             }
     
-            if ((Flags & Flags2.Attribute8388608) != 0) {
-                Flags |= Flags2.Attribute8388608;
+            if ((Flags & MemoryAttributes.Attribute8388608) != 0) {
+                Flags |= MemoryAttributes.Attribute8388608;
                 // The fingerprint has a one-byte length prefix, so only lengths up to 255 can be
                 // recorded.
                 size += FingerprintData.Length + 1;
             }
     
-            if ((Flags & Flags2.Attribute67108864) != 0) {
-                Flags |= Flags2.Attribute67108864;
+            if ((Flags & MemoryAttributes.Attribute67108864) != 0) {
+                Flags |= MemoryAttributes.Attribute67108864;
                 size += 8;
             }
     
             byte[] textValueBytes = null;
-            if ((Flags & Flags2.Attribute134217728) != 0) {
-                Flags |= Flags2.Attribute134217728;
+            if ((Flags & MemoryAttributes.Attribute134217728) != 0) {
+                Flags |= MemoryAttributes.Attribute134217728;
                 // This uses the same 2-byte-length UTF-8 layout as the description text.
                 byte[] textBytes = System.Text.Encoding.UTF8.GetBytes(textValue);
                 byte[] lengthBytes = System.BitConverter.GetBytes((ushort)textBytes.Length);
@@ -300,91 +300,91 @@ namespace Licensing {
                 size += textValueBytes.Length;
             }
     
-            if ((Flags & Flags2.Attribute536870912) != 0) {
-                Flags |= Flags2.Attribute536870912;
+            if ((Flags & MemoryAttributes.Attribute536870912) != 0) {
+                Flags |= MemoryAttributes.Attribute536870912;
                 size += 4;
             }
     
             // The status byte is written only when verification did not succeed. On success, this
             // bit is cleared in the else branch so that no byte is counted or written. A reader
             // should treat a missing status as success.
-            if(VerificationStatus != VerificationResult.Success) {
-                Flags |= Flags2.Attribute1073741824;
+            if(Mode2 != EmptyKind.Unspecified) {
+                Flags |= MemoryAttributes.Attribute1073741824;
                 size += 1;
             }else {
     
-                Flags = Flags & (Flags2.Attribute1 |
-                    Flags2.Attribute2 |
-                    Flags2.Attribute4 |
-                    Flags2.Attribute8 | 
-                    Flags2.Attribute16 |
-                    Flags2.Attribute32 |
-                    Flags2.Attribute64 |
-                    Flags2.Attribute128 |
-                    Flags2.Attribute256 |
-                    Flags2.Attribute512 |
-                    Flags2.Attribute1024 |
-                    Flags2.Attribute2048 | 
-                    Flags2.Attribute4096 | 
-                    Flags2.Attribute8192 | 
-                    Flags2.Attribute16384 | 
-                    Flags2.Attribute32768 | 
-                    Flags2.Attribute65536 | 
-                    Flags2.Attribute131072 | 
-                    Flags2.Attribute262144 | 
-                    Flags2.Attribute524288 | 
-                    Flags2.Attribute1048576 | 
-                    Flags2.Attribute2097152 | 
-                    Flags2.Attribute4194304| 
-                    Flags2.Attribute8388608 | 
-                    Flags2.Attribute16777216 | 
-                    Flags2.Attribute33554432 | 
-                    Flags2.Attribute67108864 | 
-                    Flags2.Attribute134217728 | 
-                    Flags2.Attribute268435456 | 
-                    Flags2.Attribute536870912 | 
-                    Flags2.Attribute2147483648);
+                Flags = Flags & (MemoryAttributes.Attribute1 |
+                    MemoryAttributes.Attribute2 |
+                    MemoryAttributes.Attribute4 |
+                    MemoryAttributes.Attribute8 | 
+                    MemoryAttributes.Attribute16 |
+                    MemoryAttributes.Attribute32 |
+                    MemoryAttributes.Attribute64 |
+                    MemoryAttributes.Attribute128 |
+                    MemoryAttributes.Attribute256 |
+                    MemoryAttributes.Attribute512 |
+                    MemoryAttributes.Attribute1024 |
+                    MemoryAttributes.Attribute2048 | 
+                    MemoryAttributes.Attribute4096 | 
+                    MemoryAttributes.Attribute8192 | 
+                    MemoryAttributes.Attribute16384 | 
+                    MemoryAttributes.Attribute32768 | 
+                    MemoryAttributes.Attribute65536 | 
+                    MemoryAttributes.Attribute131072 | 
+                    MemoryAttributes.Attribute262144 | 
+                    MemoryAttributes.Attribute524288 | 
+                    MemoryAttributes.Attribute1048576 | 
+                    MemoryAttributes.Attribute2097152 | 
+                    MemoryAttributes.Attribute4194304| 
+                    MemoryAttributes.Attribute8388608 | 
+                    MemoryAttributes.Attribute16777216 | 
+                    MemoryAttributes.Attribute33554432 | 
+                    MemoryAttributes.Attribute67108864 | 
+                    MemoryAttributes.Attribute134217728 | 
+                    MemoryAttributes.Attribute268435456 | 
+                    MemoryAttributes.Attribute536870912 | 
+                    MemoryAttributes.Attribute2147483648);
         }
     
     
             // The options byte is handled the same way. It is written only when the options differ
             // from Default. Otherwise this bit is cleared.
             if(Options != StreamKind.Default) {
-                Flags |= Flags2.Attribute2147483648;
+                Flags |= MemoryAttributes.Attribute2147483648;
                 size += 1;
             }else {
                 // If the options are zero then do not serialize them, no need.
-                 Flags = Flags & (Flags2.Attribute1 |
-                    Flags2.Attribute2 |
-                    Flags2.Attribute4 |
-                    Flags2.Attribute8 | 
-                    Flags2.Attribute16 |
-                    Flags2.Attribute32 |
-                    Flags2.Attribute64 |
-                    Flags2.Attribute128 |
-                    Flags2.Attribute256 |
-                    Flags2.Attribute512 |
-                    Flags2.Attribute1024 |
-                    Flags2.Attribute2048 | 
-                    Flags2.Attribute4096 | 
-                    Flags2.Attribute8192 | 
-                    Flags2.Attribute16384 | 
-                    Flags2.Attribute32768 | 
-                    Flags2.Attribute65536 | 
-                    Flags2.Attribute131072 | 
-                    Flags2.Attribute262144 | 
-                    Flags2.Attribute524288 | 
-                    Flags2.Attribute1048576 | 
-                    Flags2.Attribute2097152 | 
-                    Flags2.Attribute4194304| 
-                    Flags2.Attribute8388608 | 
-                    Flags2.Attribute16777216 | 
-                    Flags2.Attribute33554432 | 
-                    Flags2.Attribute67108864 | 
-                    Flags2.Attribute134217728 | 
-                    Flags2.Attribute268435456 | 
-                    Flags2.Attribute536870912 | 
-                    Flags2.Attribute1073741824);  
+                 Flags = Flags & (MemoryAttributes.Attribute1 |
+                    MemoryAttributes.Attribute2 |
+                    MemoryAttributes.Attribute4 |
+                    MemoryAttributes.Attribute8 | 
+                    MemoryAttributes.Attribute16 |
+                    MemoryAttributes.Attribute32 |
+                    MemoryAttributes.Attribute64 |
+                    MemoryAttributes.Attribute128 |
+                    MemoryAttributes.Attribute256 |
+                    MemoryAttributes.Attribute512 |
+                    MemoryAttributes.Attribute1024 |
+                    MemoryAttributes.Attribute2048 | 
+                    MemoryAttributes.Attribute4096 | 
+                    MemoryAttributes.Attribute8192 | 
+                    MemoryAttributes.Attribute16384 | 
+                    MemoryAttributes.Attribute32768 | 
+                    MemoryAttributes.Attribute65536 | 
+                    MemoryAttributes.Attribute131072 | 
+                    MemoryAttributes.Attribute262144 | 
+                    MemoryAttributes.Attribute524288 | 
+                    MemoryAttributes.Attribute1048576 | 
+                    MemoryAttributes.Attribute2097152 | 
+                    MemoryAttributes.Attribute4194304| 
+                    MemoryAttributes.Attribute8388608 | 
+                    MemoryAttributes.Attribute16777216 | 
+                    MemoryAttributes.Attribute33554432 | 
+                    MemoryAttributes.Attribute67108864 | 
+                    MemoryAttributes.Attribute134217728 | 
+                    MemoryAttributes.Attribute268435456 | 
+                    MemoryAttributes.Attribute536870912 | 
+                    MemoryAttributes.Attribute1073741824);  
             }
     
             // These two trailing fields depend on Options, not on a flags bit. A reader learns
@@ -408,13 +408,13 @@ namespace Licensing {
             fieldBytes.CopyTo(result, offset);
             offset += 4;
     
-            if ((Flags & Flags2.Attribute1) != 0) {
+            if ((Flags & MemoryAttributes.Attribute1) != 0) {
                 fieldBytes = System.BitConverter.GetBytes((Int32)ModeValue);
                 fieldBytes.CopyTo(result, offset);
                 offset += 4;
             }
     
-            if ((Flags & Flags2.Attribute16) != 0) {
+            if ((Flags & MemoryAttributes.Attribute16) != 0) {
                 // ToFileTime converts the value to UTC and returns 100-nanosecond ticks since
                 // 1601. It throws for dates before that.
                 fieldBytes = System.BitConverter.GetBytes((UInt64)IssuedOnTime.ToFileTime());
@@ -422,13 +422,13 @@ namespace Licensing {
                 offset += 8;
             }
     
-            if ((Flags & Flags2.Attribute32) != 0) {
+            if ((Flags & MemoryAttributes.Attribute32) != 0) {
                 fieldBytes = System.BitConverter.GetBytes((UInt64)ExpiresOnTime.ToFileTime());
                 fieldBytes.CopyTo(result, offset);
                 offset += 8;
             }
     
-            if ((Flags & Flags2.Attribute64) != 0) {
+            if ((Flags & MemoryAttributes.Attribute64) != 0) {
                 fieldBytes = System.BitConverter.GetBytes((Int16)PayloadData.Length);
                 fieldBytes.CopyTo(result, offset);
                 offset += 2;
@@ -436,54 +436,54 @@ namespace Licensing {
                 offset += PayloadData.Length;
             }
     
-            if ((Flags & Flags2.Attribute256) != 0) {
+            if ((Flags & MemoryAttributes.Attribute256) != 0) {
                 fieldBytes = System.BitConverter.GetBytes(MissLimit);
                 fieldBytes.CopyTo(result, offset);
                 offset += 2;
             }
     
-            if ((Flags & Flags2.Attribute512) != 0) {
+            if ((Flags & MemoryAttributes.Attribute512) != 0) {
                 fieldBytes = System.BitConverter.GetBytes(ErrorLimit);
                 fieldBytes.CopyTo(result, offset);
                 offset += 2;
             }
     
-            if ((Flags & Flags2.Attribute1024) != 0) {
+            if ((Flags & MemoryAttributes.Attribute1024) != 0) {
                 fieldBytes = System.BitConverter.GetBytes(EvictionLimit);
                 fieldBytes.CopyTo(result, offset);
                 offset += 2;
             }
     
-            if ((Flags & Flags2.Attribute2048) != 0) {
+            if ((Flags & MemoryAttributes.Attribute2048) != 0) {
                 fieldBytes = System.BitConverter.GetBytes(RetryLimit);
                 fieldBytes.CopyTo(result, offset);
                 offset += 2;
             }
     
-            if ((Flags & Flags2.Attribute8192) != 0) {
+            if ((Flags & MemoryAttributes.Attribute8192) != 0) {
                 result[offset] = (byte)LevelValue;
                 offset += 1;
             }
     
-            if ((Flags & Flags2.Attribute16384) != 0) {
-                fieldBytes = System.BitConverter.GetBytes(QueueLimit);
+            if ((Flags & MemoryAttributes.Attribute16384) != 0) {
+                fieldBytes = System.BitConverter.GetBytes(QuotaValue);
                 fieldBytes.CopyTo(result, offset);
                 offset += 2;
             }
     
-            if ((Flags & Flags2.Attribute32768) != 0) {
+            if ((Flags & MemoryAttributes.Attribute32768) != 0) {
                 fieldBytes = System.BitConverter.GetBytes(HitLimit);
                 fieldBytes.CopyTo(result, offset);
                 offset += 2;
             }
     
-            if ((Flags & Flags2.Attribute65536) != 0) {
-                fieldBytes = System.BitConverter.GetBytes(BatchLimit);
+            if ((Flags & MemoryAttributes.Attribute65536) != 0) {
+                fieldBytes = System.BitConverter.GetBytes(LimitValue);
                 fieldBytes.CopyTo(result, offset);
                 offset += 2;
             }
     
-            if ((Flags & Flags2.Attribute128) != 0) {
+            if ((Flags & MemoryAttributes.Attribute128) != 0) {
                 // The length prefix was already included when descriptionBytes was built above.
                 descriptionBytes.CopyTo(result, offset);
                 offset += descriptionBytes.Length;
@@ -492,54 +492,54 @@ namespace Licensing {
             // The cipher block goes after the plain fields and before the assembly identity. A
             // reader must take its length from the overall layout, because no prefix is written
             // for it.
-            if ((Flags & Flags2.Attribute8) != 0 && initVector != null && initVector.Length > 0)
+            if ((Flags & MemoryAttributes.Attribute8) != 0 && initVector != null && initVector.Length > 0)
             {
                 initVector.CopyTo(result, offset);
                 offset += initVector.Length;
             }
     
-            if ((Flags & Flags2.Attribute524288) != 0) {
+            if ((Flags & MemoryAttributes.Attribute524288) != 0) {
                 assemblyBytes.CopyTo(result, offset);
                 offset += assemblyBytes.Length;
             }
     
-            if ((Flags & Flags2.Attribute4194304) != 0) {
+            if ((Flags & MemoryAttributes.Attribute4194304) != 0) {
                 addressBytes.CopyTo(result, offset);
                 offset += addressBytes.Length;
             }
     
-            if ((Flags & Flags2.Attribute8388608) != 0) {
+            if ((Flags & MemoryAttributes.Attribute8388608) != 0) {
                 result[offset] = (byte)FingerprintData.Length;
                 offset += 1;
                 FingerprintData.CopyTo(result, offset);
                 offset += FingerprintData.Length;
             }
     
-            if ((Flags & Flags2.Attribute67108864) != 0) {
+            if ((Flags & MemoryAttributes.Attribute67108864) != 0) {
                 // The span is stored as raw ticks. For example, one day is 864,000,000,000.
                 fieldBytes = System.BitConverter.GetBytes((Int64)LifetimeSpan.Ticks);
                 fieldBytes.CopyTo(result, offset);
                 offset += 8;
             }
     
-            if ((Flags & Flags2.Attribute134217728) != 0) {
+            if ((Flags & MemoryAttributes.Attribute134217728) != 0) {
                 textValueBytes.CopyTo(result, offset);
                 offset += textValueBytes.Length;
                 }
     
-            if ((Flags & Flags2.Attribute536870912) != 0) {
+            if ((Flags & MemoryAttributes.Attribute536870912) != 0) {
                 // The minutes value is stored as an unsigned 4-byte number.
                 fieldBytes = System.BitConverter.GetBytes((UInt32)IntervalMinutes);
                 fieldBytes.CopyTo(result, offset);
                 offset += 4;
             }
     
-            if ((Flags & Flags2.Attribute1073741824) != 0) {
-                result[offset] = (byte)VerificationStatus;
+            if ((Flags & MemoryAttributes.Attribute1073741824) != 0) {
+                result[offset] = (byte)Mode2;
                 offset += 1;
             }
     
-            if ((Flags & Flags2.Attribute2147483648) != 0) {
+            if ((Flags & MemoryAttributes.Attribute2147483648) != 0) {
                 result[offset] = (byte)Options;
                 offset += 1;
             }

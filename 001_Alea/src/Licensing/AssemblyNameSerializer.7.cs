@@ -17,8 +17,8 @@ namespace Licensing
         {
             get
             {
-                EnsureInitialized();
-                return identity;
+                Validate();
+                return AssemblyIdentity;
             }
             // Writing requires an initialised instance and throws otherwise. Writing does not
             // initialise the instance.
@@ -30,50 +30,50 @@ namespace Licensing
                         StringPool
                         .ReadString(128443));
                 }
-                identity = value;
+                AssemblyIdentity = value;
                 // Null clears the "has identity" bit (Attribute524288) and keeps every other flag,
                 // so HasIdentity turns false.
                 if (value == null)
                 {
                     Flags
                         = (Flags
-                            & (Flags2.Attribute1
-                            | Flags2.Attribute2
-                            | Flags2.Attribute4
-                            | Flags2.Attribute8
-                            | Flags2.Attribute16
-                            | Flags2.Attribute32
-                            | Flags2.Attribute64
-                            | Flags2.Attribute128
-                            | Flags2.Attribute256
-                            | Flags2.Attribute512
-                            | Flags2.Attribute1024
-                            | Flags2.Attribute2048
-                            | Flags2.Attribute4096
-                            | Flags2.Attribute8192
-                            | Flags2.Attribute16384
-                            | Flags2.Attribute32768
-                            | Flags2.Attribute65536
-                            | Flags2.Attribute131072
-                            | Flags2.Attribute262144
-                            | Flags2.Attribute1048576
-                            | Flags2.Attribute2097152
-                            | Flags2.Attribute4194304
-                            | Flags2.Attribute8388608
-                            | Flags2.Attribute16777216
-                            | Flags2.Attribute33554432
-                            | Flags2.Attribute67108864
-                            | Flags2.Attribute134217728
-                            | Flags2.Attribute268435456
-                            | Flags2.Attribute536870912
-                            | Flags2.Attribute1073741824
-                            | Flags2.Attribute2147483648));
+                            & (MemoryAttributes.Attribute1
+                            | MemoryAttributes.Attribute2
+                            | MemoryAttributes.Attribute4
+                            | MemoryAttributes.Attribute8
+                            | MemoryAttributes.Attribute16
+                            | MemoryAttributes.Attribute32
+                            | MemoryAttributes.Attribute64
+                            | MemoryAttributes.Attribute128
+                            | MemoryAttributes.Attribute256
+                            | MemoryAttributes.Attribute512
+                            | MemoryAttributes.Attribute1024
+                            | MemoryAttributes.Attribute2048
+                            | MemoryAttributes.Attribute4096
+                            | MemoryAttributes.Attribute8192
+                            | MemoryAttributes.Attribute16384
+                            | MemoryAttributes.Attribute32768
+                            | MemoryAttributes.Attribute65536
+                            | MemoryAttributes.Attribute131072
+                            | MemoryAttributes.Attribute262144
+                            | MemoryAttributes.Attribute1048576
+                            | MemoryAttributes.Attribute2097152
+                            | MemoryAttributes.Attribute4194304
+                            | MemoryAttributes.Attribute8388608
+                            | MemoryAttributes.Attribute16777216
+                            | MemoryAttributes.Attribute33554432
+                            | MemoryAttributes.Attribute67108864
+                            | MemoryAttributes.Attribute134217728
+                            | MemoryAttributes.Attribute268435456
+                            | MemoryAttributes.Attribute536870912
+                            | MemoryAttributes.Attribute1073741824
+                            | MemoryAttributes.Attribute2147483648));
                     return;
                 }
                 // Any non-null value sets the bit that HasIdentity reports.
                 Flags
                     = (Flags
-                        | Flags2.Attribute524288);
+                        | MemoryAttributes.Attribute524288);
             }
         }
 
@@ -86,9 +86,9 @@ namespace Licensing
         {
             get
             {
-                EnsureInitialized();
+                Validate();
                 return (Flags
-                    & Flags2.Attribute524288)
+                    & MemoryAttributes.Attribute524288)
                     != 0;
             }
         }
@@ -98,9 +98,9 @@ namespace Licensing
         {
             get
             {
-                EnsureInitialized();
+                Validate();
                 return (Flags
-                    & Flags2.Attribute1048576)
+                    & MemoryAttributes.Attribute1048576)
                     != 0;
             }
             // Like Identity, this throws before initialisation rather than initialising.
@@ -117,42 +117,42 @@ namespace Licensing
                 {
                     Flags
                         = (Flags 
-                        & (Flags2.Attribute1
-                            | Flags2.Attribute2
-                            | Flags2.Attribute4
-                            | Flags2.Attribute8
-                            | Flags2.Attribute16
-                            | Flags2.Attribute32
-                            | Flags2.Attribute64
-                            | Flags2.Attribute128
-                            | Flags2.Attribute256
-                            | Flags2.Attribute512
-                            | Flags2.Attribute1024
-                            | Flags2.Attribute2048
-                            | Flags2.Attribute4096
-                            | Flags2.Attribute8192
-                            | Flags2.Attribute16384
-                            | Flags2.Attribute32768
-                            | Flags2.Attribute65536
-                            | Flags2.Attribute131072
-                            | Flags2.Attribute262144
-                            | Flags2.Attribute524288
-                            | Flags2.Attribute2097152
-                            | Flags2.Attribute4194304
-                            | Flags2.Attribute8388608
-                            | Flags2.Attribute16777216
-                            | Flags2.Attribute33554432
-                            | Flags2.Attribute67108864
-                            | Flags2.Attribute134217728
-                            | Flags2.Attribute268435456
-                            | Flags2.Attribute536870912
-                            | Flags2.Attribute1073741824
-                            | Flags2.Attribute2147483648));
+                        & (MemoryAttributes.Attribute1
+                            | MemoryAttributes.Attribute2
+                            | MemoryAttributes.Attribute4
+                            | MemoryAttributes.Attribute8
+                            | MemoryAttributes.Attribute16
+                            | MemoryAttributes.Attribute32
+                            | MemoryAttributes.Attribute64
+                            | MemoryAttributes.Attribute128
+                            | MemoryAttributes.Attribute256
+                            | MemoryAttributes.Attribute512
+                            | MemoryAttributes.Attribute1024
+                            | MemoryAttributes.Attribute2048
+                            | MemoryAttributes.Attribute4096
+                            | MemoryAttributes.Attribute8192
+                            | MemoryAttributes.Attribute16384
+                            | MemoryAttributes.Attribute32768
+                            | MemoryAttributes.Attribute65536
+                            | MemoryAttributes.Attribute131072
+                            | MemoryAttributes.Attribute262144
+                            | MemoryAttributes.Attribute524288
+                            | MemoryAttributes.Attribute2097152
+                            | MemoryAttributes.Attribute4194304
+                            | MemoryAttributes.Attribute8388608
+                            | MemoryAttributes.Attribute16777216
+                            | MemoryAttributes.Attribute33554432
+                            | MemoryAttributes.Attribute67108864
+                            | MemoryAttributes.Attribute134217728
+                            | MemoryAttributes.Attribute268435456
+                            | MemoryAttributes.Attribute536870912
+                            | MemoryAttributes.Attribute1073741824
+                            | MemoryAttributes.Attribute2147483648));
                     return;
                 }
                 Flags
                     = (Flags
-                        | Flags2.Attribute1048576);
+                        | MemoryAttributes.Attribute1048576);
             }
         }
 
@@ -169,7 +169,7 @@ namespace Licensing
         public void CopyFrom(AssemblyNameSerializer source)
         {
             CopyStateFrom(source);
-            syncMode = source.syncMode;
+            ValidationResult = source.ValidationResult;
         }
 
         /// <summary>
@@ -238,10 +238,10 @@ namespace Licensing
             ErrorLimit = source.ErrorLimit;
             EvictionLimit = source.EvictionLimit;
             RetryLimit = source.RetryLimit;
-            WarningLimit = source.WarningLimit;
-            GraceLimit = source.GraceLimit;
+            LimitValue = source.LimitValue;
+            QuotaValue = source.QuotaValue;
             HitLimit = source.HitLimit;
-            UserLimit = source.UserLimit;
+            LevelValue = source.LevelValue;
             Address = source.Address;
             LifetimeSpan = source.LifetimeSpan;
             IntervalMinutes = source.IntervalMinutes;
@@ -249,25 +249,25 @@ namespace Licensing
             textValue = source.textValue;
             // A cloned name means later changes to one instance's identity do not show through the
             // other.
-            this.identity
-                = source.identity == null
+            this.AssemblyIdentity
+                = source.AssemblyIdentity == null
                 ? null
-                : (source.identity.Clone()
+                : (source.AssemblyIdentity.Clone()
                     as AssemblyName);
             Dispose2(true);
         }
 
         public ArchitectureKind StorageKind
         {
-            get { return storageKind; }
+            get { return DefaultKind; }
             // Changing the storage kind resets State, the sync mode and the recorded errors.
             // Values loaded from the old store do not carry over.
             set
             {
-                storageKind = value;
+                DefaultKind = value;
                 State
                     = CompileOptions2.Option1;
-                syncMode
+                ValidationResult
                     = SyncMode.Default;
                 Dispose3();
                 errors.Clear();
@@ -286,25 +286,25 @@ namespace Licensing
             {
                 // File store: reads the whole file as text. A missing file ends up as a recorded
                 // error.
-                if (this.storageKind
+                if (this.DefaultKind
                     == ArchitectureKind.Medium)
                 {
-                    using (StreamReader sr = File.OpenText(configFilePath))
+                    using (StreamReader sr = File.OpenText(DeveloperKey))
                     {
                         ActivationToken = sr.ReadToEnd();
                         returnValue = true;
                     }
                 }
 
-                // Registry store: tries registryPath first, then each path that GetParentPath
+                // Registry store: tries MachineName first, then each path that GetParentPath
                 // yields, and stops at the first success. A failure at one path is recorded and
                 // the loop moves on. Only the error from the last attempt stays.
-                if (this.storageKind
+                if (this.DefaultKind
                     == ArchitectureKind.Large)
                 {
                     RegistryKey registryKey = null;
                     String valueName = null;
-                    String ss = registryPath;
+                    String ss = MachineName;
                     do
                     {
                         try
@@ -363,16 +363,16 @@ namespace Licensing
 
                 // Resource store: the resource name must be non-empty, and a caller assembly must
                 // be found.
-                if (this.storageKind
+                if (this.DefaultKind
                     == ArchitectureKind.Huge)
                 {
-                    if (resourceName == null
-                        || resourceName == "")
+                    if (DesignerKey == null
+                        || DesignerKey == "")
                     {
                         throw new Exception(
                             StringPool.ReadString(130854));
                     }
-                    String s = resourceName;
+                    String s = DesignerKey;
                     FindCallerAssembly();
                     if (clientAssembly == null)
                     {
@@ -463,23 +463,23 @@ namespace Licensing
             Boolean returnValue = false;
             try
             {
-                if (this.storageKind
+                if (this.DefaultKind
                     == ArchitectureKind.Medium)
                 {
                     // CreateText overwrites an existing file.
-                    using (StreamWriter sw = File.CreateText(configFilePath))
+                    using (StreamWriter sw = File.CreateText(DeveloperKey))
                     {
                         sw.Write(LicenseName);
                         returnValue = true;
                     }
                 }
 
-                if (this.storageKind
+                if (this.DefaultKind
                     == ArchitectureKind.Large)
                 {
                     RegistryKey registryKey = null;
                     String valueName = null;
-                    String ss = registryPath;
+                    String ss = MachineName;
                     do
                     {
                         try
@@ -513,7 +513,7 @@ namespace Licensing
 
                 // The resource store is read-only. This throw is caught below, recorded, and the
                 // method returns false.
-                if (this.storageKind
+                if (this.DefaultKind
                     == ArchitectureKind.Huge)
                 {
                     throw new InvalidOperationException(
@@ -535,14 +535,14 @@ namespace Licensing
             {
                 // File errors here are swallowed and not recorded. A missing file returns false
                 // without an error.
-                if (this.storageKind
+                if (this.DefaultKind
                     == ArchitectureKind.Medium)
                 {
                     try
                     {
-                        if (File.Exists(configFilePath))
+                        if (File.Exists(DeveloperKey))
                         {
-                            File.Delete(configFilePath);
+                            File.Delete(DeveloperKey);
                             returnValue = true;
                         }
                     }
@@ -551,12 +551,12 @@ namespace Licensing
                     }
                 }
 
-                if (this.storageKind
+                if (this.DefaultKind
                     == ArchitectureKind.Large)
                 {
                     RegistryKey registryKey = null;
                     String valueName = null;
-                    String ss = registryPath;
+                    String ss = MachineName;
                     do
                     {
                         try

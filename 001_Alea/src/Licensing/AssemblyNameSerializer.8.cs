@@ -404,7 +404,7 @@ namespace Licensing
                 // Key and description go out encrypted, while the machine identifier and client id
                 // go out as they are. The reply must decrypt to non-empty text to count as
                 // success.
-                string[] values = new string[] { Encrypt(key), Encrypt(description), this.GetMachineIdentifier(), this.clientId };
+                string[] values = new string[] { Encrypt(key), Encrypt(description), Convert.ToBase64String(this.GetMachineNameBytes()), this.clientId };
                 string str = this.SendRequest(StringPool.ReadString(0x2053E), names, values);
                 str = this.Decrypt(str);
                 if ((str != null) && (str.Length > 0))
@@ -456,7 +456,7 @@ namespace Licensing
             try
             {
                 string[] names = new string[] { StringPool.ReadString(0x1FC9C), StringPool.ReadString(0x1FD49), StringPool.ReadString(0x1FCB3), StringPool.ReadString(0x1FCD6) };
-                string[] values = new string[] { Encrypt(this.LicenseName), Encrypt(description), this.GetMachineIdentifier(), this.clientId };
+                string[] values = new string[] { Encrypt(this.LicenseName), Encrypt(description), Convert.ToBase64String(this.GetMachineNameBytes()), this.clientId };
                 string str = this.SendRequest(StringPool.ReadString(0x20592), names, values);
                 str = this.Decrypt(str);
                 if ((str != null) && (str.Length > 0))
@@ -483,7 +483,7 @@ namespace Licensing
             try
             {
                 string[] names = new string[] { StringPool.ReadString(0x1FC9C), StringPool.ReadString(0x1FD49), StringPool.ReadString(0x1FCB3), StringPool.ReadString(0x1FCD6) };
-                string[] values = new string[] { Encrypt(this.LicenseName), Encrypt(description), this.GetMachineIdentifier(), this.clientId };
+                string[] values = new string[] { Encrypt(this.LicenseName), Encrypt(description), Convert.ToBase64String(this.GetMachineNameBytes()), this.clientId };
                 string str = this.SendRequest(StringPool.ReadString(0x205AB), names, values);
                 str = this.Decrypt(str);
                 // Unlike the legacy method, a reply equal to the current LicenseName is not

@@ -12,7 +12,7 @@ namespace Licensing
             { 
                 // Getters load state on demand, while setters throw unless the instance is already
                 // initialized.
-                EnsureLoaded();
+                Validate();
                 return (this.Flags & MemoryAttributes.Attribute268435456) != 0;
             }
             set
@@ -29,7 +29,7 @@ namespace Licensing
         {
             get
             {
-                EnsureLoaded();
+                Validate();
                 return Address;
             }
             set
@@ -49,7 +49,7 @@ namespace Licensing
         {
             get
             {
-                EnsureLoaded();
+                Validate();
                 return (this.Flags & MemoryAttributes.Attribute4194304) != 0;
             }
         }
@@ -58,7 +58,7 @@ namespace Licensing
         {
             get
             {
-                EnsureLoaded();
+                Validate();
                 return (this.Flags & MemoryAttributes.Attribute16777216) != 0;
             }
             set
@@ -75,7 +75,7 @@ namespace Licensing
         {
             get
             {
-                EnsureLoaded();
+                Validate();
                 return (this.Flags & MemoryAttributes.Attribute33554432) != 0;
             }
             set
@@ -92,7 +92,7 @@ namespace Licensing
         {
             get
             {
-                EnsureLoaded();
+                Validate();
                 return (this.Flags & MemoryAttributes.Attribute536870912) != 0;
             }
         }
@@ -118,7 +118,7 @@ namespace Licensing
         {
             get
             {
-                EnsureLoaded();
+                Validate();
                 return IntervalMinutes;
             }
             set
@@ -210,7 +210,7 @@ namespace Licensing
         {
             get
             {
-                EnsureLoaded();
+                Validate();
                 return (this.Options & StreamKind.Blocking) != 0;
             }
             set
