@@ -27,10 +27,10 @@ namespace Licensing
                 {
                     throw new Exception(global::Licensing.StringPool.ReadString(129036));
                 }
-                // The array goes through CopyArray before it is stored, while Payload keeps the
+                // The array goes through CopyData before it is stored, while Payload keeps the
                 // caller's array as given. Changes the caller makes later to a payload array
                 // therefore show up in the record.
-                FingerprintData = global::Licensing.StringChecks.CopyArray(value);
+                FingerprintData = global::Licensing.StringChecks.CopyData(value);
                 if (!global::Licensing.StringChecks.IsNullOrEmpty(FingerprintData))
                 {
                     Flags = Flags | global::Licensing.MemoryAttributes.Attribute8388608;
@@ -38,7 +38,7 @@ namespace Licensing
                 }
                 // Clears only the fingerprint bit: the mask is every attribute except
                 // Attribute8388608, so all other presence bits are kept. A null or empty
-                // fingerprint is stored as it comes back from CopyArray and is then reported as
+                // fingerprint is stored as it comes back from CopyData and is then reported as
                 // absent.
                 Flags = Flags & (global::Licensing.MemoryAttributes.Attribute1 | global::Licensing.MemoryAttributes.Attribute2 | global::Licensing.MemoryAttributes.Attribute4 | global::Licensing.MemoryAttributes.Attribute8 | global::Licensing.MemoryAttributes.Attribute16 | global::Licensing.MemoryAttributes.Attribute32 | global::Licensing.MemoryAttributes.Attribute64 | global::Licensing.MemoryAttributes.Attribute128 | global::Licensing.MemoryAttributes.Attribute256 | global::Licensing.MemoryAttributes.Attribute512 | global::Licensing.MemoryAttributes.Attribute1024 | global::Licensing.MemoryAttributes.Attribute2048 | global::Licensing.MemoryAttributes.Attribute4096 | global::Licensing.MemoryAttributes.Attribute8192 | global::Licensing.MemoryAttributes.Attribute16384 | global::Licensing.MemoryAttributes.Attribute32768 | global::Licensing.MemoryAttributes.Attribute65536 | global::Licensing.MemoryAttributes.Attribute131072 | global::Licensing.MemoryAttributes.Attribute262144 | global::Licensing.MemoryAttributes.Attribute524288 | global::Licensing.MemoryAttributes.Attribute1048576 | global::Licensing.MemoryAttributes.Attribute2097152 | global::Licensing.MemoryAttributes.Attribute4194304 | global::Licensing.MemoryAttributes.Attribute16777216 | global::Licensing.MemoryAttributes.Attribute33554432 | global::Licensing.MemoryAttributes.Attribute67108864 | global::Licensing.MemoryAttributes.Attribute134217728 | global::Licensing.MemoryAttributes.Attribute268435456 | global::Licensing.MemoryAttributes.Attribute536870912 | global::Licensing.MemoryAttributes.Attribute1073741824 | global::Licensing.MemoryAttributes.Attribute2147483648);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Security.Cryptography.X509Certificates;
@@ -24,7 +25,7 @@ namespace Licensing
                 // under Option131072 and the method returns false.
                 if (clientAssembly == null) throw new Exception(StringPool.ReadString(129864));
                 byte[] key = clientAssembly.GetName().GetPublicKey();
-                if (StringChecks.IsEmpty(key)) throw new Exception(StringPool.ReadString(130070));
+                if (StringChecks.IsNullOrEmpty(key)) throw new Exception(StringPool.ReadString(130070));
                 string location = clientAssembly.Location;
                 return VerifyStrongName(location);
             }
@@ -70,10 +71,10 @@ namespace Licensing
                 System.Reflection.AssemblyName selfName = selfAssembly.GetName();
                 if (selfName.Name != StringPool.ReadString(130154)) return true;
                 byte[] publicKeyToken = selfName.GetPublicKeyToken();
-                if (StringChecks.IsEmpty(publicKeyToken)) return false;
+                if (StringChecks.IsNullOrEmpty(publicKeyToken)) return false;
                 // Only the first expectedPublicKeyToken.Length bytes of the assembly's token are
                 // compared, starting at offset 0.
-                if (!StringChecks.RangeEquals(publicKeyToken, 0, expectedPublicKeyToken, 0, expectedPublicKeyToken.Length)) return false;
+                if (!StringChecks.AreEqual(publicKeyToken, 0, expectedPublicKeyToken, 0, expectedPublicKeyToken.Length)) return false;
                 string selfLocation = selfAssembly.Location;
                 return VerifyStrongName(selfLocation);
             }
@@ -257,7 +258,7 @@ namespace Licensing
                                     if (HasLifetime) TrySave();
                                 }
                                 else TrySave();
-                                OnLicenseApplied();
+                                RaiseStopped();
                             }
                         }
                     }
@@ -412,6 +413,211 @@ namespace Licensing
             // after the prefix. Callers that catch Exception record it under their own state flag.
             if (responseResult.StartsWith(StringPool.ReadString(130734))) throw new ServerException(responseResult.Substring(StringPool.ReadString(130734).Length));
             return responseResult;
+        }
+            /// <summary>
+        /// The machine identity that online requests send and VerifyData compares: the UTF-8
+        /// bytes of the machine name. Subclasses lock to other machine properties.
+        /// </summary>
+        public virtual byte[] GetMachineNameBytes()
+        {
+            return Encoding.UTF8.GetBytes(Environment.MachineName);
+        }
+
+        /// <summary>
+        /// Sets clientAssembly, when it is not set yet, to the assembly of the first method on the
+        /// call stack that lies outside this assembly.
+        /// </summary>
+        internal void FindCallerAssembly()
+        {
+            if (clientAssembly != null) return;
+            Assembly self = typeof(AssemblyNameSerializer).Assembly;
+            foreach (System.Diagnostics.StackFrame frame in new System.Diagnostics.StackTrace().GetFrames())
+            {
+                MethodBase method = frame.GetMethod();
+                if (method != null && method.DeclaringType != null && method.DeclaringType.Assembly != self)
+                {
+                    clientAssembly = method.DeclaringType.Assembly;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Recomputes State from Option1: each failing check adds the flag under which it records
+        /// its error. A licence with a time to live or a hit limit starts the timer that sets
+        /// Option8192 or Option16384 when it runs out.
+        /// </summary>
+        private void RunIntegrityChecks()
+        {
+            State = CompileOptions2.None;
+            if (!Validate())
+            {
+                State |= CompileOptions2.Option4;
+                return;
+            }
+            if (!VerifySelf()) State |= CompileOptions2.Option8388608;
+            if ((Flags & MemoryAttributes.Attribute524288) != 0 && !VerifyAssembly()) State |= CompileOptions2.Option131072;
+            if ((Flags & MemoryAttributes.Attribute16384) != 0 && loadTimer == null)
+                loadTimer = new PeriodicTimer((uint)QuotaValue * 60000u, unchecked((uint)System.Threading.Timeout.Infinite), OnValidationCompleted);
+            if ((Flags & MemoryAttributes.Attribute32768) != 0 && expiredHandle == null)
+                expiredHandle = new PeriodicTimer(60000u, 60000u, OnUsageTick);
+        }
+
+        /// <summary>
+        /// The description's name=value pairs, split at the separator.
+        /// </summary>
+        internal Hashtable SplitParameters(string text, string separator)
+        {
+            Hashtable parameters = new Hashtable();
+            if (string.IsNullOrEmpty(text) || string.IsNullOrEmpty(separator)) return parameters;
+            foreach (string pair in text.Split(new string[] { separator }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int equals = pair.IndexOf('=');
+                if (equals > 0) parameters[pair.Substring(0, equals)] = pair.Substring(equals + 1);
+            }
+            return parameters;
+        }
+
+        /// <summary>
+        /// The text kept in the record beside the licence (Attribute134217728).
+        /// </summary>
+        public string StoredText
+        {
+            get
+            {
+                Validate();
+                return textValue;
+            }
+        }
+
+        public bool IsProtected
+        {
+            get
+            {
+                Validate();
+                return (Flags & MemoryAttributes.Attribute134217728) != 0;
+            }
+        }
+
+        public string ResolveText()
+        {
+            return StoredText;
+        }
+    }
+}
+
+namespace Licensing
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Security.Cryptography;
+    using System.Text;
+
+    /// <summary>
+    /// The usage counters of one licence record. The record that owns them reads and writes the
+    /// counts; CopyStateFrom hands them to another record by changing Owner.
+    /// </summary>
+    internal class HitCounters
+    {
+        internal AssemblyNameSerializer Owner;
+        internal int Hits;
+        internal int Misses;
+        internal int Errors;
+        internal int Evictions;
+        internal DateTime ClockTime;
+
+        internal HitCounters(AssemblyNameSerializer owner)
+        {
+            Owner = owner;
+            ClockTime = DateTime.Now;
+        }
+
+        internal void Refresh()
+        {
+            ClockTime = DateTime.Now;
+        }
+    }
+
+    /// <summary>
+    /// Named values kept beside a licence record. Save writes them to a file next to the record's
+    /// licence file, and a new reporter reads that file back.
+    /// </summary>
+    internal class StatusReporter
+    {
+        internal AssemblyNameSerializer Owner;
+        internal readonly Dictionary<string, object> Entries = new Dictionary<string, object>();
+
+        internal StatusReporter(AssemblyNameSerializer owner)
+        {
+            Owner = owner;
+            string path = FilePath;
+            if (!File.Exists(path)) return;
+            foreach (string line in File.ReadAllLines(path))
+            {
+                string[] parts = line.Split(' ');
+                if (parts.Length == 2) Entries[FromBase64(parts[0])] = FromBase64(parts[1]);
+            }
+        }
+
+        private string FilePath
+        {
+            get { return Owner.DeveloperKey + ".values"; }
+        }
+
+        internal void Save()
+        {
+            List<string> lines = new List<string>();
+            foreach (KeyValuePair<string, object> entry in Entries)
+                lines.Add(ToBase64(entry.Key) + " " + ToBase64(entry.Value as string ?? string.Empty));
+            File.WriteAllLines(FilePath, lines.ToArray());
+        }
+
+        private static string ToBase64(string text) { return Convert.ToBase64String(Encoding.UTF8.GetBytes(text)); }
+
+        private static string FromBase64(string text) { return Encoding.UTF8.GetString(Convert.FromBase64String(text)); }
+    }
+
+    /// <summary>
+    /// Hashing and licence verification. A licence (the record's ActivationToken) is the base-64
+    /// text of a 16-byte MD5 of the record's SerializeBlob bytes followed by those bytes encrypted
+    /// with the product key (LicenseData), the layout Encrypt and Decrypt use for text.
+    /// </summary>
+    internal static class CryptoHelper
+    {
+        internal static byte[] ComputeHash(byte[] data, int algorithmId)
+        {
+            // Algorithm ids as in the Windows CryptoAPI: 0x8003 is MD5, 0x8004 is SHA-1.
+            switch (algorithmId)
+            {
+                case 0x8003:
+                    using (MD5 md5 = MD5.Create()) return md5.ComputeHash(data);
+                case 0x8004:
+                    using (SHA1 sha1 = SHA1.Create()) return sha1.ComputeHash(data);
+                default:
+                    throw new NotSupportedException(algorithmId.ToString("x"));
+            }
+        }
+
+        internal static bool Verify(AssemblyNameSerializer record, byte[] key)
+        {
+            byte[] token, hash, cipher, blob;
+            try
+            {
+                token = Convert.FromBase64String(record.LicenseName);
+                if (token.Length <= 16) return false;
+                StringChecks.Split(token, out hash, out cipher, 16);
+                blob = CipherProvider.Decrypt(cipher, key);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (CryptographicException)
+            {
+                return false;
+            }
+            return StringChecks.AreEqual(hash, 0, ComputeHash(blob, 0x8003), 0, 16) && record.ReadBlob(blob);
         }
     }
 }

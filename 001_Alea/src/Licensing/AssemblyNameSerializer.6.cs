@@ -99,14 +99,14 @@ namespace Licensing {
                 if (initVector == null) {
                     //Still need to encrypt the data payload
                     byte[] payload = SerializeBlob();
-                    initVector = CryptoHelper.Encrypt(LicenseData,
-                    payload);
+                    initVector = CipherProvider.Encrypt(payload,
+                    LicenseData);
                 }
                 // The outer flags are restored here. Attribute8 is forced on so the header tells
                 // the reader that an encrypted block follows. The plain fields whose bits are
                 // still set in savedFlags are also counted and written by the rest of this call.
                 Flags = savedFlags | MemoryAttributes.Attribute8;
-                // The cipher output length comes from CryptoHelper and may differ from the plain
+                // The cipher output length comes from CipherProvider and may differ from the plain
                 // payload length. The size is therefore taken from the result itself.
                 size += initVector.Length;
             }
@@ -563,6 +563,63 @@ namespace Licensing {
             return result;
     
     
+        }
+            /// <summary>
+        /// Reads a record written by SerializeBlob back into the fields, in the same order, and
+        /// marks the record initialized. False when the bytes run out before the flags say they
+        /// should, or when the blob carries the cipher block (Attribute8), whose length the layout
+        /// does not give.
+        /// </summary>
+        internal bool ReadBlob(byte[] blob) {
+            try {
+                BinaryReader reader = new BinaryReader(new MemoryStream(blob), Encoding.UTF8);
+                MemoryAttributes flags = (MemoryAttributes)reader.ReadUInt32();
+                if ((flags & MemoryAttributes.Attribute8) != 0) return false;
+                Flags = flags;
+                if ((flags & MemoryAttributes.Attribute1) != 0) ModeValue = (FeatureFlags2)reader.ReadInt32();
+                if ((flags & MemoryAttributes.Attribute16) != 0) IssuedOnTime = DateTime.FromFileTime((long)reader.ReadUInt64());
+                if ((flags & MemoryAttributes.Attribute32) != 0) ExpiresOnTime = DateTime.FromFileTime((long)reader.ReadUInt64());
+                if ((flags & MemoryAttributes.Attribute64) != 0) PayloadData = reader.ReadBytes(reader.ReadInt16());
+                if ((flags & MemoryAttributes.Attribute256) != 0) MissLimit = reader.ReadInt16();
+                if ((flags & MemoryAttributes.Attribute512) != 0) ErrorLimit = reader.ReadInt16();
+                if ((flags & MemoryAttributes.Attribute1024) != 0) EvictionLimit = reader.ReadInt16();
+                if ((flags & MemoryAttributes.Attribute2048) != 0) RetryLimit = reader.ReadInt16();
+                if ((flags & MemoryAttributes.Attribute8192) != 0) LevelValue = reader.ReadByte();
+                if ((flags & MemoryAttributes.Attribute16384) != 0) QuotaValue = reader.ReadInt16();
+                if ((flags & MemoryAttributes.Attribute32768) != 0) HitLimit = reader.ReadInt16();
+                if ((flags & MemoryAttributes.Attribute65536) != 0) LimitValue = reader.ReadInt16();
+                if ((flags & MemoryAttributes.Attribute128) != 0) DescriptionText = ReadBlobText(reader);
+                if ((flags & MemoryAttributes.Attribute524288) != 0) {
+                    Channel = (AccessFlags)reader.ReadByte();
+                    System.Reflection.AssemblyName name = new System.Reflection.AssemblyName();
+                    if ((Channel & AccessFlags.Flag1) != 0) name.Name = reader.ReadString();
+                    int[] version = new int[4];
+                    AccessFlags[] versionFlags = { AccessFlags.Flag2, AccessFlags.Flag4, AccessFlags.Flag8, AccessFlags.Flag16 };
+                    for (int i = 0; i < 4; i++)
+                        if ((Channel & versionFlags[i]) != 0) version[i] = reader.ReadInt32();
+                    name.Version = new Version(version[0], version[1], version[2], version[3]);
+                    if ((Channel & AccessFlags.Flag64) != 0) name.SetPublicKeyToken(reader.ReadBytes(8));
+                    AssemblyIdentity = name;
+                }
+                if ((flags & MemoryAttributes.Attribute4194304) != 0) Address = ReadBlobText(reader);
+                if ((flags & MemoryAttributes.Attribute8388608) != 0) FingerprintData = reader.ReadBytes(reader.ReadByte());
+                if ((flags & MemoryAttributes.Attribute67108864) != 0) LifetimeSpan = new TimeSpan(reader.ReadInt64());
+                if ((flags & MemoryAttributes.Attribute134217728) != 0) textValue = ReadBlobText(reader);
+                if ((flags & MemoryAttributes.Attribute536870912) != 0) IntervalMinutes = (int)reader.ReadUInt32();
+                if ((flags & MemoryAttributes.Attribute1073741824) != 0) Mode2 = (EmptyKind)reader.ReadByte();
+                if ((flags & MemoryAttributes.Attribute2147483648) != 0) Options = (StreamKind)reader.ReadByte();
+                if ((Options & StreamKind.NonBlocking) != 0) expiresAt = DateTime.FromFileTime((long)reader.ReadUInt64());
+                if ((Options & StreamKind.Priority) != 0) data = reader.ReadBytes(reader.ReadInt16());
+            }
+            catch (EndOfStreamException) {
+                return false;
+            }
+            Initialized = true;
+            return true;
+        }
+
+        private static string ReadBlobText(BinaryReader reader) {
+            return Encoding.UTF8.GetString(reader.ReadBytes(reader.ReadUInt16()));
         }
     }
 }

@@ -153,7 +153,7 @@ namespace Licensing
                         {
                             if (IsLegacyMode)
                             {
-                                StringChecks.Unscramble(buffer);
+                                StringChecks.Scramble(buffer);
                             }
                             else if (IsReversedMode)
                             {
