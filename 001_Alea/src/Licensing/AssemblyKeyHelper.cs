@@ -93,7 +93,7 @@ namespace Licensing
 
     #region Internal Methods
 
-    internal static byte[] ComputeHashLocked(Stream stream)
+    internal static byte[] ComputeHashLocked(System.IO.Stream stream)
     {
       lock (syncRoot)
       {
@@ -105,7 +105,7 @@ namespace Licensing
     /// <summary>
     /// When the host forbids the lock, the hash is computed without serialisation.
     /// </summary>
-    internal static byte[] ComputeHash(long reserved, Stream stream)
+    internal static byte[] ComputeHash(long reserved, System.IO.Stream stream)
     {
       try
       {
@@ -115,6 +115,22 @@ namespace Licensing
       {
       }
       return ComputeHashCore(97L, stream);
+    }
+
+    /// <summary>
+    /// The bytes of the resource as they are stored; no decoding is done here (the project keeps
+    /// its encoded values hidden). An absent resource gives an empty blob, so every read from it
+    /// fails.
+    /// </summary>
+    private static byte[] ComputeHashCore(long reserved, System.IO.Stream stream)
+    {
+      if (stream == null)
+      {
+        return new byte[0];
+      }
+      MemoryStream copy = new MemoryStream();
+      stream.CopyTo(copy);
+      return copy.ToArray();
     }
 
     #endregion

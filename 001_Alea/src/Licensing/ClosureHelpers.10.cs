@@ -41,7 +41,7 @@ namespace Licensing
 
                 a = e;
                 LicenseCore.LicenseInfo c = license.Info;
-                b = LicenseCore.FormatState(license.State2);
+                b = LicenseCore.BuildStatusMessage(license.State2, null);
                 List<string> f = messages;
                 // The format string from the pool must take exactly three holes in the order
                 // string, LicenseInfo, string. The type arguments fix that order, and a format

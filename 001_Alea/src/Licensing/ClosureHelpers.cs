@@ -359,7 +359,7 @@ namespace Licensing {
             if (LicenseCore.LicenseEntriesByKey.ContainsKey(key)) {
                 return LicenseCore.LicenseEntriesByKey[key];
             } else {
-                LicenseCore.ProxyLicense proxy = LicenseCore.cc2088223c57b06c6f26894f5966713c2(key);
+                LicenseCore.ProxyLicense proxy = LicenseCore.Deserialize(key);
                 LicenseCore.LicenseEntry entry = new LicenseCore.LicenseEntry(proxy, EmbeddedData.ReadInt32(45444) != 0);
                 LicenseCore.LicenseEntriesByKey.Add(key, entry);
                 return entry;

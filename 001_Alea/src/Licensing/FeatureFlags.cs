@@ -104,6 +104,19 @@ namespace Licensing
         }
         }
 
+        /// <summary>
+        /// Writes a diagnostics message of a section to standard error when the section's switch
+        /// is on, one message at a time.
+        /// </summary>
+        internal static void WriteMessage(DiagnosticSection section, string msg)
+        {
+            if (!section.DoLog) return;
+            lock (NullValue)
+            {
+                Console.Error.WriteLine(section.Name + ": " + msg);
+            }
+        }
+
         [Serializable()]
         internal class GeneralFlagCheck : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, bool> {
             internal GeneralFlagCheck()

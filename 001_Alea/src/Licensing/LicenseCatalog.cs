@@ -101,7 +101,7 @@ namespace Licensing
             { }
             public override int Invoke(LicenseCore.ProxyLicense lic)
             {
-                return LicenseCore.GetLicenseId(lic);
+                return LicenseCore.GetLicenseKind(lic);
             }
         }
         /// <summary>
@@ -178,6 +178,10 @@ namespace Licensing
         {
             internal LicenseTextSelector()
             { }
+            public override string Invoke(LicenseCore.ProxyLicense lic)
+            {
+                return lic.ActivationToken;
+            }
         }
         [System.Serializable]
         internal class StringIdentityThird : Microsoft.FSharp.Core.FSharpFunc<string, string>
@@ -211,12 +215,29 @@ namespace Licensing
                 ( (this).code) = code;
                 ( (this).forceUpdate) = forceUpdate;
             }
+            /// <summary>
+            /// Activates the licence with the code when it is not valid (or always, with
+            /// forceUpdate), writes the licence text to path and returns it.
+            /// </summary>
+            public override string Invoke(LicenseCore.ProxyLicense lic)
+            {
+                if (forceUpdate || !lic.IsValid())
+                {
+                    lic.Activate(code);
+                }
+                System.IO.File.WriteAllText(path, lic.ActivationToken ?? string.Empty);
+                return lic.ActivationToken;
+            }
         }
         [System.Serializable]
         internal partial class LicenseFlagFilter : Microsoft.FSharp.Core.FSharpFunc<LicenseCore.ProxyLicense, bool>
         {
             internal LicenseFlagFilter()
             { }
+            public override bool Invoke(LicenseCore.ProxyLicense lic)
+            {
+                return lic.IsValid();
+            }
         }
 
         /// <summary>

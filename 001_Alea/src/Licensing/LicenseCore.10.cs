@@ -69,6 +69,11 @@ namespace Licensing
                 internal LicenseLockState()
                 {
                 }
+
+                public override byte[] Invoke(string key)
+                {
+                    return System.Text.Encoding.UTF8.GetBytes(key);
+                }
             }
 
             internal static class LazyStrings
@@ -125,6 +130,11 @@ namespace Licensing
                 {
                     internal EmptyStringProvider()
                     {
+                    }
+
+                    public override string Invoke(Unit unitVar)
+                    {
+                        return "";
                     }
                 }
 

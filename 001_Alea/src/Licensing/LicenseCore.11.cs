@@ -167,6 +167,15 @@ namespace Licensing
 					internal EmptyStringListFactory()
 					{
 					}
+
+					/// <summary>
+					/// The WMI query this list is read from is a hidden value that is not known here, so the
+					/// list is empty and the lock key falls back to the record's machine-name bytes.
+					/// </summary>
+					public override FSharpList<string> Invoke(Unit unitVar)
+					{
+						return FSharpList<string>.Empty;
+					}
 				}
 
 				[Serializable]
@@ -435,6 +444,15 @@ namespace Licensing
 				{
 					internal EmptyStringListFactoryAlt()
 					{
+					}
+
+					/// <summary>
+					/// The WMI query this list is read from is a hidden value that is not known here, so the
+					/// list is empty and the lock key falls back to the record's machine-name bytes.
+					/// </summary>
+					public override FSharpList<string> Invoke(Unit unitVar)
+					{
+						return FSharpList<string>.Empty;
 					}
 				}
 

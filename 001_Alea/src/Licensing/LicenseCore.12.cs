@@ -233,6 +233,15 @@ namespace Licensing
                     internal EmptyStringListFactory2()
                     {
                     }
+
+                    /// <summary>
+                    /// The WMI query this list is read from is a hidden value that is not known here, so the
+                    /// list is empty and the lock key falls back to the record's machine-name bytes.
+                    /// </summary>
+                    public override FSharp_Data.FSharpList<string> Invoke(FSharp_Core.Unit unitVar)
+                    {
+                        return FSharp_Data.FSharpList<string>.Empty;
+                    }
                 }
                 
                 [Serializable]
@@ -435,6 +444,15 @@ namespace Licensing
                 {
                     internal EmptyNameListFactory()
                     {
+                    }
+
+                    /// <summary>
+                    /// The WMI query this list is read from is a hidden value that is not known here, so the
+                    /// list is empty and the lock key falls back to the record's machine-name bytes.
+                    /// </summary>
+                    public override FSharp_Data.FSharpList<string> Invoke(FSharp_Core.Unit unitVar)
+                    {
+                        return FSharp_Data.FSharpList<string>.Empty;
                     }
                 }
             }

@@ -43,7 +43,7 @@ namespace Licensing
             };
             // Each pair is kept or dropped by a filter built from status, so the message lists the
             // text of every pair the status selects, in table order.
-            Microsoft.FSharp.Collections.FSharpList<string> parts = Microsoft.FSharp.Collections.ListModule.Choose<System.Tuple<CompileOptions2, string>, string>(PresenceFilterFactory.Create(status), Microsoft.FSharp.Collections.ListModule.OfArray<System.Tuple<CompileOptions2, string>>(pairs));
+            Microsoft.FSharp.Collections.FSharpList<string> parts = Microsoft.FSharp.Collections.ListModule.Choose<System.Tuple<CompileOptions2, string>, string>(new LicenseCore.StatusMatchFunc(status), Microsoft.FSharp.Collections.ListModule.OfArray<System.Tuple<CompileOptions2, string>>(pairs));
             System.Collections.Generic.IEnumerable<string> partSeq = parts;
             // The kept texts are joined with a separator; with one match the result is that text
             // alone.
@@ -135,9 +135,9 @@ namespace Licensing
             LicenseCore.LicenseEntry defaultEntry;
             // The default licence is loaded before the folder is read and does not depend on the
             // folder existing.
-            LicenseCore.ProxyLicense defaultLicense = LoadProxyLicense(StringPool.ReadString(87818));
-            defaultEntry = LicenseEntryFactory.Create(defaultLicense, EmbeddedData.ReadInt32(125875) != 0);
-            System.IO.DirectoryInfo directory = new System.IO.DirectoryInfo(ResolveLicenseDirectory(PathCombiner.Apply(AppDataPathProvider.Apply(LicenseDirectoryProvider.Create()))));
+            LicenseCore.ProxyLicense defaultLicense = Deserialize(StringPool.ReadString(87818));
+            defaultEntry = new LicenseCore.LicenseEntry(defaultLicense, EmbeddedData.ReadInt32(125875) != 0);
+            System.IO.DirectoryInfo directory = new System.IO.DirectoryInfo(ResolveLicenseDirectory(Alea.Settings.Instance.License.RepositoryPath));
             Microsoft.FSharp.Collections.FSharpList<LicenseCore.LicenseEntry> entries;
             Microsoft.FSharp.Collections.FSharpList<LicenseCore.LicenseEntry> fileEntries;
             // A missing licence folder is not an error; the result is then just the default entry.
@@ -147,11 +147,11 @@ namespace Licensing
             }
             else
             {
-                LicenseCore.LicenseEntryByKind toEntry = EntryMapperFactory.Create();
-                LicenseCore.LicenseSortKey sortKey = SortKeyFactory.Create();
+                LicenseCore.LicenseEntryByKind toEntry = new LicenseCore.LicenseEntryByKind();
+                LicenseCore.LicenseSortKey sortKey = new LicenseCore.LicenseSortKey();
                 // Only files that match the search pattern and that the selector keeps are loaded;
                 // the selector turns each FileInfo into a path or drops it.
-                string[] files = Microsoft.FSharp.Collections.ArrayModule.Choose<System.IO.FileInfo, string>(LicenseFileSelector.Create(), directory.GetFiles(StringPool.ReadString(88012)));
+                string[] files = Microsoft.FSharp.Collections.ArrayModule.Choose<System.IO.FileInfo, string>(new LicenseCore.LicenseFileNameReader(), directory.GetFiles(StringPool.ReadString(88012)));
                 // The null check raises before files.Length is read, so a null array fails with
                 // ArgumentNullException rather than a NullReferenceException.
                 if (files == null) Microsoft.FSharp.Core.Operators.Raise<Microsoft.FSharp.Core.Unit>(new System.ArgumentNullException(StringPool.ReadString(4068)));
@@ -170,7 +170,7 @@ namespace Licensing
                         // Each slot is filled from the file at the same index, so licenses keeps
                         // the order of files until the sort below; a slot stays null if the loop
                         // body never runs for it.
-                        licenses[index] = LoadProxyLicense(files[index]);
+                        licenses[index] = Deserialize(files[index]);
                         index = index + EmbeddedData.ReadInt32(125887);
                     } while (index != last + EmbeddedData.ReadInt32(125891));
                 }
@@ -232,7 +232,7 @@ namespace Licensing
         {
             // Candidates come from every declared TargetGPU value, in Enum.GetValues order, and
             // the filter built from includeAll decides which stay.
-            return Microsoft.FSharp.Collections.ArrayModule.Filter<Alea.TargetGPU>(GpuFilterFactory.Create(includeAll), (Alea.TargetGPU[])System.Enum.GetValues(typeof(Alea.TargetGPU)));
+            return Microsoft.FSharp.Collections.ArrayModule.Filter<Alea.TargetGPU>(new LicenseCore.GpuLicenseExists(includeAll), (Alea.TargetGPU[])System.Enum.GetValues(typeof(Alea.TargetGPU)));
         }
     }
 }

@@ -116,7 +116,7 @@ namespace Licensing {
 
         [CompilationArgumentCounts(new int[] {1, 1, 1, 1, 1, 1, 1, 1, 1})]
         internal static void ValidateLicense(FSharpFunc<string,Unit> emitInfo,Dictionary<string,object> environment,int productCode,Alea.TargetGPU targetGpu,Alea.TargetGPU[] targetGpus,int versionMajor,int versionMinor,string productName,string versionText){
-            FSharpFunc<string,LicenseCore.LicenseEntry> addLicense = LicenseEntryLoader.Create();;
+            FSharpFunc<string,LicenseCore.LicenseEntry> addLicense = new LicenseCore.LicenseEntryFunc();
             FSharpList<LicenseCore.LicenseEntry> infos;
             string[] licensePaths=null;
             object value = null;
@@ -154,15 +154,15 @@ namespace Licensing {
             // File entries keep the order of the setting. The loop only fills slots in the range
             // it walks, so any slot outside that range stays null in the list.
             infos=ListModule.OfArray<LicenseCore.LicenseEntry>(newArray);
-            FSharpFunc<LicenseCore.LicenseInfo,bool> equality=LicenseInfoMatcher.Create(productCode,versionMajor,versionMinor);
-            FSharpFunc<Unit,Unit> emitInfoException=LicenseFailureReporter.Create(emitInfo,productCode,targetGpu,targetGpus,versionMajor,versionMinor,productName,versionText,infos);
+            FSharpFunc<LicenseCore.LicenseInfo,bool> equality=new LicenseCore.LicenseDeviceMatcher(productCode,versionMajor,versionMinor);
+            FSharpFunc<Unit,Unit> emitInfoException=new LicenseCore.DeviceReportBuilder(emitInfo,productCode,targetGpu,targetGpus,versionMajor,versionMinor,productName,versionText,infos);
             // The target GPU must appear in targetGpus before any license is examined. Otherwise
             // the failure is reported without searching.
-            if(ArrayModule.Exists<Alea.TargetGPU>((FSharpFunc<Alea.TargetGPU,bool>)TargetGpuMatcher.Create(targetGpu),targetGpus)) {
+            if(ArrayModule.Exists<Alea.TargetGPU>((FSharpFunc<Alea.TargetGPU,bool>)new LicenseCore.GpuTypeMatcher(targetGpu),targetGpus)) {
                 // The loaded files come before the lazily loaded entries, so TryFind prefers a
                 // matching entry from the listed files. The append also forces the lazy list to
                 // load.
-                FSharpOption<LicenseCore.LicenseEntry> entry=ListModule.TryFind<LicenseCore.LicenseEntry>((FSharpFunc<LicenseCore.LicenseEntry,bool>)ValidEntryPredicate.Create(),ListModule.Filter<LicenseCore.LicenseEntry>((FSharpFunc<LicenseCore.LicenseEntry,bool>)MatchingEntryFilter.Create(targetGpu,equality),Operators.op_Append<LicenseCore.LicenseEntry>(infos,LazyLicenseEntries.Value)));
+                FSharpOption<LicenseCore.LicenseEntry> entry=ListModule.TryFind<LicenseCore.LicenseEntry>((FSharpFunc<LicenseCore.LicenseEntry,bool>)new LicenseCore.LicenseEntryPredicate(),ListModule.Filter<LicenseCore.LicenseEntry>((FSharpFunc<LicenseCore.LicenseEntry,bool>)new LicenseCore.LicenseEntryGpuValidator(targetGpu,equality),Operators.op_Append<LicenseCore.LicenseEntry>(infos,LazyLicenseEntries.Value)));
                 // A null FSharpOption is None, meaning no matching entry passed the validity
                 // predicate.
                 if((object)entry==null) {
@@ -185,6 +185,11 @@ namespace Licensing {
             internal CryptoStreamWriter(System.Security.Cryptography.CryptoStream target) {
                 cryptoStream = target;
             }
+            public override Unit Invoke(TStream source) {
+                source.CopyTo(cryptoStream);
+                cryptoStream.FlushFinalBlock();
+                return null;
+            }
         }
 
         [Serializable]
@@ -193,6 +198,16 @@ namespace Licensing {
             internal CipherStreamBytes(TStream source) {
                 stream = source;
             }
+            /// <summary>
+            /// The stream decrypted with the cipher.
+            /// </summary>
+            public override byte[] Invoke(System.Security.Cryptography.RijndaelManaged cipher) {
+                using (System.Security.Cryptography.CryptoStream decrypted = new System.Security.Cryptography.CryptoStream(stream, cipher.CreateDecryptor(), System.Security.Cryptography.CryptoStreamMode.Read)) {
+                    MemoryStream bytes = new MemoryStream();
+                    decrypted.CopyTo(bytes);
+                    return bytes.ToArray();
+                }
+            }
         }
 
         [Serializable]
@@ -200,6 +215,15 @@ namespace Licensing {
             public  TStream stream;
             internal CipherStreamReader(TStream source) {
                 stream = source;
+            }
+            /// <summary>
+            /// The stream encrypted with the cipher, in memory and rewound.
+            /// </summary>
+            public override MemoryStream Invoke(System.Security.Cryptography.RijndaelManaged cipher) {
+                MemoryStream encrypted = new MemoryStream();
+                System.Security.Cryptography.CryptoStream writer = new System.Security.Cryptography.CryptoStream(encrypted, cipher.CreateEncryptor(), System.Security.Cryptography.CryptoStreamMode.Write);
+                new CryptoStreamWriter<TStream>(writer).Invoke(stream);
+                return new MemoryStream(encrypted.ToArray());
             }
         }
 
@@ -283,13 +307,13 @@ namespace Licensing {
                 if (num2>EmbeddedData.ReadInt32(125995)) {
                     return num2;
                 }
-                return LicenseCore.CompareRemainingFeatures(this,obj,null);
+                return LicenseCore.CompareRemainingFeatures(LanguagePrimitives.GenericComparer,this,obj);
             }
 
             public int CompareTo(object obj) {
                 // Casts before comparing, so an argument of another type throws
                 // InvalidCastException.
-                return FeaturesComparer.Invoke(this,(LicenseCore.LicenseFeatures)obj);
+                return this.CompareTo((LicenseCore.LicenseFeatures)obj);
             }
 
             /// <summary>
@@ -319,7 +343,7 @@ namespace Licensing {
                 if (result > EmbeddedData.ReadInt32(126019)) {
                     return result;
                 }
-                return LicenseCore.CompareRemainingFeaturesWith(this,other,null);
+                return LicenseCore.CompareRemainingFeatures(comp,this,other);
             }
             public int GetHashCode(System.Collections.IEqualityComparer comp) {
                 if(this==null) {
@@ -338,7 +362,7 @@ namespace Licensing {
                 return num;
             }
             public sealed override int GetHashCode() {
-                return FeaturesHasher.Invoke(this, LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
             }
             /// <summary>
             /// Compares the flags in the same order as CompareTo and returns at the first
@@ -411,7 +435,7 @@ namespace Licensing {
                     return EmbeddedData.ReadInt32(126171) != 0;
                 }
                 else {
-                    return FeaturesEquality2.Invoke(this,other);
+                    return this.Equals(other);
                 }
             }
 
@@ -443,7 +467,7 @@ namespace Licensing {
             internal static LicenseCore.LicenseFeatures ReadFeatures(AssemblyNameSerializer source) {
                 // Each argument is read in turn, so the five reads must stay in the constructor's
                 // order: compilation, runtime, consumer, mobile, enterprise.
-                return LicenseFeaturesBuilder.Create(source.ReadFlag(EmbeddedData.ReadInt32(126127)),source.ReadFlag(EmbeddedData.ReadInt32(126131)),source.ReadFlag(EmbeddedData.ReadInt32(126135)),source.ReadFlag(EmbeddedData.ReadInt32(126139)),source.ReadFlag(EmbeddedData.ReadInt32(126143)));
+                return new LicenseCore.LicenseFeatures(source.HasFeature(EmbeddedData.ReadInt32(126127)),source.HasFeature(EmbeddedData.ReadInt32(126131)),source.HasFeature(EmbeddedData.ReadInt32(126135)),source.HasFeature(EmbeddedData.ReadInt32(126139)),source.HasFeature(EmbeddedData.ReadInt32(126143)));
             }
         }
 

@@ -44,7 +44,7 @@ namespace Licensing {
       public int CompareTo(LicenseCore.LicenseProperties obj) {
         if (this != null) {
           if (obj != null) {
-            return LicenseCore.CompareLicenseProperties(this, obj, (null));
+            return LicenseCore.CompareLicenseProperties(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer, this, obj);
           }
           else {
             return EmbeddedData.ReadInt32((126175));
@@ -64,7 +64,7 @@ namespace Licensing {
       /// type throws InvalidCastException instead of returning an order.
       /// </summary>
       public int CompareTo(object obj) {
-        return LicenseComparer.Apply((global::Licensing.LicenseCore.LicenseProperties)(this), (global::Licensing.LicenseCore.LicenseProperties)obj);
+        return this.CompareTo((global::Licensing.LicenseCore.LicenseProperties)obj);
       }
       /// <summary>
       /// Structural comparison that passes the caller's comparer down to the per-field comparison,
@@ -77,7 +77,7 @@ namespace Licensing {
             return EmbeddedData.ReadInt32((126187));
           }
           else {
-            return LicenseCore.CompareLicensePropertiesWith(comp, (global::Licensing.LicenseCore.LicenseProperties)(this), (global::Licensing.LicenseCore.LicenseProperties)(_this), (null));
+            return LicenseCore.CompareLicenseProperties(comp, (global::Licensing.LicenseCore.LicenseProperties)(this), (global::Licensing.LicenseCore.LicenseProperties)(_this));
           }
         }
         else {
@@ -106,7 +106,7 @@ namespace Licensing {
       /// Equals(LicenseProperties) checks; adding a field means updating both.
       /// </summary>
       public sealed override int GetHashCode() {
-        return LicenseHasher.Apply((global::Licensing.LicenseCore.LicenseProperties)(this), global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
       }
       /// <summary>
       /// Structural equality with a caller-supplied comparer; the whole comparison is done by
@@ -129,8 +129,8 @@ namespace Licensing {
         List<string> props = new global::System.Collections.Generic.List<string>();
         // Option.iter runs the writer only when the option holds a value, which is how absent Days
         // and Activations are left out of the text.
-        global::Microsoft.FSharp.Core.OptionModule.Iterate<short>(((global::Microsoft.FSharp.Core.FSharpFunc<short, global::Microsoft.FSharp.Core.Unit>)(DaysIterator.Create(props))), this.Days);
-        global::Microsoft.FSharp.Core.OptionModule.Iterate<short>(((global::Microsoft.FSharp.Core.FSharpFunc<short, global::Microsoft.FSharp.Core.Unit>)(ActivationsIterator.Create(props))), this.Activations);
+        global::Microsoft.FSharp.Core.OptionModule.Iterate<short>(((global::Microsoft.FSharp.Core.FSharpFunc<short, global::Microsoft.FSharp.Core.Unit>)(new DaysPropertyWriter(props))), this.Days);
+        global::Microsoft.FSharp.Core.OptionModule.Iterate<short>(((global::Microsoft.FSharp.Core.FSharpFunc<short, global::Microsoft.FSharp.Core.Unit>)(new ActivationsPropertyWriter(props))), this.Activations);
         // Boolean terms appear only when true; the false branches intentionally add nothing.
         if (this.IsPerpetual) {
           props.Add(StringPool.ReadString(88057));
@@ -152,8 +152,8 @@ namespace Licensing {
         }
         // Lease period is written in total minutes, so fractional minutes survive; a 90-second
         // lease renders from the value 1.5.
-        global::Microsoft.FSharp.Core.OptionModule.Iterate<global::System.TimeSpan>(((global::Microsoft.FSharp.Core.FSharpFunc<global::System.TimeSpan, global::Microsoft.FSharp.Core.Unit>)(LeasePeriodIterator.Create(props))), this.LeasePeriod);
-        global::Microsoft.FSharp.Core.OptionModule.Iterate<int>(((global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.Unit>)(HeartbeatIterator.Create(props))), this.HeartbeatInterval);
+        global::Microsoft.FSharp.Core.OptionModule.Iterate<global::System.TimeSpan>(((global::Microsoft.FSharp.Core.FSharpFunc<global::System.TimeSpan, global::Microsoft.FSharp.Core.Unit>)(new PeriodPropertyWriter(props))), this.LeasePeriod);
+        global::Microsoft.FSharp.Core.OptionModule.Iterate<int>(((global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.Unit>)(new IntervalPropertyWriter(props))), this.HeartbeatInterval);
         if (this.ReleaseHeartbeatOnDispose) {
           props.Add(StringPool.ReadString(88071));
         }
@@ -215,7 +215,7 @@ namespace Licensing {
           arg90 = (null);
         }
         // The last argument, AllowOffline, becomes the release-slot-on-dispose flag.
-        return LicensePropertiesBuilder.Create(arg30, arg40, arg50, arg60, arg70, arg80, arg90, x.AllowOffline);
+        return new global::Licensing.LicenseCore.LicenseProperties(arg30, arg40, arg50, arg60, arg70, arg80, arg90, x.AllowOffline);
       }
       /// <summary>
       /// Typed equality compares fields in declaration order and stops at the first difference;
@@ -276,7 +276,7 @@ namespace Licensing {
       public sealed override bool Equals(object obj) {
         global::Licensing.LicenseCore.LicenseProperties _this = obj as global::Licensing.LicenseCore.LicenseProperties;
         if (_this != null) {
-          return LicenseEqualityComparer.Apply((global::Licensing.LicenseCore.LicenseProperties)(this), (global::Licensing.LicenseCore.LicenseProperties)(_this));
+          return this.Equals((global::Licensing.LicenseCore.LicenseProperties)(_this));
         }
         else {
           return EmbeddedData.ReadInt32((126243)) != 0;
@@ -310,7 +310,7 @@ namespace Licensing {
       public override global::Microsoft.FSharp.Core.Unit Invoke(short days) {
         // Formats the value through an F# printf format read from the string pool; the
         // pass-through continuation returns the formatted string unchanged.
-        this.props.Add(((string)(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<short, string>>(((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)(DaysTextFormat.Create())), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<short, string>, global::Microsoft.FSharp.Core.Unit, string, string, short>(StringPool.ReadString(88078)))).Invoke(days)));
+        this.props.Add(((string)(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<short, string>>(((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)(new DaysPassThrough())), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<short, string>, global::Microsoft.FSharp.Core.Unit, string, string, short>(StringPool.ReadString(88078)))).Invoke(days)));
         return ((global::Microsoft.FSharp.Core.Unit)(null));
       }
     }
@@ -337,7 +337,7 @@ namespace Licensing {
         this.props = props;
       }
       public override global::Microsoft.FSharp.Core.Unit Invoke(short activations) {
-        this.props.Add(((string)(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<short, string>>(((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)(ActivationsTextFormat.Create())), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<short, string>, global::Microsoft.FSharp.Core.Unit, string, string, short>(StringPool.ReadString(88087)))).Invoke(activations)));
+        this.props.Add(((string)(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<short, string>>(((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)(new ActivationsPassThrough())), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<short, string>, global::Microsoft.FSharp.Core.Unit, string, string, short>(StringPool.ReadString(88087)))).Invoke(activations)));
         return ((global::Microsoft.FSharp.Core.Unit)(null));
       }
     }
@@ -364,7 +364,7 @@ namespace Licensing {
         this.props = props;
       }
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::System.TimeSpan period) {
-        this.props.Add(((string)(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<double, string>>(((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)(PeriodTextFormat.Create())), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<double, string>, global::Microsoft.FSharp.Core.Unit, string, string, double>(StringPool.ReadString(88096)))).Invoke(period.TotalMinutes)));
+        this.props.Add(((string)(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<double, string>>(((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)(new PeriodPassThrough())), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<double, string>, global::Microsoft.FSharp.Core.Unit, string, string, double>(StringPool.ReadString(88096)))).Invoke(period.TotalMinutes)));
         return ((global::Microsoft.FSharp.Core.Unit)(null));
       }
     }
@@ -391,7 +391,7 @@ namespace Licensing {
         this.props = props;
       }
       public override global::Microsoft.FSharp.Core.Unit Invoke(int interval) {
-        this.props.Add(((string)(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>(((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)(IntervalTextFormat.Create())), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, string>, global::Microsoft.FSharp.Core.Unit, string, string, int>(StringPool.ReadString(88111)))).Invoke(interval)));
+        this.props.Add(((string)(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>(((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)(new IntervalPassThrough())), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, string>, global::Microsoft.FSharp.Core.Unit, string, string, int>(StringPool.ReadString(88111)))).Invoke(interval)));
         return ((global::Microsoft.FSharp.Core.Unit)(null));
       }
     }
@@ -407,7 +407,7 @@ namespace Licensing {
       /// a type check, not on reference identity with this field.
       /// </summary>
       [System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-      internal static readonly LicenseCore.DeviceCoreConstraint AnyCoresSingleton = AnyCoresFactory.Create();
+      internal static readonly LicenseCore.DeviceCoreConstraint AnyCoresSingleton = new LicenseCore.DeviceCoreConstraint._AnyCores();
       [System.Diagnostics.DebuggerNonUserCode]
       internal DeviceCoreConstraint() {
         ;
@@ -432,7 +432,7 @@ namespace Licensing {
       /// </summary>
       [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.UnionCase, 1)]
       internal static LicenseCore.DeviceCoreConstraint NewMaxCores(int item) {
-        return MaxCoresFactory.Create(item);
+        return new LicenseCore.DeviceCoreConstraint.MaxCores(item);
       }
       [System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       [System.Diagnostics.DebuggerNonUserCode]
@@ -542,7 +542,7 @@ namespace Licensing {
       /// InvalidCastException.
       /// </summary>
       public int CompareTo(object obj) {
-        return ConstraintComparer.Apply((global::Licensing.LicenseCore.DeviceCoreConstraint)(this), (global::Licensing.LicenseCore.DeviceCoreConstraint)obj);
+        return this.CompareTo((global::Licensing.LicenseCore.DeviceCoreConstraint)obj);
       }
       /// <summary>
       /// Same ordering as the typed CompareTo; the supplied comparer is not used because the limit

@@ -33,7 +33,7 @@ namespace Licensing
       public override FSharpFunc<global::Licensing.LicenseCore.LicenseFeatures, FSharpFunc<global::Licensing.LicenseCore.LicenseProperties, FSharpFunc<global::Licensing.LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>> Invoke(int value)
       {
         FSharpFunc<global::Licensing.LicenseCore.LicenseFeatures, FSharpFunc<global::Licensing.LicenseCore.LicenseProperties, FSharpFunc<global::Licensing.LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>> next = this.Inner.Invoke(value);
-        return global::Licensing.FeatureFuncAdapter.Create(next);
+        return new global::Licensing.LicenseCore.FeaturesFormatWrapper(next);
       }
     }
     
@@ -54,7 +54,7 @@ namespace Licensing
       public override FSharpFunc<int, FSharpFunc<global::Licensing.LicenseCore.LicenseFeatures, FSharpFunc<global::Licensing.LicenseCore.LicenseProperties, FSharpFunc<global::Licensing.LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>> Invoke(int value)
       {
         FSharpFunc<int, FSharpFunc<global::Licensing.LicenseCore.LicenseFeatures, FSharpFunc<global::Licensing.LicenseCore.LicenseProperties, FSharpFunc<global::Licensing.LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>> next = this.Inner.Invoke(value);
-        return global::Licensing.CountFuncAdapter.Create(next);
+        return new global::Licensing.LicenseCore.FeatureCurryFunc(next);
       }
     }
     
@@ -75,7 +75,7 @@ namespace Licensing
       public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<global::Licensing.LicenseCore.LicenseFeatures, FSharpFunc<global::Licensing.LicenseCore.LicenseProperties, FSharpFunc<global::Licensing.LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>>> Invoke(string text)
       {
         FSharpFunc<int, FSharpFunc<int, FSharpFunc<global::Licensing.LicenseCore.LicenseFeatures, FSharpFunc<global::Licensing.LicenseCore.LicenseProperties, FSharpFunc<global::Licensing.LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>>> next = this.Inner.Invoke(text);
-        return global::Licensing.TextFuncAdapter.Create(next);
+        return new global::Licensing.LicenseCore.CountCurryFunc(next);
       }
     }
     
@@ -87,10 +87,10 @@ namespace Licensing
       {
         // The proxy address is read from the application-data license directory. Null, empty or
         // whitespace means no proxy is set and the request keeps its default.
-        if (!string.IsNullOrWhiteSpace(global::Licensing.ProxyAddressReader.Invoke(global::AppDataPathProvider.Invoke(global::LicenseDirectoryProvider.Create())))) {
+        if (!string.IsNullOrWhiteSpace(global::Alea.Settings.Instance.License.ServerProxy)) {
           // The address is read again here and must be an absolute URI, or the Uri constructor
           // throws UriFormatException before the request is sent.
-          request.Proxy = new WebProxy(new Uri(global::Licensing.ProxyAddressReader.Invoke(global::AppDataPathProvider.Invoke(global::LicenseDirectoryProvider.Create()))));
+          request.Proxy = new WebProxy(new Uri(global::Alea.Settings.Instance.License.ServerProxy));
         }
         // The proxy is assigned before the base preparation runs, so base.PrepareRequest sees the
         // request with the proxy already in place.
@@ -163,7 +163,7 @@ namespace Licensing
     internal abstract partial class LicenseStatusEx : IEquatable<global::Licensing.LicenseCore.LicenseStatusEx>, IStructuralEquatable, IComparable<global::Licensing.LicenseCore.LicenseStatusEx>, IComparable, IStructuralComparable
     {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-      internal static readonly global::Licensing.LicenseCore.LicenseStatusEx ValidInstance = global::LicenseStatusFactory.Create();
+      internal static readonly global::Licensing.LicenseCore.LicenseStatusEx ValidInstance = new global::Licensing.LicenseCore.LicenseStatusEx._Valid();
       
       [DebuggerNonUserCode]
       internal LicenseStatusEx()
@@ -198,7 +198,7 @@ namespace Licensing
       {
         // Builds the Invalid case carrying the given reason flags. No check is made that the flags
         // are non-zero.
-        return global::Licensing.InvalidStatusFactory.Create(status);
+        return new global::Licensing.LicenseCore.LicenseStatusEx.Invalid(status);
       }
       
       [DebuggerNonUserCode]
@@ -320,7 +320,7 @@ namespace Licensing
       {
         // The cast throws InvalidCastException when obj is a different type. A null obj passes the
         // cast and is handled by the comparer.
-        return LicenseStatusComparer.Invoke(this, (global::Licensing.LicenseCore.LicenseStatusEx)obj);
+        return this.CompareTo((global::Licensing.LicenseCore.LicenseStatusEx)obj);
       }
       
       public int CompareTo(object obj, IComparer comp)
@@ -421,7 +421,7 @@ namespace Licensing
       {
         // Routes through the structural hasher with F#'s generic equality comparer, so hashing
         // agrees with the structural Equals above.
-        return LicenseStatusHasher.Invoke(this, LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
       
       public bool Equals(object obj, IEqualityComparer comp)
@@ -514,7 +514,7 @@ namespace Licensing
           global::Licensing.CompileOptions2 status = invalid._status;
           // The reason flags are turned into text. An empty description falls back to a fixed
           // message so the result is never an empty string.
-          string description = global::Licensing.LicenseCore.DescribeStatus(status);
+          string description = global::Licensing.LicenseCore.BuildStatusMessage(status, null);
           if (string.Equals(description, "")) {
             return global::Licensing.StringPool.ReadString(87719);
           }

@@ -76,7 +76,7 @@ namespace Licensing
         LicenseStatusEx y = obj as LicenseStatusEx;
         if (y != null)
         {
-          return LicenseStatusComparer.Invoke(this, y);
+          return this.Equals(y);
         }
         return EmbeddedData.ReadInt32(127359) != 0;
       }
@@ -226,6 +226,15 @@ namespace Licensing
         this.license = license;
         this.doWriteLicense = doWriteLicense;
       }
+
+      public override LicenseStatusEx Invoke(Unit unitVar)
+      {
+        if (this.doWriteLicense)
+        {
+          this.license.TrySave();
+        }
+        return LicenseCatalog.EvaluateLicenseDefault(this.license, null);
+      }
     }
 
     /// <summary>
@@ -297,6 +306,13 @@ namespace Licensing
       {
         this.license = license;
       }
+
+      public override LicenseStatusEx Invoke(Unit unitVar)
+      {
+        LicenseStatusEx status = LicenseCatalog.EvaluateLicenseDefault(this.license, null);
+        this.license.Dispose3();
+        return status;
+      }
     }
 
     /// <summary>
@@ -304,7 +320,7 @@ namespace Licensing
     /// license is already cached. An entry owns its cached license and disposes it.
     /// </summary>
     [Serializable, CompilationMapping(SourceConstructFlags.ObjectType)]
-    internal class LicenseEntry : DisposableObject
+    internal class LicenseEntry : Alea.DisposableObject
     {
       internal string originLicenseCode;
       internal FSharpOption<ProxyLicense> CachedLicense;
@@ -321,6 +337,48 @@ namespace Licensing
       /// </summary>
       internal int InitializationStage;
 
+      /// <summary>
+      /// An entry for a licence that is already open. With keepLicense the entry keeps it and
+      /// disposes it with itself; otherwise it keeps only the licence text and reopens the
+      /// licence for each use.
+      /// </summary>
+      internal LicenseEntry(ProxyLicense license, bool keepLicense)
+      {
+        this.originLicenseCode = license.ActivationToken;
+        if (keepLicense)
+        {
+          this.CachedLicense = FSharpOption<ProxyLicense>.Some(license);
+        }
+        else
+        {
+          license.Dispose3();
+        }
+        this.status = FSharpOption<Lazy<LicenseStatusEx>>.Some(LazyExtensions.Create<LicenseStatusEx>(new LicenseEntryStatusFactory(this)));
+        this.InitializationStage = 1;
+      }
+
+      /// <summary>
+      /// The licence's status, read from the licence on first use and kept.
+      /// </summary>
+      internal LicenseStatusEx Status
+      {
+        get { return this.status.Value.Value; }
+      }
+
+      internal static FSharpFunc<LicenseEntry, bool> isUsable()
+      {
+        return new LicenseEntryPredicate();
+      }
+
+      /// <summary>
+      /// Entries whose licence covers the device type and the device (the default device, or a
+      /// listed device within its core limit).
+      /// </summary>
+      internal static FSharpFunc<LicenseEntry, bool> isForEnvironment(int defaultDeviceId, Alea.TargetGPU gpuType, int deviceId, int cudaCores)
+      {
+        return new LicenseEntryGpuValidator(gpuType, new LicenseDeviceMatcher(defaultDeviceId, deviceId, cudaCores));
+      }
+
       internal TResult UseLicenseChecked<TResult>(FSharpFunc<ProxyLicense, TResult> cont)
       {
         if (Thread.VolatileRead(ref this.InitializationStage) < EmbeddedData.ReadInt32(127455)) {LanguagePrimitives.IntrinsicFunctions.FailInit();}
@@ -333,12 +391,12 @@ namespace Licensing
         // can open the license more than once when nothing is cached.
         LicenseEntry entry = this;
         if (Thread.VolatileRead(ref this.InitializationStage) < EmbeddedData.ReadInt32(127471)) {LanguagePrimitives.IntrinsicFunctions.FailInit();}
-        LicenseInfo li = entry.UseLicense<LicenseInfo>(LicenseInfoFactory3.Create());
-        String str = EntryStatusReader.Invoke(this).ToString();
+        LicenseInfo li = entry.UseLicense<LicenseInfo>(new ProxyLicenseInfoMapper());
+        String str = this.Status.ToString();
         // The format takes exactly two arguments, the LicenseInfo and then the status text. The
         // argument order must match that format string.
-        FSharpFunc<LicenseInfo, FSharpFunc<String, String>> f = PrintfModule.PrintFormatToStringThen<String, FSharpFunc<LicenseInfo, FSharpFunc<String, String>>>(FormatStringProvider.Create(), new PrintfFormat<FSharpFunc<LicenseInfo, FSharpFunc<String, String>>, Unit, String, String, Tuple<LicenseInfo, String>>(StringPool.ReadString(88295)));
-        return FSharpFunc<LicenseInfo, String>.InvokeFast<String>(FormatFunctionProvider.Create(f), li, str);
+        FSharpFunc<LicenseInfo, FSharpFunc<String, String>> f = PrintfModule.PrintFormatToStringThen<String, FSharpFunc<LicenseInfo, FSharpFunc<String, String>>>(new StringPassThroughAlpha(), new PrintfFormat<FSharpFunc<LicenseInfo, FSharpFunc<String, String>>, Unit, String, String, Tuple<LicenseInfo, String>>(StringPool.ReadString(88295)));
+        return FSharpFunc<LicenseInfo, String>.InvokeFast<String>(new LicenseInfoFormatter(f), li, str);
       }
 
       public override void Dispose(bool disposing)
@@ -349,7 +407,7 @@ namespace Licensing
         if (license != null)
         {
           FSharpOption<ProxyLicense> case1 = license;
-          case1.Value.Dispose();
+          case1.Value.Dispose3();
         }
         base.Dispose(disposing);
       }
@@ -365,14 +423,14 @@ namespace Licensing
         FSharpOption<ProxyLicense> license = this.CachedLicense;
         if (license == null)
         {
-          ProxyLicense proxyLicense = LicenseCore.CreateProxyLicense(this.originLicenseCode);
+          ProxyLicense proxyLicense = LicenseCore.Deserialize(this.originLicenseCode);
           try
           {
             return cont.Invoke(proxyLicense);
           }
           finally
           {
-            proxyLicense.Dispose();
+            proxyLicense.Dispose3();
           }
         }
         FSharpOption<ProxyLicense> some = license;
@@ -399,6 +457,11 @@ namespace Licensing
       internal ProxyLicenseStatusMapper()
       {
       }
+
+      public override LicenseStatusEx Invoke(ProxyLicense license)
+      {
+        return LicenseCatalog.EvaluateLicense(license, null);
+      }
     }
 
     [Serializable]
@@ -418,7 +481,7 @@ namespace Licensing
       /// </summary>
       public override LicenseStatusEx Invoke(Unit _arg2)
       {
-        return this.@this.UseLicense<LicenseStatusEx>(StatusRetrievalFactory.Create());
+        return this.@this.UseLicense<LicenseStatusEx>(new ProxyLicenseStatusMapper());
       }
     }
 
@@ -457,6 +520,11 @@ namespace Licensing
       {
         this.license = license;
       }
+
+      public override LicenseStatusEx Invoke(Unit unitVar)
+      {
+        return LicenseCatalog.EvaluateLicenseDefault(this.license, null);
+      }
     }
 
     [Serializable]
@@ -490,6 +558,12 @@ namespace Licensing
     {
       internal ProxyLicenseUnitSink()
       {
+      }
+
+      public override Unit Invoke(ProxyLicense license)
+      {
+        license.Fetch();
+        return null;
       }
     }
 

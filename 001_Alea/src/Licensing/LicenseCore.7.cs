@@ -16,11 +16,11 @@ using Microsoft.FSharp.Collections;
             {
                 // The interval is logged once, when the workflow is built, not on each pass of the
                 // loop.
-                FeatureFlags.LicensingWriter.Invoke(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<TimeSpan, string>>(LicenseFormatStrings.Create(), new PrintfFormat<FSharpFunc<TimeSpan, string>, Unit, string, string, TimeSpan>(StringPool.ReadString(88462))).Invoke(interval));
+                FeatureFlags.LicensingWriter.Invoke(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<TimeSpan, string>>(new StringIdentity(), new PrintfFormat<FSharpFunc<TimeSpan, string>, Unit, string, string, TimeSpan>(StringPool.ReadString(88462))).Invoke(interval));
                 // While checks its predicate before every pass, including the first, so if it is
                 // false from the start the body never runs; the delayed body is made again for
                 // each pass.
-                return ExtraTopLevelOperators.DefaultAsyncBuilder.While(KeepPollingPredicate.Create(), ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(PollingWorkflowFactory.Create(this.@this, this0, interval)));
+                return ExtraTopLevelOperators.DefaultAsyncBuilder.While(new ConstantBoolProbe(), ExtraTopLevelOperators.DefaultAsyncBuilder.Delay<Unit>(new LicenseRefreshStep(this.@this, this0, interval)));
             }
         }
         [Serializable]
@@ -38,6 +38,10 @@ using Microsoft.FSharp.Collections;
         internal partial class ProxyLicenseStatusMapper2 : FSharpFunc<ProxyLicense, LicenseStatusEx>
         {
             internal ProxyLicenseStatusMapper2() { }
+            public override LicenseStatusEx Invoke(ProxyLicense license)
+            {
+                return LicenseCatalog.EvaluateLicenseFallback(license, null);
+            }
         }
         [Serializable]
         internal class ProxyLicenseInfoMapper : FSharpFunc<ProxyLicense, LicenseInfo>
@@ -47,7 +51,7 @@ using Microsoft.FSharp.Collections;
             {
                 // Maps one licence to its info with no filtering, so every licence passed in
                 // yields one LicenseInfo.
-                return LicenseInfoFactory2.Apply(license);
+                return license.Info;
             }
         }
         [Serializable]
@@ -89,7 +93,7 @@ using Microsoft.FSharp.Collections;
                 FSharpFunc<string, string> formatter = infoFormatter.Invoke(arg10);
                 // Each formatter returned for a LicenseInfo is wrapped before it is handed back,
                 // so callers never get the inner function directly.
-                return InfoFormatterWrapper.Create(formatter);
+                return new ComposedStringFunction(formatter);
             }
         }
         [Serializable]
@@ -104,9 +108,9 @@ using Microsoft.FSharp.Collections;
                 switch (kind - EmbeddedData.ReadInt32(127543))
                 {
                     case 0:
-                    return LicenseEntryFactory.Create(license, EmbeddedData.ReadInt32(127551) != 0);
+                    return new LicenseEntry(license, EmbeddedData.ReadInt32(127551) != 0);
                     default:
-                    return LicenseEntryFactory.Create(license, EmbeddedData.ReadInt32(127547) != 0);
+                    return new LicenseEntry(license, EmbeddedData.ReadInt32(127547) != 0);
                 }
             }
         }
@@ -123,6 +127,21 @@ using Microsoft.FSharp.Collections;
         internal partial class LicenseFileNameReader : FSharpFunc<FileInfo, FSharpOption<string>>
         {
             internal LicenseFileNameReader() { }
+            /// <summary>
+            /// The licence text a file holds; None for a file that is empty or cannot be read.
+            /// </summary>
+            public override FSharpOption<string> Invoke(FileInfo file)
+            {
+                try
+                {
+                    string text = File.ReadAllText(file.FullName).Trim();
+                    return text.Length == 0 ? null : FSharpOption<string>.Some(text);
+                }
+                catch (IOException)
+                {
+                    return null;
+                }
+            }
         }
         [Serializable]
         internal class LicenseEntryBySwitch : FSharpFunc<ProxyLicense, LicenseEntry>
@@ -135,9 +154,9 @@ using Microsoft.FSharp.Collections;
                 switch (LicenseCore.GetLicenseKind(license) - EmbeddedData.ReadInt32(127559))
                 {
                     case 0:
-                    return LicenseEntryFactory.Create(license, EmbeddedData.ReadInt32(127567) != 0);
+                    return new LicenseEntry(license, EmbeddedData.ReadInt32(127567) != 0);
                     default:
-                    return LicenseEntryFactory.Create(license, EmbeddedData.ReadInt32(127563) != 0);
+                    return new LicenseEntry(license, EmbeddedData.ReadInt32(127563) != 0);
                 }
             }
         }
@@ -154,6 +173,10 @@ using Microsoft.FSharp.Collections;
         internal partial class LicenseFileNameSelector : FSharpFunc<FileInfo, FSharpOption<string>>
         {
             internal LicenseFileNameSelector() { }
+            public override FSharpOption<string> Invoke(FileInfo file)
+            {
+                return new LicenseFileNameReader().Invoke(file);
+            }
         }
         [Serializable]
         internal class LoadLicenseEntries2 : FSharpFunc<Unit, FSharpList<LicenseEntry>>
@@ -163,9 +186,9 @@ using Microsoft.FSharp.Collections;
             {
                 LicenseEntry personalLicense;
                 ProxyLicense proxyLicense = LicenseCore.Deserialize(StringPool.ReadString(87818));
-                personalLicense = LicenseEntryFactory.Create(proxyLicense, EmbeddedData.ReadInt32(127575) != 0);
+                personalLicense = new LicenseEntry(proxyLicense, EmbeddedData.ReadInt32(127575) != 0);
                 DirectoryInfo companyLicenses = new DirectoryInfo(LicenseCore.ResolveLicenseDirectory(
-                    PathCombiner.Apply(AppDataPathProvider.Apply(LicenseDirectoryProvider.Create()))));
+                    Alea.Settings.Instance.License.RepositoryPath));
                 LicenseEntry _licenses = personalLicense;
                 FSharpList<LicenseEntry> companyEntries;
                 // A missing company licence directory is not an error; the result is then the
@@ -176,13 +199,13 @@ using Microsoft.FSharp.Collections;
                 }
                 else
                 {
-                    FSharpFunc<ProxyLicense, LicenseEntry> entryMapper = LicenseEntryMapperFactory.Create();
-                    FSharpFunc<ProxyLicense, int> sortKey = LicenseCodeSelectorFactory.Create();
+                    FSharpFunc<ProxyLicense, LicenseEntry> entryMapper = new LicenseEntryBySwitch();
+                    FSharpFunc<ProxyLicense, int> sortKey = new ProxyLicenseCode();
                     // Choose drops every file for which the selector returns None, so licenseTexts
                     // can be shorter than the list of matching files, and it is licenseTexts that
                     // sets the array size.
                     string[] licenseTexts = ArrayModule.Choose<FileInfo, string>(
-                        LicenseFileNameSelectorFactory.Create(), companyLicenses.GetFiles(
+                        new LicenseFileNameSelector(), companyLicenses.GetFiles(
                             StringPool.ReadString(88012)));
                     int count = licenseTexts.Length;
                     ProxyLicense[] proxyLicenses = new ProxyLicense[count];
@@ -222,7 +245,7 @@ using Microsoft.FSharp.Collections;
                 // The null-or-whitespace test becomes 1 or 0 and is compared with a stored value,
                 // so whether this means empty or non-empty depends on that value, not on the class
                 // name.
-                return (string.IsNullOrWhiteSpace(license.Code) ? 1 : 0) == EmbeddedData.ReadInt32(127595);
+                return (string.IsNullOrWhiteSpace(license.LicenseKey) ? 1 : 0) == EmbeddedData.ReadInt32(127595);
             }
         }
         [Serializable]
@@ -233,7 +256,7 @@ using Microsoft.FSharp.Collections;
             {
                 // UseLicenseChecked gets the entry's licence to the given function; what it does
                 // on a failed check is decided inside LicenseEntry.
-                return entry.UseLicenseChecked<bool>(EntryFlagKey.Create());
+                return entry.UseLicenseChecked<bool>(new HasEmptyLicenseKey());
             }
         }
         [Serializable]
@@ -242,7 +265,7 @@ using Microsoft.FSharp.Collections;
             internal ProxyLicenseKeySelector() { }
             public override string Invoke(ProxyLicense license)
             {
-                return license.Code;
+                return license.LicenseKey;
             }
         }
         [Serializable]
@@ -251,7 +274,7 @@ using Microsoft.FSharp.Collections;
             internal EntryStringSelector() { }
             public override string Invoke(LicenseEntry entry)
             {
-                return entry.UseLicenseChecked<string>(EntryStringKey.Create());
+                return entry.UseLicenseChecked<string>(new ProxyLicenseKeySelector());
             }
         }
         [Serializable]
@@ -262,7 +285,7 @@ using Microsoft.FSharp.Collections;
             {
                 // As with the key test, an Invalid status becomes 1 or 0 and is compared with a
                 // stored value, so the stored value decides which entries match.
-                return (EntryStatusReader.Apply(entry) is LicenseStatusEx.Invalid ? 1 : 0) == EmbeddedData.ReadInt32(127599);
+                return (entry.Status is LicenseStatusEx.Invalid ? 1 : 0) == EmbeddedData.ReadInt32(127599);
             }
         }
         [Serializable]
@@ -277,7 +300,7 @@ using Microsoft.FSharp.Collections;
             {
                 // string.Equals is ordinal and case-sensitive; two null codes count as equal,
                 // while a null and an empty code do not.
-                return string.Equals(license.Code, code);
+                return string.Equals(license.LicenseKey, code);
             }
         }
         [Serializable]
@@ -290,7 +313,7 @@ using Microsoft.FSharp.Collections;
             }
             public override bool Invoke(LicenseEntry entry)
             {
-                return entry.UseLicenseChecked<bool>(CodeEntryKey.Create(code));
+                return entry.UseLicenseChecked<bool>(new LicenseCodeMatcher(code));
             }
         }
         [Serializable]
@@ -306,8 +329,8 @@ using Microsoft.FSharp.Collections;
                 // Entries are first narrowed by code, then the second predicate is checked on
                 // those; an empty licence list or no code match gives false.
                 return ListModule.Exists<LicenseEntry>(
-                    CodeMatchPredicate.Create(), ListModule.Filter<LicenseEntry>(
-                        CodeFilterFactory.Create(code), licenses));
+                    new IsInvalidEntry(), ListModule.Filter<LicenseEntry>(
+                        new EntryCodeMatcher(code), licenses));
             }
         }
         [Serializable]
@@ -319,14 +342,14 @@ using Microsoft.FSharp.Collections;
                 // Reading LazyLicenseEntries.Value starts the load on first use; after that the
                 // same list is reused, so licence files added later are not seen here.
                 FSharpList<LicenseEntry> filtered = ListModule.Filter<LicenseEntry>(
-                    ValidLicenseFilter.Create(), LicenseCore.LazyLicenseEntries.Value);
+                    new EntryValueMatches(), LicenseCore.LazyLicenseEntries.Value);
                 // Building a set removes duplicate codes, so a code held by several licences shows
                 // up once, and the list comes back in the set's ascending ordinal order.
                 FSharpSet<string> source = new FSharpSet<string>(ListModule.Map<LicenseEntry, string>(
-                    EntryCodeSelector.Create(), filtered));
+                    new EntryStringSelector(), filtered));
                 // The set filter gets the already filtered entries, so only codes from entries
                 // that passed the first filter can be kept.
-                return SetModule.ToList<string>(SetModule.Filter<string>(CodeSetFilter.Create(filtered), source));
+                return SetModule.ToList<string>(SetModule.Filter<string>(new LicenseCodeExists(filtered), source));
             }
         }
         [Serializable]
@@ -340,6 +363,13 @@ using Microsoft.FSharp.Collections;
                 this.validate = validate;
                 this.targetGpu = targetGpu;
                 this.entry = entry;
+            }
+            /// <summary>
+            /// The licence covers the device type; with validate its entry must also be usable.
+            /// </summary>
+            public override bool Invoke(ProxyLicense license)
+            {
+                return LicenseCore.CoversGpu(license.Info, targetGpu) && (!validate || entry.Status.Acceptable);
             }
         }
         [Serializable]
@@ -357,7 +387,7 @@ using Microsoft.FSharp.Collections;
                 // The entry itself is passed on with the target, so the inner matcher can read the
                 // entry as well as the licence it holds.
                 return entry.UseLicenseChecked<bool>(
-                    GpuEntryFactory.Create(validate, targetGpu, entry));
+                    new GpuLicenseMatcher(validate, targetGpu, entry));
             }
         }
         [Serializable]
@@ -372,7 +402,7 @@ using Microsoft.FSharp.Collections;
             {
                 // True as soon as any loaded entry matches the target under the given validate
                 // setting; an empty list gives false.
-                return ListModule.Exists<LicenseEntry>(GpuLicenseMatcherFactory.Create(validate, targetGpu), LicenseCore.LazyLicenseEntries.Value);
+                return ListModule.Exists<LicenseEntry>(new EntryGpuMatcher(validate, targetGpu), LicenseCore.LazyLicenseEntries.Value);
             }
         }
         [Serializable]
@@ -387,6 +417,10 @@ using Microsoft.FSharp.Collections;
                 this.targetGpu = targetGpu;
                 this.entry = entry;
             }
+            public override bool Invoke(ProxyLicense license)
+            {
+                return LicenseCore.CoversGpu(license.Info, targetGpu) && entry.Status.Acceptable;
+            }
         }
         [Serializable]
         internal class GpuEntryPredicate : FSharpFunc<LicenseEntry, bool>
@@ -399,7 +433,7 @@ using Microsoft.FSharp.Collections;
             }
             public override bool Invoke(LicenseEntry entry)
             {
-                return entry.UseLicenseChecked<bool>(GpuEntryTagFactory.Create(targetGpu, entry));
+                return entry.UseLicenseChecked<bool>(new GpuEntryMatcher(targetGpu, entry));
             }
         }
         [Serializable]
@@ -410,7 +444,7 @@ using Microsoft.FSharp.Collections;
             {
                 // Uses the shared lazy entry list, so the first call here may be the one that
                 // loads the licence files.
-                return ListModule.Exists<LicenseEntry>(GpuTargetMatcher.Create(targetGpu), LicenseCore.LazyLicenseEntries.Value);
+                return ListModule.Exists<LicenseEntry>(new GpuEntryPredicate(targetGpu), LicenseCore.LazyLicenseEntries.Value);
             }
         }
         [Serializable]
@@ -422,7 +456,7 @@ using Microsoft.FSharp.Collections;
                 // Enum.GetValues returns the members sorted by underlying value, and the filter
                 // keeps that order, so the result is ascending by value.
                 return ArrayModule.Filter<Alea.TargetGPU>(
-                    GpuTargetFilter.Create(), (Alea.TargetGPU[])Enum.GetValues(
+                    new GpuTargetSupported(), (Alea.TargetGPU[])Enum.GetValues(
                         typeof(Alea.TargetGPU)));
             }
         }
@@ -434,6 +468,10 @@ using Microsoft.FSharp.Collections;
             internal ProxyLicenseGpuMatcher(Alea.TargetGPU targetGpu)
             {
                 this.targetGpu = targetGpu;
+            }
+            public override bool Invoke(ProxyLicense license)
+            {
+                return LicenseCore.CoversGpu(license.Info, targetGpu);
             }
         }
         [Serializable]
@@ -447,7 +485,7 @@ using Microsoft.FSharp.Collections;
             }
             public override bool Invoke(LicenseEntry entry)
             {
-                return entry.UseLicenseChecked<bool>(GpuTagFactory.Create(targetGpu));
+                return entry.UseLicenseChecked<bool>(new ProxyLicenseGpuMatcher(targetGpu));
             }
         }
         [Serializable]
@@ -458,7 +496,7 @@ using Microsoft.FSharp.Collections;
             {
                 // Same shape as GpuTargetSupported but with a different matcher, so "supported"
                 // and "licensed" answers for a target can differ.
-                return ListModule.Exists<LicenseEntry>(GpuLicensedMatcher.Create(targetGpu), LicenseCore.LazyLicenseEntries.Value);
+                return ListModule.Exists<LicenseEntry>(new EntryGpuTagMatcher(targetGpu), LicenseCore.LazyLicenseEntries.Value);
             }
         }
         [Serializable]
@@ -470,7 +508,7 @@ using Microsoft.FSharp.Collections;
                 // Same listing as SupportedGpuTargets but with its own filter, so the two arrays
                 // can differ for the same licences.
                 return ArrayModule.Filter<Alea.TargetGPU>(
-                    GpuTargetAllFilter.Create(), (Alea.TargetGPU[])Enum.GetValues(
+                    new GpuTargetLicensed(), (Alea.TargetGPU[])Enum.GetValues(
                         typeof(Alea.TargetGPU)));
             }
         }

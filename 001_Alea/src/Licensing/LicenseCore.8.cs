@@ -16,10 +16,10 @@ namespace Licensing
         // then the second Add throws on the duplicate key.
         if (LicenseCore.LicenseEntriesByKey.ContainsKey(this.code))
           return LicenseCore.LicenseEntriesByKey[this.code];
-        LicenseCore.ProxyLicense license = LicenseCore.LoadProxyLicense(this.code);
+        LicenseCore.ProxyLicense license = LicenseCore.Deserialize(this.code);
         // The boolean passed to the factory comes from stored data, not from the license. Every
         // entry built here gets the same value.
-        LicenseCore.LicenseEntry res = LicenseEntryFactory.Create(license, EmbeddedData.ReadInt32(127691) != 0);
+        LicenseCore.LicenseEntry res = new LicenseCore.LicenseEntry(license, EmbeddedData.ReadInt32(127691) != 0);
         // The entry is stored only after loading and building succeed. If LoadProxyLicense or
         // Create throws, nothing is cached and the next call retries.
         LicenseCore.LicenseEntriesByKey.Add(this.code, res);
@@ -31,6 +31,17 @@ namespace Licensing
     internal class LicenseEntryFunc : Microsoft.FSharp.Core.FSharpFunc<string, LicenseCore.LicenseEntry>
     {
       internal LicenseEntryFunc() { }
+
+      /// <summary>
+      /// The entry for a licence text, made once and then taken from LicenseEntriesByKey.
+      /// </summary>
+      public override LicenseCore.LicenseEntry Invoke(string code)
+      {
+        lock (LicenseCatalog.SyncRoot)
+        {
+          return new CachedLicenseLoader(code).Invoke(null);
+        }
+      }
     }
 
     [System.Serializable]
@@ -85,7 +96,7 @@ namespace Licensing
         if (!(_dc2 is LicenseCore.DeviceConstraint._DefaultDevice))
         {
           if (_dc2 is LicenseCore.DeviceConstraint.Restricted)
-            return Microsoft.FSharp.Collections.ArrayModule.Exists<System.Tuple<int, LicenseCore.DeviceCoreConstraint>>((Microsoft.FSharp.Core.FSharpFunc<System.Tuple<int, LicenseCore.DeviceCoreConstraint>, bool>) DeviceMatcherFactory.Create(this.deviceId, this.cudaCores), ((LicenseCore.DeviceConstraint.Restricted) _dc2).item);
+            return Microsoft.FSharp.Collections.ArrayModule.Exists<System.Tuple<int, LicenseCore.DeviceCoreConstraint>>((Microsoft.FSharp.Core.FSharpFunc<System.Tuple<int, LicenseCore.DeviceCoreConstraint>, bool>) new DeviceCoreMatcher(this.deviceId, this.cudaCores), ((LicenseCore.DeviceConstraint.Restricted) _dc2).item);
           return EmbeddedData.ReadInt32(127711) != 0;
         }
         else
@@ -120,7 +131,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<int, string> Invoke(string arg30)
       {
         Microsoft.FSharp.Core.FSharpFunc<int, string> clo4 = this.CapturedFunc.Invoke(arg30);
-        return IntToStringClosure2Factory.Create(clo4);
+        return new IntToStringClosure2(clo4);
       }
     }
 
@@ -136,7 +147,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, string>> Invoke(string arg20)
       {
         Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, string>> clo3 = this.CapturedFunc.Invoke(arg20);
-        return StringToIntToStringClosureFactory.Create(clo3);
+        return new StringToIntToStringClosure(clo3);
       }
     }
 
@@ -155,7 +166,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, string>>> Invoke(int arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, string>>> clo2 = this.CapturedFunc.Invoke(arg10);
-        return StringToStringIntToStringClosureFactory.Create(clo2);
+        return new StringToStringIntToStringClosure(clo2);
       }
     }
 
@@ -189,7 +200,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<Alea.TargetGPU, string> Invoke(string arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<Alea.TargetGPU, string> clo2 = this.CapturedFunc.Invoke(arg10);
-        return GpuTargetToStringClosureFactory.Create(clo2);
+        return new GpuTargetToStringClosure(clo2);
       }
     }
 
@@ -235,7 +246,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<string, string> Invoke(int arg30)
       {
         Microsoft.FSharp.Core.FSharpFunc<string, string> clo4 = this.CapturedFunc.Invoke(arg30);
-        return StringStringClosureFactory.Create(clo4);
+        return new StringStringClosure(clo4);
       }
     }
 
@@ -251,7 +262,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<string, string>> Invoke(int arg20)
       {
         Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<string, string>> clo3 = this.CapturedFunc.Invoke(arg20);
-        return IntToStringFuncClosureFactory.Create(clo3);
+        return new IntToStringFuncClosure(clo3);
       }
     }
 
@@ -270,7 +281,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<string, string>>> Invoke(int arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<string, string>>> clo2 = this.CapturedFunc.Invoke(arg10);
-        return IntIntToStringClosureFactory.Create(clo2);
+        return new IntIntToStringClosure(clo2);
       }
     }
 
@@ -305,7 +316,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<string, string> Invoke(LicenseCore.LicenseInfo arg20)
       {
         Microsoft.FSharp.Core.FSharpFunc<string, string> clo3 = this.CapturedFunc.Invoke(arg20);
-        return StringStringPassThroughClosureFactory.Create(clo3);
+        return new StringStringPassThroughClosure(clo3);
       }
     }
 
@@ -321,7 +332,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<LicenseCore.LicenseInfo, Microsoft.FSharp.Core.FSharpFunc<string, string>> Invoke(string arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<LicenseCore.LicenseInfo, Microsoft.FSharp.Core.FSharpFunc<string, string>> clo2 = this.CapturedFunc.Invoke(arg10);
-        return LicenseInfoStringClosureFactory.Create(clo2);
+        return new LicenseInfoStringClosure(clo2);
       }
     }
 
@@ -351,8 +362,8 @@ namespace Licensing
         string id_ =
             id.Length < EmbeddedData.ReadInt32(127715) ?
                 id : id.Substring(EmbeddedData.ReadInt32(127719), EmbeddedData.ReadInt32(127723));
-        LicenseCore.LicenseInfo usr = LicenseInfoFactory2.FromProxyLicense(license);
-        us = LicenseCore.FormatLicenseState(license.State2);
+        LicenseCore.LicenseInfo usr = license.Info;
+        us = LicenseCore.BuildStatusMessage(license.State2, null);
         // The format string is read from the string pool at each call. It must take a string, a
         // LicenseInfo and a string, in that order, to match the PrintfFormat type arguments. A
         // mismatch fails when the format is parsed, not at compile time.
@@ -360,7 +371,7 @@ namespace Licensing
         Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<LicenseCore.LicenseInfo, Microsoft.FSharp.Core.FSharpFunc<string, string>>> clo4 = Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<LicenseCore.LicenseInfo, Microsoft.FSharp.Core.FSharpFunc<string, string>>>>(pf);
         // The arguments go in format order: shortened token, license info, then state text.
         // InvokeFast applies all three in one call rather than one curried step at a time.
-        m.Add(Microsoft.FSharp.Core.FSharpFunc<string, LicenseCore.LicenseInfo>.InvokeFast<string, string>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<LicenseCore.LicenseInfo, Microsoft.FSharp.Core.FSharpFunc<string, string>>>) MessageFormatter.Create(clo4), id_, usr, us));
+        m.Add(Microsoft.FSharp.Core.FSharpFunc<string, LicenseCore.LicenseInfo>.InvokeFast<string, string>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<LicenseCore.LicenseInfo, Microsoft.FSharp.Core.FSharpFunc<string, string>>>) new StringLicenseInfoStringClosure(clo4), id_, usr, us));
         return null;
       }
     }
@@ -392,7 +403,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<string, string> Invoke(LicenseCore.LicenseInfo arg30)
       {
         Microsoft.FSharp.Core.FSharpFunc<string, string> clo4 = this.CapturedFunc.Invoke(arg30);
-        return StringStringCaptureClosureFactory.Create(clo4);
+        return new StringStringCaptureClosure(clo4);
       }
     }
 
@@ -408,7 +419,7 @@ namespace Licensing
       public override Microsoft.FSharp.Core.FSharpFunc<LicenseCore.LicenseInfo, Microsoft.FSharp.Core.FSharpFunc<string, string>> Invoke(string arg20)
       {
         Microsoft.FSharp.Core.FSharpFunc<LicenseCore.LicenseInfo, Microsoft.FSharp.Core.FSharpFunc<string, string>> clo3 = this.CapturedFunc.Invoke(arg20);
-        return LicenseInfoStringPassThroughClosureFactory.Create(clo3);
+        return new LicenseInfoStringPassThroughClosure(clo3);
       }
     }
 

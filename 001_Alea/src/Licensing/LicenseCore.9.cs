@@ -13,7 +13,7 @@ namespace Licensing {
             /// </summary>
             public override FSharpFunc<string, FSharpFunc<LicenseInfo, FSharpFunc<string, string>>> Invoke(string text) {
                 FSharpFunc<string, FSharpFunc<LicenseInfo, FSharpFunc<string, string>>> applied = this.CapturedFunc.Invoke(text);
-                return LicenseFilterStage.Create(applied);
+                return new StringLicenseInfoStringFuncClosure(applied);
             }
         }
 
@@ -22,6 +22,9 @@ namespace Licensing {
             public List<string> messages;
             internal MessageCollector(List<string> messages) {
                 this.messages = messages;
+            }
+            public override Unit Invoke(ProxyLicense license) {
+                return new LicenseMessageLogger(this.messages).Invoke(license);
             }
         }
 
@@ -57,28 +60,28 @@ namespace Licensing {
                 // The format takes device id, architecture, name and core count in that order,
                 // matching the InvokeFast arguments below.
                 FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, FSharpFunc<int, string>>>> deviceFormat = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, FSharpFunc<int, string>>>>, Unit, string, string>(StringPool.ReadString(43214)));
-                messages.Add(FSharpFunc<int, string>.InvokeFast<string, int, string>(DeviceFormat.Create(deviceFormat), this.deviceId, this.deviceArch, this.deviceName, this.cudaCores));
+                messages.Add(FSharpFunc<int, string>.InvokeFast<string, int, string>(new IntToStringStringIntToStringClosure(deviceFormat), this.deviceId, this.deviceArch, this.deviceName, this.cudaCores));
 
                 FSharpFunc<string, FSharpFunc<Alea.TargetGPU, string>> gpuFormat = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<string, FSharpFunc<Alea.TargetGPU, string>>, Unit, string, string>(StringPool.ReadString(43406)));
-                LicenseSet gpuReporter = GpuFormat.Create(gpuFormat);
+                LicenseSet gpuReporter = new LicenseSet(gpuFormat);
                 string separator = StringPool.ReadString(20774);
                 FSharpFunc<Alea.TargetGPU, string> gpuName = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<Alea.TargetGPU, string>, Unit, string, string>(StringPool.ReadString(13489)));
                 // Joins the names of all supported targets with the separator; an empty gpus array
                 // gives an empty list text.
-                string gpuList = StringModule.Concat(separator, SeqModule.Map<Alea.TargetGPU, string>(GpuName.Create(gpuName), this.gpus));
+                string gpuList = StringModule.Concat(separator, SeqModule.Map<Alea.TargetGPU, string>(new GpuTargetStringClosure(gpuName), this.gpus));
                 messages.Add(FSharpFunc<string, Alea.TargetGPU>.InvokeFast<string>(gpuReporter, gpuList, this.gpuType));
 
                 FSharpFunc<FSharpList<int>, string> codesFormat = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<FSharpList<int>, string>, Unit, string, string>(StringPool.ReadString(43536)));
                 messages.Add(codesFormat.Invoke(ListModule.OfSeq<int>(LicenseCore.ValidCodes)));
 
-                string defaultDeviceText = LicenseCore.DescribeDevice(this.defaultDeviceId);
+                string defaultDeviceText = LicenseCore.GetDeviceName(this.defaultDeviceId);
                 // Capability is unpacked as major then minor, and the format receives id, major,
                 // minor and description in that order.
-                Tuple<int, int> capability = LicenseCore.GetDeviceCapability(this.defaultDeviceId);
+                Tuple<int, int> capability = LicenseCore.GetComputeCapability(this.defaultDeviceId);
                 int minor = capability.Item2;
                 int major = capability.Item1;
                 FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<string, string>>>> defaultFormat = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<string, string>>>>, Unit, string, string>(StringPool.ReadString(43627)));
-                messages.Add(FSharpFunc<int, int>.InvokeFast<int, string, string>(DefaultDeviceFormat.Create(defaultFormat), this.defaultDeviceId, major, minor, defaultDeviceText));
+                messages.Add(FSharpFunc<int, int>.InvokeFast<int, string, string>(new IntIntIntToStringClosure(defaultFormat), this.defaultDeviceId, major, minor, defaultDeviceText));
 
                 // Embedded licenses are reported before the lazily loaded ones, so the message
                 // order follows this loop order.
@@ -86,14 +89,14 @@ namespace Licensing {
                 foreach (LicenseEntry entry in this.embeddedLicenses) {
                     // Each entry appends to the shared messages list through the collector rather
                     // than returning text.
-                    entry.UseLicenseChecked<Unit>(EmbeddedMessageCollector.Create(messages));
+                    entry.UseLicenseChecked<Unit>(new LicenseMessageLogger(messages));
                 }
                 foreach (LicenseEntry entry in LicenseCore.LazyLicenseEntries.Value) {
-                    entry.UseLicenseChecked<Unit>(LoadedMessageCollector.Create(messages));
+                    entry.UseLicenseChecked<Unit>(new MessageCollector(messages));
                 }
                 // The messages are logged before onfail runs, so they are recorded even if onfail
                 // throws.
-                LicenseLog.Get().WriteLines(messages);
+                foreach (string message in messages) FeatureFlags.LicensingWriter.Invoke(message);
                 return this.onfail.Invoke(StringModule.Concat(StringPool.ReadString(1219), messages));
             }
         }
@@ -120,7 +123,7 @@ namespace Licensing {
             /// Decides from the entry's status alone, not from the GPU in use.
             /// </summary>
             public override bool Invoke(LicenseEntry entry) {
-                return StatusCheck.Evaluate(EntryStatusReader.Read(entry));
+                return entry.Status.Acceptable;
             }
         }
 
@@ -131,6 +134,13 @@ namespace Licensing {
             internal ProxyGpuValidator(Alea.TargetGPU gpuType, FSharpFunc<LicenseInfo, bool> gpuValid) {
                 this.gpuType = gpuType;
                 this.gpuValid = gpuValid;
+            }
+            /// <summary>
+            /// The licence covers the device type, and its device constraint admits the device.
+            /// </summary>
+            public override bool Invoke(ProxyLicense license) {
+                LicenseInfo info = license.Info;
+                return LicenseCore.CoversGpu(info, this.gpuType) && this.gpuValid.Invoke(info);
             }
         }
 
@@ -147,7 +157,7 @@ namespace Licensing {
             /// passes to the validator for this entry.
             /// </summary>
             public override bool Invoke(LicenseEntry entry) {
-                return entry.UseLicenseChecked<bool>(GpuValidation.Create(this.gpuType, this.gpuValid));
+                return entry.UseLicenseChecked<bool>(new ProxyGpuValidator(this.gpuType, this.gpuValid));
             }
         }
 
@@ -168,19 +178,19 @@ namespace Licensing {
             /// entries; an empty sequence still produces its count line of zero.
             /// </summary>
             internal static void AppendLicenseDetails(StringBuilder builder, Unit unit) {
-                builder.AppendLine(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(PrimaryCountFormat.Create(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string>(StringPool.ReadString(88575))).Invoke(WmiSequences.PrimaryEntries.Value.Length));
+                builder.AppendLine(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IdentityStringFuncOne(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string>(StringPool.ReadString(88575))).Invoke(WmiSequences.PrimaryEntries.Value.Length));
                 foreach (string line in WmiSequences.PrimaryEntries.Value) {
                     builder.AppendLine(line);
                 }
-                builder.AppendLine(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(SecondaryCountFormat.Create(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string>(StringPool.ReadString(88606))).Invoke(WmiSequences.SecondaryEntries.Value.Length));
+                builder.AppendLine(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IdentityStringFuncTwo(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string>(StringPool.ReadString(88606))).Invoke(WmiSequences.SecondaryEntries.Value.Length));
                 foreach (string line in WmiSequences.SecondaryEntries.Value) {
                     builder.AppendLine(line);
                 }
-                builder.AppendLine(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(TertiaryCountFormat.Create(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string>(StringPool.ReadString(88641))).Invoke(WmiSequences.TertiaryEntries.Value.Length));
+                builder.AppendLine(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IdentityStringFuncThree(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string>(StringPool.ReadString(88641))).Invoke(WmiSequences.TertiaryEntries.Value.Length));
                 foreach (string line in WmiSequences.TertiaryEntries.Value) {
                     builder.AppendLine(line);
                 }
-                builder.AppendLine(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(FallbackCountFormat.Create(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string>(StringPool.ReadString(88672))).Invoke(WmiSequences.FallbackEntries.Value.Length));
+                builder.AppendLine(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IdentityStringFuncFour(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string>(StringPool.ReadString(88672))).Invoke(WmiSequences.FallbackEntries.Value.Length));
                 foreach (string line in WmiSequences.FallbackEntries.Value) {
                     builder.AppendLine(line);
                 }
@@ -195,7 +205,7 @@ namespace Licensing {
                         // Each platform kind reports a different identifier source; kind 1 lists
                         // two candidates, kind 2 the sorted license values, and every other kind
                         // falls through to the four identifier sequences.
-                        switch (PlatformKind.Of(PlatformInfo.Current().operatingSystem)) {
+                        switch (Alea.PlatformUtil.Instance.operatingSystem.Tag) {
                         case 1:
                             builder.AppendLine(StringPool.ReadString(88761));
                             builder.AppendLine(LazyStrings.FirstCandidate.Value);
@@ -203,7 +213,7 @@ namespace Licensing {
                             builder.AppendLine(LazyStrings.SecondCandidate.Value);
                             break;
                         case 2:
-                            builder.AppendLine(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(LicenseValueCountFormat.Create(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string>(StringPool.ReadString(88732))).Invoke(SortedLicenseModule.LicenseValues.Value.Length));
+                            builder.AppendLine(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new StringIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string>(StringPool.ReadString(88732))).Invoke(SortedLicenseModule.LicenseValues.Value.Length));
                             foreach (string line in SortedLicenseModule.LicenseValues.Value) {
                                 builder.AppendLine(line);
                             }
@@ -228,12 +238,12 @@ namespace Licensing {
             /// converted to bytes.
             /// </summary>
             internal static FSharpOption<byte[]> GetLockBytes(LicenseLockMode lockMode) {
-                LicenseLockState toBytes = LicenseLockStateFactory.Create();
+                LicenseLockState toBytes = new LicenseLockState();
                 FSharpOption<string> key;
                 // The platform branches here mirror those in BuildDiagnosticsReport, so the report
                 // shows the same sources the key is derived from; changing one switch without the
                 // other makes the report misleading.
-                switch (PlatformKind.Of(PlatformInfo.Current().operatingSystem)) {
+                switch (Alea.PlatformUtil.Instance.operatingSystem.Tag) {
                 case 1:
                     key = LazyStrings.FilterCandidateKeys(lockMode);
                     break;
@@ -247,6 +257,13 @@ namespace Licensing {
                 // Mapping over the option leaves a missing key as None instead of converting an
                 // absent value.
                 return OptionModule.Map<string, byte[]>(toBytes, key);
+            }
+
+            /// <summary>
+            /// Identifiers as the lock key uses them: trimmed, blank ones dropped.
+            /// </summary>
+            internal static FSharpList<string> NormalizeIds(FSharpList<string> ids) {
+                return ListModule.Filter<string>(new EmptyIdTest(), ListModule.Map<string, string>(new TrimId(), ids));
             }
 
             [Serializable]

@@ -24,7 +24,7 @@ namespace Licensing
         this.Expiry = expiry;
         this.Build = build;
         this.Owner = owner;
-        this.hex = serverMachineCode;
+        this.Note = serverMachineCode;
       }
 
       /// <summary>
@@ -118,7 +118,7 @@ namespace Licensing
       {
         get
         {
-          return this.hex;
+          return this.Note;
         }
       }
 
@@ -180,7 +180,7 @@ namespace Licensing
             // The nested Features, Properties and DeviceConstraint values are ordered by their own
             // comparers. This method receives the generic comparer for them, so the ordering of
             // those nested values depends on those comparers.
-            c = FeaturesComparer.Invoke(this.Features2, obj.Features2, genericComparer);
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<LicenseFeatures>(genericComparer, this.Features2, obj.Features2);
             if (c < EmbeddedData.ReadInt32(126747))
             {
               return c;
@@ -190,7 +190,7 @@ namespace Licensing
               return c;
             }
             genericComparer = LanguagePrimitives.GenericComparer;
-            c = PropertiesComparer.Invoke(this.Properties2, obj.Properties2, genericComparer);
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<LicenseProperties>(genericComparer, this.Properties2, obj.Properties2);
             if (c < EmbeddedData.ReadInt32(126755))
             {
               return c;
@@ -200,7 +200,7 @@ namespace Licensing
               return c;
             }
             genericComparer = LanguagePrimitives.GenericComparer;
-            c = DeviceConstraintComparer.Invoke(this.Constraint, obj.Constraint, genericComparer);
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<DeviceConstraint>(genericComparer, this.Constraint, obj.Constraint);
             if (c < EmbeddedData.ReadInt32(126763))
             {
               return c;
@@ -245,7 +245,7 @@ namespace Licensing
             }
             // The last field's comparison is returned directly, with no thresholds checked after
             // it, because nothing follows it.
-            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, this.hex, obj.hex);
+            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericComparer, this.Note, obj.Note);
           }
           return EmbeddedData.ReadInt32(126795);
         }
@@ -262,7 +262,7 @@ namespace Licensing
       /// </summary>
       public int CompareTo(object obj)
       {
-        return LicenseInfoComparer.Invoke(this, (LicenseInfo)obj);
+        return this.CompareTo((LicenseInfo)obj);
       }
 
       /// <summary>
@@ -318,7 +318,7 @@ namespace Licensing
             {
               return c;
             }
-            c = FeaturesComparer.Invoke(this.Features2, other.Features2, comp);
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<LicenseFeatures>(comp, this.Features2, other.Features2);
             if (c < EmbeddedData.ReadInt32(126831))
             {
               return c;
@@ -327,7 +327,7 @@ namespace Licensing
             {
               return c;
             }
-            c = PropertiesComparer.Invoke(this.Properties2, other.Properties2, comp);
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<LicenseProperties>(comp, this.Properties2, other.Properties2);
             if (c < EmbeddedData.ReadInt32(126839))
             {
               return c;
@@ -336,7 +336,7 @@ namespace Licensing
             {
               return c;
             }
-            c = DeviceConstraintComparer.Invoke(this.Constraint, other.Constraint, comp);
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<DeviceConstraint>(comp, this.Constraint, other.Constraint);
             if (c < EmbeddedData.ReadInt32(126847))
             {
               return c;
@@ -372,7 +372,7 @@ namespace Licensing
             {
               return num;
             }
-            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.hex, other.hex);
+            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<string>>(comp, this.Note, other.Note);
           }
           return EmbeddedData.ReadInt32(126879);
         }
@@ -397,7 +397,7 @@ namespace Licensing
           int hash = EmbeddedData.ReadInt32(126891);
           // The left and right shifts spread earlier bits across the word. Any overflow wraps
           // silently, because the project does not enable checked arithmetic.
-          hash = EmbeddedData.ReadInt32(126895) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.hex) + ((hash << EmbeddedData.ReadInt32(126899)) + (hash >> EmbeddedData.ReadInt32(126903))));
+          hash = EmbeddedData.ReadInt32(126895) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<string>>(comp, this.Note) + ((hash << EmbeddedData.ReadInt32(126899)) + (hash >> EmbeddedData.ReadInt32(126903))));
           int step = EmbeddedData.ReadInt32(126907);
           string owner = this.Owner;
           int ownerHash;
@@ -414,9 +414,9 @@ namespace Licensing
           hash = step + (ownerHash + ((hash << EmbeddedData.ReadInt32(126915)) + (hash >> EmbeddedData.ReadInt32(126919))));
           hash = EmbeddedData.ReadInt32(126923) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<short>>(comp, this.Build) + ((hash << EmbeddedData.ReadInt32(126927)) + (hash >> EmbeddedData.ReadInt32(126931))));
           hash = EmbeddedData.ReadInt32(126935) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<FSharpOption<DateTime>>(comp, this.Expiry) + ((hash << EmbeddedData.ReadInt32(126939)) + (hash >> EmbeddedData.ReadInt32(126943))));
-          hash = EmbeddedData.ReadInt32(126947) + (DeviceConstraintHasher.Invoke(this.Constraint, comp) + ((hash << EmbeddedData.ReadInt32(126951)) + (hash >> EmbeddedData.ReadInt32(126955))));
-          hash = EmbeddedData.ReadInt32(126959) + (LicenseHasher.Invoke(this.Properties2, comp) + ((hash << EmbeddedData.ReadInt32(126963)) + (hash >> EmbeddedData.ReadInt32(126967))));
-          hash = EmbeddedData.ReadInt32(126971) + (FeaturesHasher.Invoke(this.Features2, comp) + ((hash << EmbeddedData.ReadInt32(126975)) + (hash >> EmbeddedData.ReadInt32(126979))));
+          hash = EmbeddedData.ReadInt32(126947) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<DeviceConstraint>(comp, this.Constraint) + ((hash << EmbeddedData.ReadInt32(126951)) + (hash >> EmbeddedData.ReadInt32(126955))));
+          hash = EmbeddedData.ReadInt32(126959) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<LicenseProperties>(comp, this.Properties2) + ((hash << EmbeddedData.ReadInt32(126963)) + (hash >> EmbeddedData.ReadInt32(126967))));
+          hash = EmbeddedData.ReadInt32(126971) + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<LicenseFeatures>(comp, this.Features2) + ((hash << EmbeddedData.ReadInt32(126975)) + (hash >> EmbeddedData.ReadInt32(126979))));
           // LockMode2 contributes its underlying integer value. Renumbering the enum members
           // therefore changes the hashes.
           hash = EmbeddedData.ReadInt32(126983) + ((int)this.LockMode2 + ((hash << EmbeddedData.ReadInt32(126987)) + (hash >> EmbeddedData.ReadInt32(126991))));
@@ -432,7 +432,7 @@ namespace Licensing
       /// </summary>
       public sealed override int GetHashCode()
       {
-        return LicenseInfoHasher.Invoke(this, LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
       }
 
       /// <summary>
@@ -451,11 +451,11 @@ namespace Licensing
             {
               if (this.LockMode2 == other.LockMode2)
               {
-                if (FeaturesEquality.Invoke(this.Features2, other.Features2, comp))
+                if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<LicenseFeatures>(comp, this.Features2, other.Features2))
                 {
-                  if (PropertiesEquality.Invoke(this.Properties2, other.Properties2, comp))
+                  if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<LicenseProperties>(comp, this.Properties2, other.Properties2))
                   {
-                    if (DeviceConstraintEquality.Invoke(this.Constraint, other.Constraint, comp))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<DeviceConstraint>(comp, this.Constraint, other.Constraint))
                     {
                       // Option equality treats None as equal only to None. Some values are equal
                       // when their contents are equal under comp.
@@ -467,7 +467,7 @@ namespace Licensing
                           // to each other, while a null Owner and a non-null Owner are not equal.
                           if (string.Equals(this.Owner, other.Owner))
                           {
-                            return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.hex, other.hex);
+                            return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(comp, this.Note, other.Note);
                           }
                           return EmbeddedData.ReadInt32(127011) != 0;
                         }

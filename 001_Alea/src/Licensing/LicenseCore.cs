@@ -212,13 +212,13 @@ namespace Licensing
             {
                 int cores = maxCores.Item;
                 FSharpFunc<int, FSharpFunc<int, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, string>>>(
-                    (FSharpFunc<string, string>)MaxCoresFormatStrings.Get(),
+                    new StringIdentityFunc(),
                     new PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string, Tuple<int, int>>(StringPool.ReadString(86336)));
-                return FSharpFunc<int, int>.InvokeFast<string>((FSharpFunc<int, FSharpFunc<int, string>>)MaxCoresFormatFunctions.Get(format), device, cores);
+                return FSharpFunc<int, int>.InvokeFast<string>(new CurriedIntClosure(format), device, cores);
             }
 
             return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(
-                (FSharpFunc<string, string>)DeviceFormatStrings.Get(),
+                new StringPassThroughFunc(),
                 new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(StringPool.ReadString(1456))).Invoke(device);
         }
 
@@ -235,7 +235,7 @@ namespace Licensing
             // part.
             if (parts.Length == EmbeddedData.ReadInt32(125419))
             {
-                constraint = NoCoreConstraint.Get();
+                constraint = DeviceCoreConstraint.AnyCores;
             }
             else
             {
@@ -247,7 +247,7 @@ namespace Licensing
         internal static TResult WithProxyLicense<TResult>(string name, FSharpFunc<ProxyLicense, TResult> action)
         {
             // The licence is opened before the try, so a failure here leaves nothing to dispose.
-            ProxyLicense license = OpenProxyLicense(name);
+            ProxyLicense license = Deserialize(name);
             try
             {
                 return action.Invoke(license);
@@ -256,8 +256,111 @@ namespace Licensing
             {
                 // This runs whether the action returns or throws, so the licence is released on
                 // every path. The action must not keep the licence for use after it returns.
-                license.Dispose();
+                license.Dispose3();
             }
+        }
+            /// <summary>
+        /// Runs a step with a Rijndael cipher for licence files. The key and vector the original
+        /// set here are hidden values and are not known, so the cipher keeps the random key it is
+        /// created with and no stored licence file decrypts: the licence check stays in force.
+        /// </summary>
+        internal static T Execute<T>(FSharpFunc<System.Security.Cryptography.RijndaelManaged, T> step)
+        {
+            using (System.Security.Cryptography.RijndaelManaged cipher = new System.Security.Cryptography.RijndaelManaged())
+            {
+                return step.Invoke(cipher);
+            }
+        }
+
+        /// <summary>
+        /// Opens a licence from its text (a licence code or the text of a licence file). The
+        /// product key that the record verifies licences against is a hidden value that is not
+        /// known here, so the record has none and every licence reads as not valid.
+        /// </summary>
+        internal static ProxyLicense Deserialize(string code)
+        {
+            ProxyLicense license = new ProxyLicense();
+            license.ActivationToken = code;
+            return license;
+        }
+
+        /// <summary>
+        /// The licence's id (the version tag its description carries, see LicenseInfo.FromSource).
+        /// </summary>
+        internal static int GetLicenseKind(ProxyLicense license)
+        {
+            return license.Info.Id;
+        }
+
+        /// <summary>
+        /// Orders two feature records by the flags after compilationEnabled, in constructor order.
+        /// </summary>
+        internal static int CompareRemainingFeatures(IComparer comparer, LicenseFeatures left, LicenseFeatures right)
+        {
+            int c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<bool>(comparer, left.runtimeEnabled, right.runtimeEnabled);
+            if (c != 0) return c;
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<bool>(comparer, left.consumerEnabled, right.consumerEnabled);
+            if (c != 0) return c;
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<bool>(comparer, left.mobileEnabled, right.mobileEnabled);
+            if (c != 0) return c;
+            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<bool>(comparer, left.enterpriseEnabled, right.enterpriseEnabled);
+        }
+
+        /// <summary>
+        /// Orders two licence terms field by field, in the order EqualsLicenseProperties checks
+        /// them.
+        /// </summary>
+        internal static int CompareLicenseProperties(IComparer comparer, LicenseProperties left, LicenseProperties right)
+        {
+            int c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<short>>(comparer, left.Days, right.Days);
+            if (c != 0) return c;
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<short>>(comparer, left.Activations, right.Activations);
+            if (c != 0) return c;
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<bool>(comparer, left.IsPerpetual, right.IsPerpetual);
+            if (c != 0) return c;
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<bool>(comparer, left.VerifyLocalTimeFlag, right.VerifyLocalTimeFlag);
+            if (c != 0) return c;
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<bool>(comparer, left.FloatingActivations, right.FloatingActivations);
+            if (c != 0) return c;
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<TimeSpan>>(comparer, left.LeasePeriod, right.LeasePeriod);
+            if (c != 0) return c;
+            c = LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<FSharpOption<int>>(comparer, left.HeartbeatInterval, right.HeartbeatInterval);
+            if (c != 0) return c;
+            return LanguagePrimitives.HashCompare.GenericComparisonWithComparerIntrinsic<bool>(comparer, left.ReleaseHeartbeatOnDispose, right.ReleaseHeartbeatOnDispose);
+        }
+
+        /// <summary>
+        /// Whether the licence's features include the device type.
+        /// </summary>
+        internal static bool CoversGpu(LicenseInfo info, Alea.TargetGPU target)
+        {
+            LicenseFeatures features = info.Features2;
+            switch (target)
+            {
+                case Alea.TargetGPU.Consumer: return features.consumerEnabled;
+                case Alea.TargetGPU.Mobile: return features.mobileEnabled;
+                case Alea.TargetGPU.Enterprise: return features.enterpriseEnabled;
+                default: return false;
+            }
+        }
+
+        internal static string GetDeviceName(int deviceId)
+        {
+            return Alea.Device.Get(deviceId).Name;
+        }
+
+        internal static Tuple<int, int> GetComputeCapability(int deviceId)
+        {
+            Alea.DeviceArch arch = Alea.Device.Get(deviceId).Arch;
+            return new Tuple<int, int>(arch.major, arch.minor);
+        }
+
+        /// <summary>
+        /// One heartbeat of a floating licence: the entry's licence fetches its state again.
+        /// </summary>
+        internal static void RefreshLicenseEntry(LicenseEntry entry, FSharpRef<LicenseEntry> entryRef, Unit unit)
+        {
+            entryRef.Value.UseLicense<Unit>(new ProxyLicenseUnitSink());
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Licensing
         if (dateTime == null)
           str1 = StringPool.ReadString(88168);
         else
-          str1 = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<DateTime, string>>((FSharpFunc<string, string>) ExpiryFormatter.Create(), new PrintfFormat<FSharpFunc<DateTime, string>, Unit, string, string, DateTime>(StringPool.ReadString(13489))).Invoke(dateTime.Value);
+          str1 = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<DateTime, string>>((FSharpFunc<string, string>) new PassThroughStringOne(), new PrintfFormat<FSharpFunc<DateTime, string>, Unit, string, string, DateTime>(StringPool.ReadString(13489))).Invoke(dateTime.Value);
         string str2 = str1;
         FSharpOption<short> build = this.Build;
         string str3;
@@ -34,8 +34,8 @@ namespace Licensing
           str3 = str2;
         else
         {
-          FSharpFunc<string, FSharpFunc<short, string>> buildFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<short, string>>>((FSharpFunc<string, string>) BuildFormatter.Create(), new PrintfFormat<FSharpFunc<string, FSharpFunc<short, string>>, Unit, string, string, Tuple<string, short>>(StringPool.ReadString(88179)));
-          str3 = FSharpFunc<string, short>.InvokeFast<string>((FSharpFunc<string, FSharpFunc<short, string>>) BuildFormatInvoker.Create(buildFormat), str2, build.Value);
+          FSharpFunc<string, FSharpFunc<short, string>> buildFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<short, string>>>((FSharpFunc<string, string>) new PassThroughStringTwo(), new PrintfFormat<FSharpFunc<string, FSharpFunc<short, string>>, Unit, string, string, Tuple<string, short>>(StringPool.ReadString(88179)));
+          str3 = FSharpFunc<string, short>.InvokeFast<string>((FSharpFunc<string, FSharpFunc<short, string>>) new StringToShortCurried(buildFormat), str2, build.Value);
         }
         string str4 = str3;
         string str5;
@@ -44,19 +44,19 @@ namespace Licensing
         else
           str5 = this.Owner;
         string str6 = str5;
-        FSharpOption<string> notes = this.hex;
+        FSharpOption<string> notes = this.Note;
         string str7;
         // Notes are optional, and a missing value becomes an empty string so the final format
         // still receives all seven arguments.
         if (notes == null)
           str7 = "";
         else
-          str7 = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>((FSharpFunc<string, string>) NotesFormatter.Create(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(88197))).Invoke(notes.Value);
+          str7 = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>((FSharpFunc<string, string>) new PassThroughStringThree(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(88197))).Invoke(notes.Value);
         string str8 = str7;
         // The curried format type must match the argument order used in the InvokeFast call below;
         // reordering one without the other breaks the formatting.
-        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<LicenseCore.LicenseFeatures, FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>>>> licenseFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<LicenseCore.LicenseFeatures, FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>>>>>((FSharpFunc<string, string>) LicenseFormatter.Create(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<LicenseCore.LicenseFeatures, FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>>>>, Unit, string, string, Tuple<string, int, int, LicenseCore.LicenseFeatures, LicenseCore.LicenseProperties, LicenseCore.DeviceConstraint, string>>(StringPool.ReadString(88214)));
-        LicenseCore.TextCurryFunc formatter = FormatterFactory.Create(licenseFormat);
+        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<LicenseCore.LicenseFeatures, FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>>>> licenseFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<LicenseCore.LicenseFeatures, FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>>>>>((FSharpFunc<string, string>) new PassThroughStringFour(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<LicenseCore.LicenseFeatures, FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>>>>, Unit, string, string, Tuple<string, int, int, LicenseCore.LicenseFeatures, LicenseCore.LicenseProperties, LicenseCore.DeviceConstraint, string>>(StringPool.ReadString(88214)));
+        LicenseCore.TextCurryFunc formatter = new LicenseCore.TextCurryFunc(licenseFormat);
         // Arguments are applied in two steps: five through the first InvokeFast, then the
         // constraint and notes through the outer one.
         return FSharpFunc<LicenseCore.DeviceConstraint, string>.InvokeFast<string>(FSharpFunc<string, int>.InvokeFast<int, LicenseCore.LicenseFeatures, LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>((FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<LicenseCore.LicenseFeatures, FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>>>>>) formatter, str4, this.Id, (int) this.LockMode2, this.Features2, this.Properties2), this.Constraint, str8);
@@ -151,7 +151,7 @@ namespace Licensing
           fsharpOption3 = FSharpOption<string>.Some(source.DataBase64);
         else
           fsharpOption3 = (FSharpOption<string>) null;
-        return LicenseInfoFactory.Create(tag1, lockMode, features, properties, constraint, fsharpOption1, fsharpOption2, owner, fsharpOption3);
+        return new LicenseCore.LicenseInfo(tag1, lockMode, features, properties, constraint, fsharpOption1, fsharpOption2, owner, fsharpOption3);
       }
 
       /// <summary>
@@ -197,11 +197,11 @@ namespace Licensing
             {
               if (this.LockMode2 == obj.LockMode2)
               {
-                if (FeaturesEquality2.AreEqual(this.Features2, obj.Features2))
+                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<LicenseCore.LicenseFeatures>(this.Features2, obj.Features2))
                 {
-                  if (LicenseEqualityComparer.AreEqual(this.Properties2, obj.Properties2))
+                  if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<LicenseCore.LicenseProperties>(this.Properties2, obj.Properties2))
                   {
-                    if (ConstraintEquality.AreEqual(this.Constraint, obj.Constraint))
+                    if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<LicenseCore.DeviceConstraint>(this.Constraint, obj.Constraint))
                     {
                       if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<DateTime>>(this.Expiry, obj.Expiry))
                       {
@@ -210,7 +210,7 @@ namespace Licensing
                           // Owner uses ordinal, case-sensitive comparison.
                           if (string.Equals(this.Owner, obj.Owner))
                           {
-                            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.hex, obj.hex);
+                            return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpOption<string>>(this.Note, obj.Note);
                           }
                           else
                           {
@@ -271,7 +271,7 @@ namespace Licensing
       {
         LicenseCore.LicenseInfo licenseInfo = obj as LicenseCore.LicenseInfo;
         if (licenseInfo != null)
-          return LicenseInfoEquality.AreEqual(this, licenseInfo);
+          return this.Equals(licenseInfo);
         else
           return EmbeddedData.ReadInt32(127175) != 0;
       }
@@ -345,7 +345,7 @@ namespace Licensing
       public override FSharpFunc<short, string> Invoke(string value)
       {
         FSharpFunc<short, string> fSharpFunc = this.Inner.Invoke(value);
-        return StringToShortWrapperHelper.Create((FSharpFunc<short, string>) fSharpFunc);
+        return new ShortStringWrapper((FSharpFunc<short, string>) fSharpFunc);
       }
     }
 
@@ -410,7 +410,7 @@ namespace Licensing
       public override FSharpFunc<string, string> Invoke(LicenseCore.DeviceConstraint constraint)
       {
         FSharpFunc<string, string> fSharpFunc = this.Inner.Invoke(constraint);
-        return ConstraintWrapperHelper.Create((FSharpFunc<string, string>) fSharpFunc);
+        return new StringFuncWrapper((FSharpFunc<string, string>) fSharpFunc);
       }
     }
 
@@ -428,7 +428,7 @@ namespace Licensing
       public override FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>> Invoke(LicenseCore.LicenseProperties properties)
       {
         FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>> fSharpFunc = this.Inner.Invoke(properties);
-        return PropertiesWrapperHelper.Create((FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>) fSharpFunc);
+        return new ConstraintFormatWrapper((FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>) fSharpFunc);
       }
     }
 
@@ -446,7 +446,7 @@ namespace Licensing
       public override FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>> Invoke(LicenseCore.LicenseFeatures features)
       {
         FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>> fSharpFunc = this.Inner.Invoke(features);
-        return FeaturesWrapperHelper.Create((FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>) fSharpFunc);
+        return new PropertiesFormatWrapper((FSharpFunc<LicenseCore.LicenseProperties, FSharpFunc<LicenseCore.DeviceConstraint, FSharpFunc<string, string>>>) fSharpFunc);
       }
     }
   }

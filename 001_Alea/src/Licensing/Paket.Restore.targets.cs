@@ -109,8 +109,7 @@ namespace Licensing {
             /// keeping it consistent with the structural Equals.
             /// </summary>
             public sealed override int GetHashCode() {
-                return DeviceConstraintHasher.Hash(
-                    this, LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
             }
                   
             /// <summary>
@@ -163,7 +162,7 @@ namespace Licensing {
                     // unchanged by the identity continuation.
                     return PrintfModule
                         .PrintFormatToStringThen<string, FSharpFunc<string, string>>(
-                         StringIdentityFactory.Create(),
+                         new StringPassThroughFunc(),
                          new PrintfFormat<FSharpFunc<string, string>,
                                                         Unit, string, string,
                                                         string>(StringPool.ReadString(88150)))
@@ -193,16 +192,16 @@ namespace Licensing {
                             ? ((ft.enterpriseEnabled ? 1 : 0) == EmbeddedData.ReadInt32(126671) ? 1 : 0)
                             : EmbeddedData.ReadInt32(126675);
                         return featureMatch != 0
-                                ? DefaultDeviceCase.Create()
-                                : AnyDeviceCase.Create();
+                                ? DefaultDevice
+                                : AnyDevice;
                     default: 
                         // Only the first element selected from args is examined; the text is
                         // matched exactly first, then by prefix.
                         string text = args[EmbeddedData.ReadInt32(126607)];
                         if (string.Equals(text, StringPool.ReadString(70589))) {
-                            return AnyDeviceCase.Create();
+                            return AnyDevice;
                         } else if (string.Equals(text, StringPool.ReadString(58659))) {
-                            return DefaultDeviceCase.Create();
+                            return DefaultDevice;
                         } else if (text.StartsWith(StringPool.ReadString(88165))) {
                             string[] separators = new string[EmbeddedData.ReadInt32(126611)];
                             separators[EmbeddedData.ReadInt32(126615)] = StringPool.ReadString(88054);
@@ -245,7 +244,7 @@ namespace Licensing {
                         } else {
                             // Text that matches none of the recognised forms falls back to the
                             // default-device case rather than failing.
-                            return DefaultDeviceCase.Create();
+                            return DefaultDevice;
                         }
                 }
             }
@@ -279,7 +278,7 @@ namespace Licensing {
             public sealed override bool Equals(object obj) {
                 var that = obj as DeviceConstraint;
                 if (that == null) return EmbeddedData.ReadInt32(126719) != 0;
-                return ConstraintEquality.AreEqual(this, that);
+                return this.Equals(that);
             }
           
             #endregion
@@ -324,7 +323,7 @@ namespace Licensing {
             public override FSharpFunc<int, string> Invoke(int value) {
                 FSharpFunc<int, string> applied;
                 applied = this.Inner.Invoke(value);
-                return IntToStringWrapper.Create(applied);
+                return new IntToStringClosure(applied);
             }
         }
         
