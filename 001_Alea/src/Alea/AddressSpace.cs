@@ -60,16 +60,6 @@ namespace Alea
         public static AddressSpace Local { get { return LocalInstance; } }
         public bool IsLocal { get { return this.Tag == 5; } }
 
-        /// <summary>The tag numbers of the six cases, for switches over Tag.</summary>
-        public static class Tags
-        {
-            public const int Code = 0;
-            public const int Generic = 1;
-            public const int Global = 2;
-            public const int Shared = 3;
-            public const int Constant = 4;
-            public const int Local = 5;
-        }
 
         public int Tag
         {

@@ -13,10 +13,6 @@ namespace Alea
     {
         internal partial class IntrinsicFunctionAttribute : System.Attribute, ICustomCallBuilder
         {
-            [DefaultValue]
-            internal int MinimalArch;
-            internal string functionName;
-
             FSharpOption<Value> ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<Value> instance, MethodInfo info, FSharpList<Value> args)
             {
                 // The 0 default is rewritten in place to 10, so after the first build this

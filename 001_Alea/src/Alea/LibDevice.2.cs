@@ -286,20 +286,6 @@ namespace Alea
     public static float __nv_powf(float x, float y) { return (float)Math.Pow(x, y); }
 
     [Intrinsic.LibDeviceFunction]
-    public static void __nv_sincos(double x, FSharpRef<double> sptr, FSharpRef<double> cptr)
-    {
-      sptr.contents = Math.Sin(x);
-      cptr.contents = Math.Cos(x);
-    }
-
-    [Intrinsic.LibDeviceFunction]
-    public static void __nv_sincosf(float x, FSharpRef<float> sptr, FSharpRef<float> cptr)
-    {
-      sptr.contents = (float)Math.Sin(x);
-      cptr.contents = (float)Math.Cos(x);
-    }
-
-    [Intrinsic.LibDeviceFunction]
     public static double __nv_normcdf(double x)
     {
       throw new Exception(String.Format("__nv_normcdf({0}){1}", x, Environment.NewLine));
