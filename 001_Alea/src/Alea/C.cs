@@ -775,7 +775,7 @@ namespace Alea
   public class Entity : Alea.DisposableObject
   {
     
-    internal Alea.IL.Symbol symbol;
+    internal Alea.Symbol symbol;
     
     internal Program program;
     

@@ -48,3 +48,35 @@ namespace Alea
 		}
     }
 }
+
+namespace Alea.IL
+{
+    using Microsoft.FSharp.Core;
+
+    /// <summary>
+    /// The IR types that the device intrinsics lay their values out by.
+    /// </summary>
+    [CompilationMapping(SourceConstructFlags.Module)]
+    public static class Worker
+    {
+        public static Alea.Constructs.IRType toIRType(Alea.IRModuleBuildingContext ctx, System.Type clrType)
+        {
+            return Alea.Builders.IRTypeBuilder.Instance.Build(ctx, clrType);
+        }
+
+        /// <summary>The size and alignments of an IR type.</summary>
+        public static Alea.Constructs.IRTypeSizeInfo toIRTypeCore(Alea.Constructs.IRType irType)
+        {
+            return irType.SizeInfo;
+        }
+    }
+
+    /// <summary>
+    /// Module opened by the parallel kernels (LibParallel); they take nothing from it by name.
+    /// </summary>
+    [CompilationMapping(SourceConstructFlags.Module)]
+    public static class Layers
+    {
+    }
+}
+

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.CompilerServices;
 using Microsoft.FSharp.Core;
 using Alea.IL;
-using Alea.IL.Layers;
+using static Alea.IL.Layers;
 using Alea.CSharp;
 using GpuKernels;
 

@@ -3,7 +3,7 @@ using System.Linq;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using Alea.IL;
-using Alea.IL.Layers;
+using static Alea.IL.Layers;
 using Alea.CSharp;
 using Alea.LibParallel;
 using Alea.Parallel.Raw;
