@@ -54,7 +54,7 @@ namespace Alea
       /// <summary>Build a BitCast instruction.</summary>
       public IRValue BuildBitCast(IRModuleBuildingContext ctx, IRValue irSrcValue, IRType irDstType)
       {
-        var llvmValue = LLVMInterop.BuildBitCast(ctx.IRBuilder.LLVM, irSrcValue.LLVM, irDstType.LLVM, "");
+        var llvmValue = LLVMInterop.BuildBitCast.Value(ctx.IRBuilder.LLVM, irSrcValue.LLVM, irDstType.LLVM, "");
         return new IRValue(llvmValue, irDstType);
       }
 
@@ -128,7 +128,7 @@ namespace Alea
       /// </summary>
       public IRValue BuildStructGEP(IRModuleBuildingContext ctx, IRValue irStructPointer, IRStructFieldInfo irFieldInfo)
       {
-        var llvmValue = LLVMInterop.BuildStructGEP(ctx.IRBuilder.LLVM, irStructPointer.LLVM, (uint)irFieldInfo.irIndex, "");
+        var llvmValue = LLVMInterop.BuildStructGEP.Value(ctx.IRBuilder.LLVM, irStructPointer.LLVM, (uint)irFieldInfo.irIndex, "");
         // The field pointer keeps the struct's pointee type as its second argument, beside the
         // field type.
         var irValuePointerType = irStructPointer.Type.Pointer.NewWith(irFieldInfo.fieldType, irStructPointer.Type.Pointer.PointeeType);
@@ -166,34 +166,34 @@ namespace Alea
         var irPointerType = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irType, qualifier_, FSharpOption<AddressSpace>.Some(AddressSpace.Generic), null);
         var lastAllocaInst = ctx.CurrentIRFunctionBuildingContext.LLVMLastAllocaInst;
         var irBuilder = ctx.IRBuilder.LLVM;
-        var irCurrentBlock = LLVMInterop.GetInsertBlock(irBuilder);
-        var irFunction = LLVMInterop.GetBasicBlockParent(irCurrentBlock);
-        var irEntryBlock = LLVMInterop.GetEntryBasicBlock(irFunction);
+        var irCurrentBlock = LLVMInterop.GetInsertBlock.Value(irBuilder);
+        var irFunction = LLVMInterop.GetBasicBlockParent.Value(irCurrentBlock);
+        var irEntryBlock = LLVMInterop.GetEntryBasicBlock.Value(irFunction);
         nint llvmAllocaInst;
         // No alloca yet in this function: put the first one before the entry block's terminator,
         // or at its end if the block is not yet terminated.
         if (lastAllocaInst == IntPtr.Zero)
         {
-          var irTerminalInstruction = LLVMInterop.GetBasicBlockTerminator(irEntryBlock);
-          if (irTerminalInstruction != IntPtr.Zero) LLVMInterop.PositionBuilderBefore(irBuilder, irTerminalInstruction);
-          else LLVMInterop.PositionBuilderAtEnd(irBuilder, irEntryBlock);
+          var irTerminalInstruction = LLVMInterop.GetBasicBlockTerminator.Value(irEntryBlock);
+          if (irTerminalInstruction != IntPtr.Zero) LLVMInterop.PositionBuilderBefore.Value(irBuilder, irTerminalInstruction);
+          else LLVMInterop.PositionBuilderAtEnd.Value(irBuilder, irEntryBlock);
         } else
         {
           // Insert right after the newest alloca; if it is the last instruction, append to the
           // entry block instead.
-          var irNextInstruction = LLVMInterop.GetNextInstruction(lastAllocaInst);
-          if (irNextInstruction != IntPtr.Zero) LLVMInterop.PositionBuilderBefore(irBuilder, irNextInstruction);
-          else LLVMInterop.PositionBuilderAtEnd(irBuilder, irEntryBlock);
+          var irNextInstruction = LLVMInterop.GetNextInstruction.Value(lastAllocaInst);
+          if (irNextInstruction != IntPtr.Zero) LLVMInterop.PositionBuilderBefore.Value(irBuilder, irNextInstruction);
+          else LLVMInterop.PositionBuilderAtEnd.Value(irBuilder, irEntryBlock);
         }
         
-        llvmAllocaInst = LLVMInterop.BuildAlloca(ctx.IRBuilder.LLVM, irType.StorageLLVM, "");
-        LLVMInterop.SetAlignment(llvmAllocaInst, align);
+        llvmAllocaInst = LLVMInterop.BuildAlloca.Value(ctx.IRBuilder.LLVM, irType.StorageLLVM, "");
+        LLVMInterop.SetAlignment.Value(llvmAllocaInst, align);
         // Record this alloca as the newest so the next one is placed right after it, which keeps
         // every stack slot grouped at the top of the entry block in creation order.
         ctx.CurrentIRFunctionBuildingContext.LLVMLastAllocaInst = llvmAllocaInst;
         // Return the builder to the block it was in. It goes back to that block's end, not to its
         // exact earlier position, so callers must be emitting at the end of the block.
-        LLVMInterop.PositionBuilderAtEnd(irBuilder, irCurrentBlock);
+        LLVMInterop.PositionBuilderAtEnd.Value(irBuilder, irCurrentBlock);
 
         var irAllocaValue = llvmAllocaInst;
         return new IRValue(irAllocaValue, irPointerType);
@@ -214,7 +214,7 @@ namespace Alea
         else
         {
           var irNopType = IRTypeBuilder.Instance.BuildDeviceFunctionType(ctx, irUnitType, FSharpList<IRType>.Empty);
-          var irNopLLVM = LLVMInterop.AddFunction(ctx.IRModule.LLVM, ProgramStructure.NopFunName, irNopType.LLVM);
+          var irNopLLVM = LLVMInterop.AddFunction.Value(ctx.IRModule.LLVM, ProgramStructure.NopFunName, irNopType.LLVM);
           // The nop function is referenced through a pointer in the code address space.
           var irNopPointerType = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irNopType, new TypeQualifier(false, true), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
           var irNopValue_ = new IRValue(irNopLLVM, irNopPointerType);
@@ -252,7 +252,7 @@ namespace Alea
       {
         var irBoolType = IRTypeBuilder.Instance.Build(ctx, typeof(bool));
         // True and false become the integers 1 and 0.
-        var llvmValue = LLVMInterop.ConstInt(irBoolType.LLVM, clrValue ? 1UL : 0UL, false);
+        var llvmValue = LLVMInterop.ConstInt.Value(irBoolType.LLVM, clrValue ? 1UL : 0UL, false);
         var defaultProperties = Constructs.IRValueProperties.Default;
         // The CLR value is kept in the value's properties next to the LLVM constant; the other
         // properties come from the defaults.
@@ -264,7 +264,7 @@ namespace Alea
         var irInt8Type = IRTypeBuilder.Instance.Build(ctx, typeof(sbyte));
         // A negative sbyte widens to ulong with its sign, so -1 becomes all ones. With sign
         // extension on, LLVM truncates it back to the 8-bit value -1.
-        var llvmValue = LLVMInterop.ConstInt(irInt8Type.LLVM, (ulong)clrValue, true);
+        var llvmValue = LLVMInterop.ConstInt.Value(irInt8Type.LLVM, (ulong)clrValue, true);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irInt8Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -272,7 +272,7 @@ namespace Alea
       public IRValue BuildConstant(IRModuleBuildingContext ctx, short clrValue)
       {
         var irInt16Type = IRTypeBuilder.Instance.Build(ctx, typeof(short));
-        var llvmValue = LLVMInterop.ConstInt(irInt16Type.LLVM, (ulong)clrValue, true);
+        var llvmValue = LLVMInterop.ConstInt.Value(irInt16Type.LLVM, (ulong)clrValue, true);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irInt16Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -280,7 +280,7 @@ namespace Alea
       public IRValue BuildConstant(IRModuleBuildingContext ctx, int clrValue)
       {
         var irInt32Type = IRTypeBuilder.Instance.Build(ctx, typeof(int));
-        var llvmValue = LLVMInterop.ConstInt(irInt32Type.LLVM, (ulong)clrValue, true);
+        var llvmValue = LLVMInterop.ConstInt.Value(irInt32Type.LLVM, (ulong)clrValue, true);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irInt32Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -288,7 +288,7 @@ namespace Alea
       public IRValue BuildConstant(IRModuleBuildingContext ctx, long clrValue)
       {
         var irInt64Type = IRTypeBuilder.Instance.Build(ctx, typeof(long));
-        var llvmValue = LLVMInterop.ConstInt(irInt64Type.LLVM, (ulong)clrValue, true);
+        var llvmValue = LLVMInterop.ConstInt.Value(irInt64Type.LLVM, (ulong)clrValue, true);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irInt64Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -297,7 +297,7 @@ namespace Alea
       {
         var irUInt8Type = IRTypeBuilder.Instance.Build(ctx, typeof(byte));
         // Unsigned values are passed with zero extension, so for example 255 stays 255.
-        var llvmValue = LLVMInterop.ConstInt(irUInt8Type.LLVM, (ulong)clrValue, false);
+        var llvmValue = LLVMInterop.ConstInt.Value(irUInt8Type.LLVM, (ulong)clrValue, false);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irUInt8Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -305,7 +305,7 @@ namespace Alea
       public IRValue BuildConstant(IRModuleBuildingContext ctx, ushort clrValue)
       {
         var irUInt16Type = IRTypeBuilder.Instance.Build(ctx, typeof(ushort));
-        var llvmValue = LLVMInterop.ConstInt(irUInt16Type.LLVM, (ulong)clrValue, false);
+        var llvmValue = LLVMInterop.ConstInt.Value(irUInt16Type.LLVM, (ulong)clrValue, false);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irUInt16Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }

@@ -6,7 +6,7 @@ namespace Alea {
     using Microsoft.FSharp.Collections;
     using Microsoft.FSharp.Core;
     using Microsoft.FSharp.Quotations;
-    using LLVMInterop = Alea.LLVMInterop;
+    using static Alea.LLVMInterop;
 
     public static partial class Intrinsic {
         /// <summary>
