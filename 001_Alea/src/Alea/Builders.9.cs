@@ -145,15 +145,15 @@ namespace Alea
         // padding; the value keeps the full pointee type.
         if (irPointeeType.TryStruct != null && irPointeeType.Struct.HasTailPadding)
         {
-          var irNewPointer = LLVMInterop.LLVMPointerType.Value.Invoke(irPointeeType.Struct.LLVMWithoutTailPadding, (uint)irPointerType.AddressSpace.Int);
-          irPointerLLVM = LLVMInterop.LLVMBuildBitCast.Value.Invoke(ctx.IRBuilder.LLVM, irPointer.LLVM, irNewPointer, "");
+          var irNewPointer = LLVMInterop.PointerType.Value.Invoke(irPointeeType.Struct.LLVMWithoutTailPadding, (uint)irPointerType.AddressSpace.Int);
+          irPointerLLVM = LLVMInterop.BuildBitCast.Value.Invoke(ctx.IRBuilder.LLVM, irPointer.LLVM, irNewPointer, "");
         }
         else irPointerLLVM = irPointer.LLVM;
-        var loadInst = LLVMInterop.LLVMBuildLoad.Value.Invoke(ctx.IRBuilder.LLVM, irPointerLLVM, "");
-        if (irPointerType.IsVolatile) LLVMInterop.LLVMSetVolatile.Value.Invoke(loadInst, 1);
+        var loadInst = LLVMInterop.BuildLoad.Value.Invoke(ctx.IRBuilder.LLVM, irPointerLLVM, "");
+        if (irPointerType.IsVolatile) LLVMInterop.SetVolatile.Value.Invoke(loadInst, 1);
         // A pointer retyped from a reflected type keeps that type's alignment.
         var irReflectedType = irPointerType.TryReflectedType;
-        LLVMInterop.LLVMSetAlignment.Value.Invoke(loadInst, (uint)(irReflectedType == null ? irPointeeType : irReflectedType.Value).SizeInfo.alignment);
+        LLVMInterop.SetAlignment.Value.Invoke(loadInst, (uint)(irReflectedType == null ? irPointeeType : irReflectedType.Value).SizeInfo.alignment);
         return new IRValue(loadInst, irPointeeType);
       }
 
@@ -172,16 +172,16 @@ namespace Alea
         var irValueLLVM = irConvertedValue.LLVM;
         nint irPointerLLVM;
         if (irPointeeType.TryStruct != null && irPointeeType.Struct.HasTailPadding
-            && LLVMInterop.LLVMCountStructElementTypes.Value.Invoke(LLVMInterop.LLVMTypeOf.Value.Invoke(irValueLLVM)) == LLVMInterop.LLVMCountStructElementTypes.Value.Invoke(irPointeeType.Struct.LLVMWithoutTailPadding))
+            && LLVMInterop.CountStructElementTypes.Value.Invoke(LLVMInterop.TypeOf.Value.Invoke(irValueLLVM)) == LLVMInterop.CountStructElementTypes.Value.Invoke(irPointeeType.Struct.LLVMWithoutTailPadding))
         {
-          var irNewPointer = LLVMInterop.LLVMPointerType.Value.Invoke(irPointeeType.Struct.LLVMWithoutTailPadding, (uint)irPointerType.AddressSpace.Int);
-          irPointerLLVM = LLVMInterop.LLVMBuildBitCast.Value.Invoke(ctx.IRBuilder.LLVM, irPointer.LLVM, irNewPointer, "");
+          var irNewPointer = LLVMInterop.PointerType.Value.Invoke(irPointeeType.Struct.LLVMWithoutTailPadding, (uint)irPointerType.AddressSpace.Int);
+          irPointerLLVM = LLVMInterop.BuildBitCast.Value.Invoke(ctx.IRBuilder.LLVM, irPointer.LLVM, irNewPointer, "");
         }
         else irPointerLLVM = irPointer.LLVM;
-        var storeInst = LLVMInterop.LLVMBuildStore.Value.Invoke(ctx.IRBuilder.LLVM, irValueLLVM, irPointerLLVM);
-        if (irPointerType.IsVolatile) LLVMInterop.LLVMSetVolatile.Value.Invoke(storeInst, 1);
+        var storeInst = LLVMInterop.BuildStore.Value.Invoke(ctx.IRBuilder.LLVM, irValueLLVM, irPointerLLVM);
+        if (irPointerType.IsVolatile) LLVMInterop.SetVolatile.Value.Invoke(storeInst, 1);
         var irReflectedType = irPointerType.TryReflectedType;
-        LLVMInterop.LLVMSetAlignment.Value.Invoke(storeInst, (uint)(irReflectedType == null ? irPointeeType : irReflectedType.Value).SizeInfo.alignment);
+        LLVMInterop.SetAlignment.Value.Invoke(storeInst, (uint)(irReflectedType == null ? irPointeeType : irReflectedType.Value).SizeInfo.alignment);
         // A store has no value; the result only carries the instruction.
         return new IRValue(storeInst, IRTypeBuilder.Instance.Build(ctx, typeof(void)));
       }

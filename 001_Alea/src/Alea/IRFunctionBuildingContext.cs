@@ -48,6 +48,16 @@ namespace Alea
 
 	    internal FSharpOption<SharedMemConfig> sharedMemConfigOpt;
 
+        /// <summary>A function named name, to be built in the module ctx, with no scope open yet.</summary>
+        public IRFunctionBuildingContext(IRModuleBuildingContext ctx, string name) : base(ctx, name)
+        {
+            this.moduleContext = ctx;
+            this.functionName = name;
+            this.variableTable = new SymbolTable<Constructs.IRValue>();
+            this.diScopeStack = new Stack<FSharpOption<DIScope>>();
+            this.llvmInstructionBeforeVarBindStack = new Stack<FSharpOption<IntPtr>>();
+        }
+
         public FSharpOption<FSharpFunc<Constructs.IRValue, Constructs.IRValue>[]> ArgumentsOpt
         {
             get { return this.argumentsOpt; }

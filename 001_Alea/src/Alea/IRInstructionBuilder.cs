@@ -232,7 +232,7 @@ namespace Alea
                         if (intPtr != IntPtr.Zero) {
                             int num = LLVMInterop.HasMetadata.Value.Invoke(intPtr);
                             if (num != 0) {
-                                elem = FSharpOption<IntPtr>.Some(LLVMInterop.jvy.Value.Invoke(intPtr, (uint)Licensing.EmbeddedData.ReadInt32(116843)));
+                                elem = FSharpOption<IntPtr>.Some(LLVMInterop.GetMetadata.Value.Invoke(intPtr, (uint)Licensing.EmbeddedData.ReadInt32(116843)));
                             } else {
                                 elem = null;
                             }

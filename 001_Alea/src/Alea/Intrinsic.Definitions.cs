@@ -140,7 +140,7 @@ namespace Alea
                         var value = args0.HeadOrDefault;
                         // The argument must be an IR constant whose zero-extended value is exactly
                         // 1. A value only known at run time counts as false.
-                        var valueIsTrue = (value.IsConstantLLVM) && (long)LLVMInterop.LLVMConstIntGetZExtValue.Value.Invoke(value.LLVM) == 1L;
+                        var valueIsTrue = (value.IsConstantLLVM) && (long)LLVMInterop.ConstIntGetZExtValue.Value.Invoke(value.LLVM) == 1L;
                         if (!valueIsTrue)
                         {
                             // A false or non-constant condition stops the build with an exception

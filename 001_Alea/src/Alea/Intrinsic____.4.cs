@@ -220,9 +220,9 @@ namespace Alea
         /// <summary>Attaches a string to an instruction as its alea.label metadata.</summary>
         internal static Value Attach(IRModuleBuildingContext context, Value label, Value instruction)
         {
-            var kind = LLVMInterop.LLVMGetMDKindIDInContext.Value.Invoke(context.IRContext.LLVM, "alea.label", 10u);
-            var node = LLVMInterop.LLVMMDNodeInContext.Value.Invoke(context.IRContext.LLVM, new[] { label.LLVM }, 1u);
-            LLVMInterop.LLVMSetMetadata.Value.Invoke(instruction.LLVM, kind, node);
+            var kind = LLVMInterop.GetMDKindIDInContext.Value.Invoke(context.IRContext.LLVM, "alea.label", 10u);
+            var node = LLVMInterop.LLVMMDNodeInContextEx(context.IRContext.LLVM, new[] { label.LLVM });
+            LLVMInterop.SetMetadata.Value.Invoke(instruction.LLVM, kind, node);
             return instruction;
         }
 
