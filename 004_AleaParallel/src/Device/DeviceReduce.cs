@@ -242,7 +242,7 @@ namespace Alea.Parallel.Device
         [GpuManaged]
         public static T Reduce<T>(Gpu gpu, T[] inputs, Func<T, T, T> reductionOp)
         {
-            var memory = gpu.ArrayGetMemory(inputs);
+            var memory = gpu.ArrayGetMemory(inputs, true, false);
             var result = Reduce(gpu, new deviceptr<T>(memory.Handle), memory.Length, reductionOp);
             // Keeps the managed array reachable until the reduction has used the device memory
             // mapped from it.
@@ -396,7 +396,7 @@ namespace Alea.Parallel.Device
         [GpuManaged]
         public static TO Reduce<TI, TO, TT>(Gpu gpu, TI[] inputs, Func<int, TI, TT> toConvert, Func<TT, TO> ofConvert, Func<TT, TT, TT> reductionOp)
         {
-            var memory = gpu.ArrayGetMemory(inputs);
+            var memory = gpu.ArrayGetMemory(inputs, true, false);
             return Reduce(gpu, new deviceptr<TI>(memory.Handle), memory.Length, toConvert, ofConvert, reductionOp);
         }
 

@@ -422,7 +422,7 @@ namespace Alea.Parallel.LibRandom
         public static double2 BoxMullerMrgDouble(ref StateMrg32k3a state)
         {
             double u = UniformDouble(ref state);
-            double v = UniformDouble(ref state) * (2.0);
+            double v = UniformDouble(ref state) * (2.0 * System.Math.PI);
             double s = LibDevice.__nv_sqrt(-2.0 * LibDevice.__nv_log(u));
             double2 ret = LibDevice.__nv_sincos(v);
             ret.x *= s;

@@ -13,6 +13,7 @@ namespace Alea.Parallel.LibRandom
         private const int PrecalcBlockSize = 2;
         private const int PrecalcBlockMask = ((1 << PrecalcBlockSize) - 1);
         private const int XorwowSequenceSpacing = 67;
+        private const uint WeylStep = 362437;
 
         public static void Initialize(ulong seed, ulong subsequence, ulong offset, ref StateXorwow state)
         {
@@ -32,6 +33,102 @@ namespace Alea.Parallel.LibRandom
         {
             var matrix = __local__.Array<uint>(PrecalcBlockSize * PrecalcMatrixSize + 10);
             SkipAheadSequenceScratch(n, ref state, matrix.AddressOfArray());
+        }
+
+        /// <summary>
+        /// Sets the state from the seed, then moves it subsequence * 2^67 and offset steps ahead.
+        /// The scratch holds PrecalcBlockSize matrices and two five-word vectors.
+        /// </summary>
+        public unsafe static void InitScratch(ulong seed, ulong subsequence, ulong offset, ref StateXorwow state, deviceptr<uint> scratch)
+        {
+            // The seed's halves are mixed into the starting words of Marsaglia's xorshift paper;
+            // V2 and V0 cannot both be zero, so no seed leaves the five words all zero.
+            var s0 = (uint)seed;
+            var s1 = (uint)(seed >> 32);
+            state.V[0] = 123456789u ^ s0;
+            state.V[1] = 362436069u ^ s1;
+            state.V[2] = 521288629u + s0;
+            state.V[3] = 88675123u ^ s1;
+            state.V[4] = 5783321u + s1;
+            state.D = 6615241u + s0 + s1;
+            state.BoxmullerFlag = 0;
+            state.BoxmullerFlagDouble = 0;
+            state.BoxmullerExtra = 0f;
+            state.BoxmullerExtraDouble = 0.0;
+            SkipAheadSequenceScratch(subsequence, ref state, scratch);
+            SkipAheadScratch(offset, ref state, scratch);
+        }
+
+        public static void SkipAheadScratch(ulong n, ref StateXorwow state, deviceptr<uint> scratch)
+        {
+            // D grows by the same step on every draw, so it is moved ahead directly.
+            state.D += (uint)n * WeylStep;
+            GenerateSkipAheadMatrix(scratch);
+            SkipAheadByMatrix(n, ref state, scratch);
+        }
+
+        public static void SkipAheadSequenceScratch(ulong n, ref StateXorwow state, deviceptr<uint> scratch)
+        {
+            // One subsequence is 2^67 draws: the one-step matrix is squared 67 times. D moves by a
+            // multiple of 2^32 there, so it stays as it is.
+            GenerateSkipAheadMatrix(scratch);
+            for (int i = 0; i < XorwowSequenceSpacing; i++)
+            {
+                CopyMatrix(scratch + PrecalcMatrixSize, scratch, 5);
+                MatrixMultiply(scratch, scratch + PrecalcMatrixSize, 5);
+            }
+            SkipAheadByMatrix(n, ref state, scratch);
+        }
+
+        /// <summary>
+        /// xorwow: a five-word xorshift whose output is offset by a Weyl sequence in D.
+        /// </summary>
+        public unsafe static uint Random(ref StateXorwow state)
+        {
+            uint t = state.V[0] ^ (state.V[0] >> 2);
+            state.V[0] = state.V[1];
+            state.V[1] = state.V[2];
+            state.V[2] = state.V[3];
+            state.V[3] = state.V[4];
+            state.V[4] = (state.V[4] ^ (state.V[4] << 4)) ^ (t ^ (t << 1));
+            state.D += WeylStep;
+            return state.V[4] + state.D;
+        }
+
+        /// <summary>
+        /// Applies the matrix in the first scratch block n times to V. n is taken
+        /// SkipaheadBlocksize bits at a time; between blocks the matrix is raised to the 16th
+        /// power, so it always stands for one unit of the next block.
+        /// </summary>
+        private unsafe static void SkipAheadByMatrix(ulong n, ref StateXorwow state, deviceptr<uint> scratch)
+        {
+            var power = scratch + PrecalcMatrixSize;
+            var vector = scratch + PrecalcBlockSize * PrecalcMatrixSize;
+            var result = vector + 5;
+            for (int j = 0; j < 5; j++)
+            {
+                vector[j] = state.V[j];
+            }
+            while (n != 0)
+            {
+                var p = n & SkipaheadMask;
+                if (p != 0)
+                {
+                    MatrixPower(power, scratch, p, 5);
+                    MatrixVectorMultiply(vector, power, result, 5);
+                    CopyVector(vector, result, 5);
+                }
+                n >>= SkipaheadBlocksize;
+                if (n != 0)
+                {
+                    MatrixPower(power, scratch, 1ul << SkipaheadBlocksize, 5);
+                    CopyMatrix(scratch, power, 5);
+                }
+            }
+            for (int j = 0; j < 5; j++)
+            {
+                state.V[j] = vector[j];
+            }
         }
 
         // Use generate to generate the jump matrix

@@ -1,5 +1,6 @@
 using System;
 using Alea.Parallel.Device;
+using Alea.Parallel.Lang;
 
 namespace Alea.Parallel.Linq
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Alea.Parallel.Lang;
 
 namespace Alea.Parallel.Linq
 {
