@@ -366,7 +366,7 @@ namespace Alea.CUDA
             {
                 // The context is captured once here; every later partial application builds
                 // constants within that context.
-                FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> build = Builders.xhpqWjffWh(this.builder, context);
+                FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> build = new BuildValueClosure(this.builder, context);
                 return new PartialBuildClosure2<T>(build);
             }
         }

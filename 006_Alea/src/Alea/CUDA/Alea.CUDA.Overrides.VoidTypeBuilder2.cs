@@ -183,7 +183,7 @@ namespace Alea.CUDA
           // ccx is the target's address size; only case 1 yields a 64-bit signed integer, every
           // other case falls back to 32 bits, so a new address-size case lands on 32 unless this
           // test is widened.
-          if (buildingCtx.CompileOptions.ccx.Tag == 1)
+          if (buildingCtx.CompileOptions.AddressSize.Tag == 1)
           {
             irContext = buildingCtx.IRContext;
             return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)64, true));
@@ -205,7 +205,7 @@ namespace Alea.CUDA
           // Same address-size test as the signed native integer: case 1 gives 64 bits, anything
           // else 32, and the flag stays false so the width follows the target while the type stays
           // unsigned.
-          if (buildingCtx.CompileOptions.ccx.Tag == 1)
+          if (buildingCtx.CompileOptions.AddressSize.Tag == 1)
           {
             irContext = buildingCtx.IRContext;
             return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)64, false));
@@ -260,7 +260,7 @@ namespace Alea.CUDA
 
           // Built with the same unqualified, generic-address-space settings as PointerTypeBuilder,
           // with the width again taken from the target's address size.
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, buildingCtx.CompileOptions.ccx, byteTyp, new global::Alea.CUDA.Common.TypeQualifier(false, false), FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(global::Alea.CUDA.Common.AddressSpace.Generic), (FSharpOption<global::Alea.CUDA.Constructs.IRType>)null));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, buildingCtx.CompileOptions.AddressSize, byteTyp, new global::Alea.CUDA.Common.TypeQualifier(false, false), FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(global::Alea.CUDA.Common.AddressSpace.Generic), (FSharpOption<global::Alea.CUDA.Constructs.IRType>)null));
         }
       }
       [Serializable]
@@ -284,7 +284,7 @@ namespace Alea.CUDA
           global::Alea.CUDA.Common.AddressSpace addressSpace = global::Alea.CUDA.Common.AddressSpace.Generic;
           // The pointer width comes from the target's address size, so the same .NET pointer type
           // is 32 or 64 bits depending on compile options.
-          global::Alea.CUDA.Common.AddressSize ccx = buildingCtx.CompileOptions.ccx;
+          global::Alea.CUDA.Common.AddressSize ccx = buildingCtx.CompileOptions.AddressSize;
           // The optional range is passed as None, so no range is attached to the pointer.
           return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, ccx, itemTyp0, typeQual, FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(addressSpace), (FSharpOption<global::Alea.CUDA.Constructs.IRType>)null));
         }

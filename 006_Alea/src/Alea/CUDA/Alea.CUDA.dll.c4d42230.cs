@@ -20,10 +20,10 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override FSharpFunc<a,FSharpFunc<b,FSharpFunc<c,FSharpFunc<FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>>>> Invoke(FSharpFunc<FSharpExpr,Constructs.IRValue> arg00)
             {
-                // Builders.FqbAFmEbsJ is applied to the builder and converter once, here; the
+                // NewObjectBuildClosure takes the builder and converter once, here; the
                 // result is shared by every call made through the returned ContextCurry, so the
                 // converter is fixed at this stage and cannot change per construction.
-                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> clo1 = Builders.FqbAFmEbsJ(Builder, arg00);
+                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> clo1 = new NewObjectBuildClosure(arg00, Builder);
                 // The result is wrapped, not returned directly, so that the four remaining
                 // arguments stay typed as a, b and c rather than the base context, IR type and
                 // ConstructorInfo types.
@@ -184,7 +184,7 @@ namespace Alea.CUDA
             {
                 // The helper is called once for each converter passed in; the closures returned
                 // here hold its result rather than calling it again for each argument.
-                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> clo1 = Builders.GU5ABKQRoE(Builder, arg00);
+                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> clo1 = new NewObjectInvokeClosure(arg00, Builder);
                 return new BuildingContextClosure<a, b, c>(clo1);
             }
         }

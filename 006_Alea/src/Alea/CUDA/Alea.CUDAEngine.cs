@@ -51,8 +51,8 @@ namespace Alea.CUDA
       internal DeviceProperties(int deviceId)
       {
         CUDAInteropEx.cuSafeCall(CUDAInterop.cuDeviceGetProperties(out prop, deviceId));
-        maxThreadsDim = new Primitive.dim3(prop.__maxThreadsDim[0], prop.__maxThreadsDim[1], prop.__maxThreadsDim[2]);
-        maxGridSize = new Primitive.dim3(prop.__maxGridSize[0], prop.__maxGridSize[1], prop.__maxGridSize[2]);
+        maxThreadsDim = new Primitive.dim3(prop.__maxThreadsDim, prop.MaxThreadsDimY, prop.MaxThreadsDimZ);
+        maxGridSize = new Primitive.dim3(prop.__maxGridSize, prop.MaxGridSizeY, prop.MaxGridSizeZ);
       }
 
       /// Maximum number of threads per block

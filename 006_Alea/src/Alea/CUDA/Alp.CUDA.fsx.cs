@@ -228,10 +228,10 @@ namespace Alea.CUDA
                 {
                     var type = ((System.Reflection.MethodBase)info).GetGenericArguments()[0];
                     irType = Builders.IRTypeBuilder.Instance.Build(ctx, type);
-                    var irPointerType = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.ccx, irType, new Common.TypeQualifier(false, false), null, null);
+                    var irPointerType = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irType, new Common.TypeQualifier(false, false), null, null);
                     // When the ccx tag is 1 the zero is a 64-bit constant, otherwise a 32-bit one,
                     // so the integer width matches the pointer width chosen for that setting.
-                    var constant = ctx.CompileOptions.ccx.Tag == 1
+                    var constant = ctx.CompileOptions.AddressSize.Tag == 1
                         ? Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 0L)
                         : Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 0);
                     return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(
@@ -887,7 +887,7 @@ namespace Alea.CUDA
                 // The requirement is compared against the architecture number in the compile
                 // options; when the check trips, the error text is built from this attribute's
                 // name and MinimalArch, e.g. "compute_200" for the default.
-                if ((MinimalArch < ctx.CompileOptions.ccy.number))
+                if ((MinimalArch < ctx.CompileOptions.MinimalArch.number))
                 {
                     // The format callback always throws, so when this branch is taken, nothing
                     // below it runs and no declaration or call is emitted.

@@ -4,14 +4,14 @@ namespace Alea.CUDA {
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       internal CustomBuildArguments(global::Alea.CUDA.Contexts.IRModuleBuildingContext context, global::Alea.CUDA.Constructs.IRType valueType, object argument) {
         this.Context = context;
-        this.u8t7mIonwl = valueType;
+        this.TargetType = valueType;
         this.Argument = argument;
       }
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue> Invoke(global::Alea.CUDA.Builders.ICustomConstantBuilder builder) {
         // Each builder receives the same context, IR type and argument. A builder returns None to
         // decline, which lets the caller try the next builder in turn.
-        return builder.Build(this.Context, this.u8t7mIonwl, this.Argument);
+        return builder.Build(this.Context, this.TargetType, this.Argument);
       }
     }
     [global::System.Serializable]
@@ -227,7 +227,7 @@ namespace Alea.CUDA {
       public override global::Microsoft.FSharp.Core.FSharpFunc<a, global::Microsoft.FSharp.Core.FSharpFunc<b, global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>> Invoke(global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Alea.CUDA.Constructs.IRValue>> arg00) {
         // The builder and the value conversion are combined into a curried context, then type,
         // then value function. The result is wrapped so that it takes the generic parameter types.
-        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Contexts.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>> arg01 = global::Alea.CUDA.Builders.ikFqdnXfTP(this.ConstantBuilder, arg00);
+        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Contexts.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>> arg01 = new global::Alea.CUDA.Builders.ConstantBuildInvoker(arg00, this.ConstantBuilder);
         return (global::Microsoft.FSharp.Core.FSharpFunc<a, global::Microsoft.FSharp.Core.FSharpFunc<b, global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>>) new global::Alea.CUDA.Builders.ContextCurryAdapter<a, b, c>(arg01);
       }
     }

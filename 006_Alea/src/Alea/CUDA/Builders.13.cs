@@ -126,7 +126,7 @@ namespace Alea.CUDA
       
       [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       [global::Microsoft.FSharp.Core.CompilationArgumentCountsAttribute(new int[] {1, 1, 1, 1, 1})]
-      internal global::Alea.CUDA.Constructs.IRValue Build(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.CUDA.Constructs.IRValue> buildExpr, global::Alea.CUDA.Contexts.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue> irObject, global::System.Reflection.MethodInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.CUDA.Constructs.IRValue> irParams)
+      internal global::Alea.CUDA.Constructs.IRValue BuildCore(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.CUDA.Constructs.IRValue> buildExpr, global::Alea.CUDA.Contexts.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue> irObject, global::System.Reflection.MethodInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.CUDA.Constructs.IRValue> irParams)
       {
         global::Alea.CUDA.Builders.IRCallBuilder builder = this;
         // The activation check runs before any strategy, so a builder that is not active fails

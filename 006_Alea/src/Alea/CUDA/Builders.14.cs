@@ -121,7 +121,7 @@ namespace Alea.CUDA
             /// as the first argument of the builder method.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public override FSharpOption<Constructs.IRValue> Invoke(Contexts.IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, MethodInfo method, FSharpList<Constructs.IRValue> irParams) { return CallBuilder.JVsytVXXtr(ExprConverter, context, irObject, method, irParams); }
+            public override FSharpOption<Constructs.IRValue> Invoke(Contexts.IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, MethodInfo method, FSharpList<Constructs.IRValue> irParams) { return CallBuilder.TryBuildCommonCall(ExprConverter, context, irObject, method, irParams); }
         }
         /// <summary>
         /// Last step of the curried chain: given the argument list, it returns the result of the
@@ -210,7 +210,7 @@ namespace Alea.CUDA
             /// and method types by wrapping it.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public override FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> arg00) { FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<MethodInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> c = Builders.XLwqg81SZT(CallBuilder, arg00); return new Builders.ContextOptionMethodClosure<TContext, TMethod>(c); }
+            public override FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> arg00) { FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<MethodInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> c = new Builders.IRCallOptimizedClosure(arg00, CallBuilder); return new Builders.ContextOptionMethodClosure<TContext, TMethod>(c); }
         }
         /// <summary>
         /// Second combined four-argument form; it differs from IRCallBuilderClosure only in which
@@ -229,7 +229,7 @@ namespace Alea.CUDA
             /// Returns the call builder's result as it stands, including None.
             /// </summary>
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            public override FSharpOption<Constructs.IRValue> Invoke(Contexts.IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, MethodInfo method, FSharpList<Constructs.IRValue> irParams) { return CallBuilder.U9aySmHeQF(ExprConverter, context, irObject, method, irParams); }
+            public override FSharpOption<Constructs.IRValue> Invoke(Contexts.IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, MethodInfo method, FSharpList<Constructs.IRValue> irParams) { return CallBuilder.TryBuildFromMethodAttributes(ExprConverter, context, irObject, method, irParams); }
         }
         /// <summary>
         /// Identity wrapper over the final argument list step, used by the MethodInfoClosure chain.

@@ -88,7 +88,7 @@ namespace Alea.CUDA{
             /// is an option, so a call that gives no IR value comes back as None rather than null.
             /// </summary>
             public override FSharpOption<Constructs.IRValue> Invoke(Contexts.IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, MethodInfo method, FSharpList<Constructs.IRValue> irParams){
-                return CallBuilder.BuildCall(ExprConverter, context, irObject, method, irParams);
+                return CallBuilder.TryBuildFromTypeAttributes(ExprConverter, context, irObject, method, irParams);
             }
         }
 
@@ -188,8 +188,8 @@ namespace Alea.CUDA{
 
         /// <summary>
         /// This is the entry point for the invoke path. It differs from QuotedCallClosure only in
-        /// binding through CallInvokeClosure, so the chain ends in BuildInvoke rather than
-        /// BuildCall.
+        /// binding through CallInvokeClosure, so the chain ends in TryBuildFromCustomBuilders rather than
+        /// TryBuildFromTypeAttributes.
         /// </summary>
         [Serializable]
         internal class QuotedContextClosure<TContext, TMethod> : FSharpFunc<FSharpFunc<FSharpExpr, Constructs.IRValue>, FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>>>
@@ -230,16 +230,16 @@ namespace Alea.CUDA{
 
             /// <summary>
             /// This is the only place on the invoke path where the build happens, and it goes
-            /// through BuildInvoke rather than BuildCall.
+            /// through TryBuildFromCustomBuilders rather than TryBuildFromTypeAttributes.
             /// </summary>
             public override FSharpOption<Constructs.IRValue> Invoke(Contexts.IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, MethodInfo method, FSharpList<Constructs.IRValue> irParams){
-                return CallBuilder.BuildInvoke(ExprConverter, context, irObject, method, irParams);
+                return CallBuilder.TryBuildFromCustomBuilders(ExprConverter, context, irObject, method, irParams);
             }
         }
 
         /// <summary>
         /// This is the last step of the invoke chain. Supplying the argument list is what runs
-        /// BuildInvoke.
+        /// TryBuildFromCustomBuilders.
         /// </summary>
         [Serializable]
         internal class ArgsInvokeClosure : FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>{

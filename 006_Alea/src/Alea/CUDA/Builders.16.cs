@@ -95,9 +95,9 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext context, FSharpOption<IRValue> irObject, MethodInfo methodInfo, FSharpList<IRValue> irParams)
             {
-                // The argument order must match what KqWysDPk0p expects: expression mapper first,
+                // The argument order must match what TryBuildFromGenericCustomBuilders expects: expression mapper first,
                 // then context, target, method and argument values.
-                return Builder.KqWysDPk0p(ExprToValue, context, irObject, methodInfo, irParams);
+                return Builder.TryBuildFromGenericCustomBuilders(ExprToValue, context, irObject, methodInfo, irParams);
             }
         }
 
@@ -205,7 +205,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override FSharpFunc<TContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, IRValue> exprToValue)
             {
-                var contextFunc = Builders.m5wq7vchSS(CallBuilder, exprToValue);
+                var contextFunc = new Builders.IRCallBuilderClosure(exprToValue, CallBuilder);
                 // Same pattern as line 56, but the result is wrapped in ContextBindClosure, which
                 // wraps every later stage, so TContext and TMethod are kept right down to the
                 // argument list.

@@ -197,7 +197,7 @@ namespace Alea.CUDA
                 // The function returned here takes the context as a plain IRModuleBuildingContext.
                 // Wrapping it in ContextBindingFunction lets it accept any TContext, because each
                 // TContext is an IRModuleBuildingContext under the class constraint.
-                var inner = new PropertyGetClosure(valueBuilder, propertyGetBuilder);
+                var inner = new PropertyGetInvoker3(valueBuilder, propertyGetBuilder);
                 return new ContextBindingFunction<TContext, TProperty>(inner);
             }
         }

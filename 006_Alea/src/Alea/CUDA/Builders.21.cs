@@ -33,7 +33,7 @@ namespace Alea.CUDA
                 // The helper turns the builder and expression converter into a function taking
                 // context, target, property and arguments. ContextBinder2 then peels off one
                 // argument per call.
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetResolver(arg00, Builder);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetInvoker(arg00, Builder);
                 return new Builders.ContextBinder2<a, b>(contextFunc);
             }
         }
@@ -171,7 +171,7 @@ namespace Alea.CUDA
         {
             // Same shape as ConstantPropertyGetRule, but it routes through a different helper and
             // a stored builder, and wraps the result in ContextPropertyBinder.
-            FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetInvoker(arg00, propertyGetBuilder);
+            FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetClosure(arg00, propertyGetBuilder);
             return new Builders.ContextPropertyBinder<a, b>(contextFunc);
         }
     }

@@ -31,7 +31,7 @@ namespace Alea.CUDA
             {
                 // The function is built over the base types IRModuleBuildingContext and
                 // PropertyInfo. The returned closure narrows it to TContext and TProperty.
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetInvoker2(exprConverter, Builder);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetResolver(exprConverter, Builder);
                 // The converter is captured here, so every later stage of this rule uses the same
                 // expression translator.
                 return new ContextClosure2<TContext, TProperty>(contextFunc);
@@ -180,7 +180,7 @@ namespace Alea.CUDA
             {
                 // The builder and converter are captured once. Each stage returned afterwards
                 // holds only the partially applied function.
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetCurriedInvoker(exprConverter, Builder);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetInvoker2(exprConverter, Builder);
                 return new ContextContinuation<TContext, TProperty>(contextFunc);
             }
         }

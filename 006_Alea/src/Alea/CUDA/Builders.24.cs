@@ -237,10 +237,10 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<TValue, FSharpOption<Constructs.IRValue>>>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> exprConverter)
             {
-                // The returned closure's behaviour is decided by F5iqYJJjL1 and is not restated
+                // The returned closure's behaviour is decided by PropertySetFuncAdapter and is not restated
                 // here. ContextFunc only narrows its argument types so that this rule can be
                 // applied to more derived context, property and value types.
-                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>> next = new PropertySetInvoker(exprConverter, PropertySetBuilder);
+                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>> next = new PropertySetFuncAdapter(exprConverter, PropertySetBuilder);
                 return new ContextFunc<TContext, TProperty, TValue>(next);
             }
         }

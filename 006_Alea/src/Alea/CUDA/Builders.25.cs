@@ -110,7 +110,7 @@ namespace Alea.CUDA
             // The returned function takes the context, optional object, property, index arguments
             // and new value in that order; each step below peels off one argument and wraps the
             // rest so the generic parameter types line up with the closure's signature.
-            var gen0 = new Builders.PropertySetInvoker2(arg00, Builder);
+            var gen0 = new Builders.PropertySetInvoker(arg00, Builder);
             return new ContextApplication<a, b, c>(gen0);
           }
         }

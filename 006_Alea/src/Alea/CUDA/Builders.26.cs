@@ -23,9 +23,8 @@ namespace Alea.CUDA
             public override FSharpFunc<TContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpFunc<TValue, FSharpOption<IRValue>>>>>> Invoke(FSharpFunc<FSharpExpr, IRValue> expressionConverter)
             {
                 // The builder and converter are bound here so that every later stage carries only
-                // the remaining arguments; the setter-call path is chosen, not the reference
-                // store.
-                var continuation = new Builders.PropertySetBuildClosure(expressionConverter, this.Builder);
+                // the remaining arguments; this stage takes the registered custom builders.
+                var continuation = new Builders.PropertySetInvoker2(expressionConverter, this.Builder);
                 // The result is wrapped so its argument type is TContext rather than
                 // IRModuleBuildingContext; TContext is constrained to derive from it, so passing
                 // it on is always valid.
@@ -201,7 +200,7 @@ namespace Alea.CUDA
             {
                 // Binding here fixes the builder and converter for every later stage; calling this
                 // twice with different converters gives two independent chains.
-                var continuation = new Builders.PropertySetInvoker3(expressionConverter, this.Builder);
+                var continuation = new Builders.PropertySetBuildClosure(expressionConverter, this.Builder);
                 return new ModuleContextClosure<TContext, TProperty, TValue>(continuation);
             }
         }

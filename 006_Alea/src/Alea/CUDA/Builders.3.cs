@@ -11,7 +11,7 @@ namespace Alea.CUDA
     {
         /// <summary>
         /// Curried rule that takes a context and returns a field resolver. The resolver comes from
-        /// CreateAttributeFieldTypeRule and is narrowed to TField through an adapter.
+        /// FieldTypeResolver and is narrowed to TField through an adapter.
         /// </summary>
         [Serializable]
         internal class AttributeFieldTypeRule<TContext, TField> : FSharpFunc<TContext, FSharpFunc<TField, FSharpOption<IRType>>>
@@ -27,7 +27,7 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TField, FSharpOption<IRType>> Invoke(TContext ctx)
             {
-                FSharpFunc<FieldInfo, FSharpOption<IRType>> resolver = CreateAttributeFieldTypeRule(structFieldBuilder, ctx);
+                FSharpFunc<FieldInfo, FSharpOption<IRType>> resolver = new FieldTypeResolver(ctx, structFieldBuilder);
                 return new FieldInfoCurriedAdapter<TField>(resolver);
             }
         }
@@ -77,7 +77,7 @@ namespace Alea.CUDA
 
         /// <summary>
         /// Same shape as AttributeFieldTypeRule, but the resolver comes from
-        /// CreateFieldInfoResolver.
+        /// StructFieldTypeResolver.
         /// </summary>
         [Serializable]
         internal class FieldInfoResolverFactory<TContext, TField> : FSharpFunc<TContext, FSharpFunc<TField, FSharpOption<IRType>>>
@@ -93,7 +93,7 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TField, FSharpOption<IRType>> Invoke(TContext ctx)
             {
-                FSharpFunc<FieldInfo, FSharpOption<IRType>> resolver = CreateFieldInfoResolver(structFieldBuilder, ctx);
+                FSharpFunc<FieldInfo, FSharpOption<IRType>> resolver = new StructFieldTypeResolver(ctx, structFieldBuilder);
                 return new FieldInfoFuncAdapter<TField>(resolver);
             }
         }

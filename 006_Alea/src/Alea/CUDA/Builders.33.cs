@@ -55,7 +55,7 @@ namespace Alea.CUDA
                 // The function is referred to through a const pointer in the code address space.
                 IRType constIRType = IRPointerType.Create(
                     ctx.IRContext,
-                    ctx.CompileOptions.ccx,
+                    ctx.CompileOptions.AddressSize,
                     irFunctionType,
                     new TypeQualifier(true, false),
                     FSharpOption<AddressSpace>.Some(AddressSpace.Code),
@@ -252,7 +252,7 @@ namespace Alea.CUDA
                         IRType returnPointerType =
                             IRPointerType.Create(
                                 ctx.IRContext,
-                                ctx.CompileOptions.ccx,
+                                ctx.CompileOptions.AddressSize,
                                 returnType,
                                 qualifier,
                                 FSharpOption<AddressSpace>.Some(addressSpace),

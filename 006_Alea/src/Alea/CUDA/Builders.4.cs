@@ -158,12 +158,12 @@ namespace Alea.CUDA
             }
 
             /// <summary>
-            /// The resolver is bound first, then the rule from MakeCachedTypeRule is wrapped so it
+            /// The resolver is bound first, then the IRTypeBuildFunc rule is wrapped so it
             /// accepts the narrower TContext and TType parameters the caller's signature requires.
             /// </summary>
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> arg00)
             {
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1 = Builders.MakeCachedTypeRule(this.TypeBuilder, arg00);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1 = new IRTypeBuildFunc(arg00, this.TypeBuilder);
                 return new ContextCurryAdapter2<TContext, TType>(clo1);
             }
         }
@@ -255,12 +255,12 @@ namespace Alea.CUDA
             }
 
             /// <summary>
-            /// The resolver is bound to the rule from MakeAttributeTypeRule, then wrapped so it
+            /// The resolver is bound to the IRTypeBuilderOptimizedFunc rule, then wrapped so it
             /// takes TContext and TType instead of the base context and Type.
             /// </summary>
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> arg00)
             {
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1 = Builders.MakeAttributeTypeRule(this.TypeBuilder, arg00);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1 = new IRTypeBuilderOptimizedFunc(arg00, this.TypeBuilder);
                 return new ContextCurryThunk<TContext, TType>(clo1);
             }
         }
@@ -351,12 +351,12 @@ namespace Alea.CUDA
             }
 
             /// <summary>
-            /// The resolver is bound to the rule from MakeCustomBuildersTypeRule, then wrapped for
+            /// The resolver is bound to the TypeResolverBuildFunc rule, then wrapped for
             /// the generic TContext and TType parameters.
             /// </summary>
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> arg00)
             {
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1 = Builders.MakeCustomBuildersTypeRule(this.TypeBuilder, arg00);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1 = new TypeResolverBuildFunc(arg00, this.TypeBuilder);
                 return new ContextBridge<TContext, TType>(clo1);
             }
         }
@@ -447,12 +447,12 @@ namespace Alea.CUDA
             }
 
             /// <summary>
-            /// The resolver is bound to the rule from MakeGenericCustomBuildersTypeRule, then
+            /// The resolver is bound to the TypeLookupFunc rule, then
             /// wrapped for the generic TContext and TType parameters.
             /// </summary>
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> arg00)
             {
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1 = Builders.MakeGenericCustomBuildersTypeRule(this.TypeBuilder, arg00);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1 = new TypeLookupFunc(arg00, this.TypeBuilder);
                 return new ContextLookupBridge<TContext, TType>(clo1);
             }
         }

@@ -91,7 +91,7 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> resolveType)
             {
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = Builders.ElementTypePhase(TypeBuilder, resolveType);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = new TypeBuildInvoker(resolveType, TypeBuilder);
                 return new ContextTypeResolverClosure<TContext, TType>(contextFunc);
             }
         }
@@ -170,7 +170,7 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> resolveType)
             {
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = Builders.StructTypePhase(TypeBuilder, resolveType);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = new TypeBuildInvokerAlt(resolveType, TypeBuilder);
                 return new ContextTypeAdapterClosure<TContext, TType>(contextFunc);
             }
         }
@@ -249,7 +249,7 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> resolveType)
             {
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = Builders.ClrObjectTypePhase(TypeBuilder, resolveType);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = new TypeBuildInvokerSecond(resolveType, TypeBuilder);
                 return new ContextTypeResolverWrapper<TContext, TType>(contextFunc);
             }
         }

@@ -199,7 +199,7 @@ namespace Alea.CUDA
                     }
                     else if (irPointeeType.IsRefType)
                     {
-                        irQualifier = irPointeeType.RefTypeHint.bzw;
+                        irQualifier = irPointeeType.RefTypeHint.Qualifier;
                     }
                     else
                     {
@@ -245,7 +245,7 @@ namespace Alea.CUDA
                     irAlignment = irPointeeType.SizeInfo.alignment;
                 }
 
-                AddressSize ccx = ctx.CompileOptions.ccx;
+                AddressSize ccx = ctx.CompileOptions.AddressSize;
                 // Stack slots are always handed out as generic-address-space pointers.
                 AddressSpace addressSpace = AddressSpace.Generic;
 

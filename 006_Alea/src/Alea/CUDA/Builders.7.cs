@@ -103,7 +103,7 @@ namespace Alea.CUDA
                 // stack slot; sized types are split by ref or val kind.
                 if (irValue.Type.TrySizeInfo == null)
                 {
-                    irVarValue = Builders.UseAlloca(@var, irValue, useDef, qual, null);
+                    irVarValue = Builders.BindValueOf(@var, irValue, useDef, qual, null);
                 }
                 else
                 {
@@ -117,8 +117,8 @@ namespace Alea.CUDA
                     }
                     else
                     {
-                        var fail = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<string, FSharpFunc<IRValue, IRValue>>>(new PointerNameFormatter(), new PrintfFormat<FSharpFunc<string, FSharpFunc<IRValue, IRValue>>, Unit, string, IRValue, Tuple<string, IRValue>>("irValue must be of ref or val type but got %A"));
-                        irVarValue = FSharpFunc<string, IRValue>.InvokeFast<IRValue>(new StringToValueToValueClosure(fail), name, irValue);
+                        var fail = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<string, FSharpFunc<IRValue, IRValue>>>(new ThrowingValueFactory2(), new PrintfFormat<FSharpFunc<string, FSharpFunc<IRValue, IRValue>>, Unit, string, IRValue, Tuple<string, IRValue>>("irValue must be of ref or val type but got %A"));
+                        irVarValue = FSharpFunc<string, IRValue>.InvokeFast<IRValue>(new StringToValueFunction(fail), name, irValue);
                     }
                 }
 
@@ -142,7 +142,7 @@ namespace Alea.CUDA
                 // BuildVarBind.
                 if (!@var.IsMutable && !immutableIgnoresConstness)
                 {
-                    PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new ThrowingStringToUnitFunc(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>("failed to set immutable var '%s' that uses constness")).Invoke(@var.Name);
+                    PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FailWithUnitAction(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>("failed to set immutable var '%s' that uses constness")).Invoke(@var.Name);
                 }
 
                 if (irValue.Type.TrySizeInfo == null)

@@ -10,6 +10,15 @@ namespace Alea.CUDA
     {
         internal partial class IndexTypeFolder : OptimizedClosures.FSharpFunc<FSharpOption<Constructs.IRType>, Constructs.IRValue, FSharpOption<Constructs.IRType>>
         {
+            public Constructs.IRValue Value;
+            public FSharpList<Constructs.IRValue> Indices;
+
+            internal IndexTypeFolder(Constructs.IRValue value, FSharpList<Constructs.IRValue> indices)
+            {
+                Value = value;
+                Indices = indices;
+            }
+
             /// <summary>
             /// Folds one index into the running element type: each index steps one level down
             /// through a pointer or an array.
@@ -43,7 +52,7 @@ namespace Alea.CUDA
                     FSharpFunc<Constructs.IRValue, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRType, Constructs.IRType>>> format =
                         PrintfModule.PrintFormatToStringThen<Constructs.IRType, FSharpFunc<Constructs.IRValue, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRType, Constructs.IRType>>>>
                             (
-                            new FormatFailureFunction(),
+                            new Constructs.ThrowingIRTypeFunction(),
                             new PrintfFormat
                                 <FSharpFunc<Constructs.IRValue, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRType, Constructs.IRType>>>,
                                 Unit, string, Constructs.IRType,
@@ -52,7 +61,7 @@ namespace Alea.CUDA
                     // The element type comes from the failure continuation's return, so it is used
                     // only if that continuation returns instead of throwing.
                     elementType = FSharpFunc<Constructs.IRValue, FSharpList<Constructs.IRValue>>.InvokeFast<Constructs.IRType, Constructs.IRType>(
-                        new FormatApplierFunction(format), Value, Indices, baseType);
+                        format, Value, Indices, baseType);
                 }
                 // Always Some, so the next fold step never falls back to the value's own type.
                 return FSharpOption<Constructs.IRType>.Some(elementType);
@@ -265,6 +274,19 @@ namespace Alea.CUDA
             public override Unit Invoke(string message)
             {
                 return Operators.FailWith<Unit>(message);
+            }
+        }
+
+        /// <summary>
+        /// Prints the formatted warning and lets the caller go on.
+        /// </summary>
+        [Serializable]
+        internal class ConstStoreReporter : FSharpFunc<string, Unit>
+        {
+            public override Unit Invoke(string message)
+            {
+                Console.WriteLine(message);
+                return null;
             }
         }
 

@@ -10,6 +10,11 @@ namespace Alea.CUDA
     {
         internal partial class OptionalNameProvider : FSharpFunc<Unit, Tuple<Constructs.IRValue, FSharpOption<string>>>
         {
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public Constructs.IRValue TargetValue;
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+            public bool IncludeName;
+
             /// <summary>
             /// Captures the value and whether to attach a name; both are read later, when the
             /// closure is invoked.

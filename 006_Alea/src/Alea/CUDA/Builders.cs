@@ -65,6 +65,18 @@ namespace Alea.CUDA
         }
 
         /// <summary>
+        /// Sets a variable of a value type: the value is stored through the variable's reference.
+        /// </summary>
+        internal static IRValue SetVarVal(IRCommonInstructionBuilder builder, FSharpVar variable, IRValue value, IRModuleBuildingContext ctx, IRValue target, bool trace, Unit unit)
+        {
+            if (trace)
+            {
+                Console.WriteLine(FormatVariableBinding(variable, value, target, null));
+            }
+            return builder.BuildStore(ctx, target.Reference.Pointer, value, null);
+        }
+
+        /// <summary>
         /// Produces the LLVM constant for one struct slot: a padding slot becomes a byte array of
         /// zeros of the padding size, and a field slot must already be an LLVM constant.
         /// </summary>

@@ -101,7 +101,7 @@ namespace Alea.CUDA
             if (context.IRResources.ContainsKey(func_name))
                 return context.IRResources[func_name];
 
-            var addrSize = context.CompileOptions.ccx;
+            var addrSize = context.CompileOptions.AddressSize;
             var elementType = IRTypeBuilder.Instance.Build(context, Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777248)));
             var paraQualType = new Common.TypeQualifier(true, false);
             var retQualType = new Common.TypeQualifier(false, false);
@@ -141,14 +141,14 @@ namespace Alea.CUDA
                     func_name = "BuildCallSetThreadWeightLikePtx<Local>";
                     break;
                 default:
-                    func_name = FSharpFunc<string, Common.AddressSpace>.InvokeFast<string>(new AddressSpaceSetterNameFormatter(), "BuildCallSetThreadWeightLikePtx<%A>", addrSpace);
+                    func_name = FSharpFunc<string, Common.AddressSpace>.InvokeFast<string>(new AddressSpaceNameFormatter(), "BuildCallSetThreadWeightLikePtx<%A>", addrSpace);
                     break;
             }
 
             if (context.IRResources.ContainsKey(func_name))
                 return context.IRResources[func_name];
 
-            var addrSize = context.CompileOptions.ccx;
+            var addrSize = context.CompileOptions.AddressSize;
             // The element type and qualifiers match the getter. Only the spaces of the parameter
             // and the return pointer are swapped: the parameter is Generic and the return is the
             // given space.
@@ -217,7 +217,7 @@ namespace Alea.CUDA
             // tags 1–5, a Generic source whose target is not tag 2–5, or a specific source whose
             // target is not Generic. Its result comes from the table format string applied to both
             // space names.
-            return FSharpFunc<string, string>.InvokeFast<FSharpOption<Constructs.IRValue>>(new AddressSpaceFallbackApplier(fallback), addrSpace.ToString(), deviceAddrSpace.ToString());
+            return FSharpFunc<string, string>.InvokeFast<FSharpOption<Constructs.IRValue>>(fallback, addrSpace.ToString(), deviceAddrSpace.ToString());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -232,11 +232,11 @@ namespace Alea.CUDA
                 case 1:
                     format = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<Constructs.IRValue, string>>>
                                (new PrintfFormat<FSharpFunc<string, FSharpFunc<Constructs.IRValue, string>>, Unit, string, string, Tuple<string, Constructs.IRValue>>("%s(local) = %A up to module"));
-                    return FSharpFunc<string, Constructs.IRValue>.InvokeFast<string>(new ReferenceNameFormatter(format), identName, msg);
+                    return FSharpFunc<string, Constructs.IRValue>.InvokeFast<string>(new NameValueNameFunctionWrapper(format), identName, msg);
                 case 2:
                     format = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<Constructs.IRValue, string>>>
                                (new PrintfFormat<FSharpFunc<string, FSharpFunc<Constructs.IRValue, string>>, Unit, string, string, Tuple<string, Constructs.IRValue>>("%s(global) = %A up to module"));
-                    return FSharpFunc<string, Constructs.IRValue>.InvokeFast<string>(new MutableNameFormatter(format), identName, msg);
+                    return FSharpFunc<string, Constructs.IRValue>.InvokeFast<string>(new NameValueNameFunctionWrapper(format), identName, msg);
                 default:
                     format = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<Constructs.IRValue, string>>>
                                (new PrintfFormat<FSharpFunc<string, FSharpFunc<Constructs.IRValue, string>>, Unit, string, string, Tuple<string, Constructs.IRValue>>("%s(constant) = %A up to module"));
@@ -250,17 +250,17 @@ namespace Alea.CUDA
             // A non-const qualifier takes the first path whatever the value's kind. Const values
             // are split further on whether they are mutable references.
             if (!identQualifier.isConst)
-                return v5xq5r78TM(b, var, v, context, emitLog, identQualifier, null);
+                return BindValueSlot(b, var, v, context, emitLog, identQualifier, null);
             if (v.IsMutableReference)
-                return CXrqJkmd2N(var, v, emitLog, identQualifier, null);
-            return HqkqcVSWZ7(var, v, emitLog, identQualifier, null);
+                return BindValueOf(var, v.Reference.Value(), emitLog, identQualifier, null);
+            return BindValueOf(var, v, emitLog, identQualifier, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Constructs.IRValue EmitVariableReference(IRCommonInstructionBuilder b, FSharpVar var, Constructs.IRValue v, Contexts.IRModuleBuildingContext context, bool emitLog, Common.TypeQualifier identQualifier, Unit _unit)
         {
-            FSharpFunc<Unit, Tuple<Constructs.IRValue, FSharpOption<string>>> fimpl1 = new PointerWithOptionalNameThunk(v, emitLog);
-            FSharpFunc<Unit, Tuple<Constructs.IRValue, FSharpOption<string>>> fimpl2 = new AllocaAndStoreThunk(b, v, context, emitLog);
+            FSharpFunc<Unit, Tuple<Constructs.IRValue, FSharpOption<string>>> fimpl1 = new OptionalNameProvider(v, emitLog);
+            FSharpFunc<Unit, Tuple<Constructs.IRValue, FSharpOption<string>>> fimpl2 = new AllocaAndStoreStep(b, v, context, emitLog);
 
             FSharpFunc<Unit, Tuple<Constructs.IRValue, FSharpOption<string>>> pair_fimpl;
             // An existing reference is used directly as the pointer. Any other value is first
@@ -274,8 +274,8 @@ namespace Alea.CUDA
             // a reference.
             Tuple<Constructs.IRValue, FSharpOption<string>> pair = pair_fimpl.Invoke(null);
             if (!identQualifier.isConst)
-                return Hb1qSORAyY(b, var, v, context, emitLog, identQualifier, pair.Item1, pair.Item2);
-            return OFPqkNihCj(b, var, v, context, emitLog, identQualifier, pair.Item1, pair.Item2);
+                return BindPointerSlot(b, var, context, emitLog, identQualifier, pair.Item1, pair.Item2);
+            return BindPointer(b, var, context, emitLog, identQualifier, pair.Item1, pair.Item2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -294,7 +294,7 @@ namespace Alea.CUDA
                     (Console.Out, new PrintfFormat<FSharpFunc<string, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit, Tuple<string, string>>(Resources2.StringTable.GetString2(10952)));
                 // msg.Value is read only when logging is on. With emitLog set, msg must be Some,
                 // or this line throws.
-                FSharpFunc<string, string>.InvokeFast<Unit>(new StoreTraceWriter(log), UsnqhOmHxI(var, v, old_v, null), msg.Value);
+                FSharpFunc<string, string>.InvokeFast<Unit>(log, FormatVariableBinding(var, v, old_v, null), msg.Value);
             }
 
             // The store reuses the old variable's base pointer but retypes it to the new value's
@@ -323,13 +323,90 @@ namespace Alea.CUDA
                 var log = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, FSharpFunc<string, Unit>>>
                     (Console.Out, new PrintfFormat<FSharpFunc<string, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit, Tuple<string, string>>(Resources2.StringTable.GetString2(10994)));
                 // As in the store path, msg must be Some when emitLog is true.
-                FSharpFunc<string, string>.InvokeFast<Unit>(new RebindTraceWriter(log), UsnqhOmHxI(var, v, old_v, null), msg.Value);
+                FSharpFunc<string, string>.InvokeFast<Unit>(log, FormatVariableBinding(var, v, old_v, null), msg.Value);
             }
 
             // Rebinding only points the name at the new value. No memory is written, so a nop is
             // returned as the instruction result.
             context.IRVariableTable[var.Name] = b.BuildReference(context, new_v, null);
             return b.BuildNop(context);
+        }
+
+        /// <summary>
+        /// A variable of a value type that may be set: the value is stored into a stack slot of
+        /// the variable's qualifier, and the name stands for a reference to that slot.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Constructs.IRValue BindValueSlot(IRCommonInstructionBuilder b, FSharpVar var, Constructs.IRValue v, Contexts.IRModuleBuildingContext context, bool emitLog, Common.TypeQualifier identQualifier, Unit _unit)
+        {
+            var slot = b.BuildAlloca(context, v.Type, FSharpOption<Common.TypeQualifier>.Some(identQualifier), null);
+            b.BuildStore(context, slot, v, FSharpOption<bool>.Some(true));
+            return TraceBinding(var, b.BuildReference(context, slot, null), emitLog, identQualifier);
+        }
+
+        /// <summary>
+        /// A constant variable stands for the value itself.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Constructs.IRValue BindValueOf(FSharpVar var, Constructs.IRValue v, bool emitLog, Common.TypeQualifier identQualifier, Unit _unit)
+        {
+            return TraceBinding(var, v, emitLog, identQualifier);
+        }
+
+        /// <summary>
+        /// A variable of a reference type that may be set: the object pointer is kept in a stack
+        /// slot, so the name stands for a reference of level 2 and a set stores a new pointer.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Constructs.IRValue BindPointerSlot(IRCommonInstructionBuilder b, FSharpVar var, Contexts.IRModuleBuildingContext context, bool emitLog, Common.TypeQualifier identQualifier, Constructs.IRValue pointer, FSharpOption<string> msg)
+        {
+            var slot = b.BuildAlloca(context, pointer.Type, FSharpOption<Common.TypeQualifier>.Some(identQualifier), null);
+            b.BuildStore(context, slot, pointer, FSharpOption<bool>.Some(true));
+            return TraceBinding(var, b.BuildReference(context, slot, FSharpOption<int>.Some(2)), emitLog, identQualifier);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Constructs.IRValue BindPointer(IRCommonInstructionBuilder b, FSharpVar var, Contexts.IRModuleBuildingContext context, bool emitLog, Common.TypeQualifier identQualifier, Constructs.IRValue pointer, FSharpOption<string> msg)
+        {
+            return TraceBinding(var, b.BuildReference(context, pointer, null), emitLog, identQualifier);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Constructs.IRValue TraceBinding(FSharpVar var, Constructs.IRValue irVarValue, bool emitLog, Common.TypeQualifier identQualifier)
+        {
+            if (emitLog)
+                Console.WriteLine(FormatVariableName(var, irVarValue, identQualifier, null));
+            return irVarValue;
+        }
+
+        /// <summary>
+        /// The trace text of a store or rebind: the variable, its old and its new value.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static string FormatVariableBinding(FSharpVar var, Constructs.IRValue v, Constructs.IRValue old_v, Unit _unit)
+        {
+            return PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<Constructs.IRValue, FSharpFunc<Constructs.IRValue, string>>>>(
+                new PrintfFormat<FSharpFunc<string, FSharpFunc<Constructs.IRValue, FSharpFunc<Constructs.IRValue, string>>>, Unit, string, string, Tuple<string, Constructs.IRValue, Constructs.IRValue>>("%s: %A -> %A"))
+                .Invoke(var.Name).Invoke(old_v).Invoke(v);
+        }
+
+        /// <summary>A format of one value applied to the format text it is given.</summary>
+        [Serializable]
+        internal class AddressSpaceNameFormatter : OptimizedClosures.FSharpFunc<string, Common.AddressSpace, string>
+        {
+            public override string Invoke(string format, Common.AddressSpace addrSpace)
+            {
+                return PrintfModule.PrintFormatToStringThen<FSharpFunc<Common.AddressSpace, string>>(new PrintfFormat<FSharpFunc<Common.AddressSpace, string>, Unit, string, string, Common.AddressSpace>(format)).Invoke(addrSpace);
+            }
+        }
+
+        [Serializable]
+        internal class AddressSpaceFallbackFormatter : FSharpFunc<string, FSharpOption<Constructs.IRValue>>
+        {
+            public override FSharpOption<Constructs.IRValue> Invoke(string message)
+            {
+                return Operators.FailWith<FSharpOption<Constructs.IRValue>>(message);
+            }
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Alea.CUDA
                 // The helper binds the constant builder and value builder into a function over
                 // context, type and data; the returned thunk then narrows it to the generic a, b
                 // and c, which are only constrained to derive from the context and IR type.
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>> contextFunc = Builders.WQrqvVHCLt(ConstantBuilder, valueBuilder);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>> contextFunc = new Builders.ConstantBuildApplier(valueBuilder, ConstantBuilder);
                 return new Builders.ContextArgThunk<a, b, c>(contextFunc);
             }
         }
@@ -137,7 +137,7 @@ namespace Alea.CUDA
             {
                 // Same shape as the curried invoker, but this phase binds through a different
                 // helper and wraps the result in the ContextArgFunc chain.
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>> contextFunc = Builders.Jbqqf1PivX(constantBuilder, valueBuilder);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>> contextFunc = new Builders.ConstantBuilderInvoker(valueBuilder, constantBuilder);
                 return new Builders.ContextArgFunc<a, b, c>(contextFunc);
             }
         }
@@ -251,7 +251,7 @@ namespace Alea.CUDA
                 // This phase binds through its own helper and wraps the result in the
                 // ContextResultFunc chain; the three phases differ only in which helper builds the
                 // underlying function.
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>> contextFunc = Builders.ujEqeK3PDw(constantBuilder, valueBuilder);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>> contextFunc = new Builders.ConstantBuilderInvokerWithFunc(valueBuilder, constantBuilder);
                 return new Builders.ContextResultFunc<a, b, c>(contextFunc);
             }
         }
@@ -420,7 +420,7 @@ namespace Alea.CUDA
                 {
                     LanguagePrimitives.IntrinsicFunctions.FailInit();
                 }
-                return this_.Td3ylTOCyL(buildExpr, ctx, irObject, info, irParams);
+                return this_.BuildCore(buildExpr, ctx, irObject, info, irParams);
             }
         }
     }

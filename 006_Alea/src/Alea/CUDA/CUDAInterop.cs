@@ -219,6 +219,14 @@ namespace Alea.CUDA
             CU_FUNC_ATTRIBUTE_CACHE_MODE_CA = 7,
         }
 
+        public enum CUfunc_cache_enum
+        {
+            CU_FUNC_CACHE_PREFER_NONE = 0,
+            CU_FUNC_CACHE_PREFER_SHARED = 1,
+            CU_FUNC_CACHE_PREFER_L1 = 2,
+            CU_FUNC_CACHE_PREFER_EQUAL = 3,
+        }
+
         public enum CUsharedconfig_enum
         {
             CU_SHARED_MEM_CONFIG_DEFAULT_BANK_SIZE = 0,
@@ -273,6 +281,21 @@ namespace Alea.CUDA
         [DllImport(CUDALibrary)] public static extern cudaError_enum cuModuleGetFunction(out IntPtr hfunc, IntPtr hmod, string name);
         [DllImport(CUDALibrary, EntryPoint = "cuModuleGetGlobal_v2")] public static extern cudaError_enum cuModuleGetGlobal(out IntPtr dptr, out IntPtr bytes, IntPtr hmod, string name);
         [DllImport(CUDALibrary)] public static extern cudaError_enum cuLaunchKernel(IntPtr f, uint gridDimX, uint gridDimY, uint gridDimZ, uint blockDimX, uint blockDimY, uint blockDimZ, uint sharedMemBytes, IntPtr hStream, IntPtr kernelParams, IntPtr extra);
+        [DllImport(CUDALibrary)] public static extern cudaError_enum cuInit(uint Flags);
+        [DllImport(CUDALibrary)] public static extern cudaError_enum cuDeviceGetCount(out int count);
+        [DllImport(CUDALibrary)] public static extern cudaError_enum cuDeviceGetAttribute(out int pi, CUdevice_attribute_enum attrib, int dev);
+        [DllImport(CUDALibrary, EntryPoint = "cuDeviceTotalMem_v2")] public static extern cudaError_enum cuDeviceTotalMem(out IntPtr bytes, int dev);
+        [DllImport(CUDALibrary)] public static extern cudaError_enum cuDeviceGetProperties(out CUdevprop_st prop, int dev);
+        [DllImport(CUDALibrary, EntryPoint = "cuCtxCreate_v2")] public static extern cudaError_enum cuCtxCreate(out IntPtr pctx, uint flags, int dev);
+        [DllImport(CUDALibrary, EntryPoint = "cuCtxDestroy_v2")] public static extern cudaError_enum cuCtxDestroy(IntPtr ctx);
+        [DllImport(CUDALibrary, EntryPoint = "cuStreamDestroy_v2")] public static extern cudaError_enum cuStreamDestroy(IntPtr hStream);
+        [DllImport(CUDALibrary, EntryPoint = "cuEventDestroy_v2")] public static extern cudaError_enum cuEventDestroy(IntPtr hEvent);
+        [DllImport(CUDALibrary)] public static extern cudaError_enum cuEventRecord(IntPtr hEvent, IntPtr hStream);
+        [DllImport(CUDALibrary)] public static extern cudaError_enum cuEventSynchronize(IntPtr hEvent);
+        [DllImport(CUDALibrary)] public static extern cudaError_enum cuEventElapsedTime(out float pMilliseconds, IntPtr hStart, IntPtr hEnd);
+        [DllImport(CUDALibrary)] public static extern cudaError_enum cuFuncGetAttribute(out int pi, CUfunction_attribute_enum attrib, IntPtr hfunc);
+        [DllImport(CUDALibrary)] public static extern cudaError_enum cuFuncSetCacheConfig(IntPtr hfunc, CUfunc_cache_enum config);
+        [DllImport(CUDALibrary)] public static extern cudaError_enum cuFuncSetSharedMemConfig(IntPtr hfunc, CUsharedconfig_enum config);
     }
 }
 

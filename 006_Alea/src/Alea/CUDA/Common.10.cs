@@ -127,6 +127,12 @@ namespace Alea.CUDA
 
             public int Tag { get { return _tag; } }
 
+            /// <summary>The driver's cache preference of the same order as the cases.</summary>
+            public CUDAInterop.CUfunc_cache_enum Enum
+            {
+                get { return (CUDAInterop.CUfunc_cache_enum)_tag; }
+            }
+
             public bool Equals(Common.CacheConfig obj)
             {
                 return obj != null && _tag == obj._tag;

@@ -680,17 +680,17 @@ namespace Alea.CUDA
             /// </summary>
             public static IntPtr LoadPTXModule(PTXModule ptxm, Common.JITOptions options)
             {
-                var jitOptions = new System.Collections.Generic.List<CUDAInterop.CUjit_option_enum>();
+                var jitOptions = new System.Collections.Generic.List<CUDAInterop.CUjit_option>();
                 var jitValues = new System.Collections.Generic.List<IntPtr>();
                 if (options.MaxRegisters != null)
                 {
-                    jitOptions.Add(CUDAInterop.CUjit_option_enum.CU_JIT_MAX_REGISTERS);
+                    jitOptions.Add(CUDAInterop.CUjit_option.CU_JIT_MAX_REGISTERS);
                     jitValues.Add((IntPtr)options.MaxRegisters.Value);
                 }
                 if (options.CacheMode != null)
                 {
                     // CG is tag 0 and CA tag 1; the driver numbers them from 1.
-                    jitOptions.Add(CUDAInterop.CUjit_option_enum.CU_JIT_CACHE_MODE);
+                    jitOptions.Add(CUDAInterop.CUjit_option.CU_JIT_CACHE_MODE);
                     jitValues.Add((IntPtr)(options.CacheMode.Value.Tag + 1));
                 }
                 var ptx = ptxm.BitcodeBytes;
@@ -698,17 +698,9 @@ namespace Alea.CUDA
                 {
                     ptx = ArrayModule.Append(ptx, new byte[] { 0 });
                 }
-                var pin = System.Runtime.InteropServices.GCHandle.Alloc(ptx, System.Runtime.InteropServices.GCHandleType.Pinned);
-                try
-                {
-                    IntPtr module;
-                    CUDAInteropEx.cuSafeCall(CUDAInterop.cuModuleLoadDataEx(out module, pin.AddrOfPinnedObject(), (uint)jitOptions.Count, jitOptions.ToArray(), jitValues.ToArray()));
-                    return module;
-                }
-                finally
-                {
-                    pin.Free();
-                }
+                IntPtr module;
+                CUDAInteropEx.cuSafeCall(CUDAInterop.cuModuleLoadDataEx(out module, ptx, (uint)jitOptions.Count, jitOptions.ToArray(), jitValues.ToArray()));
+                return module;
             }
         }
     }

@@ -43,7 +43,7 @@ namespace Alea.CUDA
 				// The phase takes the base types IRModuleBuildingContext and PropertyInfo, and
 				// TContext and TProperty are constrained to them, so the wrapper can pass its
 				// arguments straight through.
-				FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> phase = Builders.NullInstancePropertyGetPhase(this.Builder, buildExpr);
+				FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> phase = new PropertyGetCurriedInvoker(buildExpr, this.Builder);
 				return new ContextWrapper<TContext, TProperty>(phase);
 			}
 		}
@@ -187,7 +187,7 @@ namespace Alea.CUDA
 			{
 				// A fresh phase is built on each call and nothing is cached, so rules built with
 				// different expression builders never share state.
-				FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> phase = Builders.FallbackPropertyGetPhase(this.Builder, buildExpr);
+				FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> phase = new PropertyGetInvoker4(buildExpr, this.Builder);
 				return new ContextBinder<TContext, TProperty>(phase);
 			}
 		}

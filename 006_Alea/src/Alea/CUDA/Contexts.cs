@@ -225,6 +225,8 @@ namespace Alea.CUDA
                 return sourceLocationStack.Pop();
             }
 
+            public Common.SourceLocation CurrentSourceLocation { get { return sourceLocationStack.Peek(); } }
+
             /// <summary>
             /// True while no bitcode exists, that is while the native module is alive.
             /// </summary>

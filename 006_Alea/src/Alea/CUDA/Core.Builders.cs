@@ -105,7 +105,7 @@ namespace Alea.CUDA {
         // Binding happens in two steps: the marshaler is fixed at construction, and the resolver
         // is supplied here. The result is a curried function over IR type, type and pointer that
         // tries the attribute route.
-        Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>>> clo1 = global::Alea.CUDA.Builders.CurryMarshalByAttribute(this.Marshaler, resolverFunc);
+        Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>>> clo1 = new global::Alea.CUDA.Builders.MarshalClosure(resolverFunc, this.Marshaler);
         // Wraps the three-argument function so it can be called with the narrower generic IR type.
         // Each stage upcasts before it forwards, so the stored function keeps its base signature.
         return new global::Alea.CUDA.Builders.IRTypeToTypeFunc<TIRType, TType>(clo1);
@@ -209,7 +209,7 @@ namespace Alea.CUDA {
       public override Microsoft.FSharp.Core.FSharpFunc<TIRType, Microsoft.FSharp.Core.FSharpFunc<TType, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>>> Invoke(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, object>>> resolverFunc) {
         // Same two-step binding as the attribute binder, but the curried result tries the registry
         // route.
-        Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>>> clo1 = global::Alea.CUDA.Builders.CurryMarshalByRegistry(this.Marshaler, resolverFunc);
+        Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>>> clo1 = new global::Alea.CUDA.Builders.UnmanagedMarshalBinding(resolverFunc, this.Marshaler);
         // Wraps the result so callers can apply it one argument at a time with the narrower
         // generic IR type.
         return new global::Alea.CUDA.Builders.IRTypeResolverFunc<TIRType, TType>(clo1);
@@ -311,7 +311,7 @@ namespace Alea.CUDA {
       [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override Microsoft.FSharp.Core.FSharpFunc<TIRType, Microsoft.FSharp.Core.FSharpFunc<TType, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>>> Invoke(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, object>>> resolverFunc) {
         // Same two-step binding, but the curried result tries the generic type definition route.
-        Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>>> clo1 = global::Alea.CUDA.Builders.CurryMarshalByGenericDefinition(this.Marshaler, resolverFunc);
+        Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>>> clo1 = new global::Alea.CUDA.Builders.MarshalInvocation(resolverFunc, this.Marshaler);
         // Wraps the result so callers can apply it one argument at a time with the narrower
         // generic IR type.
         return new global::Alea.CUDA.Builders.IRTypeBoundFunc<TIRType, TType>(clo1);

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using Alea.CUDA.Driver;
 using static Alea.CUDA.Common;
 using static Alea.CUDA.Primitive;
 using Microsoft.FSharp.Control;
@@ -513,6 +514,11 @@ namespace Alea.CUDA
                 this.blockDim = blockDim;
                 this.sharedMemorySize = sharedMemorySize;
                 this.stream = stream;
+            }
+
+            /// <summary>No shared memory, on the default stream.</summary>
+            public LaunchParam(dim3 gridDim, dim3 blockDim) : this(gridDim, blockDim, 0, null)
+            {
             }
 
             public dim3 GridDim

@@ -164,7 +164,7 @@ namespace Alea.CUDA
         // Only the first argument is applied here; the returned function still expects context,
         // object, field and value, and each later stage wraps one more of them. Moving the call
         // into a later stage would rebuild the inner function on every partial application.
-        FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<System.Reflection.FieldInfo, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>> next = Builders.v4xqacJrDL(this.Builder, exprToValue);
+        FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<System.Reflection.FieldInfo, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>> next = new Builders.FieldSetBuildCurried(exprToValue, this.Builder);
         return new Builders.ContextApply<TContext, TField, TValue>(next);
       }
     }
@@ -190,7 +190,7 @@ namespace Alea.CUDA
       {
         // Differs from FieldSetBuildCurried only in the builder method it calls; the closures are
         // not interchangeable even though their fields and signatures match.
-        return this.FieldSetBuilder.RLtUATZEY8(this.ExprToValue, context, irObject, field, value);
+        return this.FieldSetBuilder.TryBuildAttributeFieldSet(this.ExprToValue, context, irObject, field, value);
       }
     }
 
@@ -288,9 +288,9 @@ namespace Alea.CUDA
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpFunc<TValue, FSharpOption<Constructs.IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValue)
       {
-        // Same shape as CustomFieldSetPhase but built on s7DqPIwbMc; the two chains must stay
+        // Same shape as CustomFieldSetPhase but built on FieldSetBuildInvoker; the two chains must stay
         // separate because each wraps a different inner function from the builder.
-        FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<System.Reflection.FieldInfo, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>> next = Builders.s7DqPIwbMc(this.Builder, exprToValue);
+        FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<System.Reflection.FieldInfo, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>> next = new Builders.FieldSetBuildInvoker(exprToValue, this.Builder);
         return new Builders.ContextOptionFieldApply<TContext, TField, TValue>(next);
       }
     }

@@ -135,7 +135,7 @@ namespace Alea.CUDA
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override global::Microsoft.FSharp.Core.FSharpFunc<TContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TField, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>>> Invoke(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.CUDA.Constructs.IRValue> exprToValue)
             {
-                global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Contexts.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>>> next = global::Alea.CUDA.Builders.CurryFieldSetBuilder(this.FieldSetBuilder, exprToValue);
+                global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Contexts.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>>> next = new global::Alea.CUDA.Builders.FieldSetBuildFunction(exprToValue, this.FieldSetBuilder);
                 return (global::Microsoft.FSharp.Core.FSharpFunc<TContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TField, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>>>)new global::Alea.CUDA.Builders.ContextFieldFunc<TContext, TField, TValue>(next);
             }
         }
@@ -259,7 +259,7 @@ namespace Alea.CUDA
                 // Uses ReflectedType, not DeclaringType, so the attribute is read from the type
                 // the property was looked up through; an inherited property picks up builders
                 // attached to the derived type.
-                return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>)new global::Alea.CUDA.Builders.ReflectedTypePropertyGetInvoker(ctx, irObject, info, irParams), ((global::System.Type)((global::System.Reflection.MemberInfo)info).ReflectedType).GetCustomAttributes(global::System.Type.GetTypeFromHandle(global::TypeTokens.TypeHandles.GetAttributeType(33555446)), false));
+                return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>)new global::Alea.CUDA.Builders.CustomPropertyGetUnboxInvoker(ctx, irObject, info, irParams), ((global::System.Type)((global::System.Reflection.MemberInfo)info).ReflectedType).GetCustomAttributes(global::System.Type.GetTypeFromHandle(global::TypeTokens.TypeHandles.GetAttributeType(33555446)), false));
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -339,7 +339,7 @@ namespace Alea.CUDA
                     // The receiver is the ref cell itself; BuildReference with a null index
                     // dereferences it in place instead of reading a named struct field.
                     global::Alea.CUDA.Constructs.IRValue refCell = irObject.Value;
-                    return global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>.Some(global::Alea.CUDA.Builders.IRCommonInstructionBuilder.Instance.BuildReference(ctx, refCell, (global::Alea.CUDA.Constructs.IRValue)null));
+                    return global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>.Some(global::Alea.CUDA.Builders.IRCommonInstructionBuilder.Instance.BuildReference(ctx, refCell, null));
                 }
                 return null;
             }

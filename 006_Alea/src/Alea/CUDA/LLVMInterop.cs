@@ -139,6 +139,7 @@ public static class LLVMInterop
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildXor(IntPtr B, IntPtr LHS, IntPtr RHS, string Name);
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildAShr(IntPtr B, IntPtr LHS, IntPtr RHS, string Name);
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildLShr(IntPtr B, IntPtr LHS, IntPtr RHS, string Name);
+    [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildShl(IntPtr B, IntPtr LHS, IntPtr RHS, string Name);
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildPtrDiff(IntPtr B, IntPtr LHS, IntPtr RHS, string Name);
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildICmp(IntPtr B, __LLVMIntPredicate__ Op, IntPtr LHS, IntPtr RHS, string Name);
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildFCmp(IntPtr B, __LLVMRealPredicate__ Op, IntPtr LHS, IntPtr RHS, string Name);
@@ -146,6 +147,10 @@ public static class LLVMInterop
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildIntToPtr(IntPtr B, IntPtr Val, IntPtr DestTy, string Name);
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildPtrToInt(IntPtr B, IntPtr Val, IntPtr DestTy, string Name);
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildSExt(IntPtr B, IntPtr Val, IntPtr DestTy, string Name);
+    [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildZExt(IntPtr B, IntPtr Val, IntPtr DestTy, string Name);
+    [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildTrunc(IntPtr B, IntPtr Val, IntPtr DestTy, string Name);
+    [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildFPToSI(IntPtr B, IntPtr Val, IntPtr DestTy, string Name);
+    [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildFPToUI(IntPtr B, IntPtr Val, IntPtr DestTy, string Name);
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildSIToFP(IntPtr B, IntPtr Val, IntPtr DestTy, string Name);
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildUIToFP(IntPtr B, IntPtr Val, IntPtr DestTy, string Name);
     [DllImport(LLVMLibrary)] public static extern IntPtr LLVMBuildFPCast(IntPtr B, IntPtr Val, IntPtr DestTy, string Name);

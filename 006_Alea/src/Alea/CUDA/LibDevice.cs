@@ -496,7 +496,7 @@ namespace Alea.CUDA
                 if (irObject != null) return null;
 
                 string name = info.Name;
-                int curCompute = ctx.CompileOptions.ccy.number;
+                int curCompute = ctx.CompileOptions.MinimalArch.number;
                 // Throws when MinimalArch is less than the compute number of the current compile
                 // target.
                 if (MinimalArch < curCompute)

@@ -31,7 +31,7 @@ namespace Alea.CUDA
               var h = e.item3;
               // A by-reference slot becomes a pointer in the slot's address space, and the bound
               // value is a reference built over that pointer rather than the raw parameter.
-              var i = Alea.CUDA.Constructs.IRPointerType.Create(ModuleContext.IRContext, ModuleContext.CompileOptions.ccx, g, f, new Microsoft.FSharp.Core.FSharpOption<Alea.CUDA.Common.AddressSpace>(h), null);
+              var i = Alea.CUDA.Constructs.IRPointerType.Create(ModuleContext.IRContext, ModuleContext.CompileOptions.AddressSize, g, f, new Microsoft.FSharp.Core.FSharpOption<Alea.CUDA.Common.AddressSpace>(h), null);
               j = new Alea.CUDA.Constructs.IRValue(d, i);
               t = Builders.IRCommonInstructionBuilder.Instance.BuildReference(ModuleContext, j, null);
             } else {
@@ -94,7 +94,7 @@ namespace Alea.CUDA
             if (ctx.IRResources.ContainsKey(name)) {
               return ctx.IRResources[name];
             }
-            var a = ctx.CompileOptions.ccx;
+            var a = ctx.CompileOptions.AddressSize;
             var b = Alea.CUDA.Constructs.IRPointerType.Create(ctx.IRContext, a, irType, qualifier, new Microsoft.FSharp.Core.FSharpOption<Alea.CUDA.Common.AddressSpace>(addressSpace), null);
             // A detached context creates a value that carries only the pointer type and no LLVM
             // global; Define later skips such values because they have no LLVM handle.
