@@ -40,7 +40,7 @@ namespace Alea.CUDA
                     Tuple<string, Constructs.IRType>[] members = new Tuple<string, Constructs.IRType>[fields.Length];
                     for (int index = 0; index < fields.Length; index++)
                     {
-                        members[index] = PaAVT1JBjh(buildType, context, fields[index]);
+                        members[index] = new Tuple<string, Constructs.IRType>(fields[index].Name, IRStructOrUnionFieldTypeBuilder.Instance.Build(buildType, context, fields[index]));
                     }
 
                     int[] offsets = new int[fields.Length];

@@ -82,9 +82,9 @@ namespace Alea.CUDA {
       
       [MethodImplAttribute(MethodImplOptions.NoInlining)]
       public override FSharpFunc<TIrType, FSharpFunc<TType, FSharpFunc<IntPtr, FSharpOption<object>>>> Invoke(FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpFunc<IntPtr, object>>> f) {
-        // The marshaler and the core function are joined by fromUnmanagedMarshalerFunc; this
+        // The marshaler and the core function are joined by MarshalerDelegateCall; this
         // closure only narrows the generic type parameters of the result.
-        FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpFunc<IntPtr, FSharpOption<object>>>> c = Builders.fromUnmanagedMarshalerFunc(this.Marshaler, f);
+        FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpFunc<IntPtr, FSharpOption<object>>>> c = new Builders.MarshalerDelegateCall(f, this.Marshaler);
         return new Builders.IRTypeClosure<TIrType, TType>(c);
       }
     }
@@ -281,7 +281,7 @@ namespace Globals {
         Alea.CUDA.Builders.IRConstantBuilder.InstanceLazy = LazyExtensions.Create<Alea.CUDA.Builders.IRConstantBuilder>(new Alea.CUDA.Builders.IRConstantBuilderFactory());
         Alea.CUDA.Builders.IRConstantBuilder.StaticInitCounter = 10;
         Alea.CUDA.Builders.IRCallBuilder.instanceLazy = LazyExtensions.Create<Alea.CUDA.Builders.IRCallBuilder>(new Alea.CUDA.Builders.IRCallBuilderFactory());
-        Alea.CUDA.Builders.IRCallBuilder.initCounter = 11;
+        Alea.CUDA.Builders.IRCallBuilder.staticInitState = 11;
         Alea.CUDA.Builders.IRFieldGetBuilder.lazyInstance = LazyExtensions.Create<Alea.CUDA.Builders.IRFieldGetBuilder>(new Alea.CUDA.Builders.IRFieldGetBuilderFactory());
         Alea.CUDA.Builders.IRFieldGetBuilder.staticInitState = 8;
         Alea.CUDA.Builders.IRFieldSetBuilder.lazyInstance = LazyExtensions.Create<Alea.CUDA.Builders.IRFieldSetBuilder>(new Alea.CUDA.Builders.FieldSetBuilderFactory());
@@ -291,7 +291,7 @@ namespace Globals {
         Alea.CUDA.Builders.IRPropertySetBuilder.Instance2 = LazyExtensions.Create<Alea.CUDA.Builders.IRPropertySetBuilder>(new Alea.CUDA.Builders.PropertySetBuilderFactory());
         Alea.CUDA.Builders.IRPropertySetBuilder.Counter = 10;
         Alea.CUDA.Builders.IRNewObjectBuilder.LazyInstance = LazyExtensions.Create<Alea.CUDA.Builders.IRNewObjectBuilder>(new Alea.CUDA.Builders.InstanceFactory());
-        Alea.CUDA.Builders.IRNewObjectBuilder.InitStage = 8;
+        Alea.CUDA.Builders.IRNewObjectBuilder.StaticInitState = 8;
         Alea.CUDA.Builders.IRInstructionBuilder.LazyInstance = LazyExtensions.Create<Alea.CUDA.Builders.IRInstructionBuilder>(new Alea.CUDA.Builders.InstructionBuilderFactory());
         Alea.CUDA.Builders.IRInstructionBuilder.InitToken = 7;
         Alea.CUDA.Builders.IRFunctionBuilder.LazyInstance = LazyExtensions.Create<Alea.CUDA.Builders.IRFunctionBuilder>(new Alea.CUDA.Builders.IRFunctionBuilderFactory());

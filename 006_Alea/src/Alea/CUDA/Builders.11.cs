@@ -251,6 +251,30 @@ namespace Alea.CUDA
             }
         }
 
+        /// <summary>
+        /// The collector of a lambda's argument groups, holding those applied so far.
+        /// </summary>
+        internal static FSharpFunc<FSharpList<FSharpList<IRValue>>, IRValue> BuildLambdaCollector(IRCommonInstructionBuilder builder, IRModuleBuildingContext ctx, FSharpFunc<Unit, IRValue> buildBody, IRType irLambdaType, SymbolTable<IRValue> irVariableTable, FSharpList<FSharpList<FSharpVar>> vars, FSharpList<FSharpList<IRValue>> irValues)
+        {
+            return new LambdaArgumentCollector(builder, ctx, buildBody, irLambdaType, irVariableTable, vars, irValues, new NestedVarBindingBuilder(builder, ctx, buildBody, irVariableTable, vars), vars.Length, irValues.Length);
+        }
+
+        /// <summary>
+        /// The collector of a function pointer's argument groups, holding those applied so far.
+        /// </summary>
+        internal static FSharpFunc<FSharpList<FSharpList<IRValue>>, IRValue> BuildApplicationCollector(IRCommonInstructionBuilder builder, IRValue function, IRModuleBuildingContext ctx, IRFunctionType functionType, FSharpList<FSharpList<IRValue>> irParams)
+        {
+            return new FunctionApplyFunction(builder, function, ctx, functionType, irParams, irParams.Length);
+        }
+
+        /// <summary>
+        /// Calls the function with one argument per group: a tupled group becomes one tuple.
+        /// </summary>
+        internal static IRValue BuildFunctionApplication(IRCommonInstructionBuilder builder, IRValue function, IRModuleBuildingContext ctx, FSharpList<FSharpList<IRValue>> irParams)
+        {
+            return builder.BuildCall(ctx, function, ListModule.Map<FSharpList<IRValue>, IRValue>(new TupleOrSingleFunction(builder, ctx), irParams));
+        }
+
         [Serializable]
         internal class BindVariableFunction : OptimizedClosures.FSharpFunc<FSharpVar, IRValue, Unit>
         {
@@ -335,11 +359,11 @@ namespace Alea.CUDA
                 IRModuleBuildingContext ctx, IRType irType, object clrObject)
             {
                 var t = this.GetObjectType(clrObject);
-                // Attribute lookup passes true for inherit, so a ConstantBuilderAttribute on a
+                // Attribute lookup passes true for inherit, so an ICustomConstantBuilder attribute on a
                 // base class also applies. The first attribute that yields a value is used, and
                 // None means no attribute could build one.
                 return ArrayModule.TryPick<object, IRValue>(new AttributeConstantBuilderFunction(ctx, irType, clrObject),
-                    t.GetCustomAttributes(typeof(ConstantBuilderAttribute), true));
+                    t.GetCustomAttributes(typeof(ICustomConstantBuilder), true));
             }
         }
     }

@@ -166,6 +166,15 @@ namespace Alea.CUDA
     }
     
     [global::System.SerializableAttribute()]
+    internal class IRCommonInstructionBuilderFactory : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Alea.CUDA.Builders.IRCommonInstructionBuilder>
+    {
+      public override global::Alea.CUDA.Builders.IRCommonInstructionBuilder Invoke(global::Microsoft.FSharp.Core.Unit unit)
+      {
+        return new global::Alea.CUDA.Builders.IRCommonInstructionBuilder();
+      }
+    }
+
+    [global::System.SerializableAttribute()]
     internal class IRCallBuilderFactory : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Alea.CUDA.Builders.IRCallBuilder>
     {
       [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -135,6 +135,7 @@ namespace Alea.CUDA
             internal Lazy<IRModuleBuildingContext> Address64Context;
 
             internal static Lazy<IRTypeBuilder> instanceLazy;
+            internal static int instanceInitState;
 
             public static IRTypeBuilder Instance { get { return instanceLazy.Value; } }
 

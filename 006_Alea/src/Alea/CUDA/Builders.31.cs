@@ -60,7 +60,7 @@ namespace Alea.CUDA
         // wired, and the expression yields a nop value.
         if (resultType.TryVoid != null)
         {
-          Builders.evWAqBoTlP(Context, conditionValue, entryBlock, thenBlock, thenEndBlock, elseBlock, elseEndBlock, mergeBlock, null);
+          Builders.WireBranches(Context, conditionValue, entryBlock, thenBlock, thenEndBlock, elseBlock, elseEndBlock, mergeBlock, null);
           return Builders.IRCommonInstructionBuilder.Instance.BuildNop(Context);
         }
         // The phi is built first in the merge block, which is still empty here, because a phi must
@@ -71,7 +71,7 @@ namespace Alea.CUDA
         LLVMInteropEx.LLVMAddIncomingEx(phi, new nint[]{thenLlvm, elseLlvm}, new nint[]{thenEndBlock, elseEndBlock});
         // This call runs after the phi exists, so nothing placed ahead of the phi in the merge
         // block can displace it.
-        Builders.evWAqBoTlP(Context, conditionValue, entryBlock, thenBlock, thenEndBlock, elseBlock, elseEndBlock, mergeBlock, null);
+        Builders.WireBranches(Context, conditionValue, entryBlock, thenBlock, thenEndBlock, elseBlock, elseEndBlock, mergeBlock, null);
         return new Constructs.IRValue(phi, thenValue.Type);
       }
     }
@@ -407,6 +407,21 @@ namespace Alea.CUDA
       [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Builders.IRInstructionBuilder Builder;
       public Contexts.IRModuleBuildingContext Context;
+    }
+
+    /// <summary>
+    /// Joins the blocks of an if-then-else: the entry block branches on the condition, both
+    /// branch ends go to the merge block, and the builder is left at the end of the merge block.
+    /// </summary>
+    internal static void WireBranches(Contexts.IRModuleBuildingContext ctx, Constructs.IRValue condition, nint entryBlock, nint thenBlock, nint thenEndBlock, nint elseBlock, nint elseEndBlock, nint mergeBlock, Unit _unit)
+    {
+      LLVMInterop.LLVMPositionBuilderAtEnd(ctx.IRBuilder.LLVM, entryBlock);
+      LLVMInterop.LLVMBuildCondBr(ctx.IRBuilder.LLVM, condition.LLVM, thenBlock, elseBlock);
+      LLVMInterop.LLVMPositionBuilderAtEnd(ctx.IRBuilder.LLVM, thenEndBlock);
+      LLVMInterop.LLVMBuildBr(ctx.IRBuilder.LLVM, mergeBlock);
+      LLVMInterop.LLVMPositionBuilderAtEnd(ctx.IRBuilder.LLVM, elseEndBlock);
+      LLVMInterop.LLVMBuildBr(ctx.IRBuilder.LLVM, mergeBlock);
+      LLVMInterop.LLVMPositionBuilderAtEnd(ctx.IRBuilder.LLVM, mergeBlock);
     }
   }
 }

@@ -36,7 +36,7 @@ namespace Alea.CUDA
                 // TryPick stops at the first rule that returns Some, so rule order decides which
                 // marshaler wins when several could apply. None means no rule matched, and only
                 // then is the type reported.
-                if (ListModule.TryPick(new PhaseApplier(this, a, c, d), f.BuildMarshalRules<IRType, object>()) == null)
+                if (ListModule.TryPick<FSharpFunc<FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, Unit>>>, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, FSharpOption<Unit>>>>>, Unit>(new PhaseApplier(this, a, c, d), f.BuildMarshalRules<IRType, object>()) == null)
                 {
                     // Reached only when every rule declined. The type and value go to
                     // FormatTypeName so the failure names the type that has no marshaling rule.
@@ -159,7 +159,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override FSharpFunc<a, FSharpFunc<IntPtr, Unit>> Invoke(Alea.CUDA.Constructs.IRType b)
             {
-                FSharpFunc<object, FSharpFunc<IntPtr, Unit>> c = Builders.SDtAAd2TUu(Marshaler, b);
+                FSharpFunc<object, FSharpFunc<IntPtr, Unit>> c = new MarshalInvoker(Marshaler, b);
                 return new ArgCurryAdapter<a>(c);
             }
         }

@@ -11,7 +11,7 @@ namespace Alea.CUDA
             {
                 // The inner writer is fixed at construction. Every value this closure receives
                 // goes to the same writer.
-                pCtuffy2oD = inner;
+                Inner = inner;
             }
 
             public override FSharpFunc<IntPtr, Unit> Invoke(uint value)
@@ -19,7 +19,7 @@ namespace Alea.CUDA
                 // Boxing keeps the value as UInt32, so the object-based writer can tell it apart
                 // from an Int32 with the same bits. Example: 4294967295u arrives as a boxed
                 // UInt32, not as -1.
-                FSharpFunc<IntPtr, Unit> writer = pCtuffy2oD.Invoke((object)value);
+                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke((object)value);
                 return new NativeIntChain(writer);
             }
         }

@@ -23,8 +23,84 @@ namespace Alea.CUDA
             {
                 // The marshaler and the phase are combined into one strategy, and the returned
                 // binder takes the remaining arguments later.
-                ToUnmanagedStrategy strategy = Builders.ApplyToUnmanagedPhase(Marshaler, phase);
-                return new TypedArgBinderC<a, b>(strategy);
+                ToUnmanagedStrategy strategy = new ToUnmanagedMarshalInvoker(phase, Marshaler, 3);
+                return new TypedPointerClosure<a, b>(strategy);
+            }
+        }
+
+        /// <summary>
+        /// The first three rules of BuildMarshalRules: the marshalers named by attributes on the
+        /// value's type, those registered for its type, and those registered for its generic
+        /// definition.
+        /// </summary>
+        [Serializable]
+        internal class AttributeMarshalRule<a, b> : MarshalStep<a, b> where a : IRType
+        {
+            internal AttributeMarshalRule(ToUnmanagedMarshaler marshaler) : base(marshaler)
+            {
+            }
+
+            public override Microsoft.FSharp.Core.FSharpFunc<a, Microsoft.FSharp.Core.FSharpFunc<b, Microsoft.FSharp.Core.FSharpFunc<IntPtr, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>> Invoke(ToUnmanagedPhase phase)
+            {
+                return new TypedPointerClosure<a, b>(new UnmanagedMarshalInvoker(phase, Marshaler));
+            }
+        }
+
+        [Serializable]
+        internal class ExactTypeMarshalRule<a, b> : MarshalStep<a, b> where a : IRType
+        {
+            internal ExactTypeMarshalRule(ToUnmanagedMarshaler marshaler) : base(marshaler)
+            {
+            }
+
+            public override Microsoft.FSharp.Core.FSharpFunc<a, Microsoft.FSharp.Core.FSharpFunc<b, Microsoft.FSharp.Core.FSharpFunc<IntPtr, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>> Invoke(ToUnmanagedPhase phase)
+            {
+                return new TypedPointerClosure<a, b>(new ToUnmanagedMarshalInvoker(phase, Marshaler, 1));
+            }
+        }
+
+        [Serializable]
+        internal class GenericTypeMarshalRule<a, b> : MarshalStep<a, b> where a : IRType
+        {
+            internal GenericTypeMarshalRule(ToUnmanagedMarshaler marshaler) : base(marshaler)
+            {
+            }
+
+            public override Microsoft.FSharp.Core.FSharpFunc<a, Microsoft.FSharp.Core.FSharpFunc<b, Microsoft.FSharp.Core.FSharpFunc<IntPtr, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>> Invoke(ToUnmanagedPhase phase)
+            {
+                return new TypedPointerClosure<a, b>(new ToUnmanagedMarshalInvoker(phase, Marshaler, 2));
+            }
+        }
+
+        /// <summary>
+        /// One rule of the marshaler applied to a type, value and buffer: 1 the registered
+        /// marshalers, 2 those of the generic definition, 3 structures, enums and arrays.
+        /// </summary>
+        [Serializable]
+        internal class ToUnmanagedMarshalInvoker : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<IRType, object, IntPtr, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>
+        {
+            public ToUnmanagedPhase Function;
+            public ToUnmanagedMarshaler Marshaler;
+            public int Rule;
+
+            internal ToUnmanagedMarshalInvoker(ToUnmanagedPhase function, ToUnmanagedMarshaler marshaler, int rule)
+            {
+                Function = function;
+                Marshaler = marshaler;
+                Rule = rule;
+            }
+
+            public override Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit> Invoke(IRType type, object value, IntPtr ptr)
+            {
+                switch (Rule)
+                {
+                    case 1:
+                        return Marshaler.TryMarshalRegistered(Function, type, value, ptr);
+                    case 2:
+                        return Marshaler.TryMarshalGeneric(Function, type, value, ptr);
+                    default:
+                        return Marshaler.TryMarshalStructOrArray(Function, type, value, ptr);
+                }
             }
         }
 
@@ -97,6 +173,8 @@ namespace Alea.CUDA
             /// </summary>
             internal static Lazy<FromUnmanagedMarshaler> LazyInstance =
                 Microsoft.FSharp.Control.LazyExtensions.Create(new FromUnmanagedMarshalerFactory());
+
+            internal static int StaticInitStage;
 
             public static FromUnmanagedMarshaler Instance { get { return LazyInstance.Value; } }
 

@@ -382,6 +382,131 @@ namespace Alea.CUDA
                 // The default value of any type is its all-zero value.
                 return Builders.BuildZeroValue(this, ctx, irType);
             }
+
+            /// <summary>
+            /// Calls through a function pointer. Each argument is paired with its parameter slot,
+            /// so a count mismatch throws. A by-reference slot gets a pointer: a reference passes
+            /// its own, any other value is boxed first. A by-reference result is written into a
+            /// buffer that the caller allocates and passes as the hidden first argument.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public IRValue BuildCall(IRModuleBuildingContext ctx, IRValue irFunctionPointer, FSharpList<IRValue> irParams)
+            {
+                IRFunctionType irFunctionType = irFunctionPointer.Type.Pointer.PointeeType.Function;
+                FSharpList<Tuple<IRValue, IRFunctionParamSlot>> pairs = ListModule.Zip(irParams, irFunctionType.ParamSlots);
+                var irLLVMParams = new System.Collections.Generic.List<IntPtr>();
+                foreach (var pair in pairs)
+                {
+                    IRValue irParam = pair.Item1;
+                    var byRef = pair.Item2 as IRFunctionParamSlot.ByRef;
+                    var byVal = pair.Item2 as IRFunctionParamSlot.ByVal;
+                    if (byRef != null)
+                    {
+                        IRValue irReference = irParam.TryReference != null ? irParam : BuildBox(ctx, irParam);
+                        irParam = BuildPointerConvert(ctx, irReference.Reference.Pointer, byRef.item3);
+                    }
+                    else if (byVal.item.TryPointer != null)
+                    {
+                        irParam = BuildPointerConvert(ctx, irParam, byVal.item.Pointer.AddressSpace);
+                    }
+                    irLLVMParams.Add(irParam.LLVM);
+                }
+                var retByRef = irFunctionType.ReturnSlot as IRFunctionParamSlot.ByRef;
+                if (retByRef != null)
+                {
+                    IRValue irRetStore = BuildAlloca(ctx, retByRef.item1, FSharpOption<TypeQualifier>.Some(retByRef.item2), null);
+                    IRValue irRetStoreAddrSpace = BuildPointerConvert(ctx, irRetStore, retByRef.item3);
+                    irLLVMParams.Insert(0, irRetStoreAddrSpace.LLVM);
+                    LLVMInteropEx.LLVMBuildCallEx(ctx.IRBuilder.LLVM, irFunctionPointer.LLVM, irLLVMParams.ToArray(), "");
+                    return BuildReference(ctx, irRetStoreAddrSpace, null);
+                }
+                IRType retType = ((IRFunctionParamSlot.ByVal)irFunctionType.ReturnSlot).item;
+                return new IRValue(LLVMInteropEx.LLVMBuildCallEx(ctx.IRBuilder.LLVM, irFunctionPointer.LLVM, irLLVMParams.ToArray(), ""), retType);
+            }
+
+            /// <summary>
+            /// Keeps a value as it is now: a mutable reference is read once, so later stores to it
+            /// do not change what a partly applied function holds.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public IRValue BuildValueFreeze(IRModuleBuildingContext ctx, IRValue irValue)
+            {
+                return irValue.IsMutableReference ? irValue.Reference.Dereference() : irValue;
+            }
+
+            /// <summary>
+            /// A lambda is not emitted where it stands: its body is built each time the lambda is
+            /// applied to all its argument groups, over the variables in scope here.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public IRValue BuildLambda(IRModuleBuildingContext ctx, FSharpList<FSharpList<FSharpVar>> vars, FSharpFunc<Unit, IRValue> buildBody)
+            {
+                IRType irLambdaType = IRLambdaType.Create(ctx.IRContext);
+                SymbolTable<IRValue> irVariableTable = new SymbolTable<IRValue>();
+                irVariableTable.scopeStack = ctx.IRVariableTable.Scopes;
+                return new IRLambdaValue(irLambdaType, Builders.BuildLambdaCollector(this, ctx, buildBody, irLambdaType, irVariableTable, vars, FSharpList<FSharpList<IRValue>>.Empty));
+            }
+
+            /// <summary>
+            /// A lambda value is applied directly; anything else must be a function pointer, which
+            /// is called once all its parameters are supplied.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public IRValue BuildApplication(IRModuleBuildingContext ctx, IRValue irLambda, FSharpList<FSharpList<IRValue>> irValues)
+            {
+                if (irLambda.TryLambda != null)
+                {
+                    return irLambda.Lambda.Apply.Invoke(irValues);
+                }
+                IRFunctionType irFunctionType = irLambda.Type.Pointer.PointeeType.Function;
+                // A function without parameters drops the unit argument of the call site.
+                return Builders.BuildApplicationCollector(this, irLambda, ctx, irFunctionType, FSharpList<FSharpList<IRValue>>.Empty).Invoke(irFunctionType.NumParams == 0 ? FSharpList<FSharpList<IRValue>>.Empty : irValues);
+            }
+
+            /// <summary>
+            /// Inlines a method that has a reflected definition: its parameters (the instance
+            /// first) are bound in a new scope and its body is built there. None when the method
+            /// has no such definition, so other strategies can try.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public FSharpOption<IRValue> TryBuildReflectedCall(IRModuleBuildingContext ctx, FSharpFunc<FSharpExpr, IRValue> buildExpr, FSharpOption<IRValue> irObject, System.Reflection.MethodBase info, FSharpList<IRValue> irParams)
+            {
+                if (info == null || info.ReflectedType == null)
+                {
+                    return null;
+                }
+                FSharpOption<FSharpExpr> reflected = FSharpExpr.TryGetReflectedDefinition(info);
+                if (reflected == null)
+                {
+                    return null;
+                }
+                var lambdas = DerivedPatternsModule.LambdasPattern(reflected.Value);
+                if (lambdas == null)
+                {
+                    return null;
+                }
+                FSharpList<FSharpVar> variables = ListModule.Concat<FSharpVar>(lambdas.Value.Item1);
+                // A call without arguments binds a nop to the single unit parameter.
+                FSharpList<IRValue> args = irParams.IsEmpty ? FSharpList<IRValue>.Cons(BuildNop(ctx), FSharpList<IRValue>.Empty) : irParams;
+                if (irObject != null)
+                {
+                    args = FSharpList<IRValue>.Cons(irObject.Value, args);
+                }
+                ctx.IRVariableTable.IncreaseScope();
+                try
+                {
+                    // Iterate2 throws when the parameter and argument counts differ.
+                    ListModule.Iterate2<FSharpVar, IRValue>(new VarBindAction(this, ctx), variables, args);
+                    ctx.PushSourceLocation(reflected.Value);
+                    IRValue ret = buildExpr.Invoke(lambdas.Value.Item2);
+                    ctx.PopSourceLocation();
+                    return FSharpOption<IRValue>.Some(ret);
+                }
+                finally
+                {
+                    ctx.IRVariableTable.DecreaseScope();
+                }
+            }
         }
     }
 }

@@ -91,6 +91,15 @@ namespace Alea.CUDA
             return sizeof(long) * 8 - (int)y;
         }
 
+        /// Returns the inverse hyperbolic sine; odd, so the sign is taken off before the logarithm.
+        [LibDeviceFunction]
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static double __nv_asinh(double x)
+        {
+            double a = System.Math.Abs(x);
+            return System.Math.Sign(x) * System.Math.Log(a + System.Math.Sqrt(a * a + 1.0));
+        }
+
         [LibDeviceFunction]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double __nv_erf(double x)

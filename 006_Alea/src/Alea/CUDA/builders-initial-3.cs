@@ -59,7 +59,7 @@ namespace Alea.CUDA
               } else if (g.IsRefType) {
                 t = Builders.IRCommonInstructionBuilder.Instance.BuildBox(ModuleContext, j);
               } else {
-                t = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Alea.CUDA.Constructs.IRValue,Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>>((Microsoft.FSharp.Core.FSharpFunc<string,Alea.CUDA.Constructs.IRValue>)(new Alea.CUDA.Builders.TypeMarshalFailure()), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue,Alea.CUDA.Constructs.IRType>("cannot marshal type: %A"))).Invoke(g);
+                t = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Alea.CUDA.Constructs.IRValue,Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>>((Microsoft.FSharp.Core.FSharpFunc<string,Alea.CUDA.Constructs.IRValue>)(new Alea.CUDA.Builders.ThrowingValueFactory2()), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue,Alea.CUDA.Constructs.IRType>("cannot marshal type: %A"))).Invoke(g);
               }
             }
             // Parameter variables are copied before binding; a single variable is bound to the
@@ -178,7 +178,7 @@ namespace Alea.CUDA
           internal Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit> TryMarshalByAttribute(Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>> a, Alea.CUDA.Constructs.IRType b, object c, nint d) {
             // Only attributes declared directly on the object's runtime type are considered, and
             // the first marshaler that reports success wins.
-            return Microsoft.FSharp.Collections.ArrayModule.TryPick<object,Microsoft.FSharp.Core.Unit>((Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>)(new Alea.CUDA.Builders.CustomAttributeMarshaler(b, c, d)), c.GetType().GetCustomAttributes(typeof(Alea.CUDA.Builders.CustomMarshalerAttribute), false));
+            return Microsoft.FSharp.Collections.ArrayModule.TryPick<object,Microsoft.FSharp.Core.Unit>((Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>)(new Alea.CUDA.Builders.CustomAttributeMarshaler(b, c, d)), c.GetType().GetCustomAttributes(typeof(Alea.CUDA.Builders.ICustomToUnmanagedMarshaler), false));
           }
           [MethodImpl(MethodImplOptions.NoInlining)]
           [CompilationArgumentCounts(new int[]{ 1, 1, 1, 1 })]

@@ -384,6 +384,18 @@ namespace Alea.CUDA.Utilities
                     return 0;
                 }
             }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public bool Equals(object obj, IEqualityComparer comp)
+            {
+                return obj is Sqrt2Host;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public bool Equals(Sqrt2Host obj)
+            {
+                return obj != null;
+            }
         }
 
         #endregion

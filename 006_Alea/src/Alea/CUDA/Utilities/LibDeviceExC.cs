@@ -4,9 +4,11 @@ namespace Alea.CUDA.Utilities
     using System.Collections;
     using System.Collections.Generic;
     using System.Diagnostics;
+    using System.Reflection;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using Microsoft.FSharp.Core;
+    using Microsoft.FSharp.Collections;
     using Alea.CUDA;
     using Alea.CUDA.Utilities;
 
@@ -31,6 +33,18 @@ namespace Alea.CUDA.Utilities
                 return -1;
               return 0;
             }
+          }
+
+          [MethodImpl(MethodImplOptions.NoInlining)]
+          public int CompareTo(LibDeviceEx.PiHost obj)
+          {
+            return obj != null ? 0 : 1;
+          }
+
+          [MethodImpl(MethodImplOptions.NoInlining)]
+          public int CompareTo(object obj)
+          {
+            return this.CompareTo((LibDeviceEx.PiHost) obj);
           }
 
           [MethodImpl(MethodImplOptions.NoInlining)]
@@ -135,6 +149,19 @@ namespace Alea.CUDA.Utilities
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public partial class TwoToNeg32Attribute : Attribute, Builders.ICustomCallBuilder
         {
+          /// <summary>
+          /// A static call without arguments becomes the constant of the floating-point type
+          /// given as the method's type argument.
+          /// </summary>
+          [MethodImpl(MethodImplOptions.NoInlining)]
+          FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, MethodInfo info, FSharpList<Constructs.IRValue> irParams)
+          {
+            if ((irObject != null) || (irParams.TailOrNull != null)) return null;
+            var irType = Builders.IRTypeBuilder.Instance.Build(ctx, info.GetGenericArguments()[0]);
+            if (irType.TryFloatingPoint == null) return null;
+            if (irType.FloatingPoint.Kind.Tag == 0) return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.3283064E-10f));
+            return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.3283064365386963E-10));
+          }
         }
 
         [Serializable]
@@ -334,6 +361,19 @@ namespace Alea.CUDA.Utilities
         [CompilationMapping(SourceConstructFlags.ObjectType)]
         public partial class Sqrt2PiAttribute : Attribute, Builders.ICustomCallBuilder
         {
+          /// <summary>
+          /// A static call without arguments becomes the constant of the floating-point type
+          /// given as the method's type argument.
+          /// </summary>
+          [MethodImpl(MethodImplOptions.NoInlining)]
+          FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, MethodInfo info, FSharpList<Constructs.IRValue> irParams)
+          {
+            if ((irObject != null) || (irParams.TailOrNull != null)) return null;
+            var irType = Builders.IRTypeBuilder.Instance.Build(ctx, info.GetGenericArguments()[0]);
+            if (irType.TryFloatingPoint == null) return null;
+            if (irType.FloatingPoint.Kind.Tag == 0) return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.5066283f));
+            return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.5066282746310007));
+          }
         }
     }
 }
