@@ -72,7 +72,7 @@ namespace Messages {
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static T ApplyFormat<T>(string key, global::Microsoft.FSharp.Core.PrintfFormat<T, global::Microsoft.FSharp.Core.Unit, string, string> format) {
             string text = ResourceManagerCache.Value.GetString(key, CultureInfo.CurrentUICulture);
-            return global::Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString(new global::Microsoft.FSharp.Core.PrintfFormat<T, global::Microsoft.FSharp.Core.Unit, string, string>(text));
+            return (T)global::FormatClosures.ClosureFactories.FormatMessage(text, format.Value, format.Value.Length, global::Microsoft.FSharp.Collections.FSharpList<object>.Empty, typeof(T), 0);
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

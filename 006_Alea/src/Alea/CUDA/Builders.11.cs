@@ -306,6 +306,11 @@ namespace Alea.CUDA
             /// </summary>
             internal FSharpRef<IRConstantBuilder> SelfRef;
             internal static Lazy<IRConstantBuilder> InstanceLazy;
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static IRConstantBuilder()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
             internal static int StaticInitCounter;
             internal int InitCounter;
 

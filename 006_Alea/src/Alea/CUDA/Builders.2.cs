@@ -307,6 +307,11 @@ namespace Alea.CUDA
         public sealed class IRStructOrUnionFieldTypeBuilder
         {
             internal static Lazy<IRStructOrUnionFieldTypeBuilder> instanceLazy;
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static IRStructOrUnionFieldTypeBuilder()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
 
             internal static int initState;
 

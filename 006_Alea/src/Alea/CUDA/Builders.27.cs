@@ -220,6 +220,11 @@ namespace Alea.CUDA
             /// </summary>
             internal FSharpRef<IRNewObjectBuilder> SelfRef;
             internal static Lazy<IRNewObjectBuilder> LazyInstance;
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static IRNewObjectBuilder()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
             internal static int StaticInitState;
             internal int InitState;
 

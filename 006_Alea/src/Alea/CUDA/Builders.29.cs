@@ -21,6 +21,11 @@ namespace Alea.CUDA
         public sealed partial class IRInstructionBuilder
         {
             internal static Lazy<Builders.IRInstructionBuilder> LazyInstance;
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static IRInstructionBuilder()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
             internal static int InitToken;
 
             public static Builders.IRInstructionBuilder Instance

@@ -135,6 +135,11 @@ namespace Alea.CUDA
             internal Lazy<IRModuleBuildingContext> Address64Context;
 
             internal static Lazy<IRTypeBuilder> instanceLazy;
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static IRTypeBuilder()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
             internal static int instanceInitState;
 
             public static IRTypeBuilder Instance { get { return instanceLazy.Value; } }

@@ -26,6 +26,11 @@ namespace Alea.CUDA
             /// </summary>
             internal static Lazy<Builders.IRFunctionBuilder> LazyInstance =
                new Lazy<Builders.IRFunctionBuilder>(() => new IRFunctionBuilderFactory().Invoke(null), LazyThreadSafetyMode.ExecutionAndPublication);
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static IRFunctionBuilder()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
 
             public static Builders.IRFunctionBuilder Instance
             {

@@ -173,6 +173,11 @@ namespace Alea.CUDA
             /// </summary>
             internal static Lazy<FromUnmanagedMarshaler> LazyInstance =
                 Microsoft.FSharp.Control.LazyExtensions.Create(new FromUnmanagedMarshalerFactory());
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static FromUnmanagedMarshaler()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
 
             internal static int StaticInitStage;
 

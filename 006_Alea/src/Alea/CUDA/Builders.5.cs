@@ -333,6 +333,11 @@ namespace Alea.CUDA
             /// Backs Instance; the value is created once, on first access.
             /// </summary>
             internal static Lazy<IRCommonInstructionBuilder> InstanceLazy;
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static IRCommonInstructionBuilder()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
 
             internal static int InitFlag;
 

@@ -329,6 +329,11 @@ namespace Alea.CUDA
 			/// loaded.
 			/// </summary>
 			internal static Lazy<IRPropertySetBuilder> Instance2;
+			/// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+			static IRPropertySetBuilder()
+			{
+			    global::Globals.BuilderRegistry2.InitializationState = 0;
+			}
 			/// <summary>
 			/// Counter shared by all instances; Ordinal stores the value assigned to one instance.
 			/// </summary>

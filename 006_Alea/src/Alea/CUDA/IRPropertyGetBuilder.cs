@@ -205,6 +205,11 @@ namespace Alea.CUDA
             internal global::Microsoft.FSharp.Core.FSharpRef<global::Alea.CUDA.Builders.IRPropertyGetBuilder> instanceRef;
 
             internal static global::System.Lazy<global::Alea.CUDA.Builders.IRPropertyGetBuilder> lazyInstance;
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static IRPropertyGetBuilder()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
 
             internal static int staticInitStage;
 

@@ -159,6 +159,11 @@ namespace Alea.CUDA
         public sealed partial class ToUnmanagedMarshaler: Alea.CUDA.Builders.OverloadableBuilder<System.Type,Alea.CUDA.Builders.ICustomToUnmanagedMarshaler> {
           internal Microsoft.FSharp.Core.FSharpRef<Alea.CUDA.Builders.ToUnmanagedMarshaler> SelfRef;
           internal static System.Lazy<Alea.CUDA.Builders.ToUnmanagedMarshaler> instanceLazy;
+          /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+          static ToUnmanagedMarshaler()
+          {
+              global::Globals.BuilderRegistry2.InitializationState = 0;
+          }
           internal static int initCounter;
           internal int initializationCount;
           /// <summary>
