@@ -21,6 +21,11 @@ namespace Alea.CUDA
         public sealed partial class IRInstructionBuilder
         {
             internal static Lazy<Builders.IRInstructionBuilder> LazyInstance;
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static IRInstructionBuilder()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
             internal static int InitToken;
 
             public static Builders.IRInstructionBuilder Instance
@@ -123,7 +128,7 @@ namespace Alea.CUDA
                 // Supplies Builder and the expression builder together; ContextForwarder then
                 // takes the context, type, constructor and argument list one at a time.
                 FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> clo1 =
-                   Builders.ComposeNewObjectBuilder(this.Builder, arg00);
+                   new Builders.NewObjectBuildClosure2(arg00, this.Builder);
                 return new Builders.ContextForwarder<a, b, c>(clo1);
             }
         }
