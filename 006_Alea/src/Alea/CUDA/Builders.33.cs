@@ -26,6 +26,11 @@ namespace Alea.CUDA
             /// </summary>
             internal static Lazy<Builders.IRFunctionBuilder> LazyInstance =
                new Lazy<Builders.IRFunctionBuilder>(() => new IRFunctionBuilderFactory().Invoke(null), LazyThreadSafetyMode.ExecutionAndPublication);
+            /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+            static IRFunctionBuilder()
+            {
+                global::Globals.BuilderRegistry2.InitializationState = 0;
+            }
 
             public static Builders.IRFunctionBuilder Instance
             {
@@ -55,7 +60,7 @@ namespace Alea.CUDA
                 // The function is referred to through a const pointer in the code address space.
                 IRType constIRType = IRPointerType.Create(
                     ctx.IRContext,
-                    ctx.CompileOptions.ccx,
+                    ctx.CompileOptions.AddressSize,
                     irFunctionType,
                     new TypeQualifier(true, false),
                     FSharpOption<AddressSpace>.Some(AddressSpace.Code),
@@ -252,7 +257,7 @@ namespace Alea.CUDA
                         IRType returnPointerType =
                             IRPointerType.Create(
                                 ctx.IRContext,
-                                ctx.CompileOptions.ccx,
+                                ctx.CompileOptions.AddressSize,
                                 returnType,
                                 qualifier,
                                 FSharpOption<AddressSpace>.Some(addressSpace),
