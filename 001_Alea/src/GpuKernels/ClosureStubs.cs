@@ -81,11 +81,33 @@ namespace GpuKernels
       /// Stores valueKind, comp and flags exactly as given, with no range check or null check on
       /// comp.
       /// </summary>
-      internal CompareStep(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags)
+      public Alea.deviceptr<T> keys;
+
+      internal CompareStep(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags, Alea.deviceptr<T> keys)
       {
         ValueKind = valueKind;
         this.comp = comp;
         this.flags = flags;
+        this.keys = keys;
+      }
+
+      /// <summary>
+      /// Pass I of the odd-even transposition sort over ValueKind slots: pairs (i, i + 1) from
+      /// i = I mod 2 in steps of two are swapped when out of order, unless flags bit i + 1 marks
+      /// the pair's boundary.
+      /// </summary>
+      public override Unit Invoke(int pass)
+      {
+        for (int i = 1 & pass; i < ValueKind - 1; i += 2)
+        {
+          if ((2 << i & flags) == 0 && FSharpFunc<T, T>.InvokeFast(comp, keys[i + 1], keys[i]))
+          {
+            T key = keys[i];
+            keys[i] = keys[i + 1];
+            keys[i + 1] = key;
+          }
+        }
+        return null;
       }
     }
 
@@ -186,11 +208,37 @@ namespace GpuKernels
       /// <summary>
       /// Only T appears in comp, so U plays no part in the comparison.
       /// </summary>
-      internal CompareStepPair(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags)
+      public Alea.deviceptr<T> keys;
+
+      public Alea.deviceptr<U> values;
+
+      internal CompareStepPair(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags, Alea.deviceptr<T> keys, Alea.deviceptr<U> values)
       {
         ValueKind = valueKind;
         this.comp = comp;
         this.flags = flags;
+        this.keys = keys;
+        this.values = values;
+      }
+
+      /// <summary>
+      /// The same pass as CompareStep; each value moves with its key.
+      /// </summary>
+      public override Unit Invoke(int pass)
+      {
+        for (int i = 1 & pass; i < ValueKind - 1; i += 2)
+        {
+          if ((2 << i & flags) == 0 && FSharpFunc<T, T>.InvokeFast(comp, keys[i + 1], keys[i]))
+          {
+            T key = keys[i];
+            keys[i] = keys[i + 1];
+            keys[i + 1] = key;
+            U value = values[i];
+            values[i] = values[i + 1];
+            values[i + 1] = value;
+          }
+        }
+        return null;
       }
     }
   }

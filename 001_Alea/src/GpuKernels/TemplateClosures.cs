@@ -25,6 +25,12 @@ namespace GpuKernels {
                 this.instanceOpt = instanceOpt;
                 this.argData = argData;
             }
+            /// <summary>
+            /// Defines the kernel for the method, instance and arguments, then yields the constant.
+            /// </summary>
+            public override Alea.Template<int> Invoke(Microsoft.FSharp.Core.Unit unitVar) {
+                return Alea.Compilation.gpumodule.Bind<Alea.KernelSymbol, int>(Alea.Compiler.DefineKernel(kernelInfo, instanceOpt, argData), new ReturnIntTemplateFunc());
+            }
         }
         /// <summary>
         /// Same shape as ReturnIntTemplateFunc but yields a different constant. The symbol argument
@@ -46,6 +52,9 @@ namespace GpuKernels {
             public System.Reflection.MethodInfo kernelInfo;
             internal KernelInfoFunc(System.Reflection.MethodInfo kernelInfo) {
                 this.kernelInfo = kernelInfo;
+            }
+            public override Alea.Template<int> Invoke(Microsoft.FSharp.Core.Unit unitVar) {
+                return Alea.Compilation.gpumodule.Bind<Alea.KernelSymbol, int>(Alea.Compiler.DefineKernel(kernelInfo, null, Microsoft.FSharp.Collections.FSharpList<object>.Empty), new ReturnIntTemplateAltFunc());
             }
         }
     }

@@ -95,7 +95,7 @@ namespace Alea.LibParallel
 
             // The closure updates the ref cells for the ranges, current keys, results and indices,
             // so their values after iteration are the merge output.
-            FSharpFunc<int, Unit> loop = new MergeKernels.MergeStepClosure<T>(comp, aRange, bRange, a, b, results, indices);
+            FSharpFunc<int, Unit> loop = new MergeKernels.MergeStepClosure<T>(comp, keysShared, aRange, bRange, a, b, results, indices);
 
             // Runs exactly vt steps, so the caller's range must hold at least vt keys in total.
             Meta.Iterate(0, vt, loop);
@@ -119,7 +119,7 @@ namespace Alea.LibParallel
 
             var x = new FSharpRef<deviceptr<T>>(Fail<deviceptr<T>>("x"));
 
-            FSharpFunc<int, FSharpFunc<int, Unit>> loop1 = new MergeKernels.CopyStepClosure<T>(aCount, bRel, x);
+            FSharpFunc<int, FSharpFunc<int, Unit>> loop1 = new MergeKernels.CopyStepClosure<T>(a, aCount, bRel, x);
 
             // Each thread visits indices tid, tid + nt, and so on up to vt of them, bounded by
             // aCount + bCount.
@@ -141,7 +141,7 @@ namespace Alea.LibParallel
 
             var x = new FSharpRef<deviceptr<T>>(Fail<deviceptr<T>>("x"));
 
-            FSharpFunc<int, FSharpFunc<int, Unit>> loop1 = new MergeKernels.ScanStepClosure<T>(aCount, bRel, x);
+            FSharpFunc<int, FSharpFunc<int, Unit>> loop1 = new MergeKernels.ScanStepClosure<T>(a, aCount, bRel, indices, x);
 
             Meta.StridedIterate(nt, vt, loop1, tid, aCount + bCount);
 
@@ -170,10 +170,157 @@ namespace Alea.LibParallel
             return SerialMerge(vt, shared, range2, comp, false);
         }
 
+        /// <summary>
+        /// Loads A and B into shared memory one after the other, A from index zero.
+        /// </summary>
+        [ReflectedDefinition]
+        public static void LoadTwoStreamsShared<T>(int nt, int vt, deviceptr<T> a, int aCount, deviceptr<T> b, int bCount, int tid, deviceptr<T> shared, bool sync)
+        {
+            var sharedRef = new FSharpRef<deviceptr<T>>(shared);
+            var bRel = new FSharpRef<deviceptr<T>>(b.Ptr(-aCount));
+            Meta.StridedIterate(nt, vt, new MergeKernels.CopyStepClosure<T>(a, aCount, bRel, sharedRef, true), tid, aCount + bCount);
+            if (sync) Intrinsic.__syncthreads();
+        }
+
+        /// <summary>
+        /// Stores, in strided order, the items of A and B that the gather indices in the
+        /// registers select; an index below aCount selects from A.
+        /// </summary>
+        [ReflectedDefinition]
+        public static void TransferTwoStreamStrided<T>(int nt, int vt, deviceptr<T> a, int aCount, deviceptr<T> b, int bCount, deviceptr<int> indices, int tid, deviceptr<T> dest)
+        {
+            var destRef = new FSharpRef<deviceptr<T>>(dest);
+            var bRel = new FSharpRef<deviceptr<T>>(b.Ptr(-aCount));
+            Meta.StridedIterate(nt, vt, new MergeKernels.ScanStepClosure<T>(a, aCount, bRel, indices, destRef, true), tid, aCount + bCount);
+        }
+
         private static TResult Fail<TResult>(string message)
         {
             throw new Exception(message);
         }
 
+    }
+}
+
+namespace GpuKernels
+{
+    using Alea;
+
+    /// <summary>
+    /// The steps of the CTA merge.
+    /// </summary>
+    internal static class MergeKernels
+    {
+        /// <summary>
+        /// One step of the serial merge: the next key comes from A when the predicate says so,
+        /// and the taken side's next key is loaded from shared memory.
+        /// </summary>
+        [Serializable]
+        internal class MergeStepClosure<T> : FSharpFunc<int, Unit>
+        {
+            public FSharpFunc<T, FSharpFunc<T, bool>> comp;
+            public deviceptr<T> keys;
+            public FSharpRef<Alea.LibParallel.Range> aRange;
+            public FSharpRef<Alea.LibParallel.Range> bRange;
+            public FSharpRef<T> a;
+            public FSharpRef<T> b;
+            public FSharpRef<deviceptr<T>> results;
+            public FSharpRef<deviceptr<int>> indices;
+
+            internal MergeStepClosure(FSharpFunc<T, FSharpFunc<T, bool>> comp, deviceptr<T> keys, FSharpRef<Alea.LibParallel.Range> aRange, FSharpRef<Alea.LibParallel.Range> bRange, FSharpRef<T> a, FSharpRef<T> b, FSharpRef<deviceptr<T>> results, FSharpRef<deviceptr<int>> indices)
+            {
+                this.comp = comp;
+                this.keys = keys;
+                this.aRange = aRange;
+                this.bRange = bRange;
+                this.a = a;
+                this.b = b;
+                this.results = results;
+                this.indices = indices;
+            }
+
+            public override Unit Invoke(int i)
+            {
+                var range = new Alea.LibParallel.MergeRange(aRange.contents, bRange.contents);
+                bool takeA = Alea.LibParallel.CtaMerge.MergePredicate(true, a.contents, b.contents, range, comp);
+                var resultsPtr = results.contents;
+                var indicesPtr = indices.contents;
+                resultsPtr[i] = takeA ? a.contents : b.contents;
+                indicesPtr[i] = takeA ? aRange.contents.Begin : bRange.contents.Begin;
+                if (takeA)
+                {
+                    aRange.contents = new Alea.LibParallel.Range(aRange.contents.Begin + 1, aRange.contents.End);
+                    a.contents = keys[aRange.contents.Begin];
+                }
+                else
+                {
+                    bRange.contents = new Alea.LibParallel.Range(bRange.contents.Begin + 1, bRange.contents.End);
+                    b.contents = keys[bRange.contents.Begin];
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Index of the joined streams, A then B (B rebased by -aCount), into slot i, or into the
+        /// same index when toIndex is set.
+        /// </summary>
+        [Serializable]
+        internal class CopyStepClosure<T> : OptimizedClosures.FSharpFunc<int, int, Unit>
+        {
+            public deviceptr<T> a;
+            public int aCount;
+            public FSharpRef<deviceptr<T>> bRel;
+            public FSharpRef<deviceptr<T>> x;
+            public bool toIndex;
+
+            internal CopyStepClosure(deviceptr<T> a, int aCount, FSharpRef<deviceptr<T>> bRel, FSharpRef<deviceptr<T>> x, bool toIndex = false)
+            {
+                this.a = a;
+                this.aCount = aCount;
+                this.bRel = bRel;
+                this.x = x;
+                this.toIndex = toIndex;
+            }
+
+            public override Unit Invoke(int i, int index)
+            {
+                var xPtr = x.contents;
+                xPtr[toIndex ? index : i] = index < aCount ? a[index] : bRel.contents[index];
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Like CopyStepClosure, but the joined streams are read at the gather index of slot i.
+        /// </summary>
+        [Serializable]
+        internal class ScanStepClosure<T> : OptimizedClosures.FSharpFunc<int, int, Unit>
+        {
+            public deviceptr<T> a;
+            public int aCount;
+            public FSharpRef<deviceptr<T>> bRel;
+            public deviceptr<int> indices;
+            public FSharpRef<deviceptr<T>> x;
+            public bool toIndex;
+
+            internal ScanStepClosure(deviceptr<T> a, int aCount, FSharpRef<deviceptr<T>> bRel, deviceptr<int> indices, FSharpRef<deviceptr<T>> x, bool toIndex = false)
+            {
+                this.a = a;
+                this.aCount = aCount;
+                this.bRel = bRel;
+                this.indices = indices;
+                this.x = x;
+                this.toIndex = toIndex;
+            }
+
+            public override Unit Invoke(int i, int index)
+            {
+                int gather = indices[i];
+                var xPtr = x.contents;
+                xPtr[toIndex ? index : i] = gather < aCount ? a[gather] : bRel.contents[gather];
+                return null;
+            }
+        }
     }
 }

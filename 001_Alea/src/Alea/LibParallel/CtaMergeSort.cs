@@ -43,6 +43,19 @@ namespace Alea.LibParallel
 
 
         /// <summary>
+        /// The frame of a partition in a merge of coop partitions: A is the first half of the
+        /// coop group, B the second, each coop / 2 partitions of spacing keys.
+        /// </summary>
+        [ReflectedDefinition]
+        public static MergeRange ComputeMergeSortFrame(int partition, int coop, int spacing)
+        {
+            int size = spacing * (coop / 2);
+            int start = ~(coop - 1) & partition;
+            int a0 = spacing * start;
+            return new MergeRange(a0, a0 + size, a0 + size, a0 + 2 * size);
+        }
+
+        /// <summary>
         /// Compute the merge range of a partition, with the ends clamped to count.
         /// </summary>
         [ReflectedDefinition]

@@ -6,6 +6,15 @@ namespace Alea.LibParallel
     // CTA = Cooperative Thread Array.
     public static class CtaReduce
     {
+        /// <summary>
+        /// Shared bytes of a CTA reduce: one partial value per warp.
+        /// </summary>
+        [ReflectedDefinition]
+        public static int SharedSize<T>(int nt)
+        {
+            return (nt / DeviceFunction.WarpSize) * Intrinsic.__sizeof<T>();
+        }
+
         private static TResult DeviceOnly<TResult>(FSharpFunc<string, TResult> fail, int messageId)
         {
             var format = new PrintfFormat<FSharpFunc<string, TResult>, Unit, string, TResult, string>(StringTable.GetString(7269));

@@ -10,6 +10,15 @@ namespace Alea.LibParallel
     public static class CtaScan
     {
         /// <summary>
+        /// Shared bytes of a CTA scan: nt values and one more per warp.
+        /// </summary>
+        [ReflectedDefinition]
+        public static int SharedSize<T>(int nt)
+        {
+            return (nt + nt / DeviceFunction.WarpSize) * Intrinsic.__sizeof<T>();
+        }
+
+        /// <summary>
         /// Scans one value per thread across the block. Returns this thread's scan value and the
         /// block total. Every thread of the block must call it, because it contains barriers.
         /// </summary>
@@ -45,7 +54,7 @@ namespace Alea.LibParallel
             }
 
             // Every warp total must be written before the cross-warp scan reads them.
-            __syncthreads();
+            Intrinsic.__syncthreads();
             if (tid < warp)
             {
                 var x3 = new FSharpRef<T>(warpStorage[tid]);
@@ -56,7 +65,7 @@ namespace Alea.LibParallel
             }
             // The scanned warp totals must be visible before any thread adds its preceding-warp
             // prefix.
-            __syncthreads();
+            Intrinsic.__syncthreads();
 
             // 3. add the totals of the preceding warps
             var value = x2.contents;
@@ -81,7 +90,7 @@ namespace Alea.LibParallel
 
             // This barrier keeps shared intact until all threads have read it, so the caller can
             // reuse it.
-            __syncthreads();
+            Intrinsic.__syncthreads();
 
             return new Tuple<T, T>(rst, total);
         }

@@ -6,7 +6,6 @@ using Alea.IL;
 using Alea.IL.Layers;
 using Alea.CSharp;
 using Alea.LibParallel;
-using Alea.Parallel.Raw;
 using GpuKernels;
 
 namespace Alea.LibParallel

@@ -14,6 +14,11 @@ namespace Alea.LibParallel
         public int Begin;
 
         public int End;
+
+        public int Length
+        {
+            get { return End - Begin; }
+        }
         
         [ReflectedDefinition]
         public Range(int iBegin, int iEnd)

@@ -25,6 +25,16 @@ namespace Alea.LibParallel
 			}
 		}
 
+		/// <summary>
+		/// One CTA per tile of nt * vt items; the last tile may be partial.
+		/// </summary>
+		[ReflectedDefinition]
+		public static void IterateCta(int nt, int vt, FSharpFunc<int, FSharpFunc<int, Unit>> f, int count)
+		{
+			int nv = nt * vt;
+			Transform.IterateCta(f, (count + nv - 1) / nv);
+		}
+
 		[ReflectedDefinition]
 		public static void Iterate(FSharpFunc<int, Unit> f, int count)
 		{
