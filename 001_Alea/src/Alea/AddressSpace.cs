@@ -69,7 +69,7 @@ namespace Alea
         [System.Diagnostics.DebuggerNonUserCode]
         internal Object __DebugDisplay37()
         {
-            return PrintfModule.PrintFormatToString(new PrintfFormat<FSharpFunc<AddressSpace, string>, Unit, string, string>("%+A")).Invoke(this);
+            return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<AddressSpace, string>, Unit, string, string>("%+A")).Invoke(this);
         }
 
         public int CompareTo(AddressSpace obj)

@@ -11,6 +11,18 @@ namespace Alea
     using static Alea.Constructs;
 
     // ***** TextureRef
+    /// <summary>
+    /// A texture reference of a loaded program.
+    /// </summary>
+    [HostOnly]
+    [Serializable]
+    public class TextureRef : Entity
+    {
+        internal nint handle;
+
+        public nint Handle { get { return handle; } }
+    }
+
     [HostOnly]
     [Serializable]
     public class TextureRef<T> : TextureRef
@@ -106,6 +118,14 @@ namespace Alea
     [Serializable]
     internal partial class StreamAttribute : Attribute, ICustomCallBuilder, ICustomPropertyGetBuilder, ICustomTypeBuilder
     {
+        /// <summary>
+        /// On the card a stream is its driver handle, an opaque pointer.
+        /// </summary>
+        FSharpOption<IRType> ICustomTypeBuilder.Build(IRModuleBuildingContext c, IRTypeBuilderContext state, Type t)
+        {
+            return FSharpOption<IRType>.Some(c.GetOrCreateOpaqueTypePointer("$System.IntPtr"));
+        }
+
         FSharpOption<IRValue> ICustomPropertyGetBuilder.Build(IRModuleBuildingContext c, FSharpOption<IRValue> instance, System.Reflection.PropertyInfo prop, FSharpList<IRValue> args)
         {
             var name = prop.Name;
@@ -417,7 +437,7 @@ namespace Alea
         {
             // Arrays allocated explicitly through the global tracker return their own memory
             // directly and skip the implicit read and write barriers.
-            var explicitArrayInfo = GlobalExplicitMemoryTracker.TryGetExplicitGpuArrayInfo(array);
+            var explicitArrayInfo = GlobalExplicitMemoryTracker.TryGetTracked(array);
             if (explicitArrayInfo != null)
             {
                 return explicitArrayInfo.Value.Item1;
@@ -442,9 +462,9 @@ namespace Alea
             SeqModule.Iterate<GCHandle>(new Helpers.FreeGCHandleAction(), explicitGpuArrays);
             explicitGpuArrays.Clear();
             var memories = tempMemoryDict.Values;
-            SeqModule.Iterate<Memory>(new Helpers.DisposeMemoryAction(), memories);
+            SeqModule.Iterate<Memory>(new Licensing.ClosureHelpers.DisposeMemory(), memories);
             var disposables = tempDisposableObjectDict.Values;
-            SeqModule.Iterate<IDisposable>(new Helpers.DisposeDisposableAction(), disposables);
+            SeqModule.Iterate<IDisposable>(new Licensing.ClosureHelpers.DisposeObject(), disposables);
             tempMemoryDict.Clear();
             tempDisposableObjectDict.Clear();
             tempFlagDict.Clear();
@@ -474,6 +494,76 @@ namespace Alea
             }
 
             throw new Exception("Launch not supported");
+        }
+    }
+
+    /// <summary>
+    /// The continuations and actions the attributes above use.
+    /// </summary>
+    internal static class FormatFunctions
+    {
+        [Serializable]
+        internal class FormatContinuation<T> : FSharpFunc<string, T>
+        {
+            public override T Invoke(string text)
+            {
+                return Operators.FailWith<T>(text);
+            }
+        }
+    }
+
+    internal static class Helpers
+    {
+        /// <summary>
+        /// A launch dimension given as an int is the dim3 (n, 1, 1); a dim3 passes unchanged.
+        /// </summary>
+        internal static IRValue buildDim3(IRModuleBuildingContext c, IRType dim3Type, IRValue value)
+        {
+            if (value.Type.TryInteger == null) return value;
+            var one = IRCommonInstructionBuilder.Instance.BuildConstant(c, 1);
+            return IRCommonInstructionBuilder.Instance.BuildStructNew(c, dim3Type, FSharpList<IRValue>.Cons(value, FSharpList<IRValue>.Cons(one, FSharpList<IRValue>.Cons(one, FSharpList<IRValue>.Empty))));
+        }
+
+        /// <summary>
+        /// Binds bytes of device memory at ptr to the texture reference.
+        /// </summary>
+        [Serializable]
+        internal class BindTextureAction<T> : FSharpFunc<Unit, Unit>
+        {
+            public TextureRef<T> texture;
+            public deviceptr<T> ptr;
+            public nint bytes;
+
+            internal BindTextureAction(TextureRef<T> texture, deviceptr<T> ptr, nint bytes)
+            {
+                this.texture = texture;
+                this.ptr = ptr;
+                this.bytes = bytes;
+            }
+
+            public override Unit Invoke(Unit unitVar)
+            {
+                var offset = Marshal.AllocHGlobal(IntPtr.Size);
+                try
+                {
+                    CUDAInterop.cuSafeCall(CUDAInterop.cuTexRefSetAddress(offset, texture.handle, ptr.Handle, bytes));
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(offset);
+                }
+                return null;
+            }
+        }
+
+        [Serializable]
+        internal class FreeGCHandleAction : FSharpFunc<GCHandle, Unit>
+        {
+            public override Unit Invoke(GCHandle handle)
+            {
+                handle.Free();
+                return null;
+            }
         }
     }
 }

@@ -15,5 +15,11 @@ namespace Alea {
         /// A HashSet keeps each symbol name only once, so adding a duplicate has no effect.
         /// </summary>
         internal HashSet<string> symbols;
+
+        public DIScope(IntPtr diScope, string filepath) {
+            this.diScope = diScope;
+            this.filepath = filepath;
+            this.symbols = new HashSet<string>();
+        }
     }
 }

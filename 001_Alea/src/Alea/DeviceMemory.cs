@@ -70,7 +70,7 @@ namespace Alea
       }
     }
     
-    public override Memory Allocate(Type elementType, IntPtr length) {
+    public override Memory Allocate(Type elementType, nint length) {
       if ((Thread.VolatileRead(ref this.DeviceInitState) < EmbeddedData.ReadInt32(10984))) {
         LanguagePrimitives.IntrinsicFunctions.FailInit();
       }

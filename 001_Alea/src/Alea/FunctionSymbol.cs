@@ -1,5 +1,15 @@
 namespace Alea 
 {
+  /// <summary>
+  /// A device function of a module, known by its name.
+  /// </summary>
+  [System.Serializable]
+  public class FunctionSymbol : Symbol
+  {
+    public string Name
+    { get { return name; } }
+  }
+
   [System.Serializable]
   public class FunctionSymbol<T> : FunctionSymbol
   {

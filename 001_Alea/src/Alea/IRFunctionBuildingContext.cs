@@ -11,6 +11,26 @@ namespace Alea
     /// <summary>
     /// IRFunctionBuildingContext.
     /// </summary>
+    /// <summary>
+    /// Whether a kernel parameter is read and whether it is written, where that is known.
+    /// </summary>
+    [Serializable]
+    public sealed class ParamTrackerEntry
+    {
+        internal FSharpOption<bool> read;
+        internal FSharpOption<bool> write;
+
+        public ParamTrackerEntry(FSharpOption<bool> read, FSharpOption<bool> write)
+        {
+            this.read = read;
+            this.write = write;
+        }
+
+        public FSharpOption<bool> Read { get { return read; } }
+
+        public FSharpOption<bool> Write { get { return write; } }
+    }
+
     [Serializable]
     [CompilationMapping(SourceConstructFlags.ObjectType)]
     public class IRFunctionBuildingContext : IRResourceBuildingContext

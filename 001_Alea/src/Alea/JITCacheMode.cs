@@ -15,7 +15,7 @@ namespace Alea
     /// </summary>
     [Serializable]
     [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-    [CompilationMapping(SourceConstructFlags.UnionType)]
+    [CompilationMapping(SourceConstructFlags.SumType)]
     [DebuggerDisplay("{__DebugDisplay(),nq}")]
     public sealed class JITCacheMode : IEquatable<JITCacheMode>, IComparable<JITCacheMode>, IComparable, IStructuralEquatable, IStructuralComparable
     {

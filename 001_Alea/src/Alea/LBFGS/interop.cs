@@ -47,7 +47,7 @@ namespace Alea.LBFGS
                 };
                 // The argument types must match the delegate order exactly: dimension count,
                 // callback, start vector, two limits, tolerance.
-                return interop.FindFunction<Func<IntPtr, RawCostFunction, IntPtr, IntPtr, IntPtr, float, Status>>
+                return interop.readLibLBFGSDllMethod<Func<IntPtr, RawCostFunction, IntPtr, IntPtr, IntPtr, float, Status>>
                          (name, returnType, argTypes);
             }
         }
