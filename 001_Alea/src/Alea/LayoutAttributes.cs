@@ -53,6 +53,23 @@ namespace Alea
         }
     }
 
+    /// <summary>
+    /// Lays a struct out as a union: its fields share offset zero.
+    /// </summary>
+    [Serializable]
+    [AttributeUsage(AttributeTargets.Struct, AllowMultiple = false)]
+    public class UnionAttribute : System.Attribute, Builders.ICustomTypeBuilder
+    {
+        FSharpOption<IRType> Builders.ICustomTypeBuilder.Build(IRModuleBuildingContext context, IRTypeBuilderContext typeBuilderContext, Type hostType)
+        {
+            var alignAttribute = PlatformInterop.ReflectionUtil.TryGetAttribute<AlignAttribute>(hostType, true);
+            var align = alignAttribute != null ? IRStructOrUnionAlignmentKind.NewSpecified(alignAttribute.Value.Alignment) : IRStructOrUnionAlignmentKind.Natural;
+            var fieldInfos = ArrayModule.SortBy(new FieldTypeBuilder.FieldMetadataToken(), hostType.GetFields() ?? new FieldInfo[0]);
+            var unionParam = IRStructOrUnionBuildingParam.Create(fieldInfos.Select(f => FieldTypeBuilder.BuildFieldEntry(context, f)).ToArray(), FSharpOption<IRStructOrUnionAlignmentKind>.Some(align), null);
+            return FSharpOption<IRType>.Some(IRUnionType.Create(context.IRContext, unionParam, null));
+        }
+    }
+
     [Serializable]
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false)]
     public class RecordAttribute : System.Attribute, Builders.ICustomTypeBuilder, Builders.ICustomConstantBuilder, Builders.ICustomPropertyGetBuilder, Builders.ICustomPropertySetBuilder,
