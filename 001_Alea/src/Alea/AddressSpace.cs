@@ -60,6 +60,7 @@ namespace Alea
         public static AddressSpace Local { get { return LocalInstance; } }
         public bool IsLocal { get { return this.Tag == 5; } }
 
+
         public int Tag
         {
             [System.Diagnostics.DebuggerNonUserCode]
@@ -257,7 +258,7 @@ namespace Alea
                 default:
                     // Any other code goes to InvalidValueHandler along with the code, and the
                     // handler's result is returned.
-                    return PrintfModule.PrintFormatToStringThen<AddressSpace, FSharpFunc<uint, AddressSpace>>(new Licensing.SourceComparers.InvalidValueHandler(), new PrintfFormat<FSharpFunc<uint, AddressSpace>, Unit, string, AddressSpace, uint>("$0")).Invoke(addressSpace);
+                    return PrintfModule.PrintFormatToStringThen<AddressSpace, FSharpFunc<uint, AddressSpace>>(new Licensing.SourceComparers.ThrowingAddressSpaceFunc(), new PrintfFormat<FSharpFunc<uint, AddressSpace>, Unit, string, AddressSpace, uint>("$0")).Invoke(addressSpace);
             }
         }
 

@@ -133,7 +133,7 @@ namespace Alea
         // Size and Alignment each pass through a fixed scale factor before reaching LLVM's debug
         // builder. They are multiplied as int and only then widened to ulong. The element's debug
         // type is passed as the base type.
-        return global::Alea.LLVMInterop.LLVMDIBuilderCreateArrayType(diBuilder.LLVM, (ulong)(that.Size * global::Licensing.EmbeddedData.ReadInt32(119111)), (ulong)(that.Alignment * global::Licensing.EmbeddedData.ReadInt32(119115)), elementTy, global::Alea.LLVMInterop.LLVMDIBuilderGetOrCreateArrayEx(diBuilder.LLVM, elements));
+        return global::Alea.LLVMInterop.DIBuilderCreateArrayType.Value.Invoke(diBuilder.LLVM, (ulong)(that.Size * global::Licensing.EmbeddedData.ReadInt32(119111)), (ulong)(that.Alignment * global::Licensing.EmbeddedData.ReadInt32(119115)), elementTy, global::Alea.LLVMInterop.LLVMDIBuilderGetOrCreateArrayEx(diBuilder.LLVM, elements));
       }
 
       /// <summary>
@@ -168,6 +168,17 @@ namespace Alea
       /// part is already set up.
       /// </summary>
       internal int Array2DInitializationStamp;
+
+      public IRArray2DType(global::Alea.Constructs.IRContext irContext, global::Alea.Constructs.IRType elementType, int rows, int cols, global::Alea.MatrixStorageOrder order, global::Alea.Constructs.IRRefTypeHint refTypeHint)
+        : base(irContext, elementType, rows * cols, refTypeHint)
+      {
+        this.elementType = elementType;
+        this.rows = rows;
+        this.cols = cols;
+        this.order = order;
+        this.tryArray2D = global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRArray2DType>.Some(this);
+        this.Array2DInitializationStamp = 1;
+      }
 
       public int Rows
       {

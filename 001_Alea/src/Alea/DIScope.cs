@@ -16,10 +16,17 @@ namespace Alea {
         /// </summary>
         internal HashSet<string> symbols;
 
-        public DIScope(IntPtr diScope, string filepath) {
+        public DIScope(IntPtr diScope, string filepath)
+        {
             this.diScope = diScope;
             this.filepath = filepath;
             this.symbols = new HashSet<string>();
+        }
+
+        /// <summary>Records a name that has a debug entry in this scope.</summary>
+        public void AddSymbol(string name)
+        {
+            symbols.Add(name);
         }
     }
 }

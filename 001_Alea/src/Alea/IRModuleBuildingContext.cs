@@ -47,19 +47,19 @@ namespace Alea
         internal static int SharedCounter;
 
         /// <summary>
-        /// Without cached bitcode the context owns a new LLVM context, module, builder and debug
-        /// info builder; with cached bitcode it is detached from the start and only builds types.
+        /// A context given bitcode is detached: it lays out types but has no LLVM context, module
+        /// or builder behind it, and Bitcode returns what it was given.
         /// </summary>
-        public IRModuleBuildingContext(CompileOptions options, FSharpOption<byte[]> bitcodeCache, FSharpOption<ModuleInfo> moduleInfoCache, bool threadSafe)
+        public IRModuleBuildingContext(CompileOptions options, FSharpOption<byte[]> bitcode, FSharpOption<ModuleInfo> moduleInfo, bool threadSafe)
         {
             this.threadSafe = threadSafe;
-            this.moduleInfoCache = moduleInfoCache;
             this.compileOptions = options;
-            this.bitcodeCache = bitcodeCache;
-            this.irContext = new IRContext(bitcodeCache == null ? FSharpOption<IntPtr>.Some(LLVMInterop.LLVMContextCreate()) : null);
-            this.irModule = new Constructs.IRModule(irContext, options.ModuleNameValue);
-            this.irBuilder = new IRBuilder(irContext);
-            this.diBuilder = new DIBuilder(irModule);
+            this.bitcodeCache = bitcode;
+            this.moduleInfoCache = moduleInfo;
+            this.irContext = new IRContext(bitcode == null ? FSharpOption<IntPtr>.Some(LLVMInterop.ContextCreate.Value.Invoke()) : null);
+            this.irModule = new Constructs.IRModule(this.irContext, options.ModuleName);
+            this.irBuilder = new IRBuilder(this.irContext);
+            this.diBuilder = new DIBuilder(this.irModule);
             this.irTypeCache = new Dictionary<Type, IRType>();
             this.irTypeCacheLock = threadSafe ? FSharpOption<ReaderWriterLockSlim>.Some(new ReaderWriterLockSlim()) : null;
             this.irResources = new Dictionary<string, IRValue>();
@@ -75,6 +75,22 @@ namespace Alea
             this.diFiles = new Dictionary<string, nint>();
             this.userProperties = new Dictionary<string, object>();
             Interlocked.Increment(ref SharedCounter);
+        }
+
+        /// <summary>
+        /// The debug file of a source file, made once per path; the last one made is the file
+        /// that DITypeBuildHelper describes types in.
+        /// </summary>
+        public nint GetOrAddDIFile(string sourceFile)
+        {
+            nint file;
+            if (!diFiles.TryGetValue(sourceFile, out file))
+            {
+                file = LLVMInterop.DIBuilderCreateFile.Value.Invoke(diBuilder.LLVM, Path.GetFileName(sourceFile), Path.GetDirectoryName(sourceFile));
+                diFiles.Add(sourceFile, file);
+                diValidFile = FSharpOption<nint>.Some(file);
+            }
+            return file;
         }
 
         public override void Dispose(bool disposing)
@@ -703,5 +719,72 @@ namespace Alea
             GC.SuppressFinalize(irValue);
         }
 
+    }
+
+    /// <summary>
+    /// Names of the globals and functions of a module: a prefix and a number counted up per
+    /// builder, or the name the schema gives.
+    /// </summary>
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    public sealed class NameBuilder
+    {
+        internal readonly string prefix;
+        internal int counter;
+
+        public NameBuilder(string prefix)
+        {
+            this.prefix = prefix;
+        }
+
+        public string Build(NameSchema schema)
+        {
+            var specified = schema as NameSchema.Specified;
+            if (specified != null)
+                return specified.item;
+            var autoWithName = schema as NameSchema.AutoWithName;
+            var prefix = autoWithName != null ? autoWithName.item : this.prefix;
+            return prefix + "_" + Interlocked.Increment(ref counter);
+        }
+    }
+
+    /// <summary>
+    /// What a module builds one resource (a function or a global) in: the module context and the
+    /// resource's name. The module keeps a stack of them while resources nest.
+    /// </summary>
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    public class IRResourceBuildingContext
+    {
+        internal IRModuleBuildingContext resourceModuleContext;
+        internal string name;
+
+        public IRResourceBuildingContext(IRModuleBuildingContext moduleContext, string name)
+        {
+            this.resourceModuleContext = moduleContext;
+            this.name = name;
+        }
+
+        public IRModuleBuildingContext ModuleContext => this.resourceModuleContext;
+
+        public string Name => this.name;
+    }
+
+    /// <summary>
+    /// A part of a GPU module (a kernel, a function, a global) not yet built: BuildFunction builds
+    /// it in the module building context it is given.
+    /// </summary>
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    public class Template<T>
+    {
+        internal FSharpFunc<IRModuleBuildingContext, T> buildFunction;
+
+        public Template(FSharpFunc<IRModuleBuildingContext, T> buildFunction)
+        {
+            this.buildFunction = buildFunction;
+        }
+
+        public FSharpFunc<IRModuleBuildingContext, T> BuildFunction => this.buildFunction;
     }
 }
