@@ -419,6 +419,15 @@ namespace Alea
     /// </summary>
     public static partial class Intrinsic
     {
+        public enum cudaMemcpyKind
+        {
+            cudaMemcpyHostToHost = 0,
+            cudaMemcpyHostToDevice = 1,
+            cudaMemcpyDeviceToHost = 2,
+            cudaMemcpyDeviceToDevice = 3,
+            cudaMemcpyDefault = 4,
+        }
+
         public enum cudaError
         {
             cudaSuccess = 0,

@@ -261,21 +261,6 @@ namespace Alea
             return IRPointerType.Create(irContext, compileOptions.AddressSizeValue, Builders.IRTypeBuilder.Instance.Build(this, typeof(byte)), new TypeQualifier(false, false), null, null);
         }
 
-        /// <summary>
-        /// One debug-info file per source file; the last one made is kept as the valid file.
-        /// </summary>
-        public nint GetOrAddDIFile(string sourceFile)
-        {
-            nint file;
-            if (!diFiles.TryGetValue(sourceFile, out file))
-            {
-                file = LLVMInterop.LLVMDIBuilderCreateFile(diBuilder.LLVM, Path.GetFileName(sourceFile), Path.GetDirectoryName(sourceFile));
-                diFiles.Add(sourceFile, file);
-                diValidFile = FSharpOption<nint>.Some(file);
-            }
-            return file;
-        }
-
         public void SetLibDeviceFlag()
         {
             var pthis = this;

@@ -325,6 +325,19 @@ namespace Alea
         internal int minimalArch;
         internal string functionName;
 
+        internal LibDeviceFunctionAttribute()
+        {
+        }
+
+        /// <summary>
+        /// A device runtime entry point, by name, from the given architecture on.
+        /// </summary>
+        internal LibDeviceFunctionAttribute(string functionName, int minimalArch)
+        {
+            this.functionName = functionName;
+            this.minimalArch = minimalArch;
+        }
+
         /// <summary>
         /// A stored minimum below the embedded floor is replaced by an embedded value, so a zero or
         /// unset field never yields a minimum that is too low.

@@ -59,7 +59,8 @@ namespace Alea
 
                 // The stored metadata node is read back by BuildTextureFetch and passed as the
                 // first argument of the handle call.
-                ctx.IRResources[GlobalResourceKey.NewByName(name)] = GlobalResource.Create(lvar, node);
+                lvar.SetBagItem("nvvm.annotations", node);
+                ctx.IRResources[name] = lvar;
             }
 
             var poppedSourceLocation = ctx.PopSourceLocation();
@@ -195,16 +196,15 @@ namespace Alea
         /// </summary>
         internal IRValue BuildTextureFetch(IRModuleBuildingContext ctx)
         {
-            var valueGlobal = ctx.IRResources[GlobalResourceKey.NewByName(name)];
-            var irvalue = valueGlobal.pointer;
-            var vl = valueGlobal.metadataOpt.Value;
+            var irvalue = ctx.IRResources[name];
+            var vl = (IntPtr)irvalue.GetBagItem("nvvm.annotations");
 
             // The declaration is cached in IRResources under its name, so each module declares it
             // once and later fetches reuse it.
-            var key = GlobalResourceKey.NewByName("surf2Dread$v1");
+            var key = "surf2Dread$v1";
             IRValue funcUnit0;
             if(ctx.IRResources.ContainsKey(key))            
-                funcUnit0 = ctx.IRResources[key].pointer;
+                funcUnit0 = ctx.IRResources[key];
             else{
                 var extType = IRTypeBuilder.Instance.Build(ctx, typeof(UInt64)).LLVM;
                 // The first parameter type is taken from the metadata node, so the call carries
@@ -218,7 +218,7 @@ namespace Alea
                 // value is used for calls, so this type is a placeholder for the resource table.
                 var utypePtr = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.PreferredCodePtrAddressSpace, utype, new TypeQualifier(true, true), Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);             
                 var funcT = new IRValue(func, utypePtr);
-                ctx.IRResources.Add(key, new GlobalResource(funcT, null, null));
+                ctx.IRResources.Add(key, funcT);
                 funcUnit0 = funcT;
             }
 
@@ -251,13 +251,13 @@ namespace Alea
             // separate declarations, e.g. a 32-bit index gives "surf1Dread$v1$i32".
             var indexSuffix = (indexType.TryInteger != null && indexType.Integer.Bits == 32) ? "i32" : String.Format("{0}", indexType);
             var funcName = String.Format("{0}${1}", sfunc_t, indexSuffix);
-            var key = GlobalResourceKey.NewByName(funcName);
+            var key = funcName;
             IRValue funcUnit0;
             // The cache key is the full name with the index suffix, so a name only ever maps to
             // one signature; reusing a name with another return type would call the cached
             // declaration with the wrong type.
             if (ctx.IRResources.ContainsKey(key))            
-                funcUnit0 = ctx.IRResources[key].pointer;
+                funcUnit0 = ctx.IRResources[key];
             else{
                 var extType = retv.LLVM;
                 var arglist = new [] { rv.Type.LLVM, index.Type.LLVM };
@@ -267,7 +267,7 @@ namespace Alea
                 var utype = IRTypeBuilder.Instance.Build(ctx, typeof(Microsoft.FSharp.Core.Unit));
                 var utypePtr = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.PreferredCodePtrAddressSpace, utype, new TypeQualifier(true, true), Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);             
                 var funcT = new IRValue(func, utypePtr);
-                ctx.IRResources.Add(key, new GlobalResource(funcT, null, null));
+                ctx.IRResources.Add(key, funcT);
                 funcUnit0 = funcT;
             }
 

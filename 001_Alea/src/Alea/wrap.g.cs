@@ -12,6 +12,14 @@ namespace Alea
     [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Module)]
     public static class NVVMInterop
     {
+        /// <summary>
+        /// Raises NVVMException when an NVVM call returns anything but NVVM_SUCCESS.
+        /// </summary>
+        public static void nvvmSafeCall(__nvvmResult__ result)
+        {
+            if (result != __nvvmResult__.NVVM_SUCCESS) throw new NVVMException(result);
+        }
+
         [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
         public static Lazy<Func<NVVMInterop.__nvvmResult__, System.IntPtr>> ResultMessage
         {
