@@ -35,6 +35,15 @@ namespace Alea
                 ? new IRStructType(context.IRContext, structParam, null)
                 : new IRStructType(context.IRContext, structParam, FSharpOption<IRRefTypeHint>.Some(new IRRefTypeHint(new TypeQualifier(false, false), AddressSpace.Generic))));
         }
+
+        /// <summary>
+        /// None: a new object of the type is built by the default path, which runs its
+        /// constructor on the laid-out struct.
+        /// </summary>
+        FSharpOption<IRValue> Builders.ICustomNewObjectBuilder.Build(IRModuleBuildingContext context, IRType irType, ConstructorInfo ctor, FSharpList<IRValue> args)
+        {
+            return null;
+        }
     }
 
     [Serializable]
