@@ -209,7 +209,7 @@ namespace Alea
                 var extType = IRTypeBuilder.Instance.Build(ctx, typeof(UInt64)).LLVM;
                 // The first parameter type is taken from the metadata node, so the call carries
                 // the annotation itself, not the value stored in the global.
-                var arglist = new [] { LLVMInterop.TypeOf.Value(vl), irvalue.Type.LLVM };
+                var arglist = new IntPtr[] { LLVMInterop.TypeOf.Value(vl), irvalue.Type.LLVM };
                 var funcType = LLVMInterop.LLVMFunctionTypeEx(extType, arglist, 0);
                 var module = ctx.IRModule.LLVM;
                 var func = LLVMInterop.AddFunction.Value(module, "surf2Dread$v1", funcType);

@@ -28,7 +28,7 @@ namespace Alea.FSharp
             // used.
             return new KernelDef<T>(Compilation.gpumodule.Delay(
                 FuncConvert.ToFSharpFunc<Unit, Template<Entry<FSharpFunc<LaunchParam, T>>>>(_ =>
-                    Alea.Compiler.DefineKernel(kernel).Bind(
+                    Compilation.gpumodule.Bind(Alea.Compiler.DefineKernel(kernel),
                         FuncConvert.ToFSharpFunc<KernelSymbol<T>, Template<Entry<FSharpFunc<LaunchParam, T>>>>(gpuKernel =>
                             Compilation.gpumodule.Return(new Entry<FSharpFunc<LaunchParam, T>>(
                                 FuncConvert.ToFSharpFunc<Program, FSharpFunc<LaunchParam, T>>(program =>
