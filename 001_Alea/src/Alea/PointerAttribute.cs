@@ -110,4 +110,21 @@ namespace Alea
             return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(constructor.Invoke(new object[] { handle })));
         }
     }
+
+    /// <summary>
+    /// Compiles the subtraction of two pointers: their distance in bytes, as a long.
+    /// </summary>
+    [Serializable]
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
+    internal class PointerDiffAttribute : Attribute, Builders.ICustomCallBuilder
+    {
+        FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> instance, MethodInfo method, FSharpList<Constructs.IRValue> args)
+        {
+            if (instance != null || args.Length != 2) return FSharpOption<Constructs.IRValue>.None;
+            Constructs.IRType longType = Builders.IRTypeBuilder.Instance.Build(context, typeof(long));
+            Constructs.IRValue lhs = Builders.IRCommonInstructionBuilder.Instance.BuildPtrToInt(context, args.Head, longType);
+            Constructs.IRValue rhs = Builders.IRCommonInstructionBuilder.Instance.BuildPtrToInt(context, args.Tail.Head, longType);
+            return FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(LLVMInterop.BuildSub.Value.Invoke(context.IRBuilder.LLVM, lhs.LLVM, rhs.LLVM, ""), longType));
+        }
+    }
 }
