@@ -253,6 +253,14 @@ namespace Alea
             return ret;
         }
 
+        /// <summary>
+        /// An opaque pointer is a pointer to bytes in the IR; the name says what it stands for.
+        /// </summary>
+        public IRType GetOrCreateOpaqueTypePointer(string name)
+        {
+            return IRPointerType.Create(irContext, compileOptions.AddressSizeValue, Builders.IRTypeBuilder.Instance.Build(this, typeof(byte)), new TypeQualifier(false, false), null, null);
+        }
+
         public void SetLibDeviceFlag()
         {
             var pthis = this;
