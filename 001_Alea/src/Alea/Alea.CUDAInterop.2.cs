@@ -583,11 +583,7 @@ namespace Alea
             /// </summary>
             public IntPtr __srcXInBytes;
             public IntPtr __srcY;
-            /// <summary>
-            /// This field has no double-underscore prefix, unlike its neighbours. Renaming it
-            /// changes any code that refers to it by name, but not the layout.
-            /// </summary>
-            public IntPtr SrcZ;
+            public IntPtr __srcZ;
             public IntPtr __srcLOD;
             /// <summary>
             /// The memory-type enum sits between IntPtr fields. Its size and the padding after it

@@ -16,6 +16,15 @@ namespace Alea
                 // comparison result.
                 return CompareTo((CUDAInterop.CUipcMemHandle_st)obj);
             }
+
+            /// <summary>
+            /// Typed entry point; orders handles as the structural CompareTo does, with F#'s
+            /// generic comparer.
+            /// </summary>
+            public int CompareTo(CUDAInterop.CUipcMemHandle_st obj)
+            {
+                return CompareTo(obj, Microsoft.FSharp.Core.LanguagePrimitives.GenericComparer);
+            }
         }
     }
 }

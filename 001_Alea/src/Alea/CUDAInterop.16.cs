@@ -23,8 +23,8 @@ namespace Alea
                 if (IsDecided(result, 136975, 136979)) return result;
                 result = CompareNative(__srcY, other.__srcY, 136983);
                 if (IsDecided(result, 136987, 136991)) return result;
-                // SrcZ is read through its property while every other field is read directly.
-                result = CompareNative(SrcZ, other.SrcZ, 136995);
+                // srcZ is read through its property while every other field is read directly.
+                result = CompareNative(srcZ, other.srcZ, 136995);
                 if (IsDecided(result, 136999, 137003)) return result;
                 result = CompareNative(__srcLOD, other.__srcLOD, 137007);
                 if (IsDecided(result, 137011, 137015)) return result;

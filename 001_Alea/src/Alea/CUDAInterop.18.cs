@@ -19,8 +19,8 @@ namespace Alea
                 // comparison reads fields from it.
                 var obj2 = obj;
                 {
-                    var num = __srcXInBytes;
-                    var num2 = obj2.__srcXInBytes;
+                    nint num = __srcXInBytes;
+                    nint num2 = obj2.__srcXInBytes;
                     // Each block compares with < and > and yields exactly -1, 0 or 1 rather than
                     // subtracting, because a difference of two large values could overflow and
                     // flip its sign. For example, 5 against 9 gives -1 and 9 against 5 gives 1.
@@ -33,8 +33,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __srcY;
-                    var num2 = obj2.__srcY;
+                    nint num = __srcY;
+                    nint num2 = obj2.__srcY;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -42,8 +42,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __srcZ;
-                    var num2 = obj2.__srcZ;
+                    nint num = __srcZ;
+                    nint num2 = obj2.__srcZ;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -51,8 +51,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __srcLOD;
-                    var num2 = obj2.__srcLOD;
+                    nint num = __srcLOD;
+                    nint num2 = obj2.__srcLOD;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -74,8 +74,8 @@ namespace Alea
                     // The host, device, array and context fields are compared by their raw values,
                     // so the order reflects their numeric representation, not anything about the
                     // memory they refer to.
-                    var num = __srcHost;
-                    var num2 = obj2.__srcHost;
+                    nint num = __srcHost;
+                    nint num2 = obj2.__srcHost;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -83,8 +83,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __srcDevice;
-                    var num2 = obj2.__srcDevice;
+                    nint num = __srcDevice;
+                    nint num2 = obj2.__srcDevice;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -92,8 +92,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __srcArray;
-                    var num2 = obj2.__srcArray;
+                    nint num = __srcArray;
+                    nint num2 = obj2.__srcArray;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -101,8 +101,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __srcContext;
-                    var num2 = obj2.__srcContext;
+                    nint num = __srcContext;
+                    nint num2 = obj2.__srcContext;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -110,8 +110,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __srcPitch;
-                    var num2 = obj2.__srcPitch;
+                    nint num = __srcPitch;
+                    nint num2 = obj2.__srcPitch;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -119,8 +119,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __srcHeight;
-                    var num2 = obj2.__srcHeight;
+                    nint num = __srcHeight;
+                    nint num2 = obj2.__srcHeight;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -130,8 +130,8 @@ namespace Alea
                 {
                     // Reached only when every source field is equal; the destination fields then
                     // break the tie in the same sequence as the source fields.
-                    var num = __dstXInBytes;
-                    var num2 = obj2.__dstXInBytes;
+                    nint num = __dstXInBytes;
+                    nint num2 = obj2.__dstXInBytes;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -139,8 +139,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __dstY;
-                    var num2 = obj2.__dstY;
+                    nint num = __dstY;
+                    nint num2 = obj2.__dstY;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -148,8 +148,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __dstZ;
-                    var num2 = obj2.__dstZ;
+                    nint num = __dstZ;
+                    nint num2 = obj2.__dstZ;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -157,8 +157,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __dstLOD;
-                    var num2 = obj2.__dstLOD;
+                    nint num = __dstLOD;
+                    nint num2 = obj2.__dstLOD;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -175,8 +175,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __dstHost;
-                    var num2 = obj2.__dstHost;
+                    nint num = __dstHost;
+                    nint num2 = obj2.__dstHost;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -184,8 +184,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __dstDevice;
-                    var num2 = obj2.__dstDevice;
+                    nint num = __dstDevice;
+                    nint num2 = obj2.__dstDevice;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -193,8 +193,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __dstArray;
-                    var num2 = obj2.__dstArray;
+                    nint num = __dstArray;
+                    nint num2 = obj2.__dstArray;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -202,8 +202,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __dstContext;
-                    var num2 = obj2.__dstContext;
+                    nint num = __dstContext;
+                    nint num2 = obj2.__dstContext;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -211,8 +211,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __dstPitch;
-                    var num2 = obj2.__dstPitch;
+                    nint num = __dstPitch;
+                    nint num2 = obj2.__dstPitch;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -220,8 +220,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __dstHeight;
-                    var num2 = obj2.__dstHeight;
+                    nint num = __dstHeight;
+                    nint num2 = obj2.__dstHeight;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -231,8 +231,8 @@ namespace Alea
                 {
                     // The extent of the copy is compared last, so two records that differ only in
                     // size sort by width first, then height, then depth.
-                    var num = __WidthInBytes;
-                    var num2 = obj2.__WidthInBytes;
+                    nint num = __WidthInBytes;
+                    nint num2 = obj2.__WidthInBytes;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -240,8 +240,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __Height;
-                    var num2 = obj2.__Height;
+                    nint num = __Height;
+                    nint num2 = obj2.__Height;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     if (r < 0)
                         return r;
@@ -249,8 +249,8 @@ namespace Alea
                         return r;
                 }
                 {
-                    var num = __Depth;
-                    var num2 = obj2.__Depth;
+                    nint num = __Depth;
+                    nint num2 = obj2.__Depth;
                     var r = num < num2 ? -1 : num > num2 ? 1 : 0;
                     // Depth is the final field, so its result is returned as is; zero here means
                     // every field matched and the records compare equal.

@@ -12,7 +12,7 @@ namespace Alea
         {
             get
             {
-                return CudaDriverBindings.CudaCallWithSizeAndFlagsLazy;
+                return CudaDriverBindings.NintUintNintIntBindingSecondLazy;
             }
         }
 
@@ -21,7 +21,7 @@ namespace Alea
         {
             get
             {
-                return CudaDriverBindings.CudaCallWithHandleLazy;
+                return CudaDriverBindings.NintBindingThirdLazy;
             }
         }
 
@@ -30,7 +30,7 @@ namespace Alea
         {
             get
             {
-                return CudaDriverBindings.CudaCallWithCopyArgsLazy;
+                return CudaDriverBindings.NintNintIntNintUintBindingLazy;
             }
         }
 
@@ -39,7 +39,7 @@ namespace Alea
         {
             get
             {
-                return CudaDriverBindings.CudaCallWithFiveHandlesLazy;
+                return CudaDriverBindings.NintNintNintNintNintIntBindingLazy;
             }
         }
 
@@ -48,7 +48,7 @@ namespace Alea
         {
             get
             {
-                return CudaDriverBindings.CudaCallWithFiveHandlesAndFlagsLazy;
+                return CudaDriverBindings.NintNintNintNintNintIntUintBindingLazy;
             }
         }
 

@@ -19,6 +19,18 @@ namespace Alea
                 return GetHashCode(Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
             }
 
+            /// <summary>
+            /// Folds __reserved and Byte1 to Byte63, the fields that Equals compares, so equal
+            /// handles hash equal.
+            /// </summary>
+            public int GetHashCode(System.Collections.IEqualityComparer comp)
+            {
+                int hash = 0;
+                foreach (sbyte value in new sbyte[] { __reserved, Byte1, Byte2, Byte3, Byte4, Byte5, Byte6, Byte7, Byte8, Byte9, Byte10, Byte11, Byte12, Byte13, Byte14, Byte15, Byte16, Byte17, Byte18, Byte19, Byte20, Byte21, Byte22, Byte23, Byte24, Byte25, Byte26, Byte27, Byte28, Byte29, Byte30, Byte31, Byte32, Byte33, Byte34, Byte35, Byte36, Byte37, Byte38, Byte39, Byte40, Byte41, Byte42, Byte43, Byte44, Byte45, Byte46, Byte47, Byte48, Byte49, Byte50, Byte51, Byte52, Byte53, Byte54, Byte55, Byte56, Byte57, Byte58, Byte59, Byte60, Byte61, Byte62, Byte63 })
+                    hash = hash * 31 + value;
+                return hash;
+            }
+
             /// <summary>Equals.</summary>
             /// <param name="obj">Object.</param>
             /// <param name="comp">Comparer.</param>

@@ -307,11 +307,11 @@ namespace Alea
             OperatingSystem os = PlatformUtil.Instance.operatingSystem;
             if (architecture.IsX86)
             {
-                if (bitness.IsAddressSize64)
+                if (bitness.IsAddress64)
                 {
                     if (os.IsLinux)
                         return readAssemblyFile(Licensing.StringPool.ReadString(1868));
-                    if (os.IsDarwin)
+                    if (os.IsMacOSX)
                         return readAssemblyFile(Licensing.StringPool.ReadString(1945));
                     // A 64-bit process that is neither Linux nor Darwin takes this branch.
                     return readAssemblyFile(Licensing.StringPool.ReadString(1789));
@@ -351,7 +351,7 @@ namespace Alea
                     return Path.Combine(path, PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Licensing.InteropInitializer.PassThroughStringK(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>(Licensing.StringPool.ReadString(2230))).Invoke(name));
                 return Path.Combine(path, name);
             }
-            if (os.IsDarwin)
+            if (os.IsMacOSX)
             {
                 if (string.Equals(version, ""))
                     return Path.Combine(path, PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Licensing.InteropInitializer.PassThroughStringJ(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>(Licensing.StringPool.ReadString(2219))).Invoke(name));

@@ -25,6 +25,19 @@ internal static partial class BlasClosures
 			this.alpha = alpha;
 			this.beta = beta;
 		}
+
+		/// <summary>
+		/// The library reads the scalars from host memory here, so the pointer mode is set to match
+		/// just before the call.
+		/// </summary>
+		public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+		{
+		    float alphaValue = this.alpha.contents;
+		    float betaValue = this.beta.contents;
+		    this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+		    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSspmv(this.@this.handle, this.uplo, this.n, &alphaValue, (float*)this._AP.handle, (float*)this.x.handle, this.incx, &betaValue, (float*)this.y.handle, this.incy));
+		    return null;
+		}
 	}
 
 	/// <summary>
@@ -121,6 +134,19 @@ internal static partial class BlasClosures
 			this.incy = incy;
 			this.alpha = alpha;
 			this.beta = beta;
+		}
+
+		/// <summary>
+		/// The library reads the scalars from host memory here, so the pointer mode is set to match
+		/// just before the call.
+		/// </summary>
+		public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+		{
+		    double alphaValue = this.alpha.contents;
+		    double betaValue = this.beta.contents;
+		    this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+		    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDspmv(this.@this.handle, this.uplo, this.n, &alphaValue, (double*)this._AP.handle, (double*)this.x.handle, this.incx, &betaValue, (double*)this.y.handle, this.incy));
+		    return null;
 		}
 	}
 
@@ -429,6 +455,18 @@ internal static partial class BlasClosures
 			this.lda = lda;
 			this.alpha = alpha;
 		}
+
+		/// <summary>
+		/// The library reads the scalars from host memory here, so the pointer mode is set to match
+		/// just before the call.
+		/// </summary>
+		public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+		{
+		    float alphaValue = this.alpha.contents;
+		    this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+		    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSger(this.@this.handle, this.m, this.n, &alphaValue, (float*)this.x.handle, this.incx, (float*)this.y.handle, this.incy, (float*)this._A.handle, this.lda));
+		    return null;
+		}
 	}
 
 	[Serializable]
@@ -516,6 +554,18 @@ internal static partial class BlasClosures
 			this._A = a;
 			this.lda = lda;
 			this.alpha = alpha;
+		}
+
+		/// <summary>
+		/// The library reads the scalars from host memory here, so the pointer mode is set to match
+		/// just before the call.
+		/// </summary>
+		public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+		{
+		    double alphaValue = this.alpha.contents;
+		    this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+		    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDger(this.@this.handle, this.m, this.n, &alphaValue, (double*)this.x.handle, this.incx, (double*)this.y.handle, this.incy, (double*)this._A.handle, this.lda));
+		    return null;
 		}
 	}
 

@@ -145,6 +145,18 @@ namespace Licensing
             /// </summary>
             public Microsoft.FSharp.Core.FSharpRef<float> alpha;
             internal CherHostScalarClosure(global::Alea.cuBLAS.Blas blas,global::Alea.cuBLAS.FillMode uplo,int n,global::Alea.deviceptr<global::Alea.float2> x,int incx,global::Alea.deviceptr<global::Alea.float2> matrix,int lda,Microsoft.FSharp.Core.FSharpRef<float> alpha) { this.@this = blas; this.uplo = uplo; this.n = n; this.x = x; this.incx = incx; this.Matrix = matrix; this.lda = lda; this.alpha = alpha; }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasCher(this.@this.handle, this.uplo, this.n, &alphaValue, (global::Alea.float2*)this.x.handle, this.incx, (global::Alea.float2*)this.Matrix.handle, this.lda));
+                return null;
+            }
         }
         
         /// <summary>
@@ -186,6 +198,18 @@ namespace Licensing
             /// </summary>
             public Microsoft.FSharp.Core.FSharpRef<double> alpha;
             internal ZherHostScalarClosure(global::Alea.cuBLAS.Blas blas,global::Alea.cuBLAS.FillMode uplo,int n,global::Alea.deviceptr<global::Alea.double2> x,int incx,global::Alea.deviceptr<global::Alea.double2> matrix,int lda,Microsoft.FSharp.Core.FSharpRef<double> alpha) { this.@this = blas; this.uplo = uplo; this.n = n; this.x = x; this.incx = incx; this.Matrix = matrix; this.lda = lda; this.alpha = alpha; }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZher(this.@this.handle, this.uplo, this.n, &alphaValue, (global::Alea.double2*)this.x.handle, this.incx, (global::Alea.double2*)this.Matrix.handle, this.lda));
+                return null;
+            }
         }
         
         /// <summary>
@@ -232,6 +256,18 @@ namespace Licensing
             /// </summary>
             public Microsoft.FSharp.Core.FSharpRef<float> alpha;
             internal SsprHostScalarClosure(global::Alea.cuBLAS.Blas blas,global::Alea.cuBLAS.FillMode uplo,int n,global::Alea.deviceptr<float> x,int incx,global::Alea.deviceptr<float> packedMatrix,Microsoft.FSharp.Core.FSharpRef<float> alpha) { this.@this = blas; this.uplo = uplo; this.n = n; this.x = x; this.incx = incx; this.PackedMatrix = packedMatrix; this.alpha = alpha; }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSspr(this.@this.handle, this.uplo, this.n, &alphaValue, (float*)this.x.handle, this.incx, (float*)this.PackedMatrix.handle));
+                return null;
+            }
         }
         
         [global::System.Serializable]
@@ -264,6 +300,18 @@ namespace Licensing
             public global::Alea.deviceptr<double> PackedMatrix;
             public Microsoft.FSharp.Core.FSharpRef<double> alpha;
             internal DsprHostScalarClosure(global::Alea.cuBLAS.Blas blas,global::Alea.cuBLAS.FillMode uplo,int n,global::Alea.deviceptr<double> x,int incx,global::Alea.deviceptr<double> packedMatrix,Microsoft.FSharp.Core.FSharpRef<double> alpha) { this.@this = blas; this.uplo = uplo; this.n = n; this.x = x; this.incx = incx; this.PackedMatrix = packedMatrix; this.alpha = alpha; }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDspr(this.@this.handle, this.uplo, this.n, &alphaValue, (double*)this.x.handle, this.incx, (double*)this.PackedMatrix.handle));
+                return null;
+            }
         }
         
         /// <summary>
@@ -302,6 +350,18 @@ namespace Licensing
             public global::Alea.deviceptr<global::Alea.float2> PackedMatrix;
             public Microsoft.FSharp.Core.FSharpRef<float> alpha;
             internal ChprHostScalarClosure(global::Alea.cuBLAS.Blas blas,global::Alea.cuBLAS.FillMode uplo,int n,global::Alea.deviceptr<global::Alea.float2> x,int incx,global::Alea.deviceptr<global::Alea.float2> packedMatrix,Microsoft.FSharp.Core.FSharpRef<float> alpha) { this.@this = blas; this.uplo = uplo; this.n = n; this.x = x; this.incx = incx; this.PackedMatrix = packedMatrix; this.alpha = alpha; }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasChpr(this.@this.handle, this.uplo, this.n, &alphaValue, (global::Alea.float2*)this.x.handle, this.incx, (global::Alea.float2*)this.PackedMatrix.handle));
+                return null;
+            }
         }
         
         /// <summary>
@@ -338,6 +398,18 @@ namespace Licensing
             public global::Alea.deviceptr<global::Alea.double2> PackedMatrix;
             public Microsoft.FSharp.Core.FSharpRef<double> alpha;
             internal ZhprHostScalarClosure(global::Alea.cuBLAS.Blas blas,global::Alea.cuBLAS.FillMode uplo,int n,global::Alea.deviceptr<global::Alea.double2> x,int incx,global::Alea.deviceptr<global::Alea.double2> packedMatrix,Microsoft.FSharp.Core.FSharpRef<double> alpha) { this.@this = blas; this.uplo = uplo; this.n = n; this.x = x; this.incx = incx; this.PackedMatrix = packedMatrix; this.alpha = alpha; }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZhpr(this.@this.handle, this.uplo, this.n, &alphaValue, (global::Alea.double2*)this.x.handle, this.incx, (global::Alea.double2*)this.PackedMatrix.handle));
+                return null;
+            }
         }
 
         [global::System.Serializable]

@@ -152,6 +152,18 @@ namespace Licensing {
                 this.PackedA = packedA;
                 this.alpha = alpha;
             }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSspr2(this.@this.handle, this.uplo, this.n, &alphaValue, (float*)this.x.handle, this.incx, (float*)this.y.handle, this.incy, (float*)this.PackedA.handle));
+                return null;
+            }
         }
         
         /// <summary>
@@ -242,6 +254,18 @@ namespace Licensing {
                 this.incy = incy;
                 this.PackedA = packedA;
                 this.alpha = alpha;
+            }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDspr2(this.@this.handle, this.uplo, this.n, &alphaValue, (double*)this.x.handle, this.incx, (double*)this.y.handle, this.incy, (double*)this.PackedA.handle));
+                return null;
             }
         }
         
@@ -583,6 +607,19 @@ namespace Licensing {
                 this.ldc = ldc;
                 this.alpha = alpha;
                 this.beta = beta;
+            }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                float betaValue = this.beta.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSgemm(this.@this.handle, this.transa, this.transb, this.m, this.n, this.k, &alphaValue, (float*)this.MatrixA.handle, this.lda, (float*)this.MatrixB.handle, this.ldb, &betaValue, (float*)this.MatrixC.handle, this.ldc));
+                return null;
             }
         }
         

@@ -63,6 +63,19 @@ namespace Licensing
         this.alpha = alpha;
         this.beta = beta;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double alphaValue = this.alpha.contents;
+            double betaValue = this.beta.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDgemm(this.@this.handle, this.transa, this.transb, this.Rows, this.Cols, this.Depth, &alphaValue, (double*)this.MatrixA.handle, this.LeadA, (double*)this.MatrixB.handle, this.LeadB, &betaValue, (double*)this.MatrixC.handle, this.LeadC));
+            return null;
+        }
     }
     
     /// <summary>
@@ -375,6 +388,19 @@ namespace Licensing
         this.alpha = alpha;
         this.beta = beta;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            global::Alea.ushort1 alphaValue = this.alpha.contents;
+            global::Alea.ushort1 betaValue = this.beta.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasHgemm(this.@this.handle, this.transa, this.transb, this.Rows, this.Cols, this.Depth, &alphaValue, (global::Alea.ushort1*)this.MatrixA.handle, this.LeadA, (global::Alea.ushort1*)this.MatrixB.handle, this.LeadB, &betaValue, (global::Alea.ushort1*)this.MatrixC.handle, this.LeadC));
+            return null;
+        }
     }
     
     /// <summary>
@@ -456,6 +482,19 @@ namespace Licensing
         this.alpha = alpha;
         this.beta = beta;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float alphaValue = this.alpha.contents;
+            float betaValue = this.beta.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSsyrk(this.@this.handle, this.uplo, this.trans, this.Order, this.Depth, &alphaValue, (float*)this.MatrixA.handle, this.LeadA, &betaValue, (float*)this.MatrixC.handle, this.LeadC));
+            return null;
+        }
     }
   }
 }

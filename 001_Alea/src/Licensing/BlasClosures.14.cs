@@ -92,6 +92,19 @@ namespace Licensing
         alpha = alphaArg;
         beta = betaArg;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double alphaValue = this.alpha.contents;
+            double betaValue = this.beta.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDsyrk(this.@this.handle, this.uplo, this.trans, this.n, this.k, &alphaValue, (double*)this.matrixA.handle, this.lda, &betaValue, (double*)this.matrixC.handle, this.ldc));
+            return null;
+        }
     }
 
     /// <summary>
@@ -364,6 +377,19 @@ namespace Licensing
         alpha = alphaArg;
         beta = betaArg;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float alphaValue = this.alpha.contents;
+            float betaValue = this.beta.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasCherk(this.@this.handle, this.uplo, this.trans, this.n, this.k, &alphaValue, (global::Alea.float2*)this.matrixA.handle, this.lda, &betaValue, (global::Alea.float2*)this.matrixC.handle, this.ldc));
+            return null;
+        }
     }
 
     /// <summary>
@@ -439,6 +465,19 @@ namespace Licensing
         alpha = alphaArg;
         beta = betaArg;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double alphaValue = this.alpha.contents;
+            double betaValue = this.beta.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZherk(this.@this.handle, this.uplo, this.trans, this.n, this.k, &alphaValue, (global::Alea.double2*)this.matrixA.handle, this.lda, &betaValue, (global::Alea.double2*)this.matrixC.handle, this.ldc));
+            return null;
+        }
     }
 
     [global::System.SerializableAttribute()]

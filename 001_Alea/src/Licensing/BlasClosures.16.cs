@@ -278,6 +278,18 @@ namespace Licensing
         this.LeadingDimB = leadingDimB;
         this.alpha = alpha;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float alphaValue = this.alpha.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasStrsm(this.@this.handle, this.side, this.uplo, this.trans, this.diag, this.Rows, this.Columns, &alphaValue, (float*)this.MatrixA.handle, this.LeadingDimA, (float*)this.MatrixB.handle, this.LeadingDimB));
+            return null;
+        }
     }
 
     /// <summary>
@@ -357,6 +369,18 @@ namespace Licensing
         this.LeadingDimB = leadingDimB;
         this.alpha = alpha;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double alphaValue = this.alpha.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDtrsm(this.@this.handle, this.side, this.uplo, this.trans, this.diag, this.Rows, this.Columns, &alphaValue, (double*)this.MatrixA.handle, this.LeadingDimA, (double*)this.MatrixB.handle, this.LeadingDimB));
+            return null;
+        }
     }
 
     /// <summary>

@@ -194,6 +194,18 @@ namespace Licensing
                 this.LeadingDimC = leadingDimC;
                 this.alpha = alpha;
             }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasStrmm(this.@this.handle, this.side, this.uplo, this.trans, this.diag, this.Rows, this.Columns, &alphaValue, (float*)this.MatrixA.handle, this.LeadingDimA, (float*)this.MatrixB.handle, this.LeadingDimB, (float*)this.MatrixC.handle, this.LeadingDimC));
+                return null;
+            }
         }
 
         /// <summary>
@@ -285,6 +297,18 @@ namespace Licensing
                 this.MatrixC = matrixC;
                 this.LeadingDimC = leadingDimC;
                 this.alpha = alpha;
+            }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDtrmm(this.@this.handle, this.side, this.uplo, this.trans, this.diag, this.Rows, this.Columns, &alphaValue, (double*)this.MatrixA.handle, this.LeadingDimA, (double*)this.MatrixB.handle, this.LeadingDimB, (double*)this.MatrixC.handle, this.LeadingDimC));
+                return null;
             }
         }
 

@@ -276,6 +276,18 @@ namespace Licensing
                 this.incx = incx;
                 this.alpha = alpha;
             }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSscal(this.@this.handle, this.n, &alphaValue, (float*)this.x.handle, this.incx));
+                return null;
+            }
         }
 
         /// <summary>
@@ -323,6 +335,18 @@ namespace Licensing
                 this.x = x;
                 this.incx = incx;
                 this.alpha = alpha;
+            }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDscal(this.@this.handle, this.n, &alphaValue, (double*)this.x.handle, this.incx));
+                return null;
             }
         }
 
@@ -442,6 +466,18 @@ namespace Licensing
                 this.x = x;
                 this.incx = incx;
                 this.alpha = alpha;
+            }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasCsscal(this.@this.handle, this.n, &alphaValue, (global::Alea.float2*)this.x.handle, this.incx));
+                return null;
             }
         }
 

@@ -54,6 +54,18 @@ namespace Licensing
                 this.incx = incx;
                 this.alpha = alpha;
             }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZdscal(this.@this.handle, this.n, &alphaValue, (global::Alea.double2*)this.x.handle, this.incx));
+                return null;
+            }
         }
 
         /// <summary>
@@ -116,6 +128,18 @@ namespace Licensing
                 this.incy = incy;
                 this.alpha = alpha;
             }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSaxpy(this.@this.handle, this.n, &alphaValue, (float*)this.x.handle, this.incx, (float*)this.y.handle, this.incy));
+                return null;
+            }
         }
 
         [Serializable]
@@ -169,6 +193,18 @@ namespace Licensing
                 this.y = y;
                 this.incy = incy;
                 this.alpha = alpha;
+            }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDaxpy(this.@this.handle, this.n, &alphaValue, (double*)this.x.handle, this.incx, (double*)this.y.handle, this.incy));
+                return null;
             }
         }
 

@@ -57,6 +57,20 @@ namespace Licensing
         this.incx=incx;
         this.Result=result;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double resultValue = this.Result.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDzasum(this.@this.handle, this.n, (global::Alea.double2*)this.x.handle, this.incx, &resultValue));
+            this.Result.contents = resultValue;
+            return null;
+        }
     }
     /// <summary>
     /// Deferred single-precision rotation. Every field is only read when Invoke runs.
@@ -123,6 +137,19 @@ namespace Licensing
         this.c=c;
         this.s=s;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float cValue = this.c.contents;
+            float sValue = this.s.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSrot(this.@this.handle, this.n, (float*)this.x.handle, this.incx, (float*)this.y.handle, this.incy, &cValue, &sValue));
+            return null;
+        }
     }
     /// <summary>
     /// Double-precision counterpart of SrotInvocation, with the same in-place update of x and y.
@@ -180,6 +207,19 @@ namespace Licensing
         this.c=c;
         this.s=s;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double cValue = this.c.contents;
+            double sValue = this.s.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDrot(this.@this.handle, this.n, (double*)this.x.handle, this.incx, (double*)this.y.handle, this.incy, &cValue, &sValue));
+            return null;
+        }
     }
     /// <summary>
     /// Complex single-precision rotation. c is real and s is complex, which is why their pointer
@@ -240,6 +280,19 @@ namespace Licensing
         this.c=c;
         this.s=s;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float cValue = this.c.contents;
+            global::Alea.float2 sValue = this.s.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasCrot(this.@this.handle, this.n, (global::Alea.float2*)this.x.handle, this.incx, (global::Alea.float2*)this.y.handle, this.incy, &cValue, &sValue));
+            return null;
+        }
     }
     /// <summary>
     /// Complex vectors rotated by two real scalars. This differs from CrotInvocation only in the
@@ -295,6 +348,19 @@ namespace Licensing
         this.c=c;
         this.s=s;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float cValue = this.c.contents;
+            float sValue = this.s.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasCsrot(this.@this.handle, this.n, (global::Alea.float2*)this.x.handle, this.incx, (global::Alea.float2*)this.y.handle, this.incy, &cValue, &sValue));
+            return null;
+        }
     }
     /// <summary>
     /// Double-complex rotation with a real c and a complex s.
@@ -350,6 +416,19 @@ namespace Licensing
         this.c=c;
         this.s=s;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double cValue = this.c.contents;
+            global::Alea.double2 sValue = this.s.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZrot(this.@this.handle, this.n, (global::Alea.double2*)this.x.handle, this.incx, (global::Alea.double2*)this.y.handle, this.incy, &cValue, &sValue));
+            return null;
+        }
     }
     /// <summary>
     /// Double-complex vectors rotated by real c and s.
@@ -404,6 +483,19 @@ namespace Licensing
         this.c=c;
         this.s=s;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double cValue = this.c.contents;
+            double sValue = this.s.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZdrot(this.@this.handle, this.n, (global::Alea.double2*)this.x.handle, this.incx, (global::Alea.double2*)this.y.handle, this.incy, &cValue, &sValue));
+            return null;
+        }
     }
     /// <summary>
     /// Generates a rotation from a and b. All four pointers are both inputs and outputs.
@@ -454,6 +546,26 @@ namespace Licensing
         this.T=t;
         this.U=u;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float rValue = this.R.contents;
+            float sValue = this.S.contents;
+            float tValue = this.T.contents;
+            float uValue = this.U.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSrotg(this.@this.handle, &rValue, &sValue, &tValue, &uValue));
+            this.R.contents = rValue;
+            this.S.contents = sValue;
+            this.T.contents = tValue;
+            this.U.contents = uValue;
+            return null;
+        }
     }
     /// <summary>
     /// Double-precision rotation generation, with the same in-place overwrite of a and b as

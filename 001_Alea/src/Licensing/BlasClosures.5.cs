@@ -24,6 +24,26 @@ namespace Licensing
                 X = x;
                 Y = y;
             }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call. Results written through the local copies go back to the
+            /// caller's reference cells.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaRefValue = this.AlphaRef.contents;
+                double betaRefValue = this.BetaRef.contents;
+                double xValue = this.X.contents;
+                double yValue = this.Y.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDrotg(this.@this.handle, &alphaRefValue, &betaRefValue, &xValue, &yValue));
+                this.AlphaRef.contents = alphaRefValue;
+                this.BetaRef.contents = betaRefValue;
+                this.X.contents = xValue;
+                this.Y.contents = yValue;
+                return null;
+            }
         }
 
         /// <summary>
@@ -91,6 +111,26 @@ namespace Licensing
                 CRef = c;
                 SRef = s;
             }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call. Results written through the local copies go back to the
+            /// caller's reference cells.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                global::Alea.float2 aRefValue = this.ARef.contents;
+                global::Alea.float2 bRefValue = this.BRef.contents;
+                float cRefValue = this.CRef.contents;
+                global::Alea.float2 sRefValue = this.SRef.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasCrotg(this.@this.handle, &aRefValue, &bRefValue, &cRefValue, &sRefValue));
+                this.ARef.contents = aRefValue;
+                this.BRef.contents = bRefValue;
+                this.CRef.contents = cRefValue;
+                this.SRef.contents = sRefValue;
+                return null;
+            }
         }
 
         /// <summary>
@@ -152,6 +192,26 @@ namespace Licensing
                 BRef = b;
                 CRef = c;
                 SRef = s;
+            }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call. Results written through the local copies go back to the
+            /// caller's reference cells.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                global::Alea.double2 aRefValue = this.ARef.contents;
+                global::Alea.double2 bRefValue = this.BRef.contents;
+                double cRefValue = this.CRef.contents;
+                global::Alea.double2 sRefValue = this.SRef.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZrotg(this.@this.handle, &aRefValue, &bRefValue, &cRefValue, &sRefValue));
+                this.ARef.contents = aRefValue;
+                this.BRef.contents = bRefValue;
+                this.CRef.contents = cRefValue;
+                this.SRef.contents = sRefValue;
+                return null;
             }
         }
 
@@ -331,6 +391,19 @@ namespace Licensing
                 this.alpha = alpha;
                 this.beta = beta;
             }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                float betaValue = this.beta.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSgemv(this.@this.handle, this.trans, this.m, this.n, &alphaValue, (float*)this.MatrixA.handle, this.lda, (float*)this.x.handle, this.incx, &betaValue, (float*)this.y.handle, this.incy));
+                return null;
+            }
         }
 
         /// <summary>
@@ -423,6 +496,19 @@ namespace Licensing
                 this.incy = incy;
                 this.alpha = alpha;
                 this.beta = beta;
+            }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaValue = this.alpha.contents;
+                double betaValue = this.beta.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDgemv(this.@this.handle, this.trans, this.m, this.n, &alphaValue, (double*)this.MatrixA.handle, this.lda, (double*)this.x.handle, this.incx, &betaValue, (double*)this.y.handle, this.incy));
+                return null;
             }
         }
 

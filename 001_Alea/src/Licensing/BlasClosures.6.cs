@@ -166,6 +166,19 @@ namespace Licensing {
         this.alpha = alpha;
         this.beta = beta;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float alphaValue = this.alpha.contents;
+            float betaValue = this.beta.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSgbmv(this.@this.handle, this.trans, this.m, this.n, this.kl, this.ku, &alphaValue, (float*)this._A.handle, this.lda, (float*)this.x.handle, this.incx, &betaValue, (float*)this.y.handle, this.incy));
+            return null;
+        }
     }
     
     /// <summary>
@@ -253,6 +266,19 @@ namespace Licensing {
         this.alpha = alpha;
         this.beta = beta;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double alphaValue = this.alpha.contents;
+            double betaValue = this.beta.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDgbmv(this.@this.handle, this.trans, this.m, this.n, this.kl, this.ku, &alphaValue, (double*)this._A.handle, this.lda, (double*)this.x.handle, this.incx, &betaValue, (double*)this.y.handle, this.incy));
+            return null;
+        }
     }
     
     /// <summary>

@@ -583,6 +583,19 @@ namespace Licensing
                 this.alpha = alpha;
                 this.beta = beta;
             }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                float betaValue = this.beta.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSsymv(this.@this.handle, this.uplo, this.n, &alphaValue, (float*)this.MatrixA.handle, this.lda, (float*)this.x.handle, this.incx, &betaValue, (float*)this.y.handle, this.incy));
+                return null;
+            }
         }
         
         [System.SerializableAttribute()]

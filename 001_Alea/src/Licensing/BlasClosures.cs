@@ -61,6 +61,16 @@ namespace Licensing
       {
         this.@this = blas;
       }
+
+      /// <summary>
+      /// Creates the library handle; runs on the instance's device, inside Gpu.Eval.
+      /// </summary>
+      public override unsafe IntPtr Invoke(Unit unit)
+      {
+        IntPtr handle = IntPtr.Zero;
+        Interop.cublasSafeCall(Interop.CreateHandle.Value.Invoke(new IntPtr(&handle)));
+        return handle;
+      }
     }
 
     #endregion
@@ -72,6 +82,19 @@ namespace Licensing
     {
       internal GpuSupportProbe()
       {
+      }
+
+      /// <summary>
+      /// The library is usable on the current device when a handle can be created there; the
+      /// handle is released again at once.
+      /// </summary>
+      public override unsafe bool Invoke(Unit unit)
+      {
+        IntPtr handle = IntPtr.Zero;
+        if (Interop.CreateHandle.Value.Invoke(new IntPtr(&handle)) != Status.SUCCESS)
+          return false;
+        Interop.DestroyHandle.Value.Invoke(handle);
+        return true;
       }
     }
 
@@ -277,6 +300,20 @@ namespace Licensing
         this.incx = incx;
         ResultRef = resultRef;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float resultRefValue = this.ResultRef.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSnrm2(this.@this.handle, this.n, (float*)this.x.handle, this.incx, &resultRefValue));
+            this.ResultRef.contents = resultRefValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -322,6 +359,20 @@ namespace Licensing
         this.incx = incx;
         ResultRef = resultRef;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double resultRefValue = this.ResultRef.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDnrm2(this.@this.handle, this.n, (double*)this.x.handle, this.incx, &resultRefValue));
+            this.ResultRef.contents = resultRefValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -367,6 +418,20 @@ namespace Licensing
         this.incx = incx;
         ResultRef = resultRef;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float resultRefValue = this.ResultRef.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasScnrm2(this.@this.handle, this.n, (global::Alea.float2*)this.x.handle, this.incx, &resultRefValue));
+            this.ResultRef.contents = resultRefValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -412,6 +477,20 @@ namespace Licensing
         this.incx = incx;
         ResultRef = resultRef;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double resultRefValue = this.ResultRef.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDznrm2(this.@this.handle, this.n, (global::Alea.double2*)this.x.handle, this.incx, &resultRefValue));
+            this.ResultRef.contents = resultRefValue;
+            return null;
+        }
     }
 
     #endregion
@@ -471,6 +550,20 @@ namespace Licensing
         this.incy = incy;
         ResultRef = resultRef;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float resultRefValue = this.ResultRef.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSdot(this.@this.handle, this.n, (float*)this.x.handle, this.incx, (float*)this.y.handle, this.incy, &resultRefValue));
+            this.ResultRef.contents = resultRefValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -524,6 +617,20 @@ namespace Licensing
         this.incy = incy;
         ResultRef = resultRef;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double resultRefValue = this.ResultRef.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDdot(this.@this.handle, this.n, (double*)this.x.handle, this.incx, (double*)this.y.handle, this.incy, &resultRefValue));
+            this.ResultRef.contents = resultRefValue;
+            return null;
+        }
     }
 
     [Serializable]

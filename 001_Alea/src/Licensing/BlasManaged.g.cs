@@ -66,6 +66,20 @@ namespace Licensing {
         this.incx = incx;
         this.IndexResult = indexResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            int indexResultValue = this.IndexResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasIsamax(this.@this.handle, this.n, (float*)this.x.handle, this.incx, &indexResultValue));
+            this.IndexResult.contents = indexResultValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -119,6 +133,20 @@ namespace Licensing {
         this.incx = incx;
         this.IndexResult = indexResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            int indexResultValue = this.IndexResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasIdamax(this.@this.handle, this.n, (double*)this.x.handle, this.incx, &indexResultValue));
+            this.IndexResult.contents = indexResultValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -172,6 +200,20 @@ namespace Licensing {
         this.incx = incx;
         this.IndexResult = indexResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            int indexResultValue = this.IndexResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasIcamax(this.@this.handle, this.n, (global::Alea.float2*)this.x.handle, this.incx, &indexResultValue));
+            this.IndexResult.contents = indexResultValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -225,6 +267,20 @@ namespace Licensing {
         this.incx = incx;
         this.IndexResult = indexResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            int indexResultValue = this.IndexResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasIzamax(this.@this.handle, this.n, (global::Alea.double2*)this.x.handle, this.incx, &indexResultValue));
+            this.IndexResult.contents = indexResultValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -278,6 +334,20 @@ namespace Licensing {
         this.incx = incx;
         this.IndexResult = indexResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            int indexResultValue = this.IndexResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasIsamin(this.@this.handle, this.n, (float*)this.x.handle, this.incx, &indexResultValue));
+            this.IndexResult.contents = indexResultValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -331,6 +401,20 @@ namespace Licensing {
         this.incx = incx;
         this.IndexResult = indexResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            int indexResultValue = this.IndexResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasIdamin(this.@this.handle, this.n, (double*)this.x.handle, this.incx, &indexResultValue));
+            this.IndexResult.contents = indexResultValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -384,6 +468,20 @@ namespace Licensing {
         this.incx = incx;
         this.IndexResult = indexResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            int indexResultValue = this.IndexResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasIcamin(this.@this.handle, this.n, (global::Alea.float2*)this.x.handle, this.incx, &indexResultValue));
+            this.IndexResult.contents = indexResultValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -437,6 +535,20 @@ namespace Licensing {
         this.incx = incx;
         this.IndexResult = indexResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            int indexResultValue = this.IndexResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasIzamin(this.@this.handle, this.n, (global::Alea.double2*)this.x.handle, this.incx, &indexResultValue));
+            this.IndexResult.contents = indexResultValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -490,6 +602,20 @@ namespace Licensing {
         this.incx = incx;
         this.ValueResult = valueResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float valueResultValue = this.ValueResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSasum(this.@this.handle, this.n, (float*)this.x.handle, this.incx, &valueResultValue));
+            this.ValueResult.contents = valueResultValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -543,6 +669,20 @@ namespace Licensing {
         this.incx = incx;
         this.ValueResult = valueResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double valueResultValue = this.ValueResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDasum(this.@this.handle, this.n, (double*)this.x.handle, this.incx, &valueResultValue));
+            this.ValueResult.contents = valueResultValue;
+            return null;
+        }
     }
 
     [Serializable]
@@ -596,6 +736,20 @@ namespace Licensing {
         this.incx = incx;
         this.ValueResult = valueResult;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call. Results written through the local copies go back to the
+        /// caller's reference cells.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float valueResultValue = this.ValueResult.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasScasum(this.@this.handle, this.n, (global::Alea.float2*)this.x.handle, this.incx, &valueResultValue));
+            this.ValueResult.contents = valueResultValue;
+            return null;
+        }
     }
   }
 }

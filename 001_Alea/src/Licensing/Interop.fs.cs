@@ -11,6 +11,11 @@ namespace Licensing
     internal static partial class BlasClosures
     {
         /// <summary>
+        /// Set by the static constructor of Blas once this table is in place.
+        /// </summary>
+        internal static int Loaded;
+
+        /// <summary>
         /// Each field wraps its loader in a Lazy, so the loader runs only when Value is first read
         /// and the delegate is then reused. Field initializers run in textual order before the
         /// static constructor body, so all of them exist before Blas state is set below. If any

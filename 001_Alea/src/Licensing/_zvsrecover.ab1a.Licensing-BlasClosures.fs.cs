@@ -492,6 +492,18 @@ namespace Licensing
                 this.LeadingDim = leadingDim;
                 this.alpha = alpha;
             }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                float alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSsyr(this.@this.handle, this.uplo, this.Order, &alphaValue, (float*)this.VectorX.handle, this.incx, (float*)this.Matrix.handle, this.LeadingDim));
+                return null;
+            }
         }
 
         /// <summary>
@@ -572,6 +584,18 @@ namespace Licensing
                 this.Matrix = matrix;
                 this.LeadingDim = leadingDim;
                 this.alpha = alpha;
+            }
+
+            /// <summary>
+            /// The library reads the scalars from host memory here, so the pointer mode is set to match
+            /// just before the call.
+            /// </summary>
+            public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+            {
+                double alphaValue = this.alpha.contents;
+                this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDsyr(this.@this.handle, this.uplo, this.Order, &alphaValue, (double*)this.VectorX.handle, this.incx, (double*)this.Matrix.handle, this.LeadingDim));
+                return null;
             }
         }
 

@@ -72,6 +72,18 @@ namespace Licensing {
         this.lda = lda;
         this.alpha = alpha;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            float alphaValue = this.alpha.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSsyr2(this.@this.handle, this.uplo, this.n, &alphaValue, (float*)this.x.handle, this.incx, (float*)this.y.handle, this.incy, (float*)this._A.handle, this.lda));
+            return null;
+        }
     }
     /// <summary>
     /// Double-precision form of the symmetric rank-2 update, with alpha in device memory.
@@ -141,6 +153,18 @@ namespace Licensing {
         this.lda = lda;
         this.alpha = alpha;
       }
+
+        /// <summary>
+        /// The library reads the scalars from host memory here, so the pointer mode is set to match
+        /// just before the call.
+        /// </summary>
+        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+        {
+            double alphaValue = this.alpha.contents;
+            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDsyr2(this.@this.handle, this.uplo, this.n, &alphaValue, (double*)this.x.handle, this.incx, (double*)this.y.handle, this.incy, (double*)this._A.handle, this.lda));
+            return null;
+        }
     }
     /// <summary>
     /// Complex single-precision symmetric (not Hermitian) rank-2 update: A := alpha*(x*y^T +

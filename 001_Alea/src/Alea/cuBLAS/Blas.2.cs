@@ -23,7 +23,7 @@ namespace Alea.cuBLAS
 	    var alphaRef = new FSharpRef<float>(alpha);
 	    // The boxed alpha reaches the closure as its last constructor argument, after the vectors
 	    // and strides.
-	    this.DispatchHostAccess<Unit>(new BlasClosures.AxpySingleHostAlpha(this, n, x, incx, y, incy, alphaRef));
+	    this.Invoke<Unit>(new BlasClosures.AxpySingleHostAlpha(this, n, x, incx, y, incy, alphaRef));
 	  }
 
 	  /// Axpy (double)
@@ -33,7 +33,7 @@ namespace Alea.cuBLAS
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(17988)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    // Alpha stays in device memory here. The closure receives the pointer itself, not a host
 	    // value.
-	    this.DispatchHostAccess<Unit>(new BlasClosures.AxpyDouble(this, n, alpha, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.AxpyDouble(this, n, alpha, x, incx, y, incy));
 	  }
 
 	  /// <summary>
@@ -45,7 +45,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(17992)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var alphaRef = new FSharpRef<double>(alpha);
-	    this.DispatchHostAccess<Unit>(new BlasClosures.AxpyDoubleHostAlpha(this, n, x, incx, y, incy, alphaRef));
+	    this.Invoke<Unit>(new BlasClosures.AxpyDoubleHostAlpha(this, n, x, incx, y, incy, alphaRef));
 	  }
 
 	  /// Axpy (float32 complex)
@@ -53,7 +53,7 @@ namespace Alea.cuBLAS
 	  public void Axpy(int n, deviceptr<float2> alpha, deviceptr<float2> x, int incx, deviceptr<float2> y, int incy)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(17996)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.AxpyComplexSingle(this, n, alpha, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.AxpyComplexSingle(this, n, alpha, x, incx, y, incy));
 	  }
 
 	  /// <summary>
@@ -65,7 +65,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18000)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var alphaRef = new FSharpRef<float2>(alpha);
-	    this.DispatchHostAccess<Unit>(new BlasClosures.AxpyComplexSingleHostAlpha(this, n, x, incx, y, incy, alphaRef));
+	    this.Invoke<Unit>(new BlasClosures.AxpyComplexSingleHostAlpha(this, n, x, incx, y, incy, alphaRef));
 	  }
 
 	  /// Axpy (float64 complex)
@@ -73,7 +73,7 @@ namespace Alea.cuBLAS
 	  public void Axpy(int n, deviceptr<double2> alpha, deviceptr<double2> x, int incx, deviceptr<double2> y, int incy)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18004)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.AxpyComplexDouble(this, n, alpha, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.AxpyComplexDouble(this, n, alpha, x, incx, y, incy));
 	  }
 
 	  /// <summary>
@@ -85,7 +85,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18008)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var alphaRef = new FSharpRef<double2>(alpha);
-	    this.DispatchHostAccess<Unit>(new BlasClosures.AxpyComplexDoubleHostAlpha(this, n, x, incx, y, incy, alphaRef));
+	    this.Invoke<Unit>(new BlasClosures.AxpyComplexDoubleHostAlpha(this, n, x, incx, y, incy, alphaRef));
 	  }
 
 	  /// Copy (float32)
@@ -94,7 +94,7 @@ namespace Alea.cuBLAS
 	  {
 	    // Copy reads x and writes y. The closure receives both strides unchanged.
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18012)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.CopySingle(this, n, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.CopySingle(this, n, x, incx, y, incy));
 	  }
 
 	  /// Copy (float64)
@@ -102,7 +102,7 @@ namespace Alea.cuBLAS
 	  public void Copy(int n, deviceptr<double> x, int incx, deviceptr<double> y, int incy)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18016)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.CopyDouble(this, n, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.CopyDouble(this, n, x, incx, y, incy));
 	  }
 
 	  /// Copy (float32 complex)
@@ -110,7 +110,7 @@ namespace Alea.cuBLAS
 	  public void Copy(int n, deviceptr<float2> x, int incx, deviceptr<float2> y, int incy)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18020)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.CopyComplexSingle(this, n, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.CopyComplexSingle(this, n, x, incx, y, incy));
 	  }
 
 	  /// Copy (float64 complex)
@@ -118,7 +118,7 @@ namespace Alea.cuBLAS
 	  public void Copy(int n, deviceptr<double2> x, int incx, deviceptr<double2> y, int incy)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18024)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.CopyComplexDouble(this, n, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.CopyComplexDouble(this, n, x, incx, y, incy));
 	  }
 
 	  /// Swap (float32)
@@ -128,7 +128,7 @@ namespace Alea.cuBLAS
 	    // Swap writes to both x and y, so neither buffer can be treated as read-only during the
 	    // call.
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18028)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.SwapSingle(this, n, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.SwapSingle(this, n, x, incx, y, incy));
 	  }
 
 	  /// Swap (float64)
@@ -136,7 +136,7 @@ namespace Alea.cuBLAS
 	  public void Swap(int n, deviceptr<double> x, int incx, deviceptr<double> y, int incy)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18032)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.SwapDouble(this, n, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.SwapDouble(this, n, x, incx, y, incy));
 	  }
 
 	  /// Swap (float32 complex)
@@ -144,7 +144,7 @@ namespace Alea.cuBLAS
 	  public void Swap(int n, deviceptr<float2> x, int incx, deviceptr<float2> y, int incy)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18036)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.SwapComplexSingle(this, n, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.SwapComplexSingle(this, n, x, incx, y, incy));
 	  }
 
 	  /// Swap (float64 complex)
@@ -152,7 +152,7 @@ namespace Alea.cuBLAS
 	  public void Swap(int n, deviceptr<double2> x, int incx, deviceptr<double2> y, int incy)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18040)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexDoubleSwap(this, n, x, incx, y, incy));
+	    this.Invoke<Unit>(new BlasClosures.ComplexDoubleSwap(this, n, x, incx, y, incy));
 	  }
 
 	  /// MaxIndex (float32)
@@ -162,13 +162,13 @@ namespace Alea.cuBLAS
 	    // This overload leaves the index in device memory at result. The host sees nothing until
 	    // that memory is copied back.
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18044)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.FloatAbsMaxIndex(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.FloatAbsMaxIndex(this, n, x, incx, result));
 	  }
 
 	  /// <summary>
 	  /// This overload returns the index on the host instead of writing it to device memory. The
 	  /// cell starts at a value read from embedded data, and whatever the closure stored by the
-	  /// time DispatchHostAccess returns is copied out. If the closure never writes, the caller
+	  /// time Invoke returns is copied out. If the closure never writes, the caller
 	  /// gets that starting value.
 	  /// </summary>
 	  [GpuManagedHostAccess(false, false)]
@@ -178,7 +178,7 @@ namespace Alea.cuBLAS
 	    // The result is read only after dispatch returns. Moving this read ahead of the dispatch
 	    // call would always yield the starting value.
 	    var resultRef = new FSharpRef<int>(EmbeddedData.ReadInt32(18052));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.FloatAbsMaxIndexCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.FloatAbsMaxIndexCapture(this, n, x, incx, resultRef));
 	    // The out parameter is assigned on every path that gets past the guard, as C# requires
 	    // before returning.
 	    result = resultRef.contents;
@@ -189,7 +189,7 @@ namespace Alea.cuBLAS
 	  public void Amax(int n, deviceptr<double> x, int incx, deviceptr<int> result)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18056)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.DoubleAbsMaxIndex(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.DoubleAbsMaxIndex(this, n, x, incx, result));
 	  }
 
 	  /// <summary>
@@ -201,7 +201,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18060)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<int>(EmbeddedData.ReadInt32(18064));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.DoubleAbsMaxIndexCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.DoubleAbsMaxIndexCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -210,7 +210,7 @@ namespace Alea.cuBLAS
 	  public void Amax(int n, deviceptr<float2> x, int incx, deviceptr<int> result)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18068)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexFloatAbsMaxIndex(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.ComplexFloatAbsMaxIndex(this, n, x, incx, result));
 	  }
 
 	  /// <summary>
@@ -222,7 +222,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18072)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<int>(EmbeddedData.ReadInt32(18076));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexFloatAbsMaxIndexCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.ComplexFloatAbsMaxIndexCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -231,7 +231,7 @@ namespace Alea.cuBLAS
 	  public void Amax(int n, deviceptr<double2> x, int incx, deviceptr<int> result)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18080)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexDoubleAbsMaxIndex(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.ComplexDoubleAbsMaxIndex(this, n, x, incx, result));
 	  }
 
 	  /// <summary>
@@ -243,7 +243,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18084)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<int>(EmbeddedData.ReadInt32(18088));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexDoubleAbsMaxIndexCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.ComplexDoubleAbsMaxIndexCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -254,7 +254,7 @@ namespace Alea.cuBLAS
 	    // Mirrors Amax, but selects the element of smallest magnitude. The result goes to device
 	    // memory.
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18092)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.FloatAbsMinIndex(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.FloatAbsMinIndex(this, n, x, incx, result));
 	  }
 
 	  /// <summary>
@@ -266,7 +266,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18096)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<int>(EmbeddedData.ReadInt32(18100));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.FloatAbsMinIndexCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.FloatAbsMinIndexCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -275,7 +275,7 @@ namespace Alea.cuBLAS
 	  public void Amin(int n, deviceptr<double> x, int incx, deviceptr<int> result)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18104)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.DoubleAbsMinIndex(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.DoubleAbsMinIndex(this, n, x, incx, result));
 	  }
 
 	  [GpuManagedHostAccess(false, false)]
@@ -283,7 +283,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18108)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<int>(EmbeddedData.ReadInt32(18112));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.DoubleAbsMinIndexCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.DoubleAbsMinIndexCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -292,7 +292,7 @@ namespace Alea.cuBLAS
 	  public void Amin(int n, deviceptr<float2> x, int incx, deviceptr<int> result)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18116)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexFloatAbsMinIndex(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.ComplexFloatAbsMinIndex(this, n, x, incx, result));
 	  }
 
 	  [GpuManagedHostAccess(false, false)]
@@ -300,7 +300,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18120)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<int>(EmbeddedData.ReadInt32(18124));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexFloatAbsMinIndexCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.ComplexFloatAbsMinIndexCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -309,7 +309,7 @@ namespace Alea.cuBLAS
 	  public void Amin(int n, deviceptr<double2> x, int incx, deviceptr<int> result)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18128)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexDoubleAbsMinIndex(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.ComplexDoubleAbsMinIndex(this, n, x, incx, result));
 	  }
 
 	  [GpuManagedHostAccess(false, false)]
@@ -317,7 +317,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18132)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<int>(EmbeddedData.ReadInt32(18136));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexDoubleAbsMinIndexCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.ComplexDoubleAbsMinIndexCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -326,7 +326,7 @@ namespace Alea.cuBLAS
 	  public void Asum(int n, deviceptr<float> x, int incx, deviceptr<float> result)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18140)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.FloatAbsSum(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.FloatAbsSum(this, n, x, incx, result));
 	  }
 
 	  /// <summary>
@@ -338,7 +338,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18144)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<float>(EmbeddedData.ReadSingle(18148));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.FloatAbsSumCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.FloatAbsSumCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -347,7 +347,7 @@ namespace Alea.cuBLAS
 	  public void Asum(int n, deviceptr<double> x, int incx, deviceptr<double> result)
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18152)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.DoubleAbsSum(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.DoubleAbsSum(this, n, x, incx, result));
 	  }
 
 	  /// <summary>
@@ -358,7 +358,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18156)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<double>(EmbeddedData.ReadDouble(18160));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.DoubleAbsSumCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.DoubleAbsSumCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -368,7 +368,7 @@ namespace Alea.cuBLAS
 	  {
 	    // Complex input yields a real sum, so the result pointer is float rather than float2.
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18168)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexFloatAbsSum(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.ComplexFloatAbsSum(this, n, x, incx, result));
 	  }
 
 	  /// <summary>
@@ -379,7 +379,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18172)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<float>(EmbeddedData.ReadSingle(18176));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ComplexFloatAbsSumCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.ComplexFloatAbsSumCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -389,7 +389,7 @@ namespace Alea.cuBLAS
 	  {
 	    // Complex double input yields a real double sum in device memory.
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18180)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ZAsumInvocation(this, n, x, incx, result));
+	    this.Invoke<Unit>(new BlasClosures.ZAsumInvocation(this, n, x, incx, result));
 	  }
 
 	  /// <summary>
@@ -401,7 +401,7 @@ namespace Alea.cuBLAS
 	  {
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18184)) LanguagePrimitives.IntrinsicFunctions.FailInit();
 	    var resultRef = new FSharpRef<double>(EmbeddedData.ReadDouble(18188));
-	    this.DispatchHostAccess<Unit>(new BlasClosures.ZAsumCapture(this, n, x, incx, resultRef));
+	    this.Invoke<Unit>(new BlasClosures.ZAsumCapture(this, n, x, incx, resultRef));
 	    result = resultRef.contents;
 	  }
 
@@ -412,7 +412,7 @@ namespace Alea.cuBLAS
 	    // Both the cosine c and the sine s are device pointers here; no host-scalar overload is
 	    // shown for Rot. The rotation updates x and y in place.
 	    if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18196)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-	    this.DispatchHostAccess<Unit>(new BlasClosures.SrotInvocation(this, n, x, incx, y, incy, c, s));
+	    this.Invoke<Unit>(new BlasClosures.SrotInvocation(this, n, x, incx, y, incy, c, s));
 	  }
     }
 }

@@ -36,9 +36,9 @@ namespace Alea.cuBLAS
             // never share scalar storage.
             var c0 = new FSharpRef<float>(c);
             var s0 = new FSharpRef<float>(s);
-            // Execute runs the closure and returns Unit. This overload passes nothing back to the
+            // Invoke runs the closure and returns Unit. This overload passes nothing back to the
             // caller; x and y are updated on the device.
-            this.Execute<Unit>(new BlasClosures.SrotCapture(this,n,x,incx,y,incy,c0,s0));
+            this.Invoke<Unit>(new BlasClosures.SrotCapture(this,n,x,incx,y,incy,c0,s0));
         }
 
         ///<summary>
@@ -51,7 +51,7 @@ namespace Alea.cuBLAS
             // The caller must keep that memory valid until the operation has used it.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18204)) LanguagePrimitives.IntrinsicFunctions.FailInit();
             // The pointers are handed to the invocation closure as they are, with no host copy.
-            this.Execute<Unit>(new BlasClosures.DrotInvocation(this,n,x,incx,y,incy,c,s));
+            this.Invoke<Unit>(new BlasClosures.DrotInvocation(this,n,x,incx,y,incy,c,s));
         }
 
         ///<summary>
@@ -65,7 +65,7 @@ namespace Alea.cuBLAS
             // the cells to the capture closure.
             var c0 = new FSharpRef<double>(c);
             var s0 = new FSharpRef<double>(s);
-            this.Execute<Unit>(new BlasClosures.DrotCapture(this,n,x,incx,y,incy,c0,s0));
+            this.Invoke<Unit>(new BlasClosures.DrotCapture(this,n,x,incx,y,incy,c0,s0));
         }
 
         ///<summary>
@@ -77,7 +77,7 @@ namespace Alea.cuBLAS
             // In this complex overload, c is a real device pointer and s is a complex device
             // pointer, matching the real-cosine, complex-sine form of the rotation.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18212)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.CrotInvocation(this,n,x,incx,y,incy,c,s));
+            this.Invoke<Unit>(new BlasClosures.CrotInvocation(this,n,x,incx,y,incy,c,s));
         }
 
         ///<summary>
@@ -91,7 +91,7 @@ namespace Alea.cuBLAS
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18216)) LanguagePrimitives.IntrinsicFunctions.FailInit();
             var c0 = new FSharpRef<float>(c);
             var s0 = new FSharpRef<float2>(s);
-            this.Execute<Unit>(new BlasClosures.CrotCapture(this,n,x,incx,y,incy,c0,s0));
+            this.Invoke<Unit>(new BlasClosures.CrotCapture(this,n,x,incx,y,incy,c0,s0));
         }
 
         ///<summary>
@@ -102,7 +102,7 @@ namespace Alea.cuBLAS
         {
             // In this variant both c and s are real device pointers, applied to complex x and y.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18220)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.CsrotInvocation(this,n,x,incx,y,incy,c,s));
+            this.Invoke<Unit>(new BlasClosures.CsrotInvocation(this,n,x,incx,y,incy,c,s));
         }
 
         ///<summary>
@@ -117,7 +117,7 @@ namespace Alea.cuBLAS
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18224)) LanguagePrimitives.IntrinsicFunctions.FailInit();
             var c0 = new FSharpRef<float>(c);
             var s0 = new FSharpRef<float>(s);
-            this.Execute<Unit>(new BlasClosures.CsrotCapture(this,n,x,incx,y,incy,c0,s0));
+            this.Invoke<Unit>(new BlasClosures.CsrotCapture(this,n,x,incx,y,incy,c0,s0));
         }
 
         ///<summary>
@@ -129,7 +129,7 @@ namespace Alea.cuBLAS
             // Double-complex vectors take a real double c and a complex double2 s, both read from
             // device memory.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18228)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.ZrotInvocation(this,n,x,incx,y,incy,c,s));
+            this.Invoke<Unit>(new BlasClosures.ZrotInvocation(this,n,x,incx,y,incy,c,s));
         }
 
         ///<summary>
@@ -143,7 +143,7 @@ namespace Alea.cuBLAS
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18232)) LanguagePrimitives.IntrinsicFunctions.FailInit();
             var c0 = new FSharpRef<double>(c);
             var s0 = new FSharpRef<double2>(s);
-            this.Execute<Unit>(new BlasClosures.ZrotCapture(this,n,x,incx,y,incy,c0,s0));
+            this.Invoke<Unit>(new BlasClosures.ZrotCapture(this,n,x,incx,y,incy,c0,s0));
         }
 
         ///<summary>
@@ -154,7 +154,7 @@ namespace Alea.cuBLAS
         {
             // Double-complex vectors with both c and s real, read from device memory.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18236)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.ZdrotInvocation(this,n,x,incx,y,incy,c,s));
+            this.Invoke<Unit>(new BlasClosures.ZdrotInvocation(this,n,x,incx,y,incy,c,s));
         }
 
         ///<summary>
@@ -167,7 +167,7 @@ namespace Alea.cuBLAS
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18240)) LanguagePrimitives.IntrinsicFunctions.FailInit();
             var c0 = new FSharpRef<double>(c);
             var s0 = new FSharpRef<double>(s);
-            this.Execute<Unit>(new BlasClosures.ZdrotCapture(this,n,x,incx,y,incy,c0,s0));
+            this.Invoke<Unit>(new BlasClosures.ZdrotCapture(this,n,x,incx,y,incy,c0,s0));
         }
 
         ///<summary>
@@ -188,7 +188,7 @@ namespace Alea.cuBLAS
             // Every argument is a device pointer, so a, b, c and s are read and written in GPU
             // memory. Nothing is copied back to the host by this method.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18244)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.SrotgInvocation(this,a,b,c,s));
+            this.Invoke<Unit>(new BlasClosures.SrotgInvocation(this,a,b,c,s));
         }
 
         ///<summary>
@@ -204,11 +204,11 @@ namespace Alea.cuBLAS
             var a0 = new FSharpRef<float>(a);
             var b0 = new FSharpRef<float>(b);
             // The initial c value is read from embedded data rather than written as a literal. The
-            // C# out parameter c is assigned from this cell only after Execute returns.
+            // C# out parameter c is assigned from this cell only after Invoke returns.
             var c0 = new FSharpRef<float>(EmbeddedData.ReadSingle(18252));
             var s0 = new FSharpRef<float>(EmbeddedData.ReadSingle(18256));
-            this.Execute<Unit>(new BlasClosures.SrotgCapture(this,a0,b0,c0,s0));
-            // Copy back only after Execute returns, because the closure writes r, z, c and s into
+            this.Invoke<Unit>(new BlasClosures.SrotgCapture(this,a0,b0,c0,s0));
+            // Copy back only after Invoke returns, because the closure writes r, z, c and s into
             // these cells. Copying earlier would return the input values unchanged. a and b are
             // ref parameters, so the caller's a and b are overwritten with r and z.
             a = a0.contents;
@@ -227,7 +227,7 @@ namespace Alea.cuBLAS
         {
             // Device-pointer form in double precision. The results stay in device memory.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18260)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.DrotgInvocation(this,a,b,c,s));
+            this.Invoke<Unit>(new BlasClosures.DrotgInvocation(this,a,b,c,s));
         }
 
         ///<summary>
@@ -243,8 +243,8 @@ namespace Alea.cuBLAS
             // closure stores before being copied out.
             var c0 = new FSharpRef<double>(EmbeddedData.ReadDouble(18268));
             var s0 = new FSharpRef<double>(EmbeddedData.ReadDouble(18276));
-            this.Execute<Unit>(new BlasClosures.DrotgCapture(this,a0,b0,c0,s0));
-            // The order is the same as the single-precision overload: Execute first, then copy all
+            this.Invoke<Unit>(new BlasClosures.DrotgCapture(this,a0,b0,c0,s0));
+            // The order is the same as the single-precision overload: Invoke first, then copy all
             // four cells back, so the caller sees the generated rotation and not the inputs.
             a = a0.contents;
             b = b0.contents;
@@ -260,7 +260,7 @@ namespace Alea.cuBLAS
         {
             // Complex device form: c is a real device pointer, while a, b and s are complex.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18284)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.CrotgDeviceBuffers(this,a,b,c,s));
+            this.Invoke<Unit>(new BlasClosures.CrotgDeviceBuffers(this,a,b,c,s));
         }
 
         ///<summary>
@@ -276,7 +276,7 @@ namespace Alea.cuBLAS
             // s is complex, so it starts at default(float2), with both parts zero. Only c takes
             // its starting value from embedded data.
             var s0 = new FSharpRef<float2>(default(float2));
-            this.Execute<Unit>(new BlasClosures.CrotgScalarRefs(this,a0,b0,c0,s0));
+            this.Invoke<Unit>(new BlasClosures.CrotgScalarRefs(this,a0,b0,c0,s0));
             // The results are copied back after the call. Complex a and b are overwritten in place
             // with r and z, and c comes back real while s comes back complex.
             a = a0.contents;
@@ -293,7 +293,7 @@ namespace Alea.cuBLAS
         {
             // Double-complex device form: c is a real double pointer, and the rest are double2.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18296)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.ZrotgDeviceBuffers(this,a,b,c,s));
+            this.Invoke<Unit>(new BlasClosures.ZrotgDeviceBuffers(this,a,b,c,s));
         }
 
         ///<summary>
@@ -309,8 +309,8 @@ namespace Alea.cuBLAS
             // s starts at default(double2), with both parts zero. The closure is expected to fill
             // it before the copy-back below.
             var s0 = new FSharpRef<double2>(default(double2));
-            this.Execute<Unit>(new BlasClosures.ZrotgScalarRefs(this,a0,b0,c0,s0));
-            // The results are read from the cells only after Execute completes. a and b are ref,
+            this.Invoke<Unit>(new BlasClosures.ZrotgScalarRefs(this,a0,b0,c0,s0));
+            // The results are read from the cells only after Invoke completes. a and b are ref,
             // so the caller's values are replaced.
             a = a0.contents;
             b = b0.contents;
@@ -344,7 +344,7 @@ namespace Alea.cuBLAS
             // param points to device memory holding five values. Entries 1 to 4 are used only when
             // the flag in param[0] is 0 or 1.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18312)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.SrotmDeviceBuffers(this,n,x,incx,y,incy,param));
+            this.Invoke<Unit>(new BlasClosures.SrotmDeviceBuffers(this,n,x,incx,y,incy,param));
         }
 
         ///<summary>
@@ -356,7 +356,7 @@ namespace Alea.cuBLAS
             // Double-precision modified rotation. param has the same five-element layout in device
             // memory.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18316)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.DrotmDeviceBuffers(this,n,x,incx,y,incy,param));
+            this.Invoke<Unit>(new BlasClosures.DrotmDeviceBuffers(this,n,x,incx,y,incy,param));
         }
 
 
@@ -396,7 +396,7 @@ namespace Alea.cuBLAS
             // alpha and beta are device pointers here, so the scaling factors must already be in
             // GPU memory when the product runs.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18320)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.SgemvDeviceBuffers(this,trans,m,n,alpha,_A,lda,x,incx,beta,y,incy));
+            this.Invoke<Unit>(new BlasClosures.SgemvDeviceBuffers(this,trans,m,n,alpha,_A,lda,x,incx,beta,y,incy));
         }
 
         ///<summary>
@@ -413,7 +413,7 @@ namespace Alea.cuBLAS
             // description does not say whether y is read in that case.
             var alpha0 = new FSharpRef<float>(alpha);
             var beta0 = new FSharpRef<float>(beta);
-            this.Execute<Unit>(new BlasClosures.SgemvScalarRefs(this,trans,m,n,_A,lda,x,incx,y,incy,alpha0,beta0));
+            this.Invoke<Unit>(new BlasClosures.SgemvScalarRefs(this,trans,m,n,_A,lda,x,incx,y,incy,alpha0,beta0));
         }
 
         ///<summary>
@@ -425,7 +425,7 @@ namespace Alea.cuBLAS
             // Double-precision device-scalar form. Its argument order matches the single-precision
             // device form.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18328)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.DgemvDeviceBuffers(this,trans,m,n,alpha,_A,lda,x,incx,beta,y,incy));
+            this.Invoke<Unit>(new BlasClosures.DgemvDeviceBuffers(this,trans,m,n,alpha,_A,lda,x,incx,beta,y,incy));
         }
 
         ///<summary>
@@ -438,7 +438,7 @@ namespace Alea.cuBLAS
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18332)) LanguagePrimitives.IntrinsicFunctions.FailInit();
             var alpha0 = new FSharpRef<double>(alpha);
             var beta0 = new FSharpRef<double>(beta);
-            this.Execute<Unit>(new BlasClosures.DgemvScalarRefs(this,trans,m,n,_A,lda,x,incx,y,incy,alpha0,beta0));
+            this.Invoke<Unit>(new BlasClosures.DgemvScalarRefs(this,trans,m,n,_A,lda,x,incx,y,incy,alpha0,beta0));
         }
 
         ///<summary>
@@ -450,7 +450,7 @@ namespace Alea.cuBLAS
             // Complex single-precision form with device scalars. alpha and beta are float2, the
             // same type as the matrix elements.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18336)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.CgemvDeviceBuffers(this,trans,m,n,alpha,_A,lda,x,incx,beta,y,incy));
+            this.Invoke<Unit>(new BlasClosures.CgemvDeviceBuffers(this,trans,m,n,alpha,_A,lda,x,incx,beta,y,incy));
         }
 
         ///<summary>
@@ -463,7 +463,7 @@ namespace Alea.cuBLAS
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18340)) LanguagePrimitives.IntrinsicFunctions.FailInit();
             var alpha0 = new FSharpRef<float2>(alpha);
             var beta0 = new FSharpRef<float2>(beta);
-            this.Execute<Unit>(new BlasClosures.CgemvScalarRefs(this,trans,m,n,_A,lda,x,incx,y,incy,alpha0,beta0));
+            this.Invoke<Unit>(new BlasClosures.CgemvScalarRefs(this,trans,m,n,_A,lda,x,incx,y,incy,alpha0,beta0));
         }
 
         ///<summary>
@@ -474,7 +474,7 @@ namespace Alea.cuBLAS
         {
             // Double-complex form with device scalars.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18344)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.ZgemvDeviceBuffers(this,trans,m,n,alpha,_A,lda,x,incx,beta,y,incy));
+            this.Invoke<Unit>(new BlasClosures.ZgemvDeviceBuffers(this,trans,m,n,alpha,_A,lda,x,incx,beta,y,incy));
         }
 
         ///<summary>
@@ -488,7 +488,7 @@ namespace Alea.cuBLAS
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18348)) LanguagePrimitives.IntrinsicFunctions.FailInit();
             var alpha0 = new FSharpRef<double2>(alpha);
             var beta0 = new FSharpRef<double2>(beta);
-            this.Execute<Unit>(new BlasClosures.ZgemvDoubleComplexDeviceScalars(this,trans,m,n,_A,lda,x,incx,y,incy,alpha0,beta0));
+            this.Invoke<Unit>(new BlasClosures.ZgemvDoubleComplexDeviceScalars(this,trans,m,n,_A,lda,x,incx,y,incy,alpha0,beta0));
         }
 
         ///<summary>
@@ -532,7 +532,7 @@ namespace Alea.cuBLAS
             // large enough to hold kl + ku + 1 stored diagonals per column. For example, kl = 1
             // and ku = 2 need lda of at least 4.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18352)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.SgbmvSingle(this,trans,m,n,kl,ku,alpha,_A,lda,x,incx,beta,y,incy));
+            this.Invoke<Unit>(new BlasClosures.SgbmvSingle(this,trans,m,n,kl,ku,alpha,_A,lda,x,incx,beta,y,incy));
         }
 
         ///<summary>
@@ -546,7 +546,7 @@ namespace Alea.cuBLAS
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18356)) LanguagePrimitives.IntrinsicFunctions.FailInit();
             var alpha0 = new FSharpRef<float>(alpha);
             var beta0 = new FSharpRef<float>(beta);
-            this.Execute<Unit>(new BlasClosures.SgbmvSingleArgs(this,trans,m,n,kl,ku,_A,lda,x,incx,y,incy,alpha0,beta0));
+            this.Invoke<Unit>(new BlasClosures.SgbmvSingleArgs(this,trans,m,n,kl,ku,_A,lda,x,incx,y,incy,alpha0,beta0));
         }
 
         ///<summary>
@@ -557,7 +557,7 @@ namespace Alea.cuBLAS
         {
             // Double-precision banded form with device scalars.
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18360)) LanguagePrimitives.IntrinsicFunctions.FailInit();
-            this.Execute<Unit>(new BlasClosures.DgbmvDouble(this,trans,m,n,kl,ku,alpha,_A,lda,x,incx,beta,y,incy));
+            this.Invoke<Unit>(new BlasClosures.DgbmvDouble(this,trans,m,n,kl,ku,alpha,_A,lda,x,incx,beta,y,incy));
         }
 
         ///<summary>
@@ -570,7 +570,7 @@ namespace Alea.cuBLAS
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(18364)) LanguagePrimitives.IntrinsicFunctions.FailInit();
             var alpha0 = new FSharpRef<double>(alpha);
             var beta0 = new FSharpRef<double>(beta);
-            this.Execute<Unit>(new BlasClosures.DgbmvDoubleArgs(this,trans,m,n,kl,ku,_A,lda,x,incx,y,incy,alpha0,beta0));
+            this.Invoke<Unit>(new BlasClosures.DgbmvDoubleArgs(this,trans,m,n,kl,ku,_A,lda,x,incx,y,incy,alpha0,beta0));
         }
     }
 

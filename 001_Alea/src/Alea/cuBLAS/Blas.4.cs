@@ -15,7 +15,7 @@ namespace Alea.cuBLAS
         {
             // When trans is non-transposed, x has n elements and y has m; otherwise the two are
             // swapped. If beta is zero, y need not hold valid values on entry.
-            this.capi<Unit>(new BlasClosures.CgbmvSingleComplex(this, trans, m, n, kl, ku, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.CgbmvSingleComplex(this, trans, m, n, kl, ku, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -28,13 +28,13 @@ namespace Alea.cuBLAS
 
             // Unlike the device-scalar overload, this closure takes the scalar cells after incy.
             // Keep that argument order whenever either side changes.
-            this.capi<Unit>(new BlasClosures.CgbmvSingleComplexHostScalars(this, trans, m, n, kl, ku, _A, lda, x, incx, y, incy, _alpha, _beta));
+            this.Invoke<Unit>(new BlasClosures.CgbmvSingleComplexHostScalars(this, trans, m, n, kl, ku, _A, lda, x, incx, y, incy, _alpha, _beta));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Gbmv(Operation trans, int m, int n, int kl, int ku, deviceptr<double2> alpha, deviceptr<double2> _A, int lda, deviceptr<double2> x, int incx, deviceptr<double2> beta, deviceptr<double2> y, int incy)
         {
-            this.capi<Unit>(new BlasClosures.ZgbmvDoubleComplex(this, trans, m, n, kl, ku, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.ZgbmvDoubleComplex(this, trans, m, n, kl, ku, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -43,7 +43,7 @@ namespace Alea.cuBLAS
             var _alpha = new FSharpRef<double2>(alpha);
             var _beta = new FSharpRef<double2>(beta);
 
-            this.capi<Unit>(new BlasClosures.ComplexDoubleBandedMvThunk(this, trans, m, n, kl, ku, _A, lda, x, incx, y, incy, _alpha, _beta));
+            this.Invoke<Unit>(new BlasClosures.ComplexDoubleBandedMvThunk(this, trans, m, n, kl, ku, _A, lda, x, incx, y, incy, _alpha, _beta));
         }
 
         /// <summary>
@@ -55,25 +55,25 @@ namespace Alea.cuBLAS
         {
             // incx must not be zero. A negative incx walks x from its far end, as in standard
             // BLAS.
-            this.capi<Unit>(new BlasClosures.FloatTriangularMvThunk(this, uplo, trans, diag, n, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.FloatTriangularMvThunk(this, uplo, trans, diag, n, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Trmv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<double> _A, int lda, deviceptr<double> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.DoubleTriangularMvThunk(this, uplo, trans, diag, n, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.DoubleTriangularMvThunk(this, uplo, trans, diag, n, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Trmv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<float2> _A, int lda, deviceptr<float2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.ComplexFloatTriangularMvThunk(this, uplo, trans, diag, n, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.ComplexFloatTriangularMvThunk(this, uplo, trans, diag, n, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Trmv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<double2> _A, int lda, deviceptr<double2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.ComplexDoubleTriangularMvThunk(this, uplo, trans, diag, n, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.ComplexDoubleTriangularMvThunk(this, uplo, trans, diag, n, _A, lda, x, incx));
         }
 
         /// <summary>
@@ -83,25 +83,25 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Tbmv(FillMode uplo, Operation trans, DiagType diag, int n, int k, deviceptr<float> _A, int lda, deviceptr<float> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.FloatTriangularBandedMvThunk(this, uplo, trans, diag, n, k, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.FloatTriangularBandedMvThunk(this, uplo, trans, diag, n, k, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tbmv(FillMode uplo, Operation trans, DiagType diag, int n, int k, deviceptr<double> _A, int lda, deviceptr<double> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.DoubleTriangularBandedMvThunk(this, uplo, trans, diag, n, k, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.DoubleTriangularBandedMvThunk(this, uplo, trans, diag, n, k, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tbmv(FillMode uplo, Operation trans, DiagType diag, int n, int k, deviceptr<float2> _A, int lda, deviceptr<float2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.ComplexFloatTriangularBandedMvThunk(this, uplo, trans, diag, n, k, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.ComplexFloatTriangularBandedMvThunk(this, uplo, trans, diag, n, k, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tbmv(FillMode uplo, Operation trans, DiagType diag, int n, int k, deviceptr<double2> _A, int lda, deviceptr<double2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.ComplexDoubleTriangularBandedMvThunk(this, uplo, trans, diag, n, k, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.ComplexDoubleTriangularBandedMvThunk(this, uplo, trans, diag, n, k, _A, lda, x, incx));
         }
 
         /// <summary>
@@ -111,25 +111,25 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Tpmv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<float> _AP, deviceptr<float> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.FloatTriangularPackedMvThunk(this, uplo, trans, diag, n, _AP, x, incx));
+            this.Invoke<Unit>(new BlasClosures.FloatTriangularPackedMvThunk(this, uplo, trans, diag, n, _AP, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tpmv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<double> _AP, deviceptr<double> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.DoubleTriangularPackedMvThunk(this, uplo, trans, diag, n, _AP, x, incx));
+            this.Invoke<Unit>(new BlasClosures.DoubleTriangularPackedMvThunk(this, uplo, trans, diag, n, _AP, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tpmv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<float2> _AP, deviceptr<float2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.ComplexFloatTriangularPackedMvThunk(this, uplo, trans, diag, n, _AP, x, incx));
+            this.Invoke<Unit>(new BlasClosures.ComplexFloatTriangularPackedMvThunk(this, uplo, trans, diag, n, _AP, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tpmv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<double2> _AP, deviceptr<double2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.ComplexDoubleTriangularPackedMvThunk(this, uplo, trans, diag, n, _AP, x, incx));
+            this.Invoke<Unit>(new BlasClosures.ComplexDoubleTriangularPackedMvThunk(this, uplo, trans, diag, n, _AP, x, incx));
         }
 
         /// <summary>
@@ -139,25 +139,25 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Trsv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<float> _A, int lda, deviceptr<float> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.FloatTriangularSolveThunk(this, uplo, trans, diag, n, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.FloatTriangularSolveThunk(this, uplo, trans, diag, n, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Trsv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<double> _A, int lda, deviceptr<double> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TrsvDouble(this, uplo, trans, diag, n, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TrsvDouble(this, uplo, trans, diag, n, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Trsv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<float2> _A, int lda, deviceptr<float2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TrsvComplexFloat(this, uplo, trans, diag, n, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TrsvComplexFloat(this, uplo, trans, diag, n, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Trsv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<double2> _A, int lda, deviceptr<double2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TrsvComplexDouble(this, uplo, trans, diag, n, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TrsvComplexDouble(this, uplo, trans, diag, n, _A, lda, x, incx));
         }
 
         /// <summary>
@@ -167,25 +167,25 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Tpsv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<float> _AP, deviceptr<float> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TpsvFloat(this, uplo, trans, diag, n, _AP, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TpsvFloat(this, uplo, trans, diag, n, _AP, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tpsv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<double> _AP, deviceptr<double> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TpsvDouble(this, uplo, trans, diag, n, _AP, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TpsvDouble(this, uplo, trans, diag, n, _AP, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tpsv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<float2> _AP, deviceptr<float2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TpsvComplexFloat(this, uplo, trans, diag, n, _AP, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TpsvComplexFloat(this, uplo, trans, diag, n, _AP, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tpsv(FillMode uplo, Operation trans, DiagType diag, int n, deviceptr<double2> _AP, deviceptr<double2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TpsvComplexDouble(this, uplo, trans, diag, n, _AP, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TpsvComplexDouble(this, uplo, trans, diag, n, _AP, x, incx));
         }
 
         /// <summary>
@@ -194,25 +194,25 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Tbsv(FillMode uplo, Operation trans, DiagType diag, int n, int k, deviceptr<float> _A, int lda, deviceptr<float> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TbsvFloat(this, uplo, trans, diag, n, k, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TbsvFloat(this, uplo, trans, diag, n, k, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tbsv(FillMode uplo, Operation trans, DiagType diag, int n, int k, deviceptr<double> _A, int lda, deviceptr<double> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TbsvDouble(this, uplo, trans, diag, n, k, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TbsvDouble(this, uplo, trans, diag, n, k, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tbsv(FillMode uplo, Operation trans, DiagType diag, int n, int k, deviceptr<float2> _A, int lda, deviceptr<float2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TbsvComplexFloat(this, uplo, trans, diag, n, k, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TbsvComplexFloat(this, uplo, trans, diag, n, k, _A, lda, x, incx));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Tbsv(FillMode uplo, Operation trans, DiagType diag, int n, int k, deviceptr<double2> _A, int lda, deviceptr<double2> x, int incx)
         {
-            this.capi<Unit>(new BlasClosures.TbsvComplexDouble(this, uplo, trans, diag, n, k, _A, lda, x, incx));
+            this.Invoke<Unit>(new BlasClosures.TbsvComplexDouble(this, uplo, trans, diag, n, k, _A, lda, x, incx));
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Symv(FillMode uplo, int n, deviceptr<float> alpha, deviceptr<float> _A, int lda, deviceptr<float> x, int incx, deviceptr<float> beta, deviceptr<float> y, int incy)
         {
-            this.capi<Unit>(new BlasClosures.SsymvFloat(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.SsymvFloat(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         /// <summary>
@@ -234,13 +234,13 @@ namespace Alea.cuBLAS
             var _alpha = new FSharpRef<float>(alpha);
             var _beta = new FSharpRef<float>(beta);
 
-            this.capi<Unit>(new BlasClosures.SsymvFloatRefs(this, uplo, n, _A, lda, x, incx, y, incy, _alpha, _beta));
+            this.Invoke<Unit>(new BlasClosures.SsymvFloatRefs(this, uplo, n, _A, lda, x, incx, y, incy, _alpha, _beta));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Symv(FillMode uplo, int n, deviceptr<double> alpha, deviceptr<double> _A, int lda, deviceptr<double> x, int incx, deviceptr<double> beta, deviceptr<double> y, int incy)
         {
-            this.capi<Unit>(new BlasClosures.DsymvDeviceClosure(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.DsymvDeviceClosure(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -249,7 +249,7 @@ namespace Alea.cuBLAS
             var _alpha = new FSharpRef<double>(alpha);
             var _beta = new FSharpRef<double>(beta);
 
-            this.capi<Unit>(new BlasClosures.DsymvHostScalarClosure(this, uplo, n, _A, lda, x, incx, y, incy, _alpha, _beta));
+            this.Invoke<Unit>(new BlasClosures.DsymvHostScalarClosure(this, uplo, n, _A, lda, x, incx, y, incy, _alpha, _beta));
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Symv(FillMode uplo, int n, deviceptr<float2> alpha, deviceptr<float2> _A, int lda, deviceptr<float2> x, int incx, deviceptr<float2> beta, deviceptr<float2> y, int incy)
         {
-            this.capi<Unit>(new BlasClosures.CsymvDeviceClosure(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.CsymvDeviceClosure(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -268,13 +268,13 @@ namespace Alea.cuBLAS
             var _alpha = new FSharpRef<float2>(alpha);
             var _beta = new FSharpRef<float2>(beta);
 
-            this.capi<Unit>(new BlasClosures.CsymvHostScalarClosure(this, uplo, n, _A, lda, x, incx, y, incy, _alpha, _beta));
+            this.Invoke<Unit>(new BlasClosures.CsymvHostScalarClosure(this, uplo, n, _A, lda, x, incx, y, incy, _alpha, _beta));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Symv(FillMode uplo, int n, deviceptr<double2> alpha, deviceptr<double2> _A, int lda, deviceptr<double2> x, int incx, deviceptr<double2> beta, deviceptr<double2> y, int incy)
         {
-            this.capi<Unit>(new BlasClosures.ZsymvDeviceClosure(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.ZsymvDeviceClosure(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -283,7 +283,7 @@ namespace Alea.cuBLAS
             var _alpha = new FSharpRef<double2>(alpha);
             var _beta = new FSharpRef<double2>(beta);
 
-            this.capi<Unit>(new BlasClosures.ZsymvHostScalarClosure(this, uplo, n, _A, lda, x, incx, y, incy, _alpha, _beta));
+            this.Invoke<Unit>(new BlasClosures.ZsymvHostScalarClosure(this, uplo, n, _A, lda, x, incx, y, incy, _alpha, _beta));
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Hemv(FillMode uplo, int n, deviceptr<float2> alpha, deviceptr<float2> _A, int lda, deviceptr<float2> x, int incx, deviceptr<float2> beta, deviceptr<float2> y, int incy)
         {
-            this.capi<Unit>(new BlasClosures.ChemvDeviceClosure(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.ChemvDeviceClosure(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
         }
     }
 }

@@ -30,9 +30,9 @@ namespace Alea.cuBLAS
             // their pointers on unchanged instead.
             Microsoft.FSharp.Core.FSharpRef<float2> alpha0 = new Microsoft.FSharp.Core.FSharpRef<float2>(alpha);
             Microsoft.FSharp.Core.FSharpRef<float2> beta0 = new Microsoft.FSharp.Core.FSharpRef<float2>(beta);
-            // The call runs through InvokeWithContext, so the library call happens inside the
+            // The call runs through Invoke, so the library call happens inside the
             // context this object manages and not on whatever context the caller has current.
-            InvokeWithContext<Unit>(new BlasClosures.ChemvHostScalarClosure(this, uplo, n, _A, lda, x, incx, y, incy, alpha0, beta0));
+            this.Invoke<Unit>(new BlasClosures.ChemvHostScalarClosure(this, uplo, n, _A, lda, x, incx, y, incy, alpha0, beta0));
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.ZhemvDeviceClosure(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.ZhemvDeviceClosure(this, uplo, n, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Alea.cuBLAS
 
             Microsoft.FSharp.Core.FSharpRef<double2> alpha0 = new Microsoft.FSharp.Core.FSharpRef<double2>(alpha);
             Microsoft.FSharp.Core.FSharpRef<double2> beta0 = new Microsoft.FSharp.Core.FSharpRef<double2>(beta);
-            InvokeWithContext<Unit>(new BlasClosures.ZhemvClosure(this, uplo, n, _A, lda, x, incx, y, incy, alpha0, beta0));
+            this.Invoke<Unit>(new BlasClosures.ZhemvClosure(this, uplo, n, _A, lda, x, incx, y, incy, alpha0, beta0));
         }
 
         /// <summary>
@@ -81,7 +81,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.SsbmvClosure(this, uplo, n, k, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.SsbmvClosure(this, uplo, n, k, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace Alea.cuBLAS
 
             Microsoft.FSharp.Core.FSharpRef<float> alpha0 = new Microsoft.FSharp.Core.FSharpRef<float>(alpha);
             Microsoft.FSharp.Core.FSharpRef<float> beta0 = new Microsoft.FSharp.Core.FSharpRef<float>(beta);
-            InvokeWithContext<Unit>(new BlasClosures.SsbmvRefClosure(this, uplo, n, k, _A, lda, x, incx, y, incy, alpha0, beta0));
+            this.Invoke<Unit>(new BlasClosures.SsbmvRefClosure(this, uplo, n, k, _A, lda, x, incx, y, incy, alpha0, beta0));
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.DsbmvClosure(this, uplo, n, k, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.DsbmvClosure(this, uplo, n, k, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace Alea.cuBLAS
 
             Microsoft.FSharp.Core.FSharpRef<double> alpha0 = new Microsoft.FSharp.Core.FSharpRef<double>(alpha);
             Microsoft.FSharp.Core.FSharpRef<double> beta0 = new Microsoft.FSharp.Core.FSharpRef<double>(beta);
-            InvokeWithContext<Unit>(new BlasClosures.DsbmvRefClosure(this, uplo, n, k, _A, lda, x, incx, y, incy, alpha0, beta0));
+            this.Invoke<Unit>(new BlasClosures.DsbmvRefClosure(this, uplo, n, k, _A, lda, x, incx, y, incy, alpha0, beta0));
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.ChbmvClosure(this, uplo, n, k, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.ChbmvClosure(this, uplo, n, k, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace Alea.cuBLAS
 
             Microsoft.FSharp.Core.FSharpRef<float2> alpha0 = new Microsoft.FSharp.Core.FSharpRef<float2>(alpha);
             Microsoft.FSharp.Core.FSharpRef<float2> beta0 = new Microsoft.FSharp.Core.FSharpRef<float2>(beta);
-            InvokeWithContext<Unit>(new BlasClosures.ChbmvRefClosure(this, uplo, n, k, _A, lda, x, incx, y, incy, alpha0, beta0));
+            this.Invoke<Unit>(new BlasClosures.ChbmvRefClosure(this, uplo, n, k, _A, lda, x, incx, y, incy, alpha0, beta0));
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.ZhbmvClosure(this, uplo, n, k, alpha, _A, lda, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.ZhbmvClosure(this, uplo, n, k, alpha, _A, lda, x, incx, beta, y, incy));
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace Alea.cuBLAS
 
             Microsoft.FSharp.Core.FSharpRef<double2> alpha0 = new Microsoft.FSharp.Core.FSharpRef<double2>(alpha);
             Microsoft.FSharp.Core.FSharpRef<double2> beta0 = new Microsoft.FSharp.Core.FSharpRef<double2>(beta);
-            InvokeWithContext<Unit>(new BlasClosures.ZhbmvRefClosure(this, uplo, n, k, _A, lda, x, incx, y, incy, alpha0, beta0));
+            this.Invoke<Unit>(new BlasClosures.ZhbmvRefClosure(this, uplo, n, k, _A, lda, x, incx, y, incy, alpha0, beta0));
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.SspmvClosure(this, uplo, n, alpha, _AP, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.SspmvClosure(this, uplo, n, alpha, _AP, x, incx, beta, y, incy));
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace Alea.cuBLAS
 
             Microsoft.FSharp.Core.FSharpRef<float> alpha0 = new Microsoft.FSharp.Core.FSharpRef<float>(alpha);
             Microsoft.FSharp.Core.FSharpRef<float> beta0 = new Microsoft.FSharp.Core.FSharpRef<float>(beta);
-            InvokeWithContext<Unit>(new BlasClosures.SspmvRefClosure(this, uplo, n, _AP, x, incx, y, incy, alpha0, beta0));
+            this.Invoke<Unit>(new BlasClosures.SspmvRefClosure(this, uplo, n, _AP, x, incx, y, incy, alpha0, beta0));
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.DspmvClosure(this, uplo, n, alpha, _AP, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.DspmvClosure(this, uplo, n, alpha, _AP, x, incx, beta, y, incy));
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace Alea.cuBLAS
 
             Microsoft.FSharp.Core.FSharpRef<double> alpha0 = new Microsoft.FSharp.Core.FSharpRef<double>(alpha);
             Microsoft.FSharp.Core.FSharpRef<double> beta0 = new Microsoft.FSharp.Core.FSharpRef<double>(beta);
-            InvokeWithContext<Unit>(new BlasClosures.DspmvRefClosure(this, uplo, n, _AP, x, incx, y, incy, alpha0, beta0));
+            this.Invoke<Unit>(new BlasClosures.DspmvRefClosure(this, uplo, n, _AP, x, incx, y, incy, alpha0, beta0));
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.ChpmvClosure(this, uplo, n, alpha, _AP, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.ChpmvClosure(this, uplo, n, alpha, _AP, x, incx, beta, y, incy));
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace Alea.cuBLAS
 
             Microsoft.FSharp.Core.FSharpRef<float2> alpha0 = new Microsoft.FSharp.Core.FSharpRef<float2>(alpha);
             Microsoft.FSharp.Core.FSharpRef<float2> beta0 = new Microsoft.FSharp.Core.FSharpRef<float2>(beta);
-            InvokeWithContext<Unit>(new BlasClosures.ChpmvRefClosure(this, uplo, n, _AP, x, incx, y, incy, alpha0, beta0));
+            this.Invoke<Unit>(new BlasClosures.ChpmvRefClosure(this, uplo, n, _AP, x, incx, y, incy, alpha0, beta0));
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.ZhpmvClosure(this, uplo, n, alpha, _AP, x, incx, beta, y, incy));
+            this.Invoke<Unit>(new BlasClosures.ZhpmvClosure(this, uplo, n, alpha, _AP, x, incx, beta, y, incy));
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace Alea.cuBLAS
 
             Microsoft.FSharp.Core.FSharpRef<double2> alpha0 = new Microsoft.FSharp.Core.FSharpRef<double2>(alpha);
             Microsoft.FSharp.Core.FSharpRef<double2> beta0 = new Microsoft.FSharp.Core.FSharpRef<double2>(beta);
-            InvokeWithContext<Unit>(new BlasClosures.ZhpmvRefClosure(this, uplo, n, _AP, x, incx, y, incy, alpha0, beta0));
+            this.Invoke<Unit>(new BlasClosures.ZhpmvRefClosure(this, uplo, n, _AP, x, incx, y, incy, alpha0, beta0));
         }
 
         /// <summary>
@@ -327,7 +327,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.SgerClosure(this, m, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.SgerClosure(this, m, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ namespace Alea.cuBLAS
             }
 
             Microsoft.FSharp.Core.FSharpRef<float> alpha0 = new Microsoft.FSharp.Core.FSharpRef<float>(alpha);
-            InvokeWithContext<Unit>(new BlasClosures.SgerRefClosure(this, m, n, x, incx, y, incy, _A, lda, alpha0));
+            this.Invoke<Unit>(new BlasClosures.SgerRefClosure(this, m, n, x, incx, y, incy, _A, lda, alpha0));
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.DgerClosure(this, m, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.DgerClosure(this, m, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace Alea.cuBLAS
             }
 
             Microsoft.FSharp.Core.FSharpRef<double> alpha0 = new Microsoft.FSharp.Core.FSharpRef<double>(alpha);
-            InvokeWithContext<Unit>(new BlasClosures.DgerRefClosure(this, m, n, x, incx, y, incy, _A, lda, alpha0));
+            this.Invoke<Unit>(new BlasClosures.DgerRefClosure(this, m, n, x, incx, y, incy, _A, lda, alpha0));
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.CgeruClosure(this, m, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.CgeruClosure(this, m, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace Alea.cuBLAS
             }
 
             Microsoft.FSharp.Core.FSharpRef<float2> alpha0 = new Microsoft.FSharp.Core.FSharpRef<float2>(alpha);
-            InvokeWithContext<Unit>(new BlasClosures.CgeruBufferedInvoker(this, m, n, x, incx, y, incy, _A, lda, alpha0));
+            this.Invoke<Unit>(new BlasClosures.CgeruBufferedInvoker(this, m, n, x, incx, y, incy, _A, lda, alpha0));
         }
 
         /// <summary>
@@ -416,7 +416,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.CgercPointerInvoker(this, m, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.CgercPointerInvoker(this, m, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         /// <summary>
@@ -431,7 +431,7 @@ namespace Alea.cuBLAS
             }
 
             Microsoft.FSharp.Core.FSharpRef<float2> alpha0 = new Microsoft.FSharp.Core.FSharpRef<float2>(alpha);
-            InvokeWithContext<Unit>(new BlasClosures.CgercBufferedInvoker(this, m, n, x, incx, y, incy, _A, lda, alpha0));
+            this.Invoke<Unit>(new BlasClosures.CgercBufferedInvoker(this, m, n, x, incx, y, incy, _A, lda, alpha0));
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.ZgeruPointerInvoker(this, m, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.ZgeruPointerInvoker(this, m, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         /// <summary>
@@ -460,7 +460,7 @@ namespace Alea.cuBLAS
             }
 
             Microsoft.FSharp.Core.FSharpRef<double2> alpha0 = new Microsoft.FSharp.Core.FSharpRef<double2>(alpha);
-            InvokeWithContext<Unit>(new BlasClosures.ZgeruBufferedInvoker(this, m, n, x, incx, y, incy, _A, lda, alpha0));
+            this.Invoke<Unit>(new BlasClosures.ZgeruBufferedInvoker(this, m, n, x, incx, y, incy, _A, lda, alpha0));
         }
 
         /// <summary>
@@ -474,7 +474,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.ZgercPointerInvoker(this, m, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.ZgercPointerInvoker(this, m, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace Alea.cuBLAS
             }
 
             Microsoft.FSharp.Core.FSharpRef<double2> alpha0 = new Microsoft.FSharp.Core.FSharpRef<double2>(alpha);
-            InvokeWithContext<Unit>(new BlasClosures.ZgercBufferedInvoker(this, m, n, x, incx, y, incy, _A, lda, alpha0));
+            this.Invoke<Unit>(new BlasClosures.ZgercBufferedInvoker(this, m, n, x, incx, y, incy, _A, lda, alpha0));
         }
 
         /// <summary>
@@ -504,7 +504,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.SsyrPointerInvoker(this, uplo, n, alpha, x, incx, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.SsyrPointerInvoker(this, uplo, n, alpha, x, incx, _A, lda));
         }
 
         /// <summary>
@@ -519,7 +519,7 @@ namespace Alea.cuBLAS
             }
 
             Microsoft.FSharp.Core.FSharpRef<float> alpha0 = new Microsoft.FSharp.Core.FSharpRef<float>(alpha);
-            InvokeWithContext<Unit>(new BlasClosures.SsyrRefAlphaClosure(this, uplo, n, x, incx, _A, lda, alpha0));
+            this.Invoke<Unit>(new BlasClosures.SsyrRefAlphaClosure(this, uplo, n, x, incx, _A, lda, alpha0));
         }
 
         /// <summary>
@@ -533,7 +533,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
 
-            InvokeWithContext<Unit>(new BlasClosures.DsyrPointerInvoker(this, uplo, n, alpha, x, incx, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.DsyrPointerInvoker(this, uplo, n, alpha, x, incx, _A, lda));
         }
     }
 }

@@ -14,43 +14,43 @@ namespace Alea.cuBLAS
         {
             // Host-scalar overloads box alpha in an FSharpRef so the closure can hand cuBLAS a
             // reference to a host value instead of a device pointer; the closure, not this method,
-            // owns that box for the duration of Run.
+            // owns that box for the duration of Invoke.
             FSharpRef<double> alphaRef = new FSharpRef<double>(alpha);
-            this.Run<Unit>(new BlasClosures.DsyrRefAlphaClosure(this, uplo, n, x, incx, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.DsyrRefAlphaClosure(this, uplo, n, x, incx, _A, lda, alphaRef));
         }
 
         /// <summary>
         /// Device-alpha overloads pass the pointer straight through with no boxing: alpha must
-        /// already be resident in device memory when Run executes, and its element type matches the
+        /// already be resident in device memory when Invoke executes, and its element type matches the
         /// matrix element type here.
         /// </summary>
         [GpuManagedHostAccess(false, false)]
         public void Syr(FillMode uplo, int n, deviceptr<float2> alpha, deviceptr<float2> x, int incx, deviceptr<float2> _A, int lda)
         {
-            // Every overload funnels through Run with a closure that carries its own copy of the
+            // Every overload funnels through Invoke with a closure that carries its own copy of the
             // arguments; the Unit type argument means no value is returned, so results appear only
             // in A or AP on the device.
-            this.Run<Unit>(new BlasClosures.CsyrPointerInvoker(this, uplo, n, alpha, x, incx, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.CsyrPointerInvoker(this, uplo, n, alpha, x, incx, _A, lda));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syr(FillMode uplo, int n, float2 alpha, deviceptr<float2> x, int incx, deviceptr<float2> _A, int lda)
         {
             FSharpRef<float2> alphaRef = new FSharpRef<float2>(alpha);
-            this.Run<Unit>(new BlasClosures.CsyrHostScalarClosure(this, uplo, n, x, incx, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.CsyrHostScalarClosure(this, uplo, n, x, incx, _A, lda, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syr(FillMode uplo, int n, deviceptr<double2> alpha, deviceptr<double2> x, int incx, deviceptr<double2> _A, int lda)
         {
-            this.Run<Unit>(new BlasClosures.ZsyrDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.ZsyrDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _A, lda));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syr(FillMode uplo, int n, double2 alpha, deviceptr<double2> x, int incx, deviceptr<double2> _A, int lda)
         {
             FSharpRef<double2> alphaRef = new FSharpRef<double2>(alpha);
-            this.Run<Unit>(new BlasClosures.ZsyrHostScalarClosure(this, uplo, n, x, incx, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.ZsyrHostScalarClosure(this, uplo, n, x, incx, _A, lda, alphaRef));
         }
 
         /// <summary>
@@ -63,14 +63,14 @@ namespace Alea.cuBLAS
         {
             // Device-pointer alpha for Her points at a single real float, not a float2, so a
             // complex scalar buffer cannot be reused here without reinterpreting it.
-            this.Run<Unit>(new BlasClosures.CherDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.CherDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _A, lda));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Her(FillMode uplo, int n, float alpha, deviceptr<float2> x, int incx, deviceptr<float2> _A, int lda)
         {
             FSharpRef<float> alphaRef = new FSharpRef<float>(alpha);
-            this.Run<Unit>(new BlasClosures.CherHostScalarClosure(this, uplo, n, x, incx, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.CherHostScalarClosure(this, uplo, n, x, incx, _A, lda, alphaRef));
         }
 
         /// <summary>
@@ -80,14 +80,14 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Her(FillMode uplo, int n, deviceptr<double> alpha, deviceptr<double2> x, int incx, deviceptr<double2> _A, int lda)
         {
-            this.Run<Unit>(new BlasClosures.ZherDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.ZherDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _A, lda));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Her(FillMode uplo, int n, double alpha, deviceptr<double2> x, int incx, deviceptr<double2> _A, int lda)
         {
             FSharpRef<double> alphaRef = new FSharpRef<double>(alpha);
-            this.Run<Unit>(new BlasClosures.ZherHostScalarClosure(this, uplo, n, x, incx, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.ZherHostScalarClosure(this, uplo, n, x, incx, _A, lda, alphaRef));
         }
 
         /// <summary>
@@ -98,27 +98,27 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Spr(FillMode uplo, int n, deviceptr<float> alpha, deviceptr<float> x, int incx, deviceptr<float> _AP)
         {
-            this.Run<Unit>(new BlasClosures.SsprDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _AP));
+            this.Invoke<Unit>(new BlasClosures.SsprDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _AP));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Spr(FillMode uplo, int n, float alpha, deviceptr<float> x, int incx, deviceptr<float> _AP)
         {
             FSharpRef<float> alphaRef = new FSharpRef<float>(alpha);
-            this.Run<Unit>(new BlasClosures.SsprHostScalarClosure(this, uplo, n, x, incx, _AP, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.SsprHostScalarClosure(this, uplo, n, x, incx, _AP, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Spr(FillMode uplo, int n, deviceptr<double> alpha, deviceptr<double> x, int incx, deviceptr<double> _AP)
         {
-            this.Run<Unit>(new BlasClosures.DsprDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _AP));
+            this.Invoke<Unit>(new BlasClosures.DsprDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _AP));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Spr(FillMode uplo, int n, double alpha, deviceptr<double> x, int incx, deviceptr<double> _AP)
         {
             FSharpRef<double> alphaRef = new FSharpRef<double>(alpha);
-            this.Run<Unit>(new BlasClosures.DsprHostScalarClosure(this, uplo, n, x, incx, _AP, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.DsprHostScalarClosure(this, uplo, n, x, incx, _AP, alphaRef));
         }
 
         /// <summary>
@@ -128,27 +128,27 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Hpr(FillMode uplo, int n, deviceptr<float> alpha, deviceptr<float2> x, int incx, deviceptr<float2> _AP)
         {
-            this.Run<Unit>(new BlasClosures.ChprDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _AP));
+            this.Invoke<Unit>(new BlasClosures.ChprDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _AP));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Hpr(FillMode uplo, int n, float alpha, deviceptr<float2> x, int incx, deviceptr<float2> _AP)
         {
             FSharpRef<float> alphaRef = new FSharpRef<float>(alpha);
-            this.Run<Unit>(new BlasClosures.ChprHostScalarClosure(this, uplo, n, x, incx, _AP, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.ChprHostScalarClosure(this, uplo, n, x, incx, _AP, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Hpr(FillMode uplo, int n, deviceptr<double> alpha, deviceptr<double2> x, int incx, deviceptr<double2> _AP)
         {
-            this.Run<Unit>(new BlasClosures.ZhprDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _AP));
+            this.Invoke<Unit>(new BlasClosures.ZhprDeviceAlphaClosure(this, uplo, n, alpha, x, incx, _AP));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Hpr(FillMode uplo, int n, double alpha, deviceptr<double2> x, int incx, deviceptr<double2> _AP)
         {
             FSharpRef<double> alphaRef = new FSharpRef<double>(alpha);
-            this.Run<Unit>(new BlasClosures.ZhprHostScalarClosure(this, uplo, n, x, incx, _AP, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.ZhprHostScalarClosure(this, uplo, n, x, incx, _AP, alphaRef));
         }
 
         // --------------------------------------------------------------------------------
@@ -159,7 +159,7 @@ namespace Alea.cuBLAS
         {
             // Rank-2 overloads add a second vector y with its own stride incy; x and y are both
             // read with their own increments, so their strides may differ.
-            this.Run<Unit>(new BlasClosures.Ssyr2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.Ssyr2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         /// <summary>
@@ -170,46 +170,46 @@ namespace Alea.cuBLAS
         public void Syr2(FillMode uplo, int n, float alpha, deviceptr<float> x, int incx, deviceptr<float> y, int incy, deviceptr<float> _A, int lda)
         {
             FSharpRef<float> alphaRef = new FSharpRef<float>(alpha);
-            this.Run<Unit>(new BlasClosures.Ssyr2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Ssyr2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syr2(FillMode uplo, int n, deviceptr<double> alpha, deviceptr<double> x, int incx, deviceptr<double> y, int incy, deviceptr<double> _A, int lda)
         {
-            this.Run<Unit>(new BlasClosures.Dsyr2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.Dsyr2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syr2(FillMode uplo, int n, double alpha, deviceptr<double> x, int incx, deviceptr<double> y, int incy, deviceptr<double> _A, int lda)
         {
             FSharpRef<double> alphaRef = new FSharpRef<double>(alpha);
-            this.Run<Unit>(new BlasClosures.Dsyr2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Dsyr2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syr2(FillMode uplo, int n, deviceptr<float2> alpha, deviceptr<float2> x, int incx, deviceptr<float2> y, int incy, deviceptr<float2> _A, int lda)
         {
-            this.Run<Unit>(new BlasClosures.Csyr2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.Csyr2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syr2(FillMode uplo, int n, float2 alpha, deviceptr<float2> x, int incx, deviceptr<float2> y, int incy, deviceptr<float2> _A, int lda)
         {
             FSharpRef<float2> alphaRef = new FSharpRef<float2>(alpha);
-            this.Run<Unit>(new BlasClosures.Csyr2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Csyr2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syr2(FillMode uplo, int n, deviceptr<double2> alpha, deviceptr<double2> x, int incx, deviceptr<double2> y, int incy, deviceptr<double2> _A, int lda)
         {
-            this.Run<Unit>(new BlasClosures.Zsyr2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.Zsyr2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syr2(FillMode uplo, int n, double2 alpha, deviceptr<double2> x, int incx, deviceptr<double2> y, int incy, deviceptr<double2> _A, int lda)
         {
             FSharpRef<double2> alphaRef = new FSharpRef<double2>(alpha);
-            this.Run<Unit>(new BlasClosures.Zsyr2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Zsyr2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
         }
 
         /// <summary>
@@ -219,20 +219,20 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Her2(FillMode uplo, int n, deviceptr<float2> alpha, deviceptr<float2> x, int incx, deviceptr<float2> y, int incy, deviceptr<float2> _A, int lda)
         {
-            this.Run<Unit>(new BlasClosures.Cher2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.Cher2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Her2(FillMode uplo, int n, float2 alpha, deviceptr<float2> x, int incx, deviceptr<float2> y, int incy, deviceptr<float2> _A, int lda)
         {
             FSharpRef<float2> alphaRef = new FSharpRef<float2>(alpha);
-            this.Run<Unit>(new BlasClosures.Cher2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Cher2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Her2(FillMode uplo, int n, deviceptr<double2> alpha, deviceptr<double2> x, int incx, deviceptr<double2> y, int incy, deviceptr<double2> _A, int lda)
         {
-            this.Run<Unit>(new BlasClosures.Zher2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
+            this.Invoke<Unit>(new BlasClosures.Zher2Closure(this, uplo, n, alpha, x, incx, y, incy, _A, lda));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -242,7 +242,7 @@ namespace Alea.cuBLAS
             // This complex-double host-alpha Her2 overload builds a Zher2Closure2, while the
             // device-pointer overload above builds Zher2Closure; the two closure types are not
             // interchangeable, so keep the pairing when editing either overload.
-            this.Run<Unit>(new BlasClosures.Zher2Closure2(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Zher2Closure2(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
         }
 
         /// <summary>
@@ -252,27 +252,27 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Spr2(FillMode uplo, int n, deviceptr<float> alpha, deviceptr<float> x, int incx, deviceptr<float> y, int incy, deviceptr<float> _AP)
         {
-            this.Run<Unit>(new BlasClosures.Sspr2Closure(this, uplo, n, alpha, x, incx, y, incy, _AP));
+            this.Invoke<Unit>(new BlasClosures.Sspr2Closure(this, uplo, n, alpha, x, incx, y, incy, _AP));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Spr2(FillMode uplo, int n, float alpha, deviceptr<float> x, int incx, deviceptr<float> y, int incy, deviceptr<float> _AP)
         {
             FSharpRef<float> alphaRef = new FSharpRef<float>(alpha);
-            this.Run<Unit>(new BlasClosures.Sspr2RefClosure(this, uplo, n, x, incx, y, incy, _AP, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Sspr2RefClosure(this, uplo, n, x, incx, y, incy, _AP, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Spr2(FillMode uplo, int n, deviceptr<double> alpha, deviceptr<double> x, int incx, deviceptr<double> y, int incy, deviceptr<double> _AP)
         {
-            this.Run<Unit>(new BlasClosures.Dspr2Closure(this, uplo, n, alpha, x, incx, y, incy, _AP));
+            this.Invoke<Unit>(new BlasClosures.Dspr2Closure(this, uplo, n, alpha, x, incx, y, incy, _AP));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Spr2(FillMode uplo, int n, double alpha, deviceptr<double> x, int incx, deviceptr<double> y, int incy, deviceptr<double> _AP)
         {
             FSharpRef<double> alphaRef = new FSharpRef<double>(alpha);
-            this.Run<Unit>(new BlasClosures.Dspr2RefClosure(this, uplo, n, x, incx, y, incy, _AP, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Dspr2RefClosure(this, uplo, n, x, incx, y, incy, _AP, alphaRef));
         }
 
         /// <summary>
@@ -281,27 +281,27 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Hpr2(FillMode uplo, int n, deviceptr<float2> alpha, deviceptr<float2> x, int incx, deviceptr<float2> y, int incy, deviceptr<float2> _AP)
         {
-            this.Run<Unit>(new BlasClosures.Chpr2Closure(this, uplo, n, alpha, x, incx, y, incy, _AP));
+            this.Invoke<Unit>(new BlasClosures.Chpr2Closure(this, uplo, n, alpha, x, incx, y, incy, _AP));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Hpr2(FillMode uplo, int n, float2 alpha, deviceptr<float2> x, int incx, deviceptr<float2> y, int incy, deviceptr<float2> _AP)
         {
             FSharpRef<float2> alphaRef = new FSharpRef<float2>(alpha);
-            this.Run<Unit>(new BlasClosures.Chpr2RefClosure(this, uplo, n, x, incx, y, incy, _AP, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Chpr2RefClosure(this, uplo, n, x, incx, y, incy, _AP, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Hpr2(FillMode uplo, int n, deviceptr<double2> alpha, deviceptr<double2> x, int incx, deviceptr<double2> y, int incy, deviceptr<double2> _AP)
         {
-            this.Run<Unit>(new BlasClosures.Zhpr2Closure(this, uplo, n, alpha, x, incx, y, incy, _AP));
+            this.Invoke<Unit>(new BlasClosures.Zhpr2Closure(this, uplo, n, alpha, x, incx, y, incy, _AP));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Hpr2(FillMode uplo, int n, double2 alpha, deviceptr<double2> x, int incx, deviceptr<double2> y, int incy, deviceptr<double2> _AP)
         {
             FSharpRef<double2> alphaRef = new FSharpRef<double2>(alpha);
-            this.Run<Unit>(new BlasClosures.Zhpr2RefClosure(this, uplo, n, x, incx, y, incy, _AP, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Zhpr2RefClosure(this, uplo, n, x, incx, y, incy, _AP, alphaRef));
         }
     }
 }

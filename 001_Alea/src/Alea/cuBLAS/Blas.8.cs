@@ -25,7 +25,7 @@ namespace Alea.cuBLAS
             FSharpRef<float2> betaRef = new FSharpRef<float2>(beta);
             // The work runs through the shared dispatcher with a closure that carries every
             // argument. The result type is Unit because Hemm returns nothing.
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.ChemmComplexFloatScalarState(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef, betaRef));
+            this.Invoke<Unit>(new BlasClosures.ChemmComplexFloatScalarState(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef, betaRef));
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Alea.cuBLAS
             // Argument order for the closure follows the overload's parameter order, with alpha
             // and beta kept beside the matrices. Swapping these would still compile, because the
             // pointer types match.
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.ZhemmDirectThunk(this, side, uplo, m, n, alpha, _A, lda, _B, ldb, beta, _C, ldc));
+            this.Invoke<Unit>(new BlasClosures.ZhemmDirectThunk(this, side, uplo, m, n, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace Alea.cuBLAS
             }
             FSharpRef<double2> alphaRef = new FSharpRef<double2>(alpha);
             FSharpRef<double2> betaRef = new FSharpRef<double2>(beta);
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.ZhemmHostScalarThunk(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef, betaRef));
+            this.Invoke<Unit>(new BlasClosures.ZhemmHostScalarThunk(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef, betaRef));
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace Alea.cuBLAS
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.StrsmThunk(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb));
+            this.Invoke<Unit>(new BlasClosures.StrsmThunk(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb));
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace Alea.cuBLAS
             }
             // The ref cell is created per call, so concurrent calls never share an alpha cell.
             FSharpRef<float> alphaRef = new FSharpRef<float>(alpha);
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.StrsmRefThunk(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.StrsmRefThunk(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -98,7 +98,7 @@ namespace Alea.cuBLAS
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.DtrsmThunk(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb));
+            this.Invoke<Unit>(new BlasClosures.DtrsmThunk(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -109,7 +109,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
             FSharpRef<double> alphaRef = new FSharpRef<double>(alpha);
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.DtrsmRefThunk(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.DtrsmRefThunk(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, alphaRef));
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace Alea.cuBLAS
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.CtrsmThunk(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb));
+            this.Invoke<Unit>(new BlasClosures.CtrsmThunk(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb));
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
             FSharpRef<float2> alphaRef = new FSharpRef<float2>(alpha);
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.CtrsmHostScalarThunk(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.CtrsmHostScalarThunk(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -148,7 +148,7 @@ namespace Alea.cuBLAS
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.ComplexDoubleTrsmPtr(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb));
+            this.Invoke<Unit>(new BlasClosures.ComplexDoubleTrsmPtr(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -159,7 +159,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
             FSharpRef<double2> alphaRef = new FSharpRef<double2>(alpha);
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.ComplexDoubleTrsmScalar(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.ComplexDoubleTrsmScalar(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, alphaRef));
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace Alea.cuBLAS
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.SingleTrmmPtr(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb, _C, ldc));
+            this.Invoke<Unit>(new BlasClosures.SingleTrmmPtr(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb, _C, ldc));
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
             FSharpRef<float> alphaRef = new FSharpRef<float>(alpha);
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.SingleTrmmScalar(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.SingleTrmmScalar(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -197,7 +197,7 @@ namespace Alea.cuBLAS
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.DoubleTrmmPtr(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb, _C, ldc));
+            this.Invoke<Unit>(new BlasClosures.DoubleTrmmPtr(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -208,7 +208,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
             FSharpRef<double> alphaRef = new FSharpRef<double>(alpha);
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.DoubleTrmmScalar(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.DoubleTrmmScalar(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef));
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace Alea.cuBLAS
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.ComplexSingleTrmmPtr(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb, _C, ldc));
+            this.Invoke<Unit>(new BlasClosures.ComplexSingleTrmmPtr(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -233,7 +233,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
             FSharpRef<float2> alphaRef = new FSharpRef<float2>(alpha);
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.ComplexSingleTrmmScalar(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.ComplexSingleTrmmScalar(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -243,7 +243,7 @@ namespace Alea.cuBLAS
             {
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.ComplexDoubleTrmmPtr(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb, _C, ldc));
+            this.Invoke<Unit>(new BlasClosures.ComplexDoubleTrmmPtr(this, side, uplo, trans, diag, m, n, alpha, _A, lda, _B, ldb, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -254,7 +254,7 @@ namespace Alea.cuBLAS
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             }
             FSharpRef<double2> alphaRef = new FSharpRef<double2>(alpha);
-            c19a415885bd9bf2dd5531ce524ba4bb0<Unit>(new BlasClosures.ComplexDoubleTrmmScalar(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.ComplexDoubleTrmmScalar(this, side, uplo, trans, diag, m, n, _A, lda, _B, ldb, _C, ldc, alphaRef));
         }
 
         /// <summary>

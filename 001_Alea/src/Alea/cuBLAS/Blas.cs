@@ -39,6 +39,23 @@ namespace Alea.cuBLAS
             BlasClosures.Loaded = EmbeddedData.ReadInt32(19016);
         }
 
+        /// <summary>
+        /// Creates the library handle on the device of gpu; the pinned scalar buffers are made on
+        /// first use. Instances come from Get, one per device.
+        /// </summary>
+        internal Blas(Gpu gpu, FSharpOption<Stream> defaultStream)
+        {
+            this.@this = new FSharpRef<Blas>(null);
+            this.@this.contents = this;
+            this.gpu = gpu;
+            this.hostScalarBufferComplexF = Microsoft.FSharp.Control.LazyExtensions.Create(new BlasClosures.PinnedComplexFloatFactory(this));
+            this.hostScalarBufferComplexD = Microsoft.FSharp.Control.LazyExtensions.Create(new BlasClosures.PinnedComplexDoubleFactory(this));
+            this.defaultStream = defaultStream;
+            this.handle = gpu.Eval<IntPtr>(new BlasClosures.HandleGetter(this));
+            // Construction is complete: the members' guards pass from here on.
+            Volatile.Write(ref this.initState2, 1);
+        }
+
         public static bool IsAvailable
         {
             get
@@ -107,6 +124,15 @@ namespace Alea.cuBLAS
             if (Volatile.Read(ref this.initState2) < EmbeddedData.ReadInt32(17784))
                 LanguagePrimitives.IntrinsicFunctions.FailInit();
             this.Invoke<Unit>(new BlasClosures.ResetStreamAction(this));
+        }
+
+        /// <summary>
+        /// Every BLAS call of this instance runs its closure through here, inside Gpu.Eval on the
+        /// device this instance belongs to.
+        /// </summary>
+        internal T Invoke<T>(FSharpFunc<Unit, T> func)
+        {
+            return this.gpu.Eval<T>(func);
         }
 
         public override void Dispose(bool disposing)

@@ -1,3 +1,5 @@
+using Licensing;
+using Microsoft.FSharp.Core;
 
 namespace Alea.cuBLAS
 {
@@ -17,7 +19,7 @@ namespace Alea.cuBLAS
             // These overloads pass alpha and beta as device pointers, so the handle's pointer mode
             // must be set to device for the call. If the mode is host, the library reads the
             // pointer values as host addresses.
-            this.Invoke(() => cublasSgemm(this, transa, transb, m, n, k, alpha.Handle, _A.Handle, lda, _B.Handle, ldb, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SgemmClosure(this, transa, transb, m, n, k, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -28,11 +30,9 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            // The scalars are copied into locals so that the lambda can pass them by ref. A lambda
-            // cannot capture a method parameter and pass it by ref, so the locals are needed. The
-            // library reads alpha and beta from host memory through these references when the
-            // pointer mode is host.
-            this.Invoke(() => cublasSgemm(this, transa, transb, m, n, k, ref hostAlpha, _A.Handle, lda, _B.Handle, ldb, ref hostBeta, _C.Handle, ldc));
+            // The scalars go to the closure in reference cells; the library reads them from host
+            // memory with the pointer mode set to host.
+            this.Invoke<Unit>(new BlasClosures.SgemmRefClosure(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float>(hostAlpha), new FSharpRef<float>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -41,7 +41,7 @@ namespace Alea.cuBLAS
             deviceptr<double> _B, int ldb, deviceptr<double> beta,
             deviceptr<double> _C, int ldc)
         {
-            this.Invoke(() => cublasDgemm(this, transa, transb, m, n, k, alpha.Handle, _A.Handle, lda, _B.Handle, ldb, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.DgemmClosure(this, transa, transb, m, n, k, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -52,7 +52,7 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasDgemm(this, transa, transb, m, n, k, ref hostAlpha, _A.Handle, lda, _B.Handle, ldb, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.DgemmWithScalarRefs(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double>(hostAlpha), new FSharpRef<double>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -63,7 +63,7 @@ namespace Alea.cuBLAS
         {
             // float2 packs a single-precision complex value as its real part followed by its
             // imaginary part, which is the layout the library expects for complex elements.
-            this.Invoke(() => cublasCgemm(this, transa, transb, m, n, k, alpha.Handle, _A.Handle, lda, _B.Handle, ldb, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.CgemmInvoker(this, transa, transb, m, n, k, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -74,7 +74,7 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasCgemm(this, transa, transb, m, n, k, ref hostAlpha, _A.Handle, lda, _B.Handle, ldb, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.CgemmWithHostScalars(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float2>(hostAlpha), new FSharpRef<float2>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -85,7 +85,7 @@ namespace Alea.cuBLAS
         {
             // double2 is the double-precision counterpart of float2, with the real part followed
             // by the imaginary part.
-            this.Invoke(() => cublasZgemm(this, transa, transb, m, n, k, alpha.Handle, _A.Handle, lda, _B.Handle, ldb, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.ZgemmInvoker(this, transa, transb, m, n, k, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -96,7 +96,7 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasZgemm(this, transa, transb, m, n, k, ref hostAlpha, _A.Handle, lda, _B.Handle, ldb, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.ZgemmWithHostScalars(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double2>(hostAlpha), new FSharpRef<double2>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -108,7 +108,7 @@ namespace Alea.cuBLAS
             // ushort1 carries the raw bits of a half-precision value, and the scalars must use the
             // same encoding. A value such as 1 must be given as its half bit pattern, not as the
             // integer 1.
-            this.Invoke(() => cublasHgemm(this, transa, transb, m, n, k, alpha.Handle, _A.Handle, lda, _B.Handle, ldb, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.HgemmInvoker(this, transa, transb, m, n, k, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -119,9 +119,9 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            // As with the other host overloads, the half-precision scalars are copied into locals
-            // so that they can be passed by ref to the library.
-            this.Invoke(() => cublasHgemm(this, transa, transb, m, n, k, ref hostAlpha, _A.Handle, lda, _B.Handle, ldb, ref hostBeta, _C.Handle, ldc));
+            // As with the other host overloads, the half-precision scalars go to the closure in
+            // reference cells.
+            this.Invoke<Unit>(new BlasClosures.HgemmWithScalarRefs(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<ushort1>(hostAlpha), new FSharpRef<ushort1>(hostBeta)));
         }
 
         // symmetric matrix-matrix multiplication
@@ -130,7 +130,7 @@ namespace Alea.cuBLAS
         {
             // With side set to left, A is m by m; with side set to right, A is n by n. Only the
             // triangle of A selected by uplo is referenced. B and C are both m by n.
-            this.Invoke(() => cublasSsymm(this, side, uplo, m, n, alpha.Handle, _A.Handle, lda, _B.Handle, ldb, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SingleSymmState(this, side, uplo, m, n, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -138,13 +138,13 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasSsymm(this, side, uplo, m, n, ref hostAlpha, _A.Handle, lda, _B.Handle, ldb, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SsymmFloatScalarState(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float>(hostAlpha), new FSharpRef<float>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Symm(SideMode side, FillMode uplo, int m, int n, deviceptr<double> alpha, deviceptr<double> _A, int lda, deviceptr<double> _B, int ldb, deviceptr<double> beta, deviceptr<double> _C, int ldc)
         {
-            this.Invoke(() => cublasDsymm(this, side, uplo, m, n, alpha.Handle, _A.Handle, lda, _B.Handle, ldb, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SsymmDoubleDeviceCall(this, side, uplo, m, n, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -152,7 +152,7 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasDsymm(this, side, uplo, m, n, ref hostAlpha, _A.Handle, lda, _B.Handle, ldb, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SsymmDoubleScalarState(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double>(hostAlpha), new FSharpRef<double>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -160,7 +160,7 @@ namespace Alea.cuBLAS
         {
             // In the complex symmetric multiply, A is symmetric, not Hermitian, so its elements
             // are not conjugated across the diagonal.
-            this.Invoke(() => cublasCsymm(this, side, uplo, m, n, alpha.Handle, _A.Handle, lda, _B.Handle, ldb, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.CsymmComplexFloatDeviceCall(this, side, uplo, m, n, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -168,13 +168,13 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasCsymm(this, side, uplo, m, n, ref hostAlpha, _A.Handle, lda, _B.Handle, ldb, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.CsymmComplexFloatScalarCall(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float2>(hostAlpha), new FSharpRef<float2>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Symm(SideMode side, FillMode uplo, int m, int n, deviceptr<double2> alpha, deviceptr<double2> _A, int lda, deviceptr<double2> _B, int ldb, deviceptr<double2> beta, deviceptr<double2> _C, int ldc)
         {
-            this.Invoke(() => cublasZsymm(this, side, uplo, m, n, alpha.Handle, _A.Handle, lda, _B.Handle, ldb, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.ZsymmComplexDoubleDeviceCall(this, side, uplo, m, n, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -182,7 +182,7 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasZsymm(this, side, uplo, m, n, ref hostAlpha, _A.Handle, lda, _B.Handle, ldb, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.ZsymmComplexDoubleScalarCall(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double2>(hostAlpha), new FSharpRef<double2>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -190,7 +190,7 @@ namespace Alea.cuBLAS
         {
             // Only the single-complex Hermitian multiply is exposed, and only with device-pointer
             // scalars. Callers that have host scalars or double2 data have no Hemm overload here.
-            this.Invoke(() => cublasChemm(this, side, uplo, m, n, alpha.Handle, _A.Handle, lda, _B.Handle, ldb, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.ChemmComplexFloatDeviceCall(this, side, uplo, m, n, alpha, _A, lda, _B, ldb, beta, _C, ldc));
         }
 
         // symmetric matrix rank-k update
@@ -199,7 +199,7 @@ namespace Alea.cuBLAS
         {
             // Only the triangle of C selected by uplo is read and written. The other triangle is
             // left as it was. With trans set to none, A is n by k; otherwise it is k by n.
-            this.Invoke(() => cublasSsyrk(this, uplo, trans, n, k, alpha.Handle, _A.Handle, lda, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SsyrkInvoker(this, uplo, trans, n, k, alpha, _A, lda, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -207,13 +207,13 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasSsyrk(this, uplo, trans, n, k, ref hostAlpha, _A.Handle, lda, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SsyrkWithScalarRefs(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<float>(hostAlpha), new FSharpRef<float>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syrk(FillMode uplo, Operation trans, int n, int k, deviceptr<double> alpha, deviceptr<double> _A, int lda, deviceptr<double> beta, deviceptr<double> _C, int ldc)
         {
-            this.Invoke(() => cublasDsyrk(this, uplo, trans, n, k, alpha.Handle, _A.Handle, lda, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.DoubleSyrkCall(this, uplo, trans, n, k, alpha, _A, lda, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -221,7 +221,7 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasDsyrk(this, uplo, trans, n, k, ref hostAlpha, _A.Handle, lda, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.DoubleSyrkState(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<double>(hostAlpha), new FSharpRef<double>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -229,7 +229,7 @@ namespace Alea.cuBLAS
         {
             // In the complex symmetric rank-k update, the transpose is not conjugated. Use Herk
             // when conjugation is wanted.
-            this.Invoke(() => cublasCsyrk(this, uplo, trans, n, k, alpha.Handle, _A.Handle, lda, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SingleComplexSyrkCall(this, uplo, trans, n, k, alpha, _A, lda, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -237,13 +237,13 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasCsyrk(this, uplo, trans, n, k, ref hostAlpha, _A.Handle, lda, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SingleComplexSyrkHostCall(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<float2>(hostAlpha), new FSharpRef<float2>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void Syrk(FillMode uplo, Operation trans, int n, int k, deviceptr<double2> alpha, deviceptr<double2> _A, int lda, deviceptr<double2> beta, deviceptr<double2> _C, int ldc)
         {
-            this.Invoke(() => cublasZsyrk(this, uplo, trans, n, k, alpha.Handle, _A.Handle, lda, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.DoubleComplexSyrkCall(this, uplo, trans, n, k, alpha, _A, lda, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -251,7 +251,7 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasZsyrk(this, uplo, trans, n, k, ref hostAlpha, _A.Handle, lda, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.DoubleComplexSyrkHostCall(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<double2>(hostAlpha), new FSharpRef<double2>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -259,7 +259,7 @@ namespace Alea.cuBLAS
         {
             // Alpha and beta point to real floats on the device, not float2, even though A and C
             // hold complex elements.
-            this.Invoke(() => cublasCherk(this, uplo, trans, n, k, alpha.Handle, _A.Handle, lda, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SingleComplexHerkCall(this, uplo, trans, n, k, alpha, _A, lda, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -270,7 +270,7 @@ namespace Alea.cuBLAS
             // Herk takes real alpha and beta while A and C are complex. For a Hermitian rank-k
             // update, C = alpha*op(A)*op(A)^H + beta*C, the diagonal of C stays real only if the
             // scalars are real.
-            this.Invoke(() => cublasCherk(this, uplo, trans, n, k, ref hostAlpha, _A.Handle, lda, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.SingleComplexHerkState(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<float>(hostAlpha), new FSharpRef<float>(hostBeta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -278,7 +278,7 @@ namespace Alea.cuBLAS
         {
             // Alpha and beta point to real doubles on the device, not double2, even though A and C
             // hold complex elements.
-            this.Invoke(() => cublasZherk(this, uplo, trans, n, k, alpha.Handle, _A.Handle, lda, beta.Handle, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.DoubleComplexHerkCall(this, uplo, trans, n, k, alpha, _A, lda, beta, _C, ldc));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -286,7 +286,7 @@ namespace Alea.cuBLAS
         {
             var hostAlpha = alpha;
             var hostBeta = beta;
-            this.Invoke(() => cublasZherk(this, uplo, trans, n, k, ref hostAlpha, _A.Handle, lda, ref hostBeta, _C.Handle, ldc));
+            this.Invoke<Unit>(new BlasClosures.DoubleComplexHerkState(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<double>(hostAlpha), new FSharpRef<double>(hostBeta)));
         }
     }
 }

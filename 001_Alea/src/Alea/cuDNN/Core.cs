@@ -581,5 +581,14 @@ namespace Alea.cuDNN
 			global::Alea.cuDNN.TensorDescriptor tensorDesc = this;
 			tensorDesc.SetND(dataType, dimA.Length, dimA, strideA);
 		}
+		/// <summary>
+		/// Explicit-rank form: nbDims entries of dimA and strideA are read.
+		/// </summary>
+		public unsafe void SetND(global::Alea.cuDNN.DataType dataType, int nbDims, int[] dimA, int[] strideA)
+		{
+			fixed (int* dims = dimA)
+			fixed (int* strides = strideA)
+				global::Alea.cuDNN.Interop.cudnnSafeCall(global::Alea.cuDNN.Interop.SetFilterPointers.Value.Invoke(handle, dataType, nbDims, (global::System.IntPtr)dims, (global::System.IntPtr)strides));
+		}
 	}
 }

@@ -98,6 +98,15 @@ namespace Alea.cuDNN
             // before any native call.
             SetND(dataType, format, filterDimA.Length, filterDimA);
         }
+
+        /// <summary>
+        /// Explicit-rank form: nbDims entries of filterDimA are read.
+        /// </summary>
+        public unsafe void SetND(DataType dataType, TensorFormat format, int nbDims, int[] filterDimA)
+        {
+            fixed (int* dims = filterDimA)
+                Interop.cudnnSafeCall(Interop.SetFilterNdDescriptor.Value.Invoke(handle, dataType, format, nbDims, (IntPtr)dims));
+        }
     }
 
     /// <summary>
@@ -185,6 +194,17 @@ namespace Alea.cuDNN
         }
 
         /// <summary>
+        /// Explicit-rank form: arrayLength entries of each array are read.
+        /// </summary>
+        public unsafe void SetND(int arrayLength, int[] padA, int[] filterStrideA, int[] upscaleA, ConvolutionMode mode, DataType dataType)
+        {
+            fixed (int* pad = padA)
+            fixed (int* stride = filterStrideA)
+            fixed (int* upscale = upscaleA)
+                Interop.cudnnSafeCall(Interop.SetPoolingBuffers.Value.Invoke(handle, arrayLength, (IntPtr)pad, (IntPtr)stride, (IntPtr)upscale, mode, dataType));
+        }
+
+        /// <summary>
         /// This function returns the dimensions of the resulting N-D tensor of a convolution.
         /// </summary>
         /// <param name="inputTensorDesc">Handle to the previously initialized input tensor descriptor.</param>
@@ -196,6 +216,15 @@ namespace Alea.cuDNN
             // tensorOutputDimA must be allocated with the expected rank before the call, and it is
             // filled in place.
             GetNDForwardOutputDim(inputTensorDesc, filterDesc, tensorOutputDimA.Length, tensorOutputDimA);
+        }
+
+        /// <summary>
+        /// Explicit-rank form: nbDims output dimensions are written into tensorOutputDimA.
+        /// </summary>
+        public unsafe void GetNDForwardOutputDim(TensorDescriptor inputTensorDesc, FilterDescriptor filterDesc, int nbDims, int[] tensorOutputDimA)
+        {
+            fixed (int* dims = tensorOutputDimA)
+                Interop.cudnnSafeCall(Interop.SetDropoutDescriptor.Value.Invoke(handle, inputTensorDesc.Handle, filterDesc.Handle, nbDims, (IntPtr)dims));
         }
     }
 
@@ -279,6 +308,17 @@ namespace Alea.cuDNN
             // windowDimA's length sets the dimension count; paddingA and strideA must provide at
             // least that many entries.
             SetND(mode, maxpoolingNanOpt, windowDimA.Length, windowDimA, paddingA, strideA);
+        }
+
+        /// <summary>
+        /// Explicit-rank form: nbDims entries of each array are read.
+        /// </summary>
+        public unsafe void SetND(PoolingMode mode, NanPropagation maxpoolingNanOpt, int nbDims, int[] windowDimA, int[] paddingA, int[] strideA)
+        {
+            fixed (int* window = windowDimA)
+            fixed (int* padding = paddingA)
+            fixed (int* stride = strideA)
+                Interop.cudnnSafeCall(Interop.PoolingForward.Value.Invoke(handle, mode, maxpoolingNanOpt, nbDims, (IntPtr)window, (IntPtr)padding, (IntPtr)stride));
         }
     }
 
@@ -604,6 +644,15 @@ namespace Alea.cuDNN
             // dimA's length becomes the dimension count passed on; a null array throws before the
             // native call.
             Set(samplerType, dataType, dimA.Length, dimA);
+        }
+
+        /// <summary>
+        /// Explicit-rank form: nbDims entries of dimA are read.
+        /// </summary>
+        public unsafe void Set(SamplerType samplerType, DataType dataType, int nbDims, int[] dimA)
+        {
+            fixed (int* dims = dimA)
+                Interop.cudnnSafeCall(Interop.SamplerSetupFunction.Value.Invoke(handle, samplerType, dataType, nbDims, (IntPtr)dims));
         }
     }
 }
