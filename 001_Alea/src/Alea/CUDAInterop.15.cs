@@ -47,7 +47,7 @@ namespace Alea
                 if (result != 0) return result;
                 result = CompareNative(__srcY, obj.__srcY);
                 if (result != 0) return result;
-                result = CompareNative(SrcZ, obj.SrcZ);
+                result = CompareNative(__srcZ, obj.__srcZ);
                 if (result != 0) return result;
                 result = CompareNative(__srcLOD, obj.__srcLOD);
                 if (result != 0) return result;

@@ -23,8 +23,7 @@ namespace Alea
                 if (IsDecided(result, 136975, 136979)) return result;
                 result = CompareNative(__srcY, other.__srcY, 136983);
                 if (IsDecided(result, 136987, 136991)) return result;
-                // srcZ is read through its property while every other field is read directly.
-                result = CompareNative(srcZ, other.srcZ, 136995);
+                result = CompareNative(__srcZ, other.__srcZ, 136995);
                 if (IsDecided(result, 136999, 137003)) return result;
                 result = CompareNative(__srcLOD, other.__srcLOD, 137007);
                 if (IsDecided(result, 137011, 137015)) return result;
@@ -106,7 +105,7 @@ namespace Alea
                 hash = MixHash(hash, LowBits(__srcHost), 137495, 137499, 137503);
                 hash = MixHash(hash, (int)__srcMemoryType, 137507, 137511, 137515);
                 hash = MixHash(hash, LowBits(__srcLOD), 137519, 137523, 137527);
-                hash = MixHash(hash, LowBits(SrcZ), 137531, 137535, 137539);
+                hash = MixHash(hash, LowBits(__srcZ), 137531, 137535, 137539);
                 hash = MixHash(hash, LowBits(__srcY), 137543, 137547, 137551);
                 hash = MixHash(hash, LowBits(__srcXInBytes), 137555, 137559, 137563);
                 return hash;

@@ -65,6 +65,23 @@ namespace Alea
             }
         }
 
+        /// <summary>
+        /// The body of initCUDA: initialises the driver (cuInit, whose flags must be 0) once.
+        /// </summary>
+        [Serializable]
+        internal class UnitInitializer : FSharpFunc<Unit, Unit>
+        {
+            internal UnitInitializer()
+            {
+            }
+
+            public override Unit Invoke(Unit unit)
+            {
+                cuSafeCall(ErrorFromUInt.Value.Invoke(0u));
+                return null;
+            }
+        }
+
         [Serializable]
         [Struct]
         [CompilationMapping(SourceConstructFlags.ObjectType)]

@@ -1137,5 +1137,11 @@ namespace Alea
         {
             return ErrorFromSixPtrs.Value.Invoke(dstPtr, contextDst, srcPtr, contextSrc, size, stream);
         }
+
+        public static unsafe cudaError_enum cuDriverGetVersion(ref int driverVersion)
+        {
+            fixed (int* version = &driverVersion)
+                return ErrorFromPtr.Value.Invoke((System.IntPtr)version);
+        }
     }
 }

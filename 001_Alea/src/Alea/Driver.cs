@@ -18,7 +18,7 @@ namespace Alea
         internal static Lazy<int> versionValue = new Lazy<int>(() => 
         {
             var ver = 0; 
-            Cuda.CheckStatus(Cuda.cuDriverGetVersion(ref ver)); 
+            CUDAInterop.cuSafeCall(CUDAInterop.cuDriverGetVersion(ref ver)); 
             return ver; 
         });
 

@@ -100,12 +100,35 @@ namespace Licensing
             {
                 this.@this = generator;
             }
+
+            /// <summary>
+            /// Creates the native generator: a device generator when the Generator has a Gpu (this
+            /// then runs inside that Gpu's evaluation), a host generator otherwise. Returns whether
+            /// it is a device generator, and its handle.
+            /// </summary>
+            public override unsafe Tuple<bool, IntPtr> Invoke(Unit unit)
+            {
+                bool isGpu = this.@this.gpuOpt != null;
+                IntPtr handle = IntPtr.Zero;
+                Lazy<Func<IntPtr, RngType, Status>> create = isGpu ? Interop.CreateGenerator : Interop.CreateHostGenerator;
+                Interop.curandSafeCall(create.Value.Invoke(new IntPtr(&handle), this.@this.rngType));
+                return new Tuple<bool, IntPtr>(isGpu, handle);
+            }
         }
 
         internal partial class AvailabilityCheck : FSharpFunc<Unit, bool>
         {
             internal AvailabilityCheck()
             {
+            }
+
+            /// <summary>
+            /// The library is usable when its version can be read.
+            /// </summary>
+            public override unsafe bool Invoke(Unit unit)
+            {
+                int version = 0;
+                return Interop.GenerateSeeds.Value.Invoke(new IntPtr(&version)) == Status.SUCCESS;
             }
         }
 

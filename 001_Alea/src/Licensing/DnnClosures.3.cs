@@ -40,6 +40,14 @@ namespace Licensing {
                 this.alpha = alpha;
                 this.beta = beta;
             }
+
+            /// <summary>
+            /// The scale factors are read by the library from host memory, pinned for the call.
+            /// </summary>
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.LrnBackwardFunction.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.lrnMode, scalars[0], this.yDesc.Handle, this.y.handle, this.dyDesc.Handle, this.dy.handle, this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
+                return null;
+            }
         }
         
         /// <summary>
@@ -74,6 +82,14 @@ namespace Licensing {
                 this.y = y;
                 this.alpha = alpha;
                 this.beta = beta;
+            }
+
+            /// <summary>
+            /// The scale factors are read by the library from host memory, pinned for the call.
+            /// </summary>
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.DivNormForwardFunction.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.mode, scalars[0], this.xDesc.Handle, this.x.handle, this.means.handle, this.temp.handle, this.temp2.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                return null;
             }
         }
         
@@ -112,6 +128,14 @@ namespace Licensing {
                 this.dMeans = dMeans;
                 this.alpha = alpha;
                 this.beta = beta;
+            }
+
+            /// <summary>
+            /// The scale factors are read by the library from host memory, pinned for the call.
+            /// </summary>
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.DivNormBackwardFunction.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.mode, scalars[0], this.xDesc.Handle, this.x.handle, this.means.handle, this.dy.handle, this.temp.handle, this.temp2.handle, scalars[1], this.dXdMeansDesc.Handle, this.dx.handle, this.dMeans.handle), this.alpha, this.beta);
+                return null;
             }
         }
         
@@ -164,6 +188,14 @@ namespace Licensing {
                 this.alpha = alpha;
                 this.beta = beta;
             }
+
+            /// <summary>
+            /// The scale factors are read by the library from host memory, pinned for the call.
+            /// </summary>
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BatchNormTrainingFunction.Value.Invoke(this.@this.handle, this.mode, scalars[0], scalars[1], this.xDesc.Handle, this.x.handle, this.yDesc.Handle, this.y.handle, this.bnScaleBiasMeanVarDesc.Handle, this.bnScale.handle, this.bnBias.handle, this.exponentialAverageFactor, this.resultRunningMean.handle, this.resultRunningVariance.handle, this.epsilon, this.resultSaveMean.handle, this.resultSaveInvVariance.handle), this.alpha, this.beta);
+                return null;
+            }
         }
         
         /// <summary>
@@ -201,6 +233,14 @@ namespace Licensing {
                 this.epsilon = epsilon;
                 this.alpha = alpha;
                 this.beta = beta;
+            }
+
+            /// <summary>
+            /// The scale factors are read by the library from host memory, pinned for the call.
+            /// </summary>
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BatchNormScalarFunction.Value.Invoke(this.@this.handle, this.mode, scalars[0], scalars[1], this.xDesc.Handle, this.x.handle, this.yDesc.Handle, this.y.handle, this.bnScaleBiasMeanVarDesc.Handle, this.bnScale.handle, this.bnBias.handle, this.estimatedMean.handle, this.estimatedVariance.handle, this.epsilon), this.alpha, this.beta);
+                return null;
             }
         }
         
@@ -254,6 +294,14 @@ namespace Licensing {
                 this.betaDataDiff = betaDataDiff;
                 this.alphaParamDiff = alphaParamDiff;
                 this.betaParamDiff = betaParamDiff;
+            }
+
+            /// <summary>
+            /// The scale factors are read by the library from host memory, pinned for the call.
+            /// </summary>
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BatchNormBackwardFunction.Value.Invoke(this.@this.handle, this.mode, scalars[0], scalars[1], scalars[2], scalars[3], this.xDesc.Handle, this.x.handle, this.dyDesc.Handle, this.dy.handle, this.dxDesc.Handle, this.dx.handle, this.dBnScaleBiasDesc.Handle, this.bnScale.handle, this.dBnScaleResult.handle, this.dBnBiasResult.handle, this.epsilon, this.savedMean.handle, this.savedInvVariance.handle), this.alphaDataDiff, this.betaDataDiff, this.alphaParamDiff, this.betaParamDiff);
+                return null;
             }
         }
         
@@ -351,6 +399,14 @@ namespace Licensing {
                 this.alpha = alpha;
                 this.beta = beta;
             }
+
+            /// <summary>
+            /// The scale factors are read by the library from host memory, pinned for the call.
+            /// </summary>
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.NineHandleFunction.Value.Invoke(this.@this.handle, this.stDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, this.grid.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                return null;
+            }
         }
         
         /// <summary>
@@ -389,6 +445,14 @@ namespace Licensing {
                 this.alphaDgrid = alphaDgrid;
                 this.betaDgrid = betaDgrid;
             }
+
+            /// <summary>
+            /// The scale factors are read by the library from host memory, pinned for the call.
+            /// </summary>
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.FourteenHandleFunction.Value.Invoke(this.@this.handle, this.stDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle, scalars[2], this.dyDesc.Handle, this.dy.handle, this.grid.handle, scalars[3], this.dgrid.handle), this.alpha, this.beta, this.alphaDgrid, this.betaDgrid);
+                return null;
+            }
         }
         
         /// <summary>
@@ -402,6 +466,16 @@ namespace Licensing {
             internal HandleHolder(Alea.cuDNN.Dnn dnn, Microsoft.FSharp.Core.FSharpRef<System.IntPtr> handleRef) {
                 this.@this = dnn;
                 this.handleRef = handleRef;
+            }
+
+            /// <summary>
+            /// The library writes the result through a local; it is then stored in the caller's cell.
+            /// </summary>
+            public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                nint handleRefValue = default(nint);
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.HandlePairFunction.Value.Invoke(this.@this.handle, new System.IntPtr(&handleRefValue)));
+                this.handleRef.contents = handleRefValue;
+                return null;
             }
         }
         
@@ -420,6 +494,454 @@ namespace Licensing {
             /// </summary>
             public Alea.deviceptr<byte> reserveSpace;
             public System.IntPtr reserveSpaceSizeInBytes;
+        }
+
+        /// <summary>
+        /// Pins the host scalars of one call (alpha, beta and the like, held in reference cells)
+        /// for the length of the call and hands their addresses to it; the library reads them
+        /// there.
+        /// </summary>
+        internal static void CallWithScalars<T>(System.Func<System.IntPtr[], Alea.cuDNN.Status> call, params Microsoft.FSharp.Core.FSharpRef<T>[] scalars) {
+            var pins = new System.Runtime.InteropServices.GCHandle[scalars.Length];
+            var addresses = new System.IntPtr[scalars.Length];
+            try {
+                for (int i = 0; i < scalars.Length; i++) {
+                    pins[i] = System.Runtime.InteropServices.GCHandle.Alloc(scalars[i].contents, System.Runtime.InteropServices.GCHandleType.Pinned);
+                    addresses[i] = pins[i].AddrOfPinnedObject();
+                }
+                Alea.cuDNN.Interop.cudnnSafeCall(call(addresses));
+            }
+            finally {
+                foreach (var pin in pins)
+                    if (pin.IsAllocated) pin.Free();
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class ConvBwdFilterPreferenceClosure : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.TensorDescriptor xDesc;
+            public Alea.cuDNN.TensorDescriptor dyDesc;
+            public Alea.cuDNN.ConvolutionDescriptor convDesc;
+            public Alea.cuDNN.FilterDescriptor dwDesc;
+            public Alea.cuDNN.ConvolutionBwdFilterPreference preference;
+            public nint memoryLimitInBytes;
+            public Microsoft.FSharp.Core.FSharpRef<Alea.cuDNN.ConvolutionBwdFilterAlgo> pAlgo;
+            internal ConvBwdFilterPreferenceClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.TensorDescriptor xDesc, Alea.cuDNN.TensorDescriptor dyDesc, Alea.cuDNN.ConvolutionDescriptor convDesc, Alea.cuDNN.FilterDescriptor dwDesc, Alea.cuDNN.ConvolutionBwdFilterPreference preference, nint memoryLimitInBytes, Microsoft.FSharp.Core.FSharpRef<Alea.cuDNN.ConvolutionBwdFilterAlgo> pAlgo) {
+                this.@this = dnn;
+                this.xDesc = xDesc;
+                this.dyDesc = dyDesc;
+                this.convDesc = convDesc;
+                this.dwDesc = dwDesc;
+                this.preference = preference;
+                this.memoryLimitInBytes = memoryLimitInBytes;
+                this.pAlgo = pAlgo;
+            }
+            public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                Alea.cuDNN.ConvolutionBwdFilterAlgo pAlgoValue = default(Alea.cuDNN.ConvolutionBwdFilterAlgo);
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.FindBackwardFilterAlgorithm.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.dwDesc.Handle, this.preference, this.memoryLimitInBytes, new System.IntPtr(&pAlgoValue)));
+                this.pAlgo.contents = pAlgoValue;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class ConvBwdFilterWorkSpaceSizeClosure : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.TensorDescriptor xDesc;
+            public Alea.cuDNN.TensorDescriptor dyDesc;
+            public Alea.cuDNN.ConvolutionDescriptor convDesc;
+            public Alea.cuDNN.FilterDescriptor gradDesc;
+            public Alea.cuDNN.ConvolutionBwdFilterAlgo algo;
+            public Microsoft.FSharp.Core.FSharpRef<nint> pSizeInBytes;
+            internal ConvBwdFilterWorkSpaceSizeClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.TensorDescriptor xDesc, Alea.cuDNN.TensorDescriptor dyDesc, Alea.cuDNN.ConvolutionDescriptor convDesc, Alea.cuDNN.FilterDescriptor gradDesc, Alea.cuDNN.ConvolutionBwdFilterAlgo algo, Microsoft.FSharp.Core.FSharpRef<nint> pSizeInBytes) {
+                this.@this = dnn;
+                this.xDesc = xDesc;
+                this.dyDesc = dyDesc;
+                this.convDesc = convDesc;
+                this.gradDesc = gradDesc;
+                this.algo = algo;
+                this.pSizeInBytes = pSizeInBytes;
+            }
+            public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                nint pSizeInBytesValue = default(nint);
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.BackwardFilterAlgorithm.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.gradDesc.Handle, this.algo, new System.IntPtr(&pSizeInBytesValue)));
+                this.pSizeInBytes.contents = pSizeInBytesValue;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class ConvBwdFilterExecClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.TensorDescriptor xDesc;
+            public Alea.deviceptr<T> x;
+            public Alea.cuDNN.TensorDescriptor dyDesc;
+            public Alea.deviceptr<T> dy;
+            public Alea.cuDNN.ConvolutionDescriptor convDesc;
+            public Alea.cuDNN.ConvolutionBwdFilterAlgo algo;
+            public Alea.deviceptr<byte> workSpace;
+            public nint workSpaceSizeInBytes;
+            public Alea.cuDNN.FilterDescriptor dwDesc;
+            public Alea.deviceptr<T> dw;
+            public Microsoft.FSharp.Core.FSharpRef<T> alpha;
+            public Microsoft.FSharp.Core.FSharpRef<T> beta;
+            internal ConvBwdFilterExecClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.TensorDescriptor xDesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor dyDesc, Alea.deviceptr<T> dy, Alea.cuDNN.ConvolutionDescriptor convDesc, Alea.cuDNN.ConvolutionBwdFilterAlgo algo, Alea.deviceptr<byte> workSpace, nint workSpaceSizeInBytes, Alea.cuDNN.FilterDescriptor dwDesc, Alea.deviceptr<T> dw, Microsoft.FSharp.Core.FSharpRef<T> alpha, Microsoft.FSharp.Core.FSharpRef<T> beta) {
+                this.@this = dnn;
+                this.xDesc = xDesc;
+                this.x = x;
+                this.dyDesc = dyDesc;
+                this.dy = dy;
+                this.convDesc = convDesc;
+                this.algo = algo;
+                this.workSpace = workSpace;
+                this.workSpaceSizeInBytes = workSpaceSizeInBytes;
+                this.dwDesc = dwDesc;
+                this.dw = dw;
+                this.alpha = alpha;
+                this.beta = beta;
+            }
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BackwardFilterExecute.Value.Invoke(this.@this.handle, scalars[0], this.xDesc.Handle, this.x.handle, this.dyDesc.Handle, this.dy.handle, this.convDesc.Handle, this.algo, this.workSpace.handle, this.workSpaceSizeInBytes, scalars[1], this.dwDesc.Handle, this.dw.handle), this.alpha, this.beta);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class ConvBwdDataPreferenceClosure : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.FilterDescriptor wDesc;
+            public Alea.cuDNN.TensorDescriptor dyDesc;
+            public Alea.cuDNN.ConvolutionDescriptor convDesc;
+            public Alea.cuDNN.TensorDescriptor dxDesc;
+            public Alea.cuDNN.ConvolutionBwdDataPreference preference;
+            public nint memoryLimitInBytes;
+            public Microsoft.FSharp.Core.FSharpRef<Alea.cuDNN.ConvolutionBwdDataAlgo> pAlgo;
+            internal ConvBwdDataPreferenceClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.FilterDescriptor wDesc, Alea.cuDNN.TensorDescriptor dyDesc, Alea.cuDNN.ConvolutionDescriptor convDesc, Alea.cuDNN.TensorDescriptor dxDesc, Alea.cuDNN.ConvolutionBwdDataPreference preference, nint memoryLimitInBytes, Microsoft.FSharp.Core.FSharpRef<Alea.cuDNN.ConvolutionBwdDataAlgo> pAlgo) {
+                this.@this = dnn;
+                this.wDesc = wDesc;
+                this.dyDesc = dyDesc;
+                this.convDesc = convDesc;
+                this.dxDesc = dxDesc;
+                this.preference = preference;
+                this.memoryLimitInBytes = memoryLimitInBytes;
+                this.pAlgo = pAlgo;
+            }
+            public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                Alea.cuDNN.ConvolutionBwdDataAlgo pAlgoValue = default(Alea.cuDNN.ConvolutionBwdDataAlgo);
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.FindBackwardDataAlgorithm.Value.Invoke(this.@this.handle, this.wDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.dxDesc.Handle, this.preference, this.memoryLimitInBytes, new System.IntPtr(&pAlgoValue)));
+                this.pAlgo.contents = pAlgoValue;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class ConvBwdDataWorkSpaceSizeClosure : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.FilterDescriptor wDesc;
+            public Alea.cuDNN.TensorDescriptor dyDesc;
+            public Alea.cuDNN.ConvolutionDescriptor convDesc;
+            public Alea.cuDNN.TensorDescriptor dxDesc;
+            public Alea.cuDNN.ConvolutionBwdDataAlgo algo;
+            public Microsoft.FSharp.Core.FSharpRef<nint> pSizeInBytes;
+            internal ConvBwdDataWorkSpaceSizeClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.FilterDescriptor wDesc, Alea.cuDNN.TensorDescriptor dyDesc, Alea.cuDNN.ConvolutionDescriptor convDesc, Alea.cuDNN.TensorDescriptor dxDesc, Alea.cuDNN.ConvolutionBwdDataAlgo algo, Microsoft.FSharp.Core.FSharpRef<nint> pSizeInBytes) {
+                this.@this = dnn;
+                this.wDesc = wDesc;
+                this.dyDesc = dyDesc;
+                this.convDesc = convDesc;
+                this.dxDesc = dxDesc;
+                this.algo = algo;
+                this.pSizeInBytes = pSizeInBytes;
+            }
+            public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                nint pSizeInBytesValue = default(nint);
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.BackwardDataAlgorithm.Value.Invoke(this.@this.handle, this.wDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.dxDesc.Handle, this.algo, new System.IntPtr(&pSizeInBytesValue)));
+                this.pSizeInBytes.contents = pSizeInBytesValue;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class ConvBwdDataExecClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.FilterDescriptor wDesc;
+            public Alea.deviceptr<T> w;
+            public Alea.cuDNN.TensorDescriptor dyDesc;
+            public Alea.deviceptr<T> dy;
+            public Alea.cuDNN.ConvolutionDescriptor convDesc;
+            public Alea.cuDNN.ConvolutionBwdDataAlgo algo;
+            public Alea.deviceptr<byte> workSpace;
+            public nint workSpaceSizeInBytes;
+            public Alea.cuDNN.TensorDescriptor dxDesc;
+            public Alea.deviceptr<T> dx;
+            public Microsoft.FSharp.Core.FSharpRef<T> alpha;
+            public Microsoft.FSharp.Core.FSharpRef<T> beta;
+            internal ConvBwdDataExecClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.FilterDescriptor wDesc, Alea.deviceptr<T> w, Alea.cuDNN.TensorDescriptor dyDesc, Alea.deviceptr<T> dy, Alea.cuDNN.ConvolutionDescriptor convDesc, Alea.cuDNN.ConvolutionBwdDataAlgo algo, Alea.deviceptr<byte> workSpace, nint workSpaceSizeInBytes, Alea.cuDNN.TensorDescriptor dxDesc, Alea.deviceptr<T> dx, Microsoft.FSharp.Core.FSharpRef<T> alpha, Microsoft.FSharp.Core.FSharpRef<T> beta) {
+                this.@this = dnn;
+                this.wDesc = wDesc;
+                this.w = w;
+                this.dyDesc = dyDesc;
+                this.dy = dy;
+                this.convDesc = convDesc;
+                this.algo = algo;
+                this.workSpace = workSpace;
+                this.workSpaceSizeInBytes = workSpaceSizeInBytes;
+                this.dxDesc = dxDesc;
+                this.dx = dx;
+                this.alpha = alpha;
+                this.beta = beta;
+            }
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BackwardDataExecute.Value.Invoke(this.@this.handle, scalars[0], this.wDesc.Handle, this.w.handle, this.dyDesc.Handle, this.dy.handle, this.convDesc.Handle, this.algo, this.workSpace.handle, this.workSpaceSizeInBytes, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class SoftmaxForwardClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.SoftmaxAlgorithm algo;
+            public Alea.cuDNN.SoftmaxMode mode;
+            public Alea.cuDNN.TensorDescriptor xDesc;
+            public Alea.deviceptr<T> x;
+            public Alea.cuDNN.TensorDescriptor yDesc;
+            public Alea.deviceptr<T> y;
+            public Microsoft.FSharp.Core.FSharpRef<T> alpha;
+            public Microsoft.FSharp.Core.FSharpRef<T> beta;
+            internal SoftmaxForwardClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.SoftmaxAlgorithm algo, Alea.cuDNN.SoftmaxMode mode, Alea.cuDNN.TensorDescriptor xDesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor yDesc, Alea.deviceptr<T> y, Microsoft.FSharp.Core.FSharpRef<T> alpha, Microsoft.FSharp.Core.FSharpRef<T> beta) {
+                this.@this = dnn;
+                this.algo = algo;
+                this.mode = mode;
+                this.xDesc = xDesc;
+                this.x = x;
+                this.yDesc = yDesc;
+                this.y = y;
+                this.alpha = alpha;
+                this.beta = beta;
+            }
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.SoftmaxForward.Value.Invoke(this.@this.handle, this.algo, this.mode, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class SoftmaxBackwardClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.SoftmaxAlgorithm algo;
+            public Alea.cuDNN.SoftmaxMode mode;
+            public Alea.cuDNN.TensorDescriptor yDesc;
+            public Alea.deviceptr<T> y;
+            public Alea.cuDNN.TensorDescriptor dyDesc;
+            public Alea.deviceptr<T> dy;
+            public Alea.cuDNN.TensorDescriptor dxDesc;
+            public Alea.deviceptr<T> dx;
+            public Microsoft.FSharp.Core.FSharpRef<T> alpha;
+            public Microsoft.FSharp.Core.FSharpRef<T> beta;
+            internal SoftmaxBackwardClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.SoftmaxAlgorithm algo, Alea.cuDNN.SoftmaxMode mode, Alea.cuDNN.TensorDescriptor yDesc, Alea.deviceptr<T> y, Alea.cuDNN.TensorDescriptor dyDesc, Alea.deviceptr<T> dy, Alea.cuDNN.TensorDescriptor dxDesc, Alea.deviceptr<T> dx, Microsoft.FSharp.Core.FSharpRef<T> alpha, Microsoft.FSharp.Core.FSharpRef<T> beta) {
+                this.@this = dnn;
+                this.algo = algo;
+                this.mode = mode;
+                this.yDesc = yDesc;
+                this.y = y;
+                this.dyDesc = dyDesc;
+                this.dy = dy;
+                this.dxDesc = dxDesc;
+                this.dx = dx;
+                this.alpha = alpha;
+                this.beta = beta;
+            }
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.SoftmaxBackward.Value.Invoke(this.@this.handle, this.algo, this.mode, scalars[0], this.yDesc.Handle, this.y.handle, this.dyDesc.Handle, this.dy.handle, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class PoolingForwardClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.PoolingDescriptor poolingDesc;
+            public Alea.cuDNN.TensorDescriptor xDesc;
+            public Alea.deviceptr<T> x;
+            public Alea.cuDNN.TensorDescriptor yDesc;
+            public Alea.deviceptr<T> y;
+            public Microsoft.FSharp.Core.FSharpRef<T> alpha;
+            public Microsoft.FSharp.Core.FSharpRef<T> beta;
+            internal PoolingForwardClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.PoolingDescriptor poolingDesc, Alea.cuDNN.TensorDescriptor xDesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor yDesc, Alea.deviceptr<T> y, Microsoft.FSharp.Core.FSharpRef<T> alpha, Microsoft.FSharp.Core.FSharpRef<T> beta) {
+                this.@this = dnn;
+                this.poolingDesc = poolingDesc;
+                this.xDesc = xDesc;
+                this.x = x;
+                this.yDesc = yDesc;
+                this.y = y;
+                this.alpha = alpha;
+                this.beta = beta;
+            }
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunEightPointerPlanB.Value.Invoke(this.@this.handle, this.poolingDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class PoolingBackwardClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.PoolingDescriptor poolingDesc;
+            public Alea.cuDNN.TensorDescriptor yDesc;
+            public Alea.deviceptr<T> y;
+            public Alea.cuDNN.TensorDescriptor dyDesc;
+            public Alea.deviceptr<T> dy;
+            public Alea.cuDNN.TensorDescriptor xDesc;
+            public Alea.deviceptr<T> x;
+            public Alea.cuDNN.TensorDescriptor dxDesc;
+            public Alea.deviceptr<T> dx;
+            public Microsoft.FSharp.Core.FSharpRef<T> alpha;
+            public Microsoft.FSharp.Core.FSharpRef<T> beta;
+            internal PoolingBackwardClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.PoolingDescriptor poolingDesc, Alea.cuDNN.TensorDescriptor yDesc, Alea.deviceptr<T> y, Alea.cuDNN.TensorDescriptor dyDesc, Alea.deviceptr<T> dy, Alea.cuDNN.TensorDescriptor xDesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor dxDesc, Alea.deviceptr<T> dx, Microsoft.FSharp.Core.FSharpRef<T> alpha, Microsoft.FSharp.Core.FSharpRef<T> beta) {
+                this.@this = dnn;
+                this.poolingDesc = poolingDesc;
+                this.yDesc = yDesc;
+                this.y = y;
+                this.dyDesc = dyDesc;
+                this.dy = dy;
+                this.xDesc = xDesc;
+                this.x = x;
+                this.dxDesc = dxDesc;
+                this.dx = dx;
+                this.alpha = alpha;
+                this.beta = beta;
+            }
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunTwelvePointerOperation.Value.Invoke(this.@this.handle, this.poolingDesc.Handle, scalars[0], this.yDesc.Handle, this.y.handle, this.dyDesc.Handle, this.dy.handle, this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class ActivationForwardClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.ActivationDescriptor activationDesc;
+            public Alea.cuDNN.TensorDescriptor xDesc;
+            public Alea.deviceptr<T> x;
+            public Alea.cuDNN.TensorDescriptor yDesc;
+            public Alea.deviceptr<T> y;
+            public Microsoft.FSharp.Core.FSharpRef<T> alpha;
+            public Microsoft.FSharp.Core.FSharpRef<T> beta;
+            internal ActivationForwardClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.ActivationDescriptor activationDesc, Alea.cuDNN.TensorDescriptor xDesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor yDesc, Alea.deviceptr<T> y, Microsoft.FSharp.Core.FSharpRef<T> alpha, Microsoft.FSharp.Core.FSharpRef<T> beta) {
+                this.@this = dnn;
+                this.activationDesc = activationDesc;
+                this.xDesc = xDesc;
+                this.x = x;
+                this.yDesc = yDesc;
+                this.y = y;
+                this.alpha = alpha;
+                this.beta = beta;
+            }
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.OctoHandleStatusFunction.Value.Invoke(this.@this.handle, this.activationDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class ActivationBackwardClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.ActivationDescriptor activationDesc;
+            public Alea.cuDNN.TensorDescriptor yDesc;
+            public Alea.deviceptr<T> y;
+            public Alea.cuDNN.TensorDescriptor dyDesc;
+            public Alea.deviceptr<T> dy;
+            public Alea.cuDNN.TensorDescriptor xDesc;
+            public Alea.deviceptr<T> x;
+            public Alea.cuDNN.TensorDescriptor dxDesc;
+            public Alea.deviceptr<T> dx;
+            public Microsoft.FSharp.Core.FSharpRef<T> alpha;
+            public Microsoft.FSharp.Core.FSharpRef<T> beta;
+            internal ActivationBackwardClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.ActivationDescriptor activationDesc, Alea.cuDNN.TensorDescriptor yDesc, Alea.deviceptr<T> y, Alea.cuDNN.TensorDescriptor dyDesc, Alea.deviceptr<T> dy, Alea.cuDNN.TensorDescriptor xDesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor dxDesc, Alea.deviceptr<T> dx, Microsoft.FSharp.Core.FSharpRef<T> alpha, Microsoft.FSharp.Core.FSharpRef<T> beta) {
+                this.@this = dnn;
+                this.activationDesc = activationDesc;
+                this.yDesc = yDesc;
+                this.y = y;
+                this.dyDesc = dyDesc;
+                this.dy = dy;
+                this.xDesc = xDesc;
+                this.x = x;
+                this.dxDesc = dxDesc;
+                this.dx = dx;
+                this.alpha = alpha;
+                this.beta = beta;
+            }
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.DodecaHandleStatusFunction.Value.Invoke(this.@this.handle, this.activationDesc.Handle, scalars[0], this.yDesc.Handle, this.y.handle, this.dyDesc.Handle, this.dy.handle, this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Deferred call made by Dnn; the fields hold its arguments until it runs on the device.
+        /// </summary>
+        [System.Serializable]
+        internal class LrnForwardClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+            public Alea.cuDNN.Dnn @this;
+            public Alea.cuDNN.LRNDescriptor normDesc;
+            public Alea.cuDNN.LRNMode lrnMode;
+            public Alea.cuDNN.TensorDescriptor xDesc;
+            public Alea.deviceptr<T> x;
+            public Alea.cuDNN.TensorDescriptor yDesc;
+            public Alea.deviceptr<T> y;
+            public Microsoft.FSharp.Core.FSharpRef<T> alpha;
+            public Microsoft.FSharp.Core.FSharpRef<T> beta;
+            internal LrnForwardClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.LRNDescriptor normDesc, Alea.cuDNN.LRNMode lrnMode, Alea.cuDNN.TensorDescriptor xDesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor yDesc, Alea.deviceptr<T> y, Microsoft.FSharp.Core.FSharpRef<T> alpha, Microsoft.FSharp.Core.FSharpRef<T> beta) {
+                this.@this = dnn;
+                this.normDesc = normDesc;
+                this.lrnMode = lrnMode;
+                this.xDesc = xDesc;
+                this.x = x;
+                this.yDesc = yDesc;
+                this.y = y;
+                this.alpha = alpha;
+                this.beta = beta;
+            }
+            public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.LrnForwardFunction.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.lrnMode, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                return null;
+            }
         }
     }
 }

@@ -74,6 +74,16 @@ namespace Licensing {
                 this.xDescPinned = xDescPinned;
                 WorkspaceSize = workspaceSize;
             }
+
+            /// <summary>
+            /// The library writes the result through a local; it is then stored in the caller's cell.
+            /// </summary>
+            public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                nint WorkspaceSizeValue = default(nint);
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.TensorSetupFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&WorkspaceSizeValue)));
+                this.WorkspaceSize.contents = WorkspaceSizeValue;
+                return null;
+            }
         }
         [System.Serializable]
         internal partial class RnnReserveSizeClosure : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
@@ -89,6 +99,16 @@ namespace Licensing {
                 this.xDescPinned = xDescPinned;
                 ReserveSize = reserveSize;
             }
+
+            /// <summary>
+            /// The library writes the result through a local; it is then stored in the caller's cell.
+            /// </summary>
+            public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                nint ReserveSizeValue = default(nint);
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.TensorSetupAltFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&ReserveSizeValue)));
+                this.ReserveSize.contents = ReserveSizeValue;
+                return null;
+            }
         }
         [System.Serializable]
         internal partial class RnnStateSizeClosure : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
@@ -103,6 +123,16 @@ namespace Licensing {
                 this.xDesc = xDesc;
                 this.dataType = dataType;
                 StateSize = stateSize;
+            }
+
+            /// <summary>
+            /// The library writes the result through a local; it is then stored in the caller's cell.
+            /// </summary>
+            public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+                nint StateSizeValue = default(nint);
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.TensorDescriptorFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.xDesc.Handle, new System.IntPtr(&StateSizeValue), this.dataType));
+                this.StateSize.contents = StateSizeValue;
+                return null;
             }
         }
         /// <summary>

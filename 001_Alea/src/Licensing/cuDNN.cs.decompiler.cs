@@ -74,6 +74,16 @@ namespace Licensing
 			{
 				@this = dnn;
 			}
+
+			/// <summary>
+			/// Creates the library handle; runs on the instance's device, inside Gpu.Eval.
+			/// </summary>
+			public override unsafe nint Invoke(Unit unit)
+			{
+				nint handle = 0;
+				Interop.cudnnSafeCall(Interop.DestroyHandle.Value.Invoke(new IntPtr(&handle)));
+				return handle;
+			}
 		}
 
 		[Serializable]
@@ -247,6 +257,16 @@ namespace Licensing
 				this.linLayerMatDesc = linLayerMatDesc;
 				this.ret = ret;
 			}
+
+			/// <summary>
+			/// The library writes the result through a local; it is then stored in the caller's cell.
+			/// </summary>
+			public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    nint retValue = default(nint);
+			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.ConvolutionForwardFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.layer, this.xDesc.Handle, this.wDesc.Handle, this.w.handle, this.linLayerId, this.linLayerMatDesc.Handle, new System.IntPtr(&retValue)));
+			    this.ret.contents = retValue;
+			    return null;
+			}
 		}
 
 		/// <summary>
@@ -286,6 +306,16 @@ namespace Licensing
 				this.linLayerBiasDesc = linLayerBiasDesc;
 				this.ret = ret;
 			}
+
+			/// <summary>
+			/// The library writes the result through a local; it is then stored in the caller's cell.
+			/// </summary>
+			public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    nint retValue = default(nint);
+			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.ConvolutionBackwardFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.layer, this.xDesc.Handle, this.wDesc.Handle, this.w.handle, this.linLayerId, this.linLayerBiasDesc.Handle, new System.IntPtr(&retValue)));
+			    this.ret.contents = retValue;
+			    return null;
+			}
 		}
 
 		[Serializable]
@@ -319,6 +349,14 @@ namespace Licensing
 				this.alpha = alpha;
 				this.beta = beta;
 			}
+
+			/// <summary>
+			/// The scale factors are read by the library from host memory, pinned for the call.
+			/// </summary>
+			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunSevenPointerOperation.Value.Invoke(this.@this.handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+			    return null;
+			}
 		}
 
 		/// <summary>
@@ -351,6 +389,14 @@ namespace Licensing
 				C = cData;
 				this.alpha = alpha;
 				this.beta = beta;
+			}
+
+			/// <summary>
+			/// The scale factors are read by the library from host memory, pinned for the call.
+			/// </summary>
+			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunSevenPointerPlan.Value.Invoke(this.@this.handle, scalars[0], this.aDesc.Handle, this.A.handle, scalars[1], this.cDesc.Handle, this.C.handle), this.alpha, this.beta);
+			    return null;
 			}
 		}
 
@@ -396,6 +442,14 @@ namespace Licensing
 				this.alpha2 = alpha2;
 				this.beta = beta;
 			}
+
+			/// <summary>
+			/// The scale factors are read by the library from host memory, pinned for the call.
+			/// </summary>
+			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunElevenPointerOperation.Value.Invoke(this.@this.handle, this.opTensorDesc.Handle, scalars[0], this.aDesc.Handle, this.A.handle, scalars[1], this.bDesc.Handle, this.B.handle, scalars[2], this.cDesc.Handle, this.C.handle), this.alpha1, this.alpha2, this.beta);
+			    return null;
+			}
 		}
 
 		/// <summary>
@@ -419,6 +473,14 @@ namespace Licensing
 				this.y = y;
 				this.valuePtr = valuePtr;
 			}
+
+			/// <summary>
+			/// The scale factors are read by the library from host memory, pinned for the call.
+			/// </summary>
+			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.AddTensorBuffers.Value.Invoke(this.@this.handle, this.yDesc.Handle, this.y.handle, scalars[0]), this.valuePtr);
+			    return null;
+			}
 		}
 
 		[Serializable]
@@ -438,6 +500,14 @@ namespace Licensing
 				this.yDesc = yDesc;
 				this.y = y;
 				this.alpha = alpha;
+			}
+
+			/// <summary>
+			/// The scale factors are read by the library from host memory, pinned for the call.
+			/// </summary>
+			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.TransformTensorBuffers.Value.Invoke(this.@this.handle, this.yDesc.Handle, this.y.handle, scalars[0]), this.alpha);
+			    return null;
 			}
 		}
 
@@ -475,6 +545,16 @@ namespace Licensing
 				this.memoryLimitInBytes = memoryLimitInBytes;
 				this.chosenAlgo = chosenAlgo;
 			}
+
+			/// <summary>
+			/// The library writes the result through a local; it is then stored in the caller's cell.
+			/// </summary>
+			public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    Alea.cuDNN.ConvolutionFwdAlgo chosenAlgoValue = default(Alea.cuDNN.ConvolutionFwdAlgo);
+			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.FindConvolutionForwardAlgorithm.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.wDesc.Handle, this.convDesc.Handle, this.yDesc.Handle, this.preference, this.memoryLimitInBytes, new System.IntPtr(&chosenAlgoValue)));
+			    this.chosenAlgo.contents = chosenAlgoValue;
+			    return null;
+			}
 		}
 
 		/// <summary>
@@ -507,6 +587,16 @@ namespace Licensing
 				this.yDesc = yDesc;
 				this.algo = algo;
 				this.workSpaceSizeRef = workSpaceSizeRef;
+			}
+
+			/// <summary>
+			/// The library writes the result through a local; it is then stored in the caller's cell.
+			/// </summary>
+			public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    nint workSpaceSizeRefValue = default(nint);
+			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.ConvolutionForwardAlgorithm.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.wDesc.Handle, this.convDesc.Handle, this.yDesc.Handle, this.algo, new System.IntPtr(&workSpaceSizeRefValue)));
+			    this.workSpaceSizeRef.contents = workSpaceSizeRefValue;
+			    return null;
 			}
 		}
 
@@ -559,6 +649,14 @@ namespace Licensing
 				this.alpha = alpha;
 				this.beta = beta;
 			}
+
+			/// <summary>
+			/// The scale factors are read by the library from host memory, pinned for the call.
+			/// </summary>
+			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.ConvolutionForwardExecute.Value.Invoke(this.@this.handle, scalars[0], this.xDesc.Handle, this.x.handle, this.wDesc.Handle, this.w.handle, this.convDesc.Handle, this.algo, this.workSpace.handle, this.workSpaceSizeInBytes, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+			    return null;
+			}
 		}
 
 		/// <summary>
@@ -591,6 +689,14 @@ namespace Licensing
 				this.db = db;
 				this.alpha = alpha;
 				this.beta = beta;
+			}
+
+			/// <summary>
+			/// The scale factors are read by the library from host memory, pinned for the call.
+			/// </summary>
+			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunSevenPointerPlanC.Value.Invoke(this.@this.handle, scalars[0], this.dyDesc.Handle, this.dy.handle, scalars[1], this.dbDesc.Handle, this.db.handle), this.alpha, this.beta);
+			    return null;
 			}
 		}
 	}

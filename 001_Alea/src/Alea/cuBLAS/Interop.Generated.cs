@@ -141,6 +141,12 @@ namespace Alea.cuBLAS
             internal BindingLogger()
             {
             }
+
+            public override Unit Invoke(string message)
+            {
+                Console.WriteLine(message);
+                return null;
+            }
         }
 
         /// <summary>

@@ -1026,9 +1026,9 @@ namespace Alea.cuBLAS
             return Licensing.BlasClosures.cublasDrot.Value.Invoke(handle, n, (System.IntPtr)x, incx, (System.IntPtr)y, incy, (System.IntPtr)c, (System.IntPtr)s);
         }
 
-        internal static unsafe Status cublasDrotg(System.IntPtr handle, double* a, double* b, double* c, double* s)
+        internal static unsafe Status cublasDrotg(System.IntPtr handle, double* alphaRefValue, double* betaRefValue, double* xValue, double* yValue)
         {
-            return Licensing.BlasClosures.cublasDrotg.Value.Invoke(handle, (System.IntPtr)a, (System.IntPtr)b, (System.IntPtr)c, (System.IntPtr)s);
+            return Licensing.BlasClosures.cublasDrotg.Value.Invoke(handle, (System.IntPtr)alphaRefValue, (System.IntPtr)betaRefValue, (System.IntPtr)xValue, (System.IntPtr)yValue);
         }
 
         internal static unsafe Status cublasDrotm(System.IntPtr handle, int n, double* x, int incx, double* y, int incy, double* param)
@@ -1036,9 +1036,9 @@ namespace Alea.cuBLAS
             return Licensing.BlasClosures.cublasDrotm.Value.Invoke(handle, n, (System.IntPtr)x, incx, (System.IntPtr)y, incy, (System.IntPtr)param);
         }
 
-        internal static unsafe Status cublasDsbmv(System.IntPtr handle, FillMode uplo, int n, int k, double* alpha, double* a, int lda, double* x, int incx, double* beta, double* y, int incy)
+        internal static unsafe Status cublasDsbmv(System.IntPtr handle, FillMode uplo, int n, int k, double* alphaValue, double* a, int lda, double* x, int incx, double* betaValue, double* y, int incy)
         {
-            return Licensing.BlasClosures.cublasDsbmv.Value.Invoke(handle, uplo, n, k, (System.IntPtr)alpha, (System.IntPtr)a, lda, (System.IntPtr)x, incx, (System.IntPtr)beta, (System.IntPtr)y, incy);
+            return Licensing.BlasClosures.cublasDsbmv.Value.Invoke(handle, uplo, n, k, (System.IntPtr)alphaValue, (System.IntPtr)a, lda, (System.IntPtr)x, incx, (System.IntPtr)betaValue, (System.IntPtr)y, incy);
         }
 
         internal static unsafe Status cublasDscal(System.IntPtr handle, int n, double* alpha, double* x, int incx)
@@ -1256,9 +1256,9 @@ namespace Alea.cuBLAS
             return Licensing.BlasClosures.cublasSrotm.Value.Invoke(handle, n, (System.IntPtr)x, incx, (System.IntPtr)y, incy, (System.IntPtr)param);
         }
 
-        internal static unsafe Status cublasSsbmv(System.IntPtr handle, FillMode uplo, int n, int k, float* alpha, float* a, int lda, float* x, int incx, float* beta, float* y, int incy)
+        internal static unsafe Status cublasSsbmv(System.IntPtr handle, FillMode uplo, int n, int k, float* alphaValue, float* a, int lda, float* x, int incx, float* betaValue, float* y, int incy)
         {
-            return Licensing.BlasClosures.cublasSsbmv.Value.Invoke(handle, uplo, n, k, (System.IntPtr)alpha, (System.IntPtr)a, lda, (System.IntPtr)x, incx, (System.IntPtr)beta, (System.IntPtr)y, incy);
+            return Licensing.BlasClosures.cublasSsbmv.Value.Invoke(handle, uplo, n, k, (System.IntPtr)alphaValue, (System.IntPtr)a, lda, (System.IntPtr)x, incx, (System.IntPtr)betaValue, (System.IntPtr)y, incy);
         }
 
         internal static unsafe Status cublasSscal(System.IntPtr handle, int n, float* alpha, float* x, int incx)
@@ -1266,9 +1266,9 @@ namespace Alea.cuBLAS
             return Licensing.BlasClosures.cublasSscal.Value.Invoke(handle, n, (System.IntPtr)alpha, (System.IntPtr)x, incx);
         }
 
-        internal static unsafe Status cublasSspmv(System.IntPtr handle, FillMode uplo, int n, float* k, float* alpha, float* a, int lda, float* x, float* incx, int beta)
+        internal static unsafe Status cublasSspmv(System.IntPtr handle, FillMode uplo, int n, float* alphaValue, float* aP, float* x, int incx, float* betaValue, float* y, int incy)
         {
-            return Licensing.BlasClosures.cublasSspmv.Value.Invoke(handle, uplo, n, (System.IntPtr)k, (System.IntPtr)alpha, (System.IntPtr)a, lda, (System.IntPtr)x, (System.IntPtr)incx, beta);
+            return Licensing.BlasClosures.cublasSspmv.Value.Invoke(handle, uplo, n, (System.IntPtr)alphaValue, (System.IntPtr)aP, (System.IntPtr)x, incx, (System.IntPtr)betaValue, (System.IntPtr)y, incy);
         }
 
         internal static unsafe Status cublasSspr(System.IntPtr handle, FillMode uplo, int n, float* alpha, float* x, int incx, float* packedMatrix)

@@ -27,6 +27,17 @@ namespace Alea.cuDNN
             );
         }
 
+        /// <summary>
+        /// Creates the library handle on the device of gpu. Instances come from Get, one per
+        /// device.
+        /// </summary>
+        internal Dnn(Gpu gpu, FSharpOption<Stream> streamOption)
+        {
+            this.gpu = gpu;
+            this.streamOption = streamOption;
+            this.handle = gpu.Eval<IntPtr>(new DnnClosures.HandleGetter(this));
+        }
+
         internal Gpu gpu;
 
         [GpuManagedHostAccess(false, false)]

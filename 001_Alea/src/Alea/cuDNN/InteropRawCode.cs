@@ -647,6 +647,11 @@ namespace Alea.cuDNN
             internal NoOpMessageHandler()
             {
             }
+
+            public override Unit Invoke(string message)
+            {
+                return null;
+            }
         }
         /// <summary>
         /// Each loader class below is an F# unit-taking function. Invoke performs the native

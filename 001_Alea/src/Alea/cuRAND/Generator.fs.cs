@@ -26,6 +26,19 @@ namespace Alea.cuRAND
 
         static Generator()
             {CuRandRuntime.InitState = EmbeddedData.ReadInt32(17756);}
+
+        /// <summary>
+        /// No Gpu makes a CPU generator. With a stream, the generator is bound to it at once.
+        /// </summary>
+        internal Generator(FSharpOption<Gpu> gpuOpt, FSharpOption<Stream> streamOpt, RngType rngType)
+        	{this.gpuOpt = gpuOpt;
+        	this.streamOpt = streamOpt;
+        	this.rngType = rngType;
+        	var created = Evaluate<Tuple<bool, nint>>(new CuRandRuntime.HandleProbe(this));
+        	isGpu = created.Item1;
+        	isCpu = !created.Item1;
+        	handle = created.Item2;
+        	if (streamOpt != null) CuRandRuntime.ScheduleStreamAssignment(this, streamOpt.Value, null);}
         internal bool isGpu;
         internal nint handle;
         internal bool isCpu;
@@ -304,5 +317,20 @@ namespace Alea.cuRAND
         		{return func.Invoke(null);}
         	var gpu = expr;
         	return gpu.Value.Eval<T>(func);}
+
+        /// <summary>
+        /// Fills every element of array. A GPU generator writes the array's device memory and,
+        /// outside a managed region, the host copy is brought up to date afterwards; a CPU
+        /// generator writes the pinned array in place.
+        /// </summary>
+        internal void ApplyToArray(bool manageImplicit, Array array, FSharpFunc<nint, FSharpFunc<long, Unit>> f)
+        	{if (gpuOpt != null)
+        		{var memory = gpuOpt.Value.ArrayGetMemory(array, false, true);
+        		Evaluate<Unit>(new CuRandRuntime.ArrayFillClosure(array, f, memory));
+        		if (!manageImplicit) GlobalImplicitMemoryTracker.HostReadWriteBarrier(array);}
+        	else
+        		{var pin = System.Runtime.InteropServices.GCHandle.Alloc(array, System.Runtime.InteropServices.GCHandleType.Pinned);
+        		try {FSharpFunc<nint, long>.InvokeFast<Unit>(f, pin.AddrOfPinnedObject(), array.LongLength);}
+        		finally {pin.Free();}}}
     }
 }

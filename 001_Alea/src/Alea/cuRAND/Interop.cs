@@ -9,7 +9,7 @@ namespace Alea.cuRAND
     /// </summary>
     [Microsoft.FSharp.Core.AutoOpenAttribute]
     [Microsoft.FSharp.Core.CompilationMappingAttribute((Microsoft.FSharp.Core.SourceConstructFlags) 7)]
-    public static class Interop
+    public static partial class Interop
     {
 
         /// <summary>
