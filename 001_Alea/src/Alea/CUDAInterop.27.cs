@@ -203,9 +203,7 @@ namespace Alea
             public override System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                // The versioned export name is tried here; EnumPtrErrorFactory2 binds the
-                // unversioned name with the same signature.
-                string s = "cuDevicePrimaryCtxReset_v2";
+                string s = "cuGetErrorString";
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(CUDAInterop.cudaError_enum);
@@ -216,7 +214,8 @@ namespace Alea
 
 
         /// <summary>
-        /// Same signature as EnumPtrErrorFactory but bound to the unversioned export name.
+        /// Same signature as EnumPtrErrorFactory; it binds the error's name instead of its
+        /// description.
         /// </summary>
         [System.Serializable]
         internal class EnumPtrErrorFactory2 : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum>>
@@ -227,7 +226,7 @@ namespace Alea
             public override System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = "cuDevicePrimaryCtxReset";
+                string s = "cuGetErrorName";
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(CUDAInterop.cudaError_enum);
@@ -250,7 +249,7 @@ namespace Alea
             public override System.Func<uint, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = "cuDevicePrimaryCtxSetFlags_v2";
+                string s = "cuInit";
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(uint);

@@ -24,7 +24,7 @@ namespace Alea.cuBLAS
                 // This is the only loader here with seven inputs, so a wrong export name here
                 // still compiles, because the delegate type cannot tell one native routine from
                 // another.
-                var funcName = "cublasDsyrkBatched";
+                var funcName = "cublasZhpr_v2";
                 // The native result is read as Status, the same type the delegate returns, so each
                 // call reports its outcome through the returned value.
                 var returnType = typeof(Status);
@@ -70,7 +70,7 @@ namespace Alea.cuBLAS
                 var instance = InteropUtil.Instance;
                 // Six loaders in this class share this exact delegate type. Only this string
                 // decides which routine is bound, so a swapped name still compiles.
-                var funcName = "cublasSsyrkBatched";
+                var funcName = "cublasSsyr2_v2";
                 var returnType = typeof(Status);
                 // There are ten entries for a Func`11: ten inputs plus the Status result. Index 9
                 // is the last valid slot.
@@ -111,7 +111,7 @@ namespace Alea.cuBLAS
                 var instance = InteropUtil.Instance;
                 // The strided and pointer-array variants use the same delegate type here, so
                 // nothing but this name separates them.
-                var funcName = "cublasDsyrkStridedBatched";
+                var funcName = "cublasDsyr2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[10];
                 argTypes[0] = typeof(System.IntPtr);
@@ -148,7 +148,7 @@ namespace Alea.cuBLAS
                 var instance = InteropUtil.Instance;
                 // This name must stay distinct from the double-precision strided name above,
                 // because both produce interchangeable delegates.
-                var funcName = "cublasSsyrkStridedBatched";
+                var funcName = "cublasCsyr2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[10];
                 argTypes[0] = typeof(System.IntPtr);
@@ -186,7 +186,7 @@ namespace Alea.cuBLAS
                 // This export shares its delegate type with the real-valued loaders. Callers must
                 // pass pointers that suit the routine named here, because the IntPtr slots carry
                 // no element type.
-                var funcName = "cublasCsyrkStridedBatched";
+                var funcName = "cublasZsyr2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[10];
                 argTypes[0] = typeof(System.IntPtr);
@@ -223,7 +223,7 @@ namespace Alea.cuBLAS
                 var instance = InteropUtil.Instance;
                 // The IntPtr slots are untyped, so the element width the routine expects is set by
                 // this name alone.
-                var funcName = "cublasZsyrkStridedBatched";
+                var funcName = "cublasCher2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[10];
                 argTypes[0] = typeof(System.IntPtr);
@@ -260,7 +260,7 @@ namespace Alea.cuBLAS
                 var instance = InteropUtil.Instance;
                 // This is the pointer-array counterpart to the strided loader with the same
                 // prefix. Both yield the same delegate type.
-                var funcName = "cublasCsyrkBatched";
+                var funcName = "cublasZher2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[10];
                 argTypes[0] = typeof(System.IntPtr);
@@ -298,7 +298,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var funcName = "cublasSsyrkEx";
+                var funcName = "cublasSspr2_v2";
                 var returnType = typeof(Status);
                 // There are nine entries for a Func`10: nine inputs plus the Status result.
                 var argTypes = new Type[9];
@@ -335,7 +335,7 @@ namespace Alea.cuBLAS
                 var instance = InteropUtil.Instance;
                 // A mistyped prefix here would bind a routine of another element type without any
                 // compile-time error.
-                var funcName = "cublasCsyrkEx";
+                var funcName = "cublasDspr2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[9];
                 argTypes[0] = typeof(System.IntPtr);
@@ -369,7 +369,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var funcName = "cublasZsyrkEx";
+                var funcName = "cublasChpr2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[9];
                 argTypes[0] = typeof(System.IntPtr);
@@ -405,7 +405,7 @@ namespace Alea.cuBLAS
                 var instance = InteropUtil.Instance;
                 // This export shares its delegate type with the symmetric-update loaders above,
                 // even though the routine it names is a Hermitian update.
-                var funcName = "cublasCherkEx";
+                var funcName = "cublasZhpr2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[9];
                 argTypes[0] = typeof(System.IntPtr);
@@ -442,7 +442,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var funcName = "cublasGemmEx";
+                var funcName = "cublasSgemm_v2";
                 var returnType = typeof(Status);
                 // There are fourteen entries for a Func`15: fourteen inputs plus the Status
                 // result. Slots 1 and 2 are both Operation, and slots 3 to 5 are all int, so
@@ -489,7 +489,7 @@ namespace Alea.cuBLAS
                 // The export name alone distinguishes this loader from the one above. The IntPtr
                 // slots may therefore carry pointer arrays instead of matrix pointers, and nothing
                 // in the delegate type shows which.
-                var funcName = "cublasGemmBatchedEx";
+                var funcName = "cublasDgemm_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[14];
                 argTypes[0] = typeof(System.IntPtr);

@@ -17,7 +17,7 @@ namespace Alea.cuBLAS
       public override Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasStrsmBatched_v2";
+        var path = "cublasZherkx";
         var returnType = typeof(Status);
         // The array length must equal the number of input type arguments of the returned Func,
         // which is 13 here. A different count cannot describe the delegate being requested.
@@ -62,7 +62,7 @@ namespace Alea.cuBLAS
         var interopUtil = InteropUtil.Instance;
         // The export name is matched exactly against the native library. A name with no matching
         // export fails inside InteropUtil.Run, not when this class is constructed.
-        var path = "cublasSsymmBatched_v2";
+        var path = "cublasSsymm_v2";
         var returnType = typeof(Status);
         // Same 13-slot layout as the other SideMode/FillMode loaders. Only the export name differs
         // between them, so the delegate type can be shared.
@@ -95,7 +95,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasDsymmBatched_v2";
+        var path = "cublasDsymm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[13];
         argumentTypes[0] = typeof(nint);
@@ -122,7 +122,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasCsymmBatched_v2";
+        var path = "cublasCsymm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[13];
         argumentTypes[0] = typeof(nint);
@@ -149,7 +149,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasZsymmBatched_v2";
+        var path = "cublasZsymm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[13];
         argumentTypes[0] = typeof(nint);
@@ -176,7 +176,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasSsyrkBatched_v2";
+        var path = "cublasChemm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[13];
         argumentTypes[0] = typeof(nint);
@@ -203,7 +203,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasDsyrkBatched_v2";
+        var path = "cublasZhemm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[13];
         argumentTypes[0] = typeof(nint);
@@ -234,7 +234,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasCsyrkBatched_v2";
+        var path = "cublasStrsm_v2";
         var returnType = typeof(Status);
         // Twelve slots, matching the twelve input type arguments of this Func. The last slot is an
         // int, as in the 13-slot layouts.
@@ -267,7 +267,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasZsyrkBatched_v2";
+        var path = "cublasDtrsm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[12];
         argumentTypes[0] = typeof(nint);
@@ -293,7 +293,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasDsyrkBatched_v2";
+        var path = "cublasCtrsm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[12];
         argumentTypes[0] = typeof(nint);

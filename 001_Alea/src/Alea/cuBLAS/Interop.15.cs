@@ -25,7 +25,7 @@ namespace Alea.cuBLAS
                 // Func has 14 type arguments, so 13 parameter types are listed and Status is
                 // passed separately as the return type. Reordering or dropping an entry makes the
                 // two descriptions of the call disagree.
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasZgemm_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasDgeam", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (Operation),
@@ -70,7 +70,7 @@ namespace Alea.cuBLAS
                 // The exported name string is the only link to the native routine. Changing it
                 // binds a different export under the same delegate shape, and the shape here is
                 // not checked against the name.
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasSgemmEx", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasCgeam", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (Operation),
@@ -101,7 +101,7 @@ namespace Alea.cuBLAS
             {
                 // This uses the same 13-parameter shape as the other general matrix-product
                 // loaders. Only the exported name differs between them.
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasCgemmEx", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasZgeam", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (Operation),
@@ -136,7 +136,7 @@ namespace Alea.cuBLAS
                 // The seven parameter types are a handle pointer, an int, a pointer and int pair,
                 // then two pointers and an int. They map one to one onto the seven Func inputs
                 // before Status.
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasCaxpy_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasSgetrfBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (int),
@@ -159,7 +159,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasZaxpy_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasDgetrfBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (int),
@@ -182,7 +182,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasDaxpy_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasCgetrfBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (int),
@@ -205,7 +205,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasSaxpy_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>("cublasZgetrfBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (int),
@@ -234,7 +234,7 @@ namespace Alea.cuBLAS
             {
                 // This shape has nine parameter types, two more than the StridedLoader shape: a
                 // trailing pointer and int pair. Keep the array length at nine to match the Func.
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasScopy_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasSgetriBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (int),
@@ -259,7 +259,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasDcopy_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasDgetriBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (int),
@@ -285,7 +285,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 // The name string here is identical to the one in StridedBatchLoaderA.
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasScopy_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasCgetriBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (int),
@@ -310,7 +310,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasZcopy_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasZgetriBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (int),
@@ -341,7 +341,7 @@ namespace Alea.cuBLAS
             {
                 // The shape has 11 parameters. A single Operation follows the handle, then two
                 // ints, a pointer, an int, two pointers, an int, a pointer and an int.
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasCgemm_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasSgetrsBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (Operation),
@@ -368,7 +368,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasDgemm_v2", typeof (Status), new[]
+                return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasDgetrsBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),
                     typeof (Operation),

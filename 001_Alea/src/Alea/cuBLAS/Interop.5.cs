@@ -20,7 +20,7 @@ namespace Alea.cuBLAS
                 // The export is found by this exact string, so a typo surfaces only when this
                 // loader is invoked. The class name says nothing about precision, so go by this
                 // string.
-                var name = "cudaDgetrsBatched";
+                var name = "cublasSaxpy_v2";
                 Type type = typeof(Status);
                 // The array length must equal the delegate's argument count (seven here). Each
                 // entry must match, in order, the corresponding generic argument of the Func
@@ -65,7 +65,7 @@ namespace Alea.cuBLAS
                 // Same seven-argument shape as the double, complex and double-complex solves. Only
                 // this name selects the precision, so swapping strings between these loaders
                 // silently rebinds another precision.
-                var name = "cudaSgetrsBatched";
+                var name = "cublasDaxpy_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[7];
                 paramTypes[0] = typeof(IntPtr);
@@ -95,7 +95,7 @@ namespace Alea.cuBLAS
                 // The double-complex solve shares the seven-argument IntPtr/int shape. Element
                 // data and its size travel behind the IntPtr arguments, so the managed signature
                 // cannot catch a precision mismatch.
-                var name = "cudaZgetrsBatched";
+                var name = "cublasCaxpy_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[7];
                 paramTypes[0] = typeof(IntPtr);
@@ -124,7 +124,7 @@ namespace Alea.cuBLAS
                 var instance = InteropUtil.Instance;
                 // Single-complex solve. This loader is D even though it is the third complex
                 // variant listed, so class letters do not follow an S, D, C, Z order.
-                var name = "cudaCgetrsBatched";
+                var name = "cublasZaxpy_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[7];
                 paramTypes[0] = typeof(IntPtr);
@@ -161,7 +161,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var name = "cudaSgetriBatched";
+                var name = "cublasScopy_v2";
                 Type type = typeof(Status);
                 // Six entries, ordered IntPtr, int, IntPtr, int, IntPtr, int. The pattern
                 // alternates pointer and count, which differs from the seven-argument solve, where
@@ -190,7 +190,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var name = "cudaDgetriBatched";
+                var name = "cublasDcopy_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[6];
                 paramTypes[0] = typeof(IntPtr);
@@ -216,7 +216,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var name = "cudaCgetriBatched";
+                var name = "cublasCcopy_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[6];
                 paramTypes[0] = typeof(IntPtr);
@@ -242,7 +242,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var name = "cudaZgetriBatched";
+                var name = "cublasZcopy_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[6];
                 paramTypes[0] = typeof(IntPtr);
@@ -270,7 +270,7 @@ namespace Alea.cuBLAS
                 var instance = InteropUtil.Instance;
                 // The direct-inverse family begins here with single precision. Its signature is
                 // identical to the LU-inverse family, so a wrong name still compiles and loads.
-                var name = "cudaSmatinvBatched";
+                var name = "cublasSswap_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[6];
                 paramTypes[0] = typeof(IntPtr);
@@ -296,7 +296,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var name = "cudaDmatinvBatched";
+                var name = "cublasDswap_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[6];
                 paramTypes[0] = typeof(IntPtr);
@@ -322,7 +322,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var name = "cudaCmatinvBatched";
+                var name = "cublasCswap_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[6];
                 paramTypes[0] = typeof(IntPtr);
@@ -348,7 +348,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var name = "cudaZmatinvBatched";
+                var name = "cublasZswap_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[6];
                 paramTypes[0] = typeof(IntPtr);
@@ -381,7 +381,7 @@ namespace Alea.cuBLAS
                 // Unversioned double-precision least squares. Loader E below binds the _v2 export
                 // with the same managed signature, so callers choose between them only by which
                 // loader they apply.
-                var name = "cudaDgelsBatched";
+                var name = "cublasIsamax_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = typeof(IntPtr);
@@ -406,7 +406,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var name = "cudaSgelsBatched";
+                var name = "cublasIdamax_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = typeof(IntPtr);
@@ -431,7 +431,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var name = "cudaCgelsBatched";
+                var name = "cublasIcamax_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = typeof(IntPtr);
@@ -456,7 +456,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                var name = "cudaZgelsBatched";
+                var name = "cublasIzamax_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = typeof(IntPtr);
@@ -484,7 +484,7 @@ namespace Alea.cuBLAS
                 // The _v2 export keeps the exact five-argument shape of the unversioned one, so
                 // both can feed the same delegate type. Whichever export is absent from the loaded
                 // library fails only when its loader runs.
-                var name = "cudaDgelsBatched_v2";
+                var name = "cublasIsamin_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = typeof(IntPtr);
@@ -511,7 +511,7 @@ namespace Alea.cuBLAS
                 var instance = InteropUtil.Instance;
                 // Single-precision _v2 least squares. It pairs with loader B, which binds the
                 // unversioned single-precision export.
-                var name = "cudaSgelsBatched_v2";
+                var name = "cublasIdamin_v2";
                 Type type = typeof(Status);
                 var paramTypes = new Type[5];
                 paramTypes[0] = typeof(IntPtr);

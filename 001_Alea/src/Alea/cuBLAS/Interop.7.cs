@@ -21,7 +21,7 @@ namespace Alea.cuBLAS
                 // This string is the exported symbol that gets bound. Changing it binds a
                 // different native routine under the same delegate type, and nothing in this class
                 // checks that the routine really takes these seven arguments.
-                var name = "cublasSsyrk_v2";
+                var name = "cublasDrotm_v2";
                 // Status is the return type for every loader in this file. It has to agree with
                 // the last generic argument of the Func, or the delegate request describes a
                 // signature the Func cannot hold.
@@ -54,7 +54,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasSside";
+                var name = "cublasSrotmg_v2";
                 var returnType = typeof(Status);
                 // Six pointer-sized arguments in this order. The same list is repeated in the Func
                 // type two lines down, and both have to be kept in step.
@@ -78,7 +78,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasStrmm";
+                var name = "cublasDrotmg_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUBLASDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
@@ -101,7 +101,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasGemmEx";
+                var name = "cublasSgemv_v2";
                 var returnType = typeof(Status);
                 // Twelve entries, matching the twelve inputs of the Func. The line break in the
                 // middle of the list is only layout.
@@ -121,7 +121,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasDgemmEx";
+                var name = "cublasDgemv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) }; 
@@ -139,7 +139,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasCgemmEx";
+                var name = "cublasCgemv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
@@ -157,7 +157,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasZgemmEx";
+                var name = "cublasZgemv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) }; 
@@ -180,7 +180,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasSgemmBatched";
+                var name = "cublasSgbmv_v2";
                 var returnType = typeof(Status);
                 // Six leading entries and eight trailing ones make fourteen, the same as the Func.
                 // Miscounting here is easy because several runs of IntPtr and int repeat.
@@ -203,7 +203,7 @@ namespace Alea.cuBLAS
                 // The strided variant is bound through the same fourteen-argument shape as the
                 // pointer-array batched routine. Any difference in what the native routine expects
                 // has to be absorbed by the callers, because this signature does not express it.
-                var name = "cublasSgemmStridedBatched";
+                var name = "cublasDgbmv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
@@ -221,7 +221,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasDgemmBatched";
+                var name = "cublasCgbmv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
@@ -239,7 +239,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasCgemmStridedBatched";
+                var name = "cublasZgbmv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
@@ -262,7 +262,7 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasStrttp";
+                var name = "cublasStrmv_v2";
                 var returnType = typeof(Status);
                 // Nine entries in this order: handle, FillMode, Operation, DiagType, int, pointer,
                 // int, pointer, int. This has to line up exactly with the Func on the return line

@@ -16,7 +16,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // This string is the exported native symbol name and must match it exactly,
                 // including case. Renaming the class does not change which entry point is bound.
-                var name = (string)"cudnnCreate";
+                var name = (string)"cudnnGetFilter4dDescriptor";
                 var ret = typeof(Status);
                 // The entries must match the delegate's type parameters in count, order and type.
                 // Seven IntPtr entries here go with the seven IntPtr parameters of the Func. If
@@ -43,9 +43,9 @@ namespace Alea.cuDNN
             public override System.Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                // This loader binds cudnnSetFilter4dDescriptor. The class name does not decide the
+                // This loader binds cudnnSetFilterNdDescriptor. The class name does not decide the
                 // entry point; this string does.
-                var name = (string)"cudnnSetFilter4dDescriptor";
+                var name = (string)"cudnnSetFilterNdDescriptor";
                 var ret = typeof(Status);
                 // The DataType and TensorFormat entries must sit in the same positions as in the
                 // Func type. Both the native call and the delegate take them by value, in that
@@ -64,7 +64,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // The int in the second position is passed by value. The four IntPtr entries after
                 // it are handles or pointers supplied by the caller.
-                var name = (string)"cudnnCreateConvolutionDescriptor";
+                var name = (string)"cudnnGetFilterNdDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
@@ -80,7 +80,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Only the single handle argument is declared. A native signature with more
                 // parameters would not be described by this one-entry array.
-                var name = (string)"cudnnCreateFilterDescriptor";
+                var name = (string)"cudnnDestroyFilterDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
@@ -96,7 +96,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // This has the same shape as SingleHandleLoaderOne but a different symbol. The two
                 // loaders differ only in this string.
-                var name = (string)"cudnnCreateTensorDescriptor";
+                var name = (string)"cudnnCreateConvolutionDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
@@ -179,7 +179,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // This has the same seven-IntPtr shape as SevenHandleLoaderFirst, bound to a
                 // different symbol.
-                var name = (string)"cudnnActivationForward";
+                var name = (string)"cudnnGetConvolution2dForwardOutputDim";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
@@ -195,7 +195,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Here the ConvolutionMode and DataType come last, after the handle, an int and
                 // three IntPtr arguments. The order matches the Func type.
-                var name = (string)"cudnnCreateConvolutionDescriptor_v5";
+                var name = (string)"cudnnSetConvolutionNdDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(ConvolutionMode), typeof(DataType) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>>(name, ret, args);
@@ -211,7 +211,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // An int in the second position followed by six IntPtr arguments, eight entries in
                 // all.
-                var name = (string)"cudnnGetConvolution2dDescriptor_v4";
+                var name = (string)"cudnnGetConvolutionNdDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
@@ -227,7 +227,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Five entries, with the int fourth. This array and the Func type must agree on
                 // that position.
-                var name = (string)"cudnnDestroyTensorDescriptor";
+                var name = (string)"cudnnGetConvolutionNdForwardOutputDim";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>>(name, ret, args);
@@ -258,7 +258,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // The int is sixth, after five IntPtr arguments, and two IntPtr arguments follow
                 // it.
-                var name = (string)"cudnnGetConvolutionBackwardFilterWorkspaceSize";
+                var name = (string)"cudnnFindConvolutionForwardAlgorithm";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>(name, ret, args);
@@ -275,7 +275,7 @@ namespace Alea.cuDNN
                 // Thirteen arguments, with the only int ninth. This is the widest Func shape in
                 // this file, and the element count of the args array must stay at thirteen to
                 // match it.
-                var name = (string)"cudnnFindConvolutionForwardAlgorithm";
+                var name = (string)"cudnnFindConvolutionForwardAlgorithmEx";
                 var ret = typeof(Status);
                 // Any miscount in this long list shifts every later argument. Count the entries
                 // against the Func type when editing.

@@ -132,7 +132,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, int, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>("cudnnGetConvolutionNdForwardOutputDim", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>("cudnnFindConvolutionBackwardFilterAlgorithm", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -157,7 +157,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>("cudnnConvolutionForward", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>("cudnnFindConvolutionBackwardFilterAlgorithmEx", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -265,7 +265,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, int, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>("cudnnGetFilterNdDescriptor", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, int, nint, nint, Status>>("cudnnFindConvolutionBackwardDataAlgorithm", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),
@@ -290,7 +290,7 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>("cudnnConvolutionBackwardFilter", typeof(Status), new Type[]
+				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status>>("cudnnFindConvolutionBackwardDataAlgorithmEx", typeof(Status), new Type[]
 				{
 					typeof(nint),
 					typeof(nint),

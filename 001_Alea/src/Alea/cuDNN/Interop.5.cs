@@ -17,7 +17,7 @@ namespace Alea.cuDNN
                 // The generic delegate type and the typeof array describe the same signature
                 // twice. They must list the same types in the same order, or the delegate will not
                 // match the native call.
-                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnDestroyTensorDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnGetActivationDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -39,7 +39,7 @@ namespace Alea.cuDNN
             {
                 // One pointer-sized argument. The nint width follows the process, so 8 bytes in a
                 // 64-bit process and 4 in a 32-bit one.
-                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, Alea.cuDNN.Status>>("cudnnCreateConvolutionDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, Alea.cuDNN.Status>>("cudnnDestroyActivationDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
             }
         }
 
@@ -54,7 +54,7 @@ namespace Alea.cuDNN
             {
                 // Eight pointer-sized arguments, all passed as nint. Scalars and buffers alike
                 // travel as raw addresses here, so no managed type checking guards their order.
-                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnConvolutionForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnActivationForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -69,7 +69,7 @@ namespace Alea.cuDNN
             {
                 // Twelve nint arguments. Inserting or dropping a typeof entry shifts every later
                 // argument by one slot.
-                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnConvolutionBackwardBias", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnActivationBackward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 
@@ -83,7 +83,7 @@ namespace Alea.cuDNN
             public override System.Func<nint, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Same single-nint shape as SinglePointerStatusFunc, bound to a different export.
-                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, Alea.cuDNN.Status>>("cudnnDestroyActivationDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, Alea.cuDNN.Status>>("cudnnCreateLRNDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
             }
         }
 
@@ -103,7 +103,7 @@ namespace Alea.cuDNN
             {
                 // The status is the return type and is not an out parameter, so failures arrive
                 // only through the returned Status value.
-                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, uint, double, double, double, Alea.cuDNN.Status>>("cudnnSetActivationDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(uint), typeof(double), typeof(double), typeof(double)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, uint, double, double, double, Alea.cuDNN.Status>>("cudnnSetLRNDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(uint), typeof(double), typeof(double), typeof(double)});
             }
         }
 
@@ -117,7 +117,7 @@ namespace Alea.cuDNN
             public override System.Func<nint, nint, nint, nint, nint, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Five pointer-sized arguments, with the Status value returned directly.
-                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnActivationForward", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
+                return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.Status>>("cudnnGetLRNDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint)});
             }
         }
 

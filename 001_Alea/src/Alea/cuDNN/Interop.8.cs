@@ -16,7 +16,7 @@ namespace Alea.cuDNN
                 // The Type array must list the same parameter types, in the same order and count,
                 // as the delegate's type arguments, with Status as the return type. The native
                 // function is found by its exported name.
-                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, ActivationMode, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>("cudnnSetActivationDescriptor", typeof(Status), new Type[] { typeof(IntPtr), typeof(ActivationMode), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, ActivationMode, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>("cudnnActivationBackward_v3", typeof(Status), new Type[] { typeof(IntPtr), typeof(ActivationMode), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
             }
         }
 
@@ -30,7 +30,7 @@ namespace Alea.cuDNN
             public override Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
             {
                 // As above, the twelve IntPtr entries must stay in step with the Func signature.
-                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>("cudnnCreateTensorDescriptor", typeof(Status), new Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>("cudnnActivationBackward_v4", typeof(Status), new Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) });
             }
         }
     }
