@@ -334,15 +334,6 @@ namespace Alea
             NVVM_ERROR_COMPILATION = 9,
         }
 
-        /// <summary>
-        /// Raises NVVMException with the result when an NVVM call does not succeed.
-        /// </summary>
-        public static void nvvmSafeCall(__nvvmResult__ result)
-        {
-            if (result != __nvvmResult__.NVVM_SUCCESS)
-                throw new NVVMException(result);
-        }
-
         [Serializable]
         [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Exception)]
         public class NVVMException : Exception, IStructuralEquatable
