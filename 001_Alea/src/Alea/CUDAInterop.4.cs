@@ -12,7 +12,7 @@ namespace Alea
         {
             get
             {
-                return CudaDriverBindings.CudaCallWithSizeAndFlagsLazy;
+                return CudaDriverBindings.NintUintNintIntBindingSecondLazy;
             }
         }
 
@@ -21,7 +21,7 @@ namespace Alea
         {
             get
             {
-                return CudaDriverBindings.CudaCallWithHandleLazy;
+                return CudaDriverBindings.NintBindingThirdLazy;
             }
         }
 
@@ -30,7 +30,7 @@ namespace Alea
         {
             get
             {
-                return CudaDriverBindings.CudaCallWithCopyArgsLazy;
+                return CudaDriverBindings.NintNintIntNintUintBindingLazy;
             }
         }
 
@@ -39,7 +39,7 @@ namespace Alea
         {
             get
             {
-                return CudaDriverBindings.CudaCallWithFiveHandlesLazy;
+                return CudaDriverBindings.NintNintNintNintNintIntBindingLazy;
             }
         }
 
@@ -48,7 +48,7 @@ namespace Alea
         {
             get
             {
-                return CudaDriverBindings.CudaCallWithFiveHandlesAndFlagsLazy;
+                return CudaDriverBindings.NintNintNintNintNintIntUintBindingLazy;
             }
         }
 
@@ -62,6 +62,23 @@ namespace Alea
             get
             {
                 return CudaDriverBindings.UnitLazy;
+            }
+        }
+
+        /// <summary>
+        /// The body of initCUDA: initialises the driver (cuInit, whose flags must be 0) once.
+        /// </summary>
+        [Serializable]
+        internal class UnitInitializer : FSharpFunc<Unit, Unit>
+        {
+            internal UnitInitializer()
+            {
+            }
+
+            public override Unit Invoke(Unit unit)
+            {
+                cuSafeCall(ErrorFromUInt.Value.Invoke(0u));
+                return null;
             }
         }
 
