@@ -243,7 +243,7 @@ namespace Licensing
 
       public override global::Microsoft.FSharp.Quotations.FSharpExpr Invoke(global::Microsoft.FSharp.Quotations.FSharpExpr p)
       {
-        return ExpressionBuilders.BetaReduce(p);
+        return ExpressionBuilders.InlineAll(p);
       }
     }
 

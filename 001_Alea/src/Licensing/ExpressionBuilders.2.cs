@@ -479,6 +479,168 @@ namespace Licensing
       }
     }
     [CompilationMapping(SourceConstructFlags.Value)]
+    internal static Type WrapperTypeDefinition
+    {
+      get
+      {
+        return OperatorImplementations.WrapperTypeDefinition;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr, FSharpExpr>>> op_DestSequential
+    {
+      get
+      {
+        return OperatorImplementations.op_DestSequential;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> op_DestVarSet
+    {
+      get
+      {
+        return OperatorImplementations.op_DestVarSet;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpOption<FSharpExpr>, FSharpList<Type>, FSharpList<FSharpExpr>>>> op_DestVarGet
+    {
+      get
+      {
+        return OperatorImplementations.op_DestVarGet;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr>>> op_DestWhile
+    {
+      get
+      {
+        return OperatorImplementations.op_DestWhile;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr, FSharpExpr>>> op_DestTupleApplication
+    {
+      get
+      {
+        return OperatorImplementations.op_DestTupleApplication;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr, FSharpExpr>>> op_DestTupleSequential
+    {
+      get
+      {
+        return OperatorImplementations.op_DestTupleSequential;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr, FSharpExpr>>> op_DestTupleFirst
+    {
+      get
+      {
+        return OperatorImplementations.op_DestTupleFirst;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr, FSharpExpr>>> op_DestTupleSecond
+    {
+      get
+      {
+        return OperatorImplementations.op_DestTupleSecond;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr, FSharpExpr>>> op_DestTupleLast
+    {
+      get
+      {
+        return OperatorImplementations.op_DestTupleLast;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr, FSharpExpr>>> op_DestIfThenElse
+    {
+      get
+      {
+        return OperatorImplementations.op_DestIfThenElse;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr, FSharpExpr>>> op_LetRecFun
+    {
+      get
+      {
+        return OperatorImplementations.op_LetRecFun;
+      }
+    }
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static FSharpFunc<FSharpExpr, FSharpOption<Tuple<FSharpList<Type>, FSharpExpr, FSharpExpr>>> op_DestLet
+    {
+      get
+      {
+        return OperatorImplementations.op_DestLet;
+      }
+    }
+
+    /// <summary>
+    /// The generic definition of the two-argument Func delegate, closed over (argument, result)
+    /// by the delegate builders.
+    /// </summary>
+    [CompilationMapping(SourceConstructFlags.Value)]
+    internal static Type FuncType
+    {
+      get
+      {
+        return typeof(Func<,>);
+      }
+    }
+
+    /// <summary>
+    /// The method that a quotation calls, looking through the lambdas around the call.
+    /// </summary>
+    internal static MethodInfo GetCalledMethod(FSharpExpr expr)
+    {
+      FSharpOption<Tuple<FSharpVar, FSharpExpr>> lambda = PatternsModule.LambdaPattern(expr);
+      if (lambda != null)
+      {
+        return GetCalledMethod(lambda.Value.Item2);
+      }
+      FSharpOption<Tuple<FSharpOption<FSharpExpr>, MethodInfo, FSharpList<FSharpExpr>>> call = PatternsModule.CallPattern(expr);
+      if (call == null)
+      {
+        throw new ArgumentException("The quotation holds no method call.", "expr");
+      }
+      return call.Value.Item2;
+    }
+
+    internal static FSharpOption<MethodInfo> TryGetPropertyGetter<T>(T property) where T : PropertyInfo
+    {
+      MethodInfo getter = property.GetGetMethod(true);
+      return getter == null ? null : FSharpOption<MethodInfo>.Some(getter);
+    }
+
+    /// <summary>
+    /// Rebuilds a call to its method, closed over the type arguments given, with the argument
+    /// expressions given.
+    /// </summary>
+    [Serializable]
+    internal class MethodCallBuilder : FSharpFunc<Tuple<FSharpList<Type>, FSharpList<FSharpExpr>>, FSharpExpr>
+    {
+      public MethodInfo method;
+
+      internal MethodCallBuilder(MethodInfo method)
+      {
+        this.method = method;
+      }
+
+      public override FSharpExpr Invoke(Tuple<FSharpList<Type>, FSharpList<FSharpExpr>> tupledArg)
+      {
+        return FSharpExpr.Call(ExpressionBuilders.MakeGenericMethodIfNeeded(this.method, tupledArg.Item1), tupledArg.Item2);
+      }
+    }
+
+    [CompilationMapping(SourceConstructFlags.Value)]
     internal static FSharpFunc<Tuple<FSharpList<Type>, FSharpList<FSharpExpr>>, FSharpExpr> ExpressionCompareBuilder
     {
       get

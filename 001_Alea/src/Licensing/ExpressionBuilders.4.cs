@@ -316,14 +316,14 @@ internal static partial class ExpressionBuilders
   }
 
   /// <summary>
-  /// Inlines the top node until TryInlineOnce returns None, then descends into the children. The
-  /// loop ends only when TryInlineOnce eventually yields None for the current expression.
+  /// Inlines the top node until TryInlineDefinition returns None, then descends into the children. The
+  /// loop ends only when TryInlineDefinition eventually yields None for the current expression.
   /// </summary>
   internal static FSharpExpr InlineAll(FSharpExpr expr)
   {
     while (true)
     {
-      FSharpOption<FSharpExpr> inlined = TryInlineOnce(expr);
+      FSharpOption<FSharpExpr> inlined = TryInlineDefinition(expr, null);
       if (inlined == null)
       {
         break;

@@ -13,7 +13,7 @@ namespace Licensing
         /// </summary>
         internal static FSharpExpr SimplifyLambdaBody(Type sourceType, Type targetType, FSharpExpr source, FSharpVar variable, FSharpExpr body)
         {
-            // Each pass either returns or replaces body with the result of TryUnwrapExpr, so the
+            // Each pass either returns or replaces body with the result of TryInlineDefinition, so the
             // loop runs until one of the three cases matches.
             while (true)
             {
@@ -26,7 +26,7 @@ namespace Licensing
                     if (arguments.TailOrNull.TailOrNull == null)
                     {
                         var argument = arguments.HeadOrDefault;
-                        return BuildCallWithArgs.Invoke(new Tuple<Type, Type, FSharpExpr, FSharpList<FSharpVar>, FSharpExpr>(targetType, sourceType, NormalizeExpr(source), FSharpList<FSharpVar>.Cons(variable, FSharpList<FSharpVar>.Empty), ConvertBody(argument)));
+                        return BuildCallWithArgs.Invoke(new Tuple<Type, Type, FSharpExpr, FSharpList<FSharpVar>, FSharpExpr>(targetType, sourceType, InlineAll(source), FSharpList<FSharpVar>.Cons(variable, FSharpList<FSharpVar>.Empty), InlineAll(argument)));
                     }
                 }
                 var ifThenElse = PatternsModule.IfThenElsePattern(body);
@@ -45,22 +45,22 @@ namespace Licensing
                             // The condition is wrapped back into a lambda over the same variable
                             // so it can bind to source before the then branch is applied.
                             var boundCondition = BindTypeExprPairB.Invoke(new Tuple<Type, FSharpExpr, FSharpExpr>(targetType, FSharpExpr.Lambda(variable, condition), source));
-                            return NormalizeExpr(BindTypePairExprs.Invoke(new Tuple<Type, Type, FSharpExpr, FSharpExpr>(targetType, sourceType, FSharpExpr.Lambda(variable, thenBranch), boundCondition)));
+                            return InlineAll(BindTypePairExprs.Invoke(new Tuple<Type, Type, FSharpExpr, FSharpExpr>(targetType, sourceType, FSharpExpr.Lambda(variable, thenBranch), boundCondition)));
                         }
                     }
                 }
                 // A null result means the body cannot be unwrapped further, so the generic
                 // fallback applies.
-                var unwrapped = TryUnwrapExpr(body);
+                var unwrapped = TryInlineDefinition(body, null);
                 if (unwrapped == null)
                 {
-                    var normalized = NormalizeExpr(body);
-                    var normalizedTwice = NormalizeExpr(normalized);
+                    var normalized = InlineAll(body);
+                    var normalizedTwice = InlineAll(normalized);
                     var wrapperType = WrapperTypeDefinition;
                     var typeArguments = new Type[EmbeddedData.ReadInt32(152747)];
                     typeArguments[EmbeddedData.ReadInt32(152751)] = sourceType;
                     var coerced = FSharpExpr.Coerce(normalizedTwice, wrapperType.MakeGenericType(typeArguments));
-                    return BindTypePairLambda.Invoke(new Tuple<Type, Type, FSharpExpr, FSharpVar, FSharpExpr>(targetType, sourceType, NormalizeExpr(source), variable, coerced));
+                    return BindTypePairLambda.Invoke(new Tuple<Type, Type, FSharpExpr, FSharpVar, FSharpExpr>(targetType, sourceType, InlineAll(source), variable, coerced));
                 }
                 var innerBody = unwrapped.Value;
                 // The other parameters carry into the next pass unchanged; only body is replaced.

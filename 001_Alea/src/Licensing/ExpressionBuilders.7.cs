@@ -572,6 +572,14 @@ namespace Licensing
             internal UnusedTypedFunction()
             {
             }
+
+            /// <summary>
+            /// Adapts a (type, value) pair to the list form that GenericOperator takes.
+            /// </summary>
+            public override object Invoke(Tuple<Type, object> tupledArg)
+            {
+                return ExpressionBuilders.GenericOperator.Invoke(new Tuple<FSharpList<Type>, FSharpList<object>>(FSharpList<Type>.Cons(tupledArg.Item1, FSharpList<Type>.Empty), FSharpList<object>.Cons(tupledArg.Item2, FSharpList<object>.Empty)));
+            }
         }
     }
 }

@@ -393,6 +393,19 @@ namespace Licensing
 			internal LambdaPlaceholder()
 			{
 			}
+
+			/// <summary>
+			/// Builds a predicate delegate over one element type and applies ListCombinatorQ to
+			/// the input and the wrapped predicate, as DelegateApplyBuilder does for
+			/// ListCombinatorC.
+			/// </summary>
+			public override FSharpExpr Invoke(Tuple<Type, FSharpExpr, FSharpVar, FSharpExpr> tupledArg)
+			{
+				Type t = tupledArg.Item1;
+				FSharpExpr lam = FSharpExpr.NewDelegate(ExpressionBuilders.FuncType.MakeGenericType(new Type[] { t, typeof(bool) }), ListModule.OfArray<FSharpVar>(new FSharpVar[] { tupledArg.Item3 }), tupledArg.Item4);
+				FSharpExpr lamExpr = ExpressionBuilders.CallGenericMethodExpression(lam);
+				return ExpressionBuilders.ListCombinatorQ.Invoke(new Tuple<FSharpList<Type>, FSharpList<FSharpExpr>>(ListModule.OfArray<Type>(new Type[] { t }), ListModule.OfArray<FSharpExpr>(new FSharpExpr[] { tupledArg.Item2, lamExpr })));
+			}
 		}
 	}
 }
