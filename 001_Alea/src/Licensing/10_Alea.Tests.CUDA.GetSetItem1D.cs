@@ -259,6 +259,11 @@ namespace Licensing
             internal StringPassthroughEmpty()
             {
             }
+
+            public override string Invoke(string x)
+            {
+                return x;
+            }
         }
 
         [Serializable]

@@ -313,3 +313,12 @@ public sealed class MachineArchitecture : IEquatable<MachineArchitecture>, IStru
 }
 
 }
+
+/// <summary>
+/// The string reader of the kernel library code: the same kind of reader as StringPool, over the
+/// same embedded resource, so it reads through StringPool.
+/// </summary>
+internal static class MessageTable
+{
+  internal static string c174a196669edb499e5800b33cb491505(int offset) { return Licensing.StringPool.ReadString(offset); }
+}

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
+using BitSlice = Org.BouncyCastle.Math.BigInteger;
+using IBitSource = Org.BouncyCastle.Crypto.ICipherParameters;
+using SourceNode = Org.BouncyCastle.Crypto.Parameters.RsaKeyParameters;
+using ConcatNode = Org.BouncyCastle.Crypto.Parameters.RsaPrivateCrtKeyParameters;
 
 namespace Licensing
 {

@@ -129,6 +129,11 @@ namespace Licensing
             internal StringToDevicePtr1()
             {
             }
+
+            public override deviceptr<T> Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<deviceptr<T>>(message);
+            }
         }
 
         [Serializable]
@@ -136,6 +141,11 @@ namespace Licensing
         {
             internal StringToDevicePtr2()
             {
+            }
+
+            public override deviceptr<T> Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<deviceptr<T>>(message);
             }
         }
 
@@ -145,6 +155,11 @@ namespace Licensing
             internal StringToDevicePtr3()
             {
             }
+
+            public override deviceptr<T> Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<deviceptr<T>>(message);
+            }
         }
 
         [Serializable]
@@ -152,6 +167,11 @@ namespace Licensing
         {
             internal StringToInt1()
             {
+            }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
             }
         }
 
@@ -161,6 +181,11 @@ namespace Licensing
             internal StringToInt2()
             {
             }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+            }
         }
 
         [Serializable]
@@ -168,6 +193,11 @@ namespace Licensing
         {
             internal StringToInt3()
             {
+            }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
             }
         }
 
@@ -177,6 +207,11 @@ namespace Licensing
             internal StringToUnit1()
             {
             }
+
+            public override Unit Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<Unit>(message);
+            }
         }
 
         [Serializable]
@@ -184,6 +219,11 @@ namespace Licensing
         {
             internal StringToInt4()
             {
+            }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
             }
         }
 
@@ -193,6 +233,11 @@ namespace Licensing
             internal StringToInt5()
             {
             }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+            }
         }
 
         [Serializable]
@@ -200,6 +245,11 @@ namespace Licensing
         {
             internal StringToInt6()
             {
+            }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
             }
         }
 
@@ -209,6 +259,11 @@ namespace Licensing
             internal StringToUnit2()
             {
             }
+
+            public override Unit Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<Unit>(message);
+            }
         }
 
         [Serializable]
@@ -216,6 +271,11 @@ namespace Licensing
         {
             internal StringToUnit3()
             {
+            }
+
+            public override Unit Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<Unit>(message);
             }
         }
 
@@ -225,6 +285,11 @@ namespace Licensing
             internal StringToUnit4()
             {
             }
+
+            public override Unit Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<Unit>(message);
+            }
         }
 
         [Serializable]
@@ -232,6 +297,11 @@ namespace Licensing
         {
             internal StringToUInt1()
             {
+            }
+
+            public override uint Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<uint>(message);
             }
         }
 
@@ -241,6 +311,11 @@ namespace Licensing
             internal StringToUInt2()
             {
             }
+
+            public override uint Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<uint>(message);
+            }
         }
 
         [Serializable]
@@ -248,6 +323,11 @@ namespace Licensing
         {
             internal StringToUInt3()
             {
+            }
+
+            public override uint Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<uint>(message);
             }
         }
 
@@ -257,6 +337,11 @@ namespace Licensing
             internal StringToUInt4()
             {
             }
+
+            public override uint Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<uint>(message);
+            }
         }
 
         [Serializable]
@@ -264,6 +349,11 @@ namespace Licensing
         {
             internal StringToInt7()
             {
+            }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
             }
         }
 
@@ -273,6 +363,11 @@ namespace Licensing
             internal StringToInt8()
             {
             }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+            }
         }
 
         [Serializable]
@@ -280,6 +375,11 @@ namespace Licensing
         {
             internal StringToUInt5()
             {
+            }
+
+            public override uint Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<uint>(message);
             }
         }
 
@@ -289,6 +389,11 @@ namespace Licensing
             internal StringToValue1()
             {
             }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
+            }
         }
 
         [Serializable]
@@ -296,6 +401,11 @@ namespace Licensing
         {
             internal StringToValue2()
             {
+            }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
             }
         }
 
@@ -305,6 +415,11 @@ namespace Licensing
             internal StringToValue3()
             {
             }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
+            }
         }
 
         [Serializable]
@@ -312,6 +427,11 @@ namespace Licensing
         {
             internal StringToValue4()
             {
+            }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
             }
         }
 
@@ -321,6 +441,11 @@ namespace Licensing
             internal StringToInt9()
             {
             }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+            }
         }
 
         [Serializable]
@@ -328,6 +453,11 @@ namespace Licensing
         {
             internal StringToInt10()
             {
+            }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
             }
         }
 
@@ -337,6 +467,11 @@ namespace Licensing
             internal StringToInt11()
             {
             }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+            }
         }
 
         [Serializable]
@@ -344,6 +479,11 @@ namespace Licensing
         {
             internal StringToInt12()
             {
+            }
+
+            public override int Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
             }
         }
 
@@ -353,6 +493,11 @@ namespace Licensing
             internal StringToValue5()
             {
             }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
+            }
         }
 
         [Serializable]
@@ -360,6 +505,11 @@ namespace Licensing
         {
             internal StringToValue6()
             {
+            }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
             }
         }
 
@@ -369,6 +519,11 @@ namespace Licensing
             internal StringToValue7()
             {
             }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
+            }
         }
 
         [Serializable]
@@ -376,6 +531,11 @@ namespace Licensing
         {
             internal StringToValue8()
             {
+            }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
             }
         }
 
@@ -385,6 +545,11 @@ namespace Licensing
             internal StringToValue9()
             {
             }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
+            }
         }
 
         [Serializable]
@@ -392,6 +557,11 @@ namespace Licensing
         {
             internal StringToValue10()
             {
+            }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
             }
         }
 
@@ -401,6 +571,11 @@ namespace Licensing
             internal StringToValue11()
             {
             }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
+            }
         }
 
         [Serializable]
@@ -408,6 +583,11 @@ namespace Licensing
         {
             internal StringToValue12()
             {
+            }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
             }
         }
 
@@ -417,6 +597,11 @@ namespace Licensing
             internal StringToValue13()
             {
             }
+
+            public override TDst Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<TDst>(message);
+            }
         }
 
         [Serializable]
@@ -425,6 +610,11 @@ namespace Licensing
             internal StringToValue14()
             {
             }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
+            }
         }
 
         [Serializable]
@@ -432,6 +622,11 @@ namespace Licensing
         {
             internal StringToValue15()
             {
+            }
+
+            public override T Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
             }
         }
     }

@@ -7,45 +7,81 @@ namespace Licensing {
 		internal class IRTypeOptionLookup : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRType>> {
 			internal IRTypeOptionLookup() {
 			}
+
+			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRType> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRType>>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class IRValueOptionLookupA : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
 			internal IRValueOptionLookupA() {
+			}
+
+			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class UnitOptionLookup : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>> {
 			internal UnitOptionLookup() {
 			}
+
+			public override Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class MarshalResultOptionLookup : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.OfUnmanagedMarshalResult>> {
 			internal MarshalResultOptionLookup() {
+			}
+
+			public override Microsoft.FSharp.Core.FSharpOption<Alea.OfUnmanagedMarshalResult> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpOption<Alea.OfUnmanagedMarshalResult>>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class IRValueOptionLookupB : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
 			internal IRValueOptionLookupB() {
 			}
+
+			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class IRValueOptionLookupC : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
 			internal IRValueOptionLookupC() {
+			}
+
+			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class IRValueOptionLookupD : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
 			internal IRValueOptionLookupD() {
 			}
+
+			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class IRValueOptionLookupE : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
 			internal IRValueOptionLookupE() {
 			}
+
+			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class IRValueOptionLookupF : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
 			internal IRValueOptionLookupF() {
+			}
+
+			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>(message);
 			}
 		}
 		[global::System.Serializable]
@@ -95,60 +131,108 @@ namespace Licensing {
 		internal class IntLookupA : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupA() {
 			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupB : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupB() {
+			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupC : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupC() {
 			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupD : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupD() {
+			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupE : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupE() {
 			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupF : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupF() {
+			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupG : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupG() {
 			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupH : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupH() {
+			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupI : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupI() {
 			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupJ : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupJ() {
+			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupK : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupK() {
 			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class IntLookupL : Microsoft.FSharp.Core.FSharpFunc<string, int> {
 			internal IntLookupL() {
+			}
+
+			public override int Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<int>(message);
 			}
 		}
 		[global::System.Serializable]
@@ -857,25 +941,45 @@ namespace Licensing {
 		internal class EmptyArrayFactoryA<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
 			internal EmptyArrayFactoryA() {
 			}
+
+			public override T[] Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<T[]>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class EmptyArrayFactoryB<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
 			internal EmptyArrayFactoryB() {
+			}
+
+			public override T[] Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<T[]>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class EmptyArray2DFactoryA<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[,]> {
 			internal EmptyArray2DFactoryA() {
 			}
+
+			public override T[,] Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<T[,]>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class EmptyRefFactoryA<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
 			internal EmptyRefFactoryA() {
 			}
+
+			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpRef<T>>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class EmptyRefFactoryB<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
 			internal EmptyRefFactoryB() {
+			}
+
+			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpRef<T>>(message);
 			}
 		}
 		[global::System.Serializable]
@@ -968,35 +1072,63 @@ namespace Licensing {
 		internal class EmptyArrayFactoryC<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
 			internal EmptyArrayFactoryC() {
 			}
+
+			public override T[] Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<T[]>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class EmptyArrayFactoryD<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
 			internal EmptyArrayFactoryD() {
+			}
+
+			public override T[] Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<T[]>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class EmptyArray2DFactoryB<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[,]> {
 			internal EmptyArray2DFactoryB() {
 			}
+
+			public override T[,] Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<T[,]>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class EmptyArrayFactoryE<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
 			internal EmptyArrayFactoryE() {
+			}
+
+			public override T[] Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<T[]>(message);
 			}
 		}
 		[global::System.Serializable]
 		internal class EmptyArrayFactoryF<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
 			internal EmptyArrayFactoryF() {
 			}
+
+			public override T[] Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<T[]>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class EmptyRefFactoryC<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
 			internal EmptyRefFactoryC() {
 			}
+
+			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpRef<T>>(message);
+			}
 		}
 		[global::System.Serializable]
 		internal class EmptyRefFactoryD<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
 			internal EmptyRefFactoryD() {
+			}
+
+			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
+				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpRef<T>>(message);
 			}
 		}
 	}

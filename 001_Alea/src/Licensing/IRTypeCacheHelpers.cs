@@ -261,6 +261,11 @@ namespace Licensing
             internal UnitStringFunc() : base()
             {
             }
+
+            public override Unit Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<Unit>(message);
+            }
         }
 
         [Serializable]
@@ -268,6 +273,11 @@ namespace Licensing
         {
             internal UnitStringFuncAlt() : base()
             {
+            }
+
+            public override Unit Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<Unit>(message);
             }
         }
 
