@@ -232,6 +232,15 @@ namespace Licensing {
         internal partial class LazyIntFactory : FSharpFunc<Unit, int> {
             internal LazyIntFactory() : base() {
             }
+
+            /// <summary>
+            /// The driver's version, read once for Driver.Version.
+            /// </summary>
+            public override unsafe int Invoke(Unit unitVar) {
+                int version = 0;
+                CUDAInterop.cuSafeCall(CUDAInterop.cuDriverGetVersion((IntPtr)(&version)));
+                return version;
+            }
         }
         
         [Serializable]
@@ -246,6 +255,10 @@ namespace Licensing {
             internal DeviceAttributeReader01(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_PCI_DOMAIN_ID);
+            }
         }
         
         [Serializable]
@@ -255,6 +268,10 @@ namespace Licensing {
             
             internal DeviceAttributeReader02(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_TEXTURE_PITCH_ALIGNMENT);
             }
         }
         
@@ -266,6 +283,10 @@ namespace Licensing {
             internal DeviceAttributeReader03(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURECUBEMAP_WIDTH);
+            }
         }
         
         [Serializable]
@@ -275,6 +296,10 @@ namespace Licensing {
             
             internal DeviceAttributeReader04(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURECUBEMAP_LAYERED_WIDTH);
             }
         }
         
@@ -286,6 +311,10 @@ namespace Licensing {
             internal DeviceAttributeReader05(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURECUBEMAP_LAYERED_LAYERS);
+            }
         }
         
         [Serializable]
@@ -295,6 +324,10 @@ namespace Licensing {
             
             internal DeviceAttributeReader06(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE1D_WIDTH);
             }
         }
         
@@ -306,6 +339,10 @@ namespace Licensing {
             internal DeviceAttributeReader07(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE2D_WIDTH);
+            }
         }
         
         [Serializable]
@@ -315,6 +352,10 @@ namespace Licensing {
             
             internal DeviceAttributeReader08(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE2D_HEIGHT);
             }
         }
         
@@ -326,6 +367,10 @@ namespace Licensing {
             internal DeviceAttributeReader09(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE3D_WIDTH);
+            }
         }
         
         [Serializable]
@@ -335,6 +380,10 @@ namespace Licensing {
             
             internal DeviceAttributeReader10(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE3D_HEIGHT);
             }
         }
         
@@ -346,6 +395,10 @@ namespace Licensing {
             internal DeviceAttributeReader11(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE3D_DEPTH);
+            }
         }
         
         [Serializable]
@@ -355,6 +408,10 @@ namespace Licensing {
             
             internal DeviceAttributeReader12(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE1D_LAYERED_WIDTH);
             }
         }
         
@@ -366,6 +423,10 @@ namespace Licensing {
             internal DeviceAttributeReader13(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE1D_LAYERED_LAYERS);
+            }
         }
         
         [Serializable]
@@ -375,6 +436,10 @@ namespace Licensing {
             
             internal DeviceAttributeReader14(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE2D_LAYERED_WIDTH);
             }
         }
         
@@ -386,6 +451,10 @@ namespace Licensing {
             internal DeviceAttributeReader15(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE2D_LAYERED_HEIGHT);
+            }
         }
         
         [Serializable]
@@ -395,6 +464,10 @@ namespace Licensing {
             
             internal DeviceAttributeReader16(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACE2D_LAYERED_LAYERS);
             }
         }
         
@@ -406,6 +479,10 @@ namespace Licensing {
             internal DeviceAttributeReader17(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACECUBEMAP_WIDTH);
+            }
         }
         
         [Serializable]
@@ -416,6 +493,10 @@ namespace Licensing {
             internal DeviceAttributeReader18(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACECUBEMAP_LAYERED_WIDTH);
+            }
         }
         
         [Serializable]
@@ -425,6 +506,10 @@ namespace Licensing {
             
             internal DeviceAttributeReader19(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar) {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_SURFACECUBEMAP_LAYERED_LAYERS);
             }
         }
     }

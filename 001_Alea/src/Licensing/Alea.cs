@@ -378,6 +378,28 @@ namespace Alea
 
     #region Public Methods
 
+    /// <summary>
+    /// Writes the entry called name of a zip archive (the native libraries are shipped together
+    /// in one archive resource) to path, creating its folder.
+    /// </summary>
+    internal static void ExtractResource(byte[] archive, string name, string path)
+    {
+      using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(new System.IO.MemoryStream(archive), System.IO.Compression.ZipArchiveMode.Read))
+      {
+        System.IO.Compression.ZipArchiveEntry entry = zip.GetEntry(name);
+        if (entry == null)
+        {
+          throw new System.IO.FileNotFoundException(name);
+        }
+        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(path)));
+        using (System.IO.Stream source = entry.Open())
+        using (System.IO.FileStream target = System.IO.File.Create(path))
+        {
+          source.CopyTo(target);
+        }
+      }
+    }
+
     public string MakeNativeDllName(string libname)
     {
       // operatingSystem.Tag picks the name format. Every tag other than 1 and 2 uses the default

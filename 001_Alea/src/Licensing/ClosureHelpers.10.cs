@@ -194,6 +194,14 @@ namespace Licensing
             {
                 messages = messageList;
             }
+
+            /// <summary>
+            /// Adds the same report line as EntryAdder, for the entries loaded from files.
+            /// </summary>
+            public override Unit Invoke(LicenseCore.ProxyLicense license)
+            {
+                return new EntryAdder(messages).Invoke(license);
+            }
         }
 
         /// <summary>
@@ -268,6 +276,14 @@ namespace Licensing
                 gpuType = targetGpu;
                 deviceId = device;
                 cudaCores = coreCount;
+            }
+
+            /// <summary>
+            /// The licence covers the device type, and its device constraint admits the device.
+            /// </summary>
+            public override bool Invoke(LicenseCore.ProxyLicense license)
+            {
+                return new LicenseCore.ProxyGpuValidator(gpuType, new LicenseCore.LicenseDeviceMatcher(defaultDeviceId, deviceId, cudaCores)).Invoke(license);
             }
         }
 

@@ -693,51 +693,72 @@ namespace Licensing
         /// request. No Invoke is shown for it here.
         /// </summary>
         [Serializable]
-        internal class KernelBlockSizeQuery : FSharpFunc<Unit, int>
+        internal class EvalActiveBlocks : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Kernel @this;
             public int blockSize;
             public int dynamicSMemSize;
-            internal KernelBlockSizeQuery(Kernel kernel, int blockSize, int dynamicSMemSize)
+            internal EvalActiveBlocks(Kernel kernel, int blockSize, int dynamicSMemSize)
             {
                 this.@this = kernel;
                 this.blockSize = blockSize;
                 this.dynamicSMemSize = dynamicSMemSize;
+            }
+
+            public override unsafe int Invoke(Unit unitVar)
+            {
+                int blocks = 0;
+                CUDAInterop.cuSafeCall(CUDAInterop.cuOccupancyMaxActiveBlocksPerMultiprocessor((IntPtr)(&blocks), this.@this.handle, this.blockSize, (IntPtr)this.dynamicSMemSize));
+                return blocks;
             }
         }
         /// <summary>
         /// Like the block-size request, but it also carries occupancy flags.
         /// </summary>
         [Serializable]
-        internal class KernelOccupancyQuery : FSharpFunc<Unit, int>
+        internal class EvalActiveBlocksWithFlags : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Kernel @this;
             public int blockSize;
             public int dynamicSMemSize;
             public OccupancyFlag flags;
-            internal KernelOccupancyQuery(Kernel kernel, int blockSize, int dynamicSMemSize, OccupancyFlag flags)
+            internal EvalActiveBlocksWithFlags(Kernel kernel, int blockSize, int dynamicSMemSize, OccupancyFlag flags)
             {
                 this.@this = kernel;
                 this.blockSize = blockSize;
                 this.dynamicSMemSize = dynamicSMemSize;
                 this.flags = flags;
             }
+
+            public override unsafe int Invoke(Unit unitVar)
+            {
+                int blocks = 0;
+                CUDAInterop.cuSafeCall(CUDAInterop.cuOccupancyMaxActiveBlocksPerMultiprocessorWithFlags((IntPtr)(&blocks), this.@this.handle, this.blockSize, (IntPtr)this.dynamicSMemSize, (uint)this.flags));
+                return blocks;
+            }
         }
         /// <summary>
         /// Holds a kernel and one CUDA function attribute for a deferred attribute read.
         /// </summary>
         [Serializable]
-        internal class KernelAttributeQuery : FSharpFunc<Unit, int>
+        internal class EvalFunctionAttribute : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Kernel @this;
             public CUDAInterop.CUfunction_attribute_enum attr;
-            internal KernelAttributeQuery(Kernel kernel, CUDAInterop.CUfunction_attribute_enum attr)
+            internal EvalFunctionAttribute(Kernel kernel, CUDAInterop.CUfunction_attribute_enum attr)
             {
                 this.@this = kernel;
                 this.attr = attr;
+            }
+
+            public override unsafe int Invoke(Unit unitVar)
+            {
+                int value = 0;
+                CUDAInterop.cuSafeCall(CUDAInterop.cuFuncGetAttribute((IntPtr)(&value), this.attr, this.@this.handle));
+                return value;
             }
         }
         /// <summary>

@@ -202,36 +202,57 @@ namespace Licensing
         }
 
         [Serializable]
-        internal class KernelSymbolLookup : FSharpFunc<Unit, nint>
+        internal class EvalKernelAddress : FSharpFunc<Unit, nint>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Program @this;
 
             public KernelSymbol symbol;
 
-            internal KernelSymbolLookup(
+            internal EvalKernelAddress(
               Program program,
               KernelSymbol symbol)
             {
                 this.@this = program;
                 this.symbol = symbol;
             }
+
+            /// <summary>
+            /// The kernel's function handle in the loaded module.
+            /// </summary>
+            public override unsafe nint Invoke(Unit unitVar)
+            {
+                nint function = 0;
+                CUDAInterop.cuSafeCall(CUDAInterop.cuModuleGetFunction((IntPtr)(&function), this.@this.handle, this.symbol.name));
+                return function;
+            }
         }
 
         [Serializable]
-        internal class GlobalSymbolLookup : FSharpFunc<Unit, Tuple<nint, nint>>
+        internal class EvalGlobalAddressRange : FSharpFunc<Unit, Tuple<nint, nint>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Program @this;
 
             public GlobalSymbol symbol;
 
-            internal GlobalSymbolLookup(
+            internal EvalGlobalAddressRange(
               Program program,
               GlobalSymbol symbol)
             {
                 this.@this = program;
                 this.symbol = symbol;
+            }
+
+            /// <summary>
+            /// The global's device address and size in bytes in the loaded module.
+            /// </summary>
+            public override unsafe Tuple<nint, nint> Invoke(Unit unitVar)
+            {
+                nint address = 0;
+                nint size = 0;
+                CUDAInterop.cuSafeCall(CUDAInterop.cuModuleGetGlobal((IntPtr)(&address), (IntPtr)(&size), this.@this.handle, this.symbol.name));
+                return new Tuple<nint, nint>(address, size);
             }
         }
 

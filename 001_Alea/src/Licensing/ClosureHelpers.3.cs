@@ -13,12 +13,19 @@ namespace Licensing
     {
         internal partial class AttributeIntLoaderA : FSharpFunc<Unit, int>
         {
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
+
             /// <summary>
             /// Keeps a reference to the attributes object that this loader reads from when invoked.
             /// </summary>
             internal AttributeIntLoaderA(DeviceAttributes attributes)
             {
                 @this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE1D_LINEAR_WIDTH);
             }
         }
         
@@ -35,6 +42,11 @@ namespace Licensing
             {
                 @this = attributes;
             }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LINEAR_WIDTH);
+            }
         }
         
         [Serializable]
@@ -45,6 +57,11 @@ namespace Licensing
             internal AttributeIntLoaderC(DeviceAttributes attributes)
             {
                 @this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LINEAR_HEIGHT);
             }
         }
         
@@ -57,6 +74,11 @@ namespace Licensing
             {
                 @this = attributes;
             }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LINEAR_PITCH);
+            }
         }
         
         [Serializable]
@@ -67,6 +89,11 @@ namespace Licensing
             internal AttributeIntLoaderE(DeviceAttributes attributes)
             {
                 @this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_MIPMAPPED_WIDTH);
             }
         }
         
@@ -79,6 +106,11 @@ namespace Licensing
             {
                 @this = attributes;
             }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_MIPMAPPED_HEIGHT);
+            }
         }
         
         [Serializable]
@@ -89,6 +121,11 @@ namespace Licensing
             internal AttributeIntLoaderG(DeviceAttributes attributes)
             {
                 @this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_COMPUTE_CAPABILITY_MAJOR);
             }
         }
         
@@ -101,6 +138,11 @@ namespace Licensing
             {
                 @this = attributes;
             }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_COMPUTE_CAPABILITY_MINOR);
+            }
         }
         
         [Serializable]
@@ -111,6 +153,11 @@ namespace Licensing
             internal AttributeIntLoaderI(DeviceAttributes attributes)
             {
                 @this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE1D_MIPMAPPED_WIDTH);
             }
         }
         
@@ -123,6 +170,11 @@ namespace Licensing
             {
                 @this = attributes;
             }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_STREAM_PRIORITIES_SUPPORTED);
+            }
         }
         
         [Serializable]
@@ -133,6 +185,11 @@ namespace Licensing
             internal AttributeIntLoaderK(DeviceAttributes attributes)
             {
                 @this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_GLOBAL_L1_CACHE_SUPPORTED);
             }
         }
         
@@ -145,6 +202,11 @@ namespace Licensing
             {
                 @this = attributes;
             }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_LOCAL_L1_CACHE_SUPPORTED);
+            }
         }
         
         [Serializable]
@@ -155,6 +217,11 @@ namespace Licensing
             internal AttributeIntLoaderM(DeviceAttributes attributes)
             {
                 @this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_SHARED_MEMORY_PER_MULTIPROCESSOR);
             }
         }
         
@@ -167,6 +234,11 @@ namespace Licensing
             {
                 @this = attributes;
             }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_REGISTERS_PER_MULTIPROCESSOR);
+            }
         }
         
         [Serializable]
@@ -177,6 +249,11 @@ namespace Licensing
             internal AttributeIntLoaderO(DeviceAttributes attributes)
             {
                 @this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MANAGED_MEMORY);
             }
         }
         
@@ -189,6 +266,11 @@ namespace Licensing
             {
                 @this = attributes;
             }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MULTI_GPU_BOARD);
+            }
         }
         
         [Serializable]
@@ -199,6 +281,11 @@ namespace Licensing
             internal AttributeIntLoaderQ(DeviceAttributes attributes)
             {
                 @this = attributes;
+            }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MULTI_GPU_BOARD_GROUP_ID);
             }
         }
         
@@ -211,8 +298,23 @@ namespace Licensing
             {
                 @this = attributes;
             }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX);
+            }
         }
         
+        /// <summary>
+        /// One attribute of a device, read from the driver.
+        /// </summary>
+        internal static unsafe int ReadDeviceAttribute(int deviceId, CUDAInterop.CUdevice_attribute_enum attribute)
+        {
+            int value = 0;
+            Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.ErrorFromPtrAttribute.Value.Invoke((IntPtr)(&value), attribute, deviceId));
+            return value;
+        }
+
         [Serializable]
         internal class DeviceNameLoader : FSharpFunc<Unit, string>
         {
@@ -305,6 +407,16 @@ namespace Licensing
             internal DeviceMemoryLoader(Device device)
             {
                 @this = device;
+            }
+
+            /// <summary>
+            /// The device's total memory in bytes, read from the driver.
+            /// </summary>
+            public override unsafe ulong Invoke(Unit unitVar)
+            {
+                UIntPtr bytes = UIntPtr.Zero;
+                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuDeviceTotalMem((IntPtr)(&bytes), @this.deviceId));
+                return (ulong)bytes;
             }
         }
         
@@ -435,6 +547,17 @@ namespace Licensing
         {
             internal DeviceMapLoader()
             {
+            }
+
+            /// <summary>
+            /// Every device the driver reports whose architecture is supported, keyed by id.
+            /// </summary>
+            public override unsafe FSharpMap<int, Device> Invoke(Unit unitVar)
+            {
+                int count = 0;
+                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuDeviceGetCount((IntPtr)(&count)));
+                IEnumerable<int> ids = SeqModule.Filter<int>(new IsSupportedArchitecture(), System.Linq.Enumerable.Range(0, count));
+                return MapModule.OfSeq<int, Device>(SeqModule.Map<int, Tuple<int, Device>>(new DeviceTupleFactory(), ids));
             }
         }
         

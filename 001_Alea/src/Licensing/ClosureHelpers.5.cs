@@ -14,7 +14,7 @@ namespace Licensing
         // The inner function is run now with just the first argument. Any work it does on partial
         // application therefore happens at this step, not when the last argument arrives.
         global::Microsoft.FSharp.Core.FSharpFunc<global::System.Int32, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Int32, global::Microsoft.FSharp.Core.Unit>> next = this.Inner.Invoke(arg10);
-        return new ClosureHelpers.TwoIntCurryWrapper(next);
+        return new ClosureHelpers.IntIntDecorator(next);
       }
     }
     /// <summary>

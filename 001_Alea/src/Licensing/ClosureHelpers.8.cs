@@ -208,6 +208,16 @@ namespace Licensing
       internal HandleProvider()
       {
       }
+
+      /// <summary>
+      /// A new stream of the current context, with default flags.
+      /// </summary>
+      public override unsafe IntPtr Invoke(Unit unitVar)
+      {
+        IntPtr handle = IntPtr.Zero;
+        CUDAInterop.cuSafeCall(CUDAInterop.cuStreamCreate((IntPtr)(&handle), 0u));
+        return handle;
+      }
     }
 
     [Serializable]
@@ -258,6 +268,16 @@ namespace Licensing
     {
       internal EventHandleProvider()
       {
+      }
+
+      /// <summary>
+      /// A new event of the current context, with default flags.
+      /// </summary>
+      public override unsafe IntPtr Invoke(Unit unitVar)
+      {
+        IntPtr handle = IntPtr.Zero;
+        CUDAInterop.cuSafeCall(CUDAInterop.cuEventCreate((IntPtr)(&handle), 0u));
+        return handle;
       }
     }
 
@@ -363,6 +383,16 @@ namespace Licensing
       {
         this.start = start;
         this.stop = stop;
+      }
+
+      /// <summary>
+      /// Milliseconds between the two recorded events.
+      /// </summary>
+      public override unsafe double Invoke(Unit unitVar)
+      {
+        float milliseconds = 0f;
+        CUDAInterop.cuSafeCall(CUDAInterop.cuEventElapsedTime((IntPtr)(&milliseconds), this.start.handle, this.stop.handle));
+        return milliseconds;
       }
     }
 
@@ -956,6 +986,16 @@ namespace Licensing
       {
         this.@this = tracker;
         this.handle = handle;
+      }
+
+      /// <summary>
+      /// Drops the handle from the tracker's index and frees it.
+      /// </summary>
+      public override Unit Invoke(Unit unitVar)
+      {
+        this.@this.index.Remove(this.handle);
+        this.handle.Free();
+        return null;
       }
     }
   }

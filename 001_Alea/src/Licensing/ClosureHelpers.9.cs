@@ -204,6 +204,12 @@ namespace Licensing
 			{
 				this.@this = tracker;
 			}
+
+			public override Unit Invoke(object target, ImplicitMemoryTrackerEntry entry)
+			{
+				ClosureHelpers.RegisterGenericHandler(this.@this, target, entry, null);
+				return null;
+			}
 		}
 
 		[Serializable]
@@ -233,6 +239,12 @@ namespace Licensing
 			{
 				this.@this = tracker;
 			}
+
+			public override Unit Invoke(object target, ImplicitMemoryTrackerEntry entry)
+			{
+				ClosureHelpers.RegisterReleaseHandler(this.@this, target, entry, null);
+				return null;
+			}
 		}
 
 		[Serializable]
@@ -261,6 +273,12 @@ namespace Licensing
 			internal TrackerEntryActionExtra(ImplicitMemoryTracker tracker)
 			{
 				this.@this = tracker;
+			}
+
+			public override Unit Invoke(object target, ImplicitMemoryTrackerEntry entry)
+			{
+				ClosureHelpers.DisposeTrackedEntry(this.@this, target, entry, null);
+				return null;
 			}
 		}
 
@@ -308,6 +326,12 @@ namespace Licensing
 			internal TrackerEntryActionLast(ImplicitMemoryTracker tracker)
 			{
 				this.@this = tracker;
+			}
+
+			public override Unit Invoke(object target, ImplicitMemoryTrackerEntry entry)
+			{
+				ClosureHelpers.DisposeTrackedTracker(this.@this, target, entry, null);
+				return null;
 			}
 		}
 
@@ -389,6 +413,14 @@ namespace Licensing
 			internal SymbolsHolder(GpuModuleSymbols symbols)
 			{
 				this.symbols = symbols;
+			}
+
+			/// <summary>
+			/// Resolves the symbols against the loaded program.
+			/// </summary>
+			public override GpuModuleEntities Invoke(Program program, Unit unitVar)
+			{
+				return GpuModuleEntities.Create(this.symbols, program);
 			}
 		}
 

@@ -273,9 +273,50 @@ namespace Licensing {
             }
 
             if (hasWork != 0) {
-                return c13f363b76b57c068fc51de74d080c57c(sourceRow, sourceColumn, destinationRow, destinationColumn, elementSize, sourceAddress, sourceMemoryType, sourcePitch, destinationAddress, destinationMemoryType, destinationPitch, stream, rows, columns, copyInfo, null);
+                return IssueMemoryCopy2D(sourceRow, sourceColumn, destinationRow, destinationColumn, elementSize, sourceAddress, sourceMemoryType, sourcePitch, destinationAddress, destinationMemoryType, destinationPitch, stream, rows, columns, copyInfo, null);
             } else {
                 return new System.Tuple<bool, Alea.MemoryCopyInfo>(EmbeddedData.ReadInt32(45424) != 0, copyInfo);
+            }
+        }
+
+        /// <summary>
+        /// Issues the 2D copy that PrepareMemoryCopy measured: rows by columns elements, from the
+        /// source position to the destination position, each side with its own pitch and memory
+        /// type. Without a stream the copy is synchronous.
+        /// </summary>
+        internal static System.Tuple<bool, Alea.MemoryCopyInfo> IssueMemoryCopy2D(nint sourceRow, nint sourceColumn, nint destinationRow, nint destinationColumn, nint elementSize, nint sourceAddress, Alea.CUDAInterop.CUmemorytype_enum sourceMemoryType, nint sourcePitch, nint destinationAddress, Alea.CUDAInterop.CUmemorytype_enum destinationMemoryType, nint destinationPitch, Microsoft.FSharp.Core.FSharpOption<Alea.Stream> stream, nint rows, nint columns, Alea.MemoryCopyInfo copyInfo, Microsoft.FSharp.Core.Unit unit) {
+            Alea.CUDAInterop.CUDA_MEMCPY2D_st copy = new Alea.CUDAInterop.CUDA_MEMCPY2D_st();
+            copy.__srcXInBytes = sourceColumn * elementSize;
+            copy.__srcY = sourceRow;
+            copy.__srcMemoryType = sourceMemoryType;
+            if (sourceMemoryType == Alea.CUDAInterop.CUmemorytype_enum.CU_MEMORYTYPE_HOST) copy.__srcHost = sourceAddress; else copy.__srcDevice = sourceAddress;
+            copy.__srcPitch = sourcePitch;
+            copy.__dstXInBytes = destinationColumn * elementSize;
+            copy.__dstY = destinationRow;
+            copy.__dstMemoryType = destinationMemoryType;
+            if (destinationMemoryType == Alea.CUDAInterop.CUmemorytype_enum.CU_MEMORYTYPE_HOST) copy.__dstHost = destinationAddress; else copy.__dstDevice = destinationAddress;
+            copy.__dstPitch = destinationPitch;
+            copy.__WidthInBytes = columns * elementSize;
+            copy.__Height = rows;
+            if (stream == null) {
+                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemcpy2D(ref copy));
+            } else {
+                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemcpy2DAsync(ref copy, stream.Value.Handle));
+            }
+            return new System.Tuple<bool, Alea.MemoryCopyInfo>(true, copyInfo);
+        }
+
+        /// <summary>
+        /// Fills a managed array from the device memory whose handle a marshalled array struct
+        /// holds in its first field (see StructToUnmanagedMarshaler).
+        /// </summary>
+        internal static void CopyNativeToArray(nint ptr, System.Array array) {
+            nint deviceHandle = System.Runtime.InteropServices.Marshal.ReadIntPtr(ptr);
+            System.Runtime.InteropServices.GCHandle pinned = System.Runtime.InteropServices.GCHandle.Alloc(array, System.Runtime.InteropServices.GCHandleType.Pinned);
+            try {
+                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemcpyDtoH(pinned.AddrOfPinnedObject(), deviceHandle, (nint)System.Buffer.ByteLength(array)));
+            } finally {
+                pinned.Free();
             }
         }
 
@@ -355,6 +396,14 @@ namespace Licensing {
         /// Returns the cached entry for a key. On a miss it builds a proxy, wraps it and stores it,
         /// so later calls with the same key reuse the entry without building another proxy.
         /// </summary>
+        /// <summary>
+        /// The entry for a licence key passed by hand (the "tokens" extension), shared with every
+        /// other use of the same key.
+        /// </summary>
+        internal static LicenseCore.LicenseEntry OfKey(string key) {
+            return GetOrCreateLicense(key, null);
+        }
+
         internal static LicenseCore.LicenseEntry GetOrCreateLicense(string key, Microsoft.FSharp.Core.Unit unit) {
             if (LicenseCore.LicenseEntriesByKey.ContainsKey(key)) {
                 return LicenseCore.LicenseEntriesByKey[key];

@@ -367,7 +367,7 @@ namespace Licensing
 
       internal static FSharpFunc<LicenseEntry, bool> isUsable()
       {
-        return new LicenseEntryPredicate();
+        return new ClosureHelpers.InvalidStatusFilter();
       }
 
       /// <summary>
@@ -376,7 +376,7 @@ namespace Licensing
       /// </summary>
       internal static FSharpFunc<LicenseEntry, bool> isForEnvironment(int defaultDeviceId, Alea.TargetGPU gpuType, int deviceId, int cudaCores)
       {
-        return new LicenseEntryGpuValidator(gpuType, new LicenseDeviceMatcher(defaultDeviceId, deviceId, cudaCores));
+        return new ClosureHelpers.LicenseEntryDeviceMatcher(defaultDeviceId, gpuType, deviceId, cudaCores);
       }
 
       internal TResult UseLicenseChecked<TResult>(FSharpFunc<ProxyLicense, TResult> cont)
