@@ -23,7 +23,9 @@ namespace Alea
         /// One context per device id, shared by every caller; Get never removes entries, so a
         /// disposed context stays in the cache with a zero handle.
         /// </summary>
-        internal static readonly ConcurrentDictionary<int, Context> ContextCache = new ConcurrentDictionary<int, Context>();
+        internal static ConcurrentDictionary<int, Context> ContextCache = new ConcurrentDictionary<int, Context>();
+
+        internal static int StaticInitState;
 
         internal IntPtr handle;
 
@@ -160,6 +162,16 @@ namespace Alea
                 FeatureFlags.GeneralWriter.Invoke(string.Format("{0}", ex));
                 FeatureFlags.GeneralWriter.Invoke(string.Format("{0}", Environment.StackTrace));
             }
+        }
+
+        /// <summary>
+        /// The context is made current on the calling thread before f runs, so the driver calls in
+        /// f work on this context's device.
+        /// </summary>
+        internal TRet EvalCore<TRet>(FSharpFunc<Unit, TRet> f)
+        {
+            SetCurrent();
+            return f.Invoke(null);
         }
 
         public void SetCurrent()

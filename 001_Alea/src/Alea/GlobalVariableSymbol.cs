@@ -15,13 +15,23 @@ namespace Alea
 
 		internal AddressSpace addressSpace;
 
+		public GlobalVariableSymbol(string name, AddressSpace addressSpace, System.Type valueType)
+		{
+			this.name = name;
+			base.addressSpace = addressSpace;
+			this.addressSpace = addressSpace;
+			this.valueType = valueType;
+		}
+
+		public System.Type ValueType { get { return valueType; } }
+
 		/// <summary>
 		/// Declares and defines a module-level variable in shared or local memory and returns its
 		/// generated name; any other address space throws.
 		/// </summary>
 		public static string Define(IRModuleBuildingContext ctx, AddressSpace addressSpace, System.Type valueType, Microsoft.FSharp.Core.FSharpOption<object> clrInitValue)
 		{
-			var baseName = ctx.IRGlobalVariableNameBuilder.Global(NameSchema.Auto);
+			var baseName = ctx.IRGlobalVariableNameBuilder.Build(NameSchema.Auto);
 			TypeQualifier qualifier;
 			switch (addressSpace.Tag)
 			{

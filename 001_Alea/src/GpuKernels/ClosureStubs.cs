@@ -1,5 +1,6 @@
 using System;
 using Microsoft.FSharp.Core;
+using Licensing;
 
 namespace GpuKernels
 {
@@ -190,6 +191,79 @@ namespace GpuKernels
         ValueKind = valueKind;
         this.comp = comp;
         this.flags = flags;
+      }
+    }
+  }
+
+  /// <summary>
+  /// Hidden-value readers (DESIGN.md): the numbers and strings of the kernels are kept in the
+  /// embedded resource that Licensing.StringPool and Licensing.EmbeddedData read, and are read
+  /// from there by offset. The resource is absent, so a read fails when it is made.
+  /// </summary>
+  internal static class IntConstants
+  {
+    internal static int ScanIntConstants(int offset)
+    {
+      return EmbeddedData.ReadInt32(offset);
+    }
+  }
+
+  internal static class StringTable
+  {
+    internal static string GetString(int offset)
+    {
+      return StringPool.ReadString(offset);
+    }
+
+    internal static string Get(int offset)
+    {
+      return StringPool.ReadString(offset);
+    }
+  }
+
+  /// <summary>
+  /// The launch functions the F# session extensions hand out.
+  /// </summary>
+  internal static class KernelThunks
+  {
+    /// <summary>
+    /// Looks the kernel's entry up on the session's GPU when the launch parameters are given.
+    /// </summary>
+    [Serializable]
+    internal class SessionKernelLaunch<T> : FSharpFunc<Alea.LaunchParam, T>
+    {
+      public Alea.Session session;
+
+      public Alea.FSharp.KernelDef<T> kernel;
+
+      internal SessionKernelLaunch(Alea.Session session, Alea.FSharp.KernelDef<T> kernel)
+      {
+        this.session = session;
+        this.kernel = kernel;
+      }
+
+      public override T Invoke(Alea.LaunchParam lp)
+      {
+        return this.session.Gpu.EntryOf<FSharpFunc<Alea.LaunchParam, T>>(this.kernel.template).Invoke(lp);
+      }
+    }
+
+    /// <summary>
+    /// Holds a unit kernel so that it can be launched as an Action.
+    /// </summary>
+    [Serializable]
+    internal class UnitKernelCaller
+    {
+      public FSharpFunc<Unit, Unit> kernel;
+
+      internal UnitKernelCaller(FSharpFunc<Unit, Unit> kernel)
+      {
+        this.kernel = kernel;
+      }
+
+      internal void InvokeKernel()
+      {
+        this.kernel.Invoke(null);
       }
     }
   }

@@ -31,7 +31,7 @@ namespace Alea.CUDA
               var h = e.item3;
               // A by-reference slot becomes a pointer in the slot's address space, and the bound
               // value is a reference built over that pointer rather than the raw parameter.
-              var i = Alea.CUDA.Constructs.IRPointerType.Create(ModuleContext.IRContext, ModuleContext.CompileOptions.ccx, g, f, new Microsoft.FSharp.Core.FSharpOption<Alea.CUDA.Common.AddressSpace>(h), null);
+              var i = Alea.CUDA.Constructs.IRPointerType.Create(ModuleContext.IRContext, ModuleContext.CompileOptions.AddressSize, g, f, new Microsoft.FSharp.Core.FSharpOption<Alea.CUDA.Common.AddressSpace>(h), null);
               j = new Alea.CUDA.Constructs.IRValue(d, i);
               t = Builders.IRCommonInstructionBuilder.Instance.BuildReference(ModuleContext, j, null);
             } else {
@@ -59,7 +59,7 @@ namespace Alea.CUDA
               } else if (g.IsRefType) {
                 t = Builders.IRCommonInstructionBuilder.Instance.BuildBox(ModuleContext, j);
               } else {
-                t = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Alea.CUDA.Constructs.IRValue,Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>>((Microsoft.FSharp.Core.FSharpFunc<string,Alea.CUDA.Constructs.IRValue>)(new Alea.CUDA.Builders.TypeMarshalFailure()), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue,Alea.CUDA.Constructs.IRType>("cannot marshal type: %A"))).Invoke(g);
+                t = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Alea.CUDA.Constructs.IRValue,Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>>((Microsoft.FSharp.Core.FSharpFunc<string,Alea.CUDA.Constructs.IRValue>)(new Alea.CUDA.Builders.ThrowingValueFactory2()), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue,Alea.CUDA.Constructs.IRType>("cannot marshal type: %A"))).Invoke(g);
               }
             }
             // Parameter variables are copied before binding; a single variable is bound to the
@@ -94,7 +94,7 @@ namespace Alea.CUDA
             if (ctx.IRResources.ContainsKey(name)) {
               return ctx.IRResources[name];
             }
-            var a = ctx.CompileOptions.ccx;
+            var a = ctx.CompileOptions.AddressSize;
             var b = Alea.CUDA.Constructs.IRPointerType.Create(ctx.IRContext, a, irType, qualifier, new Microsoft.FSharp.Core.FSharpOption<Alea.CUDA.Common.AddressSpace>(addressSpace), null);
             // A detached context creates a value that carries only the pointer type and no LLVM
             // global; Define later skips such values because they have no LLVM handle.
@@ -159,6 +159,11 @@ namespace Alea.CUDA
         public sealed partial class ToUnmanagedMarshaler: Alea.CUDA.Builders.OverloadableBuilder<System.Type,Alea.CUDA.Builders.ICustomToUnmanagedMarshaler> {
           internal Microsoft.FSharp.Core.FSharpRef<Alea.CUDA.Builders.ToUnmanagedMarshaler> SelfRef;
           internal static System.Lazy<Alea.CUDA.Builders.ToUnmanagedMarshaler> instanceLazy;
+          /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
+          static ToUnmanagedMarshaler()
+          {
+              global::Globals.BuilderRegistry2.InitializationState = 0;
+          }
           internal static int initCounter;
           internal int initializationCount;
           /// <summary>
@@ -178,7 +183,7 @@ namespace Alea.CUDA
           internal Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit> TryMarshalByAttribute(Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>> a, Alea.CUDA.Constructs.IRType b, object c, nint d) {
             // Only attributes declared directly on the object's runtime type are considered, and
             // the first marshaler that reports success wins.
-            return Microsoft.FSharp.Collections.ArrayModule.TryPick<object,Microsoft.FSharp.Core.Unit>((Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>)(new Alea.CUDA.Builders.CustomAttributeMarshaler(b, c, d)), c.GetType().GetCustomAttributes(typeof(Alea.CUDA.Builders.CustomMarshalerAttribute), false));
+            return Microsoft.FSharp.Collections.ArrayModule.TryPick<object,Microsoft.FSharp.Core.Unit>((Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>)(new Alea.CUDA.Builders.CustomAttributeMarshaler(b, c, d)), c.GetType().GetCustomAttributes(typeof(Alea.CUDA.Builders.ICustomToUnmanagedMarshaler), false));
           }
           [MethodImpl(MethodImplOptions.NoInlining)]
           [CompilationArgumentCounts(new int[]{ 1, 1, 1, 1 })]
