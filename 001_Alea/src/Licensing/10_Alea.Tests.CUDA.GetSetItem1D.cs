@@ -296,6 +296,13 @@ namespace Licensing
                 this.@this = memory;
                 this.size = size;
             }
+
+            public override unsafe IntPtr Invoke(Unit unitVar)
+            {
+                IntPtr handle = IntPtr.Zero;
+                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemAlloc((IntPtr)(&handle), this.size));
+                return handle;
+            }
         }
 
         [Serializable]
@@ -479,6 +486,13 @@ namespace Licensing
                 this.flag = flag;
                 this.size = size;
             }
+
+            public override unsafe IntPtr Invoke(Unit unitVar)
+            {
+                IntPtr handle = IntPtr.Zero;
+                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemAllocManaged((IntPtr)(&handle), this.size, this.flag));
+                return handle;
+            }
         }
 
         [Serializable]
@@ -573,6 +587,13 @@ namespace Licensing
             {
                 this.@this = memory;
                 this.size = size;
+            }
+
+            public override unsafe IntPtr Invoke(Unit unitVar)
+            {
+                IntPtr handle = IntPtr.Zero;
+                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemAllocHost((IntPtr)(&handle), this.size));
+                return handle;
             }
         }
 
@@ -712,6 +733,19 @@ namespace Licensing
                 this.@this = memory;
                 this.this0 = memoryRef;
                 this.widthInBytes = widthInBytes;
+            }
+
+            /// <summary>
+            /// Pitched device memory for height rows of widthInBytes; the driver chooses the
+            /// pitch. Returns the handle and the pitch.
+            /// </summary>
+            public override unsafe Tuple<IntPtr, IntPtr> Invoke(Unit unitVar)
+            {
+                IntPtr handle = IntPtr.Zero;
+                IntPtr pitch = IntPtr.Zero;
+                Alea.DeviceMemory2D memory = this.this0.Value;
+                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemAllocPitch((IntPtr)(&handle), (IntPtr)(&pitch), this.widthInBytes, memory.height, (uint)memory.elementSize));
+                return new Tuple<IntPtr, IntPtr>(handle, pitch);
             }
         }
 

@@ -930,11 +930,20 @@ public A x;
 internal ReturnTemplate(A x) {
 this.x = x;
 }
+/// <summary>
+/// Monadic return: the value as it is, whatever the context.
+/// </summary>
+public override A Invoke(Alea.IRModuleBuildingContext context) {
+return this.x;
+}
 
 }
 [Serializable]
 internal class ZeroTemplate : FSharpFunc<Alea.IRModuleBuildingContext, Microsoft.FSharp.Core.Unit> {
 internal ZeroTemplate() {
+}
+public override Microsoft.FSharp.Core.Unit Invoke(Alea.IRModuleBuildingContext context) {
+return null;
 }
 
 }

@@ -37,19 +37,20 @@ namespace Licensing {
             internal UnitFuncClosure (Func<U> func) {
                 this.Target = func;
             }
+            public override U Invoke(Unit unitVar) { return this.Target.Invoke(); }
         }
 
         /// This represents a function value with one-argument.
         [Serializable]
         internal partial class FuncClosure1<T1,U> : FSharpFunc<T1,U> {
             /// <summary>
-            /// The one-argument delegate this closure stands for. Its Invoke override sits in
-            /// another part of this partial class.
+            /// The one-argument delegate this closure stands for; Invoke calls it.
             /// </summary>
             public Func<T1,U> Target;
             internal FuncClosure1 (Func<T1,U> func) {
                 this.Target = func;
             }
+            public override U Invoke(T1 a1) { return this.Target.Invoke(a1); }
         }
 
         /// This represents a function value with two-arguments.
@@ -63,6 +64,7 @@ namespace Licensing {
             internal FuncClosure2 (Func<T1,T2,U> func) {
                 this.Target = func;
             }
+            public override U Invoke(T1 a1,T2 a2) { return this.Target.Invoke(a1,a2); }
         }
 
         /// <summary>
@@ -89,13 +91,13 @@ namespace Licensing {
         [Serializable]
         internal partial class FuncClosure3<T1,T2,T3,U> : OptimizedClosures.FSharpFunc<T1,T2,T3,U> {
             /// <summary>
-            /// Three-argument Func seen from F# as a curried function. The Invoke overrides sit in
-            /// another part of this partial class.
+            /// Three-argument Func seen from F# as a curried function; Invoke calls it.
             /// </summary>
             public Func<T1,T2,T3,U> Target;
             internal FuncClosure3 (Func<T1,T2,T3,U> func) {
                 this.Target = func;
             }
+            public override U Invoke(T1 a1,T2 a2,T3 a3) { return this.Target.Invoke(a1,a2,a3); }
         }
 
         /// <summary>
@@ -125,6 +127,7 @@ namespace Licensing {
             internal FuncClosure4 (Func<T1,T2,T3,T4,U> func) {
                 this.Target = func;
             }
+            public override U Invoke(T1 a1,T2 a2,T3 a3,T4 a4) { return this.Target.Invoke(a1,a2,a3,a4); }
         }
 
         [Serializable]
@@ -137,6 +140,7 @@ namespace Licensing {
             internal UnitFuncThunk (Func<U> func) {
                 this.Target = func;
             }
+            public override U Invoke(Unit unitVar) { return this.Target.Invoke(); }
         }
 
         [Serializable]
@@ -148,6 +152,7 @@ namespace Licensing {
             internal FuncAdapter1 (Func<T1,U> func) {
                 this.Target = func;
             }
+            public override U Invoke(T1 a1) { return this.Target.Invoke(a1); }
         }
 
         /// This represents a two-arguments as a one-argument action value in an F# closure type, where the function expects a tuple of arguments.

@@ -272,6 +272,9 @@ namespace Licensing {
             internal IRTypeConverter(global::Alea.IRModuleBuildingContext ctx) {
                 this.ctx = ctx;
             }
+            public override global::Alea.Constructs.IRType Invoke(global::System.Type clrType) {
+                return global::Alea.Builders.IRTypeBuilder.Instance.Build(this.ctx, clrType);
+            }
         }
         [global::System.Serializable]
         internal class UnmanagedMarshalClosure<T> : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Alea.Constructs.IRType, T, nint, global::Microsoft.FSharp.Core.Unit> {
@@ -285,6 +288,9 @@ namespace Licensing {
         [global::System.Serializable]
         internal partial class OfUnmanagedMarshalClosure : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Alea.Constructs.IRType, global::System.Type, nint, global::Alea.OfUnmanagedMarshalResult> {
             internal OfUnmanagedMarshalClosure() {
+            }
+            public override global::Alea.OfUnmanagedMarshalResult Invoke(global::Alea.OfUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, global::System.Type clrType, nint buffer) {
+                return global::Alea.Builders.OfUnmanagedMarshaler.Instance.Marshal(ctx, irType, clrType, buffer);
             }
         }
     }

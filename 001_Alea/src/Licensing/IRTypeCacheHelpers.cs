@@ -443,6 +443,16 @@ namespace Licensing
             internal IRValueEntryHandler() : base()
             {
             }
+
+            /// <summary>
+            /// Writes one IR resource to the console, its name and then its value.
+            /// </summary>
+            public override Unit Invoke(System.Collections.Generic.KeyValuePair<string, Alea.Constructs.IRValue> entry)
+            {
+                Console.WriteLine(entry.Key);
+                Console.WriteLine(entry.Value);
+                return null;
+            }
         }
     }
 }

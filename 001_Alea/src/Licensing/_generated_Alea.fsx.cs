@@ -12,7 +12,7 @@ namespace Licensing {
       public override global::Alea.Template<global::Alea.Entry<global::System.Tuple<T, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Alea.GpuModuleEntities>>>> Invoke(global::System.Collections.Generic.Dictionary<global::Alea.GlobalSymbol, string> autoSymbols) {
         this.symbols.AddAutoGlobalSymbols (autoSymbols);
         // Wraps the finished entry in a template without any further binding step.
-        return global::Alea.Compilation.gpumodule.Return<global::Alea.Entry<global::System.Tuple<T, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Alea.GpuModuleEntities>>>> (new global::Alea.Entry<global::System.Tuple<T, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Alea.GpuModuleEntities>>> (new Licensing.ClosureHelpers.TupleEntryBinder<T> (this.symbols, this._arg11)));
+        return global::Alea.Compilation.gpumodule.Return<global::Alea.Entry<global::System.Tuple<T, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Alea.GpuModuleEntities>>>> (new global::Alea.Entry<global::System.Tuple<T, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Alea.GpuModuleEntities>>> (new Licensing.ClosureHelpers.TupleEntryBinder<T> (this.symbols, this.entry)));
       }
     }
     /// <summary>
@@ -119,6 +119,14 @@ namespace Licensing {
     [global::System.Serializable]
     internal partial class NativeIntThunk : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.IntPtr> {
       internal NativeIntThunk () {
+      }
+      /// <summary>
+      /// The context's printf buffer size, the limit that SetCudaLimit sets.
+      /// </summary>
+      public override unsafe global::System.IntPtr Invoke(global::Microsoft.FSharp.Core.Unit unitVar) {
+        global::System.IntPtr size = global::System.IntPtr.Zero;
+        global::Alea.CUDAInterop.cuSafeCall (global::Alea.CUDAInterop.ErrorFromPtrAndLimit.Value.Invoke ((global::System.IntPtr) (&size), global::Alea.CUDAInterop.CUlimit_enum.CU_LIMIT_PRINTF_FIFO_SIZE));
+        return size;
       }
     }
     [global::System.Serializable]
