@@ -300,7 +300,7 @@ namespace Licensing
             public override unsafe IntPtr Invoke(Unit unitVar)
             {
                 IntPtr handle = IntPtr.Zero;
-                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemAlloc((IntPtr)(&handle), this.size));
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.MemAlloc.Value.Invoke((IntPtr)(&handle), this.size));
                 return handle;
             }
         }
@@ -490,7 +490,7 @@ namespace Licensing
             public override unsafe IntPtr Invoke(Unit unitVar)
             {
                 IntPtr handle = IntPtr.Zero;
-                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemAllocManaged((IntPtr)(&handle), this.size, this.flag));
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.MemAllocManaged.Value.Invoke((IntPtr)(&handle), this.size, this.flag));
                 return handle;
             }
         }
@@ -592,7 +592,7 @@ namespace Licensing
             public override unsafe IntPtr Invoke(Unit unitVar)
             {
                 IntPtr handle = IntPtr.Zero;
-                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemAllocHost((IntPtr)(&handle), this.size));
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.MemAllocHost.Value.Invoke((IntPtr)(&handle), this.size));
                 return handle;
             }
         }
@@ -744,7 +744,7 @@ namespace Licensing
                 IntPtr handle = IntPtr.Zero;
                 IntPtr pitch = IntPtr.Zero;
                 Alea.DeviceMemory2D memory = this.this0.Value;
-                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemAllocPitch((IntPtr)(&handle), (IntPtr)(&pitch), this.widthInBytes, memory.height, (uint)memory.elementSize));
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.MemAllocPitch.Value.Invoke((IntPtr)(&handle), (IntPtr)(&pitch), this.widthInBytes, memory.height, (uint)memory.elementSize));
                 return new Tuple<IntPtr, IntPtr>(handle, pitch);
             }
         }

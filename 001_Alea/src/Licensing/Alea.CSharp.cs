@@ -238,7 +238,7 @@ namespace Licensing {
             /// </summary>
             public override unsafe int Invoke(Unit unitVar) {
                 int version = 0;
-                CUDAInterop.cuSafeCall(CUDAInterop.cuDriverGetVersion((IntPtr)(&version)));
+                CUDAInterop.cuSafeCall(Licensing.DriverEntryPoints.DriverGetVersion.Value.Invoke((IntPtr)(&version)));
                 return version;
             }
         }

@@ -709,7 +709,7 @@ namespace Licensing
             public override unsafe int Invoke(Unit unitVar)
             {
                 int blocks = 0;
-                CUDAInterop.cuSafeCall(CUDAInterop.cuOccupancyMaxActiveBlocksPerMultiprocessor((IntPtr)(&blocks), this.@this.handle, this.blockSize, (IntPtr)this.dynamicSMemSize));
+                CUDAInterop.cuSafeCall(DriverEntryPoints.OccupancyMaxActiveBlocksPerMultiprocessor.Value.Invoke((IntPtr)(&blocks), this.@this.handle, this.blockSize, (IntPtr)this.dynamicSMemSize));
                 return blocks;
             }
         }
@@ -735,7 +735,7 @@ namespace Licensing
             public override unsafe int Invoke(Unit unitVar)
             {
                 int blocks = 0;
-                CUDAInterop.cuSafeCall(CUDAInterop.cuOccupancyMaxActiveBlocksPerMultiprocessorWithFlags((IntPtr)(&blocks), this.@this.handle, this.blockSize, (IntPtr)this.dynamicSMemSize, (uint)this.flags));
+                CUDAInterop.cuSafeCall(DriverEntryPoints.OccupancyMaxActiveBlocksPerMultiprocessorWithFlags.Value.Invoke((IntPtr)(&blocks), this.@this.handle, this.blockSize, (IntPtr)this.dynamicSMemSize, (uint)this.flags));
                 return blocks;
             }
         }
@@ -757,7 +757,7 @@ namespace Licensing
             public override unsafe int Invoke(Unit unitVar)
             {
                 int value = 0;
-                CUDAInterop.cuSafeCall(CUDAInterop.cuFuncGetAttribute((IntPtr)(&value), this.attr, this.@this.handle));
+                CUDAInterop.cuSafeCall(DriverEntryPoints.FuncGetAttribute.Value.Invoke((IntPtr)(&value), this.attr, this.@this.handle));
                 return value;
             }
         }

@@ -223,7 +223,7 @@ namespace Licensing
             public override unsafe nint Invoke(Unit unitVar)
             {
                 nint function = 0;
-                CUDAInterop.cuSafeCall(CUDAInterop.cuModuleGetFunction((IntPtr)(&function), this.@this.handle, this.symbol.name));
+                CUDAInterop.cuSafeCall(DriverEntryPoints.ModuleGetFunction.Value.Invoke((IntPtr)(&function), this.@this.handle, this.symbol.name));
                 return function;
             }
         }
@@ -251,7 +251,7 @@ namespace Licensing
             {
                 nint address = 0;
                 nint size = 0;
-                CUDAInterop.cuSafeCall(CUDAInterop.cuModuleGetGlobal((IntPtr)(&address), (IntPtr)(&size), this.@this.handle, this.symbol.name));
+                CUDAInterop.cuSafeCall(DriverEntryPoints.ModuleGetGlobal.Value.Invoke((IntPtr)(&address), (IntPtr)(&size), this.@this.handle, this.symbol.name));
                 return new Tuple<nint, nint>(address, size);
             }
         }

@@ -415,7 +415,7 @@ namespace Licensing
             public override unsafe ulong Invoke(Unit unitVar)
             {
                 UIntPtr bytes = UIntPtr.Zero;
-                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuDeviceTotalMem((IntPtr)(&bytes), @this.deviceId));
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.DeviceTotalMem.Value.Invoke((IntPtr)(&bytes), @this.deviceId));
                 return (ulong)bytes;
             }
         }
@@ -555,7 +555,7 @@ namespace Licensing
             public override unsafe FSharpMap<int, Device> Invoke(Unit unitVar)
             {
                 int count = 0;
-                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuDeviceGetCount((IntPtr)(&count)));
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.DeviceGetCount.Value.Invoke((IntPtr)(&count)));
                 IEnumerable<int> ids = SeqModule.Filter<int>(new IsSupportedArchitecture(), System.Linq.Enumerable.Range(0, count));
                 return MapModule.OfSeq<int, Device>(SeqModule.Map<int, Tuple<int, Device>>(new DeviceTupleFactory(), ids));
             }

@@ -215,7 +215,7 @@ namespace Licensing
       public override unsafe IntPtr Invoke(Unit unitVar)
       {
         IntPtr handle = IntPtr.Zero;
-        CUDAInterop.cuSafeCall(CUDAInterop.cuStreamCreate((IntPtr)(&handle), 0u));
+        CUDAInterop.cuSafeCall(DriverEntryPoints.StreamCreate.Value.Invoke((IntPtr)(&handle), 0u));
         return handle;
       }
     }
@@ -276,7 +276,7 @@ namespace Licensing
       public override unsafe IntPtr Invoke(Unit unitVar)
       {
         IntPtr handle = IntPtr.Zero;
-        CUDAInterop.cuSafeCall(CUDAInterop.cuEventCreate((IntPtr)(&handle), 0u));
+        CUDAInterop.cuSafeCall(DriverEntryPoints.EventCreate.Value.Invoke((IntPtr)(&handle), 0u));
         return handle;
       }
     }
@@ -391,7 +391,7 @@ namespace Licensing
       public override unsafe double Invoke(Unit unitVar)
       {
         float milliseconds = 0f;
-        CUDAInterop.cuSafeCall(CUDAInterop.cuEventElapsedTime((IntPtr)(&milliseconds), this.start.handle, this.stop.handle));
+        CUDAInterop.cuSafeCall(DriverEntryPoints.EventElapsedTime.Value.Invoke((IntPtr)(&milliseconds), this.start.handle, this.stop.handle));
         return milliseconds;
       }
     }

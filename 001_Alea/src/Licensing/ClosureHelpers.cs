@@ -284,7 +284,7 @@ namespace Licensing {
         /// source position to the destination position, each side with its own pitch and memory
         /// type. Without a stream the copy is synchronous.
         /// </summary>
-        internal static System.Tuple<bool, Alea.MemoryCopyInfo> IssueMemoryCopy2D(nint sourceRow, nint sourceColumn, nint destinationRow, nint destinationColumn, nint elementSize, nint sourceAddress, Alea.CUDAInterop.CUmemorytype_enum sourceMemoryType, nint sourcePitch, nint destinationAddress, Alea.CUDAInterop.CUmemorytype_enum destinationMemoryType, nint destinationPitch, Microsoft.FSharp.Core.FSharpOption<Alea.Stream> stream, nint rows, nint columns, Alea.MemoryCopyInfo copyInfo, Microsoft.FSharp.Core.Unit unit) {
+        internal static unsafe System.Tuple<bool, Alea.MemoryCopyInfo> IssueMemoryCopy2D(nint sourceRow, nint sourceColumn, nint destinationRow, nint destinationColumn, nint elementSize, nint sourceAddress, Alea.CUDAInterop.CUmemorytype_enum sourceMemoryType, nint sourcePitch, nint destinationAddress, Alea.CUDAInterop.CUmemorytype_enum destinationMemoryType, nint destinationPitch, Microsoft.FSharp.Core.FSharpOption<Alea.Stream> stream, nint rows, nint columns, Alea.MemoryCopyInfo copyInfo, Microsoft.FSharp.Core.Unit unit) {
             Alea.CUDAInterop.CUDA_MEMCPY2D_st copy = new Alea.CUDAInterop.CUDA_MEMCPY2D_st();
             copy.__srcXInBytes = sourceColumn * elementSize;
             copy.__srcY = sourceRow;
@@ -298,10 +298,11 @@ namespace Licensing {
             copy.__dstPitch = destinationPitch;
             copy.__WidthInBytes = columns * elementSize;
             copy.__Height = rows;
+            System.IntPtr copyPtr = (System.IntPtr)(&copy);
             if (stream == null) {
-                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemcpy2D(ref copy));
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.Memcpy2D.Value.Invoke(copyPtr));
             } else {
-                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemcpy2DAsync(ref copy, stream.Value.Handle));
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.Memcpy2DAsync.Value.Invoke(copyPtr, stream.Value.Handle));
             }
             return new System.Tuple<bool, Alea.MemoryCopyInfo>(true, copyInfo);
         }
@@ -314,7 +315,7 @@ namespace Licensing {
             nint deviceHandle = System.Runtime.InteropServices.Marshal.ReadIntPtr(ptr);
             System.Runtime.InteropServices.GCHandle pinned = System.Runtime.InteropServices.GCHandle.Alloc(array, System.Runtime.InteropServices.GCHandleType.Pinned);
             try {
-                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.cuMemcpyDtoH(pinned.AddrOfPinnedObject(), deviceHandle, (nint)System.Buffer.ByteLength(array)));
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.MemcpyDtoH.Value.Invoke(pinned.AddrOfPinnedObject(), deviceHandle, (nint)System.Buffer.ByteLength(array)));
             } finally {
                 pinned.Free();
             }

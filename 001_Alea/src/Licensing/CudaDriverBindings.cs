@@ -846,4 +846,35 @@ namespace Licensing
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static int InitFlag;
     }
+
+    /// <summary>
+    /// Driver entry points bound by their export names through InteropUtil, for the closures whose
+    /// driver calls have no bound slot in CudaDriverBindings. Each is bound on first use.
+    /// </summary>
+    internal static class DriverEntryPoints
+    {
+        private static System.Lazy<T> Bind<T>(string entryPoint, params System.Type[] parameterTypes) where T : System.Delegate
+        {
+            return new System.Lazy<T>(() => Alea.InteropUtil.Instance.readCUDADllMethod<T>(entryPoint, typeof(cudaError_enum), parameterTypes));
+        }
+
+        internal static readonly System.Lazy<System.Func<System.IntPtr, cudaError_enum>> DriverGetVersion = Bind<System.Func<System.IntPtr, cudaError_enum>>("cuDriverGetVersion", typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, cudaError_enum>> DeviceGetCount = Bind<System.Func<System.IntPtr, cudaError_enum>>("cuDeviceGetCount", typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, int, cudaError_enum>> DeviceTotalMem = Bind<System.Func<System.IntPtr, int, cudaError_enum>>("cuDeviceTotalMem_v2", typeof(System.IntPtr), typeof(int));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, uint, cudaError_enum>> StreamCreate = Bind<System.Func<System.IntPtr, uint, cudaError_enum>>("cuStreamCreate", typeof(System.IntPtr), typeof(uint));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, uint, cudaError_enum>> EventCreate = Bind<System.Func<System.IntPtr, uint, cudaError_enum>>("cuEventCreate", typeof(System.IntPtr), typeof(uint));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, cudaError_enum>> EventElapsedTime = Bind<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, cudaError_enum>>("cuEventElapsedTime", typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, CUfunction_attribute_enum, System.IntPtr, cudaError_enum>> FuncGetAttribute = Bind<System.Func<System.IntPtr, CUfunction_attribute_enum, System.IntPtr, cudaError_enum>>("cuFuncGetAttribute", typeof(System.IntPtr), typeof(CUfunction_attribute_enum), typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, int, System.IntPtr, cudaError_enum>> OccupancyMaxActiveBlocksPerMultiprocessor = Bind<System.Func<System.IntPtr, System.IntPtr, int, System.IntPtr, cudaError_enum>>("cuOccupancyMaxActiveBlocksPerMultiprocessor", typeof(System.IntPtr), typeof(System.IntPtr), typeof(int), typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, int, System.IntPtr, uint, cudaError_enum>> OccupancyMaxActiveBlocksPerMultiprocessorWithFlags = Bind<System.Func<System.IntPtr, System.IntPtr, int, System.IntPtr, uint, cudaError_enum>>("cuOccupancyMaxActiveBlocksPerMultiprocessorWithFlags", typeof(System.IntPtr), typeof(System.IntPtr), typeof(int), typeof(System.IntPtr), typeof(uint));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, string, cudaError_enum>> ModuleGetFunction = Bind<System.Func<System.IntPtr, System.IntPtr, string, cudaError_enum>>("cuModuleGetFunction", typeof(System.IntPtr), typeof(System.IntPtr), typeof(string));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, string, cudaError_enum>> ModuleGetGlobal = Bind<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, string, cudaError_enum>>("cuModuleGetGlobal_v2", typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr), typeof(string));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>> MemAlloc = Bind<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>>("cuMemAlloc_v2", typeof(System.IntPtr), typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, uint, cudaError_enum>> MemAllocManaged = Bind<System.Func<System.IntPtr, System.IntPtr, uint, cudaError_enum>>("cuMemAllocManaged", typeof(System.IntPtr), typeof(System.IntPtr), typeof(uint));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>> MemAllocHost = Bind<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>>("cuMemAllocHost_v2", typeof(System.IntPtr), typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr, uint, cudaError_enum>> MemAllocPitch = Bind<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr, uint, cudaError_enum>>("cuMemAllocPitch_v2", typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr), typeof(uint));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, cudaError_enum>> Memcpy2D = Bind<System.Func<System.IntPtr, cudaError_enum>>("cuMemcpy2D_v2", typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>> Memcpy2DAsync = Bind<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>>("cuMemcpy2DAsync_v2", typeof(System.IntPtr), typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, cudaError_enum>> MemcpyDtoH = Bind<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, cudaError_enum>>("cuMemcpyDtoH_v2", typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr));
+    }
 }

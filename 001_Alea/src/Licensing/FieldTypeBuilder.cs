@@ -295,3 +295,15 @@ namespace Licensing {
         }
     }
 }
+
+namespace Alea
+{
+    /// <summary>
+    /// Marks a property of a record whose backing field the device layout leaves out (see
+    /// FieldTypeBuilder.ExcludedFieldFilter).
+    /// </summary>
+    [System.AttributeUsage(System.AttributeTargets.Property)]
+    public class RecordExcludedFieldAttribute : System.Attribute
+    {
+    }
+}
