@@ -35,6 +35,15 @@ namespace Alea
                 ? new IRStructType(context.IRContext, structParam, null)
                 : new IRStructType(context.IRContext, structParam, FSharpOption<IRRefTypeHint>.Some(new IRRefTypeHint(new TypeQualifier(false, false), AddressSpace.Generic))));
         }
+
+        /// <summary>
+        /// None: a new object of the type is built by the default path, which runs its
+        /// constructor on the laid-out struct.
+        /// </summary>
+        FSharpOption<IRValue> Builders.ICustomNewObjectBuilder.Build(IRModuleBuildingContext context, IRType irType, ConstructorInfo ctor, FSharpList<IRValue> args)
+        {
+            return null;
+        }
     }
 
     [Serializable]
@@ -50,6 +59,23 @@ namespace Alea
             var fieldInfos = ArrayModule.SortBy(new FieldTypeBuilder.FieldMetadataToken(), hostType.GetFields() ?? new FieldInfo[0]);
             var structParam = IRStructOrUnionBuildingParam.Create(fieldInfos.Select(f => FieldTypeBuilder.BuildFieldEntry(context, f)).ToArray(), FSharpOption<IRStructOrUnionAlignmentKind>.Some(align), null);
             return FSharpOption<IRType>.Some(new IRStructType(context.IRContext, structParam, null));
+        }
+    }
+
+    /// <summary>
+    /// Lays a struct out as a union: its fields share offset zero.
+    /// </summary>
+    [Serializable]
+    [AttributeUsage(AttributeTargets.Struct, AllowMultiple = false)]
+    public class UnionAttribute : System.Attribute, Builders.ICustomTypeBuilder
+    {
+        FSharpOption<IRType> Builders.ICustomTypeBuilder.Build(IRModuleBuildingContext context, IRTypeBuilderContext typeBuilderContext, Type hostType)
+        {
+            var alignAttribute = PlatformInterop.ReflectionUtil.TryGetAttribute<AlignAttribute>(hostType, true);
+            var align = alignAttribute != null ? IRStructOrUnionAlignmentKind.NewSpecified(alignAttribute.Value.Alignment) : IRStructOrUnionAlignmentKind.Natural;
+            var fieldInfos = ArrayModule.SortBy(new FieldTypeBuilder.FieldMetadataToken(), hostType.GetFields() ?? new FieldInfo[0]);
+            var unionParam = IRStructOrUnionBuildingParam.Create(fieldInfos.Select(f => FieldTypeBuilder.BuildFieldEntry(context, f)).ToArray(), FSharpOption<IRStructOrUnionAlignmentKind>.Some(align), null);
+            return FSharpOption<IRType>.Some(IRUnionType.Create(context.IRContext, unionParam, null));
         }
     }
 
