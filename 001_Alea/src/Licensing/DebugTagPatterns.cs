@@ -47,9 +47,9 @@ namespace Licensing
             FileTag = (uint)EmbeddedData.ReadInt32(124443);
             FilePattern = BuildTagPattern(new Alea.DebugInfoViz.FileNameFormatter(), 84216, Alea.DebugInfoViz.tagDIFile);
             SubProgramTag = (uint)EmbeddedData.ReadInt32(124447);
-            SubProgramPattern = BuildTagPattern(new Alea.DebugInfoViz.IdentityFunction(), 84422, Alea.DebugInfoViz.tagDISubProgram);
+            SubProgramPattern = BuildTagPattern(new Alea.DebugInfoViz.StringIdentity(), 84422, Alea.DebugInfoViz.tagDISubProgram);
             BlockTag = (uint)EmbeddedData.ReadInt32(124451);
-            BlockPattern = BuildTagPattern(new Alea.DebugInfoViz.BlockNameFormatter(), 84752, Alea.DebugInfoViz.tagDIBlock);
+            BlockPattern = BuildTagPattern(new Alea.DebugInfoViz.FileNameFormatter(), 84752, Alea.DebugInfoViz.tagDIBlock);
             // The metadata pattern has no tag, so it is taken straight from the pool and not
             // formatted.
             MetadataPattern = new Regex(StringPool.ReadString(84930));

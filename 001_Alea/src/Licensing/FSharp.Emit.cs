@@ -326,7 +326,7 @@ namespace Licensing
       }
       public override object Invoke(Alea.Constructs.IRValue irParam) {
         // F# represents None as null, so a null option here means the value carries no constant.
-        FSharpOption<object> value = irParam.Properties3.hck;
+        FSharpOption<object> value = irParam.Properties3.TryObject;
         if ((object)value == null) {
           // Raises immediately. The object result type exists only to fit the mapper's signature.
           return MemberAccessBuilders.BuildMethodCall<object>(this.irParams, this.irObjectOpt, this.info, StringPool.GetMessage(46975));

@@ -96,8 +96,8 @@ namespace Licensing
     internal static void ExtractVersionedLibrary(InteropUtil util, int major, int minor)
     {
       InteropUtil interopUtil = util;
-      string name = interopUtil.caca1d3b3ff04b389b84f6ee6c9dbbba4(major, minor);
-      string path = interopUtil.c20dc7bc5743099bd19088f851a33a675(major, minor);
+      string name = interopUtil.fileName(major, minor);
+      string path = interopUtil.libDevicePath(major, minor);
       if (File.Exists(path))
         return;
       byte[] bytes = interopUtil.c70ee2a3f6a560290c7c565d12a8529c5();
@@ -254,8 +254,8 @@ namespace Licensing
       /// </summary>
       public override Unit Invoke(Unit unit)
       {
-        this.@this.c4ff2f72e185b3a2f7c2a2597e6eff3b3(PlatformUtil.Instance.ctNativeDirectory);
-        this.@this.c4ff2f72e185b3a2f7c2a2597e6eff3b3(PlatformUtil.Instance.ctLibDeviceDirectory);
+        this.@this.setPathCache(PlatformUtil.Instance.ctNativeDirectory);
+        this.@this.setPathCache(PlatformUtil.Instance.ctLibDeviceDirectory);
         InteropInitializer.ExtractLlvmLibrary(this.@this, this.llvmLibName, null);
         InteropInitializer.ExtractNvvmLibraries(this.@this, this.nvvmLibName, this.nvvmExeName, null);
         InteropInitializer.ExtractAllLibraries(this.@this, null);
@@ -286,7 +286,7 @@ namespace Licensing
         Unit obj = this.@this.checkCT.Value;
         // Reads the file at the versioned path for one embedded major/minor pair. It therefore
         // depends on that library having been extracted first.
-        return File.ReadAllBytes(this.@this.c20dc7bc5743099bd19088f851a33a675(EmbeddedData.ReadInt32(152447), EmbeddedData.ReadInt32(152451)));
+        return File.ReadAllBytes(this.@this.libDevicePath(EmbeddedData.ReadInt32(152447), EmbeddedData.ReadInt32(152451)));
       }
     }
 
@@ -305,7 +305,7 @@ namespace Licensing
       public override byte[] Invoke(Unit unit)
       {
         Unit obj = this.@this.checkCT.Value;
-        return File.ReadAllBytes(this.@this.c20dc7bc5743099bd19088f851a33a675(EmbeddedData.ReadInt32(152455), EmbeddedData.ReadInt32(152459)));
+        return File.ReadAllBytes(this.@this.libDevicePath(EmbeddedData.ReadInt32(152455), EmbeddedData.ReadInt32(152459)));
       }
     }
 
@@ -324,7 +324,7 @@ namespace Licensing
       public override byte[] Invoke(Unit unit)
       {
         Unit obj = this.@this.checkCT.Value;
-        return File.ReadAllBytes(this.@this.c20dc7bc5743099bd19088f851a33a675(EmbeddedData.ReadInt32(152463), EmbeddedData.ReadInt32(152467)));
+        return File.ReadAllBytes(this.@this.libDevicePath(EmbeddedData.ReadInt32(152463), EmbeddedData.ReadInt32(152467)));
       }
     }
 
