@@ -1632,6 +1632,17 @@ this.kernelMethodInfo = kernelMethodInfo;
 this.instanceOpt = instanceOpt;
 this.arguments = arguments;
 }
+/// <summary>
+/// Builds a kernel from a .NET method: the IL function builder declares and defines it as a kernel
+/// (the instance, if any, as its closure parameter and the arguments as its parameters), and the
+/// symbol takes the attributes its function context collected. Names follow the same schema as
+/// KernelSymbolBuilder.
+/// </summary>
+public override KernelSymbol Invoke(Alea.IRModuleBuildingContext ctx) {
+string name = ctx.IRKernelFunctionNameBuilder.Build(Alea.NameSchema.Auto);
+Tuple<Alea.Constructs.IRValue, Alea.IRFunctionBuildingContext> built = Alea.ILBuilders.CIRFunctionBuilder.BuildFunction(ctx, this.kernelMethodInfo, name, true, (FSharpOption<bool>)null, this.instanceOpt, this.arguments);
+return new KernelSymbol(name, built.Item2.Attributes);
+}
 
 }
 [Serializable]

@@ -391,6 +391,71 @@ namespace Licensing
                 Module = module;
                 options = jitOptions;
             }
+
+            // cuda.h CUjit_option and CUjit_cacheMode values used by the load.
+            private const int CU_JIT_MAX_REGISTERS = 0;
+            private const int CU_JIT_ERROR_LOG_BUFFER = 5;
+            private const int CU_JIT_ERROR_LOG_BUFFER_SIZE_BYTES = 6;
+            private const int CU_JIT_CACHE_MODE = 14;
+            private const int CU_JIT_CACHE_OPTION_CG = 1;
+            private const int CU_JIT_CACHE_OPTION_CA = 2;
+            private const int ErrorLogSize = 8192;
+
+            /// <summary>
+            /// Loads the module's PTX into the current context with the JIT options (register
+            /// limit, cache mode), then builds the program and its entry from the loaded module.
+            /// A failed load raises with the driver's error log.
+            /// </summary>
+            public override unsafe Program<T> Invoke(Unit unitVar)
+            {
+                byte[] ptx = Module.bitcode;
+                // The driver reads PTX as a NUL-terminated string.
+                if (ptx.Length == 0 || ptx[ptx.Length - 1] != 0)
+                {
+                    byte[] terminated = new byte[ptx.Length + 1];
+                    Buffer.BlockCopy(ptx, 0, terminated, 0, ptx.Length);
+                    ptx = terminated;
+                }
+                byte[] errorLog = new byte[ErrorLogSize];
+                List<int> keys = new List<int> { CU_JIT_ERROR_LOG_BUFFER, CU_JIT_ERROR_LOG_BUFFER_SIZE_BYTES };
+                List<nint> values = new List<nint> { 0, ErrorLogSize };
+                if (options.maxRegisters != null)
+                {
+                    keys.Add(CU_JIT_MAX_REGISTERS);
+                    values.Add(options.maxRegisters.Value);
+                }
+                if (options.cacheMode != null)
+                {
+                    keys.Add(CU_JIT_CACHE_MODE);
+                    values.Add(options.cacheMode.Value.IsCG ? CU_JIT_CACHE_OPTION_CG : CU_JIT_CACHE_OPTION_CA);
+                }
+                int[] keyArray = keys.ToArray();
+                nint[] valueArray = values.ToArray();
+                nint handle = 0;
+                CUDAInterop.cudaError_enum status;
+                fixed (byte* image = ptx)
+                fixed (byte* log = errorLog)
+                fixed (int* optionKeys = keyArray)
+                fixed (nint* optionValues = valueArray)
+                {
+                    optionValues[0] = (nint)log;
+                    status = DriverEntryPoints.ModuleLoadDataEx.Value.Invoke((IntPtr)(&handle), (IntPtr)image, (uint)keyArray.Length, (IntPtr)optionKeys, (IntPtr)optionValues);
+                }
+                if (status != CUDAInterop.cudaError_enum.CUDA_SUCCESS)
+                {
+                    int end = Array.IndexOf(errorLog, (byte)0);
+                    string text = Encoding.ASCII.GetString(errorLog, 0, end < 0 ? errorLog.Length : end);
+                    throw new Exception(string.Format("CUDA error: {0} loading module {1}\n{2}", status, Module.moduleInfo, text));
+                }
+                Program<T> program = new Program<T>();
+                program.moduleInfo = Module.moduleInfo;
+                program.handle = handle;
+                program.context = this.@this.context;
+                // The entry is computed from the loaded program, so its kernels and globals
+                // resolve against this module.
+                program.run = Module.entry.Compute.Invoke(program);
+                return program;
+            }
         }
 
         /// <summary>
@@ -459,7 +524,7 @@ namespace Licensing
                 // The module must be added to the entities before the lookup below, or
                 // TryGetKernel would still return None for a kernel just compiled. The result can
                 // still be None if the loaded module has no kernel under kernelKey.
-                this.@this.entities.AddModule(c);
+                this.@this.entities.AddModule(c.Entry.Invoke(null));
                 return this.@this.entities.TryGetKernel(kernelKey);
             }
         }

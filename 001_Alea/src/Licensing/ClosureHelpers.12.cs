@@ -139,7 +139,7 @@ namespace Licensing
                             some = FSharpOption<int>.Some(this.LaunchParameters.blockSizeLimit);
                         else
                             some = (FSharpOption<int>) null;
-                        OccupancyMaxPotentialSize occupancyMaxPotentialSize = this.@this.ComputeMaxPotentialBlockSize(blockSizeToSMemSize, some, (FSharpOption<int>) null);
+                        OccupancyMaxPotentialSize occupancyMaxPotentialSize = this.@this.ComputeMaxPotentialBlockSize(blockSizeToSMemSize, some, (FSharpOption<OccupancyFlag>) null);
                         // Grid and block are one-dimensional here, taken from the minimum grid
                         // size and block size that give the best occupancy.
                         dim3 minGridDim = new dim3(occupancyMaxPotentialSize.minGridSize);

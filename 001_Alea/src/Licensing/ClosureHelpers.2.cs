@@ -196,7 +196,8 @@ namespace Licensing
                 // returned to the caller as the handle.
                 object handle = new object();
                 Alea.GlobalExplicitMemoryTracker.Track(handle, deviceMemory, lengths);
-                Alea.Gpu.RawCopy(stream, array, (IntPtr)EmbeddedData.ReadInt64(45484), deviceMemory, (IntPtr)EmbeddedData.ReadInt64(45492), null);
+                // The host side is a plain array; the generic copy wraps it for the copy only.
+                Alea.BaseModule.copyMemory(stream, array, (IntPtr)EmbeddedData.ReadInt64(45484), deviceMemory, (IntPtr)EmbeddedData.ReadInt64(45492), null);
                 return handle;
             }
             // Values that are not arrays are not copied. They go to a formatter that builds an

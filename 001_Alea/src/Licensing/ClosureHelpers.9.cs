@@ -35,13 +35,25 @@ namespace Licensing
 			}
 
 			/// <summary>
-			/// Looks up the entry for a handle in the captured tracker. The lookup itself is done
-			/// elsewhere.
+			/// Gives the entry for an object the captured tracker meets for the first time; it has
+			/// the shape of the tracker's create-value callback.
 			/// </summary>
 			internal ImplicitMemoryTrackerEntry GetTrackerEntry(object handle)
 			{
 				return ClosureHelpers.FindTrackerEntry(this.@this, handle);
 			}
+		}
+
+		/// <summary>
+		/// Makes the entry for a newly tracked object: the object is held through a weak handle so
+		/// tracking does not keep it alive, the handle goes into the tracker's index, and disposing
+		/// the entry releases the handle again.
+		/// </summary>
+		internal static ImplicitMemoryTrackerEntry FindTrackerEntry(ImplicitMemoryTracker tracker, object target)
+		{
+			GCHandle handle = GCHandle.Alloc(target, GCHandleType.Weak);
+			ClosureHelpers.TrackPinnedHandle(tracker, handle, null);
+			return new ImplicitMemoryTrackerEntry(new TrackerHandleReleaseAction(tracker, handle));
 		}
 
 		/// <summary>

@@ -875,6 +875,7 @@ namespace Licensing
         internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr, uint, cudaError_enum>> MemAllocPitch = Bind<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr, uint, cudaError_enum>>("cuMemAllocPitch_v2", typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr), typeof(uint));
         internal static readonly System.Lazy<System.Func<System.IntPtr, cudaError_enum>> Memcpy2D = Bind<System.Func<System.IntPtr, cudaError_enum>>("cuMemcpy2D_v2", typeof(System.IntPtr));
         internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>> Memcpy2DAsync = Bind<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>>("cuMemcpy2DAsync_v2", typeof(System.IntPtr), typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, uint, System.IntPtr, System.IntPtr, cudaError_enum>> ModuleLoadDataEx = Bind<System.Func<System.IntPtr, System.IntPtr, uint, System.IntPtr, System.IntPtr, cudaError_enum>>("cuModuleLoadDataEx", typeof(System.IntPtr), typeof(System.IntPtr), typeof(uint), typeof(System.IntPtr), typeof(System.IntPtr));
         internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, cudaError_enum>> MemcpyDtoH = Bind<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, cudaError_enum>>("cuMemcpyDtoH_v2", typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr));
     }
 }
