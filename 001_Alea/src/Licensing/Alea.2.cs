@@ -461,7 +461,7 @@ public override FSharpAsync<TResult> Invoke(Tuple<FSharpList<Alea.IRModule>, Ale
 FSharpAsyncReplyChannel<Alea.PTXModuleBuildingResult> replyChannel = request.Item3;
 FSharpList<Alea.IRModule> modules = request.Item1;
 Alea.LinkOptions linkOptions = request.Item2;
-replyChannel.Reply(this0.cb0cba01116abfa5640866045f3615364(modules, linkOptions));
+replyChannel.Reply(this0.BuildModule(modules, linkOptions));
 return ModuleBuilderHelpers.MailboxLoop<TResult>(@this, inbox, iteration + EmbeddedData.ReadInt32(49163));
 }
 
@@ -1363,7 +1363,7 @@ return Operators.Identity(x);
 [SpecialName][CompilationMapping(SourceConstructFlags.Closure)]
 internal sealed class CustomCallBuilderImpl : Alea.Builders.ICustomCallBuilder {
  FSharpOption<Alea.Constructs.IRValue> Alea.Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext context, FSharpOption<Alea.Constructs.IRValue> instance, MethodInfo method, FSharpList<Alea.Constructs.IRValue> arguments) {
-return Alea.ILBuilders.CIRCallInstructionBuilder.c39931ea8f051b265d1c0919327378ab9(EmbeddedData.ReadInt32(49303) != 0, context, instance, method, arguments);
+return Alea.ILBuilders.CIRCallInstructionBuilder.BuildCall(EmbeddedData.ReadInt32(49303) != 0, context, instance, method, arguments);
 }
 
 }

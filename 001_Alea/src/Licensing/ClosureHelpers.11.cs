@@ -434,7 +434,7 @@ namespace Licensing
                     if (tracked == null)
                     {
                         FSharpOption<FSharpFunc<object, nint>> track;
-                        track = context.trackOption;
+                        track = context.trackingOption;
                         // Untracked arrays need a tracking callback from the context. Without one
                         // there is no device handle to write, so the call fails rather than
                         // writing a zero pointer.

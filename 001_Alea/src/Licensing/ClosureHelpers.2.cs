@@ -99,7 +99,7 @@ namespace Licensing
             }
             // The report lines go to the event log before the failure is raised, so they are
             // recorded even if the exception is caught and dropped.
-            Alea.Events.Instance.WriteLines((Alea.MessageImportance)EmbeddedData.ReadInt32(45456), (IEnumerable<string>)lines);
+            Alea.Events.Instance.WriteMessage((Alea.MessageImportance)EmbeddedData.ReadInt32(45456), (IEnumerable<string>)lines);
             IEnumerable<string> allLines = lines;
             string report = string.Join(StringPool.ReadString(1219), SeqModule.ToArray<string>(allLines));
             // The formatter ends in a failure with the joined report, so this method never returns
@@ -150,7 +150,7 @@ namespace Licensing
             // The entities factory is invoked before the lock is taken, so only the registration
             // itself is serialised.
             Alea.GpuModuleEntities entities = entitiesFactory.Invoke(null);
-            System.Threading.ReaderWriterLockSlim entitiesLock = gpu.entities.Lock;
+            System.Threading.ReaderWriterLockSlim entitiesLock = gpu.entities.@lock;
             // AddModule changes the shared entity table, so it runs under the write lock. The
             // finally block releases the lock even if AddModule throws.
             entitiesLock.EnterWriteLock();

@@ -315,6 +315,16 @@ namespace Licensing
             return value;
         }
 
+        /// <summary>
+        /// The device's compute capability as (major, minor), read from the driver's attributes.
+        /// </summary>
+        internal static Tuple<int, int> ComputeCapability(int deviceId)
+        {
+            int major = ReadDeviceAttribute(deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_COMPUTE_CAPABILITY_MAJOR);
+            int minor = ReadDeviceAttribute(deviceId, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_COMPUTE_CAPABILITY_MINOR);
+            return new Tuple<int, int>(major, minor);
+        }
+
         [Serializable]
         internal class DeviceNameLoader : FSharpFunc<Unit, string>
         {

@@ -187,7 +187,7 @@ namespace Licensing {
         // The source is passed to ToIntermedium before the copy is issued, so the copy reads from
         // srcPtr only after that step has run. Moving this call below the copy would change what
         // the copy reads.
-        global::Alea.MemoryInfoModule.ToIntermedium(this.src);
+        this.src.ToIntermedium();
         global::System.IntPtr streamHandle = this.stream.Handle;
         global::Alea.CUDAInterop.cuSafeCall(global::Alea.CUDAInterop.ErrorFromFourPtrF.Value.Invoke(this.dstPtr, this.srcPtr, this.size, streamHandle));
         return null;
@@ -214,7 +214,7 @@ namespace Licensing {
         global::Alea.CUDAInterop.cuSafeCall(global::Alea.CUDAInterop.InvokeHHHH.Value.Invoke(this.dstPtr, this.srcPtr, this.size, streamHandle));
         // OfIntermedium runs only after the copy call has returned and its result has gone through
         // cuSafeCall. If that result makes cuSafeCall throw, this line is skipped.
-        global::Alea.MemoryInfoModule.OfIntermedium(this.dst);
+        this.dst.OfIntermedium();
         return null;
       }
     }
@@ -350,7 +350,7 @@ namespace Licensing {
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit _arg5) {
         // The same order as the stream variant applies: ToIntermedium on the source runs first,
         // then the copy from srcPtr. An exception from ToIntermedium means no copy is issued.
-        global::Alea.MemoryInfoModule.ToIntermedium(this.src);
+        this.src.ToIntermedium();
         global::Alea.CUDAInterop.cuSafeCall(global::Alea.CUDAInterop.ErrorFromThreePtrC.Value.Invoke(this.dstPtr, this.srcPtr, this.size));
         return null;
       }
@@ -373,7 +373,7 @@ namespace Licensing {
         // The copy is issued first, and OfIntermedium on the destination follows only if
         // cuSafeCall does not throw on the copy's result.
         global::Alea.CUDAInterop.cuSafeCall(global::Alea.CUDAInterop.ErrorFromThreePtrD.Value.Invoke(this.dstPtr, this.srcPtr, this.size));
-        global::Alea.MemoryInfoModule.OfIntermedium(this.dst);
+        this.dst.OfIntermedium();
         return null;
       }
     }

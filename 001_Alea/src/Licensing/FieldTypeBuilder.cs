@@ -15,7 +15,7 @@ namespace Licensing {
                 if (!fieldType.IsArray) {
                     global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>(new FieldTypeBuilder.ThrowMessage(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringPool.ReadString(26741))).Invoke(fieldName);
                 }
-                int length = arrayAttribute.Length;
+                int length = arrayAttribute.length;
                 global::System.Type elementType = fieldType.GetElementType();
                 global::Alea.Constructs.IRType elementIRType = global::Alea.Builders.IRTypeBuilder.Instance.Build(ctx, elementType);
                 // The embedded length comes from the attribute, not from any runtime array, so
@@ -59,7 +59,7 @@ namespace Licensing {
                 switch (attributes.Length - EmbeddedData.ReadInt32(21774)) {
                 case 0:
                     global::Alea.RecordEmbeddedArrayFieldAttribute arrayAttribute = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<global::Alea.RecordEmbeddedArrayFieldAttribute>(attributes[EmbeddedData.ReadInt32(21778)]);
-                    int length = arrayAttribute.Length;
+                    int length = arrayAttribute.length;
                     global::System.Type elementType = fieldType.GetElementType();
                     global::Alea.Constructs.IRType elementIRType = global::Alea.Builders.IRTypeBuilder.Instance.Build(ctx, elementType);
                     irType = global::Alea.Constructs.IRArrayType.Create(ctx.IRContext, elementIRType, length, null);
