@@ -259,6 +259,11 @@ namespace Licensing
             internal StringPassthroughEmpty()
             {
             }
+
+            public override string Invoke(string x)
+            {
+                return x;
+            }
         }
 
         [Serializable]
@@ -290,6 +295,13 @@ namespace Licensing
             {
                 this.@this = memory;
                 this.size = size;
+            }
+
+            public override unsafe IntPtr Invoke(Unit unitVar)
+            {
+                IntPtr handle = IntPtr.Zero;
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.MemAlloc.Value.Invoke((IntPtr)(&handle), this.size));
+                return handle;
             }
         }
 
@@ -474,6 +486,13 @@ namespace Licensing
                 this.flag = flag;
                 this.size = size;
             }
+
+            public override unsafe IntPtr Invoke(Unit unitVar)
+            {
+                IntPtr handle = IntPtr.Zero;
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.MemAllocManaged.Value.Invoke((IntPtr)(&handle), this.size, this.flag));
+                return handle;
+            }
         }
 
         [Serializable]
@@ -568,6 +587,13 @@ namespace Licensing
             {
                 this.@this = memory;
                 this.size = size;
+            }
+
+            public override unsafe IntPtr Invoke(Unit unitVar)
+            {
+                IntPtr handle = IntPtr.Zero;
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.MemAllocHost.Value.Invoke((IntPtr)(&handle), this.size));
+                return handle;
             }
         }
 
@@ -707,6 +733,19 @@ namespace Licensing
                 this.@this = memory;
                 this.this0 = memoryRef;
                 this.widthInBytes = widthInBytes;
+            }
+
+            /// <summary>
+            /// Pitched device memory for height rows of widthInBytes; the driver chooses the
+            /// pitch. Returns the handle and the pitch.
+            /// </summary>
+            public override unsafe Tuple<IntPtr, IntPtr> Invoke(Unit unitVar)
+            {
+                IntPtr handle = IntPtr.Zero;
+                IntPtr pitch = IntPtr.Zero;
+                Alea.DeviceMemory2D memory = this.this0.Value;
+                Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.MemAllocPitch.Value.Invoke((IntPtr)(&handle), (IntPtr)(&pitch), this.widthInBytes, memory.height, (uint)memory.elementSize));
+                return new Tuple<IntPtr, IntPtr>(handle, pitch);
             }
         }
 

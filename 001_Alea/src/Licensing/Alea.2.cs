@@ -461,7 +461,7 @@ public override FSharpAsync<TResult> Invoke(Tuple<FSharpList<Alea.IRModule>, Ale
 FSharpAsyncReplyChannel<Alea.PTXModuleBuildingResult> replyChannel = request.Item3;
 FSharpList<Alea.IRModule> modules = request.Item1;
 Alea.LinkOptions linkOptions = request.Item2;
-replyChannel.Reply(this0.cb0cba01116abfa5640866045f3615364(modules, linkOptions));
+replyChannel.Reply(this0.BuildModule(modules, linkOptions));
 return ModuleBuilderHelpers.MailboxLoop<TResult>(@this, inbox, iteration + EmbeddedData.ReadInt32(49163));
 }
 
@@ -930,11 +930,20 @@ public A x;
 internal ReturnTemplate(A x) {
 this.x = x;
 }
+/// <summary>
+/// Monadic return: the value as it is, whatever the context.
+/// </summary>
+public override A Invoke(Alea.IRModuleBuildingContext context) {
+return this.x;
+}
 
 }
 [Serializable]
 internal class ZeroTemplate : FSharpFunc<Alea.IRModuleBuildingContext, Microsoft.FSharp.Core.Unit> {
 internal ZeroTemplate() {
+}
+public override Microsoft.FSharp.Core.Unit Invoke(Alea.IRModuleBuildingContext context) {
+return null;
 }
 
 }
@@ -1354,7 +1363,7 @@ return Operators.Identity(x);
 [SpecialName][CompilationMapping(SourceConstructFlags.Closure)]
 internal sealed class CustomCallBuilderImpl : Alea.Builders.ICustomCallBuilder {
  FSharpOption<Alea.Constructs.IRValue> Alea.Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext context, FSharpOption<Alea.Constructs.IRValue> instance, MethodInfo method, FSharpList<Alea.Constructs.IRValue> arguments) {
-return Alea.ILBuilders.CIRCallInstructionBuilder.c39931ea8f051b265d1c0919327378ab9(EmbeddedData.ReadInt32(49303) != 0, context, instance, method, arguments);
+return Alea.ILBuilders.CIRCallInstructionBuilder.BuildCall(EmbeddedData.ReadInt32(49303) != 0, context, instance, method, arguments);
 }
 
 }
@@ -1622,6 +1631,17 @@ internal KernelSymbolFactory(MethodInfo kernelMethodInfo, FSharpOption<object> i
 this.kernelMethodInfo = kernelMethodInfo;
 this.instanceOpt = instanceOpt;
 this.arguments = arguments;
+}
+/// <summary>
+/// Builds a kernel from a .NET method: the IL function builder declares and defines it as a kernel
+/// (the instance, if any, as its closure parameter and the arguments as its parameters), and the
+/// symbol takes the attributes its function context collected. Names follow the same schema as
+/// KernelSymbolBuilder.
+/// </summary>
+public override KernelSymbol Invoke(Alea.IRModuleBuildingContext ctx) {
+string name = ctx.IRKernelFunctionNameBuilder.Build(Alea.NameSchema.Auto);
+Tuple<Alea.Constructs.IRValue, Alea.IRFunctionBuildingContext> built = Alea.ILBuilders.CIRFunctionBuilder.BuildFunction(ctx, this.kernelMethodInfo, name, true, (FSharpOption<bool>)null, this.instanceOpt, this.arguments);
+return new KernelSymbol(name, built.Item2.Attributes);
 }
 
 }

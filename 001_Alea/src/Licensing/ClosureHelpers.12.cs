@@ -139,7 +139,7 @@ namespace Licensing
                             some = FSharpOption<int>.Some(this.LaunchParameters.blockSizeLimit);
                         else
                             some = (FSharpOption<int>) null;
-                        OccupancyMaxPotentialSize occupancyMaxPotentialSize = this.@this.ComputeMaxPotentialBlockSize(blockSizeToSMemSize, some, (FSharpOption<int>) null);
+                        OccupancyMaxPotentialSize occupancyMaxPotentialSize = this.@this.ComputeMaxPotentialBlockSize(blockSizeToSMemSize, some, (FSharpOption<OccupancyFlag>) null);
                         // Grid and block are one-dimensional here, taken from the minimum grid
                         // size and block size that give the best occupancy.
                         dim3 minGridDim = new dim3(occupancyMaxPotentialSize.minGridSize);
@@ -202,36 +202,57 @@ namespace Licensing
         }
 
         [Serializable]
-        internal class KernelSymbolLookup : FSharpFunc<Unit, nint>
+        internal class EvalKernelAddress : FSharpFunc<Unit, nint>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Program @this;
 
             public KernelSymbol symbol;
 
-            internal KernelSymbolLookup(
+            internal EvalKernelAddress(
               Program program,
               KernelSymbol symbol)
             {
                 this.@this = program;
                 this.symbol = symbol;
             }
+
+            /// <summary>
+            /// The kernel's function handle in the loaded module.
+            /// </summary>
+            public override unsafe nint Invoke(Unit unitVar)
+            {
+                nint function = 0;
+                CUDAInterop.cuSafeCall(DriverEntryPoints.ModuleGetFunction.Value.Invoke((IntPtr)(&function), this.@this.handle, this.symbol.name));
+                return function;
+            }
         }
 
         [Serializable]
-        internal class GlobalSymbolLookup : FSharpFunc<Unit, Tuple<nint, nint>>
+        internal class EvalGlobalAddressRange : FSharpFunc<Unit, Tuple<nint, nint>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Program @this;
 
             public GlobalSymbol symbol;
 
-            internal GlobalSymbolLookup(
+            internal EvalGlobalAddressRange(
               Program program,
               GlobalSymbol symbol)
             {
                 this.@this = program;
                 this.symbol = symbol;
+            }
+
+            /// <summary>
+            /// The global's device address and size in bytes in the loaded module.
+            /// </summary>
+            public override unsafe Tuple<nint, nint> Invoke(Unit unitVar)
+            {
+                nint address = 0;
+                nint size = 0;
+                CUDAInterop.cuSafeCall(DriverEntryPoints.ModuleGetGlobal.Value.Invoke((IntPtr)(&address), (IntPtr)(&size), this.@this.handle, this.symbol.name));
+                return new Tuple<nint, nint>(address, size);
             }
         }
 

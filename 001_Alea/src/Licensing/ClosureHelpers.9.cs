@@ -35,13 +35,25 @@ namespace Licensing
 			}
 
 			/// <summary>
-			/// Looks up the entry for a handle in the captured tracker. The lookup itself is done
-			/// elsewhere.
+			/// Gives the entry for an object the captured tracker meets for the first time; it has
+			/// the shape of the tracker's create-value callback.
 			/// </summary>
 			internal ImplicitMemoryTrackerEntry GetTrackerEntry(object handle)
 			{
 				return ClosureHelpers.FindTrackerEntry(this.@this, handle);
 			}
+		}
+
+		/// <summary>
+		/// Makes the entry for a newly tracked object: the object is held through a weak handle so
+		/// tracking does not keep it alive, the handle goes into the tracker's index, and disposing
+		/// the entry releases the handle again.
+		/// </summary>
+		internal static ImplicitMemoryTrackerEntry FindTrackerEntry(ImplicitMemoryTracker tracker, object target)
+		{
+			GCHandle handle = GCHandle.Alloc(target, GCHandleType.Weak);
+			ClosureHelpers.TrackPinnedHandle(tracker, handle, null);
+			return new ImplicitMemoryTrackerEntry(new TrackerHandleReleaseAction(tracker, handle));
 		}
 
 		/// <summary>
@@ -204,6 +216,12 @@ namespace Licensing
 			{
 				this.@this = tracker;
 			}
+
+			public override Unit Invoke(object target, ImplicitMemoryTrackerEntry entry)
+			{
+				ClosureHelpers.RegisterGenericHandler(this.@this, target, entry, null);
+				return null;
+			}
 		}
 
 		[Serializable]
@@ -233,6 +251,12 @@ namespace Licensing
 			{
 				this.@this = tracker;
 			}
+
+			public override Unit Invoke(object target, ImplicitMemoryTrackerEntry entry)
+			{
+				ClosureHelpers.RegisterReleaseHandler(this.@this, target, entry, null);
+				return null;
+			}
 		}
 
 		[Serializable]
@@ -261,6 +285,12 @@ namespace Licensing
 			internal TrackerEntryActionExtra(ImplicitMemoryTracker tracker)
 			{
 				this.@this = tracker;
+			}
+
+			public override Unit Invoke(object target, ImplicitMemoryTrackerEntry entry)
+			{
+				ClosureHelpers.DisposeTrackedEntry(this.@this, target, entry, null);
+				return null;
 			}
 		}
 
@@ -308,6 +338,12 @@ namespace Licensing
 			internal TrackerEntryActionLast(ImplicitMemoryTracker tracker)
 			{
 				this.@this = tracker;
+			}
+
+			public override Unit Invoke(object target, ImplicitMemoryTrackerEntry entry)
+			{
+				ClosureHelpers.DisposeTrackedTracker(this.@this, target, entry, null);
+				return null;
 			}
 		}
 
@@ -389,6 +425,14 @@ namespace Licensing
 			internal SymbolsHolder(GpuModuleSymbols symbols)
 			{
 				this.symbols = symbols;
+			}
+
+			/// <summary>
+			/// Resolves the symbols against the loaded program.
+			/// </summary>
+			public override GpuModuleEntities Invoke(Program program, Unit unitVar)
+			{
+				return GpuModuleEntities.Create(this.symbols, program);
 			}
 		}
 

@@ -15,7 +15,7 @@ namespace Licensing {
                 if (!fieldType.IsArray) {
                     global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>(new FieldTypeBuilder.ThrowMessage(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringPool.ReadString(26741))).Invoke(fieldName);
                 }
-                int length = arrayAttribute.Length;
+                int length = arrayAttribute.length;
                 global::System.Type elementType = fieldType.GetElementType();
                 global::Alea.Constructs.IRType elementIRType = global::Alea.Builders.IRTypeBuilder.Instance.Build(ctx, elementType);
                 // The embedded length comes from the attribute, not from any runtime array, so
@@ -59,7 +59,7 @@ namespace Licensing {
                 switch (attributes.Length - EmbeddedData.ReadInt32(21774)) {
                 case 0:
                     global::Alea.RecordEmbeddedArrayFieldAttribute arrayAttribute = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<global::Alea.RecordEmbeddedArrayFieldAttribute>(attributes[EmbeddedData.ReadInt32(21778)]);
-                    int length = arrayAttribute.Length;
+                    int length = arrayAttribute.length;
                     global::System.Type elementType = fieldType.GetElementType();
                     global::Alea.Constructs.IRType elementIRType = global::Alea.Builders.IRTypeBuilder.Instance.Build(ctx, elementType);
                     irType = global::Alea.Constructs.IRArrayType.Create(ctx.IRContext, elementIRType, length, null);
@@ -272,6 +272,9 @@ namespace Licensing {
             internal IRTypeConverter(global::Alea.IRModuleBuildingContext ctx) {
                 this.ctx = ctx;
             }
+            public override global::Alea.Constructs.IRType Invoke(global::System.Type clrType) {
+                return global::Alea.Builders.IRTypeBuilder.Instance.Build(this.ctx, clrType);
+            }
         }
         [global::System.Serializable]
         internal class UnmanagedMarshalClosure<T> : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Alea.Constructs.IRType, T, nint, global::Microsoft.FSharp.Core.Unit> {
@@ -286,6 +289,21 @@ namespace Licensing {
         internal partial class OfUnmanagedMarshalClosure : global::Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Alea.Constructs.IRType, global::System.Type, nint, global::Alea.OfUnmanagedMarshalResult> {
             internal OfUnmanagedMarshalClosure() {
             }
+            public override global::Alea.OfUnmanagedMarshalResult Invoke(global::Alea.OfUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, global::System.Type clrType, nint buffer) {
+                return global::Alea.Builders.OfUnmanagedMarshaler.Instance.Marshal(ctx, irType, clrType, buffer);
+            }
         }
+    }
+}
+
+namespace Alea
+{
+    /// <summary>
+    /// Marks a property of a record whose backing field the device layout leaves out (see
+    /// FieldTypeBuilder.ExcludedFieldFilter).
+    /// </summary>
+    [System.AttributeUsage(System.AttributeTargets.Property)]
+    public class RecordExcludedFieldAttribute : System.Attribute
+    {
     }
 }

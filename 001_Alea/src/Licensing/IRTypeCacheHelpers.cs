@@ -261,6 +261,11 @@ namespace Licensing
             internal UnitStringFunc() : base()
             {
             }
+
+            public override Unit Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<Unit>(message);
+            }
         }
 
         [Serializable]
@@ -268,6 +273,11 @@ namespace Licensing
         {
             internal UnitStringFuncAlt() : base()
             {
+            }
+
+            public override Unit Invoke(string message)
+            {
+                return Microsoft.FSharp.Core.Operators.FailWith<Unit>(message);
             }
         }
 
@@ -432,6 +442,16 @@ namespace Licensing
         {
             internal IRValueEntryHandler() : base()
             {
+            }
+
+            /// <summary>
+            /// Writes one IR resource to the console, its name and then its value.
+            /// </summary>
+            public override Unit Invoke(System.Collections.Generic.KeyValuePair<string, Alea.Constructs.IRValue> entry)
+            {
+                Console.WriteLine(entry.Key);
+                Console.WriteLine(entry.Value);
+                return null;
             }
         }
     }
