@@ -72,30 +72,30 @@ namespace Alea
         internal void ResetCustomBuilders()
         {
             var customTypeBuilder = Builders.IRTypeBuilder.Instance;
-            global::System.Collections.Generic.List<global::System.Tuple<global::System.Type, Builders.ICustomTypeBuilder>> customBuilders = customTypeBuilder.customBuilders;
+            var customBuilders = customTypeBuilder.customBuilders;
             // The tables are cleared before the overrides are added back, so repeated resets leave
             // each table holding only the built-in overrides and no leftovers from earlier calls.
             customBuilders.Clear();
             var customConstantBuilder = Builders.IRConstantBuilder.Instance;
-            global::System.Collections.Generic.List<global::System.Tuple<global::System.Type, Builders.ICustomConstantBuilder>> customBuilders1 = customConstantBuilder.customBuilders;
+            var customBuilders1 = customConstantBuilder.customBuilders;
             customBuilders1.Clear();
             var customCallBuilder = Builders.IRCallBuilder.Instance;
-            global::System.Collections.Generic.List<global::System.Tuple<global::System.Reflection.MethodInfo, Builders.ICustomCallBuilder>> customBuilders2 = customCallBuilder.customBuilders;
+            var customBuilders2 = customCallBuilder.customBuilders;
             customBuilders2.Clear();
             var customPropertyGetBuilder = Builders.IRPropertyGetBuilder.Instance;
-            global::System.Collections.Generic.List<global::System.Tuple<global::System.Reflection.PropertyInfo, Builders.ICustomPropertyGetBuilder>> customBuilders3 = customPropertyGetBuilder.customBuilders;
+            var customBuilders3 = customPropertyGetBuilder.customBuilders;
             customBuilders3.Clear();
             var customPropertySetBuilder = Builders.IRPropertySetBuilder.Instance;
-            global::System.Collections.Generic.List<global::System.Tuple<global::System.Reflection.PropertyInfo, Builders.ICustomPropertySetBuilder>> customBuilders4 = customPropertySetBuilder.customBuilders;
+            var customBuilders4 = customPropertySetBuilder.customBuilders;
             customBuilders4.Clear();
             var customFieldGetBuilder = Builders.IRFieldGetBuilder.Instance;
-            global::System.Collections.Generic.List<global::System.Tuple<global::System.Reflection.FieldInfo, Builders.ICustomFieldGetBuilder>> customBuilders5 = customFieldGetBuilder.customBuilders;
+            var customBuilders5 = customFieldGetBuilder.customBuilders;
             customBuilders5.Clear();
             var customFieldSetBuilder = Builders.IRFieldSetBuilder.Instance;
-            global::System.Collections.Generic.List<global::System.Tuple<global::System.Reflection.FieldInfo, Builders.ICustomFieldSetBuilder>> customBuilders6 = customFieldSetBuilder.customBuilders;
+            var customBuilders6 = customFieldSetBuilder.customBuilders;
             customBuilders6.Clear();
             var customNewObjectBuilder = Builders.IRNewObjectBuilder.Instance;
-            global::System.Collections.Generic.List<global::System.Tuple<global::System.Reflection.ConstructorInfo, Builders.ICustomNewObjectBuilder>> customBuilders7 = customNewObjectBuilder.customBuilders;
+            var customBuilders7 = customNewObjectBuilder.customBuilders;
             customBuilders7.Clear();
             var IRTypeBuilder = Builders.IRTypeBuilder.Instance;
             global::Microsoft.FSharp.Collections.ListModule.Iterate<global::System.Tuple<global::System.Type, Builders.ICustomTypeBuilder>>(new Licensing.ModuleBuilderHelpers.RegisterTypeBuilder(IRTypeBuilder), Overrides.CustomTypeBuilders.builders);

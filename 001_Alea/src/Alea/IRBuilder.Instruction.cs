@@ -322,6 +322,135 @@ namespace Alea
                 // returns is wrapped as Some.
                 return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(common.BuildArrayElementSet(ctx, array, index, value));
             }
+    
+            /// <summary>Builds pown x n through the libdevice power routine of the exponent's type.</summary>
+            [System.Serializable]
+            internal sealed class LibDeviceMathCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    if (instance == null && args.Length == 2)
+                        return BuildLibDeviceIntrinsic(ctx, args[0], args[1], null);
+                    return null;
+                }
+            }
+
+            /// <summary>
+            /// Applies the lambda found at position funcIndex of the arguments to the other
+            /// arguments, one curried group each, in their order.
+            /// </summary>
+            internal static Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> BuildPipeApplication(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args, int count, int funcIndex)
+            {
+                if (instance != null || args.Length != count)
+                    return null;
+                var groups = Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue>>.Empty;
+                for (int i = count - 1; i >= 0; i--)
+                    if (i != funcIndex)
+                        groups = Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue>>.Cons(Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue>.Cons(args[i], Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue>.Empty), groups);
+                return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildApplication(ctx, args[funcIndex], groups));
+            }
+
+            /// <summary>x |> f</summary>
+            [System.Serializable]
+            internal sealed class SwappedApplicationCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    return BuildPipeApplication(ctx, instance, args, 2, 1);
+                }
+            }
+
+            /// <summary>(a, b) ||> f</summary>
+            [System.Serializable]
+            internal sealed class CurriedApplicationCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    return BuildPipeApplication(ctx, instance, args, 3, 2);
+                }
+            }
+
+            /// <summary>(a, b, c) |||> f</summary>
+            [System.Serializable]
+            internal sealed class CurriedQuaternaryApplicationCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    return BuildPipeApplication(ctx, instance, args, 4, 3);
+                }
+            }
+
+            /// <summary>f &lt;| x</summary>
+            [System.Serializable]
+            internal sealed class DirectApplicationCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    return BuildPipeApplication(ctx, instance, args, 2, 0);
+                }
+            }
+
+            /// <summary>f &lt;|| (a, b)</summary>
+            [System.Serializable]
+            internal sealed class CurriedBinaryApplicationCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    return BuildPipeApplication(ctx, instance, args, 3, 0);
+                }
+            }
+
+            /// <summary>f &lt;||| (a, b, c)</summary>
+            [System.Serializable]
+            internal sealed class ReversedQuaternaryApplicationCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    return BuildPipeApplication(ctx, instance, args, 4, 0);
+                }
+            }
+
+            /// <summary>ref x: a reference cell is a pointer to a stack slot holding x.</summary>
+            [System.Serializable]
+            internal sealed class AllocaStoreCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    if (instance != null || args.Length != 1)
+                        return null;
+                    var builder = Builders.IRCommonInstructionBuilder.Instance;
+                    var value = builder.BuildValueFreeze(ctx, args[0]);
+                    var slot = builder.BuildAlloca(ctx, value.Type, null, null);
+                    builder.BuildStore(ctx, slot, value, Microsoft.FSharp.Core.FSharpOption<bool>.Some(true));
+                    return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(slot);
+                }
+            }
+
+            /// <summary>!r: loads the value the reference cell points to.</summary>
+            [System.Serializable]
+            internal sealed class ReferenceCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    if (instance != null || args.Length != 1)
+                        return null;
+                    var builder = Builders.IRCommonInstructionBuilder.Instance;
+                    return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.BuildLoad(ctx, builder.BuildValueFreeze(ctx, args[0])));
+                }
+            }
+
+            /// <summary>r := v: stores v where the reference cell points.</summary>
+            [System.Serializable]
+            internal sealed class StoreCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    if (instance != null || args.Length != 2)
+                        return null;
+                    var builder = Builders.IRCommonInstructionBuilder.Instance;
+                    return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(builder.BuildStore(ctx, builder.BuildValueFreeze(ctx, args[0]), builder.BuildValueFreeze(ctx, args[1]), null));
+                }
+            }
         }
     }
 }

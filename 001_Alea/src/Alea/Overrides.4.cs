@@ -40,6 +40,68 @@ namespace Alea
             }
 
             /// <summary>
+            /// Lowers a one-argument floating-point call to the libdevice routine named name, with
+            /// an f suffix for single precision. Other calls are left to the default builder.
+            /// </summary>
+            internal static FSharpOption<IRValue> BuildLibDeviceUnaryCall(IRModuleBuildingContext ctx, FSharpOption<IRValue> instance, FSharpList<IRValue> args, string name)
+            {
+                if (instance == null && args.Length == 1 && args.Head.Type.TryFloatingPoint != null)
+                {
+                    bool single = args.Head.Type.FloatingPoint.Kind.IsSingle;
+                    return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(ctx, single ? name + "f" : name, single ? typeof(float) : typeof(double), args));
+                }
+                return null;
+            }
+
+            /// <summary>truncate</summary>
+            [Serializable]
+            internal sealed class LibDeviceCallBuilderOne : ICustomCallBuilder
+            {
+                FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext irmbc, FSharpOption<IRValue> thisArgument, MethodInfo methodInfo, FSharpList<IRValue> arguments)
+                {
+                    return BuildLibDeviceUnaryCall(irmbc, thisArgument, arguments, "__nv_trunc");
+                }
+            }
+
+            /// <summary>sqrt</summary>
+            [Serializable]
+            internal sealed class LibDeviceCallBuilderTwo : ICustomCallBuilder
+            {
+                FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext irmbc, FSharpOption<IRValue> thisArgument, MethodInfo methodInfo, FSharpList<IRValue> arguments)
+                {
+                    return BuildLibDeviceUnaryCall(irmbc, thisArgument, arguments, "__nv_sqrt");
+                }
+            }
+
+            /// <summary>log</summary>
+            [Serializable]
+            internal sealed class LibDeviceCallBuilderThree : ICustomCallBuilder
+            {
+                FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext irmbc, FSharpOption<IRValue> thisArgument, MethodInfo methodInfo, FSharpList<IRValue> arguments)
+                {
+                    return BuildLibDeviceUnaryCall(irmbc, thisArgument, arguments, "__nv_log");
+                }
+            }
+
+            /// <summary>
+            /// The generic operator is built as a call to the System.Math overload of the same name
+            /// and argument type, which has its own builder.
+            /// </summary>
+            [Serializable]
+            internal sealed class GenericMethodCallBuilder : ICustomCallBuilder
+            {
+                FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext irmbc, FSharpOption<IRValue> thisArgument, MethodInfo methodInfo, FSharpList<IRValue> arguments)
+                {
+                    if (thisArgument != null || arguments.Length != 1)
+                        return null;
+                    MethodInfo mathMethod = typeof(Math).GetMethod(methodInfo.Name, new[] { methodInfo.ReturnType });
+                    if (mathMethod == null)
+                        return null;
+                    return FSharpOption<IRValue>.Some(IRCallBuilder.Instance.Build(new ExprValueLifter(IRInstructionBuilder.Instance, irmbc), irmbc, null, mathMethod, arguments));
+                }
+            }
+
+            /// <summary>
             /// Single-argument static call, lowered to a device library quotation chosen by the
             /// integer width or the floating-point precision of the argument.
             /// </summary>

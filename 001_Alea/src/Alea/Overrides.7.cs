@@ -203,6 +203,110 @@ namespace Alea
             }
         }
 
+        /// <summary>
+        /// x % y for two operands of one type: signed or unsigned remainder for integers, the
+        /// floating-point remainder otherwise. The operands arrive second first.
+        /// </summary>
+        internal static FSharpOption<IRValue> BuildSameTypeOperand(IRModuleBuildingContext ctx, IRValue rhs, IRValue lhs, Unit unitVar)
+        {
+            IntPtr builder = ctx.IRBuilder.LLVM;
+            if (lhs.Type.TryInteger != null)
+            {
+                IntPtr rem = lhs.Type.Integer.Signed
+                    ? LLVMInterop.LLVMBuildSRem.Value.Invoke(builder, lhs.LLVM, rhs.LLVM, "")
+                    : LLVMInterop.LLVMBuildURem.Value.Invoke(builder, lhs.LLVM, rhs.LLVM, "");
+                return FSharpOption<IRValue>.Some(new IRValue(rem, lhs.Type));
+            }
+            if (lhs.Type.TryFloatingPoint != null)
+                return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.LLVMBuildFRem.Value.Invoke(builder, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
+            return null;
+        }
+
+        /// <summary>x = y for two operands of one type. The operands arrive second first.</summary>
+        internal static FSharpOption<IRValue> BuildSameTypeCall(IRModuleBuildingContext ctx, IRValue rhs, IRValue lhs, Unit unitVar)
+        {
+            return BuildComparison(ctx, lhs, rhs, 32, 32, 1);
+        }
+
+        /// <summary>
+        /// Compares two operands of one type with the given LLVM predicates: the signed or the
+        /// unsigned integer one for integers, booleans and pointers, the ordered real one for
+        /// floating point. The result is a bool.
+        /// </summary>
+        internal static FSharpOption<IRValue> BuildComparison(IRModuleBuildingContext ctx, IRValue lhs, IRValue rhs, int signedPredicate, int unsignedPredicate, int realPredicate)
+        {
+            IntPtr builder = ctx.IRBuilder.LLVM;
+            IRType irBoolType = IRTypeBuilder.Instance.Build(ctx, typeof(bool));
+            IntPtr cmp;
+            if (lhs.Type.TryFloatingPoint != null)
+                cmp = LLVMInterop.LLVMBuildFCmp.Value.Invoke(builder, (LLVMInterop.__LLVMRealPredicate__)realPredicate, lhs.LLVM, rhs.LLVM, "");
+            else if (lhs.Type.TryInteger != null && lhs.Type.Integer.Signed)
+                cmp = LLVMInterop.LLVMBuildICmp.Value.Invoke(builder, (LLVMInterop.__LLVMIntPredicate__)signedPredicate, lhs.LLVM, rhs.LLVM, "");
+            else if (lhs.Type.TryInteger != null || lhs.Type.TryBool != null || lhs.Type.TryPointer != null)
+                cmp = LLVMInterop.LLVMBuildICmp.Value.Invoke(builder, (LLVMInterop.__LLVMIntPredicate__)unsignedPredicate, lhs.LLVM, rhs.LLVM, "");
+            else
+                return null;
+            // The i1 result is the register form of bool.
+            return FSharpOption<IRValue>.Some(new IRValue(cmp, irBoolType));
+        }
+
+        internal static FSharpOption<IRValue> BuildComparisonCall(IRModuleBuildingContext ctx, FSharpList<IRValue> pars, int signedPredicate, int unsignedPredicate, int realPredicate)
+        {
+            if ((pars.TailOrNull != null) && ((pars.TailOrNull.TailOrNull != null) && ((pars.TailOrNull.TailOrNull.TailOrNull == null) && (pars.TailOrNull.HeadOrDefault.Type.LLVM == pars.HeadOrDefault.Type.LLVM))))
+                return BuildComparison(ctx, pars.HeadOrDefault, pars.TailOrNull.HeadOrDefault, signedPredicate, unsignedPredicate, realPredicate);
+            return null;
+        }
+
+        /// <summary>x &lt;&gt; y</summary>
+        [Serializable]
+        internal sealed class BinaryOperatorCallBuilder1 : ICustomCallBuilder
+        {
+            FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, MethodInfo info, FSharpList<IRValue> pars)
+            {
+                return BuildComparisonCall(ctx, pars, 33, 33, 14);
+            }
+        }
+
+        /// <summary>x &gt; y</summary>
+        [Serializable]
+        internal sealed class BinaryOperatorCallBuilder2 : ICustomCallBuilder
+        {
+            FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, MethodInfo info, FSharpList<IRValue> pars)
+            {
+                return BuildComparisonCall(ctx, pars, 38, 34, 2);
+            }
+        }
+
+        /// <summary>x &gt;= y</summary>
+        [Serializable]
+        internal sealed class BinaryOperatorCallBuilder3 : ICustomCallBuilder
+        {
+            FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, MethodInfo info, FSharpList<IRValue> pars)
+            {
+                return BuildComparisonCall(ctx, pars, 39, 35, 3);
+            }
+        }
+
+        /// <summary>x &lt; y</summary>
+        [Serializable]
+        internal sealed class BinaryOperatorCallBuilder4 : ICustomCallBuilder
+        {
+            FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, MethodInfo info, FSharpList<IRValue> pars)
+            {
+                return BuildComparisonCall(ctx, pars, 40, 36, 4);
+            }
+        }
+
+        /// <summary>x &lt;= y</summary>
+        [Serializable]
+        internal sealed class BinaryOperatorCallBuilder5 : ICustomCallBuilder
+        {
+            FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, MethodInfo info, FSharpList<IRValue> pars)
+            {
+                return BuildComparisonCall(ctx, pars, 41, 37, 5);
+            }
+        }
+
         [Serializable]
         internal sealed class IntegerToNativeIntBuilder : ICustomCallBuilder
         {

@@ -42,6 +42,20 @@ namespace Alea
 
             }
             /// <summary>
+            /// Lowers an element read (array, index) to a reference to the element.
+            /// </summary>
+            [Serializable]
+            internal sealed class ArrayElementGetCallBuilder : Builders.ICustomCallBuilder
+            {
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext context, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> instance, System.Reflection.MethodInfo method, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> args)
+                {
+                    if (instance == null && args.Length == 2)
+                        return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildArrayElementGet(context, args[0], args[1]));
+                    return null;
+                }
+            }
+
+            /// <summary>
             /// Lowers a two-index element read. Struct-backed arrays are tried first, then arrays
             /// whose IR type is a fixed-size 2D array.
             /// </summary>
