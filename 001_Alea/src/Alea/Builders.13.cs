@@ -12,6 +12,18 @@ namespace Alea
 
         public sealed partial class IRCallBuilder : OverloadableBuilder<System.Reflection.MethodInfo, ICustomCallBuilder>
         {
+            /// <summary>The length of dimension dim, read from the array's lengths field.</summary>
+            internal static Constructs.IRValue LoadDimensionLength(IRModuleBuildingContext ctx, Constructs.IRValue lengths, int dim)
+            {
+                return IRCommonInstructionBuilder.Instance.BuildValueFreeze(ctx, IRCommonInstructionBuilder.Instance.BuildArrayElementGet(ctx, lengths, dim));
+            }
+
+            /// <summary>An index brought to the 64-bit index type of the flattened offset.</summary>
+            internal static Constructs.IRValue ConvertIndexToInt64(IRModuleBuildingContext ctx, Constructs.IRType indexType, Constructs.IRValue index)
+            {
+                return IRCommonInstructionBuilder.Instance.BuildNumericConvert(ctx, IRCommonInstructionBuilder.Instance.BuildValueFreeze(ctx, index), indexType);
+            }
+
             /// <summary>
             /// Translates a call on an array type into IR, or returns null (no option) so the
             /// caller can try other builders. Each branch checks the method name, the instance and
@@ -69,7 +81,7 @@ namespace Alea
                     var lengths = IRCommonInstructionBuilder.Instance.BuildStructFieldGet(ctx, array, Licensing.StringPool.ReadString(58388));
                     var dims = new Constructs.IRValue[rank];
                     for (var dim = 0; dim < rank; dim++)
-                        dims[dim] = LoadDimensionLengthForSet(ctx, lengths, dim);
+                        dims[dim] = LoadDimensionLength(ctx, lengths, dim);
 
                     var values = ArrayModule.OfList(args);
                     // The setter's argument list ends with the value, so at least two arguments
@@ -79,7 +91,7 @@ namespace Alea
                     var indexType = IRTypeBuilder.Instance.Build(ctx, typeof(long));
                     var terms = new Constructs.IRValue[indices.Length];
                     for (var k = 0; k < indices.Length; k++)
-                        terms[k] = ConvertIndexToInt64ForSet(ctx, indexType, indices[k]);
+                        terms[k] = ConvertIndexToInt64(ctx, indexType, indices[k]);
 
                     for (var k = 0; k < terms.Length; k++)
                     {

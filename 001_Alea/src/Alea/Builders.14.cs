@@ -38,6 +38,18 @@ namespace Alea
             /// The result type is generic so that callers expecting any type can use it. It never
             /// returns.
             /// </summary>
+            /// <summary>
+            /// Invoke called on a lambda value: the lambda is applied to the arguments, one curried
+            /// group each.
+            /// </summary>
+            internal FSharpOption<IRValue> TryBuildLambdaInvoke(FSharpFunc<FSharpExpr, IRValue> buildExpr, IRModuleBuildingContext context, FSharpOption<IRValue> instance, MethodInfo methodInfo, FSharpList<IRValue> args)
+            {
+                if (instance == null || instance.Value.TryLambda == null || methodInfo.Name != "Invoke")
+                    return null;
+                var groups = ListModule.Map<IRValue, FSharpList<IRValue>>(FSharpFunc<IRValue, FSharpList<IRValue>>.FromConverter(arg => FSharpList<IRValue>.Cons(arg, FSharpList<IRValue>.Empty)), args);
+                return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildApplication(context, instance.Value, groups));
+            }
+
             internal TResult BuildUnsupported<TResult>(IRModuleBuildingContext context, FSharpOption<IRValue> irObjectOpt, MethodInfo methodInfo, FSharpList<IRValue> irValues)
             {
                 throw new Exception("Cannot build method call.");
@@ -63,6 +75,87 @@ namespace Alea
                 // applies.
                 return ListModule.TryPick(new CallBuildStepAlt(dispatch, context, irObjectOpt, methodInfo, irValues), CreateBuilders<MethodInfo>());
             }
+        }
+
+        /// <summary>One phase of the call builder, as a method of IRCallBuilder.</summary>
+        internal delegate FSharpOption<IRValue> CallPhase(FSharpFunc<FSharpExpr, IRValue> buildExpr, IRModuleBuildingContext context, FSharpOption<IRValue> instance, MethodInfo methodInfo, FSharpList<IRValue> args);
+
+        /// <summary>A phase of the call builder with the expression converter bound.</summary>
+        [Serializable]
+        internal class CallPhaseClosure : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, MethodInfo, FSharpList<IRValue>, FSharpOption<IRValue>>
+        {
+            public FSharpFunc<FSharpExpr, IRValue> buildExpr;
+            public CallPhase phase;
+
+            internal CallPhaseClosure(FSharpFunc<FSharpExpr, IRValue> buildExpr, CallPhase phase)
+            {
+                this.buildExpr = buildExpr;
+                this.phase = phase;
+            }
+
+            public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext context, FSharpOption<IRValue> instance, MethodInfo methodInfo, FSharpList<IRValue> args)
+            {
+                return phase(buildExpr, context, instance, methodInfo, args);
+            }
+        }
+
+        /// <summary>The phase that reads the builders off the declaring type's attributes.</summary>
+        [Serializable]
+        internal class ConstructorCallBuilder<TMethod> : FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>> where TMethod : MethodInfo
+        {
+            public IRCallBuilder @this;
+
+            internal ConstructorCallBuilder(IRCallBuilder builder)
+            {
+                this.@this = builder;
+            }
+
+            public override FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, IRValue> buildExpr)
+            {
+                return new ContextBinder<TMethod>(new CallPhaseClosure(buildExpr, this.@this.TryBuildByDeclaringType));
+            }
+        }
+
+        /// <summary>The phase that tries the builders registered for the method.</summary>
+        [Serializable]
+        internal class ExprBuilderWrapper<TMethod> : FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>> where TMethod : MethodInfo
+        {
+            public IRCallBuilder @this;
+
+            internal ExprBuilderWrapper(IRCallBuilder builder)
+            {
+                this.@this = builder;
+            }
+
+            public override FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, IRValue> buildExpr)
+            {
+                return new ContextBinder<TMethod>(new CallPhaseClosure(buildExpr, this.@this.TryBuildFromCustomBuilders));
+            }
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BuildReflectedCall(IRCallBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new ReflectedCallClosure(buildExpr, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BuildLambdaCall(IRCallBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new LambdaCallClosure(buildExpr, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BuildCallClosure(IRCallBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new CallBuilderClosure3(buildExpr, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BuildOptimizedCallClosure(IRCallBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new CallBuilderOptimizedClosure(buildExpr, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> caa3a98ce3d611da6771503e317a094de(IRCallBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new CallExprClosure(buildExpr, builder);
         }
 
         [Serializable]

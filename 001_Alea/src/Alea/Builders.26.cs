@@ -47,6 +47,11 @@ namespace Alea
                 BindFunction = bindFunction;
                 this.@this = builder;
             }
+
+            public override FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, Type clrType)
+            {
+                return this.@this.TryBuildFromCustomAttributes(this.BindFunction, ctx, typeCtx, clrType);
+            }
         }
 
         /// <summary>
@@ -155,6 +160,11 @@ namespace Alea
                 BindFunction = bindFunction;
                 this.@this = builder;
             }
+
+            public override FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, Type clrType)
+            {
+                return this.@this.TryBuildEnum(this.BindFunction, ctx, typeCtx, clrType);
+            }
         }
 
         /// <summary>
@@ -255,6 +265,11 @@ namespace Alea
                 BindFunction = bindFunction;
                 this.@this = builder;
             }
+
+            public override FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, Type clrType)
+            {
+                return this.@this.TryBuildStructOrUnion(this.BindFunction, ctx, typeCtx, clrType);
+            }
         }
 
         /// <summary>
@@ -352,6 +367,11 @@ namespace Alea
             {
                 BindFunction = bindFunction;
                 this.@this = builder;
+            }
+
+            public override FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, Type clrType)
+            {
+                return this.@this.TryBuildArray(this.BindFunction, ctx, typeCtx, clrType);
             }
         }
 

@@ -46,6 +46,11 @@ namespace Alea
                 ResolveFunc = resolveFunc;
                 this.@this = builder;
             }
+
+            public override FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, Type clrType)
+            {
+                return this.@this.TryBuildDelegate(this.ResolveFunc, ctx, typeCtx, clrType);
+            }
         }
 
         /// <summary>
@@ -143,6 +148,11 @@ namespace Alea
             {
                 ResolveFunc = resolveFunc;
                 this.@this = builder;
+            }
+
+            public override FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, Type clrType)
+            {
+                return this.@this.TryBuildNonDelegateType(this.ResolveFunc, ctx, typeCtx, clrType);
             }
         }
 
@@ -242,7 +252,7 @@ namespace Alea
                 // Closes over the module context so a rule's recursive calls can build a nested
                 // CLR type with a new type context but the same module context. Every nested type
                 // therefore resolves through the same builder.
-                return this.@this.Build(ctx, tctx, clrType);
+                return this.@this.BuildType(ctx, tctx, clrType);
             }
         }
 

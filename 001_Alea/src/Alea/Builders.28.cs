@@ -20,6 +20,31 @@ namespace Alea
       }
     }
 
+    internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<object, FSharpOption<IRValue>>>> BuildContextConstant(IRConstantBuilder builder, FSharpFunc<IRType, FSharpFunc<object, IRValue>> build)
+    {
+      return new ConstantBuildContextClosure(build, builder);
+    }
+
+    internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<object, FSharpOption<IRValue>>>> BuildPrimitiveConstant(IRConstantBuilder builder, FSharpFunc<IRType, FSharpFunc<object, IRValue>> build)
+    {
+      return new ConstantBuildSecondContextClosure(build, builder);
+    }
+
+    internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<object, FSharpOption<IRValue>>>> BuildArrayConstant(IRConstantBuilder builder, FSharpFunc<IRType, FSharpFunc<object, IRValue>> build)
+    {
+      return new ConstantBuildThirdContextClosure(build, builder);
+    }
+
+    internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<object, FSharpOption<IRValue>>>> BuildConstantFunctionAlt(IRConstantBuilder builder, FSharpFunc<IRType, FSharpFunc<object, IRValue>> build)
+    {
+      return new ConstantBuildClosure(build, builder);
+    }
+
+    internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<object, FSharpOption<IRValue>>>> BuildConstantFunction(IRConstantBuilder builder, FSharpFunc<IRType, FSharpFunc<object, IRValue>> build)
+    {
+      return new ConstantBuildClosure2(build, builder);
+    }
+
     /// <summary>
     /// Each call reads one field from the same captured clrObject and clrType, so one reader serves
     /// every field of that struct. Binary serialization of this reader also serializes Getter and
@@ -66,6 +91,11 @@ namespace Alea
         Inner = inner;
         @this = builder;
       }
+
+        public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext ctx, IRType irType, object clrObject)
+        {
+            return this.@this.TryBuildDynamic(this.Inner, ctx, irType, clrObject);
+        }
     }
 
     /// <summary>
@@ -168,6 +198,11 @@ namespace Alea
         Inner = inner;
         @this = builder;
       }
+
+        public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext ctx, IRType irType, object clrObject)
+        {
+            return this.@this.TryBuildFromCustomAttributes(this.Inner, ctx, irType, clrObject);
+        }
     }
 
     [Serializable]
@@ -250,6 +285,11 @@ namespace Alea
         Inner = inner;
         @this = builder;
       }
+
+        public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext ctx, IRType irType, object clrObject)
+        {
+            return this.@this.TryBuildFromCustomBuilders(this.Inner, ctx, irType, clrObject);
+        }
     }
 
     [Serializable]
@@ -332,6 +372,11 @@ namespace Alea
         Inner = inner;
         @this = builder;
       }
+
+        public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext ctx, IRType irType, object clrObject)
+        {
+            return this.@this.TryBuildFromGenericCustomBuilders(this.Inner, ctx, irType, clrObject);
+        }
     }
 
     [Serializable]

@@ -53,6 +53,11 @@ namespace Alea
             public FSharpFunc<IRType, FSharpFunc<object, IRValue>> Inner;
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public IRConstantBuilder @this;
+
+            public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext ctx, IRType irType, object clrObject)
+            {
+                return this.@this.TryBuildConstant(this.Inner, ctx, irType, clrObject);
+            }
         }
 
         /// <summary>
@@ -419,6 +424,11 @@ namespace Alea
             public FSharpFunc<Microsoft.FSharp.Quotations.FSharpExpr, IRValue> ExprConverter;
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public IRCallBuilder @this;
+
+            public override Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, System.Reflection.MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
+            {
+                return this.@this.TryBuildCommonCall(this.ExprConverter, ctx, irObject, info, irParams);
+            }
         }
 
         /// <summary>

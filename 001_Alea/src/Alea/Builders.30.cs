@@ -88,6 +88,11 @@ namespace Alea
                 this.buildExpr = buildExpr;
                 this.@this = builder;
             }
+
+            public override Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, System.Reflection.MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
+            {
+                return this.@this.TryBuildByReturnType(this.buildExpr, ctx, irObject, info, irParams);
+            }
         }
         /// <summary>
         /// Last step of the chain. It passes the argument values unchanged to the wrapped function
@@ -198,6 +203,11 @@ namespace Alea
                 this.buildExpr = buildExpr;
                 this.@this = builder;
             }
+
+            public override Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, System.Reflection.MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
+            {
+                return this.@this.TryBuildByMethodAttribute(this.buildExpr, ctx, irObject, info, irParams);
+            }
         }
         /// <summary>
         /// Last step on the array path. It passes the argument list straight through, and the order
@@ -281,6 +291,11 @@ namespace Alea
             internal ArrayCallBuilder(Builders.IRCallBuilder builder)
             {
                 this.@this = builder;
+            }
+
+            public override FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TMethod, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr)
+            {
+                return new ArrayCallContextClosure<TMethod>(new CallPhaseClosure(buildExpr, this.@this.BuildArrayCall));
             }
         }
     }

@@ -20,7 +20,14 @@ namespace Alea
                 FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>> next = MethodStage.Invoke(method);
                 // The wrapper returns whatever option the inner function gives, so None passes
                 // straight through to the caller.
-                return new ListResultAdapter(next);
+                return new ArgListClosure(next);
+            }
+
+            public FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>> MethodStage;
+
+            internal MethodArgAdapter(FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>> methodStage)
+            {
+                MethodStage = methodStage;
             }
         }
 
@@ -116,6 +123,11 @@ namespace Alea
             {
                 ExprConverter = exprConverter;
                 CallBuilder = callBuilder;
+            }
+
+            public override Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, System.Reflection.MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
+            {
+                return this.CallBuilder.TryBuildCustomCall(this.ExprConverter, ctx, irObject, info, irParams);
             }
         }
 
@@ -242,6 +254,11 @@ namespace Alea
             {
                 ExprConverter = exprConverter;
                 CallBuilder = callBuilder;
+            }
+
+            public override Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, System.Reflection.MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
+            {
+                return this.CallBuilder.TryBuildLambdaInvoke(this.ExprConverter, ctx, irObject, info, irParams);
             }
         }
 

@@ -243,6 +243,11 @@ namespace Alea
                 this.ResolveFunc = resolveFunc;
                 this.@this = builder;
             }
+
+            public override FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, System.Type clrType)
+            {
+                return this.@this.BuildClrObjectType(this.ResolveFunc, ctx, typeCtx, clrType);
+            }
         }
         
         /// <summary>
@@ -361,6 +366,11 @@ namespace Alea
                 this.ResolveFunc = resolveFunc;
                 this.@this = builder;
             }
+
+            public override FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, System.Type clrType)
+            {
+                return this.@this.TryBuildFromCustomBuilders(this.ResolveFunc, ctx, typeCtx, clrType);
+            }
         }
         
         /// <summary>
@@ -465,6 +475,11 @@ namespace Alea
             {
                 this.ResolveFunc = resolveFunc;
                 this.@this = builder;
+            }
+
+            public override FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, System.Type clrType)
+            {
+                return this.@this.TryBuildFromGenericCustomBuilders(this.ResolveFunc, ctx, typeCtx, clrType);
             }
         }
         

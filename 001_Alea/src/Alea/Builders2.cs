@@ -44,6 +44,44 @@ namespace Alea
                     new PrintfFormat<FSharpFunc<Type, T>, Unit, string, T, Type>(Licensing.StringPool.GetMessage(71188))).Invoke(clrType);
             }
             /// <summary>
+            /// Builds the IR type of a CLR type: the module's cache first, then the rules of
+            /// CreateOverloadBuilders in order, the first that accepts the type winning. A type
+            /// that allows it is cached for the module.
+            /// </summary>
+            internal IRType BuildType(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, Type clrType)
+            {
+                this.CheckActivation();
+                var cached = ctx.TryGetCachedIRType(clrType);
+                if (cached != null)
+                    return cached.Value;
+                var irType = ListModule.TryPick(new ResolvePhaseInvoker(ctx, typeCtx, clrType, new TypeBuilderInvoker(this, ctx)), this.CreateOverloadBuilders<Type>());
+                if (irType == null)
+                    throw new Exception(string.Format("IRType is not supported by class IRTypeBuilder: {0}.", clrType));
+                if (irType.Value.canCacheOpt == null || irType.Value.canCacheOpt.Value)
+                    ctx.CacheIRType(clrType, irType.Value);
+                return irType.Value;
+            }
+
+            /// <summary>The builders registered for the type itself, newest first.</summary>
+            internal FSharpOption<IRType> TryBuildFromCustomBuilders(FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build, IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, Type clrType)
+            {
+                if (!this.customBuilders.ContainsKey(clrType))
+                    return null;
+                return ListModule.TryPick(new CustomTypeBuildClosure(ctx, typeCtx, clrType), this.customBuilders[clrType]);
+            }
+
+            /// <summary>
+            /// The builders registered for the generic definition of the type, as the ref cell,
+            /// function and tuple builders are.
+            /// </summary>
+            internal FSharpOption<IRType> TryBuildFromGenericCustomBuilders(FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build, IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, Type clrType)
+            {
+                if (!clrType.IsGenericType || !this.customBuilders.ContainsKey(clrType.GetGenericTypeDefinition()))
+                    return null;
+                return ListModule.TryPick(new CustomTypeBuilderBuildClosure(ctx, typeCtx, clrType), this.customBuilders[clrType.GetGenericTypeDefinition()]);
+            }
+
+            /// <summary>
             /// The first custom attribute implementing ICustomTypeBuilder that yields a type wins;
             /// with no matching attribute the result is None.
             /// </summary>

@@ -22,6 +22,14 @@ namespace Alea
 			/// <summary>
 			/// Lazily created singleton, shared like the other builders.
 			/// </summary>
+			/// <summary>The builder's reference to itself, read by its phases.</summary>
+			internal FSharpRef<Builders.IRConstantBuilder> @this;
+
+			internal IRConstantBuilder()
+			{
+				this.@this = new FSharpRef<Builders.IRConstantBuilder>(this);
+			}
+
 			internal static Lazy<Builders.IRConstantBuilder> LazyInstance = new Lazy<Builders.IRConstantBuilder>(() => new Builders.IRConstantBuilder());
 
 			public static Builders.IRConstantBuilder Instance
@@ -65,6 +73,29 @@ namespace Alea
 				// wins, in the order the attributes are returned.
 				object[] customBuilders = type.GetCustomAttributes(typeof(ICustomConstantBuilder), true);
 				return ArrayModule.TryPick<object, CUDAValue>(new ConstantBuilderInvoker(ctx, irType, clrObject), customBuilders);
+			}
+
+			/// <summary>The builders registered for the object's type, newest first.</summary>
+			[CompilationArgumentCounts(new int[] {1, 1, 1, 1})]
+			internal FSharpOption<CUDAValue> TryBuildFromCustomBuilders(FSharpFunc<CUDAType, FSharpFunc<object, CUDAValue>> build, IRModuleBuildingContext ctx, CUDAType irType, object clrObject)
+			{
+				Type type = this.GetObjectType(clrObject);
+				if (!this.customBuilders.ContainsKey(type))
+					return null;
+				return ListModule.TryPick<ICustomConstantBuilder, CUDAValue>(FSharpFunc<ICustomConstantBuilder, FSharpOption<CUDAValue>>.FromConverter(b => b.Build(ctx, irType, clrObject)), this.customBuilders[type]);
+			}
+
+			/// <summary>
+			/// The builders registered for the generic definition of the object's type, as the
+			/// tuple builders are.
+			/// </summary>
+			[CompilationArgumentCounts(new int[] {1, 1, 1, 1})]
+			internal FSharpOption<CUDAValue> TryBuildFromGenericCustomBuilders(FSharpFunc<CUDAType, FSharpFunc<object, CUDAValue>> build, IRModuleBuildingContext ctx, CUDAType irType, object clrObject)
+			{
+				Type type = this.GetObjectType(clrObject);
+				if (!type.IsGenericType || !this.customBuilders.ContainsKey(type.GetGenericTypeDefinition()))
+					return null;
+				return ListModule.TryPick<ICustomConstantBuilder, CUDAValue>(FSharpFunc<ICustomConstantBuilder, FSharpOption<CUDAValue>>.FromConverter(b => b.Build(ctx, irType, clrObject)), this.customBuilders[type.GetGenericTypeDefinition()]);
 			}
 
 			[CompilationArgumentCounts(new int[] {1, 1, 1, 1})]

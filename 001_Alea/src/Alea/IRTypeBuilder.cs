@@ -9,6 +9,51 @@ namespace Alea
 
 	public static partial class Builders
     {
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> c207e6c92ee84a96c2c21114f09c01a43(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		{
+			return new IRTypeBuildClosure(build, builder);
+		}
+
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> cf06ef12c6045c4ba069cce8ce2131f24(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		{
+			return new IRTypeBuilderClosure(build, builder);
+		}
+
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> BuildPointerTypeLookup(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		{
+			return new TypeBuilderBindingState(build, builder);
+		}
+
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> BuildFunctionTypeLookup(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		{
+			return new TypeBuilderBindingStateTwo(build, builder);
+		}
+
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> BuildStructTypeLookup(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		{
+			return new TypeBuilderBindingStateThree(build, builder);
+		}
+
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> BuildFourthTypeLookup(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		{
+			return new TypeBuilderBindingStateFour(build, builder);
+		}
+
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> BuildDelegateTypeRule(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		{
+			return new TypeMapperClosure(build, builder);
+		}
+
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> BuildEnumTypeRule(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		{
+			return new TypeMapperContextClosure(build, builder);
+		}
+
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> BuildClassTypeRule(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		{
+			return new IRTypeBuildFunction(build, builder);
+		}
+
 		public sealed partial class IRTypeBuilder : OverloadableBuilder<Type, ICustomTypeBuilder>
 		{
 			/// <summary>

@@ -9,6 +9,19 @@ namespace Alea
         [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
         public class OverloadableBuilder<K, CB>
         {
+            public OverloadableBuilder()
+            {
+                customBuilders = new Dictionary<K, FSharpList<CB>>();
+                // A marker only: BuilderRegistry forces it once it has filled the tables.
+                activated = new System.Lazy<Microsoft.FSharp.Core.Unit>(() => null);
+            }
+
+            /// <summary>Marks the builder as in use; done before each build.</summary>
+            internal void CheckActivation()
+            {
+                var _ = activated.Value;
+            }
+
             public void Register(K key, CB customBuilder)
             {
                 // Newer builders are consed onto the head, so each list runs from latest to
