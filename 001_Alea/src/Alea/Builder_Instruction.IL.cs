@@ -81,6 +81,7 @@ namespace Alea
             /// own.
             /// </summary>
             internal static Lazy<IRFieldSetBuilder> instanceLazy;
+            internal static int staticInitState;
 
             public static IRFieldSetBuilder Instance
             {

@@ -165,6 +165,7 @@ namespace Alea
         {
             internal FSharpRef<IRFieldGetBuilder> @this;
             internal static Lazy<IRFieldGetBuilder> instanceHolder;
+            internal static int staticInitState;
 
             /// <summary>
             /// Gets the shared instance.

@@ -58,6 +58,7 @@ namespace Alea
         {
             internal FSharpRef<OfUnmanagedMarshaler> @this;
             internal static Lazy<OfUnmanagedMarshaler> instanceLazy;
+            internal static int initState;
 
             public static OfUnmanagedMarshaler Instance
             {

@@ -413,6 +413,32 @@ namespace Alea
         }
 
         [Serializable]
+        internal class IRTypeBuilderFactory : FSharpFunc<Unit, IRTypeBuilder>
+        {
+            internal IRTypeBuilderFactory()
+            {
+            }
+
+            public override IRTypeBuilder Invoke(Unit unitVar)
+            {
+                return new IRTypeBuilder();
+            }
+        }
+
+        [Serializable]
+        internal class IRStructOrUnionFieldTypeBuilderFactory : FSharpFunc<Unit, IRStructOrUnionFieldTypeBuilder>
+        {
+            internal IRStructOrUnionFieldTypeBuilderFactory()
+            {
+            }
+
+            public override IRStructOrUnionFieldTypeBuilder Invoke(Unit unitVar)
+            {
+                return new IRStructOrUnionFieldTypeBuilder();
+            }
+        }
+
+        [Serializable]
         internal class ConstantBuilderFactory : FSharpFunc<Unit, IRConstantBuilder>
         {
             internal ConstantBuilderFactory()

@@ -183,6 +183,37 @@ namespace Alea
 
 
         /// <summary>
+        /// Builds a field's IR type with the field's value as the context object.
+        /// </summary>
+        internal static FSharpOption<Tuple<string, Constructs.IRType>> c330ecac8b4ae13d4de5437533cca606c(FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, Constructs.IRType>> buildType, IRTypeBuilderContext typeContext, System.Reflection.FieldInfo field, string fieldName, System.Lazy<FSharpOption<object>> fieldValue, Unit unit)
+        {
+            var fieldType = FSharpFunc<IRTypeBuilderContext, Type>.InvokeFast<Constructs.IRType>(buildType, new IRTypeBuilderContext(fieldValue, typeContext.closureSet), field.FieldType);
+            return FSharpOption<Tuple<string, Constructs.IRType>>.Some(new Tuple<string, Constructs.IRType>(fieldName, fieldType));
+        }
+
+        /// <summary>
+        /// A class object, such as a closure, is built as a struct of its instance fields, each
+        /// typed from its value in the object. Without an object in the context the class is left
+        /// to the CLR object rule.
+        /// </summary>
+        internal static FSharpOption<Constructs.IRType> BuildClassType(FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, Constructs.IRType>> buildType, IRModuleBuildingContext moduleContext, IRTypeBuilderContext typeContext, Type type, Unit unit)
+        {
+            if (typeContext.clrObject.Value == null)
+                return null;
+            bool generated = type.IsDefined(typeof(System.Runtime.CompilerServices.CompilerGeneratedAttribute), false);
+            var resolver = new IRTypeResolver(buildType, typeContext, type, generated, !generated);
+            var fields = new List<Tuple<string, Constructs.IRType>>();
+            foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+            {
+                var irField = resolver.Invoke(field);
+                if (irField != null)
+                    fields.Add(irField.Value);
+            }
+            var param = Constructs.IRStructOrUnionBuildingParam.Create(fields.ToArray(), null, null);
+            return FSharpOption<Constructs.IRType>.Some(new Constructs.IRStructType(moduleContext.IRContext, param, null));
+        }
+
+        /// <summary>
         /// The format takes the name first and then the IR type, in that order.
         /// </summary>
         internal static TResult FormatNamedType<TResult>(string name, Constructs.IRType irType, Unit unit)

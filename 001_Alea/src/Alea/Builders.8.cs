@@ -76,6 +76,7 @@ namespace Alea
             internal Lazy<IRModuleBuildingContext> runtimeContext64;
 
             internal static Lazy<IRTypeBuilder> instance;
+            internal static int initStage;
 
             /// <summary>
             /// Gets the singleton of <see cref="IRTypeBuilder"/>.

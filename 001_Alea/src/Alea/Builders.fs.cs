@@ -224,6 +224,18 @@ namespace Alea
                 this.isGeneratedType = isGeneratedType;
                 this.isUserType = isUserType;
             }
+
+            /// <summary>
+            /// A field's IR type is built from the field's value in the object being built, which becomes
+            /// the context object of the field type; a delegate that captures that object again is a self
+            /// reference.
+            /// </summary>
+            public override FSharpOption<Tuple<string, Constructs.IRType>> Invoke(System.Reflection.FieldInfo field)
+            {
+                object value = field.GetValue(this.Context.clrObject.Value.Value);
+                var fieldValue = LazyExtensions.CreateFromValue<FSharpOption<object>>(FSharpOption<object>.Some(value));
+                return Builders.BuildSelfReferenceField(this.ResolveFunc, this.Context, this.clrType, field, field.Name, fieldValue, FSharpOption<object>.Some(value), null);
+            }
         }
         
         /// <summary>

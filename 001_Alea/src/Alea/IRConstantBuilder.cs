@@ -30,6 +30,7 @@ namespace Alea
 				this.@this = new FSharpRef<Builders.IRConstantBuilder>(this);
 			}
 
+			internal static int InitState;
 			internal static Lazy<Builders.IRConstantBuilder> LazyInstance = new Lazy<Builders.IRConstantBuilder>(() => new Builders.IRConstantBuilder());
 
 			public static Builders.IRConstantBuilder Instance

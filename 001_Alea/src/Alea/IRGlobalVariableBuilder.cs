@@ -22,6 +22,7 @@ namespace Alea
 			/// A single shared builder is created lazily on first use of Instance. Lazy's default
 			/// mode makes that creation thread-safe.
 			/// </summary>
+			internal static int InitState;
 			internal static Lazy<Builders.IRGlobalVariableBuilder> LazyInstance = new Lazy<Builders.IRGlobalVariableBuilder>(() => new Builders.IRGlobalVariableBuilder());
 
 			public static Builders.IRGlobalVariableBuilder Instance

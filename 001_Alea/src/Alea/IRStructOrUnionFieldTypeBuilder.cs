@@ -21,6 +21,7 @@ namespace Alea
             /// <summary>
             /// The singleton is built on first access to Instance.
             /// </summary>
+            internal static int InitState;
             internal static Lazy<IRStructOrUnionFieldTypeBuilder> InstanceLazy = 
                 new Lazy<IRStructOrUnionFieldTypeBuilder>(() => new IRStructOrUnionFieldTypeBuilder());
 

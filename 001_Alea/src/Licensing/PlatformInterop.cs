@@ -975,6 +975,26 @@ namespace Licensing
                 return EmbeddedData.ReadInt32(124591) != 0;
             }
         }
+
+        /// <summary>A struct laid out with no padding: StructLayout with Pack = 1.</summary>
+        internal static FSharpChoice<Unit, Unit> PackedPattern(Type type)
+        {
+            return type.StructLayoutAttribute != null && type.StructLayoutAttribute.Pack == 1 ? FSharpChoice<Unit, Unit>.NewChoice1Of2(null) : FSharpChoice<Unit, Unit>.NewChoice2Of2(null);
+        }
+
+        /// <summary>A struct that carries an Align attribute, with its alignment.</summary>
+        internal static FSharpChoice<int, Unit> AlignmentPattern(Type type)
+        {
+            var align = (Alea.AlignAttribute)Attribute.GetCustomAttribute(type, typeof(Alea.AlignAttribute), false);
+            return align != null ? FSharpChoice<int, Unit>.NewChoice1Of2(align.alignment) : FSharpChoice<int, Unit>.NewChoice2Of2(null);
+        }
+
+        /// <summary>A C-style union: explicit layout with every instance field at offset 0.</summary>
+        internal static FSharpChoice<Unit, Unit> UnionPattern(Type type)
+        {
+            var isUnion = type.IsExplicitLayout && type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).All(field => Marshal.OffsetOf(type, field.Name) == IntPtr.Zero);
+            return isUnion ? FSharpChoice<Unit, Unit>.NewChoice1Of2(null) : FSharpChoice<Unit, Unit>.NewChoice2Of2(null);
+        }
     }
 
     #endregion
