@@ -124,6 +124,91 @@ namespace Alea
     /// Entry point of the custom chain. It takes the function that turns a quoted expression into
     /// an IRValue and returns the four-argument curried builder specialised to TProperty.
     /// </summary>
+    /// <summary>One phase of the property-get builder, as a method of IRPropertyGetBuilder.</summary>
+    internal delegate FSharpOption<IRValue> PropertyGetStep(FSharpFunc<FSharpExpr, IRValue> buildExpr, IRModuleBuildingContext context, FSharpOption<IRValue> instance, PropertyInfo property, FSharpList<IRValue> arguments);
+
+    /// <summary>A phase of the property-get builder with the expression converter bound.</summary>
+    [Serializable]
+    internal class PropertyGetPhaseClosure : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, FSharpOption<IRValue>>
+    {
+      public FSharpFunc<FSharpExpr, IRValue> buildExpr;
+      public PropertyGetStep phase;
+      internal PropertyGetPhaseClosure(FSharpFunc<FSharpExpr, IRValue> buildExpr, PropertyGetStep phase)
+      {
+        this.buildExpr = buildExpr;
+        this.phase = phase;
+      }
+      public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext context, FSharpOption<IRValue> instance, PropertyInfo property, FSharpList<IRValue> arguments)
+      {
+        return phase(buildExpr, context, instance, property, arguments);
+      }
+    }
+
+    /// <summary>The phase that lets the object itself build the property, when it can.</summary>
+    [Serializable]
+    internal class ConstantStep<TProperty> : FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>> where TProperty: PropertyInfo
+    {
+      public IRPropertyGetBuilder @this;
+      internal ConstantStep(IRPropertyGetBuilder builder)
+      {
+        this.@this = builder;
+      }
+      public override FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, IRValue> buildExpr)
+      {
+        return new ContextPropertyWrapper<TProperty>(new PropertyGetBuildClosure(buildExpr, this.@this));
+      }
+    }
+
+    /// <summary>The phase that reads a property of a struct value from its backing field.</summary>
+    [Serializable]
+    internal class FallbackStep<TProperty> : FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>> where TProperty: PropertyInfo
+    {
+      public IRPropertyGetBuilder @this;
+      internal FallbackStep(IRPropertyGetBuilder builder)
+      {
+        this.@this = builder;
+      }
+      public override FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, IRValue> buildExpr)
+      {
+        return new ContextPropertyWrapper<TProperty>(new PropertyGetPhaseClosure(buildExpr, this.@this.TryBuildStructProperty));
+      }
+    }
+
+    /// <summary>The phase that builds the getter's reflected definition.</summary>
+    [Serializable]
+    internal class ExpressionStep<TProperty> : FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>> where TProperty: PropertyInfo
+    {
+      public IRPropertyGetBuilder @this;
+      internal ExpressionStep(IRPropertyGetBuilder builder)
+      {
+        this.@this = builder;
+      }
+      public override FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, IRValue> buildExpr)
+      {
+        return new ContextPropertyWrapper<TProperty>(new PropertyGetPhaseClosure(buildExpr, this.@this.TryBuildReflectedGetter));
+      }
+    }
+
+    internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BuildCustomPropertyGet(IRPropertyGetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+    {
+      return new PropertyGetExprClosure(buildExpr, builder);
+    }
+
+    internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BuildPropertyGetWrapped(IRPropertyGetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+    {
+      return new PropertyGetThunk(buildExpr, builder);
+    }
+
+    internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> PropertyGetPhase(IRPropertyGetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+    {
+      return new PropertyGetInvoker(buildExpr, builder);
+    }
+
+    internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> PropertyGetFastPhase(IRPropertyGetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+    {
+      return new PropertyGetFastInvoker(buildExpr, builder);
+    }
+
     [Serializable]
     internal class CustomBuilderStep<TProperty> : FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>> where TProperty: PropertyInfo
     {
@@ -167,6 +252,11 @@ namespace Alea
         
       }
       
+
+        public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, PropertyInfo info, FSharpList<IRValue> irParams)
+        {
+            return this.@this.TryBuildCustom(this.innerFunc, ctx, irObject, info, irParams);
+        }
     }
     
     /// <summary>
@@ -302,6 +392,11 @@ namespace Alea
         
       }
       
+
+        public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, PropertyInfo info, FSharpList<IRValue> irParams)
+        {
+            return this.@this.TryBuildFromAttributes(this.innerFunc, ctx, irObject, info, irParams);
+        }
     }
     
     /// <summary>

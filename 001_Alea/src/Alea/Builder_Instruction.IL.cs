@@ -36,6 +36,35 @@ namespace Alea
                     field.ReflectedType.GetCustomAttributes(typeof(ICustomFieldGetBuilder), true));
             }
 
+            /// <summary>The builders registered for the field, newest first.</summary>
+            internal FSharpOption<Constructs.IRValue> TryBuildFromCustomBuilders(IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, FieldInfo field)
+            {
+                if (!this.customBuilders.ContainsKey(field))
+                    return null;
+                return ListModule.TryPick(FSharpFunc<ICustomFieldGetBuilder, FSharpOption<Constructs.IRValue>>.FromConverter(b => b.Build(context, irObject, field)), this.customBuilders[field]);
+            }
+
+            /// <summary>A field of a struct or union value is read by its name.</summary>
+            internal FSharpOption<Constructs.IRValue> TryBuildStructOrUnionField(IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, FieldInfo field)
+            {
+                if (irObject == null)
+                    return null;
+                if (irObject.Value.Type.TryStruct != null)
+                    return FSharpOption<Constructs.IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildStructFieldGet(context, irObject.Value, field.Name));
+                if (irObject.Value.Type.TryUnion != null)
+                    return FSharpOption<Constructs.IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildUnionFieldGet(context, irObject.Value, field.Name));
+                return null;
+            }
+
+            /// <summary>A static field is read on the host when the kernel is built, and its value becomes a constant.</summary>
+            internal FSharpOption<Constructs.IRValue> TryBuildStaticField(IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, FieldInfo field)
+            {
+                if (irObject != null || !field.IsStatic)
+                    return null;
+                var irType = IRTypeBuilder.Instance.Build(context, field.FieldType);
+                return FSharpOption<Constructs.IRValue>.Some(IRConstantBuilder.Instance.Build<object>(context, irType, field.GetValue(null)));
+            }
+
             internal FSharpList<FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>>> CreateBuilderList<TField>() where TField : FieldInfo
             {
                 // The order of these steps is the priority order, because TryPick below stops at
@@ -80,6 +109,13 @@ namespace Alea
             /// This must be assigned before Instance is first read; Instance has no fallback of its
             /// own.
             /// </summary>
+            internal FSharpRef<IRFieldSetBuilder> @this;
+
+            internal IRFieldSetBuilder()
+            {
+                this.@this = new FSharpRef<IRFieldSetBuilder>(this);
+            }
+
             internal static Lazy<IRFieldSetBuilder> instanceLazy;
             internal static int staticInitState;
 
@@ -109,7 +145,30 @@ namespace Alea
             {
                 return ArrayModule.TryPick<object, Constructs.IRValue>(
                     new CustomFieldSetClosure(context, irObject, field, irValue),
-                    field.GetCustomAttributes(typeof(ICustomFieldSetBuilder), true));
+                    field.ReflectedType.GetCustomAttributes(typeof(ICustomFieldSetBuilder), true));
+            }
+
+            /// <summary>The builders registered for the field, newest first.</summary>
+            internal FSharpOption<Constructs.IRValue> TryBuildFromCustomBuilders(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue irValue)
+            {
+                if (!this.customBuilders.ContainsKey(field))
+                    return null;
+                return ListModule.TryPick(FSharpFunc<ICustomFieldSetBuilder, FSharpOption<Constructs.IRValue>>.FromConverter(b => b.Build(context, irObject, field, irValue)), this.customBuilders[field]);
+            }
+
+            /// <summary>
+            /// Writes a field of the struct that lives at an integer address: the address is taken
+            /// as a pointer to the field's declaring struct.
+            /// </summary>
+            internal static FSharpOption<Constructs.IRValue> TryBuildFieldSetAtAddress(IRModuleBuildingContext context, FieldInfo field, Constructs.IRValue irValue, Constructs.IRValue irAddress, Unit unit)
+            {
+                var builder = IRCommonInstructionBuilder.Instance;
+                var irStructType = IRTypeBuilder.Instance.Build(context, field.DeclaringType);
+                if (irStructType.TryStruct == null)
+                    return null;
+                var irPointerType = Constructs.IRPointerType.Create(context.IRContext, context.CompileOptions.AddressSize, irStructType, new TypeQualifier(false, false), FSharpOption<AddressSpace>.Some(AddressSpace.Generic), null);
+                var irStruct = builder.BuildReference(context, builder.BuildIntToPtr(context, irAddress, irPointerType), null);
+                return FSharpOption<Constructs.IRValue>.Some(builder.BuildStructFieldSet(context, irStruct, field.Name, irValue));
             }
 
             internal FSharpOption<Constructs.IRValue> BuildFieldSetByType(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue irValue)

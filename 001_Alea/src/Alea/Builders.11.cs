@@ -224,6 +224,11 @@ namespace Alea
     {
       internal FSharpRef<IRCallBuilder> @this = null;
 
+      internal IRCallBuilder()
+      {
+          this.@this = new FSharpRef<IRCallBuilder>(this);
+      }
+
       internal static Lazy<IRCallBuilder> lazyInstance = null;
       internal static int staticInitState;
 

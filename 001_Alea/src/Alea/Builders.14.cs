@@ -164,6 +164,11 @@ namespace Alea
         public sealed partial class IRFieldGetBuilder : OverloadableBuilder<FieldInfo, ICustomFieldGetBuilder>
         {
             internal FSharpRef<IRFieldGetBuilder> @this;
+
+            internal IRFieldGetBuilder()
+            {
+                this.@this = new FSharpRef<IRFieldGetBuilder>(this);
+            }
             internal static Lazy<IRFieldGetBuilder> instanceHolder;
             internal static int staticInitState;
 

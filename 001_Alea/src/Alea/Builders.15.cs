@@ -74,6 +74,14 @@ namespace Alea
       /// that early use fails instead of seeing a half-built object.
       /// </summary>
       internal readonly Microsoft.FSharp.Core.FSharpRef<global::Alea.Builders.IRPropertyGetBuilder> @this;
+
+      internal IRPropertyGetBuilder()
+      {
+          this.@this = new Microsoft.FSharp.Core.FSharpRef<global::Alea.Builders.IRPropertyGetBuilder>(this);
+          // Construction is over. Build and TryBuild compare this field with a threshold from the
+          // embedded data and refuse calls while it is below.
+          this.initState = 1;
+      }
       internal static global::System.Lazy<global::Alea.Builders.IRPropertyGetBuilder> instanceLazy;
       /// <summary>
       /// Runs before the first use of any static member of this class, so the bootstrap version is

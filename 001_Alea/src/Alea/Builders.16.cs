@@ -16,6 +16,11 @@ namespace Alea
             /// fails when it is used before construction sets it.
             /// </summary>
             internal Microsoft.FSharp.Core.FSharpRef<Builders.IRNewObjectBuilder> @this;
+
+            internal IRNewObjectBuilder()
+            {
+                this.@this = new Microsoft.FSharp.Core.FSharpRef<Builders.IRNewObjectBuilder>(this);
+            }
             internal static System.Text.RegularExpressions.Regex NamePattern;
             /// <summary>
             /// Lazily created shared instance, built on first access.

@@ -429,6 +429,11 @@ namespace Alea
                 typeBuilder = fieldTypeBuilder;
                 @this = builder;
             }
+
+            public override Microsoft.FSharp.Core.FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext tctx, System.Reflection.FieldInfo info)
+            {
+                return this.@this.TryBuildCustomField(this.typeBuilder, ctx, tctx, info);
+            }
         }
 
         /// <summary>
@@ -525,6 +530,11 @@ namespace Alea
             {
                 typeBuilder = fieldTypeBuilder;
                 @this = builder;
+            }
+
+            public override Microsoft.FSharp.Core.FSharpOption<Constructs.IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext tctx, System.Reflection.FieldInfo info)
+            {
+                return this.@this.TryBuildFromDeclaringType(this.typeBuilder, ctx, tctx, info);
             }
         }
 

@@ -67,6 +67,11 @@ namespace Alea
             this.typeFunc = typeFunc;
             this.@this = builder;
         }
+
+            public override FSharpOption<IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext tctx, FieldInfo info)
+            {
+                return this.@this.TryBuildFixedBuffer(this.typeFunc, ctx, tctx, info);
+            }
         }
         
         [Serializable]
@@ -169,6 +174,11 @@ namespace Alea
             this.typeFunc = typeFunc;
             this.@this = builder;
         }
+
+            public override FSharpOption<IRType> Invoke(IRModuleBuildingContext ctx, IRTypeBuilderContext tctx, FieldInfo info)
+            {
+                return this.@this.TryBuildMarshalAsArray(this.typeFunc, ctx, tctx, info);
+            }
         }
         
         [Serializable]

@@ -265,6 +265,11 @@ namespace Alea
         this.ctx = ctx;
         this.@this = fieldGetBuilder;
       }
+
+        public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> irObject, System.Reflection.FieldInfo field)
+        {
+            return this.@this.TryBuildFromFieldTypeAttributes(this.ctx, irObject, field);
+        }
     }
 
     /// <summary>
@@ -352,6 +357,11 @@ namespace Alea
         this.ctx = ctx;
         this.@this = fieldGetBuilder;
       }
+
+        public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> irObject, System.Reflection.FieldInfo field)
+        {
+            return this.@this.TryBuildFromFieldAttributes(this.ctx, irObject, field);
+        }
     }
 
     /// <summary>
@@ -435,6 +445,11 @@ namespace Alea
         this.ctx = ctx;
         this.@this = fieldGetBuilder;
       }
+
+        public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> irObject, System.Reflection.FieldInfo field)
+        {
+            return this.@this.TryBuildStaticField(this.ctx, irObject, field);
+        }
     }
 
     /// <summary>

@@ -36,6 +36,26 @@ namespace Alea
             }
         }
 
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>> BuildFieldSetCurried(IRFieldSetBuilder builder, FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr)
+        {
+            return new FieldSetBuildClosureOne(buildExpr, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>> BuildFieldSetCurriedTwo(IRFieldSetBuilder builder, FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr)
+        {
+            return new FieldSetBuildClosureTwo(buildExpr, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>> CreateFieldSetPhase(IRFieldSetBuilder builder, FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr)
+        {
+            return new FieldSetValueClosure(buildExpr, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>> CreateFieldSetContextPhase(IRFieldSetBuilder builder, FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr)
+        {
+            return new FieldSetBuildClosure(buildExpr, builder);
+        }
+
         /// <summary>
         /// Holds the expression-building function and the owning builder for the four-argument
         /// field-set step. Invoke is not overridden in this class.
@@ -54,6 +74,11 @@ namespace Alea
             {
                 BuildFunction = buildFunction;
                 this.@this = builder;
+            }
+
+            public override FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue irValue)
+            {
+                return this.@this.BuildFieldSetByType(this.BuildFunction, ctx, irObject, field, irValue);
             }
         }
 
@@ -185,6 +210,11 @@ namespace Alea
                 BuildFunction = buildFunction;
                 this.@this = builder;
             }
+
+            public override FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue irValue)
+            {
+                return this.@this.TryBuildFromFieldAttributes(this.BuildFunction, ctx, irObject, field, irValue);
+            }
         }
 
         /// <summary>
@@ -305,6 +335,11 @@ namespace Alea
             {
                 BuildFunction = buildFunction;
                 this.@this = builder;
+            }
+
+            public override FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue irValue)
+            {
+                return this.@this.TryBuildFromDeclaringTypeAttributes(this.BuildFunction, ctx, irObject, field, irValue);
             }
         }
 

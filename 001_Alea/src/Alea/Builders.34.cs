@@ -66,6 +66,11 @@ namespace Alea
                 this.@this = fieldSetBuilder;
                 return;
             }
+
+            public override Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, System.Reflection.FieldInfo field, Constructs.IRValue irValue)
+            {
+                return this.@this.TryBuildFromCustomBuilders(this.ValueConverter, ctx, irObject, field, irValue);
+            }
         }
         /// <summary>
         /// Last link of the typed chain: it accepts a TValue and forwards it to the untyped IRValue
@@ -437,6 +442,11 @@ namespace Alea
                 this.Converter = converter;
                 this.@this = propertyGetBuilder;
                 return;
+            }
+
+            public override Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, System.Reflection.PropertyInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
+            {
+                return this.@this.TryBuildCustomProperty(this.Converter, ctx, irObject, info, irParams);
             }
         }
     }

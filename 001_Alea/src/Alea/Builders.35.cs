@@ -25,6 +25,11 @@ namespace Alea
                 ExprConverter = exprConverter;
                 builder = getBuilder;
             }
+
+            public override FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, PropertyInfo info, FSharpList<Constructs.IRValue> irParams)
+            {
+                return this.builder.TryEvaluateGetter(this.ExprConverter, ctx, irObject, info, irParams);
+            }
         }
         /// <summary>
         /// Last link. It forwards the index argument list unchanged; the list is empty for a
@@ -139,6 +144,11 @@ namespace Alea
             {
                 ExprConverter = exprConverter;
                 builder = getBuilder;
+            }
+
+            public override FSharpOption<Constructs.IRValue> Invoke(IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, PropertyInfo info, FSharpList<Constructs.IRValue> irParams)
+            {
+                return this.builder.TryBuildGetterCall(this.ExprConverter, ctx, irObject, info, irParams);
             }
         }
         [Serializable]

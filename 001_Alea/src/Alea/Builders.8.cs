@@ -68,6 +68,11 @@ namespace Alea
         {
             internal FSharpRef<IRTypeBuilder> @this;
 
+            internal IRTypeBuilder()
+            {
+                this.@this = new FSharpRef<IRTypeBuilder>(this);
+            }
+
             /// <summary>
             /// Created lazily, so a context is only built the first time it is requested.
             /// </summary>

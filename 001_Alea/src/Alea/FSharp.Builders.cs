@@ -13,6 +13,36 @@ namespace Alea
   
   public static partial class Builders
   {
+    internal static FSharpFunc<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>> cce7bd0ce12acabae9447075754d7fdf2(IRFieldGetBuilder builder, IRModuleBuildingContext ctx)
+    {
+      return new FieldGetBuildClosure(ctx, builder);
+    }
+
+    internal static FSharpFunc<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>> c5e5a41cd4ae7634ea07db0873dbb244b(IRFieldGetBuilder builder, IRModuleBuildingContext ctx)
+    {
+      return new FieldGetOptimizedClosure(ctx, builder);
+    }
+
+    internal static FSharpFunc<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>> BuildFieldGetStepThree(IRFieldGetBuilder builder, IRModuleBuildingContext ctx)
+    {
+      return new FieldGetContextBinding(ctx, builder);
+    }
+
+    internal static FSharpFunc<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>> BuildFieldGetStepFour(IRFieldGetBuilder builder, IRModuleBuildingContext ctx)
+    {
+      return new FieldGetContextOptimized(ctx, builder);
+    }
+
+    internal static FSharpFunc<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>> BuildFieldGetStepFive(IRFieldGetBuilder builder, IRModuleBuildingContext ctx)
+    {
+      return new FieldGetContextOptimizedAlt(ctx, builder);
+    }
+
+    internal static FSharpFunc<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>> BuildFieldGetStepSix(IRFieldGetBuilder builder, IRModuleBuildingContext ctx)
+    {
+      return new FieldGetOptimizedClosureAlt(ctx, builder);
+    }
+
     internal partial class FieldGetBindingClosure<TField> : FSharpFunc<FSharpOption<IRValue>, FSharpFunc<TField, FSharpOption<IRValue>>> where TField : FieldInfo
     {
       /// <summary>
@@ -70,6 +100,11 @@ namespace Alea
         this.ctx = ctx;
         this.@this = builder;
       }
+
+        public override FSharpOption<IRValue> Invoke(FSharpOption<IRValue> irObject, FieldInfo field)
+        {
+            return this.@this.TryBuildFromDeclaringTypeAttributes(this.ctx, irObject, field);
+        }
     }
     
     /// <summary>
@@ -145,6 +180,11 @@ namespace Alea
         this.ctx = ctx;
         this.@this = builder;
       }
+
+        public override FSharpOption<IRValue> Invoke(FSharpOption<IRValue> irObject, FieldInfo field)
+        {
+            return this.@this.TryBuildFromCustomBuilders(this.ctx, irObject, field);
+        }
     }
     
     [Serializable]
@@ -212,6 +252,11 @@ namespace Alea
         this.ctx = ctx;
         this.@this = builder;
       }
+
+        public override FSharpOption<IRValue> Invoke(FSharpOption<IRValue> irObject, FieldInfo field)
+        {
+            return this.@this.TryBuildStructOrUnionField(this.ctx, irObject, field);
+        }
     }
     
     [Serializable]

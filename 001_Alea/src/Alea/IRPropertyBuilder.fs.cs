@@ -35,6 +35,28 @@ namespace Alea
             /// constant. This only works when the instance, if any, and every argument carry a host
             /// object; exceptions thrown by the getter propagate out of this step.
             /// </summary>
+            /// <summary>
+            /// A property of a struct value is read from its backing field: the F# name@ field or
+            /// the C# auto-property field.
+            /// </summary>
+            internal FSharpOption<IRValue> TryBuildStructProperty(FSharpFunc<FSharpExpr,IRValue> buildExpr,IRModuleBuildingContext context,FSharpOption<IRValue> instance,PropertyInfo property,FSharpList<IRValue> arguments)
+            {
+                if (instance == null || !arguments.IsEmpty || instance.Value.Type.TryStruct == null)
+                    return null;
+                var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+                var field = property.DeclaringType.GetField(property.Name + "@", flags) ?? property.DeclaringType.GetField("<" + property.Name + ">k__BackingField", flags);
+                if (field == null)
+                    return null;
+                return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildStructFieldGet(context, instance.Value, field.Name));
+            }
+
+            /// <summary>The getter is built as a method call, with the call builder's own phases.</summary>
+            internal FSharpOption<IRValue> TryBuildGetterCall(FSharpFunc<FSharpExpr,IRValue> buildExpr,IRModuleBuildingContext context,FSharpOption<IRValue> instance,PropertyInfo property,FSharpList<IRValue> arguments)
+            {
+                var getter = property.GetGetMethod(true);
+                return getter == null ? null : IRCallBuilder.Instance.TryBuild(buildExpr, context, instance, getter, arguments);
+            }
+
             internal FSharpOption<IRValue> TryEvaluateGetter(FSharpFunc<FSharpExpr,IRValue> buildExpr,IRModuleBuildingContext context,FSharpOption<IRValue> instance,PropertyInfo property,FSharpList<IRValue> arguments)
             {
                 IRValue target;
@@ -133,6 +155,11 @@ namespace Alea
         public sealed partial class IRPropertySetBuilder : OverloadableBuilder<PropertyInfo,ICustomPropertySetBuilder>
         {
             internal FSharpRef<IRPropertySetBuilder> @this;
+
+            internal IRPropertySetBuilder()
+            {
+                this.@this = new FSharpRef<IRPropertySetBuilder>(this);
+            }
             internal static Lazy<IRPropertySetBuilder> InstanceLazy;
             internal static int InitState;
             internal int Revision;

@@ -13,6 +13,36 @@ namespace Alea
 {
     public static partial class Builders
     {
+        /// <summary>
+        /// Builds the IR type of a struct or union field in its own way, for example from an
+        /// attribute on the field or on its declaring type. None leaves the field to the next
+        /// builder.
+        /// </summary>
+        public interface ICustomStructOrUnionFieldTypeBuilder
+        {
+            FSharpOption<IRType> Build(IRModuleBuildingContext ctx, IRTypeBuilderContext tctx, FieldInfo info);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>> CreateFieldTypeBuilder(IRStructOrUnionFieldTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> typeBuilder)
+        {
+            return new StructFieldTypeClosure(typeBuilder, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>> FieldTypeBuildPhase1(IRStructOrUnionFieldTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> typeBuilder)
+        {
+            return new UnionFieldTypeClosure(typeBuilder, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>> FieldTypeBuildPhase2(IRStructOrUnionFieldTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> typeBuilder)
+        {
+            return new StructFieldBuilderInvokeClosure(typeBuilder, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>> FieldTypeBuildPhase3(IRStructOrUnionFieldTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> typeBuilder)
+        {
+            return new StructFieldBuilderFunctionClosure(typeBuilder, builder);
+        }
+
         [Serializable]
         [Sealed]
         [CompilationMapping(SourceConstructFlags.ObjectType)]
