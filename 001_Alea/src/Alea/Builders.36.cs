@@ -132,6 +132,11 @@ namespace Alea
                 this.Converter = converter;
                 this.@this = builder;
             }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(global::Alea.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject, global::System.Reflection.PropertyInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams, global::Alea.Constructs.IRValue irValue)
+            {
+                return this.@this.TryBuildSetterCall(this.Converter, ctx, irObject, info, irParams, irValue);
+            }
         }
 
         /// <summary>
@@ -300,6 +305,11 @@ namespace Alea
             {
                 this.Converter = converter;
                 this.@this = builder;
+            }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(global::Alea.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject, global::System.Reflection.PropertyInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams, global::Alea.Constructs.IRValue irValue)
+            {
+                return this.@this.TryBuildFromRegisteredBuilders(this.Converter, ctx, irObject, info, irParams, irValue);
             }
         }
 

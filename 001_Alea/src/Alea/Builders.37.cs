@@ -108,6 +108,11 @@ namespace Alea
                 ExprConverter = converter;
                 this.@this = builder;
             }
+
+            public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, NetReflection.PropertyInfo info, FSharpList<IRValue> irParams, IRValue irValue)
+            {
+                return this.@this.TryBuildFromCustomAttributes(this.ExprConverter, ctx, irObject, info, irParams, irValue);
+            }
         }
 
         /// <summary>
@@ -267,6 +272,11 @@ namespace Alea
             {
                 ExprConverter = converter;
                 this.@this = builder;
+            }
+
+            public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, NetReflection.PropertyInfo info, FSharpList<IRValue> irParams, IRValue irValue)
+            {
+                return this.@this.TryBuildFromReflectedTypeAttributes(this.ExprConverter, ctx, irObject, info, irParams, irValue);
             }
         }
 

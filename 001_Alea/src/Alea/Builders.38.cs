@@ -92,6 +92,11 @@ namespace Alea
                 this.exprConverter = exprConverter;
                 this.@this = builder;
             }
+
+            public override FSharpOption<IRValue> Invoke(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, PropertyInfo info, FSharpList<IRValue> irParams, IRValue irValue)
+            {
+                return this.@this.TryBuildCustomProperty(this.exprConverter, ctx, irObject, info, irParams, irValue);
+            }
         }
 
         /// <summary>
@@ -297,6 +302,38 @@ namespace Alea
             public PropertyInfo info;
             public FSharpList<IRValue> irParams;
             public IRValue irValue;
+        }
+
+        // The five build steps of IRPropertySetBuilder, in the order GetBuildSteps tries them.
+
+        /// <summary>Step 1: the builders registered for the property.</summary>
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>>>> cabd7a20d18c333a656a88bda9a17ae79(IRPropertySetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new PropertySetBuilderClosure(buildExpr, builder);
+        }
+
+        /// <summary>Step 2: ICustomPropertySetBuilder attributes on the property.</summary>
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>>>> BuildPropertySetter(IRPropertySetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new ExprSetterCapture(buildExpr, builder);
+        }
+
+        /// <summary>Step 3: ICustomPropertySetBuilder attributes on the type the property was reflected from.</summary>
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>>>> BuildContextPropertySetter(IRPropertySetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new ExprSetterCapture2(buildExpr, builder);
+        }
+
+        /// <summary>Step 4: an instance whose host object is itself an ICustomPropertySetBuilder.</summary>
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>>>> ArrayPropertySetPhase(IRPropertySetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new PropertySetInvokeClosure(buildExpr, builder);
+        }
+
+        /// <summary>Step 5: a call to the public setter.</summary>
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>>>> ExprPropertySetPhase(IRPropertySetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new PropertySetClosure(buildExpr, builder);
         }
     }
 }

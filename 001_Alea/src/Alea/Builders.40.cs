@@ -252,6 +252,15 @@ namespace Alea
                 // total that overflowed.
                 return FSharpFunc<int, int>.InvokeFast<Constructs.IRValue>(new CurriedIndexApplier(fail), nValues, nArguments);
             }
+
+            /// <summary>
+            /// The format string with the trailing newline when the call is the newline form, the plain one
+            /// otherwise. Only the chosen lazy is forced.
+            /// </summary>
+            private static Constructs.IRValue SelectFormat(Lazy<Constructs.IRValue> format, Lazy<Constructs.IRValue> formatNewLine, bool newLine)
+            {
+                return newLine ? formatNewLine.Value : format.Value;
+            }
         }
 
         /// <summary>
@@ -319,6 +328,11 @@ namespace Alea
             {
                 this.buildExpr = buildExpr;
                 this.builder = builder;
+            }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(global::Alea.IRModuleBuildingContext ctx, global::Alea.Constructs.IRType irType, global::System.Reflection.ConstructorInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams)
+            {
+                return this.builder.TryBuildFromRegisteredBuilders(this.buildExpr, ctx, irType, info, irParams);
             }
         }
 

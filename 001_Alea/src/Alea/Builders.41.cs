@@ -14,7 +14,7 @@ namespace Alea
                 // FSharpFunc is a class, so .NET gives it no variance, and that chain cannot be
                 // returned directly as a chain over TType and TConstructor. It has to be wrapped
                 // before it can be returned.
-                global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.ConstructorInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>> contextFunction = global::Alea.Builders.BuildNewObjectCurried(this.@this, exprBuilder);
+                global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.ConstructorInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>> contextFunction = global::Alea.Builders.BuildNewObjectCurried(this.builder, exprBuilder);
 
                 // The untyped chain is wrapped so that the type and constructor steps accept the
                 // narrower generic parameters.
@@ -49,6 +49,11 @@ namespace Alea
             {
                 this.ExprConverter = exprConverter;
                 this.@this = builder;
+            }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(global::Alea.IRModuleBuildingContext ctx, global::Alea.Constructs.IRType irType, global::System.Reflection.ConstructorInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams)
+            {
+                return this.@this.TryBuildFromCustomAttributes(this.ExprConverter, ctx, irType, info, irParams);
             }
         }
 
@@ -222,6 +227,11 @@ namespace Alea
                 this.ExprConverter = exprConverter;
                 this.@this = builder;
             }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(global::Alea.IRModuleBuildingContext ctx, global::Alea.Constructs.IRType irType, global::System.Reflection.ConstructorInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams)
+            {
+                return this.@this.TryBuildFromReflectedTypeAttributes(this.ExprConverter, ctx, irType, info, irParams);
+            }
         }
 
         /// <summary>
@@ -367,6 +377,11 @@ namespace Alea
             {
                 this.ExprConverter = exprConverter;
                 this.@this = builder;
+            }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(global::Alea.IRModuleBuildingContext ctx, global::Alea.Constructs.IRType irType, global::System.Reflection.ConstructorInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams)
+            {
+                return this.@this.TryBuildAsReflectedCall(this.ExprConverter, ctx, irType, info, irParams);
             }
         }
 

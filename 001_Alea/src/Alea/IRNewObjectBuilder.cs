@@ -111,6 +111,55 @@ namespace Alea
                     return result.Value;
                 }
             }
+
+            /// <summary>
+            /// Builders registered for this constructor are tried in list order (latest registration
+            /// first); a constructor with none registered yields None.
+            /// </summary>
+            [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
+            internal FSharpOption<IRValue> TryBuildFromRegisteredBuilders(FSharpFunc<FSharpExpr, IRValue> build, IRModuleBuildingContext ctx, IRType irType, ConstructorInfo info, FSharpList<IRValue> irParams)
+            {
+                FSharpList<ICustomNewObjectBuilder> builders;
+                if (!IntrinsicFunctions.CheckThis<IRNewObjectBuilder>(@this.contents).customBuilders.TryGetValue(info, out builders))
+                {
+                    return null;
+                }
+                foreach (ICustomNewObjectBuilder builder in builders)
+                {
+                    FSharpOption<IRValue> result = builder.Build(ctx, irType, info, irParams);
+                    if (result != null)
+                    {
+                        return result;
+                    }
+                }
+                return null;
+            }
+        }
+
+        // The four build steps of IRNewObjectBuilder, in the order GetBuilderChain tries them.
+
+        /// <summary>Step 1: the builders registered for the constructor.</summary>
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BuildNewObjectCurried(IRNewObjectBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new ConstructorCallBuilder2(buildExpr, builder);
+        }
+
+        /// <summary>Step 2: ICustomNewObjectBuilder attributes on the constructor.</summary>
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BuildNewObjectExprCurried(IRNewObjectBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new NewObjectContextApply(buildExpr, builder);
+        }
+
+        /// <summary>Step 3: ICustomNewObjectBuilder attributes on the type the constructor was reflected from.</summary>
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BindNewObjectExpr(IRNewObjectBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new NewObjectExprContextPair(buildExpr, builder);
+        }
+
+        /// <summary>Step 4: an ordinary call to the constructor.</summary>
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> c22a43cd537ac08941abe6d0c46f423f1(IRNewObjectBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        {
+            return new NewObjectExprPair(buildExpr, builder);
         }
     }
 }

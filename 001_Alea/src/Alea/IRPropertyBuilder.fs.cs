@@ -159,6 +159,9 @@ namespace Alea
             internal IRPropertySetBuilder()
             {
                 this.@this = new FSharpRef<IRPropertySetBuilder>(this);
+                // Construction is over. Build and TryBuild compare Revision with a threshold from
+                // the embedded data and refuse calls while it is below.
+                this.Revision = 1;
             }
             internal static Lazy<IRPropertySetBuilder> InstanceLazy;
             internal static int InitState;
@@ -183,6 +186,21 @@ namespace Alea
                     }
                     return InstanceLazy.Value;
                 }
+            }
+
+            /// <summary>
+            /// Applies only when an instance is given and its host object implements
+            /// ICustomPropertySetBuilder; that object then builds the assignment, and its answer, Some or
+            /// None, is final for this step. Any other case yields None.
+            /// </summary>
+            internal FSharpOption<IRValue> TryBuildCustomProperty(FSharpFunc<FSharpExpr,IRValue> buildExpr,IRModuleBuildingContext ctx,FSharpOption<IRValue> irObject,PropertyInfo info,FSharpList<IRValue> irParams,IRValue irValue)
+            {
+                if (irObject == null || !irObject.Value.HasObject)
+                {
+                    return null;
+                }
+                var customBuilder = irObject.Value.Properties3.Object as ICustomPropertySetBuilder;
+                return customBuilder == null ? null : customBuilder.Build(ctx, irObject, info, irParams, irValue);
             }
         }
     }
