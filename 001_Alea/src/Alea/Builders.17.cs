@@ -77,8 +77,8 @@ namespace Alea
         internal static int initState;
         static IRFunctionBuilder()
         {
-            Licensing.Bootstrap.Cache = Licensing.EmbeddedData.GetValue(117055);
-            _ = Licensing.Bootstrap.Cache;
+            Licensing.BuilderBootstrap.Version = Licensing.EmbeddedData.GetValue(117055);
+            _ = Licensing.BuilderBootstrap.Version;
         }
         public static IRFunctionBuilder Instance
         {
@@ -204,8 +204,8 @@ namespace Alea
         internal int initialized;
         static ToUnmanagedMarshaler()
         {
-            Licensing.Bootstrap.Cache = Licensing.EmbeddedData.GetValue(117187);
-            _ = Licensing.Bootstrap.Cache;
+            Licensing.BuilderBootstrap.Version = Licensing.EmbeddedData.GetValue(117187);
+            _ = Licensing.BuilderBootstrap.Version;
         }
         public static ToUnmanagedMarshaler Instance
         {
@@ -265,6 +265,14 @@ namespace Alea
                 return ListModule.TryPick<ICustomToUnmanagedMarshaler, Unit>(new BuilderMarshalClosure(ctx, irType, clrObject, buffer), IntrinsicFunctions.CheckThis(this.@this.contents).customBuilders[clrObject.GetType()]);
             return null;
         }
+
+      internal ToUnmanagedMarshaler()
+      {
+          this.@this = new FSharpRef<ToUnmanagedMarshaler>(this);
+          // Construction is over. Marshal compares this field with a threshold from the embedded data
+          // and refuses calls while it is below.
+          this.initialized = 1;
+      }
   }
   }
 }

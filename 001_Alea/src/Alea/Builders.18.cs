@@ -29,7 +29,7 @@ namespace Alea
 					{
 						// Blittable structs skip per-field reflection and are copied in one block
 						// by the runtime.
-						Marshal.StructureToPtr(value, pointer, Licensing.EmbeddedData.ReadInt32(117083) != 0);
+						System.Runtime.InteropServices.Marshal.StructureToPtr(value, pointer, Licensing.EmbeddedData.ReadInt32(117083) != 0);
 					}
 					else
 					{
@@ -198,6 +198,57 @@ namespace Alea
 				}
 				return FSharpOption<Unit>.Some(null);
 			}
+
+		    /// <summary>
+		    /// Writes a primitive value at pointer in its native size: booleans, integers of every width,
+		    /// characters, floating-point numbers and native pointers. Floating-point values are written
+		    /// by their bits. Enums are not handled here: MarshalValue turns them into their underlying
+		    /// integer first, which then comes back to this step. Any other value yields None.
+		    /// </summary>
+		    internal FSharpOption<Unit> TryMarshalPrimitive(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, Unit>>>> marshal, ToUnmanagedMarshalContext context, IRType irType, object value, IntPtr pointer)
+		    {
+		    	switch (value)
+		    	{
+		    		case bool b:
+		    			// A boolean takes the size of its IR type: one byte, or a 32-bit word.
+		    			if (irType.SizeInfo.size == 1)
+		    				System.Runtime.InteropServices.Marshal.WriteByte(pointer, b ? (byte)1 : (byte)0);
+		    			else
+		    				System.Runtime.InteropServices.Marshal.WriteInt32(pointer, b ? 1 : 0);
+		    			break;
+		    		case sbyte v: System.Runtime.InteropServices.Marshal.WriteByte(pointer, unchecked((byte)v)); break;
+		    		case byte v: System.Runtime.InteropServices.Marshal.WriteByte(pointer, v); break;
+		    		case short v: System.Runtime.InteropServices.Marshal.WriteInt16(pointer, v); break;
+		    		case ushort v: System.Runtime.InteropServices.Marshal.WriteInt16(pointer, unchecked((short)v)); break;
+		    		case char v: System.Runtime.InteropServices.Marshal.WriteInt16(pointer, unchecked((short)v)); break;
+		    		case int v: System.Runtime.InteropServices.Marshal.WriteInt32(pointer, v); break;
+		    		case uint v: System.Runtime.InteropServices.Marshal.WriteInt32(pointer, unchecked((int)v)); break;
+		    		case long v: System.Runtime.InteropServices.Marshal.WriteInt64(pointer, v); break;
+		    		case ulong v: System.Runtime.InteropServices.Marshal.WriteInt64(pointer, unchecked((long)v)); break;
+		    		case float v: System.Runtime.InteropServices.Marshal.WriteInt32(pointer, BitConverter.ToInt32(BitConverter.GetBytes(v), 0)); break;
+		    		case double v: System.Runtime.InteropServices.Marshal.WriteInt64(pointer, BitConverter.DoubleToInt64Bits(v)); break;
+		    		case IntPtr v: System.Runtime.InteropServices.Marshal.WriteIntPtr(pointer, v); break;
+		    		case UIntPtr v: System.Runtime.InteropServices.Marshal.WriteIntPtr(pointer, unchecked((IntPtr)(long)v.ToUInt64())); break;
+		    		default: return null;
+		    	}
+		    	return FSharpOption<Unit>.Some(null);
+		    }
+
+		    /// <summary>
+		    /// An F# union value whose IR type is a discriminated union is written by that type, which
+		    /// lays out the tag and the fields of the case by its storage scheme and sends each field back
+		    /// through marshal. Any other pair yields None.
+		    /// </summary>
+		    internal FSharpOption<Unit> TryMarshalUnion(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, Unit>>>> marshal, ToUnmanagedMarshalContext context, IRType irType, object value, IntPtr pointer)
+		    {
+		    	FSharpOption<IRDiscriminatedUnionType> unionType = irType.TryDiscriminatedUnion;
+		    	if (unionType == null || !Microsoft.FSharp.Reflection.FSharpType.IsUnion(value.GetType(), null))
+		    	{
+		    		return null;
+		    	}
+		    	unionType.Value.MarshalToUnmanaged(context, value, pointer, marshal);
+		    	return FSharpOption<Unit>.Some(null);
+		    }
 		}
 	}
 }

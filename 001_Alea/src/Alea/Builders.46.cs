@@ -205,6 +205,11 @@ namespace Alea
         this.ContextWriter = contextWriter;
         this.@this = marshaler;
       }
+
+        public override global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> Invoke(global::Alea.ToUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, object clrObject, global::System.IntPtr buffer)
+        {
+            return this.@this.MarshalDelegateStruct(this.ContextWriter, ctx, irType, clrObject, buffer);
+        }
     }
 
     [Serializable]
@@ -307,6 +312,11 @@ namespace Alea
         this.ContextWriter = contextWriter;
         this.@this = marshaler;
       }
+
+        public override global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> Invoke(global::Alea.ToUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, object clrObject, global::System.IntPtr buffer)
+        {
+            return this.@this.TryMarshalCustom(this.ContextWriter, ctx, irType, clrObject, buffer);
+        }
     }
 
     [Serializable]

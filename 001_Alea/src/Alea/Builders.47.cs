@@ -68,6 +68,11 @@ namespace Alea {
         this.Inner = inner;
         this.@this = marshaler;
       }
+
+        public override global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> Invoke(global::Alea.ToUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, object clrObject, global::System.IntPtr buffer)
+        {
+            return this.@this.TryMarshalByAttribute(this.Inner, ctx, irType, clrObject, buffer);
+        }
     }
 
     /// <summary>
@@ -190,6 +195,11 @@ namespace Alea {
         this.Inner = inner;
         this.@this = marshaler;
       }
+
+        public override global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> Invoke(global::Alea.ToUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, object clrObject, global::System.IntPtr buffer)
+        {
+            return this.@this.TryMarshalByBuilder(this.Inner, ctx, irType, clrObject, buffer);
+        }
     }
 
     /// <summary>
@@ -311,6 +321,11 @@ namespace Alea {
         this.Inner = inner;
         this.@this = marshaler;
       }
+
+        public override global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> Invoke(global::Alea.ToUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, object clrObject, global::System.IntPtr buffer)
+        {
+            return this.@this.TryMarshalPrimitive(this.Inner, ctx, irType, clrObject, buffer);
+        }
     }
 
     /// <summary>
@@ -353,5 +368,56 @@ namespace Alea {
       }
     }
 
+
+      // The eight steps of ToUnmanagedMarshaler, in the order GetMarshalers tries them. Each pairs the
+      // marshaler with the recursive marshal function and answers Some once it has written the value.
+
+      /// <summary>Step 1: an object that marshals itself (and the self-reference and null cases).</summary>
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> c6cda59a4fbbfd270426792c86ce93d82(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      {
+          return new global::Alea.Builders.MarshalWriterFactory(marshal, marshaler);
+      }
+
+      /// <summary>Step 2: marshaler attributes on the object's type.</summary>
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> c009a887b75220fe46bddf1a3773d5b59(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      {
+          return new global::Alea.Builders.MarshalInvoker(marshal, marshaler);
+      }
+
+      /// <summary>Step 3: marshalers registered for the object's type.</summary>
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> c3f48d5115bb798eba90d1c8a76a6e4d0(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      {
+          return new global::Alea.Builders.MarshalStepInvoker(marshal, marshaler);
+      }
+
+      /// <summary>Step 4: primitive values.</summary>
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> c459132a8fd0eab0e3de748eac4f958f5(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      {
+          return new global::Alea.Builders.MarshalChainInvoker(marshal, marshaler);
+      }
+
+      /// <summary>Step 5: structs, enums, fixed-length arrays and arrays of structs.</summary>
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> InvokeMarshaler(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      {
+          return new global::Alea.Builders.MarshalerPartialClosure(marshal, marshaler);
+      }
+
+      /// <summary>Step 6: F# union values.</summary>
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> CurryMarshaler(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      {
+          return new global::Alea.Builders.MarshalerCurriedClosure(marshal, marshaler);
+      }
+
+      /// <summary>Step 7: delegates, through their target object.</summary>
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> BindMarshaler(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      {
+          return new global::Alea.Builders.MarshalerPartialOptimized(marshal, marshaler);
+      }
+
+      /// <summary>Step 8: closure objects, field by field.</summary>
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> LiftPhase(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      {
+          return new global::Alea.Builders.MarshalWriterClosure(marshal, marshaler);
+      }
   }
 }

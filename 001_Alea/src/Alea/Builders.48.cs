@@ -95,6 +95,11 @@ namespace Alea
                 this.ContextFunction = contextFunction;
                 this.@this = marshaler;
             }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> Invoke(global::Alea.ToUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, object clrObject, global::System.IntPtr buffer)
+            {
+                return this.@this.MarshalValue(this.ContextFunction, ctx, irType, clrObject, buffer);
+            }
         }
 
         /// <summary>
@@ -219,6 +224,11 @@ namespace Alea
                 this.ContextFunction = contextFunction;
                 this.@this = marshaler;
             }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> Invoke(global::Alea.ToUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, object clrObject, global::System.IntPtr buffer)
+            {
+                return this.@this.TryMarshalUnion(this.ContextFunction, ctx, irType, clrObject, buffer);
+            }
         }
 
         /// <summary>
@@ -337,6 +347,11 @@ namespace Alea
             {
                 this.ContextFunction = contextFunction;
                 this.@this = marshaler;
+            }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> Invoke(global::Alea.ToUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, object clrObject, global::System.IntPtr buffer)
+            {
+                return this.@this.MarshalDelegateTarget(this.ContextFunction, ctx, irType, clrObject, buffer);
             }
         }
 

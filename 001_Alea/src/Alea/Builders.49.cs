@@ -102,9 +102,9 @@ namespace Alea
 
             public override FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<TIRType, FSharpFunc<TValue, FSharpFunc<nint, FSharpOption<Unit>>>>> Invoke(FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpFunc<nint, Unit>>>> marshal)
             {
-                // LiftPhase turns the Unit-returning marshal step into one returning an option.
-                // The binder then narrows the IR type and value parameters to the caller's generic
-                // types.
+                // LiftPhase pairs the marshaler with the marshal function as the last step, the
+                // one for closure objects. The binder then narrows the IR type and value
+                // parameters to the caller's generic types.
                 FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpFunc<nint, FSharpOption<Unit>>>>> lifted = LiftPhase(marshaler, marshal);
                 return new MarshalContextBinder<TIRType, TValue>(lifted);
             }
@@ -363,6 +363,11 @@ namespace Alea
             {
                 Converter = converter;
                 this.marshaler = marshaler;
+            }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.OfUnmanagedMarshalResult> Invoke(global::Alea.OfUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, global::System.Type clrType, global::System.IntPtr buffer)
+            {
+                return this.marshaler.TryMarshalCustom(this.Converter, ctx, irType, clrType, buffer);
             }
         }
 

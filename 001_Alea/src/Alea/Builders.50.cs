@@ -18,7 +18,7 @@ namespace Alea
 			/// </summary>
 			internal ListBuilderFactory(OfUnmanagedMarshaler marshaler)
 			{
-				this.@this = marshaler;
+				this.marshaler = marshaler;
 			}
 
 			/// <summary>
@@ -29,7 +29,7 @@ namespace Alea
 			{
 				// The helper receives both the marshaler and the plain function, so the
 				// optional-result step can use state from this marshaler.
-				FSharpFunc<OfUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<Type, FSharpFunc<IntPtr, FSharpOption<OfUnmanagedMarshalResult>>>>> step = ToOptionMarshalStep(this.@this, context);
+				FSharpFunc<OfUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<Type, FSharpFunc<IntPtr, FSharpOption<OfUnmanagedMarshalResult>>>>> step = ToOptionMarshalStep(this.marshaler, context);
 				return new ContextClrTypeBinder<TIRType, TType>(step);
 			}
 		}
@@ -57,6 +57,11 @@ namespace Alea
 				Inner = inner;
 				this.@this = @this;
 			}
+
+		    public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.OfUnmanagedMarshalResult> Invoke(global::Alea.OfUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, global::System.Type clrType, global::System.IntPtr buffer)
+		    {
+		        return this.@this.TryMarshalUnion(this.Inner, ctx, irType, clrType, buffer);
+		    }
 		}
 
 		/// <summary>
@@ -219,6 +224,11 @@ namespace Alea
 				Inner = inner;
 				this.@this = @this;
 			}
+
+		    public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.OfUnmanagedMarshalResult> Invoke(global::Alea.OfUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, global::System.Type clrType, global::System.IntPtr buffer)
+		    {
+		        return this.@this.TryMarshalFromAttributes(this.Inner, ctx, irType, clrType, buffer);
+		    }
 		}
 
 		/// <summary>
@@ -366,6 +376,11 @@ namespace Alea
 				Inner = inner;
 				this.@this = @this;
 			}
+
+		    public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.OfUnmanagedMarshalResult> Invoke(global::Alea.OfUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, global::System.Type clrType, global::System.IntPtr buffer)
+		    {
+		        return this.@this.TryMarshalByBuilder(this.Inner, ctx, irType, clrType, buffer);
+		    }
 		}
 
 		/// <summary>
@@ -437,5 +452,38 @@ namespace Alea
 				return new TypeRetainStep<TType>(next);
 			}
 		}
+
+	    // The five steps of OfUnmanagedMarshaler, in the order GetMarshalers tries them. Each pairs the
+	    // marshaler with the recursive unmarshal function and answers Some once it has read the value.
+
+	    /// <summary>Step 1: an in-place object that reads itself back.</summary>
+	    internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.OfUnmanagedMarshalResult>>>>> ToOptionMarshalStep(global::Alea.Builders.OfUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Alea.OfUnmanagedMarshalResult>>>> unmarshal)
+	    {
+	        return new global::Alea.Builders.OfUnmanagedMarshalClosure(unmarshal, marshaler);
+	    }
+
+	    /// <summary>Step 2: marshaler attributes on the CLR type.</summary>
+	    internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.OfUnmanagedMarshalResult>>>>> ToOptionContextStep(global::Alea.Builders.OfUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Alea.OfUnmanagedMarshalResult>>>> unmarshal)
+	    {
+	        return new global::Alea.Builders.ContextMarshalWrapper(unmarshal, marshaler);
+	    }
+
+	    /// <summary>Step 3: marshalers registered for the CLR type.</summary>
+	    internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.OfUnmanagedMarshalResult>>>>> ToOptionRetainStep(global::Alea.Builders.OfUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Alea.OfUnmanagedMarshalResult>>>> unmarshal)
+	    {
+	        return new global::Alea.Builders.ContextRetainClosure(unmarshal, marshaler);
+	    }
+
+	    /// <summary>Step 4: primitives, structs, enums and arrays.</summary>
+	    internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.OfUnmanagedMarshalResult>>>>> LiftToOptionalHandler(global::Alea.Builders.OfUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Alea.OfUnmanagedMarshalResult>>>> unmarshal)
+	    {
+	        return new global::Alea.Builders.MarshalerFastClosure(unmarshal, marshaler);
+	    }
+
+	    /// <summary>Step 5: F# union values.</summary>
+	    internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.OfUnmanagedMarshalResult>>>>> LiftToOptionalHandlerAlt(global::Alea.Builders.OfUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.OfUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Alea.OfUnmanagedMarshalResult>>>> unmarshal)
+	    {
+	        return new global::Alea.Builders.MarshalOptionClosure(unmarshal, marshaler);
+	    }
 	}
 }

@@ -69,6 +69,11 @@ namespace Alea
         this.handler = handler;
         this.@this = marshaler;
       }
+
+        public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.OfUnmanagedMarshalResult> Invoke(global::Alea.OfUnmanagedMarshalContext ctx, global::Alea.Constructs.IRType irType, global::System.Type clrType, global::System.IntPtr buffer)
+        {
+            return this.@this.TryMarshalValue(this.handler, ctx, irType, clrType, buffer);
+        }
     }
     [Serializable]
     internal class OptionResultWrapper2 : FSharpFunc<nint, FSharpOption<OfUnmanagedMarshalResult>>
