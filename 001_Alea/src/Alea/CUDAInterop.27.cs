@@ -203,20 +203,19 @@ namespace Alea
             public override System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                // The versioned export name is tried here; EnumPtrErrorFactory2 binds the
-                // unversioned name with the same signature.
-                string s = "cuDevicePrimaryCtxReset_v2";
+                string s = "cuGetErrorString";
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(CUDAInterop.cudaError_enum);
                 typeArray[1] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
 
         /// <summary>
-        /// Same signature as EnumPtrErrorFactory but bound to the unversioned export name.
+        /// Same signature as EnumPtrErrorFactory; it binds the error's name instead of its
+        /// description.
         /// </summary>
         [System.Serializable]
         internal class EnumPtrErrorFactory2 : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum>>
@@ -227,12 +226,12 @@ namespace Alea
             public override System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = "cuDevicePrimaryCtxReset";
+                string s = "cuGetErrorName";
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(CUDAInterop.cudaError_enum);
                 typeArray[1] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<CUDAInterop.cudaError_enum, nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -250,11 +249,11 @@ namespace Alea
             public override System.Func<uint, CUDAInterop.cudaError_enum> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 InteropUtil instance = InteropUtil.Instance;
-                string s = "cuDevicePrimaryCtxSetFlags_v2";
+                string s = "cuInit";
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(uint);
-                return instance.GetDynamicInvokeWrapper<System.Func<uint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<uint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -274,7 +273,7 @@ namespace Alea
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -297,7 +296,7 @@ namespace Alea
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -315,7 +314,7 @@ namespace Alea
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -339,7 +338,7 @@ namespace Alea
                 typeArray[0] = typeof(System.Text.StringBuilder);
                 typeArray[1] = typeof(int);
                 typeArray[2] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<System.Text.StringBuilder, int, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<System.Text.StringBuilder, int, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -358,7 +357,7 @@ namespace Alea
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -382,7 +381,7 @@ namespace Alea
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(CUDAInterop.CUdevice_attribute_enum);
                 typeArray[2] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, CUDAInterop.CUdevice_attribute_enum, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, CUDAInterop.CUdevice_attribute_enum, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -401,7 +400,7 @@ namespace Alea
                 System.Type[] typeArray = new System.Type[2];
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -425,7 +424,7 @@ namespace Alea
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(nint);
                 typeArray[2] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, nint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -448,7 +447,7 @@ namespace Alea
                 typeArray[0] = typeof(nint);
                 typeArray[1] = typeof(uint);
                 typeArray[2] = typeof(int);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, uint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, uint, int, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -466,7 +465,7 @@ namespace Alea
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
 
@@ -484,7 +483,7 @@ namespace Alea
                 System.Type returnType = typeof(CUDAInterop.cudaError_enum);
                 System.Type[] typeArray = new System.Type[1];
                 typeArray[0] = typeof(nint);
-                return instance.GetDynamicInvokeWrapper<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
+                return instance.readCUDADllMethod<System.Func<nint, CUDAInterop.cudaError_enum>>(s, returnType, typeArray);
             }
         }
     }

@@ -11,6 +11,26 @@ namespace Alea
     /// <summary>
     /// IRFunctionBuildingContext.
     /// </summary>
+    /// <summary>
+    /// Whether a kernel parameter is read and whether it is written, where that is known.
+    /// </summary>
+    [Serializable]
+    public sealed class ParamTrackerEntry
+    {
+        internal FSharpOption<bool> read;
+        internal FSharpOption<bool> write;
+
+        public ParamTrackerEntry(FSharpOption<bool> read, FSharpOption<bool> write)
+        {
+            this.read = read;
+            this.write = write;
+        }
+
+        public FSharpOption<bool> Read { get { return read; } }
+
+        public FSharpOption<bool> Write { get { return write; } }
+    }
+
     [Serializable]
     [CompilationMapping(SourceConstructFlags.ObjectType)]
     public class IRFunctionBuildingContext : IRResourceBuildingContext
@@ -47,6 +67,16 @@ namespace Alea
         internal FSharpOption<CacheConfig> cacheConfigOpt;
 
 	    internal FSharpOption<SharedMemConfig> sharedMemConfigOpt;
+
+        /// <summary>A function named name, to be built in the module ctx, with no scope open yet.</summary>
+        public IRFunctionBuildingContext(IRModuleBuildingContext ctx, string name) : base(ctx, name)
+        {
+            this.moduleContext = ctx;
+            this.functionName = name;
+            this.variableTable = new SymbolTable<Constructs.IRValue>();
+            this.diScopeStack = new Stack<FSharpOption<DIScope>>();
+            this.llvmInstructionBeforeVarBindStack = new Stack<FSharpOption<IntPtr>>();
+        }
 
         public FSharpOption<FSharpFunc<Constructs.IRValue, Constructs.IRValue>[]> ArgumentsOpt
         {
@@ -274,7 +304,7 @@ namespace Alea
                 var topScope = top.Value;
                 // The new lexical block is nested under the current top scope and starts at the
                 // quotation's start line.
-                var lbScope = LLVMInterop.LLVMDIBuilderCreateLexicalBlock(
+                var lbScope = LLVMInterop.DIBuilderCreateLexicalBlock.Value.Invoke(
                         this.moduleContext.DIBuilder.LLVM,
                         topScope.diScope,
                         file,
@@ -441,5 +471,31 @@ namespace Alea
             }
             throw new Exception("Quotation source location expr not available.");
         }
+    }
+
+    /// <summary>
+    /// What a kernel keeps of the function it was built from: how its parameters are tracked and
+    /// the cache and shared memory configurations it asks for.
+    /// </summary>
+    [Serializable]
+    [CompilationMapping(SourceConstructFlags.ObjectType)]
+    public class IRFunctionAttributes
+    {
+        internal ParamTrackerEntry[] paramTracker;
+        internal FSharpOption<CacheConfig> cacheConfigOpt;
+        internal FSharpOption<SharedMemConfig> sharedMemConfigOpt;
+
+        public IRFunctionAttributes(ParamTrackerEntry[] paramTracker, FSharpOption<CacheConfig> cacheConfigOpt, FSharpOption<SharedMemConfig> sharedMemConfigOpt)
+        {
+            this.paramTracker = paramTracker;
+            this.cacheConfigOpt = cacheConfigOpt;
+            this.sharedMemConfigOpt = sharedMemConfigOpt;
+        }
+
+        public ParamTrackerEntry[] ParamTracker => this.paramTracker;
+
+        public FSharpOption<CacheConfig> CacheConfigOpt => this.cacheConfigOpt;
+
+        public FSharpOption<SharedMemConfig> SharedMemConfigOpt => this.sharedMemConfigOpt;
     }
 }

@@ -12,6 +12,14 @@ namespace Alea
     [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Module)]
     public static class NVVMInterop
     {
+        /// <summary>
+        /// Raises NVVMException when an NVVM call returns anything but NVVM_SUCCESS.
+        /// </summary>
+        public static void nvvmSafeCall(__nvvmResult__ result)
+        {
+            if (result != __nvvmResult__.NVVM_SUCCESS) throw new NVVMException(result);
+        }
+
         [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
         public static Lazy<Func<NVVMInterop.__nvvmResult__, System.IntPtr>> ResultMessage
         {
@@ -123,7 +131,7 @@ namespace Alea
                 {
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145267)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145271)] = typeof(NVVMInterop.__nvvmResult__);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<NVVMInterop.__nvvmResult__, System.IntPtr>>(Licensing.StringPool.ReadString(100657), typeof(System.IntPtr), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<NVVMInterop.__nvvmResult__, System.IntPtr>>(Licensing.StringPool.ReadString(100657), typeof(System.IntPtr), argumentTypes);
                 }
             }
         }
@@ -141,7 +149,7 @@ namespace Alea
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145275)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145279)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145283)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100694), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100694), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -158,7 +166,7 @@ namespace Alea
                 {
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145287)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145291)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100717), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100717), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -175,7 +183,7 @@ namespace Alea
                 {
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145295)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145299)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100752), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100752), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -195,7 +203,7 @@ namespace Alea
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145311)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145315)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145319)] = typeof(string);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, System.IntPtr, System.IntPtr, string, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100789), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, System.IntPtr, System.IntPtr, string, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100789), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -214,7 +222,7 @@ namespace Alea
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145327)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145331)] = typeof(Int32);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145335)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, Int32, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100834), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, Int32, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100834), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -233,7 +241,7 @@ namespace Alea
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145343)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145347)] = typeof(Int32);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145351)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, Int32, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100871), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, Int32, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100871), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -251,7 +259,7 @@ namespace Alea
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145355)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145359)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145363)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100906), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100906), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -269,7 +277,7 @@ namespace Alea
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145367)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145371)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145375)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100957), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(100957), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -287,7 +295,7 @@ namespace Alea
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145379)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145383)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145387)] = typeof(System.IntPtr);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(101000), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, System.IntPtr, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(101000), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }
@@ -305,7 +313,7 @@ namespace Alea
                     Type[] argumentTypes = new Type[Licensing.EmbeddedData.ReadInt32(145391)];
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145395)] = typeof(System.IntPtr);
                     argumentTypes[Licensing.EmbeddedData.ReadInt32(145399)] = typeof(StringBuilder);
-                    return Alea.InteropUtil.Instance.LoadFunction<Func<System.IntPtr, StringBuilder, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(101043), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
+                    return Alea.InteropUtil.Instance.readNVVMDllMethod<Func<System.IntPtr, StringBuilder, NVVMInterop.__nvvmResult__>>(Licensing.StringPool.ReadString(101043), typeof(NVVMInterop.__nvvmResult__), argumentTypes);
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.FSharp.Core;
+using Licensing;
 
 namespace GpuKernels
 {
@@ -80,11 +81,33 @@ namespace GpuKernels
       /// Stores valueKind, comp and flags exactly as given, with no range check or null check on
       /// comp.
       /// </summary>
-      internal CompareStep(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags)
+      public Alea.deviceptr<T> keys;
+
+      internal CompareStep(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags, Alea.deviceptr<T> keys)
       {
         ValueKind = valueKind;
         this.comp = comp;
         this.flags = flags;
+        this.keys = keys;
+      }
+
+      /// <summary>
+      /// Pass I of the odd-even transposition sort over ValueKind slots: pairs (i, i + 1) from
+      /// i = I mod 2 in steps of two are swapped when out of order, unless flags bit i + 1 marks
+      /// the pair's boundary.
+      /// </summary>
+      public override Unit Invoke(int pass)
+      {
+        for (int i = 1 & pass; i < ValueKind - 1; i += 2)
+        {
+          if ((2 << i & flags) == 0 && FSharpFunc<T, T>.InvokeFast(comp, keys[i + 1], keys[i]))
+          {
+            T key = keys[i];
+            keys[i] = keys[i + 1];
+            keys[i + 1] = key;
+          }
+        }
+        return null;
       }
     }
 
@@ -185,11 +208,110 @@ namespace GpuKernels
       /// <summary>
       /// Only T appears in comp, so U plays no part in the comparison.
       /// </summary>
-      internal CompareStepPair(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags)
+      public Alea.deviceptr<T> keys;
+
+      public Alea.deviceptr<U> values;
+
+      internal CompareStepPair(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags, Alea.deviceptr<T> keys, Alea.deviceptr<U> values)
       {
         ValueKind = valueKind;
         this.comp = comp;
         this.flags = flags;
+        this.keys = keys;
+        this.values = values;
+      }
+
+      /// <summary>
+      /// The same pass as CompareStep; each value moves with its key.
+      /// </summary>
+      public override Unit Invoke(int pass)
+      {
+        for (int i = 1 & pass; i < ValueKind - 1; i += 2)
+        {
+          if ((2 << i & flags) == 0 && FSharpFunc<T, T>.InvokeFast(comp, keys[i + 1], keys[i]))
+          {
+            T key = keys[i];
+            keys[i] = keys[i + 1];
+            keys[i + 1] = key;
+            U value = values[i];
+            values[i] = values[i + 1];
+            values[i + 1] = value;
+          }
+        }
+        return null;
+      }
+    }
+  }
+
+  /// <summary>
+  /// Hidden-value readers (DESIGN.md): the numbers and strings of the kernels are kept in the
+  /// embedded resource that Licensing.StringPool and Licensing.EmbeddedData read, and are read
+  /// from there by offset. The resource is absent, so a read fails when it is made.
+  /// </summary>
+  internal static class IntConstants
+  {
+    internal static int ScanIntConstants(int offset)
+    {
+      return EmbeddedData.ReadInt32(offset);
+    }
+  }
+
+  internal static class StringTable
+  {
+    internal static string GetString(int offset)
+    {
+      return StringPool.ReadString(offset);
+    }
+
+    internal static string Get(int offset)
+    {
+      return StringPool.ReadString(offset);
+    }
+  }
+
+  /// <summary>
+  /// The launch functions the F# session extensions hand out.
+  /// </summary>
+  internal static class KernelThunks
+  {
+    /// <summary>
+    /// Looks the kernel's entry up on the session's GPU when the launch parameters are given.
+    /// </summary>
+    [Serializable]
+    internal class SessionKernelLaunch<T> : FSharpFunc<Alea.LaunchParam, T>
+    {
+      public Alea.Session session;
+
+      public Alea.FSharp.KernelDef<T> kernel;
+
+      internal SessionKernelLaunch(Alea.Session session, Alea.FSharp.KernelDef<T> kernel)
+      {
+        this.session = session;
+        this.kernel = kernel;
+      }
+
+      public override T Invoke(Alea.LaunchParam lp)
+      {
+        return this.session.Gpu.EntryOf<FSharpFunc<Alea.LaunchParam, T>>(this.kernel.template).Invoke(lp);
+      }
+    }
+
+    /// <summary>
+    /// Holds a unit kernel so that it can be launched as an Action.
+    /// </summary>
+    [Serializable]
+    internal class UnitKernelCaller
+    {
+      public FSharpFunc<Unit, Unit> kernel;
+
+      internal UnitKernelCaller(FSharpFunc<Unit, Unit> kernel)
+      {
+        this.kernel = kernel;
+      }
+
+      internal void InvokeKernel()
+      {
+        this.kernel.Invoke(null);
       }
     }
   }

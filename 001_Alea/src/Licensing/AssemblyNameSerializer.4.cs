@@ -8,10 +8,10 @@ namespace Licensing
         {
             get
             {
-                // Getters call CheckState, while setters require Initialized and throw
+                // Getters call Validate, while setters require Initialized and throw
                 // InvalidOperationException otherwise. Every setter keeps the presence bit in
                 // Flags in step with the stored value.
-                CheckState();
+                Validate();
                 return FingerprintData;
             }
             set
@@ -27,10 +27,10 @@ namespace Licensing
                 {
                     throw new Exception(global::Licensing.StringPool.ReadString(129036));
                 }
-                // The array goes through CopyArray before it is stored, while Payload keeps the
+                // The array goes through CopyData before it is stored, while Payload keeps the
                 // caller's array as given. Changes the caller makes later to a payload array
                 // therefore show up in the record.
-                FingerprintData = global::Licensing.StringChecks.CopyArray(value);
+                FingerprintData = global::Licensing.StringChecks.CopyData(value);
                 if (!global::Licensing.StringChecks.IsNullOrEmpty(FingerprintData))
                 {
                     Flags = Flags | global::Licensing.MemoryAttributes.Attribute8388608;
@@ -38,7 +38,7 @@ namespace Licensing
                 }
                 // Clears only the fingerprint bit: the mask is every attribute except
                 // Attribute8388608, so all other presence bits are kept. A null or empty
-                // fingerprint is stored as it comes back from CopyArray and is then reported as
+                // fingerprint is stored as it comes back from CopyData and is then reported as
                 // absent.
                 Flags = Flags & (global::Licensing.MemoryAttributes.Attribute1 | global::Licensing.MemoryAttributes.Attribute2 | global::Licensing.MemoryAttributes.Attribute4 | global::Licensing.MemoryAttributes.Attribute8 | global::Licensing.MemoryAttributes.Attribute16 | global::Licensing.MemoryAttributes.Attribute32 | global::Licensing.MemoryAttributes.Attribute64 | global::Licensing.MemoryAttributes.Attribute128 | global::Licensing.MemoryAttributes.Attribute256 | global::Licensing.MemoryAttributes.Attribute512 | global::Licensing.MemoryAttributes.Attribute1024 | global::Licensing.MemoryAttributes.Attribute2048 | global::Licensing.MemoryAttributes.Attribute4096 | global::Licensing.MemoryAttributes.Attribute8192 | global::Licensing.MemoryAttributes.Attribute16384 | global::Licensing.MemoryAttributes.Attribute32768 | global::Licensing.MemoryAttributes.Attribute65536 | global::Licensing.MemoryAttributes.Attribute131072 | global::Licensing.MemoryAttributes.Attribute262144 | global::Licensing.MemoryAttributes.Attribute524288 | global::Licensing.MemoryAttributes.Attribute1048576 | global::Licensing.MemoryAttributes.Attribute2097152 | global::Licensing.MemoryAttributes.Attribute4194304 | global::Licensing.MemoryAttributes.Attribute16777216 | global::Licensing.MemoryAttributes.Attribute33554432 | global::Licensing.MemoryAttributes.Attribute67108864 | global::Licensing.MemoryAttributes.Attribute134217728 | global::Licensing.MemoryAttributes.Attribute268435456 | global::Licensing.MemoryAttributes.Attribute536870912 | global::Licensing.MemoryAttributes.Attribute1073741824 | global::Licensing.MemoryAttributes.Attribute2147483648);
             }
@@ -47,7 +47,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 // This reads the stored array rather than Attribute8388608, so it stays correct
                 // even if Flags and FingerprintData get out of step.
                 if (FingerprintData != null)
@@ -64,7 +64,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return ModeValue;
             }
             set
@@ -88,7 +88,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 // This compares the stored value with None instead of testing Attribute1. It
                 // agrees with the flag only while the setter is the sole writer of ModeValue.
                 return ModeValue != global::Licensing.FeatureFlags2.None;
@@ -98,7 +98,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return IssuedOnTime;
             }
         }
@@ -106,7 +106,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 // An unset issue date (DateTime.MinValue) maps to file time 0, so callers see 0
                 // instead of an exception from ToFileTime.
                 if (IssuedOnTime == DateTime.MinValue)
@@ -134,7 +134,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return ExpiresOnTime;
             }
             set
@@ -159,7 +159,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return LifetimeSpan;
             }
             set
@@ -184,7 +184,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return (Flags & global::Licensing.MemoryAttributes.Attribute67108864) != 0;
             }
         }
@@ -192,7 +192,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 // Clock.ClockTime is read only when at least one bit of CombinedAttribute36352 is
                 // set. Otherwise the result is DateTime.MinValue.
                 if ((Flags & global::Licensing.MemoryAttributes.CombinedAttribute36352) != 0)
@@ -206,7 +206,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return (Flags & global::Licensing.MemoryAttributes.Attribute32) != 0;
             }
         }
@@ -214,7 +214,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return DescriptionText;
             }
             set
@@ -244,7 +244,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return (Flags & global::Licensing.MemoryAttributes.Attribute128) != 0;
             }
         }
@@ -252,7 +252,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return PayloadData;
             }
             set
@@ -278,7 +278,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 // Returns string.Empty, not null, when there is no payload, so the result can
                 // always be written back.
                 if (HasPayload)
@@ -309,7 +309,7 @@ namespace Licensing
         {
             get
             {
-                CheckState();
+                Validate();
                 return (Flags & global::Licensing.MemoryAttributes.Attribute64) != 0;
             }
         }

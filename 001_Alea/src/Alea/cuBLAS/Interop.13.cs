@@ -17,7 +17,7 @@ namespace Alea.cuBLAS
       public override Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasStrsmBatched_v2";
+        var path = "cublasZherkx";
         var returnType = typeof(Status);
         // The array length must equal the number of input type arguments of the returned Func,
         // which is 13 here. A different count cannot describe the delegate being requested.
@@ -41,7 +41,7 @@ namespace Alea.cuBLAS
         // The generic argument repeats the type list above plus the Status return type. If a slot
         // is edited, this type, the class's base type and the Invoke return type must change with
         // it.
-        return interopUtil.Run<Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -62,7 +62,7 @@ namespace Alea.cuBLAS
         var interopUtil = InteropUtil.Instance;
         // The export name is matched exactly against the native library. A name with no matching
         // export fails inside InteropUtil.Run, not when this class is constructed.
-        var path = "cublasSsymmBatched_v2";
+        var path = "cublasSsymm_v2";
         var returnType = typeof(Status);
         // Same 13-slot layout as the other SideMode/FillMode loaders. Only the export name differs
         // between them, so the delegate type can be shared.
@@ -84,7 +84,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -95,7 +95,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasDsymmBatched_v2";
+        var path = "cublasDsymm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[13];
         argumentTypes[0] = typeof(nint);
@@ -111,7 +111,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -122,7 +122,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasCsymmBatched_v2";
+        var path = "cublasCsymm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[13];
         argumentTypes[0] = typeof(nint);
@@ -138,7 +138,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -149,7 +149,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasZsymmBatched_v2";
+        var path = "cublasZsymm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[13];
         argumentTypes[0] = typeof(nint);
@@ -165,7 +165,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -176,7 +176,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasSsyrkBatched_v2";
+        var path = "cublasChemm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[13];
         argumentTypes[0] = typeof(nint);
@@ -192,7 +192,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -203,7 +203,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasDsyrkBatched_v2";
+        var path = "cublasZhemm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[13];
         argumentTypes[0] = typeof(nint);
@@ -219,7 +219,7 @@ namespace Alea.cuBLAS
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(nint);
         argumentTypes[12] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -234,7 +234,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasCsyrkBatched_v2";
+        var path = "cublasStrsm_v2";
         var returnType = typeof(Status);
         // Twelve slots, matching the twelve input type arguments of this Func. The last slot is an
         // int, as in the 13-slot layouts.
@@ -256,7 +256,7 @@ namespace Alea.cuBLAS
         // Returns a delegate whose signature is fixed by the type argument, so callers invoke it
         // without any runtime type check of their own. A signature that does not match the native
         // routine is not caught here.
-        return interopUtil.Run<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -267,7 +267,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasZsyrkBatched_v2";
+        var path = "cublasDtrsm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[12];
         argumentTypes[0] = typeof(nint);
@@ -282,7 +282,7 @@ namespace Alea.cuBLAS
         argumentTypes[9] = typeof(int);
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 
@@ -293,7 +293,7 @@ namespace Alea.cuBLAS
       public override Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
-        var path = "cublasDsyrkBatched_v2";
+        var path = "cublasCtrsm_v2";
         var returnType = typeof(Status);
         var argumentTypes = new Type[12];
         argumentTypes[0] = typeof(nint);
@@ -308,7 +308,7 @@ namespace Alea.cuBLAS
         argumentTypes[9] = typeof(int);
         argumentTypes[10] = typeof(nint);
         argumentTypes[11] = typeof(int);
-        return interopUtil.Run<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
+        return interopUtil.readCUBLASDllMethod<Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>(path, returnType, argumentTypes);
       }
     }
 

@@ -21,7 +21,7 @@ namespace Alea.cuBLAS
                 // This string is the exported symbol that gets bound. Changing it binds a
                 // different native routine under the same delegate type, and nothing in this class
                 // checks that the routine really takes these seven arguments.
-                var name = "cublasSsyrk_v2";
+                var name = "cublasDrotm_v2";
                 // Status is the return type for every loader in this file. It has to agree with
                 // the last generic argument of the Func, or the delegate request describes a
                 // signature the Func cannot hold.
@@ -31,7 +31,7 @@ namespace Alea.cuBLAS
                 // the delegate type, so adding, dropping or swapping an entry without changing the
                 // Func the same way describes two different call shapes for one symbol.
                 var parameterTypes = new[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr) };
-                return util.GetDelegate<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -54,12 +54,12 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasSside";
+                var name = "cublasSrotmg_v2";
                 var returnType = typeof(Status);
                 // Six pointer-sized arguments in this order. The same list is repeated in the Func
                 // type two lines down, and both have to be kept in step.
                 var parameterTypes = new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -78,10 +78,10 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasStrmm";
+                var name = "cublasDrotmg_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -101,13 +101,13 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasGemmEx";
+                var name = "cublasSgemv_v2";
                 var returnType = typeof(Status);
                 // Twelve entries, matching the twelve inputs of the Func. The line break in the
                 // middle of the list is only layout.
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -121,11 +121,11 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasDgemmEx";
+                var name = "cublasDgemv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) }; 
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -139,11 +139,11 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasCgemmEx";
+                var name = "cublasCgemv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -157,11 +157,11 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasZgemmEx";
+                var name = "cublasZgemv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(IntPtr), typeof(IntPtr)
                                            , typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) }; 
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -180,13 +180,13 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasSgemmBatched";
+                var name = "cublasSgbmv_v2";
                 var returnType = typeof(Status);
                 // Six leading entries and eight trailing ones make fourteen, the same as the Func.
                 // Miscounting here is easy because several runs of IntPtr and int repeat.
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -203,11 +203,11 @@ namespace Alea.cuBLAS
                 // The strided variant is bound through the same fourteen-argument shape as the
                 // pointer-array batched routine. Any difference in what the native routine expects
                 // has to be absorbed by the callers, because this signature does not express it.
-                var name = "cublasSgemmStridedBatched";
+                var name = "cublasDgbmv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -221,11 +221,11 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasDgemmBatched";
+                var name = "cublasCgbmv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -239,11 +239,11 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasCgemmStridedBatched";
+                var name = "cublasZgbmv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)
                                            , typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 
@@ -262,14 +262,14 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                var name = "cublasStrttp";
+                var name = "cublasStrmv_v2";
                 var returnType = typeof(Status);
                 // Nine entries in this order: handle, FillMode, Operation, DiagType, int, pointer,
                 // int, pointer, int. This has to line up exactly with the Func on the return line
                 // below.
                 var parameterTypes = new[] { typeof(IntPtr), typeof(FillMode), typeof(Operation), typeof(DiagType), typeof(int)
                                            , typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(int) };
-                return util.GetDelegate<Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
+                return util.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>(name, returnType, parameterTypes);
             }
         }
 

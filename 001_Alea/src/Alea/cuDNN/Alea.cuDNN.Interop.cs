@@ -16,7 +16,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // This string is the exported native symbol name and must match it exactly,
                 // including case. Renaming the class does not change which entry point is bound.
-                var name = (string)"cudnnCreate";
+                var name = (string)"cudnnGetFilter4dDescriptor";
                 var ret = typeof(Status);
                 // The entries must match the delegate's type parameters in count, order and type.
                 // Seven IntPtr entries here go with the seven IntPtr parameters of the Func. If
@@ -25,7 +25,7 @@ namespace Alea.cuDNN
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 // The type argument, the return type and the args array together describe one
                 // native signature. Change all three together or none of them.
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         /// <summary>
@@ -43,15 +43,15 @@ namespace Alea.cuDNN
             public override System.Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                // This loader binds cudnnSetFilter4dDescriptor. The class name does not decide the
+                // This loader binds cudnnSetFilterNdDescriptor. The class name does not decide the
                 // entry point; this string does.
-                var name = (string)"cudnnSetFilter4dDescriptor";
+                var name = (string)"cudnnSetFilterNdDescriptor";
                 var ret = typeof(Status);
                 // The DataType and TensorFormat entries must sit in the same positions as in the
                 // Func type. Both the native call and the delegate take them by value, in that
                 // order.
                 var args = new System.Type[] { typeof(IntPtr), typeof(DataType), typeof(TensorFormat), typeof(int), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -64,10 +64,10 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // The int in the second position is passed by value. The four IntPtr entries after
                 // it are handles or pointers supplied by the caller.
-                var name = (string)"cudnnCreateConvolutionDescriptor";
+                var name = (string)"cudnnGetFilterNdDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -80,10 +80,10 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Only the single handle argument is declared. A native signature with more
                 // parameters would not be described by this one-entry array.
-                var name = (string)"cudnnCreateFilterDescriptor";
+                var name = (string)"cudnnDestroyFilterDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -96,10 +96,10 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // This has the same shape as SingleHandleLoaderOne but a different symbol. The two
                 // loaders differ only in this string.
-                var name = (string)"cudnnCreateTensorDescriptor";
+                var name = (string)"cudnnCreateConvolutionDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -115,7 +115,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnSetConvolution2dDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(ConvolutionMode) };
-                return util.GetDelegate<System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -134,7 +134,7 @@ namespace Alea.cuDNN
                 // This is the same as ConvolutionDescriptorSetLoader's list plus a final DataType.
                 // Keep that entry last to match the Func type.
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(ConvolutionMode), typeof(DataType) };
-                return util.GetDelegate<System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, DataType, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, DataType, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -150,7 +150,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnGetConvolution2dDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -166,7 +166,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnGetConvolution2dDescriptor_v5";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -179,10 +179,10 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // This has the same seven-IntPtr shape as SevenHandleLoaderFirst, bound to a
                 // different symbol.
-                var name = (string)"cudnnActivationForward";
+                var name = (string)"cudnnGetConvolution2dForwardOutputDim";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -195,10 +195,10 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Here the ConvolutionMode and DataType come last, after the handle, an int and
                 // three IntPtr arguments. The order matches the Func type.
-                var name = (string)"cudnnCreateConvolutionDescriptor_v5";
+                var name = (string)"cudnnSetConvolutionNdDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(ConvolutionMode), typeof(DataType) };
-                return util.GetDelegate<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -211,10 +211,10 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // An int in the second position followed by six IntPtr arguments, eight entries in
                 // all.
-                var name = (string)"cudnnGetConvolution2dDescriptor_v4";
+                var name = (string)"cudnnGetConvolutionNdDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -227,10 +227,10 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Five entries, with the int fourth. This array and the Func type must agree on
                 // that position.
-                var name = (string)"cudnnDestroyTensorDescriptor";
+                var name = (string)"cudnnGetConvolutionNdForwardOutputDim";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -245,7 +245,7 @@ namespace Alea.cuDNN
                 var name = (string)"cudnnDestroyConvolutionDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -258,10 +258,10 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // The int is sixth, after five IntPtr arguments, and two IntPtr arguments follow
                 // it.
-                var name = (string)"cudnnGetConvolutionBackwardFilterWorkspaceSize";
+                var name = (string)"cudnnFindConvolutionForwardAlgorithm";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]
@@ -275,12 +275,12 @@ namespace Alea.cuDNN
                 // Thirteen arguments, with the only int ninth. This is the widest Func shape in
                 // this file, and the element count of the args array must stay at thirteen to
                 // match it.
-                var name = (string)"cudnnFindConvolutionForwardAlgorithm";
+                var name = (string)"cudnnFindConvolutionForwardAlgorithmEx";
                 var ret = typeof(Status);
                 // Any miscount in this long list shifts every later argument. Count the entries
                 // against the Func type when editing.
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
-                return util.GetDelegate<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
+                return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
             }
         }
         [System.Serializable]

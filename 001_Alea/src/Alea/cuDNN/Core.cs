@@ -480,7 +480,7 @@ namespace Alea.cuDNN
 	/// </summary>
 	[global::System.Serializable]
 	[global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
-	public class OpTensorDescriptor : global::Alea.cuDNN.DisposableObject
+	public class OpTensorDescriptor : global::Alea.DisposableObject
 	{
 		internal nint handle;
 		public override void Dispose(bool disposing)
@@ -524,7 +524,7 @@ namespace Alea.cuDNN
 	}
 	[global::System.Serializable]
 	[global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
-	public partial class TensorDescriptor : global::Alea.cuDNN.DisposableObject
+	public partial class TensorDescriptor : global::Alea.DisposableObject
 	{
 		/// <summary>
 		/// Non-zero only while a native tensor descriptor is held.
@@ -580,6 +580,15 @@ namespace Alea.cuDNN
 		{
 			global::Alea.cuDNN.TensorDescriptor tensorDesc = this;
 			tensorDesc.SetND(dataType, dimA.Length, dimA, strideA);
+		}
+		/// <summary>
+		/// Explicit-rank form: nbDims entries of dimA and strideA are read.
+		/// </summary>
+		public unsafe void SetND(global::Alea.cuDNN.DataType dataType, int nbDims, int[] dimA, int[] strideA)
+		{
+			fixed (int* dims = dimA)
+			fixed (int* strides = strideA)
+				global::Alea.cuDNN.Interop.cudnnSafeCall(global::Alea.cuDNN.Interop.SetFilterPointers.Value.Invoke(handle, dataType, nbDims, (global::System.IntPtr)dims, (global::System.IntPtr)strides));
 		}
 	}
 }

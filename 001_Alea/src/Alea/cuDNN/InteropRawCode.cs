@@ -647,6 +647,11 @@ namespace Alea.cuDNN
             internal NoOpMessageHandler()
             {
             }
+
+            public override Unit Invoke(string message)
+            {
+                return null;
+            }
         }
         /// <summary>
         /// Each loader class below is an F# unit-taking function. Invoke performs the native
@@ -669,7 +674,7 @@ namespace Alea.cuDNN
                 // slot holds null. The Func<nint> type argument and the retType passed here must
                 // describe the same signature, or the bound delegate will not match the native
                 // function.
-                return InteropUtil.Instance.LoadFunction<Func<nint>>(StringPool.ReadString(27135), typeof(nint), new Type[EmbeddedData.ReadInt32(29892)]);
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<nint>>(StringPool.ReadString(27135), typeof(nint), new Type[EmbeddedData.ReadInt32(29892)]);
             }
         }
         /// <summary>
@@ -702,7 +707,7 @@ namespace Alea.cuDNN
                 // The name, the return type and the argument types together select and shape the
                 // binding. Changing one without the others gives a delegate whose signature
                 // disagrees with what the caller invokes.
-                return instance.LoadFunction<Func<Status, nint>>(str, retType, argTypes);
+                return instance.readCUDNNDllMethod<Func<Status, nint>>(str, retType, argTypes);
             }
         }
         [Serializable]
@@ -728,7 +733,7 @@ namespace Alea.cuDNN
                 // Marks the single handle argument as pointer-sized so it matches the nint
                 // parameter of Func<nint, Status>.
                 argTypes[EmbeddedData.ReadInt32(29908)] = typeof(nint);
-                return instance.LoadFunction<Func<nint, Status>>(str, type, argTypes);
+                return instance.readCUDNNDllMethod<Func<nint, Status>>(str, type, argTypes);
             }
         }
         [Serializable]
@@ -750,7 +755,7 @@ namespace Alea.cuDNN
                 // As above, the index read on the next line must be less than this length.
                 Type[] argTypes = new Type[EmbeddedData.ReadInt32(29912)];
                 argTypes[EmbeddedData.ReadInt32(29916)] = typeof(nint);
-                return instance.LoadFunction<Func<nint, Status>>(str, type, argTypes);
+                return instance.readCUDNNDllMethod<Func<nint, Status>>(str, type, argTypes);
             }
         }
         [Serializable]
