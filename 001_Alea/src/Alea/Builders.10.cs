@@ -15,11 +15,11 @@ namespace Alea
 
             public Constructs.IRValue BuildUnionValue(IRModuleBuildingContext ctx, Constructs.IRType irUnionType, Constructs.IRValue irField)
             {
-                // Only a constant field can become a union constant; a non-constant one is logged
-                // here and is not rejected.
+                // Only a constant field can become a union constant; a non-constant one is an
+                // error.
                 if (!irField.IsConstantLLVM)
                 {
-                    global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, global::Microsoft.FSharp.Core.Unit>>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>)new LogNonConstantValue(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, Constructs.IRValue>("constant expression expected, but got a LLVM non-constant")).Invoke(irField);
+                    throw new global::System.Exception(string.Format("constant expression expected, but got a LLVM non-constant {0}", irField));
                 }
                 // Bytes the union must be padded by beyond this field. Example: a 16-byte union
                 // holding an 8-byte field gives 8 pad bytes; a field as large as the union gives 0
@@ -45,14 +45,13 @@ namespace Alea
                 int num0 = irArrayFieldConstantLLVMs.Length;
                 nint[] irPtrFieldConstantLLVMs = new nint[num0];
                 for (int index = 0; index < num0; ++index)
-                    irPtrFieldConstantLLVMs[index] = ResolvePointeeType(irArrayFieldConstantLLVMs[index]);
+                    irPtrFieldConstantLLVMs[index] = ResolveIndirectPointer(irArrayFieldConstantLLVMs[index]);
                 // The constant struct is laid out as { field, pad } or just { field }, and it
                 // keeps the union's packed flag so no extra alignment padding changes its size.
                 nint irFieldsConstant = LLVMInterop.LLVMConstStructInContextEx((ctx.IRContext.LLVM), irPtrFieldConstantLLVMs, irUnionType.Union.Packed ? 1 : 0);
                 // The fold walks the same element list again, starting at index 0 with the struct
                 // built above; its final Item2 is the finished union constant.
-                global::System.Tuple<int, nint> tsConstant = global::Microsoft.FSharp.Collections.ArrayModule.Fold<nint, global::System.Tuple<int, nint>>((global::Microsoft.FSharp.Core.FSharpFunc<global::System.Tuple<int, nint>, global::Microsoft.FSharp.Core.FSharpFunc<nint, global::System.Tuple<int, nint>>>)new FoldUnionElement(ctx), new global::System.Tuple<int, nint>(0, irFieldsConstant), irArrayFieldConstantLLVMs);
-                nint unionConstant = tsConstant.Item2;
+                nint unionConstant = InsertNonConstants(ctx, irFieldsConstant, irArrayFieldConstantLLVMs);
                 // The { field, pad } struct is a different type from the union's own type, so it
                 // is bit-cast to the union type before the value is wrapped.
                 nint reference = LLVMInterop.BuildBitCast.Value((ctx.IRBuilder.LLVM), unionConstant, (irUnionType.LLVM), "");
@@ -109,7 +108,7 @@ namespace Alea
                     return this.BuildStore(ctx, fieldPtr, irValue, null);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new ThrowIRValueNotFound(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(72418))).Invoke(irUnion);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(72418))).Invoke(irUnion);
             }
 
             public Constructs.IRValue BuildUnionFieldSet(IRModuleBuildingContext ctx, Constructs.IRValue irUnion, string fieldName, Constructs.IRValue irValue)
@@ -131,7 +130,7 @@ namespace Alea
                 int num0 = irFieldSlots.Length;
                 nint[] irArrayFieldConstantLLVMs1 = new nint[num0];
                 for (int index = 0; index < num0; ++index)
-                    irArrayFieldConstantLLVMs1[index] = GetStructFieldLLVM(this, ctx, irFields, irFieldSlots[index]);
+                    irArrayFieldConstantLLVMs1[index] = GetFieldSlotConstant(this, ctx, irFields, irFieldSlots[index]);
                 nint[] irArrayFieldConstantLLVMs = irArrayFieldConstantLLVMs1;
                 if (irArrayFieldConstantLLVMs == null)
                     throw new global::System.ArgumentNullException("array");
@@ -139,14 +138,13 @@ namespace Alea
                 num0 = irArrayFieldConstantLLVMs.Length;
                 nint[] irPtrFieldConstantLLVMs = new nint[num0];
                 for (int index = 0; index < num0; ++index)
-                    irPtrFieldConstantLLVMs[index] = ResolveElementType(irArrayFieldConstantLLVMs[index]);
+                    irPtrFieldConstantLLVMs[index] = ResolveIndirectPointer(irArrayFieldConstantLLVMs[index]);
                 // The constant struct keeps the struct type's packed flag, so its layout matches
                 // the declared type.
                 nint irFieldsConstant = LLVMInterop.LLVMConstStructInContextEx((ctx.IRContext.LLVM), irPtrFieldConstantLLVMs, irStructType.Struct.Packed ? 1 : 0);
                 // The fold starts at index 0 with the constant struct from above; its final Item2
                 // is the finished struct constant.
-                global::System.Tuple<int, nint> tsConstant = global::Microsoft.FSharp.Collections.ArrayModule.Fold<nint, global::System.Tuple<int, nint>>((global::Microsoft.FSharp.Core.FSharpFunc<global::System.Tuple<int, nint>, global::Microsoft.FSharp.Core.FSharpFunc<nint, global::System.Tuple<int, nint>>>)new FoldStructElement(ctx), new global::System.Tuple<int, nint>(0, irFieldsConstant), irArrayFieldConstantLLVMs);
-                nint structConstant = tsConstant.Item2;
+                nint structConstant = InsertNonConstants(ctx, irFieldsConstant, irArrayFieldConstantLLVMs);
                 return new Constructs.IRValue(structConstant, irStructType);
             }
 
@@ -154,7 +152,7 @@ namespace Alea
             {
                 // The struct becomes one constant only when no field is non-constant. An empty
                 // field list also counts as constant.
-                bool isConstant = !Microsoft.FSharp.Collections.ListModule.Exists<Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, bool>)new HasNonConstantField(), irFields);
+                bool isConstant = !Microsoft.FSharp.Collections.SeqModule.Exists<Constructs.IRValue>(global::Microsoft.FSharp.Core.FuncConvert.FromFunc<Constructs.IRValue, bool>(v => !v.IsConstantLLVM), irFields);
                 if (isConstant)
                     return this.BuildStructValue(ctx, irStructType, irFields);
 
@@ -162,7 +160,7 @@ namespace Alea
                 IRStructFieldInfo[] irFieldInfos = irStructType.Struct.FieldInfos;
                 // Field infos and values are paired by position, so irFields must follow the
                 // FieldInfos order and have the same count.
-                Microsoft.FSharp.Collections.SeqModule.Iterate2<IRStructFieldInfo, Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<IRStructFieldInfo, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, global::Microsoft.FSharp.Core.Unit>>)new StoreStructField(this, ctx, structAlloca), irFieldInfos, irFields);
+                Microsoft.FSharp.Collections.SeqModule.Iterate2<IRStructFieldInfo, Constructs.IRValue>(global::Microsoft.FSharp.Core.FuncConvert.FromAction<IRStructFieldInfo, Constructs.IRValue>((fieldInfo, fieldValue) => this.BuildStore(ctx, this.BuildStructGEP(ctx, structAlloca, fieldInfo), fieldValue, FSharpOption<bool>.Some(true))), irFieldInfos, irFields);
                 return this.BuildReference(ctx, structAlloca, null);
             }
 
@@ -201,8 +199,7 @@ namespace Alea
                 // field, so FieldInfo is never called with an unknown name.
                 if (!irStruct.Type.Struct.HasField(fieldName))
                 {
-                    global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>>> fail = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>>>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new MissingFieldError(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>>>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, global::System.Tuple<string, Constructs.IRValue, string>>("BuildStructFieldGet: struct type %A does not have field %s"));
-                    return global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>.InvokeFast<string, Constructs.IRValue>(new CurriedStringIRValueStringToIRValue(fail), fieldName, irStruct, fieldName);
+                    throw new global::System.Exception(string.Format("BuildStructFieldGet: struct type {0} does not have field {1}", irStruct.Type, fieldName));
                 }
 
                 IRStructFieldInfo irFieldInfo = irStruct.Type.Struct.FieldInfo(fieldName);
@@ -239,7 +236,7 @@ namespace Alea
                     return this.BuildStore(ctx, fieldPtr, irValue, null);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new StructFieldSetError(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(72877))).Invoke(irStruct);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(72877))).Invoke(irStruct);
             }
 
             /// <summary>
@@ -277,12 +274,12 @@ namespace Alea
             /// </summary>
             public Constructs.IRValue BuildTupleValue(IRModuleBuildingContext ctx, FSharpList<Constructs.IRValue> irItems)
             {
-                return BuildStructValueRecursive(this, ctx, irItems);
+                return BuildTupleStruct(this, ctx, irItems, false);
             }
 
             public Constructs.IRValue BuildTupleNew(IRModuleBuildingContext ctx, FSharpList<Constructs.IRValue> irItems)
             {
-                return BuildStructNewRecursive(this, ctx, irItems);
+                return BuildTupleStruct(this, ctx, irItems, true);
             }
 
             /// <summary>
@@ -304,24 +301,23 @@ namespace Alea
                 IRArrayType irArrayType1 = irArrayType.Array;
                 // Every element must be a constant here. Callers such as BuildArrayNew check this
                 // before calling.
-                nint[] irArrayElementConstantLLVMs = global::Microsoft.FSharp.Collections.ArrayModule.OfList<nint>(Microsoft.FSharp.Collections.ListModule.Map<Constructs.IRValue, nint>((global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, nint>)new ConstantElementLLVMGetter(), irElements));
+                nint[] irArrayElementConstantLLVMs = global::Microsoft.FSharp.Collections.ArrayModule.OfList<nint>(Microsoft.FSharp.Collections.ListModule.Map<Constructs.IRValue, nint>(global::Microsoft.FSharp.Core.FuncConvert.FromFunc<Constructs.IRValue, nint>(ConstantLLVM), irElements));
                 if (irArrayElementConstantLLVMs == null)
                     throw new global::System.ArgumentNullException("array");
                 int num0 = irArrayElementConstantLLVMs.Length;
                 nint[] irPtrElementConstantLLVMs = new nint[num0];
                 for (int index = 0; index < num0; ++index)
-                    irPtrElementConstantLLVMs[index] = Builders.ResolveIndirectPointer(irArrayElementConstantLLVMs[index]);
+                    irPtrElementConstantLLVMs[index] = ResolveIndirectPointer(irArrayElementConstantLLVMs[index]);
                 nint irElementsConstant = LLVMInterop.LLVMConstArrayEx((nint)(irArrayType1.ElementType.LLVM), irPtrElementConstantLLVMs);
                 // The fold starts at index 0 with the constant array from above; its final Item2
                 // is the finished array constant.
-                global::System.Tuple<int, nint> tsConstant = global::Microsoft.FSharp.Collections.ArrayModule.Fold<nint, global::System.Tuple<int, nint>>((global::Microsoft.FSharp.Core.FSharpFunc<global::System.Tuple<int, nint>, global::Microsoft.FSharp.Core.FSharpFunc<nint, global::System.Tuple<int, nint>>>)new ArrayElementInsertCurry(), new global::System.Tuple<int, nint>(0, irElementsConstant), irArrayElementConstantLLVMs);
-                nint arrayConstant = tsConstant.Item2;
+                nint arrayConstant = InsertNonConstants(ctx, irElementsConstant, irArrayElementConstantLLVMs);
                 return new Constructs.IRValue(arrayConstant, irArrayType1);
             }
 
             public Constructs.IRValue BuildArrayNew(IRModuleBuildingContext ctx, Constructs.IRType irElementType, FSharpList<Constructs.IRValue> irElements)
             {
-                bool isConstant = !Microsoft.FSharp.Collections.ListModule.Exists<Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, bool>)new HasNonConstantElement(), irElements);
+                bool isConstant = !Microsoft.FSharp.Collections.SeqModule.Exists<Constructs.IRValue>(global::Microsoft.FSharp.Core.FuncConvert.FromFunc<Constructs.IRValue, bool>(v => !v.IsConstantLLVM), irElements);
                 // The array type's length is the number of elements given, so an empty list makes
                 // a zero-length array type.
                 Constructs.IRType irArrayType = IRArrayType.Create(ctx.IRContext, irElementType, irElements.Length, null);
@@ -332,7 +328,7 @@ namespace Alea
                 // The leading zero index is 64-bit. It steps through the alloca pointer before the
                 // element index is applied.
                 Constructs.IRValue zero = this.BuildConstant(ctx, 0L);
-                Microsoft.FSharp.Collections.ListModule.IterateIndexed<Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, global::Microsoft.FSharp.Core.Unit>>)new ArrayElementStoreInvoker(this, ctx, arrayAlloca, zero), irElements);
+                Microsoft.FSharp.Collections.ListModule.IterateIndexed<Constructs.IRValue>(global::Microsoft.FSharp.Core.FuncConvert.FromAction<int, Constructs.IRValue>((i, element) => this.BuildStore(ctx, this.BuildGEP(ctx, arrayAlloca, FSharpList<Constructs.IRValue>.Cons(zero, FSharpList<Constructs.IRValue>.Cons(this.BuildConstant(ctx, (long)i), FSharpList<Constructs.IRValue>.Empty))), element, null)), irElements);
                 return this.BuildReference(ctx, arrayAlloca, null);
             }
 
@@ -363,7 +359,7 @@ namespace Alea
                     return this.BuildReference(ctx, irElementPtr, null);
                 }
                 else
-                    return Builders.BuildValueArrayElementGet(ctx, irArray, irIndex, null);
+                    return Builders.BuildValueArrayElementGet(ctx, irArray, irIndex);
             }
 
             /// <summary>
@@ -405,7 +401,7 @@ namespace Alea
                     return this.BuildStore(ctx, irElementPtr, irValue, null);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new ArrayElementSetError(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(73027))).Invoke(irArray);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(73027))).Invoke(irArray);
             }
 
             /// <summary>
@@ -444,9 +440,97 @@ namespace Alea
                     return this.BuildConstant(ctx, length);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new ArrayLengthError(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRType>(Licensing.StringPool.GetMessage(73122))).Invoke(irArrayType);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRType>(Licensing.StringPool.GetMessage(73122))).Invoke(irArrayType);
             }
             #endregion
+        }
+            /// <summary>
+        /// Emits an insertvalue for every non-constant element, at the element's position, into
+        /// the constant aggregate built from the same elements; constant elements are already in
+        /// place. With only constants no instruction is emitted.
+        /// </summary>
+        internal static nint InsertNonConstants(IRModuleBuildingContext ctx, nint aggregate, nint[] elements)
+        {
+            for (int index = 0; index < elements.Length; index++)
+            {
+                if (LLVMInterop.IsConstant.Value.Invoke(elements[index]) == 0)
+                {
+                    aggregate = LLVMInterop.BuildInsertValue.Value.Invoke(ctx.IRBuilder.LLVM, aggregate, elements[index], (uint)index, "");
+                }
+            }
+            return aggregate;
+        }
+
+        /// <summary>
+        /// The LLVM constant of one struct slot: a padding slot becomes an array of zero bytes of
+        /// the padding size, a field slot takes the LLVM value of its field, which must be a
+        /// constant.
+        /// </summary>
+        internal static nint GetFieldSlotConstant(IRCommonInstructionBuilder builder, IRModuleBuildingContext ctx, FSharpList<Constructs.IRValue> irFields, IRStructFieldSlot slot)
+        {
+            IRStructFieldSlot.Padding padding = slot as IRStructFieldSlot.Padding;
+            if (padding != null)
+            {
+                Constructs.IRValue zero = builder.BuildConstant(ctx, (byte)0);
+                return LLVMInterop.LLVMConstArrayEx(zero.Type.LLVM, ArrayModule.Create<nint>(padding.item, zero.LLVM));
+            }
+            Constructs.IRValue fieldValue = irFields[((IRStructFieldSlot.Field)slot).item1];
+            return ConstantLLVM(fieldValue);
+        }
+
+        /// <summary>The LLVM value of an element that must be a constant.</summary>
+        internal static nint ConstantLLVM(Constructs.IRValue value)
+        {
+            if (!value.IsConstantLLVM)
+            {
+                throw new Exception(string.Format("constant expression expected, but got a LLVM non-constant {0}", value));
+            }
+            return value.LLVM;
+        }
+
+        /// <summary>
+        /// A tuple is a struct of its items. Like System.Tuple, at most seven items are held
+        /// directly and the rest go into a nested tuple in the eighth field, so ten items give
+        /// seven fields and a nested struct of three. asNew selects BuildStructNew (which keeps
+        /// non-constant items in memory) over BuildStructValue.
+        /// </summary>
+        internal static Constructs.IRValue BuildTupleStruct(IRCommonInstructionBuilder builder, IRModuleBuildingContext ctx, FSharpList<Constructs.IRValue> irItems, bool asNew)
+        {
+            if (irItems.IsEmpty)
+            {
+                throw new Exception("cannot build a tuple without items");
+            }
+            FSharpList<Constructs.IRValue> items = irItems;
+            if (irItems.Length > 7)
+            {
+                Constructs.IRValue rest = BuildTupleStruct(builder, ctx, ListModule.Skip(7, irItems), asNew);
+                items = ListModule.Append(ListModule.Take(7, irItems), FSharpList<Constructs.IRValue>.Cons(rest, FSharpList<Constructs.IRValue>.Empty));
+            }
+            IRType[] types = ArrayModule.OfList(ListModule.Map<Constructs.IRValue, IRType>(FuncConvert.FromFunc<Constructs.IRValue, IRType>(item => item.Type), items));
+            IRStructOrUnionBuildingParam param = IRStructOrUnionBuildingParam.Create(types, null, null);
+            FSharpOption<IRRefTypeHint> hint = FSharpOption<IRRefTypeHint>.Some(new IRRefTypeHint(new TypeQualifier(false, false), AddressSpace.Generic));
+            IRType structType = new IRStructType(ctx.IRContext, param, hint);
+            return asNew ? builder.BuildStructNew(ctx, structType, items) : builder.BuildStructValue(ctx, structType, items);
+        }
+
+        /// <summary>
+        /// An element of an array held as a plain value: folded to a constant when the array and
+        /// the index are constants (an index out of range is an error), extracted at run time
+        /// otherwise.
+        /// </summary>
+        internal static Constructs.IRValue BuildValueArrayElementGet(IRModuleBuildingContext ctx, Constructs.IRValue irArray, Constructs.IRValue irIndex)
+        {
+            IRType elementType = irArray.Type.Array.ElementType;
+            if (irArray.IsConstantLLVM && irIndex.IsConstantLLVM && irIndex.Type.TryInteger != null)
+            {
+                long position = LLVMInterop.ConstIntGetSExtValue.Value.Invoke(irIndex.LLVM);
+                if (position < 0 || position >= irArray.Type.Array.Length)
+                {
+                    throw new Exception(string.Format("array index {0} out of range 0..{1}", position, irArray.Type.Array.Length - 1));
+                }
+                return new Constructs.IRValue(LLVMInterop.ConstExtractElement.Value.Invoke(irArray.LLVM, irIndex.LLVM), elementType);
+            }
+            return new Constructs.IRValue(LLVMInterop.BuildExtractElement.Value.Invoke(ctx.IRBuilder.LLVM, irArray.LLVM, irIndex.LLVM, ""), elementType);
         }
     }
 }

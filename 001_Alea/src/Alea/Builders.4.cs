@@ -39,14 +39,14 @@ namespace Alea
         }
         internal static IntPtr ResolveIndirectPointer(IntPtr ptr)
         {
-            // Pointers of kind 0 hold an indirect 32-bit value that must be extracted and widened
-            // to 64 bits; any other kind is returned unchanged.
-            var ptrKind = LLVMInterop.IntPtrKind.Value.Invoke(ptr);
+            // A value that is not an LLVM constant (kind 0) is replaced by undef of its type, so
+            // it can stand in a constant aggregate; a constant is returned unchanged.
+            var ptrKind = LLVMInterop.IsConstant.Value.Invoke(ptr);
             switch (ptrKind)
             {
                 case 0:
-                    var valuePtr = LLVMInterop.ExtractValueFromPtr.Value.Invoke(ptr);
-                    return LLVMInterop.Ptr32ToPtr64.Value.Invoke(valuePtr);
+                    var valuePtr = LLVMInterop.TypeOf.Value.Invoke(ptr);
+                    return LLVMInterop.GetUndef.Value.Invoke(valuePtr);
                 default:
                     return ptr;
             }
@@ -91,7 +91,7 @@ namespace Alea
                     return builder.BuildConstant(context, (ulong)Licensing.EmbeddedData.ReadInt64(114815));
                 }
                 // Reached for integer widths outside the four handled above.
-                return PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRType, IRValue>>(new FailWithIRValueAlt(), new PrintfFormat<FSharpFunc<IRType, IRValue>, Unit, string, IRValue, IRType>(Licensing.StringPool.ReadString(69689))).Invoke(type);
+                return PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRType, IRValue>>(new Licensing.SourceComparers.ThrowingFunc<IRValue>(), new PrintfFormat<FSharpFunc<IRType, IRValue>, Unit, string, IRValue, IRType>(Licensing.StringPool.ReadString(69689))).Invoke(type);
             }
             if (type.TryFloatingPoint != null)
             {
@@ -119,7 +119,7 @@ namespace Alea
                 var elemVal = BuildDefaultValue2(builder, context, arrayType.ElementType);
                 // Every element shares the single default value computed above, so the element
                 // type's default is built once regardless of the array length.
-                var dataValues = ListModule.Initialize<IRValue>(arrayType.Length, new ConstantIRValueFunction(elemVal));
+                var dataValues = ListModule.Initialize<IRValue>(arrayType.Length, FuncConvert.FromFunc<int, IRValue>(_ => elemVal));
                 return builder.BuildArrayValue(context, arrayType, dataValues);
             }
             if (type.TryStruct != null)
@@ -157,7 +157,7 @@ namespace Alea
                 var dataValue = BuildDefaultValue2(builder, context, dataFieldType);
                 return builder.BuildUnionValue(context, unionType, dataValue);
             }
-            return PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRType, IRValue>>(new FailWithIRValueSecond(), new PrintfFormat<FSharpFunc<IRType, IRValue>, Unit, string, IRValue, IRType>(Licensing.StringPool.ReadString(69689))).Invoke(type);
+            return PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRType, IRValue>>(new Licensing.SourceComparers.ThrowingFunc<IRValue>(), new PrintfFormat<FSharpFunc<IRType, IRValue>, Unit, string, IRValue, IRType>(Licensing.StringPool.ReadString(69689))).Invoke(type);
         }
         internal static FSharpFunc<FSharpList<FSharpList<IRValue>>, IRValue> CreateLambdaBuilder(IRCommonInstructionBuilder builder, IRModuleBuildingContext context, FSharpExpr quotation, FSharpExpr callee, FSharpFunc<FSharpExpr, IRValue> transformExpr, SymbolTable<IRValue> symbols, FSharpList<FSharpList<FSharpVar>> params_)
         {
@@ -265,5 +265,14 @@ namespace Alea
         {
             return new ToUnmanagedMarshalInvoker(builder, context);
         }
+    }
+
+    /// <summary>
+    /// Marks a method whose body is compiled once into a device function of its own and called,
+    /// instead of being inlined at each call site.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property)]
+    public sealed class DeviceFunctionAttribute : Attribute
+    {
     }
 }

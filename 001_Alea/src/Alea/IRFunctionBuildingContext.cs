@@ -471,6 +471,22 @@ namespace Alea
             }
             throw new Exception("Quotation source location expr not available.");
         }
+
+        /// <summary>
+        /// Takes over what a function generated for a call asked of its caller: its cache and shared
+        /// memory configuration, where this function has none of its own.
+        /// </summary>
+        public void Merge(IRFunctionBuildingContext other)
+        {
+            if (this.cacheConfigOpt == null)
+            {
+                this.cacheConfigOpt = other.cacheConfigOpt;
+            }
+            if (this.sharedMemConfigOpt == null)
+            {
+                this.sharedMemConfigOpt = other.sharedMemConfigOpt;
+            }
+        }
     }
 
     /// <summary>

@@ -13,16 +13,6 @@ namespace Alea
 {
     public static partial class Builders
     {
-        /// <summary>
-        /// Builds the IR type of a struct or union field in its own way, for example from an
-        /// attribute on the field or on its declaring type. None leaves the field to the next
-        /// builder.
-        /// </summary>
-        public interface ICustomStructOrUnionFieldTypeBuilder
-        {
-            FSharpOption<IRType> Build(IRModuleBuildingContext ctx, IRTypeBuilderContext tctx, FieldInfo info);
-        }
-
         internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>> CreateFieldTypeBuilder(IRStructOrUnionFieldTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> typeBuilder)
         {
             return new StructFieldTypeClosure(typeBuilder, builder);

@@ -213,12 +213,12 @@ namespace Alea
             if (lhs.Type.TryInteger != null)
             {
                 IntPtr rem = lhs.Type.Integer.Signed
-                    ? LLVMInterop.LLVMBuildSRem.Value.Invoke(builder, lhs.LLVM, rhs.LLVM, "")
-                    : LLVMInterop.LLVMBuildURem.Value.Invoke(builder, lhs.LLVM, rhs.LLVM, "");
+                    ? LLVMInterop.BuildSRem.Value.Invoke(builder, lhs.LLVM, rhs.LLVM, "")
+                    : LLVMInterop.BuildURem.Value.Invoke(builder, lhs.LLVM, rhs.LLVM, "");
                 return FSharpOption<IRValue>.Some(new IRValue(rem, lhs.Type));
             }
             if (lhs.Type.TryFloatingPoint != null)
-                return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.LLVMBuildFRem.Value.Invoke(builder, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
+                return FSharpOption<IRValue>.Some(new IRValue(LLVMInterop.BuildFRem.Value.Invoke(builder, lhs.LLVM, rhs.LLVM, ""), lhs.Type));
             return null;
         }
 
@@ -239,11 +239,11 @@ namespace Alea
             IRType irBoolType = IRTypeBuilder.Instance.Build(ctx, typeof(bool));
             IntPtr cmp;
             if (lhs.Type.TryFloatingPoint != null)
-                cmp = LLVMInterop.LLVMBuildFCmp.Value.Invoke(builder, (LLVMInterop.__LLVMRealPredicate__)realPredicate, lhs.LLVM, rhs.LLVM, "");
+                cmp = LLVMInterop.BuildFCmp.Value.Invoke(builder, (LLVMInterop.__LLVMRealPredicate__)realPredicate, lhs.LLVM, rhs.LLVM, "");
             else if (lhs.Type.TryInteger != null && lhs.Type.Integer.Signed)
-                cmp = LLVMInterop.LLVMBuildICmp.Value.Invoke(builder, (LLVMInterop.__LLVMIntPredicate__)signedPredicate, lhs.LLVM, rhs.LLVM, "");
+                cmp = LLVMInterop.BuildICmp.Value.Invoke(builder, (LLVMInterop.__LLVMIntPredicate__)signedPredicate, lhs.LLVM, rhs.LLVM, "");
             else if (lhs.Type.TryInteger != null || lhs.Type.TryBool != null || lhs.Type.TryPointer != null)
-                cmp = LLVMInterop.LLVMBuildICmp.Value.Invoke(builder, (LLVMInterop.__LLVMIntPredicate__)unsignedPredicate, lhs.LLVM, rhs.LLVM, "");
+                cmp = LLVMInterop.BuildICmp.Value.Invoke(builder, (LLVMInterop.__LLVMIntPredicate__)unsignedPredicate, lhs.LLVM, rhs.LLVM, "");
             else
                 return null;
             // The i1 result is the register form of bool.
