@@ -196,7 +196,7 @@ namespace Alea
                     var length = IRCommonInstructionBuilder.Instance.BuildArrayElementGet(ctx, lengths, dimension);
                     var intType = IRTypeBuilder.Instance.Build(ctx, typeof(int));
                     // The stored length is cast to a 32-bit int, because this query returns int.
-                    var converted = IntCastDelegate.Value.Invoke(ctx.IRBuilder.LLVM, length.LLVM, intType.LLVM, "");
+                    var converted = LLVMInterop.BuildIntCast.Value.Invoke(ctx.IRBuilder.LLVM, length.LLVM, intType.LLVM, "");
                     return FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(converted, intType));
                 }
 

@@ -169,7 +169,7 @@ namespace Alea
           byteType,
           new TypeQualifier(EmbeddedData.ReadInt32(114435) != 0, EmbeddedData.ReadInt32(114439) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(
-            addressSpace), (string)null);
+            addressSpace), (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
       Constructs.IRType genericPointerType =
         Constructs.IRPointerType.Create(
           context.IRContext,
@@ -177,7 +177,7 @@ namespace Alea
           byteType,
           new TypeQualifier(EmbeddedData.ReadInt32(114443) != 0, EmbeddedData.ReadInt32(114447) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(
-            genericSpace), (string)null);
+            genericSpace), (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
       // The shape is one parameter, a byte pointer in the given space, returning a byte pointer in
       // the generic space. Both pointers use the module's configured pointer size.
       Constructs.IRType functionType =
@@ -194,7 +194,7 @@ namespace Alea
           functionType,
           new TypeQualifier(EmbeddedData.ReadInt32(114451) != 0, EmbeddedData.ReadInt32(114455) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(
-            AddressSpace.Code), (string)null);
+            AddressSpace.Code), (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
 
       // Only a declaration is added here, with no body. The IR value pairs the raw LLVM handle
       // with a pointer-to-function type in the code space, so callers treat it as a callable
@@ -269,7 +269,7 @@ namespace Alea
           byteType,
           new TypeQualifier(EmbeddedData.ReadInt32(114459) != 0, EmbeddedData.ReadInt32(114463) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(genericSpace),
-          (string)null);
+          (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
 
       Constructs.IRType targetPointerType =
         Constructs.IRPointerType.Create(
@@ -278,7 +278,7 @@ namespace Alea
           byteType,
           new TypeQualifier(EmbeddedData.ReadInt32(114467) != 0, EmbeddedData.ReadInt32(114471) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(
-            addressSpace), (string)null);
+            addressSpace), (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
 
       // The parameter and return are swapped relative to the to-generic helper: it takes a generic
       // byte pointer and returns a byte pointer in the target space.
@@ -297,7 +297,7 @@ namespace Alea
           functionType,
           new TypeQualifier(EmbeddedData.ReadInt32(114475) != 0, EmbeddedData.ReadInt32(114479) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(
-            AddressSpace.Code), (string)null);
+            AddressSpace.Code), (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
 
       nint function =
         LLVMInterop.AddFunction.Value.Invoke(

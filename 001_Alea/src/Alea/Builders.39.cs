@@ -576,5 +576,14 @@ namespace Alea
         return LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Builders.ICustomNewObjectBuilder>(attr).Build(this.ctx, this.irType, this.info, this.irParams);
       }
     }
+
+      /// <summary>
+      /// The format to print with: the one with the line ending, built only now, when newLine is set,
+      /// the plain one otherwise.
+      /// </summary>
+      internal static Constructs.IRValue FormatString(Constructs.IRValue format, Lazy<Constructs.IRValue> formatNewLine, bool newLine)
+      {
+        return newLine ? formatNewLine.Value : format;
+      }
   }
 }

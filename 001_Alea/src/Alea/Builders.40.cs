@@ -218,7 +218,7 @@ namespace Alea
                 {
                     // The format is picked only once every argument is present, so the lazy format
                     // values are not forced while the call is still partial.
-                    Constructs.IRValue format = SelectFormat(irFormat, irFormatNewLine, newLine);
+                    Constructs.IRValue format = newLine ? irFormatNewLine.Value : irFormat.Value;
                     // Earlier values come first and new ones after, so index i in allValues lines
                     // up with field i of the buffer types.
                     FSharpList<Constructs.IRValue>[] allValues = ArrayModule.OfList(Operators.op_Append(irValues, newValues));
@@ -251,15 +251,6 @@ namespace Alea
                 // nValues here is the combined count, not the field, so the error reports the
                 // total that overflowed.
                 return FSharpFunc<int, int>.InvokeFast<Constructs.IRValue>(new CurriedIndexApplier(fail), nValues, nArguments);
-            }
-
-            /// <summary>
-            /// The format string with the trailing newline when the call is the newline form, the plain one
-            /// otherwise. Only the chosen lazy is forced.
-            /// </summary>
-            private static Constructs.IRValue SelectFormat(Lazy<Constructs.IRValue> format, Lazy<Constructs.IRValue> formatNewLine, bool newLine)
-            {
-                return newLine ? formatNewLine.Value : format.Value;
             }
         }
 

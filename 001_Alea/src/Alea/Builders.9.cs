@@ -312,7 +312,7 @@ namespace Alea
       {
         var irBoolType = IRTypeBuilder.Instance.Build(ctx, typeof(bool));
         // True and false become the integers 1 and 0.
-        var llvmValue = LLVMInterop.ConstInt.Value(irBoolType.LLVM, clrValue ? 1UL : 0UL, false);
+        var llvmValue = LLVMInterop.ConstInt.Value(irBoolType.LLVM, clrValue ? 1UL : 0UL, 0);
         var defaultProperties = Constructs.IRValueProperties.Default;
         // The CLR value is kept in the value's properties next to the LLVM constant; the other
         // properties come from the defaults.
@@ -324,7 +324,7 @@ namespace Alea
         var irInt8Type = IRTypeBuilder.Instance.Build(ctx, typeof(sbyte));
         // A negative sbyte widens to ulong with its sign, so -1 becomes all ones. With sign
         // extension on, LLVM truncates it back to the 8-bit value -1.
-        var llvmValue = LLVMInterop.ConstInt.Value(irInt8Type.LLVM, (ulong)clrValue, true);
+        var llvmValue = LLVMInterop.ConstInt.Value(irInt8Type.LLVM, (ulong)clrValue, 1);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irInt8Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -332,7 +332,7 @@ namespace Alea
       public IRValue BuildConstant(IRModuleBuildingContext ctx, short clrValue)
       {
         var irInt16Type = IRTypeBuilder.Instance.Build(ctx, typeof(short));
-        var llvmValue = LLVMInterop.ConstInt.Value(irInt16Type.LLVM, (ulong)clrValue, true);
+        var llvmValue = LLVMInterop.ConstInt.Value(irInt16Type.LLVM, (ulong)clrValue, 1);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irInt16Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -340,7 +340,7 @@ namespace Alea
       public IRValue BuildConstant(IRModuleBuildingContext ctx, int clrValue)
       {
         var irInt32Type = IRTypeBuilder.Instance.Build(ctx, typeof(int));
-        var llvmValue = LLVMInterop.ConstInt.Value(irInt32Type.LLVM, (ulong)clrValue, true);
+        var llvmValue = LLVMInterop.ConstInt.Value(irInt32Type.LLVM, (ulong)clrValue, 1);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irInt32Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -348,7 +348,7 @@ namespace Alea
       public IRValue BuildConstant(IRModuleBuildingContext ctx, long clrValue)
       {
         var irInt64Type = IRTypeBuilder.Instance.Build(ctx, typeof(long));
-        var llvmValue = LLVMInterop.ConstInt.Value(irInt64Type.LLVM, (ulong)clrValue, true);
+        var llvmValue = LLVMInterop.ConstInt.Value(irInt64Type.LLVM, (ulong)clrValue, 1);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irInt64Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -357,7 +357,7 @@ namespace Alea
       {
         var irUInt8Type = IRTypeBuilder.Instance.Build(ctx, typeof(byte));
         // Unsigned values are passed with zero extension, so for example 255 stays 255.
-        var llvmValue = LLVMInterop.ConstInt.Value(irUInt8Type.LLVM, (ulong)clrValue, false);
+        var llvmValue = LLVMInterop.ConstInt.Value(irUInt8Type.LLVM, (ulong)clrValue, 0);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irUInt8Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -365,7 +365,7 @@ namespace Alea
       public IRValue BuildConstant(IRModuleBuildingContext ctx, ushort clrValue)
       {
         var irUInt16Type = IRTypeBuilder.Instance.Build(ctx, typeof(ushort));
-        var llvmValue = LLVMInterop.ConstInt.Value(irUInt16Type.LLVM, (ulong)clrValue, false);
+        var llvmValue = LLVMInterop.ConstInt.Value(irUInt16Type.LLVM, (ulong)clrValue, 0);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irUInt16Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }

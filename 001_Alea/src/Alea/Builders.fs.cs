@@ -233,7 +233,7 @@ namespace Alea
             public override FSharpOption<Tuple<string, Constructs.IRType>> Invoke(System.Reflection.FieldInfo field)
             {
                 object value = field.GetValue(this.Context.clrObject.Value.Value);
-                var fieldValue = LazyExtensions.CreateFromValue<FSharpOption<object>>(FSharpOption<object>.Some(value));
+                var fieldValue = Microsoft.FSharp.Control.LazyExtensions.CreateFromValue<FSharpOption<object>>(FSharpOption<object>.Some(value));
                 return Builders.BuildSelfReferenceField(this.ResolveFunc, this.Context, this.clrType, field, field.Name, fieldValue, FSharpOption<object>.Some(value), null);
             }
         }

@@ -12,6 +12,13 @@ namespace Alea
     {
         internal CacheConfig config;
 
+        public CacheConfigAttribute(CacheConfig config)
+        {
+            this.config = config;
+        }
+
+        public CacheConfig Config => this.config;
+
         /// <summary>
         /// Maps the library's cache preference one to one onto the driver enum, so each CacheConfig
         /// case must keep a branch here.
@@ -50,6 +57,13 @@ namespace Alea
     public class SharedMemConfigAttribute : Attribute
     {
         internal SharedMemConfig config;
+
+        public SharedMemConfigAttribute(SharedMemConfig config)
+        {
+            this.config = config;
+        }
+
+        public SharedMemConfig Config => this.config;
 
         /// <summary>
         /// Maps the library's bank size choice one to one onto the driver enum, so each

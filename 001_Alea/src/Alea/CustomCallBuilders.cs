@@ -35,7 +35,7 @@ namespace Alea
                 // whatever its arguments.
                 if (instance == null && methodName.StartsWith(Licensing.StringPool.GetString(45840)))
                 {
-                    return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, Licensing.EmbeddedData.GetIntPtr(76851)));
+                    return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, Licensing.EmbeddedData.ReadInt64(76851)));
                 }
                 return null;
             }

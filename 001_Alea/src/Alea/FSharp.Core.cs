@@ -408,7 +408,7 @@ namespace Alea
         {
           ILBuilders.ILFunctionParameterMetadata.ByIRValue byIrValue = (ILBuilders.ILFunctionParameterMetadata.ByIRValue) parameter;
           Constructs.IRValue irValue = byIrValue.item;
-          typeAndObject = new Tuple<Constructs.IRType, FSharpOption<object>>(irValue.Type, irValue.Properties3.TryObjectValue);
+          typeAndObject = new Tuple<Constructs.IRType, FSharpOption<object>>(irValue.Type, irValue.Properties3.TryObject);
         }
         else
         {

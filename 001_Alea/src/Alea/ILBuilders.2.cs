@@ -309,7 +309,7 @@ namespace Alea
                         irvalue.bag["alea cuda stack monitor"] = monitor;
                         // Carries the pointer object across to the unboxed value when one is
                         // recorded.
-                        global::Microsoft.FSharp.Core.OptionModule.Iterate<object>(new global::Alea.ILBuilders.SetPointerObject(irvalue), value.Properties3.TryPointerObject);
+                        global::Microsoft.FSharp.Core.OptionModule.Iterate<object>(new global::Alea.ILBuilders.SetPointerObject(irvalue), value.Properties3.TryObject);
                         irvalue2 = irvalue;
                     }
                     else if (type.IsValType)

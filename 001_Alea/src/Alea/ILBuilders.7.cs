@@ -232,7 +232,7 @@ namespace Alea
             {
                 // This returns the value's compile-time value as it is stored, which is None when
                 // the value is not known at compile time.
-                return irValue.Properties3.CompileTimeValue;
+                return irValue.Properties3.TryObject;
             }
         }
 

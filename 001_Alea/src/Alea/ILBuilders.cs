@@ -351,5 +351,17 @@ namespace Alea
                 }
             }
         }
+
+        /// <summary>
+        /// Turns the source span of an IL instruction, read from the PDB, into the location type the
+        /// module building context records.
+        /// </summary>
+        public static class SourceLocationExtension
+        {
+            public static QuotationSourceLocation ToQuotationLocation(IL.PDB.SourceLocation location)
+            {
+                return new QuotationSourceLocation(location.FilePath, location.BeginLine, location.BeginColumn, location.EndLine, location.EndColumn);
+            }
+        }
     }
 }

@@ -13,6 +13,18 @@ namespace Alea
     {
         internal partial class IntrinsicFunctionAttribute : System.Attribute, ICustomCallBuilder
         {
+            /// <summary>
+            /// When not set, this defaults to 0, which Build reads as arch 10.
+            /// </summary>
+            [DefaultValue]
+            internal int MinimalArch;
+            internal string functionName;
+
+            public IntrinsicFunctionAttribute(string functionName)
+            {
+                this.functionName = functionName;
+            }
+
             FSharpOption<Value> ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<Value> instance, MethodInfo info, FSharpList<Value> args)
             {
                 // The 0 default is rewritten in place to 10, so after the first build this

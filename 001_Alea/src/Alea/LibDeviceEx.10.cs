@@ -34,7 +34,7 @@ namespace Alea
                             var cref = args.Tail.Tail.Head;
                             // Every floating-point kind other than Float32 takes the
                             // double-precision branch below.
-                            if (x.Type.FloatingPoint.Kind.IsFloat32)
+                            if (x.Type.FloatingPoint.Kind.IsSingle)
                             {
                                 var irBuilder = Builders.IRInstructionBuilder.Instance;
                                 // The parameter types given to GetMethod must match a LibDevice
@@ -174,7 +174,7 @@ namespace Alea
                             var x1 = args.Head;
                             // x1 is the same value as x. Any kind other than Float32 goes to the
                             // double routine.
-                            if (x1.Type.FloatingPoint.Kind.IsFloat32)
+                            if (x1.Type.FloatingPoint.Kind.IsSingle)
                             {
                                 var irBuilder = Builders.IRInstructionBuilder.Instance;
                                 // The parameter types must match the LibDevice overload exactly

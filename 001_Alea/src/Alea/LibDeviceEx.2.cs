@@ -175,7 +175,7 @@ namespace Alea
                     // conversion.
                     if (resultTypeIR.TryFloatingPoint != null)
                     {
-                        if (resultTypeIR.FloatingPoint.Kind.IsFloat32)
+                        if (resultTypeIR.FloatingPoint.Kind.IsSingle)
                         {
                             var toFloat = CustomCallBuilders.OperatorToSingle;
                             tuple = FSharpOption<Tuple<MethodInfo, ICustomCallBuilder>>.Some(new Tuple<MethodInfo, ICustomCallBuilder>(toFloat.Item1, toFloat.Item2));

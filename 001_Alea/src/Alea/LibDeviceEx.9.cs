@@ -30,7 +30,7 @@ namespace Alea
                     // Non-floating-point type arguments fall through to None rather than raising.
                     if (irType.TryFloatingPoint != null)
                     {
-                        if (irType.FloatingPoint.Kind.IsFloat32)
+                        if (irType.FloatingPoint.Kind.IsSingle)
                         {
                             // 0.0f/0 folds to a single-precision NaN at C# compile time.
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(moduleBuildingCtx, 0.0f/0));
@@ -148,7 +148,7 @@ namespace Alea
                     {
                         // The width is taken from the argument's IR type, not from the method
                         // signature.
-                        if (args.Head.Type.FloatingPoint.Kind.IsFloat32)
+                        if (args.Head.Type.FloatingPoint.Kind.IsSingle)
                         {
                             // Each width has its own embedded expression. The argument's
                             // expression is spliced in as its only hole.

@@ -32,7 +32,7 @@ namespace Alea
                 {
                     // Tuple properties are numbered from one, while clrIndex counts from zero. For
                     // example, clrIndex 2 reads Item3.
-                    var propName = String.Format("Item{0}", item.clrIndex + 1);
+                    var propName = string.Format("Item{0}", item.clrIndex + 1);
                     // Reflection is done on the runtime type of the value, so the value must carry
                     // a property with this name. If the property is missing, GetProperty returns
                     // null and the chained call throws.

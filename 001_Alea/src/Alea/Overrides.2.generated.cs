@@ -358,6 +358,11 @@ namespace Alea
           }
           return null;
         }
+
+          internal ConsoleWriteBuilder2(bool newLine)
+          {
+            this.newLine = newLine;
+          }
       }
 
       /// <summary>

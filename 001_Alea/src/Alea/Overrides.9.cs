@@ -52,7 +52,7 @@ namespace Alea
                         if (irType.TryFloatingPoint != null)
                         {
                             // Any floating-point kind other than Float32 gets a double zero.
-                            return irType.FloatingPoint.Kind.IsFloat32 ? FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(cxt, 0.0f)) : FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(cxt, 0.0));
+                            return irType.FloatingPoint.Kind.IsSingle ? FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(cxt, 0.0f)) : FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(cxt, 0.0));
                         }
                         // A type that is neither integer nor floating point yields no override.
                         return null;
@@ -95,7 +95,7 @@ namespace Alea
                         {
                             // Float32 gives 0.0f and every other floating-point kind gives a
                             // double 0.0.
-                            return irType.FloatingPoint.Kind.IsFloat32 ? FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(cxt, 0.0f)) : FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(cxt, 0.0));
+                            return irType.FloatingPoint.Kind.IsSingle ? FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(cxt, 0.0f)) : FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(cxt, 0.0));
                         }
                         return null;
                     }

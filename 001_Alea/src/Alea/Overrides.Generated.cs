@@ -68,7 +68,7 @@ namespace Alea
             internal static FSharpOption<IRValue> ConvertToNumeric(IRModuleBuildingContext context, IRType targetType, IRValue value, Unit unit)
             {
                 IRType sourceType = value.Type;
-                if ((!FSharpOption<Integer>.get_IsNone(sourceType.TryInteger)))
+                if ((!FSharpOption<IRIntegerType>.get_IsNone(sourceType.TryInteger)))
                 {
                     int sourceBits = sourceType.Integer.Bits;
                     int targetBits = targetType.Integer.Bits;
@@ -85,7 +85,7 @@ namespace Alea
                         return ConvertIntegerWidth(context, targetType, value, sourceType, sourceBits, targetBits, null);
                     }
                 }
-                else if ((!FSharpOption<FloatingPoint>.get_IsNone(sourceType.TryFloatingPoint)))
+                else if ((!FSharpOption<IRFloatingPointType>.get_IsNone(sourceType.TryFloatingPoint)))
                 {
                     // For floating-point sources the target's signedness picks the builder call.
                     // This is the reverse of integer widening, where the source decides.
@@ -208,7 +208,7 @@ namespace Alea
                 IntPtr patternInput;
                 IntPtr patternInput1;
                 IntPtr patternInput2;
-                if ((!FSharpOption<FloatingPoint>.get_IsNone(sourceType.TryFloatingPoint)))
+                if ((!FSharpOption<IRFloatingPointType>.get_IsNone(sourceType.TryFloatingPoint)))
                 {
                     // The tag is compared with a value read from embedded data at a fixed offset.
                     // ConvertToDouble reads a different offset, so each method sends a different
@@ -230,7 +230,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((!FSharpOption<Integer>.get_IsNone(sourceType.TryInteger)))
+                    if ((!FSharpOption<IRIntegerType>.get_IsNone(sourceType.TryInteger)))
                     {
                         // ConvertToDouble uses the same jzt and jzs pair, so the resulting float
                         // width comes only from targetType.LLVM.
@@ -271,7 +271,7 @@ namespace Alea
                 IntPtr patternInput;
                 IntPtr patternInput1;
                 IntPtr patternInput2;
-                if ((!FSharpOption<FloatingPoint>.get_IsNone(sourceType.TryFloatingPoint)))
+                if ((!FSharpOption<IRFloatingPointType>.get_IsNone(sourceType.TryFloatingPoint)))
                 {
                     // The offset differs from the one in ConvertToSingle.
                     if ((sourceType.FloatingPoint.Kind.Tag == Licensing.EmbeddedData.ReadInt32(68699)))
@@ -289,7 +289,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((!FSharpOption<Integer>.get_IsNone(sourceType.TryInteger)))
+                    if ((!FSharpOption<IRIntegerType>.get_IsNone(sourceType.TryInteger)))
                     {
                         if (sourceType.Integer.Signed)
                         {

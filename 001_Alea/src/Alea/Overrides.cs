@@ -150,7 +150,7 @@ namespace Alea {
           // Field i of the IR struct is paired with property i of the IL object by position alone.
           // This holds only if GetProperties returns the properties in the same order as the IR
           // struct declares its fields.
-          IRType fieldType = irStructType.FieldInfo(i).Type;
+          IRType fieldType = irStructType.FieldInfo(i).FieldType;
           // Invoke receives an argument array whose length is read from embedded data, not written
           // inline; a property getter expects an empty array, so a different length makes
           // reflection throw.
@@ -340,7 +340,7 @@ namespace Alea {
               // A struct-typed target is taken to carry a named field whose IR type is an array.
               // The rank is the length of that array, for example 3 entries gives rank 3.
               if (targetType.TryStruct != null) {
-                int rank = targetType.Struct.FieldInfo(Licensing.StringPool.ReadString(58388)).Type.Array.Length;
+                int rank = targetType.Struct.FieldInfo(Licensing.StringPool.ReadString(58388)).FieldType.Array.Length;
                 return FSharpOption<IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(instance, rank));
               } else if (targetType.TryArray != null) {
                 int arrayRank;

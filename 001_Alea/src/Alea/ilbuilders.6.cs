@@ -124,7 +124,7 @@ namespace Alea
                         bool mutable = tuple3.Item2;
                         tuple1 = new Tuple<Constructs.IRType, FSharpOption<object>, bool>(
                             tuple3.Item1,
-                            irValue.Properties3.hck,
+                            irValue.Properties3.TryObject,
                             mutable);
                     }
                     else
