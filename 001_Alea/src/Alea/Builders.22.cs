@@ -11,6 +11,16 @@ namespace Alea
     {
         internal partial class ParamPointerConverter : FSharpFunc<Tuple<IRValue, IRFunctionParamSlot>, IRValue>
         {
+            public IRCommonInstructionBuilder @this;
+
+            public IRModuleBuildingContext ctx;
+
+            internal ParamPointerConverter(IRCommonInstructionBuilder builder, IRModuleBuildingContext context)
+            {
+                @this = builder;
+                ctx = context;
+            }
+
             /// <summary>
             /// Converts an argument to the address space its slot expects. By-value slots convert
             /// only when their type is a pointer; by-reference slots always convert; any other slot
@@ -147,7 +157,7 @@ namespace Alea
 
             public override Unit Invoke(FSharpVar @var, IRValue irValue)
             {
-                BindVariable(@this, ctx, @var, irValue);
+                @this.BuildVarBind(ctx, @var, irValue);
                 return null;
             }
         }
@@ -172,7 +182,7 @@ namespace Alea
             {
                 // Each item is read from the same tuple with the index given by the list
                 // iteration.
-                BindVariable(@this, ctx, itemVar, @this.BuildTupleItemGet(ctx, irTuple, i));
+                @this.BuildVarBind(ctx, itemVar, @this.BuildTupleItemGet(ctx, irTuple, i));
                 return null;
             }
         }
@@ -210,7 +220,7 @@ namespace Alea
                 // value rather than through the list iterator.
                 if (numVars == 1 && numValues == 1)
                 {
-                    BindVariable(@this, ctx, vars.Head, irValues.Head);
+                    @this.BuildVarBind(ctx, vars.Head, irValues.Head);
                     return null;
                 }
                 if (numVars == numValues)
@@ -223,7 +233,7 @@ namespace Alea
                 // tuple.
                 if (numVars == 1)
                 {
-                    BindVariable(@this, ctx, vars.Head, @this.BuildTupleNew(ctx, irValues));
+                    @this.BuildVarBind(ctx, vars.Head, @this.BuildTupleNew(ctx, irValues));
                     return null;
                 }
                 // Each variable gets the tuple item at its own list index. For example, variables

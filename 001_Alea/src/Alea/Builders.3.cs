@@ -360,6 +360,56 @@ namespace Alea
         }
 
         /// <summary>
+        /// Setting a variable whose value has no size or a dynamic type: the name is bound to the
+        /// new value and only a nop is emitted; a later binding of the name replaces it.
+        /// </summary>
+        internal static Constructs.IRValue BindVariableValue(Builders.IRCommonInstructionBuilder builder,
+            IRModuleBuildingContext context, FSharpVar variable, Constructs.IRValue value, Unit unit)
+        {
+            context.CurrentIRFunctionBuildingContext.VariableTable[variable.Name] = value;
+            return builder.BuildNop(context);
+        }
+
+        /// <summary>
+        /// Setting a variable of a reference type. A variable bound through a pointer slot (a
+        /// level 2 reference, see SpillToStackReference) gets the new pointer stored into the
+        /// slot, retyped to the new value's type; one bound straight to its storage (level 1) is
+        /// rebound to the new storage. A new value that is no reference is first stored into a
+        /// stack slot of its own.
+        /// </summary>
+        internal static Constructs.IRValue BuildAssignment(Builders.IRCommonInstructionBuilder builder,
+            IRModuleBuildingContext context, FSharpVar variable, Constructs.IRValue value, Constructs.IRValue variableValue, Unit unit)
+        {
+            FSharpFunc<Unit, Tuple<Constructs.IRValue, FSharpOption<string>>> loadAddress = value.TryReference != null
+                ? (FSharpFunc<Unit, Tuple<Constructs.IRValue, FSharpOption<string>>>)new ReferencePointerTuple(value)
+                : new AllocaStoreTuple(builder, context, value);
+            if (variableValue.TryReference != null && variableValue.Reference.Level == 2)
+            {
+                var pointer = builder.BuildPointerConvert(context, loadAddress.Invoke(null).Item1, AddressSpace.Generic);
+                var slot = variableValue.Reference.BasePointer;
+                var retypedSlot = new Constructs.IRValue(slot.LLVM, slot.Type.Pointer.NewWith(pointer.Type));
+                context.CurrentIRFunctionBuildingContext.VariableTable[variable.Name] = builder.BuildReference(context, retypedSlot, FSharpOption<int>.Some(2));
+                return builder.BuildStore(context, retypedSlot, pointer, null);
+            }
+            if (variableValue.TryReference != null && variableValue.Reference.Level == 1)
+            {
+                context.CurrentIRFunctionBuildingContext.VariableTable[variable.Name] = builder.BuildReference(context, loadAddress.Invoke(null).Item1, null);
+                return builder.BuildNop(context);
+            }
+            throw new Exception(string.Format("cannot assign to variable {0} bound to {1}", variable.Name, variableValue));
+        }
+
+        /// <summary>
+        /// Setting a variable of a value type: the value is stored through the variable's
+        /// reference into its stack slot.
+        /// </summary>
+        internal static Constructs.IRValue StoreVariableValue(Builders.IRCommonInstructionBuilder builder,
+            IRModuleBuildingContext context, Constructs.IRValue value, Constructs.IRValue variableValue, Unit unit)
+        {
+            return builder.BuildStore(context, variableValue.Reference.Pointer, value, null);
+        }
+
+        /// <summary>
         /// Same as the debug variable creation above, but it takes an explicit name and does not
         /// add that name to the scope's symbols. The second tuple item is always None.
         /// </summary>

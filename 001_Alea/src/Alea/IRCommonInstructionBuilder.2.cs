@@ -316,7 +316,7 @@ namespace Alea
                 else if (irValueType.IsValType)
                     irVariable = Builders.ResolveOperandValue(this, ctx, var, irValue, varType, qualifier, null);
                 else
-                    irVariable = new ThrowIRValueMessage().Invoke(string.Format("irValue must be of ref or val type but got {0}", irValue));
+                    irVariable = new Licensing.SourceComparers.ThrowingFunc<IRValue>().Invoke(string.Format("irValue must be of ref or val type but got {0}", irValue));
                 ctx.CurrentIRFunctionBuildingContext.VariableTable[var.Name] = irVariable;
             }
 
@@ -356,7 +356,7 @@ namespace Alea
                         var kind = varType.IsArgument
                             ? FSharpOption<int>.Some((int) LLVMInterop.LLVMVarType.LLVMVarTypeArgument)
                             : FSharpOption<int>.Some((int) LLVMInterop.LLVMVarType.LLVMVarTypeAuto);
-                        OptionModule.Iterate(new DebugVariableBinder(this, ctx, kind), irVarMaybe);
+                        OptionModule.Iterate<IntPtr>(new DebugVariableBinder(this, ctx, kind), irVarMaybe);
                         break;
                 }
             }
@@ -410,7 +410,7 @@ namespace Alea
                 {
                     return Builders.StoreVariableValue(this, ctx, irValue, irVariable, null);
                 }
-                return new ThrowIRValueMessage().Invoke(string.Format("unrecognized irvaule of type {1} for {0}", var.Name, irValue));
+                return new Licensing.SourceComparers.ThrowingFunc<IRValue>().Invoke(string.Format("unrecognized irvaule of type {1} for {0}", var.Name, irValue));
             }
 
             public IRValue BuildVarGet(IRModuleBuildingContext ctx, FSharpVar var)

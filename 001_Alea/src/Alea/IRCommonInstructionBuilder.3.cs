@@ -62,7 +62,7 @@ namespace Alea
 					int arrayLength = irArrayType2.Length;
 					return _this.BuildConstant(ctx, arrayLength);
 				}
-				return PrintfModule.PrintFormatToStringThen<CUDAValue, FSharpFunc<CUDAType, CUDAValue>>(new ThrowIRValueThree(), new PrintfFormat<FSharpFunc<CUDAType, CUDAValue>, Unit, string, CUDAValue, CUDAType>("Invalid array type: %A")).Invoke(irArrayType);
+				return PrintfModule.PrintFormatToStringThen<CUDAValue, FSharpFunc<CUDAType, CUDAValue>>(new Licensing.SourceComparers.ThrowingFunc<CUDAValue>(), new PrintfFormat<FSharpFunc<CUDAType, CUDAValue>, Unit, string, CUDAValue, CUDAType>("Invalid array type: %A")).Invoke(irArrayType);
 			}
 
 			/// <summary>

@@ -20,6 +20,21 @@ namespace Alea
         /// instance is exposed through Scopes.
         /// </summary>
         internal FSharpList<Dictionary<string, T>> scopeStack;
+
+        /// <summary>A table with one open, empty scope.</summary>
+        public SymbolTable()
+        {
+            scopeStack = FSharpList<Dictionary<string, T>>.Cons(new Dictionary<string, T>(), FSharpList<Dictionary<string, T>>.Empty);
+        }
+
+        /// <summary>
+        /// A table whose new, empty scope lies over the scopes of parent: parent's names are seen,
+        /// names bound here stay out of parent.
+        /// </summary>
+        public SymbolTable(SymbolTable<T> parent)
+        {
+            scopeStack = FSharpList<Dictionary<string, T>>.Cons(new Dictionary<string, T>(), parent.scopeStack);
+        }
         public bool IsEmpty
         {
             get
