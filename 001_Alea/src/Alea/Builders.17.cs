@@ -183,6 +183,46 @@ namespace Alea
 
        
         }
+        /// <summary>
+        /// Defines the body of a declared function. The parameter groups are bound to the
+        /// function's parameter slots (after the hidden result pointer of a by-reference return),
+        /// buildBody emits the body from the entry block and hands its value to the continuation
+        /// that emits the return. A non-kernel function is nounwind and takes the inline choice
+        /// given, if any; a kernel is annotated as such. A detached context builds nothing, and a
+        /// function is defined only once.
+        /// </summary>
+        public void Define(IRModuleBuildingContext ctx, IRValue irFunctionPointer, FSharpList<FSharpList<FSharpVar>> paramVars, FSharpFunc<IRBasicBlock, FSharpFunc<FSharpFunc<IRValue, Unit>, Unit>> buildBody, bool isKernel, FSharpOption<bool> isInlined, FSharpOption<string> description)
+        {
+            if (!ctx.Attached)
+                return;
+            nint llvmFunction = irFunctionPointer.LLVM;
+            if (LLVMInterop.CountBasicBlocks.Value.Invoke(llvmFunction) != 0)
+                throw new Exception(string.Format("function {0} is already defined", irFunctionPointer));
+            if (description != null)
+                ctx.PushSourceLocation(description.Value);
+            IRType irFunctionType = irFunctionPointer.Type.Pointer.PointeeType;
+            if (!isKernel)
+            {
+                LLVMInterop.AddFunctionAttr.Value.Invoke(llvmFunction, LLVMInterop.__LLVMAttribute__.LLVMNoUnwindAttribute);
+                if (isInlined != null)
+                    LLVMInterop.AddFunctionAttr.Value.Invoke(llvmFunction, isInlined.Value ? LLVMInterop.__LLVMAttribute__.LLVMAlwaysInlineAttribute : LLVMInterop.__LLVMAttribute__.LLVMNoInlineAttribute);
+            }
+            // A by-reference result is the hidden parameter 0, so the source parameters start at 1.
+            int paramIndexOffset = irFunctionType.Function.ReturnSlot is IRFunctionParamSlot.ByRef ? 1 : 0;
+            IRFunctionBuildingContext functionCtx = ctx.CurrentIRFunctionBuildingContext;
+            functionCtx.AttachFunction(irFunctionPointer);
+            nint llvmEntry = LLVMInterop.AppendBasicBlockInContext.Value.Invoke(ctx.IRContext.LLVM, llvmFunction, "entry");
+            LLVMInterop.PositionBuilderAtEnd.Value.Invoke(ctx.IRBuilder.LLVM, llvmEntry);
+            if (irFunctionType.Function.NumParams > 0)
+                ListModule.IterateIndexed2(new ParamSlotBinder(this, ctx, irFunctionPointer, paramIndexOffset), paramVars, irFunctionType.Function.ParamSlots);
+            buildBody.Invoke(new IRBasicBlock(llvmEntry, "entry")).Invoke(new ReturnValueEmitter(ctx, irFunctionPointer, irFunctionType));
+            functionCtx.DetachFunction();
+            if (description != null)
+                ctx.PopSourceLocation();
+            if (isKernel)
+                AnnotateKernel(ctx, irFunctionPointer);
+        }
+
         public void DefineFunction(IRModuleBuildingContext ctx, IRValue irFunctionPointer, FSharpExpr functionExpr, FSharpOption<bool> isInlined)
         {
             Define(ctx, irFunctionPointer, functionExpr, Licensing.EmbeddedData.GetValue(117047) != 0, isInlined);

@@ -462,6 +462,11 @@ namespace Alea
                 this.@this = @this;
                 this.ctx = ctx;
             }
+
+            public override Constructs.IRValue Invoke(Constructs.IRType irType, object clrObject)
+            {
+                return this.@this.BuildValue(this.ctx, irType, clrObject);
+            }
         }
 
         [Serializable]

@@ -66,6 +66,57 @@ namespace Alea
                 irFunctionPointer = functionPointer;
                 paramIndexOffset = indexOffset;
             }
+
+            /// <summary>
+            /// Binds parameter group i to LLVM parameter i + paramIndexOffset. A by-reference slot gives a
+            /// pointer of the slot's qualifier and address space, bound as a reference to it; a by-value
+            /// slot gives the value itself (a reference type boxed), narrow signed integers marked for
+            /// sign extension. One variable takes the value, several take its tuple items.
+            /// </summary>
+            public override Microsoft.FSharp.Core.Unit Invoke(int i, FSharpList<Microsoft.FSharp.Quotations.FSharpVar> paramVars, Constructs.IRFunctionParamSlot slot)
+            {
+                int index = i + paramIndexOffset;
+                nint llvmParam = LLVMInterop.GetParam.Value.Invoke(irFunctionPointer.LLVM, (uint)index);
+                LLVMInterop.SetValueName.Value.Invoke(llvmParam, string.Format("param_{0}", i));
+                Constructs.IRValue irParam;
+                if (slot is Constructs.IRFunctionParamSlot.ByRef)
+                {
+                    var byRef = (Constructs.IRFunctionParamSlot.ByRef)slot;
+                    Constructs.IRType pointerType = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, byRef.item1, byRef.item2, FSharpOption<AddressSpace>.Some(byRef.item3), null);
+                    irParam = Builders.IRCommonInstructionBuilder.Instance.BuildReference(ctx, new Constructs.IRValue(llvmParam, pointerType), null);
+                }
+                else
+                {
+                    Constructs.IRType paramType = ((Constructs.IRFunctionParamSlot.ByVal)slot).item;
+                    Constructs.IRValue value = new Constructs.IRValue(llvmParam, paramType);
+                    if (paramType.TryInteger != null && paramType.SizeInfo.size < 4 && paramType.Integer.Signed)
+                    {
+                        LLVMInterop.AddAttribute.Value.Invoke(llvmParam, LLVMInterop.__LLVMAttribute__.LLVMSExtAttribute);
+                    }
+                    if (paramType.SizeInfo.alignment != paramType.SizeInfo.naturalAlignment)
+                    {
+                        // Attribute indices count the return value as 0, so parameter index is annotated at index + 1.
+                        @this.AnnotateAlign(ctx, irFunctionPointer, index + 1, paramType.SizeInfo.alignment);
+                    }
+                    if (paramType.IsValType)
+                        irParam = value;
+                    else if (paramType.IsRefType)
+                        irParam = Builders.IRCommonInstructionBuilder.Instance.BuildBox(ctx, value);
+                    else
+                        throw new Exception(string.Format("cannot marshal type: {0}", paramType));
+                }
+                FSharpList<Microsoft.FSharp.Quotations.FSharpVar> vars = ListModule.Map(new VarIdentityFunc(), paramVars);
+                if (vars.Length == 1)
+                {
+                    // Debug info numbers arguments from 1.
+                    Builders.IRCommonInstructionBuilder.Instance.BuildVarBind(ctx, vars.Head, irParam, VariableType.NewArgument(i + 1));
+                }
+                else if (vars.Length > 1)
+                {
+                    ListModule.IterateIndexed(new TupleItemBinder2(ctx, irParam), vars);
+                }
+                return null;
+            }
         }
 
         /// <summary>

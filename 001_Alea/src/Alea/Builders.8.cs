@@ -293,14 +293,29 @@ namespace Alea
                 // reaches the unsupported branch.
                 var irReturnTypeSlot =
                     irReturnType.TryVoid != null ? IRFunctionParamSlot.NewByVal(irReturnType) :
-                    irReturnType.TrySizeInfo == null ? new ByValReturnSlotFormatter().Invoke($"IRType is not supported by class IRTypeBuilder: {irReturnType}. ") :
+                    irReturnType.TrySizeInfo == null ? new Licensing.SourceComparers.ThrowingFunc<IRFunctionParamSlot>().Invoke($"IRType is not supported by class IRTypeBuilder: {irReturnType}. ") :
                     irReturnType.IsValStruct ? IRFunctionParamSlot.NewByRef(irReturnType, new TypeQualifier(true, true), AddressSpace.Generic) :
                     irReturnType.IsRefType ? IRFunctionParamSlot.NewByRef(irReturnType, new TypeQualifier(false, false), AddressSpace.Generic) :
                     IRFunctionParamSlot.NewByVal(irReturnType);
-                // Each parameter's slot is chosen by ParamSlotMapper, which takes the module
-                // context.
-                var irParamTypeSlots = ListModule.Map(new ParamSlotMapper(ctx), irParamTypes);
+                // Each parameter's slot is chosen by DeviceParamSlot.
+                var irParamTypeSlots = ListModule.Map(FuncConvert.FromFunc<IRType, IRFunctionParamSlot>(DeviceParamSlot), irParamTypes);
                 return new IRFunctionType(ctx.IRContext, irReturnTypeSlot, irParamTypeSlots); 
+            }
+
+            /// <summary>
+            /// How a device function takes a parameter: a value struct by reference in the generic
+            /// space, a reference type by reference as its own hint says, any other sized type by
+            /// value. A type with no size cannot be a parameter.
+            /// </summary>
+            private static IRFunctionParamSlot DeviceParamSlot(IRType irParamType)
+            {
+                if (irParamType.TrySizeInfo == null)
+                    return new Licensing.SourceComparers.ThrowingFunc<IRFunctionParamSlot>().Invoke($"IRType is not supported by class IRTypeBuilder: {irParamType}. ");
+                if (irParamType.IsValStruct)
+                    return IRFunctionParamSlot.NewByRef(irParamType, new TypeQualifier(true, false), AddressSpace.Generic);
+                if (irParamType.IsRefType)
+                    return IRFunctionParamSlot.NewByRef(irParamType, irParamType.RefTypeHint.Qualifier, irParamType.RefTypeHint.AddressSpace);
+                return IRFunctionParamSlot.NewByVal(irParamType);
             }
 
             /// <summary>
@@ -316,9 +331,9 @@ namespace Alea
                 // stricter than the device function path above.
                 var irReturnTypeSlot =
                     irReturnType.TryVoid != null ? IRFunctionParamSlot.NewByVal(irReturnType) :
-                    new KernelReturnSlotFormatter().Invoke($"IRType is not supported by class IRTypeBuilder: {irReturnType}. ");
-                // Kernel parameter slots use their own mapper, which takes no module context.
-                var irParamTypeSlots = ListModule.Map(new KernelParamSlotMapper(), irParamTypes);
+                    new Licensing.SourceComparers.ThrowingFunc<IRFunctionParamSlot>().Invoke($"IRType is not supported by class IRTypeBuilder: {irReturnType}. ");
+                // Every kernel parameter is passed by value.
+                var irParamTypeSlots = ListModule.Map(FuncConvert.FromFunc<IRType, IRFunctionParamSlot>(IRFunctionParamSlot.NewByVal), irParamTypes);
                 return new IRFunctionType(ctx.IRContext, irReturnTypeSlot, irParamTypeSlots);
             }
 
@@ -333,7 +348,7 @@ namespace Alea
                 var irReturnType = b.Build(ctx, methodInfo.ReturnType);
                 // Parameters keep the order given by GetParameters. A method with no parameters
                 // gives an empty list.
-                var irParamTypes = SeqModule.ToList(SeqModule.Map(new MethodParamTypeMapper(b, ctx), methodInfo.GetParameters()));
+                var irParamTypes = SeqModule.ToList(SeqModule.Map(FuncConvert.FromFunc<ParameterInfo, IRType>(p => b.Build(ctx, p.ParameterType)), methodInfo.GetParameters()));
                 return b.BuildKernelFunctionType(ctx, irReturnType, irParamTypes);
             }
         }

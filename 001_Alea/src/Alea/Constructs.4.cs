@@ -288,6 +288,12 @@ namespace Alea
 
             #endregion
 
+            public IRBasicBlock(IntPtr llvm, string name)
+            {
+                this.tryLLVM = FSharpOption<IntPtr>.Some(llvm);
+                this.name = name;
+            }
+
             #region Properties
 
             public override string ToString() { return string.Format("IRBasicBlock[{0}]", name); }

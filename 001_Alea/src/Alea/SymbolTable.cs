@@ -21,10 +21,10 @@ namespace Alea
         /// </summary>
         internal FSharpList<Dictionary<string, T>> scopeStack;
 
-        /// <summary>A table with one open, empty scope.</summary>
+        /// <summary>A table with no scope open yet; bindings need _IncreaseScope first.</summary>
         public SymbolTable()
         {
-            scopeStack = FSharpList<Dictionary<string, T>>.Cons(new Dictionary<string, T>(), FSharpList<Dictionary<string, T>>.Empty);
+            scopeStack = FSharpList<Dictionary<string, T>>.Empty;
         }
 
         /// <summary>

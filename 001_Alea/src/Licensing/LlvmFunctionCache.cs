@@ -886,7 +886,10 @@ namespace Alea
         public enum __LLVMAttribute__
         {
             LLVMAttributeNoneST = 0,
-            LLVMNoUnwindAttribute = 1 << 5
+            LLVMSExtAttribute = 1 << 1,
+            LLVMNoUnwindAttribute = 1 << 5,
+            LLVMNoInlineAttribute = 1 << 11,
+            LLVMAlwaysInlineAttribute = 1 << 12
         }
 
         /// <summary>Tags of local variables for DIBuilderCreateLocalVariable (DW_TAG_auto_variable, DW_TAG_arg_variable).</summary>
