@@ -257,6 +257,8 @@ namespace Alea
 				// The builder is positioned at the end of the block chosen by the stored index.
 				// That index must be within the list, or Item throws on an empty or short method.
 				var firstBlock = ListModule.Item(Licensing.EmbeddedData.ReadInt32(50799), blockBuilders);
+				// The entry block, which holds the locals' storage, goes on into the first IL block.
+				LLVMInterop.BuildBr.Value.Invoke(builder.ctx.IRBuilder.LLVM, firstBlock.irBasicBlock.LLVM);
 				LLVMInterop.PositionBuilderAtEnd.Value.Invoke(builder.ctx.IRBuilder.LLVM, firstBlock.irBasicBlock.LLVM);
 
 				// Blocks are linked before any of them is built, so each builder can already reach

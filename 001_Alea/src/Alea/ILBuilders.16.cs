@@ -21,6 +21,12 @@ namespace Alea
             internal FSharpList<Constructs.IRValue> irValues;
 
             internal ConstructorInfo ctorInfo;
+
+            internal DynamicObject(ConstructorInfo ctorInfo, FSharpList<Constructs.IRValue> irValues)
+            {
+                this.ctorInfo = ctorInfo;
+                this.irValues = irValues;
+            }
         }
     }
 }

@@ -153,7 +153,7 @@ namespace Alea
             /// <summary>
             /// Widens a value as it is pushed, mirroring how IL widens small types on its
             /// evaluation stack. Integers go through ExtendInteger. Booleans are zero-extended to
-            /// an unsigned integer type built with 1. All other types pass through unchanged.
+            /// an unsigned 32-bit integer. All other types pass through unchanged.
             /// </summary>
             internal global::Alea.Constructs.IRValue Normalize(global::Alea.Constructs.IRValue value)
             {
@@ -168,7 +168,7 @@ namespace Alea
                 if (type.TryBool != null)
                 {
                     global::Alea.Constructs.IRContext iRContext = cirfunctionBuildingContext.ModuleContext.IRContext;
-                    global::Alea.Constructs.IRType integerType = new global::Alea.Constructs.IRIntegerType(iRContext, 1, false);
+                    global::Alea.Constructs.IRType integerType = new global::Alea.Constructs.IRIntegerType(iRContext, 32, false);
                     global::System.IntPtr builder = cirfunctionBuildingContext.ModuleContext.IRBuilder.LLVM;
                     global::System.IntPtr lLVM = value.LLVM;
                     global::System.IntPtr typeHandle = integerType.LLVM;
@@ -342,6 +342,73 @@ namespace Alea
                     }
                 }
             }
+        }
+    
+        /// <summary>
+        /// Integers narrower than 32 bits are widened to 32 bits of the same signedness, as IL
+        /// keeps them on its stack: signed ones sign-extended, unsigned ones zero-extended. A
+        /// known constant stays known.
+        /// </summary>
+        internal static global::Alea.Constructs.IRValue ExtendInteger(global::Alea.Constructs.IRValue value, global::Alea.ILBuilders.CIRFunctionBuildingContext ctx, global::Alea.Constructs.IRType type, global::Microsoft.FSharp.Core.Unit unit)
+        {
+            global::Alea.Constructs.IRIntegerType integer = type.Integer;
+            if (integer.Bits >= 32)
+            {
+                return value;
+            }
+            global::Alea.Constructs.IRType wideType = new global::Alea.Constructs.IRIntegerType(ctx.ModuleContext.IRContext, 32, integer.Signed);
+            global::System.IntPtr builder = ctx.ModuleContext.IRBuilder.LLVM;
+            global::System.IntPtr widened = integer.Signed
+                ? global::Alea.LLVMInterop.BuildSExt.Value.Invoke(builder, value.LLVM, wideType.LLVM, "")
+                : global::Alea.LLVMInterop.BuildZExt.Value.Invoke(builder, value.LLVM, wideType.LLVM, "");
+            global::Alea.Constructs.IRValue result = new global::Alea.Constructs.IRValue(widened, wideType);
+            if (value.HasObject)
+            {
+                result.Properties3.TryObject = value.Properties3.TryObject;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Two integers of different widths are brought to the wider width, each extended by its
+        /// own signedness; equal widths are returned as they are.
+        /// </summary>
+        internal static global::Alea.Constructs.IRValue[] WidenToCommonInteger(global::Alea.ILBuilders.CIRFunctionBuildingContext ctx, global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b)
+        {
+            int bitsA = a.Type.Integer.Bits;
+            int bitsB = b.Type.Integer.Bits;
+            if (bitsA == bitsB)
+            {
+                return new[] { a, b };
+            }
+            global::System.IntPtr builder = ctx.ModuleContext.IRBuilder.LLVM;
+            global::System.Func<global::Alea.Constructs.IRValue, global::Alea.Constructs.IRType, global::Alea.Constructs.IRValue> widen = (v, t) => new global::Alea.Constructs.IRValue(
+                v.Type.Integer.Signed ? global::Alea.LLVMInterop.BuildSExt.Value.Invoke(builder, v.LLVM, t.LLVM, "") : global::Alea.LLVMInterop.BuildZExt.Value.Invoke(builder, v.LLVM, t.LLVM, ""), t);
+            return bitsA > bitsB
+                ? new[] { a, widen(b, new global::Alea.Constructs.IRIntegerType(ctx.ModuleContext.IRContext, bitsA, b.Type.Integer.Signed)) }
+                : new[] { widen(a, new global::Alea.Constructs.IRIntegerType(ctx.ModuleContext.IRContext, bitsB, a.Type.Integer.Signed)), b };
+        }
+
+        /// <summary>Pops the condition of brtrue or brfalse as a bool (an integer tests != 0).</summary>
+        internal static global::Alea.Constructs.IRValue PopValue(global::Alea.ILBuilders.CIRFunctionBuildingContext context, global::Microsoft.FSharp.Core.Unit unit)
+        {
+            return context.StackValue.CreateValue(global::Alea.Builders.IRTypeBuilder.Instance.Build(context.ModuleContext, typeof(bool)));
+        }
+
+        /// <summary>
+        /// Pops the two operands of a binary IL instruction: the second is on top, so the pair
+        /// comes back as (first, second).
+        /// </summary>
+        internal static global::System.Tuple<global::Alea.Constructs.IRValue, global::Alea.Constructs.IRValue> PopValuePair(global::Alea.ILBuilders.CIRFunctionBuildingContext context, global::Microsoft.FSharp.Core.Unit unit)
+        {
+            global::Alea.Constructs.IRValue second = context.StackValue.CreateValue();
+            global::Alea.Constructs.IRValue first = context.StackValue.CreateValue();
+            return new global::System.Tuple<global::Alea.Constructs.IRValue, global::Alea.Constructs.IRValue>(first, second);
+        }
+
+        internal static global::System.Tuple<global::Alea.Constructs.IRValue, global::Alea.Constructs.IRValue> PopOperands(global::Alea.ILBuilders.CIRFunctionBuildingContext context, global::Microsoft.FSharp.Core.Unit unit)
+        {
+            return PopValuePair(context, unit);
         }
     }
 }

@@ -75,6 +75,55 @@ namespace Alea {
       internal static bool IsMiscOpCode(System.Reflection.Emit.OpCode c) {
         return MiscOpCodes.Contains(c);
       }
+
+        /// <summary>
+        /// The stack and object instructions: ldnull, nop, pop, dup, the tail prefix, newobj (through
+        /// the new-object phases that call with a constructor use), initobj, box and unbox. Type tests
+        /// and casts leave the value as it is, its type being known at compile time. newarr is not
+        /// built: device code allocates no managed arrays.
+        /// </summary>
+        internal static FSharpOption<Unit> TryBuildMisc(CIRFunctionBuildingContext c, CIRBasicBlockBuilder block, Instruction instruction) {
+          var code = instruction.OpCode;
+          if (!IsMiscOpCode(code) || code == OpCodes.Newarr) return null;
+          var m = c.ModuleContext;
+          var b = Builders.IRCommonInstructionBuilder.Instance;
+          if (code == OpCodes.Ldnull) {
+            c.StackValue.Push(b.BuildNullPointer(m, Builders.IRTypeBuilder.Instance.Build(m, typeof(byte)), new TypeQualifier(false, false), AddressSpace.Generic));
+          } else if (code == OpCodes.Pop) {
+            c.StackValue.CreateValue();
+          } else if (code == OpCodes.Dup) {
+            c.StackValue.stack.Push(c.StackValue.Peek());
+          } else if (code == OpCodes.Tailcall) {
+            c.PrefixTail = true;
+          } else if (code == OpCodes.Newobj) {
+            var ctor = (ConstructorInfo)instruction.Operand;
+            var paraInfos = ArrayModule.ToList(ctor.GetParameters());
+            // Arguments are popped last first, as for calls.
+            var args = ListModule.Reverse(ListModule.Map<ParameterInfo, IRValue>(new ParameterTypeMapperAlt(c), ListModule.Reverse(paraInfos)));
+            var declType = ctor.ReflectedType;
+            var irType = Builders.IRTypeBuilder.Instance.Build(m, declType);
+            var phases =
+              FSharpList<PhaseFunc>.Cons(new NewObjectPhase(c, ctor, args, irType),
+              FSharpList<PhaseFunc>.Cons(new ConstructorArgsHolder(c, ctor, paraInfos, declType, irType),
+              FSharpList<PhaseFunc>.Cons(new ObjectConstructionPhase(c, ctor, args),
+              FSharpList<PhaseFunc>.Empty)));
+            var created = ListModule.TryPick<PhaseFunc, IRValue>(new PhaseRunner2(), phases);
+            if (created == null) return null;
+            c.StackValue.Push(created.Value);
+          } else if (code == OpCodes.Initobj) {
+            var address = c.StackValue.CreateValue();
+            var irType = Builders.IRTypeBuilder.Instance.Build(m, (Type)instruction.Operand);
+            b.BuildStore(m, address, b.BuildDefaultValue(m, irType), FSharpOption<bool>.Some(true));
+          } else if (code == OpCodes.Box) {
+            // The boxed reference goes on the stack as it is; pushing it as a loaded value would unbox it.
+            c.StackValue.stack.Push(b.BuildBox(m, c.StackValue.CreateValue()));
+          } else if (code == OpCodes.Unbox || code == OpCodes.Unbox_Any) {
+            c.StackValue.Push(c.StackValue.CreateValue());
+          } else if (code == OpCodes.Isinst || code == OpCodes.Castclass) {
+            c.StackValue.stack.Push(c.StackValue.CreateValue());
+          }
+          return FSharpOption<Unit>.Some(null);
+        }
     }
 
     #endregion
@@ -188,6 +237,50 @@ namespace Alea {
         }
         return null;
       }
+
+        /// <summary>
+        /// A virtual call on a receiver whose object is known at compile time goes to the method that
+        /// object's type runs: the implementation of an interface method, or the most derived override.
+        /// Any other call stays as it is.
+        /// </summary>
+        internal static Tuple<MethodInfo, FSharpOption<IRValue>, FSharpList<IRValue>> ResolveCall(IRModuleBuildingContext context, MethodInfo methodInfo, FSharpOption<IRValue> thisValue, FSharpList<IRValue> args) {
+          var resolved = methodInfo;
+          if (thisValue != null && thisValue.Value.HasObject && methodInfo.IsVirtual && thisValue.Value.Properties3.Object != null) {
+            var runtimeType = thisValue.Value.Properties3.Object.GetType();
+            if (methodInfo.DeclaringType.IsInterface && methodInfo.DeclaringType.IsAssignableFrom(runtimeType)) {
+              var map = runtimeType.GetInterfaceMap(methodInfo.DeclaringType);
+              var i = Array.IndexOf(map.InterfaceMethods, methodInfo);
+              if (i >= 0) resolved = map.TargetMethods[i];
+            } else if (methodInfo.DeclaringType.IsAssignableFrom(runtimeType)) {
+              var parameterTypes = Array.ConvertAll(methodInfo.GetParameters(), p => p.ParameterType);
+              var found = runtimeType.GetMethod(methodInfo.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, parameterTypes, null);
+              if (found != null && found.GetBaseDefinition() == methodInfo.GetBaseDefinition()) resolved = found;
+            }
+          }
+          return Tuple.Create(resolved, thisValue, args);
+        }
+
+        /// <summary>
+        /// Compiles the IL of the called method into a device function, once for each method, receiver
+        /// and argument shape (kept in the module's device functions), and calls it. flag is the
+        /// function's inline choice. None when the method has no IL body to compile.
+        /// </summary>
+        internal static FSharpOption<IRValue> BuildCallCore(bool flag, IRModuleBuildingContext context, FSharpOption<IRValue> thisValue, MethodInfo methodInfo, FSharpList<IRValue> args) {
+          if (methodInfo.GetMethodBody() == null) return null;
+          var key = Builders.IRCommonInstructionBuilder.CreateFunctionKey(methodInfo, thisValue, args);
+          IRValue function;
+          if (!context.IRDeviceFunctions.TryGetValue(key, out function)) {
+            // Building the callee moves the LLVM builder into its body; the caller goes on where it was.
+            var savedBlock = LLVMInterop.GetInsertBlock.Value.Invoke(context.IRBuilder.LLVM);
+            var name = context.IRDeviceFunctionNameBuilder.Build(NameSchema.Auto);
+            var built = CIRFunctionBuilder.BuildFunction(context, methodInfo, name, false, FSharpOption<bool>.Some(flag), thisValue, args);
+            LLVMInterop.PositionBuilderAtEnd.Value.Invoke(context.IRBuilder.LLVM, savedBlock);
+            context.CurrentIRFunctionBuildingContext.Merge(built.Item2);
+            function = built.Item1;
+          }
+          var callArgs = thisValue == null ? args : FSharpList<IRValue>.Cons(thisValue.Value, args);
+          return FSharpOption<IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildCall(context, function, callArgs));
+        }
     }
 
     #endregion
@@ -240,8 +333,97 @@ namespace Alea {
       internal static bool IsLoadOpCode(System.Reflection.Emit.OpCode c) {
         return PointerLoadOpCodes.Contains(c);
       }
+
+        /// <summary>
+        /// The loads: arguments, locals, fields, static fields, array elements, through pointers, the
+        /// array length and string literals, and the addresses of arguments, locals, fields and
+        /// elements.
+        /// </summary>
+        internal static FSharpOption<Unit> TryBuildLoad(CIRFunctionBuildingContext c, CIRBasicBlockBuilder block, Instruction instruction) {
+          var code = instruction.OpCode;
+          if (!IsLoadOpCode(code)) return null;
+          var m = c.ModuleContext;
+          var b = Builders.IRCommonInstructionBuilder.Instance;
+          if (code.Value >= OpCodes.Ldarg_0.Value && code.Value <= OpCodes.Ldarg_3.Value) {
+            c.StackValue.Push(LoadArgument(c, code.Value - OpCodes.Ldarg_0.Value));
+          } else if (code == OpCodes.Ldarg_S || code == OpCodes.Ldarg) {
+            c.StackValue.Push(LoadArgument(c, instruction.UnboxOperandAs<int>()));
+          } else if (code == OpCodes.Ldarga_S || code == OpCodes.Ldarga) {
+            c.StackValue.Push(AddressOf(VariableValue(c, c.ArgumentNameMap[instruction.UnboxOperandAs<int>()])));
+          } else if (code.Value >= OpCodes.Ldloc_0.Value && code.Value <= OpCodes.Ldloc_3.Value) {
+            c.StackValue.Push(VariableValue(c, LocalName(code.Value - OpCodes.Ldloc_0.Value)));
+          } else if (code == OpCodes.Ldloc_S || code == OpCodes.Ldloc) {
+            c.StackValue.Push(VariableValue(c, LocalName(instruction.UnboxOperandAs<int>())));
+          } else if (code == OpCodes.Ldloca_S || code == OpCodes.Ldloca) {
+            c.StackValue.Push(AddressOf(VariableValue(c, LocalName(instruction.UnboxOperandAs<int>()))));
+          } else if (code == OpCodes.Ldfld || code == OpCodes.Ldflda) {
+            var obj = c.StackValue.CreateValue();
+            var field = Builders.IRFieldGetBuilder.Instance.Build(m, FSharpOption<IRValue>.Some(obj), (FieldInfo)instruction.Operand);
+            c.StackValue.Push(code == OpCodes.Ldflda ? AddressOf(field) : field);
+          } else if (code == OpCodes.Ldsfld) {
+            c.StackValue.Push(Builders.IRFieldGetBuilder.Instance.Build(m, null, (FieldInfo)instruction.Operand));
+          } else if (ElementLoadOpCodes.Contains(code)) {
+            var index = c.StackValue.CreateValue();
+            var array = c.StackValue.CreateValue();
+            var element = b.BuildArrayElementGet(m, array, index);
+            c.StackValue.Push(code == OpCodes.Ldelema ? AddressOf(element) : element);
+          } else if (AddressLoadOpCodes.Contains(code) || code == OpCodes.Ldobj) {
+            c.StackValue.Push(b.BuildLoad(m, c.StackValue.CreateValue()));
+          } else if (code == OpCodes.Ldlen) {
+            c.StackValue.Push(b.BuildArrayGetTotalLength(m, c.StackValue.CreateValue()));
+          } else if (code == OpCodes.Ldstr) {
+            c.StackValue.Push(b.BuildConstant(m, (string)instruction.Operand));
+          } else {
+            return null;
+          }
+          return FSharpOption<Unit>.Some(null);
+        }
     }
 
     #endregion
+  
+    /// <summary>The name a local is bound under: the same format DeclareLocals and the slot binder use.</summary>
+    internal static string LocalName(int index) {
+      return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new StringIdentity2(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(50541))).Invoke(index);
+    }
+
+    /// <summary>The value a variable of the function being built is bound to.</summary>
+    internal static IRValue VariableValue(CIRFunctionBuildingContext c, string name) {
+      return c.ModuleContext.CurrentIRFunctionBuildingContext.VariableTable[name];
+    }
+
+    /// <summary>
+    /// Argument index as IL counts it (the receiver of an instance method being 0), with the
+    /// compile-time object the function was built for attached by the argument's accessor.
+    /// </summary>
+    internal static IRValue LoadArgument(CIRFunctionBuildingContext c, int index) {
+      var value = VariableValue(c, c.ArgumentNameMap[index]);
+      var accessors = c.ModuleContext.CurrentIRFunctionBuildingContext.ArgumentsOpt;
+      return accessors == null ? value : accessors.Value[index].Invoke(value);
+    }
+
+    /// <summary>The address of a value held in memory: the pointer behind its reference.</summary>
+    internal static IRValue AddressOf(IRValue value) {
+      if (value.TryReference == null)
+        throw new Exception(string.Format("cannot take the address of {0}, which is not held in memory", value));
+      return value.Reference.Pointer;
+    }
+
+    /// <summary>
+    /// Sets a variable: a variable held in memory gets the value stored into it, converted to its
+    /// type; one without storage is bound to the new value. A hook waiting on the name (a debug
+    /// rename) then runs with the value.
+    /// </summary>
+    internal static void StoreVariable(CIRFunctionBuildingContext c, string name, IRValue value) {
+      var table = c.ModuleContext.CurrentIRFunctionBuildingContext.VariableTable;
+      var current = table.TryGetSymbol(name);
+      if (current != null && current.Value.TryReference != null) {
+        Builders.IRCommonInstructionBuilder.Instance.BuildStore(c.ModuleContext, current.Value.Reference.Pointer, c.StackValue.ConvertTo(value, current.Value.Type), null);
+      } else {
+        table[name] = value;
+      }
+      var hook = c.HookTable.TryGetSymbol(name);
+      if (hook != null) hook.Value.Invoke(value);
+    }
   }
 }

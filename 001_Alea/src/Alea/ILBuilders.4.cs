@@ -90,6 +90,57 @@ namespace Alea
             {
                 return SupportedOpCodes.Contains(code);
             }
+
+            /// <summary>
+            /// The stores: locals, arguments, fields, static fields, array elements and through pointers.
+            /// The value is popped first, then its destination; it is converted to the destination's type
+            /// (IL keeps small integers widened on its stack).
+            /// </summary>
+            internal static FSharpOption<Unit> TryBuildStore(CIRFunctionBuildingContext context, CIRBasicBlockBuilder blockBuilder, IL.Instruction inst)
+            {
+                OpCode code = inst.OpCode;
+                if (!IsSupported(code))
+                {
+                    return null;
+                }
+                IRModuleBuildingContext m = context.ModuleContext;
+                Builders.IRCommonInstructionBuilder b = Builders.IRCommonInstructionBuilder.Instance;
+                Constructs.IRValue value = context.StackValue.CreateValue();
+                if (code.Value >= OpCodes.Stloc_0.Value && code.Value <= OpCodes.Stloc_3.Value)
+                {
+                    StoreVariable(context, LocalName(code.Value - OpCodes.Stloc_0.Value), value);
+                }
+                else if (StoreLocalOpCodes.Contains(code))
+                {
+                    StoreVariable(context, LocalName(inst.UnboxOperandAs<int>()), value);
+                }
+                else if (StoreArgumentOpCodes.Contains(code))
+                {
+                    StoreVariable(context, context.ArgumentNameMap[inst.UnboxOperandAs<int>()], value);
+                }
+                else if (StoreFieldOpCodes.Contains(code))
+                {
+                    Constructs.IRValue obj = context.StackValue.CreateValue();
+                    Builders.IRFieldSetBuilder.Instance.Build(new QuotationToIRValue(context), m, FSharpOption<Constructs.IRValue>.Some(obj), (System.Reflection.FieldInfo)inst.Operand, value);
+                }
+                else if (StoreStaticOpCodes.Contains(code))
+                {
+                    Builders.IRFieldSetBuilder.Instance.Build(new QuotationToIRValue(context), m, null, (System.Reflection.FieldInfo)inst.Operand, value);
+                }
+                else if (StoreElementOpCodes.Contains(code))
+                {
+                    Constructs.IRValue index = context.StackValue.CreateValue();
+                    Constructs.IRValue array = context.StackValue.CreateValue();
+                    Constructs.IRValue element = b.BuildArrayElementGet(m, array, index);
+                    b.BuildStore(m, AddressOf(element), context.StackValue.ConvertTo(value, element.Type), null);
+                }
+                else
+                {
+                    Constructs.IRValue pointer = context.StackValue.CreateValue();
+                    b.BuildStore(m, pointer, context.StackValue.ConvertTo(value, pointer.Type.Pointer.PointeeType), null);
+                }
+                return FSharpOption<Unit>.Some(null);
+            }
         }
 
         /// <summary>Builder that focuses on constant instructions.</summary>
@@ -240,6 +291,92 @@ namespace Alea
             {
                 return SupportedOpCodes.Contains(code);
             }
+
+            /// <summary>
+            /// conv.*: the value is converted to the opcode's target type (native int as the pointer-sized
+            /// integer); .un sources are read as unsigned. Overflow is not checked. Pushing the result widens
+            /// a small integer again, as IL does.
+            /// </summary>
+            internal static FSharpOption<Unit> TryBuildConversion(CIRFunctionBuildingContext context, CIRBasicBlockBuilder blockBuilder, IL.Instruction inst)
+            {
+                OpCode code = inst.OpCode;
+                if (!IsSupported(code))
+                {
+                    return null;
+                }
+                string name = code.Name;
+                Type target =
+                    name.StartsWith("conv.r.un") || name.StartsWith("conv.r8") ? typeof(double) :
+                    name.StartsWith("conv.r4") ? typeof(float) :
+                    name.Contains(".i1") ? typeof(sbyte) : name.Contains(".i2") ? typeof(short) : name.Contains(".i4") ? typeof(int) : name.Contains(".i8") ? typeof(long) :
+                    name.Contains(".u1") ? typeof(byte) : name.Contains(".u2") ? typeof(ushort) : name.Contains(".u4") ? typeof(uint) : name.Contains(".u8") ? typeof(ulong) :
+                    name.EndsWith(".u") || name.StartsWith("conv.ovf.u") ? (context.ModuleContext.CompileOptions.AddressSize.Tag == AddressSize.Tags.Address64 ? typeof(ulong) : typeof(uint)) :
+                    (context.ModuleContext.CompileOptions.AddressSize.Tag == AddressSize.Tags.Address64 ? typeof(long) : typeof(int));
+                bool sourceUnsigned = name.EndsWith(".un");
+                Constructs.IRValue value = context.StackValue.CreateValue();
+                context.StackValue.Push(Convert(context, value, Builders.IRTypeBuilder.Instance.Build(context.ModuleContext, target), target, sourceUnsigned));
+                return FSharpOption<Unit>.Some(null);
+            }
+
+            /// <summary>
+            /// Numeric conversion between integers, floating point and pointers. A known constant is
+            /// converted along, when it fits.
+            /// </summary>
+            internal static Constructs.IRValue Convert(CIRFunctionBuildingContext context, Constructs.IRValue value, Constructs.IRType targetType, Type target, bool sourceUnsigned)
+            {
+                IntPtr builder = context.ModuleContext.IRBuilder.LLVM;
+                Constructs.IRType sourceType = value.Type;
+                IntPtr converted;
+                if (sourceType.TryPointer != null && targetType.TryInteger != null)
+                {
+                    return Builders.IRCommonInstructionBuilder.Instance.BuildPtrToInt(context.ModuleContext, value, targetType);
+                }
+                if (sourceType.TryInteger != null && targetType.TryInteger != null)
+                {
+                    int from = sourceType.Integer.Bits, to = targetType.Integer.Bits;
+                    bool signedSource = sourceType.Integer.Signed && !sourceUnsigned;
+                    converted = from == to ? value.LLVM
+                        : from > to ? LLVMInterop.BuildTrunc.Value.Invoke(builder, value.LLVM, targetType.LLVM, "")
+                        : signedSource ? LLVMInterop.BuildSExt.Value.Invoke(builder, value.LLVM, targetType.LLVM, "")
+                        : LLVMInterop.BuildZExt.Value.Invoke(builder, value.LLVM, targetType.LLVM, "");
+                }
+                else if (sourceType.TryInteger != null && targetType.TryFloatingPoint != null)
+                {
+                    converted = sourceType.Integer.Signed && !sourceUnsigned
+                        ? LLVMInterop.BuildSIToFP.Value.Invoke(builder, value.LLVM, targetType.LLVM, "")
+                        : LLVMInterop.BuildUIToFP.Value.Invoke(builder, value.LLVM, targetType.LLVM, "");
+                }
+                else if (sourceType.TryFloatingPoint != null && targetType.TryInteger != null)
+                {
+                    converted = targetType.Integer.Signed
+                        ? LLVMInterop.BuildFPToSI.Value.Invoke(builder, value.LLVM, targetType.LLVM, "")
+                        : LLVMInterop.BuildFPToUI.Value.Invoke(builder, value.LLVM, targetType.LLVM, "");
+                }
+                else if (sourceType.TryFloatingPoint != null && targetType.TryFloatingPoint != null)
+                {
+                    int from = sourceType.SizeInfo.size, to = targetType.SizeInfo.size;
+                    converted = from == to ? value.LLVM
+                        : from < to ? LLVMInterop.BuildFPExt.Value.Invoke(builder, value.LLVM, targetType.LLVM, "")
+                        : LLVMInterop.BuildFPTrunc.Value.Invoke(builder, value.LLVM, targetType.LLVM, "");
+                }
+                else
+                {
+                    throw new Exception(string.Format("cannot convert {0} to {1}", value, targetType));
+                }
+                Constructs.IRValue result = new Constructs.IRValue(context.TagDebugLocation(converted), targetType);
+                if (value.HasObject)
+                {
+                    try
+                    {
+                        result.Properties3.TryObject = FSharpOption<object>.Some(System.Convert.ChangeType(value.Properties3.Object, target));
+                    }
+                    catch (Exception)
+                    {
+                        // A constant that does not fit the target type is no longer known at compile time.
+                    }
+                }
+                return result;
+            }
         }
 
         /// <summary>Builder that focuses on arithmetic and logical instructions.</summary>
@@ -374,6 +511,79 @@ namespace Alea
             {
                 return SupportedOpCodes.Contains(code);
             }
+
+            /// <summary>
+            /// The arithmetic and bitwise instructions on integers and floating point. Integer operands of
+            /// different widths are widened to the wider; division, remainder and right shift are unsigned
+            /// for the .un opcodes and for unsigned operands. Overflow is not checked.
+            /// </summary>
+            internal static FSharpOption<Unit> TryBuildArithmetic(CIRFunctionBuildingContext context, CIRBasicBlockBuilder blockBuilder, IL.Instruction inst)
+            {
+                OpCode code = inst.OpCode;
+                if (!IsSupported(code))
+                {
+                    return null;
+                }
+                IntPtr builder = context.ModuleContext.IRBuilder.LLVM;
+                Constructs.IRValue result;
+                if (NegateOpCodes.Contains(code) || NotOpCodes.Contains(code))
+                {
+                    Constructs.IRValue operand = context.StackValue.CreateValue();
+                    IntPtr llvm = NotOpCodes.Contains(code) ? LLVMInterop.BuildNot.Value.Invoke(builder, operand.LLVM, "")
+                        : operand.Type.TryFloatingPoint != null ? LLVMInterop.BuildFNeg.Value.Invoke(builder, operand.LLVM, "")
+                        : LLVMInterop.BuildNeg.Value.Invoke(builder, operand.LLVM, "");
+                    result = new Constructs.IRValue(context.TagDebugLocation(llvm), operand.Type);
+                }
+                else
+                {
+                    Tuple<Constructs.IRValue, Constructs.IRValue> operands = PopOperands(context, null);
+                    Constructs.IRValue a = operands.Item1, b = operands.Item2;
+                    IntPtr llvm;
+                    if (a.Type.TryFloatingPoint != null && b.Type.TryFloatingPoint != null)
+                    {
+                        Func<IntPtr, IntPtr, IntPtr, string, IntPtr> build =
+                            AddOpCodes.Contains(code) ? LLVMInterop.BuildFAdd.Value : SubtractOpCodes.Contains(code) ? LLVMInterop.BuildFSub.Value :
+                            MultiplyOpCodes.Contains(code) ? LLVMInterop.BuildFMul.Value : DivideOpCodes.Contains(code) ? LLVMInterop.BuildFDiv.Value :
+                            RemainderOpCodes.Contains(code) ? LLVMInterop.BuildFRem.Value : null;
+                        if (build == null)
+                        {
+                            return null;
+                        }
+                        llvm = build(builder, a.LLVM, b.LLVM, "");
+                    }
+                    else if (a.Type.TryInteger != null && b.Type.TryInteger != null)
+                    {
+                        if (ShiftLeftOpCodes.Contains(code) || ShiftRightOpCodes.Contains(code))
+                        {
+                            // The shift amount takes the width of the shifted value.
+                            b = new Constructs.IRValue(LLVMInterop.BuildIntCast.Value.Invoke(builder, b.LLVM, a.Type.LLVM, ""), a.Type);
+                        }
+                        else
+                        {
+                            Constructs.IRValue[] widened = WidenToCommonInteger(context, a, b);
+                            a = widened[0];
+                            b = widened[1];
+                        }
+                        bool unsigned = UnsignedOpCodes.Contains(code) || !a.Type.Integer.Signed;
+                        Func<IntPtr, IntPtr, IntPtr, string, IntPtr> build =
+                            AddOpCodes.Contains(code) ? LLVMInterop.BuildAdd.Value : SubtractOpCodes.Contains(code) ? LLVMInterop.BuildSub.Value :
+                            MultiplyOpCodes.Contains(code) ? LLVMInterop.BuildMul.Value :
+                            DivideOpCodes.Contains(code) ? (unsigned ? LLVMInterop.BuildUDiv.Value : LLVMInterop.BuildSDiv.Value) :
+                            RemainderOpCodes.Contains(code) ? (unsigned ? LLVMInterop.BuildURem.Value : LLVMInterop.BuildSRem.Value) :
+                            AndOpCodes.Contains(code) ? LLVMInterop.BuildAnd.Value : OrOpCodes.Contains(code) ? LLVMInterop.BuildOr.Value :
+                            XorOpCodes.Contains(code) ? LLVMInterop.BuildXor.Value : ShiftLeftOpCodes.Contains(code) ? LLVMInterop.BuildShl.Value :
+                            unsigned ? LLVMInterop.BuildLShr.Value : LLVMInterop.BuildAShr.Value;
+                        llvm = build(builder, a.LLVM, b.LLVM, "");
+                    }
+                    else
+                    {
+                        return null;
+                    }
+                    result = new Constructs.IRValue(context.TagDebugLocation(llvm), a.Type);
+                }
+                context.StackValue.Push(result);
+                return FSharpOption<Unit>.Some(null);
+            }
         }
 
         /// <summary>Builder that focuses on comparison instructions.</summary>
@@ -499,8 +709,7 @@ namespace Alea
         {
             internal static HashSet<OpCode> BranchOpCodes = new HashSet<OpCode>
             {
-                OpCodes.Br,
-                OpCodes.Br_S
+                OpCodes.Ret
             };
 
             /// <summary>
@@ -578,39 +787,42 @@ namespace Alea
             };
 
             /// <summary>
-            /// This set holds the unsigned greater and greater-or-equal branches, short and long
-            /// forms. It is a subset of the groups above and is used only as a flag.
+            /// Every conditional branch, short and long forms. TryBuildBranchInstruction leaves any
+            /// other opcode to the other builders once ret and the jumps are handled.
             /// </summary>
             internal static HashSet<OpCode> BranchGreaterUnsignedOpCodes = new HashSet<OpCode>
             {
+                OpCodes.Brtrue,
+                OpCodes.Brtrue_S,
+                OpCodes.Brfalse,
+                OpCodes.Brfalse_S,
+                OpCodes.Beq,
+                OpCodes.Beq_S,
+                OpCodes.Bne_Un,
+                OpCodes.Bne_Un_S,
+                OpCodes.Bgt,
+                OpCodes.Bgt_S,
                 OpCodes.Bgt_Un,
                 OpCodes.Bgt_Un_S,
+                OpCodes.Bge,
+                OpCodes.Bge_S,
                 OpCodes.Bge_Un,
-                OpCodes.Bge_Un_S
-            };
-
-            /// <summary>
-            /// This set holds the unsigned less and less-or-equal branches, short and long forms,
-            /// and is also a flag-only subset.
-            /// </summary>
-            internal static HashSet<OpCode> BranchLessUnsignedOpCodes = new HashSet<OpCode>
-            {
+                OpCodes.Bge_Un_S,
+                OpCodes.Blt,
+                OpCodes.Blt_S,
                 OpCodes.Blt_Un,
                 OpCodes.Blt_Un_S,
+                OpCodes.Ble,
+                OpCodes.Ble_S,
                 OpCodes.Ble_Un,
                 OpCodes.Ble_Un_S
             };
 
-            internal static HashSet<OpCode> BranchSwitchOpCodes = new HashSet<OpCode>
-            {
-                OpCodes.Switch
-            };
-
             /// <summary>
-            /// This set marks the forms whose target is encoded in a short operand. It cuts across
-            /// the condition groups and is not itself part of SupportedOpCodes.
+            /// The branches whose target is a one-byte offset. ResolveJumpTargetName reads their
+            /// operand as sbyte.
             /// </summary>
-            internal static HashSet<OpCode> BranchShortOpCodes = new HashSet<OpCode>
+            internal static HashSet<OpCode> BranchLessUnsignedOpCodes = new HashSet<OpCode>
             {
                 OpCodes.Br_S,
                 OpCodes.Leave_S,
@@ -629,9 +841,47 @@ namespace Alea
             };
 
             /// <summary>
-            /// Br and Br_S appear in both BranchOpCodes and UnconditionalBranchOpCodes, and HashSet
-            /// drops the duplicates. The unsigned and short-form sets are left out of the union
-            /// because each of their members is already in one of the listed sets.
+            /// The branches whose target is a four-byte offset.
+            /// </summary>
+            internal static HashSet<OpCode> BranchSwitchOpCodes = new HashSet<OpCode>
+            {
+                OpCodes.Br,
+                OpCodes.Leave,
+                OpCodes.Brtrue,
+                OpCodes.Brfalse,
+                OpCodes.Beq,
+                OpCodes.Bne_Un,
+                OpCodes.Bgt,
+                OpCodes.Bgt_Un,
+                OpCodes.Bge,
+                OpCodes.Bge_Un,
+                OpCodes.Blt,
+                OpCodes.Blt_Un,
+                OpCodes.Ble,
+                OpCodes.Ble_Un
+            };
+
+            /// <summary>
+            /// The unsigned (and unordered) comparison branches, short and long forms. Their
+            /// comparison is built unsigned.
+            /// </summary>
+            internal static HashSet<OpCode> BranchShortOpCodes = new HashSet<OpCode>
+            {
+                OpCodes.Bgt_Un,
+                OpCodes.Bgt_Un_S,
+                OpCodes.Bge_Un,
+                OpCodes.Bge_Un_S,
+                OpCodes.Blt_Un,
+                OpCodes.Blt_Un_S,
+                OpCodes.Ble_Un,
+                OpCodes.Ble_Un_S,
+                OpCodes.Bne_Un,
+                OpCodes.Bne_Un_S
+            };
+
+            /// <summary>
+            /// Ret, the jumps and every conditional branch. The long-form set adds nothing new, and
+            /// switch is in none of the sets.
             /// </summary>
             internal static HashSet<OpCode> SupportedOpCodes = new HashSet<OpCode>(
                 new[]

@@ -192,9 +192,9 @@ namespace Alea
                         throw new ArgumentNullException("instrs");
 					
                     var instrCount = instrs.Length;
-                    // The last IL instruction is skipped here because BuildBlockTerminator emits
-                    // it as the block's closing branch. An empty array runs no iterations.
-                    for (var i = 0; i < instrCount - 1; ++i)
+                    // Every instruction is emitted, the last one included; BuildBlockTerminator then
+                    // only adds the jump to the next block when the last one does not end the block.
+                    for (var i = 0; i < instrCount; ++i)
                     {
                         EmitInstruction(this, ctx, instrs[i]);
                     }
@@ -204,6 +204,21 @@ namespace Alea
                     // build last instruction
                     CIRBranchInstructionBuilder.BuildBlockTerminator(ctx, this, ilLastInstruction);
                 }
+            }
+
+            /// <summary>
+            /// A builder for one IL block: its LLVM block is appended to the function being defined, under
+            /// the IL block's name.
+            /// </summary>
+            internal CIRBasicBlockBuilder(IRModuleBuildingContext ctx, BasicBlock ilBasicBlock)
+            {
+                this.ilBasicBlock = ilBasicBlock;
+                this.name = ilBasicBlock.Name;
+                this.ilInstructions = ilBasicBlock.Instructions.ToArray();
+                this.ilLastInstruction = this.ilInstructions[this.ilInstructions.Length - 1];
+                IntPtr llvmFunction = ctx.CurrentIRFunctionBuildingContext.FunctionPointer.LLVM;
+                this.irBasicBlock = new IRBasicBlock(LLVMInterop.AppendBasicBlockInContext.Value.Invoke(ctx.IRContext.LLVM, llvmFunction, this.name), this.name);
+                this.irBranchIncomings = new List<Tuple<IntPtr, Stack<IRValue>>>();
             }
         }
 		
@@ -217,6 +232,16 @@ namespace Alea
             internal IRModuleBuildingContext ctx;
             internal BlockCollection ilBasicBlocks;
             internal  FSharpList<System.Reflection.ParameterInfo> paramInfos;
+
+            /// <summary>A builder for one method: its IL is disassembled and split into basic blocks.</summary>
+            internal CIRFunctionBuilder(IRModuleBuildingContext ctx, System.Reflection.MethodInfo methodInfo)
+            {
+                this.ctx = ctx;
+                this.methodInfo = methodInfo;
+                this.ilMethodDisassembly = Alea.IL.Assembler.Disassembler.Disassemble(methodInfo);
+                this.ilBasicBlocks = this.ilMethodDisassembly.BasicBlocks;
+                this.paramInfos = ArrayModule.ToList(methodInfo.GetParameters());
+            }
         }
     }
 }

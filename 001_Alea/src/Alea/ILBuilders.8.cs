@@ -155,6 +155,40 @@ namespace Alea
                 this.irParams = irParams;
                 this.irObjectOpt = irObjectOpt;
             }
+
+            /// <summary>
+            /// A call of a property getter goes to the property-get builders, which hold the custom
+            /// reads of properties (device pointers, arrays, thread indices...). None for any other
+            /// method, or when no property builder takes it; MethodCallThunk does the same for
+            /// setters.
+            /// </summary>
+            public override FSharpOption<T.IRValue> Invoke(Unit unit)
+            {
+                System.Reflection.PropertyInfo property = AccessedProperty(this.methodInfo, true);
+                return property == null ? null : Alea.Builders.IRPropertyGetBuilder.Instance.TryBuild(new ILBuilders.QuotationToIRValue(this.ctx), this.ctx.ModuleContext, this.irObjectOpt, property, this.irParams);
+            }
+
+            /// <summary>The property whose getter (or setter) the method is, if any.</summary>
+            internal static System.Reflection.PropertyInfo AccessedProperty(System.Reflection.MethodInfo method, bool getter)
+            {
+                if (!method.IsSpecialName)
+                {
+                    return null;
+                }
+                foreach (System.Reflection.PropertyInfo property in method.DeclaringType.GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                {
+                    if (SameMethod(getter ? property.GetGetMethod(true) : property.GetSetMethod(true), method))
+                    {
+                        return property;
+                    }
+                }
+                return null;
+            }
+
+            private static bool SameMethod(System.Reflection.MethodInfo accessor, System.Reflection.MethodInfo method)
+            {
+                return accessor != null && accessor.MetadataToken == method.MetadataToken && accessor.Module == method.Module;
+            }
         }
 
         [System.Serializable]
@@ -186,6 +220,22 @@ namespace Alea
                 this.methodInfo = methodInfo;
                 this.irParams = irParams;
                 this.irObjectOpt = irObjectOpt;
+            }
+
+            /// <summary>
+            /// A call of a property setter goes to the property-set builders; the setter's last
+            /// argument is the value, the ones before it the indices. None for any other method,
+            /// or when no property builder takes it.
+            /// </summary>
+            public override FSharpOption<T.IRValue> Invoke(Unit unit)
+            {
+                System.Reflection.PropertyInfo property = MethodCallContext.AccessedProperty(this.methodInfo, false);
+                if (property == null)
+                {
+                    return null;
+                }
+                FSharpList<T.IRValue> reversed = ListModule.Reverse(this.irParams);
+                return Alea.Builders.IRPropertySetBuilder.Instance.TryBuild(new ILBuilders.QuotationToIRValueAlt(this.ctx), this.ctx.ModuleContext, this.irObjectOpt, property, ListModule.Reverse(reversed.Tail), reversed.Head);
             }
         }
 

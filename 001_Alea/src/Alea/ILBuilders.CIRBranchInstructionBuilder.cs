@@ -267,6 +267,23 @@ namespace Alea
                 // position that the label collection is looked up by.
                 return ((LabelCollection<Alea.IL.Label>)context.DisassemblyData.Labels).Resolve(instruction.ResolveJumpOffset(offset)).Name;
             }
+
+            /// <summary>
+            /// Jumps to the block of an IL label. The target records the jump's block together with the
+            /// stack as it is now, so the values left on it reach the target's entry merge.
+            /// </summary>
+            internal static void BuildBranchToBlock(CIRFunctionBuildingContext context, CIRBasicBlockBuilder target, Unit unit)
+            {
+                IntPtr builder = context.ModuleContext.IRBuilder.LLVM;
+                target.AddBranchIncoming(LLVMInterop.GetInsertBlock.Value.Invoke(builder), context.StackValue.Snapshot());
+                context.TagDebugLocation(LLVMInterop.BuildBr.Value.Invoke(builder, target.LLVMBasicBlock));
+            }
+
+            /// <summary>Jumps to an LLVM block of the branch itself, which takes the stack as it is.</summary>
+            internal static void BuildBranchToLLVMBlock(CIRFunctionBuildingContext context, IntPtr target, Unit unit)
+            {
+                context.TagDebugLocation(LLVMInterop.BuildBr.Value.Invoke(context.ModuleContext.IRBuilder.LLVM, target));
+            }
         }
     }
 }

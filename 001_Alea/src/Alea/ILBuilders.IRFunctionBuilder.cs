@@ -375,6 +375,85 @@ namespace Alea
         irValueProperties = new global::Alea.Constructs.IRValueProperties(global::Microsoft.FSharp.Core.FSharpOption<object>.Some(obj), defaults.ExprSlot, defaults.ExtraSlot, defaults.AutoTagFlag);
         return new global::Alea.Constructs.IRValue(irType, irValueProperties);
       }
+
+        /// <summary>
+        /// Compares two stack operands into a bool: integers, booleans and pointers with icmp (the
+        /// unsigned predicate for the .un opcodes or unsigned operands), floating point with fcmp
+        /// (unordered for the .un opcodes, which are true for NaN). Integers of different widths are
+        /// widened to the wider one first. None when the operand types cannot be compared.
+        /// </summary>
+        internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> TryCompare(global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b, bool unsigned, global::Alea.LLVMInterop.__LLVMIntPredicate__ signedPredicate, global::Alea.LLVMInterop.__LLVMIntPredicate__ unsignedPredicate, global::Alea.LLVMInterop.__LLVMRealPredicate__ orderedPredicate, global::Alea.LLVMInterop.__LLVMRealPredicate__ unorderedPredicate)
+        {
+          global::System.IntPtr builder = this.ModuleContext.IRBuilder.LLVM;
+          global::Alea.Constructs.IRType boolType = global::Alea.Builders.IRTypeBuilder.Instance.Build(this.ModuleContext, typeof(bool));
+          global::System.IntPtr compared;
+          if (a.Type.TryFloatingPoint != null && b.Type.TryFloatingPoint != null)
+          {
+            compared = global::Alea.LLVMInterop.BuildFCmp.Value.Invoke(builder, unsigned ? unorderedPredicate : orderedPredicate, a.LLVM, b.LLVM, "");
+          }
+          else if (a.Type.TryInteger != null && b.Type.TryInteger != null)
+          {
+            global::Alea.Constructs.IRValue[] operands = global::Alea.ILBuilders.WidenToCommonInteger(this, a, b);
+            bool useUnsigned = unsigned || !operands[0].Type.Integer.Signed;
+            compared = global::Alea.LLVMInterop.BuildICmp.Value.Invoke(builder, useUnsigned ? unsignedPredicate : signedPredicate, operands[0].LLVM, operands[1].LLVM, "");
+          }
+          else if ((a.Type.TryBool != null && b.Type.TryBool != null) || (a.Type.TryPointer != null && b.Type.TryPointer != null))
+          {
+            compared = global::Alea.LLVMInterop.BuildICmp.Value.Invoke(builder, unsignedPredicate, a.LLVM, b.LLVM, "");
+          }
+          else
+          {
+            return null;
+          }
+          return global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>.Some(new global::Alea.Constructs.IRValue(this.TagDebugLocation(compared), boolType));
+        }
+
+        internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> TryCompareEqual(global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b, bool unsigned)
+        {
+          return TryCompare(a, b, false, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntEQ, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntEQ, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealOEQ, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealUEQ);
+        }
+
+        /// <summary>bne.un: true when the operands differ or are unordered.</summary>
+        internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> TryCompareNotEqual(global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b, bool unsigned)
+        {
+          return TryCompare(a, b, true, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntNE, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntNE, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealONE, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealUNE);
+        }
+
+        internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> TryCompareGreater(global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b, bool unsigned)
+        {
+          return TryCompare(a, b, unsigned, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntSGT, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntUGT, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealOGT, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealUGT);
+        }
+
+        internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> TryCompareGreaterOrEqual(global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b, bool unsigned)
+        {
+          return TryCompare(a, b, unsigned, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntSGE, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntUGE, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealOGE, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealUGE);
+        }
+
+        internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> TryCompareLess(global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b, bool unsigned)
+        {
+          return TryCompare(a, b, unsigned, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntSLT, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntULT, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealOLT, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealULT);
+        }
+
+        internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> TryCompareLessOrEqual(global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b, bool unsigned)
+        {
+          return TryCompare(a, b, unsigned, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntSLE, global::Alea.LLVMInterop.__LLVMIntPredicate__.LLVMIntULE, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealOLE, global::Alea.LLVMInterop.__LLVMRealPredicate__.LLVMRealULE);
+        }
+
+        /// <summary>ceq: the bool of the comparison; pushing it widens it to the int32 0 or 1 of IL.</summary>
+        internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> BuildCeq(global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b, bool unsigned)
+        {
+          return TryCompareEqual(a, b, unsigned);
+        }
+
+        internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> BuildCgt(global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b, bool unsigned)
+        {
+          return TryCompareGreater(a, b, unsigned);
+        }
+
+        internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> BuildClt(global::Alea.Constructs.IRValue a, global::Alea.Constructs.IRValue b, bool unsigned)
+        {
+          return TryCompareLess(a, b, unsigned);
+        }
     }
 
     [global::Microsoft.FSharp.Core.CompilationMappingAttribute(global::Microsoft.FSharp.Core.SourceConstructFlags.ObjectType)]
@@ -558,6 +637,16 @@ namespace Alea
         global::Microsoft.FSharp.Core.FSharpFunc<bool, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Alea.Constructs.IRValue>> fmt = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<bool, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Alea.Constructs.IRValue>>>(new global::Alea.ILBuilders.FailureThrower(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<bool, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Alea.Constructs.IRValue>>, global::Microsoft.FSharp.Core.Unit, string, global::Alea.Constructs.IRValue, global::System.Tuple<bool, global::Alea.Constructs.IRValue>>(global::Licensing.StringPool.ReadString(48975)));
         return global::Microsoft.FSharp.Core.FSharpFunc<bool, global::Alea.Constructs.IRValue>.InvokeFast<global::Alea.Constructs.IRValue>(new global::Alea.ILBuilders.BoolValueBuilder(fmt), signed, irValue);
       }
+
+        internal CIRStack()
+        {
+          this.@this = new global::Microsoft.FSharp.Core.FSharpRef<global::Alea.ILBuilders.CIRStack>(this);
+          this.stack = new global::System.Collections.Generic.Stack<global::Alea.Constructs.IRValue>();
+          this.ctx = null;
+          // Construction is over. Members compare InitState with a threshold from the embedded data and
+          // refuse calls while it is below.
+          this.InitState = 1;
+        }
     }
   }
 }

@@ -38,7 +38,7 @@ namespace Alea
             var method = methodInfo.ReflectedType.GetMethod(methodInfo.Name, types);
             if (method == null)
                 Console.WriteLine("host method not found {0}", methodInfo);
-            return CIRCallInstructionBuilder.Build(true, ctx, instance, method, arguments);
+            return CIRCallInstructionBuilder.BuildCall(true, ctx, instance, method, arguments);
         }
     }
 }

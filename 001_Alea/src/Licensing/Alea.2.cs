@@ -1354,7 +1354,7 @@ return Operators.Identity(x);
 [SpecialName][CompilationMapping(SourceConstructFlags.Closure)]
 internal sealed class CustomCallBuilderImpl : Alea.Builders.ICustomCallBuilder {
  FSharpOption<Alea.Constructs.IRValue> Alea.Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext context, FSharpOption<Alea.Constructs.IRValue> instance, MethodInfo method, FSharpList<Alea.Constructs.IRValue> arguments) {
-return Alea.ILBuilders.CIRCallInstructionBuilder.c39931ea8f051b265d1c0919327378ab9(EmbeddedData.ReadInt32(49303) != 0, context, instance, method, arguments);
+return Alea.ILBuilders.CIRCallInstructionBuilder.BuildCall(EmbeddedData.ReadInt32(49303) != 0, context, instance, method, arguments);
 }
 
 }
