@@ -145,6 +145,12 @@ namespace Alea
       internal TypeListProviderA()
       {
       }
+
+        public override FSharpList<Constructs.IRType> Invoke(string message)
+        {
+          // A printf continuation that ends in an error: the formatted message is thrown.
+          throw new Exception(message);
+        }
     }
 
     [Serializable]
@@ -153,6 +159,12 @@ namespace Alea
       internal TypeListProviderB()
       {
       }
+
+        public override FSharpList<Constructs.IRType> Invoke(string message)
+        {
+          // A printf continuation that ends in an error: the formatted message is thrown.
+          throw new Exception(message);
+        }
     }
 
     /// <summary>
@@ -383,6 +395,22 @@ namespace Alea
         this.@irBufferTypesOrigin = @bufferTypesOrigin;
         this.@irBufferTypesExtended = @bufferTypesExtended;
       }
+
+        /// <summary>
+        /// Rewrites piece i of a split format, (text before, conversion, text after), for the argument
+        /// type the buffer holds: a conversion whose argument was widened to a 64-bit integer gets the
+        /// "ll" length modifier the device printf reads it with; any other conversion stays as written.
+        /// </summary>
+        public override string Invoke(int i, Tuple<string, Match, string> part)
+        {
+          string conversion = part.Item2.Value;
+          Constructs.IRType extended = this.@irBufferTypesExtended[i];
+          if (extended.TryInteger != null && extended.Integer.Bits == 64 && !conversion.Contains("ll"))
+          {
+            conversion = conversion.Substring(0, conversion.Length - 1) + "ll" + conversion.Substring(conversion.Length - 1);
+          }
+          return part.Item1 + conversion + part.Item3;
+        }
     }
 
     /// <summary>

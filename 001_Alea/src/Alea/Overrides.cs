@@ -462,6 +462,20 @@ namespace Alea {
         get { return Licensing.BuilderRegistry2.CallBuilder; }
       }
 
+      private static Tuple<MethodInfo, Builders.ICustomCallBuilder> operatorToIntPtr;
+
+      /// <summary>
+      /// F#'s nativeint conversion, built as the other integer conversions are: to the integer
+      /// type IntPtr maps to.
+      /// </summary>
+      public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToIntPtr
+      {
+        get
+        {
+          return operatorToIntPtr ?? (operatorToIntPtr = Tuple.Create(typeof(Microsoft.FSharp.Core.Operators).GetMethod("ToIntPtr").GetGenericMethodDefinition(), OperatorToIntBuilder));
+        }
+      }
+
       [CompilationMapping(SourceConstructFlags.Value)]
       public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorDefaultOf
       {
