@@ -413,6 +413,32 @@ namespace Alea
         }
 
         [Serializable]
+        internal class IRTypeBuilderFactory : FSharpFunc<Unit, IRTypeBuilder>
+        {
+            internal IRTypeBuilderFactory()
+            {
+            }
+
+            public override IRTypeBuilder Invoke(Unit unitVar)
+            {
+                return new IRTypeBuilder();
+            }
+        }
+
+        [Serializable]
+        internal class IRStructOrUnionFieldTypeBuilderFactory : FSharpFunc<Unit, IRStructOrUnionFieldTypeBuilder>
+        {
+            internal IRStructOrUnionFieldTypeBuilderFactory()
+            {
+            }
+
+            public override IRStructOrUnionFieldTypeBuilder Invoke(Unit unitVar)
+            {
+                return new IRStructOrUnionFieldTypeBuilder();
+            }
+        }
+
+        [Serializable]
         internal class ConstantBuilderFactory : FSharpFunc<Unit, IRConstantBuilder>
         {
             internal ConstantBuilderFactory()
@@ -435,6 +461,11 @@ namespace Alea
             {
                 this.@this = @this;
                 this.ctx = ctx;
+            }
+
+            public override Constructs.IRValue Invoke(Constructs.IRType irType, object clrObject)
+            {
+                return this.@this.BuildValue(this.ctx, irType, clrObject);
             }
         }
 

@@ -218,7 +218,7 @@ namespace Alea
                 {
                     // The format is picked only once every argument is present, so the lazy format
                     // values are not forced while the call is still partial.
-                    Constructs.IRValue format = SelectFormat(irFormat, irFormatNewLine, newLine);
+                    Constructs.IRValue format = newLine ? irFormatNewLine.Value : irFormat.Value;
                     // Earlier values come first and new ones after, so index i in allValues lines
                     // up with field i of the buffer types.
                     FSharpList<Constructs.IRValue>[] allValues = ArrayModule.OfList(Operators.op_Append(irValues, newValues));
@@ -319,6 +319,11 @@ namespace Alea
             {
                 this.buildExpr = buildExpr;
                 this.builder = builder;
+            }
+
+            public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> Invoke(global::Alea.IRModuleBuildingContext ctx, global::Alea.Constructs.IRType irType, global::System.Reflection.ConstructorInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams)
+            {
+                return this.builder.TryBuildFromRegisteredBuilders(this.buildExpr, ctx, irType, info, irParams);
             }
         }
 

@@ -13,6 +13,26 @@ namespace Alea
 {
     public static partial class Builders
     {
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>> CreateFieldTypeBuilder(IRStructOrUnionFieldTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> typeBuilder)
+        {
+            return new StructFieldTypeClosure(typeBuilder, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>> FieldTypeBuildPhase1(IRStructOrUnionFieldTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> typeBuilder)
+        {
+            return new UnionFieldTypeClosure(typeBuilder, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>> FieldTypeBuildPhase2(IRStructOrUnionFieldTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> typeBuilder)
+        {
+            return new StructFieldBuilderInvokeClosure(typeBuilder, builder);
+        }
+
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>> FieldTypeBuildPhase3(IRStructOrUnionFieldTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> typeBuilder)
+        {
+            return new StructFieldBuilderFunctionClosure(typeBuilder, builder);
+        }
+
         [Serializable]
         [Sealed]
         [CompilationMapping(SourceConstructFlags.ObjectType)]
@@ -21,6 +41,7 @@ namespace Alea
             /// <summary>
             /// The singleton is built on first access to Instance.
             /// </summary>
+            internal static int InitState;
             internal static Lazy<IRStructOrUnionFieldTypeBuilder> InstanceLazy = 
                 new Lazy<IRStructOrUnionFieldTypeBuilder>(() => new IRStructOrUnionFieldTypeBuilder());
 

@@ -150,7 +150,7 @@ namespace Alea {
           // Field i of the IR struct is paired with property i of the IL object by position alone.
           // This holds only if GetProperties returns the properties in the same order as the IR
           // struct declares its fields.
-          IRType fieldType = irStructType.FieldInfo(i).Type;
+          IRType fieldType = irStructType.FieldInfo(i).FieldType;
           // Invoke receives an argument array whose length is read from embedded data, not written
           // inline; a property getter expects an empty array, so a different length makes
           // reflection throw.
@@ -340,7 +340,7 @@ namespace Alea {
               // A struct-typed target is taken to carry a named field whose IR type is an array.
               // The rank is the length of that array, for example 3 entries gives rank 3.
               if (targetType.TryStruct != null) {
-                int rank = targetType.Struct.FieldInfo(Licensing.StringPool.ReadString(58388)).Type.Array.Length;
+                int rank = targetType.Struct.FieldInfo(Licensing.StringPool.ReadString(58388)).FieldType.Array.Length;
                 return FSharpOption<IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(instance, rank));
               } else if (targetType.TryArray != null) {
                 int arrayRank;
@@ -460,6 +460,20 @@ namespace Alea {
       public static Builders.ICustomCallBuilder OperatorToIntBuilder
       {
         get { return Licensing.BuilderRegistry2.CallBuilder; }
+      }
+
+      private static Tuple<MethodInfo, Builders.ICustomCallBuilder> operatorToIntPtr;
+
+      /// <summary>
+      /// F#'s nativeint conversion, built as the other integer conversions are: to the integer
+      /// type IntPtr maps to.
+      /// </summary>
+      public static Tuple<MethodInfo, Builders.ICustomCallBuilder> OperatorToIntPtr
+      {
+        get
+        {
+          return operatorToIntPtr ?? (operatorToIntPtr = Tuple.Create(typeof(Microsoft.FSharp.Core.Operators).GetMethod("ToIntPtr").GetGenericMethodDefinition(), OperatorToIntBuilder));
+        }
       }
 
       [CompilationMapping(SourceConstructFlags.Value)]
