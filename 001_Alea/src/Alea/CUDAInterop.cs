@@ -1128,6 +1128,11 @@ namespace Alea
             return InvokeHSevenUInt.Value.Invoke(f, gridDimX, gridDimY, gridDimZ, blockDimX, blockDimY, blockDimZ, sharedMemBytes, hStream, (System.IntPtr)kernelParams, (System.IntPtr)extra);
         }
 
+        public static cudaError_enum cuTexRefSetAddress(System.IntPtr byteOffset, System.IntPtr hTexRef, System.IntPtr dptr, System.IntPtr bytes)
+        {
+            return InvokeHHHH22.Value.Invoke(byteOffset, hTexRef, dptr, bytes);
+        }
+
         public static cudaError_enum cuMemcpyPeer(System.IntPtr dstPtr, System.IntPtr contextDst, System.IntPtr srcPtr, System.IntPtr contextSrc, System.IntPtr size)
         {
             return ErrorFromFivePtrs.Value.Invoke(dstPtr, contextDst, srcPtr, contextSrc, size);

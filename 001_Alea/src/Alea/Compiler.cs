@@ -18,6 +18,8 @@ namespace Alea
         internal static FSharpList<Tuple<string, object>> compileSettings;
         internal static CompileOptions defaultOptions;
 
+        internal static int initState;
+
         /// <summary>
         /// This replaces any transform set before it. The stored value is always Some from here on,
         /// so there is no way back to None through this method.

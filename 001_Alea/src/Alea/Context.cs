@@ -32,6 +32,33 @@ namespace Alea
         internal string name;
 
         /// <summary>
+        /// Creates a driver context on the device; it is current on the calling thread afterwards.
+        /// </summary>
+        internal unsafe Context(Device device)
+        {
+            this.device = device;
+            IntPtr h = IntPtr.Zero;
+            CUDAInterop.cuSafeCall(CUDAInterop.ErrorFromPtrUIntInt.Value.Invoke((IntPtr)(&h), 0u, device.deviceId));
+            this.handle = h;
+            this.name = string.Format("{0}({1})", device.Name, device.deviceId);
+        }
+
+        /// <summary>
+        /// The context of this cache that is current on the calling thread, if any.
+        /// </summary>
+        public static unsafe FSharpOption<Context> TryGetCurrent()
+        {
+            IntPtr h = IntPtr.Zero;
+            CUDAInterop.cuSafeCall(CUDAInterop.ErrorFromPtrE.Value.Invoke((IntPtr)(&h)));
+            if (h == IntPtr.Zero) return null;
+            foreach (Context context in ContextCache.Values)
+            {
+                if (context.handle == h) return FSharpOption<Context>.Some(context);
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Get an existing context, or create one, for a given device.
         /// </summary>
         /// <param name="deviceId"></param>

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Control;
 
 namespace Alea {
     /// <summary>
@@ -115,6 +116,105 @@ namespace Alea {
         /// Last entry of the attribute list.
         /// </summary>
         internal Lazy<int> lazyMax;
+
+        /// <summary>
+        /// The attributes of the device, each read from the driver on first use.
+        /// </summary>
+        internal DeviceAttributes(int deviceId)
+        {
+            this.deviceId = deviceId;
+            this.lazyMaxThreadsPerBlock = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_THREADS_PER_BLOCK));
+            this.lazyMaxBlockDimX = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_BLOCK_DIM_X));
+            this.lazyMaxBlockDimY = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_BLOCK_DIM_Y));
+            this.lazyMaxBlockDimZ = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_BLOCK_DIM_Z));
+            this.lazyMaxGridDimX = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_GRID_DIM_X));
+            this.lazyMaxGridDimY = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_GRID_DIM_Y));
+            this.lazyMaxGridDimZ = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_GRID_DIM_Z));
+            this.lazyMaxSharedMemoryPerBlock = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_SHARED_MEMORY_PER_BLOCK));
+            this.lazySharedMemoryPerBlock = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_SHARED_MEMORY_PER_BLOCK));
+            this.lazyTotalConstantMemory = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_TOTAL_CONSTANT_MEMORY));
+            this.lazyWarpSize = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_WARP_SIZE));
+            this.lazyMaxPitch = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_PITCH));
+            this.lazyRegistersPerBlock = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_REGISTERS_PER_BLOCK));
+            this.lazyMaxRegistersPerBlock = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_REGISTERS_PER_BLOCK));
+            this.lazyClockRate = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_CLOCK_RATE));
+            this.lazyTextureAlignment = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_TEXTURE_ALIGNMENT));
+            this.lazyGpuOverlap = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_GPU_OVERLAP));
+            this.lazyMultiprocessorCount = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MULTIPROCESSOR_COUNT));
+            this.lazyKernelExecTimeout = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_KERNEL_EXEC_TIMEOUT));
+            this.lazyIntegrated = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_INTEGRATED));
+            this.lazyCanMapHostMemory = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_CAN_MAP_HOST_MEMORY));
+            this.lazyComputeMode = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_COMPUTE_MODE));
+            this.lazyMaximumTexture1dWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE1D_WIDTH));
+            this.lazyMaximumTexture2dWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_WIDTH));
+            this.lazyMaximumTexture2dHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_HEIGHT));
+            this.lazyMaximumTexture3dWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_WIDTH));
+            this.lazyMaximumTexture3dHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_HEIGHT));
+            this.lazyMaximumTexture3dDepth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_DEPTH));
+            this.lazyMaximumTexture2dArrayWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LAYERED_WIDTH));
+            this.lazyMaximumTexture2dLayeredWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LAYERED_WIDTH));
+            this.lazyMaximumTexture2dLayeredHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LAYERED_HEIGHT));
+            this.lazyMaximumTexture2dArrayHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LAYERED_HEIGHT));
+            this.lazyMaximumTexture2dArrayNumslices = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LAYERED_LAYERS));
+            this.lazyMaximumTexture2dLayeredLayers = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_LAYERED_LAYERS));
+            this.lazySurfaceAlignment = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_SURFACE_ALIGNMENT));
+            this.lazyConcurrentKernels = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_CONCURRENT_KERNELS));
+            this.lazyEccEnabled = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_ECC_ENABLED));
+            this.lazyPciBusId = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_PCI_BUS_ID));
+            this.lazyPciDeviceId = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_PCI_DEVICE_ID));
+            this.lazyTccDriver = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_TCC_DRIVER));
+            this.lazyMemoryClockRate = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MEMORY_CLOCK_RATE));
+            this.lazyGlobalMemoryBusWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_GLOBAL_MEMORY_BUS_WIDTH));
+            this.lazyL2CacheSize = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_L2_CACHE_SIZE));
+            this.lazyMaxThreadsPerMultiprocessor = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAX_THREADS_PER_MULTIPROCESSOR));
+            this.lazyAsyncEngineCount = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_ASYNC_ENGINE_COUNT));
+            this.lazyUnifiedAddressing = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_UNIFIED_ADDRESSING));
+            this.lazyMaximumTexture1dLayeredWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE1D_LAYERED_WIDTH));
+            this.lazyMaximumTexture1dLayeredLayers = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE1D_LAYERED_LAYERS));
+            this.lazyCanTex2dGather = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_CAN_TEX2D_GATHER));
+            this.lazyMaximumTexture2dGatherWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_GATHER_WIDTH));
+            this.lazyMaximumTexture2dGatherHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE2D_GATHER_HEIGHT));
+            this.lazyMaximumTexture3dWidthAlternate = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_WIDTH_ALTERNATE));
+            this.lazyMaximumTexture3dHeightAlternate = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_HEIGHT_ALTERNATE));
+            this.lazyMaximumTexture3dDepthAlternate = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoader(this, CUDAInterop.CUdevice_attribute_enum.CU_DEVICE_ATTRIBUTE_MAXIMUM_TEXTURE3D_DEPTH_ALTERNATE));
+            this.lazyPciDomainId = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader01(this));
+            this.lazyTexturePitchAlignment = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader02(this));
+            this.lazyMaximumTexturecubemapWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader03(this));
+            this.lazyMaximumTexturecubemapLayeredWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader04(this));
+            this.lazyMaximumTexturecubemapLayeredLayers = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader05(this));
+            this.lazyMaximumSurface1dWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader06(this));
+            this.lazyMaximumSurface2dWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader07(this));
+            this.lazyMaximumSurface2dHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader08(this));
+            this.lazyMaximumSurface3dWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader09(this));
+            this.lazyMaximumSurface3dHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader10(this));
+            this.lazyMaximumSurface3dDepth = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader11(this));
+            this.lazyMaximumSurface1dLayeredWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader12(this));
+            this.lazyMaximumSurface1dLayeredLayers = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader13(this));
+            this.lazyMaximumSurface2dLayeredWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader14(this));
+            this.lazyMaximumSurface2dLayeredHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader15(this));
+            this.lazyMaximumSurface2dLayeredLayers = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader16(this));
+            this.lazyMaximumSurfacecubemapWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader17(this));
+            this.lazyMaximumSurfacecubemapLayeredWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader18(this));
+            this.lazyMaximumSurfacecubemapLayeredLayers = LazyExtensions.Create(new Licensing.ClosureHelpers.DeviceAttributeReader19(this));
+            this.lazyMaximumTexture1dLinearWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderA(this));
+            this.lazyMaximumTexture2dLinearWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderB(this));
+            this.lazyMaximumTexture2dLinearHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderC(this));
+            this.lazyMaximumTexture2dLinearPitch = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderD(this));
+            this.lazyMaximumTexture2dMipmappedWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderE(this));
+            this.lazyMaximumTexture2dMipmappedHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderF(this));
+            this.lazyComputeCapabilityMajor = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderG(this));
+            this.lazyComputeCapabilityMinor = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderH(this));
+            this.lazyMaximumTexture1dMipmappedWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderI(this));
+            this.lazyStreamPrioritiesSupported = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderJ(this));
+            this.lazyGlobalL1CacheSupported = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderK(this));
+            this.lazyLocalL1CacheSupported = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderL(this));
+            this.lazyMaxSharedMemoryPerMultiprocessor = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderM(this));
+            this.lazyMaxRegistersPerMultiprocessor = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderN(this));
+            this.lazyManagedMemory = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderO(this));
+            this.lazyMultiGpuBoard = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderP(this));
+            this.lazyMultiGpuBoardGroupId = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderQ(this));
+            this.lazyMax = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderR(this));
+        }
 
         public int MaxThreadsPerBlock { get { return lazyMaxThreadsPerBlock.Value; } }
 

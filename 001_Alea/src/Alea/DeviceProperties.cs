@@ -23,6 +23,18 @@ namespace Alea
         internal dim3 maxThreadsDim;
         internal dim3 maxGridSize;
 
+        /// <summary>
+        /// The properties of the device, read from the driver at once.
+        /// </summary>
+        internal unsafe DeviceProperties(int deviceId)
+        {
+            CUDAInterop.CUdevprop_st value = default(CUDAInterop.CUdevprop_st);
+            CUDAInterop.cuSafeCall(CUDAInterop.ErrorFromPtrIntB.Value.Invoke((IntPtr)(&value), deviceId));
+            this.prop = value;
+            this.maxThreadsDim = new dim3(value.__maxThreadsDim, value.MaxThreadsDimY, value.MaxThreadsDimZ);
+            this.maxGridSize = new dim3(value.__maxGridSize, value.MaxGridSizeY, value.MaxGridSizeZ);
+        }
+
         /// <summary>Maximum number of threads per block. </summary>
         public int MaxThreadsPerBlock
         {

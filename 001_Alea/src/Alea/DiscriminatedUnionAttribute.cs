@@ -24,7 +24,7 @@ namespace Alea
             if (instance != null && args.IsEmpty)
             {
                 var unionVal = instance.Value;
-                if (unionVal.Type.DiscriminatedUnion.StorageScheme.IsUnion)
+                if (unionVal.Type.DiscriminatedUnion.StorageScheme.IsWithPayload)
                 {
 
                     // The case fields live inside the payload field, so the payload is read first
@@ -50,6 +50,42 @@ namespace Alea
             {
                 return null;
             }
+        }
+
+        /// <summary>
+        /// The union type is laid out by its cases: a tag, and the fields of the cases as the
+        /// storage scheme places them; each field type is built by the type builder.
+        /// </summary>
+        FSharpOption<IRType> ICustomTypeBuilder.Build(IRModuleBuildingContext ctx, IRTypeBuilderContext typeCtx, System.Type type)
+        {
+            return FSharpOption<IRType>.Some(IRDiscriminatedUnionType.Create(ctx.IRContext, type, FSharpFunc<System.Type, IRType>.FromConverter(t => IRTypeBuilder.Instance.Build(ctx, t))));
+        }
+
+        /// <summary>
+        /// Writes the tag and the fields of the value's case, each field through the marshaler.
+        /// </summary>
+        FSharpOption<Unit> ICustomToUnmanagedMarshaler.Marshal(ToUnmanagedMarshalContext ctx, IRType irType, object clrObject, nint buffer)
+        {
+            irType.DiscriminatedUnion.MarshalToUnmanaged(ctx, clrObject, buffer,
+                FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<nint, Unit>>>>.FromConverter(c =>
+                FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<nint, Unit>>>.FromConverter(t =>
+                FSharpFunc<object, FSharpFunc<nint, Unit>>.FromConverter(o =>
+                FSharpFunc<nint, Unit>.FromConverter(p => { ToUnmanagedMarshaler.Instance.Marshal<object>(c, t, o, p); return null; })))));
+            return FSharpOption<Unit>.Some(null);
+        }
+
+        /// <summary>
+        /// Reads the case from the stored tag and makes the value from its fields, each read
+        /// through the marshaler.
+        /// </summary>
+        FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext ctx, IRType irType, System.Type clrType, nint buffer)
+        {
+            object value = irType.DiscriminatedUnion.MarshalOfUnmanaged(ctx, buffer,
+                FSharpFunc<OfUnmanagedMarshalContext, FSharpFunc<IRType, FSharpFunc<System.Type, FSharpFunc<System.IntPtr, OfUnmanagedMarshalResult>>>>.FromConverter(c =>
+                FSharpFunc<IRType, FSharpFunc<System.Type, FSharpFunc<System.IntPtr, OfUnmanagedMarshalResult>>>.FromConverter(t =>
+                FSharpFunc<System.Type, FSharpFunc<System.IntPtr, OfUnmanagedMarshalResult>>.FromConverter(ty =>
+                FSharpFunc<System.IntPtr, OfUnmanagedMarshalResult>.FromConverter(p => OfUnmanagedMarshaler.Instance.Marshal(c, t, ty, p))))));
+            return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(value));
         }
     }
 }

@@ -23,5 +23,7 @@ namespace Alea
         });
 
         public static int Version { get { return versionValue.Value; } }
+
+        internal static int driverInitState;
     }
 }

@@ -15,6 +15,12 @@ namespace Alea
   {
     internal System.Type clrLambdaType;
 
+    internal FunctionSymbol(string name)
+    {
+      this.name = name;
+      this.clrLambdaType = typeof(T);
+    }
+
     public System.Type LambdaType
     { get { return clrLambdaType; } }
 

@@ -18,6 +18,8 @@ namespace Alea
         /// the factory more than once per key under contention, but only one result is kept.
         /// </summary>
         internal static ConcurrentDictionary<string, string> pathCache = new ConcurrentDictionary<string, string>();
+
+        internal static int initFlag;
         
         internal string llvmLibPath;
         internal string nvvmLibPath;
@@ -294,6 +296,33 @@ namespace Alea
         internal System.Reflection.Assembly readHostAssembly()
         {
             return readAssemblyFile(Licensing.StringPool.ReadString(1736));
+        }
+
+        /// <summary>
+        /// The archive of this platform's native libraries (LLVM, NVVM): the resource that the
+        /// platform assembly carries.
+        /// </summary>
+        internal byte[] cf505e961101ba1f438fb89042e0a3d72()
+        {
+            return readResourceArchive(readPlatformAssembly());
+        }
+
+        /// <summary>
+        /// The archive of the libdevice bitcode files: the resource that the host assembly carries.
+        /// </summary>
+        internal byte[] c70ee2a3f6a560290c7c565d12a8529c5()
+        {
+            return readResourceArchive(readHostAssembly());
+        }
+
+        internal static byte[] readResourceArchive(System.Reflection.Assembly assembly)
+        {
+            using (System.IO.Stream stream = assembly.GetManifestResourceStream(assembly.GetManifestResourceNames()[0]))
+            using (MemoryStream bytes = new MemoryStream())
+            {
+                stream.CopyTo(bytes);
+                return bytes.ToArray();
+            }
         }
 
         /// <summary>

@@ -238,17 +238,17 @@ namespace Alea
 
         internal int EvalMaxActiveBlocks(int blockSize, int dynamicSMemSize)
         {
-            return context.Eval<int>(new Licensing.ClosureHelpers.KernelBlockSizeQuery(this, blockSize, dynamicSMemSize));
+            return context.Eval<int>(new Licensing.ClosureHelpers.EvalActiveBlocks(this, blockSize, dynamicSMemSize));
         }
 
         internal int EvalMaxActiveBlocksWithFlags(int blockSize, int dynamicSMemSize, OccupancyFlag flags)
         {
-            return context.Eval<int>(new Licensing.ClosureHelpers.KernelOccupancyQuery(this, blockSize, dynamicSMemSize, flags));
+            return context.Eval<int>(new Licensing.ClosureHelpers.EvalActiveBlocksWithFlags(this, blockSize, dynamicSMemSize, flags));
         }
 
         internal int GetAttribute(CUDAInterop.CUfunction_attribute_enum attribute)
         {
-            return context.Eval<int>(new Licensing.ClosureHelpers.KernelAttributeQuery(this, attribute));
+            return context.Eval<int>(new Licensing.ClosureHelpers.EvalFunctionAttribute(this, attribute));
         }
 
         internal OccupancyMaxPotentialSize ComputeMaxPotentialBlockSize(FSharpFunc<dim3, int> blockSizeToDynamicSMemSize, FSharpOption<int> blockSizeLimitOpt, FSharpOption<OccupancyFlag> flags)
@@ -344,12 +344,12 @@ namespace Alea
 
         internal nint GetSymbolHandle(KernelSymbol symbol)
         {
-            return context.Eval<nint>(new Licensing.ClosureHelpers.KernelSymbolLookup(this, symbol));
+            return context.Eval<nint>(new Licensing.ClosureHelpers.EvalKernelAddress(this, symbol));
         }
 
         internal Tuple<nint, nint> GetGlobalAddresses(GlobalSymbol symbol)
         {
-            return context.Eval<Tuple<nint, nint>>(new Licensing.ClosureHelpers.GlobalSymbolLookup(this, symbol));
+            return context.Eval<Tuple<nint, nint>>(new Licensing.ClosureHelpers.EvalGlobalAddressRange(this, symbol));
         }
 
         /// <summary>

@@ -17,6 +17,11 @@ namespace Alea
   {
     internal FSharpExpr<T> lambdaExpr;
 
+    internal KernelSymbol(string name, FSharpExpr<T> lambdaExpr, IRFunctionAttributes attributes) : base(name, attributes)
+    {
+      this.lambdaExpr = lambdaExpr;
+    }
+
     public FSharpExpr<T> LambdaExpr
     {
       get { return lambdaExpr; }

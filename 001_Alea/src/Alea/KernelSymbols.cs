@@ -25,6 +25,14 @@ namespace Alea
         internal Dictionary<GlobalArraySymbol, GlobalArraySymbol> globalArrays;
         internal Dictionary<Constructs.FunctionKey, KernelSymbol> kernels;
 
+        public GpuModuleSymbols(string description)
+        {
+            this.description = description;
+            this.globalVariables = new Dictionary<GlobalVariableSymbol, GlobalVariableSymbol>();
+            this.globalArrays = new Dictionary<GlobalArraySymbol, GlobalArraySymbol>();
+            this.kernels = new Dictionary<Constructs.FunctionKey, KernelSymbol>();
+        }
+
         /// <summary>
         /// Sorts each symbol into variables or arrays by its runtime type and throws on any other
         /// kind, so a symbol is never silently dropped.

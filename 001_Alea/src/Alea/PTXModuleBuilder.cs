@@ -24,6 +24,8 @@ namespace Alea
         /// </summary>
         internal static Lazy<PTXModuleBuilder> InstanceLazy = new Lazy<PTXModuleBuilder>();
 
+        internal static int InitCheck;
+
         /// <summary>
         /// PTXModuleBuilder 
         /// </summary>

@@ -82,6 +82,36 @@ namespace Alea
             return FSharpOption<Constructs.IRValue>.None;
         }
 
+        /// <summary>
+        /// The element methods lower like the indexer: Get and Set load and store through the
+        /// element's address, Ptr returns that address and Ref a reference to it; any other call
+        /// returns None.
+        /// </summary>
+        FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> instance, MethodInfo method, FSharpList<Constructs.IRValue> args)
+        {
+            if (instance == null || args.IsEmpty) return FSharpOption<Constructs.IRValue>.None;
+            Constructs.IRValue pointer = Builders.IRCommonInstructionBuilder.Instance.DetectPointerValue(context, instance.Value, method.ReflectedType);
+            FSharpList<Constructs.IRValue> index = FSharpList<Constructs.IRValue>.Cons(args.Head, FSharpList<Constructs.IRValue>.Empty);
+            switch (method.Name)
+            {
+                case "Get":
+                case "LongGet":
+                    return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildLoad(context, Builders.IRCommonInstructionBuilder.Instance.BuildGEP(context, pointer, index)));
+                case "Set":
+                case "LongSet":
+                    if (args.Length != 2) return FSharpOption<Constructs.IRValue>.None;
+                    return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildStore(context, Builders.IRCommonInstructionBuilder.Instance.BuildGEP(context, pointer, index), args.Tail.Head, null));
+                case "Ptr":
+                case "LongPtr":
+                    return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildGEP(context, pointer, index));
+                case "Ref":
+                case "LongRef":
+                    return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildReference(context, Builders.IRCommonInstructionBuilder.Instance.BuildGEP(context, pointer, index), null));
+                default:
+                    return FSharpOption<Constructs.IRValue>.None;
+            }
+        }
+
         FSharpOption<Constructs.IRValue> Builders.ICustomPropertySetBuilder.Build(IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> instance, PropertyInfo property, FSharpList<Constructs.IRValue> args, Constructs.IRValue value)
         {
             if (instance != null)

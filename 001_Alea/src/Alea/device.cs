@@ -33,6 +33,22 @@ namespace Alea
         internal static int InitState;
 
         /// <summary>
+        /// The device of this driver ordinal; its name, architecture, properties, attributes,
+        /// memory, cores and target are read from the driver on first use.
+        /// </summary>
+        internal Device(int deviceId)
+        {
+            this.deviceId = deviceId;
+            this.lazyName = Microsoft.FSharp.Control.LazyExtensions.Create(new ClosureHelpers.DeviceNameLoader(this));
+            this.lazyArch = Microsoft.FSharp.Control.LazyExtensions.Create(new ClosureHelpers.DeviceArchLoader(this));
+            this.lazyProperties = Microsoft.FSharp.Control.LazyExtensions.Create(new ClosureHelpers.DevicePropertiesLoader(this));
+            this.lazyAttributes = Microsoft.FSharp.Control.LazyExtensions.Create(new ClosureHelpers.DeviceAttributesLoader(this));
+            this.lazyTotalMemory = Microsoft.FSharp.Control.LazyExtensions.Create(new ClosureHelpers.DeviceMemoryLoader(this));
+            this.lazyCores = Microsoft.FSharp.Control.LazyExtensions.Create(new ClosureHelpers.DeviceCoreCountLoader(this));
+            this.lazyType = Microsoft.FSharp.Control.LazyExtensions.Create(new ClosureHelpers.DeviceTargetResolver(this));
+        }
+
+        /// <summary>
         /// Seeds the shared closure state from embedded data before any static member can run. The
         /// accessors below check InitState before they touch the lazy statics.
         /// </summary>

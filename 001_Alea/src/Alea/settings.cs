@@ -16,6 +16,8 @@ namespace Alea
         /// </summary>
         internal static Lazy<Settings> instance = new Lazy<Settings>();
 
+        internal static int initState;
+
         /// the unique instance of the settings
         public static Settings Instance => instance.Value;
         #endregion

@@ -1641,7 +1641,9 @@ this.arguments = arguments;
 public override KernelSymbol Invoke(Alea.IRModuleBuildingContext ctx) {
 string name = ctx.IRKernelFunctionNameBuilder.Build(Alea.NameSchema.Auto);
 Tuple<Alea.Constructs.IRValue, Alea.IRFunctionBuildingContext> built = Alea.ILBuilders.CIRFunctionBuilder.BuildFunction(ctx, this.kernelMethodInfo, name, true, (FSharpOption<bool>)null, this.instanceOpt, this.arguments);
-return new KernelSymbol(name, built.Item2.Attributes);
+KernelSymbol symbol = new KernelSymbol(name, built.Item2.Attributes);
+symbol.SetParamTypes(built.Item1.Type.Pointer.PointeeType);
+return symbol;
 }
 
 }
@@ -1695,6 +1697,7 @@ FSharpExpr body = this.functionExpr;
 functionBuilder.Define(ctx, function, body, EmbeddedData.ReadInt32(49319) != 0, null);
 Alea.SourceLocation poppedLocation = ctx.PopSourceLocation();
 KernelSymbol<T> symbol = new KernelSymbol<T>(name, this.functionExpr, functionContext.Attributes);
+symbol.SetParamTypes(kernelType);
 // The pops run in the reverse order of the pushes: the location first, then the resource context.
 // The symbol reads the attributes from the function context before that context is popped.
 Alea.IRResourceBuildingContext poppedContext = ctx.PopIRResourceBuildingContext();

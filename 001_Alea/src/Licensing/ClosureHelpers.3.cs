@@ -306,6 +306,27 @@ namespace Licensing
         }
         
         /// <summary>
+        /// Reads one given attribute, for the attributes that have no loader of their own above.
+        /// </summary>
+        [Serializable]
+        internal class AttributeIntLoader : FSharpFunc<Unit, int>
+        {
+            [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
+            public CUDAInterop.CUdevice_attribute_enum attribute;
+
+            internal AttributeIntLoader(DeviceAttributes attributes, CUDAInterop.CUdevice_attribute_enum attribute)
+            {
+                @this = attributes;
+                this.attribute = attribute;
+            }
+
+            public override int Invoke(Unit unitVar)
+            {
+                return ReadDeviceAttribute(@this.deviceId, this.attribute);
+            }
+        }
+
+        /// <summary>
         /// One attribute of a device, read from the driver.
         /// </summary>
         internal static unsafe int ReadDeviceAttribute(int deviceId, CUDAInterop.CUdevice_attribute_enum attribute)

@@ -1,0 +1,300 @@
+// cuDNN loaders of the DnnClosures table (positions 104-113) whose classes the first commit lacks, and
+// the Invoke of HandleIntFunctionLoaderTwo: each binds, in the form of its plain-name siblings, the
+// cudnn.h entry point that stands at its place in the header's order and has its delegate's shape.
+using System;
+using Microsoft.FSharp.Core;
+
+namespace Alea.cuDNN
+{
+    public static partial class Interop
+    {
+        internal partial class HandleIntFunctionLoaderTwo
+        {
+            public override Func<IntPtr, IntPtr, int, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>("cudnnGetRNNTrainingReserveSize", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(int),
+                    typeof(IntPtr),
+                    typeof(IntPtr)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class NativeFuncLoader5ArgsDataType : FSharpFunc<Unit, Func<IntPtr, IntPtr, IntPtr, IntPtr, DataType, Status>>
+        {
+            internal NativeFuncLoader5ArgsDataType()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, IntPtr, IntPtr, DataType, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, DataType, Status>>("cudnnGetRNNParamsSize", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(DataType)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class NativeFuncLoader9ArgsA : FSharpFunc<Unit, Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>
+        {
+            internal NativeFuncLoader9ArgsA()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>("cudnnGetRNNLinLayerMatrixParams", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(int),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(int),
+                    typeof(IntPtr),
+                    typeof(IntPtr)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class NativeFuncLoader9ArgsB : FSharpFunc<Unit, Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>
+        {
+            internal NativeFuncLoader9ArgsB()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>("cudnnGetRNNLinLayerBiasParams", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(int),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(int),
+                    typeof(IntPtr),
+                    typeof(IntPtr)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class NativeFuncLoader19Args : FSharpFunc<Unit, FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        {
+            internal NativeFuncLoader19Args()
+            {
+            }
+
+            public override FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>("cudnnRNNForwardInference", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(int),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class NativeFuncLoader21Args : FSharpFunc<Unit, FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        {
+            internal NativeFuncLoader21Args()
+            {
+            }
+
+            public override FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>("cudnnRNNForwardTraining", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(int),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class NativeFuncLoader27Args : FSharpFunc<Unit, FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        {
+            internal NativeFuncLoader27Args()
+            {
+            }
+
+            public override FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>("cudnnRNNBackwardData", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(int),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class NativeFuncLoader15Args : FSharpFunc<Unit, Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        {
+            internal NativeFuncLoader15Args()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>("cudnnRNNBackwardWeights", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(int),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class NativeFuncLoaderDataTypeFourInts : FSharpFunc<Unit, Func<IntPtr, DataType, int, int, int, int, Status>>
+        {
+            internal NativeFuncLoaderDataTypeFourInts()
+            {
+            }
+
+            public override Func<IntPtr, DataType, int, int, int, int, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, DataType, int, int, int, int, Status>>("cudnnSetFilter4dDescriptor_v3", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(DataType),
+                    typeof(int),
+                    typeof(int),
+                    typeof(int),
+                    typeof(int)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class NativeFuncLoaderTensorFormatFourInts : FSharpFunc<Unit, Func<IntPtr, DataType, TensorFormat, int, int, int, int, Status>>
+        {
+            internal NativeFuncLoaderTensorFormatFourInts()
+            {
+            }
+
+            public override Func<IntPtr, DataType, TensorFormat, int, int, int, int, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, DataType, TensorFormat, int, int, int, int, Status>>("cudnnSetFilter4dDescriptor_v4", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(DataType),
+                    typeof(TensorFormat),
+                    typeof(int),
+                    typeof(int),
+                    typeof(int),
+                    typeof(int)
+                });
+            }
+        }
+
+        [Serializable]
+        internal class NativeFuncLoader6Pointers : FSharpFunc<Unit, Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        {
+            internal NativeFuncLoader6Pointers()
+            {
+            }
+
+            public override Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
+            {
+                return InteropUtil.Instance.readCUDNNDllMethod<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>("cudnnGetFilter4dDescriptor_v3", typeof(Status), new Type[]
+                {
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr),
+                    typeof(IntPtr)
+                });
+            }
+        }
+    }
+}
