@@ -54,6 +54,23 @@ namespace Alea
         /// </summary>
         internal static System.Lazy<Alea.InteropUtil> instanceLazy = new System.Lazy<Alea.InteropUtil>(() => { return new Alea.InteropUtil(); });
 
+        /// <summary>
+        /// The dynamic module that holds the P/Invoke stubs, the CUDA driver's path from the
+        /// settings (its default name by operating system), and the libdevice bitcode read lazily.
+        /// The file names of LLVM, NVVM, cuBLAS, cuDNN, cuRAND and LBFGS, that the toolkit check
+        /// (checkCT) and the other paths are made of, are string-pool entries at indices no file
+        /// holds: those paths stay unset, and the LLVM and NVVM binders stop at the check.
+        /// </summary>
+        internal InteropUtil()
+        {
+            this.moduleBuilder = System.AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("Alea.DllImports"), AssemblyBuilderAccess.Run).DefineDynamicModule("Alea.DllImports");
+            this.cudaLibPath = Settings.Instance.CUDADriver.GetCUDADriverFilePath(new Licensing.InteropInitializer.NativeDllNameProvider());
+            this.checkCT = new System.Lazy<Microsoft.FSharp.Core.Unit>(() => throw new DllNotFoundException("the file names of the LLVM and NVVM libraries are hidden values of the string pool, which is not present"));
+            this.libDevice20 = Microsoft.FSharp.Control.LazyExtensions.Create(new Licensing.InteropInitializer.BytesReaderOne(this));
+            this.libDevice30 = Microsoft.FSharp.Control.LazyExtensions.Create(new Licensing.InteropInitializer.BytesReaderTwo(this));
+            this.libDevice35 = Microsoft.FSharp.Control.LazyExtensions.Create(new Licensing.InteropInitializer.BytesReaderThree(this));
+        }
+
         public static Alea.InteropUtil Instance
         {
           get
