@@ -26,7 +26,7 @@ namespace Alea
             global::Alea.Constructs.IRValue argument = list.HeadOrDefault;
             // Once the call shape matches, the result is always Some. No further check is made on
             // the argument here.
-            return Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>.Some(A.cd72e165489a811d3d883a752a44728a9.c19891eb7025ab5a35d29efa4f1cf754f(A.cafd55632476f840a827e27f166d11d91.cb7f686060b01cb1bdc8f1b3ceac472ad(), context, argument, null));
+            return Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>.Some(global::Alea.Builders.IRCommonInstructionBuilder.Instance.BuildReference(context, argument, null));
           }
         }
 
@@ -149,16 +149,16 @@ namespace Alea
             // The single argument is accepted only when this check yields non-null. Otherwise
             // control falls through to the final return of null, so even a static one-argument
             // call can produce None.
-            if (A.c9c86e6ae5b86f05462d51390891dbbf9.c19891eb7025ab5a35d29efa4f1cf754f(argument) != null) {
+            if (argument.TryReference != null) {
               argument = list.HeadOrDefault;
-              global::Alea.Constructs.IRValue element = A.cf384023d14d4709f908db874b85371f1.c19891eb7025ab5a35d29efa4f1cf754f(A.c64dd5e205fc5709f08b91eb35bd9e914.c19891eb7025ab5a35d29efa4f1cf754f(argument));
+              global::Alea.Constructs.IRValue element = argument.Reference.Pointer;
               // The result combines values derived from element with two boolean flags, evaluated
               // each time Build runs. The flags differ from ObjVolatileFunctionAttribute only in
               // the lookup keys, so edits to this expression should be mirrored there.
-              global::Alea.Constructs.IRValue result = A.c2c5933603e4cdeb21ac83f3a3171a825.cb7f686060b01cb1bdc8f1b3ceac472ad(A.c2b1e1d0ff336422f20a98012b6b455a7.c19891eb7025ab5a35d29efa4f1cf754f(element), A.cfc358332d85b9b912d4d6f9a9870554c.c19891eb7025ab5a35d29efa4f1cf754f(A.c357930f64831598701f77cf47632db29.c19891eb7025ab5a35d29efa4f1cf754f(A.cded7df13590ef2be780a494ab69caa91.c19891eb7025ab5a35d29efa4f1cf754f(element)), A.c2b740406abf79ecd4433030529b2829e.cb7f686060b01cb1bdc8f1b3ceac472ad(A.cea986332cb970d6f69e4d7d31d3ea497.cc4a92925e5e837d176c86c550df36387(81361) != 0, A.cea986332cb970d6f69e4d7d31d3ea497.cc4a92925e5e837d176c86c550df36387(81365) != 0)));
+              global::Alea.Constructs.IRValue result = new global::Alea.Constructs.IRValue(element.LLVM, element.Type.Pointer.NewWith(new global::Alea.TypeQualifier(global::Licensing.EmbeddedData.ReadInt32(81361) != 0, global::Licensing.EmbeddedData.ReadInt32(81365) != 0)));
               // Wrapped with the same context call as PtrToObjFunctionAttribute. The method
               // parameter is not used by this builder.
-              return Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>.Some(A.cd72e165489a811d3d883a752a44728a9.c19891eb7025ab5a35d29efa4f1cf754f(A.cafd55632476f840a827e27f166d11d91.cb7f686060b01cb1bdc8f1b3ceac472ad(), context, result, null));
+              return Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>.Some(global::Alea.Builders.IRCommonInstructionBuilder.Instance.BuildReference(context, result, null));
             }
           }
         }
@@ -196,12 +196,12 @@ namespace Alea
           Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> list = arguments;
           if (list.TailOrNull.TailOrNull == null) {
             global::Alea.Constructs.IRValue argument = list.HeadOrDefault;
-            if (A.c9c86e6ae5b86f05462d51390891dbbf9.c19891eb7025ab5a35d29efa4f1cf754f(argument) != null) {
+            if (argument.TryReference != null) {
               argument = list.HeadOrDefault;
               // The helper's option is returned unchanged, so for a matching call it alone decides
               // between Some and None. Unlike the volatile builders, this one passes method
               // through.
-              return global::Alea.Intrinsic____.c8d3c4023f2b8e8d1038a8a89b7f30202(method, context, argument, null);
+              return global::Alea.Intrinsic____.__expandSizeOf(method, context, argument, null);
             }
           }
         }
@@ -263,7 +263,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return A.c56c0a4c9c199d7976d716fa6825efec0.cb7f686060b01cb1bdc8f1b3ceac472ad(inner);
+        return new cdn(inner);
       }
     }
 
@@ -318,7 +318,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return A.cdc89c2b7915f49e9bb75c15498b9cdf5.cb7f686060b01cb1bdc8f1b3ceac472ad(inner);
+        return new cdq(inner);
       }
     }
 
@@ -373,7 +373,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return A.cc376dca66af70c0ea05cd01a28f980eb.cb7f686060b01cb1bdc8f1b3ceac472ad(inner);
+        return new cdt(inner);
       }
     }
 
@@ -407,13 +407,13 @@ namespace Alea
           if (list.TailOrNull.TailOrNull == null) {
             global::Alea.Constructs.IRValue argument = list.HeadOrDefault;
             // Same argument check as the array builders. When it yields null, Build returns None.
-            if (A.c9c86e6ae5b86f05462d51390891dbbf9.c19891eb7025ab5a35d29efa4f1cf754f(argument) != null) {
+            if (argument.TryReference != null) {
               argument = list.HeadOrDefault;
-              global::Alea.Constructs.IRValue element = A.cf384023d14d4709f908db874b85371f1.c19891eb7025ab5a35d29efa4f1cf754f(A.c64dd5e205fc5709f08b91eb35bd9e914.c19891eb7025ab5a35d29efa4f1cf754f(argument));
+              global::Alea.Constructs.IRValue element = argument.Reference.Pointer;
               // Keep this expression in step with ArrayVolatileFunctionAttribute; only the flag
               // lookup keys differ.
-              global::Alea.Constructs.IRValue result = A.c2c5933603e4cdeb21ac83f3a3171a825.cb7f686060b01cb1bdc8f1b3ceac472ad(A.c2b1e1d0ff336422f20a98012b6b455a7.c19891eb7025ab5a35d29efa4f1cf754f(element), A.cfc358332d85b9b912d4d6f9a9870554c.c19891eb7025ab5a35d29efa4f1cf754f(A.c357930f64831598701f77cf47632db29.c19891eb7025ab5a35d29efa4f1cf754f(A.cded7df13590ef2be780a494ab69caa91.c19891eb7025ab5a35d29efa4f1cf754f(element)), A.c2b740406abf79ecd4433030529b2829e.cb7f686060b01cb1bdc8f1b3ceac472ad(A.cea986332cb970d6f69e4d7d31d3ea497.cc4a92925e5e837d176c86c550df36387(81369) != 0, A.cea986332cb970d6f69e4d7d31d3ea497.cc4a92925e5e837d176c86c550df36387(81373) != 0)));
-              return Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>.Some(A.cd72e165489a811d3d883a752a44728a9.c19891eb7025ab5a35d29efa4f1cf754f(A.cafd55632476f840a827e27f166d11d91.cb7f686060b01cb1bdc8f1b3ceac472ad(), context, result, null));
+              global::Alea.Constructs.IRValue result = new global::Alea.Constructs.IRValue(element.LLVM, element.Type.Pointer.NewWith(new global::Alea.TypeQualifier(global::Licensing.EmbeddedData.ReadInt32(81369) != 0, global::Licensing.EmbeddedData.ReadInt32(81373) != 0)));
+              return Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>.Some(global::Alea.Builders.IRCommonInstructionBuilder.Instance.BuildReference(context, result, null));
             }
           }
         }
@@ -448,11 +448,11 @@ namespace Alea
           Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> list = arguments;
           if (list.TailOrNull.TailOrNull == null) {
             global::Alea.Constructs.IRValue argument = list.HeadOrDefault;
-            if (A.c9c86e6ae5b86f05462d51390891dbbf9.c19891eb7025ab5a35d29efa4f1cf754f(argument) != null) {
+            if (argument.TryReference != null) {
               argument = list.HeadOrDefault;
               // The helper returns a bare IR value, so it is wrapped in Some here.
               // ArrayReinterpretFunctionAttribute's helper already returns an option.
-              return Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>.Some(global::Alea.Intrinsic____.c4aff874d839f57872c3ed7d7f5e01dc0(method, context, argument));
+              return Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>.Some(global::Alea.Intrinsic.CastReferenceToReturnType(method, context, argument));
             }
           }
         }
@@ -460,7 +460,7 @@ namespace Alea
         // A call that does not fit the expected shape, or whose argument fails the check, throws
         // instead of returning None, so the mismatch stops the build at this call. The message
         // text comes from an indexed lookup.
-        throw new global::System.Exception(A.c196897362e769c4e6039d8285fd887cb.c174a196669edb499e5800b33cb491505(60965));
+        throw new global::System.Exception(global::MessageTable.c174a196669edb499e5800b33cb491505(60965));
       }
     }
 
@@ -515,7 +515,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return A.ce482541356ab6647c6cbb9363bc46a5b.cb7f686060b01cb1bdc8f1b3ceac472ad(inner);
+        return new cdy(inner);
       }
     }
 
@@ -570,7 +570,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return A.c0a41122f3f4a004fb02dc7617f057d15.cb7f686060b01cb1bdc8f1b3ceac472ad(inner);
+        return new ceb(inner);
       }
     }
 
@@ -625,7 +625,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return A.cad0042e76836d4634f08d8abe07bd4e5.cb7f686060b01cb1bdc8f1b3ceac472ad(inner);
+        return new cee(inner);
       }
     }
 

@@ -61,9 +61,9 @@ namespace Alea
         [SizeOfFunction]
         public static int __sizeof<T>()
         {
-            // An empty building context is enough because only the layout of T is needed. No
-            // module state is kept.
-            Constructs.IRType ret = Alea.IL.Worker.toIRType(IRModuleBuildingContext.Empty, typeof(T));
+            // The runtime context of this process is enough because only the layout of T is
+            // needed. No module state is kept.
+            Constructs.IRType ret = Builders.IRTypeBuilder.Instance.Build(typeof(T), null);
             // The size comes from the IR layout of T, which is the layout the device code uses,
             // not a host marshalling size.
             return Alea.IL.Worker.toIRTypeCore(ret).size;
@@ -75,7 +75,7 @@ namespace Alea
         {
             // This uses the same IR layout path as __sizeof, so the alignment reported here
             // matches the one the device code assumes.
-            Constructs.IRType ret = Alea.IL.Worker.toIRType(IRModuleBuildingContext.Empty, typeof(T));
+            Constructs.IRType ret = Builders.IRTypeBuilder.Instance.Build(typeof(T), null);
             return Alea.IL.Worker.toIRTypeCore(ret).alignment;
         }
 
@@ -249,47 +249,47 @@ namespace Alea
             return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(FailWith<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("__device_only")).Invoke("__address_of_array");
         }
 
-        /// <summary>Expands a reinterpreting volatile load, after checking that both types agree in size and alignment.</summary>
+        /// <summary>Expands an array reinterpretation, after checking that both element types agree in size and alignment.</summary>
         internal static FSharpOption<Constructs.IRValue> __expandSizeOf(System.Reflection.MethodInfo minfo, IRModuleBuildingContext m, Constructs.IRValue addr, Unit unitVar0)
         {
-            // The address space is taken from the source pointer's element type, so the volatile
-            // pointer built below stays in the same memory space as the pointer it replaces.
-            int addressSpace = Alea.IL.Worker.toIRTypeCore(Alea.IL.Worker.toIRType(m, Alea.IL.Worker.getArg1Type(addr))).addressSpace;
-            Constructs.IRType srcType = Alea.IL.Worker.toIRType(m, Alea.IL.Worker.getArg1Type(addr));
+            // The address space is taken from the source array's pointer, so the pointer built
+            // below stays in the same memory space as the pointer it replaces.
+            AddressSpace addressSpace = addr.Reference.Pointer.Type.Pointer.AddressSpace;
+            Constructs.IRType srcType = Alea.IL.Worker.toIRType(m, minfo.GetParameters()[0].ParameterType.GetElementType());
             Constructs.IRType retType = Alea.IL.Worker.toIRType(m, minfo.ReturnType.GetElementType());
-            // Reinterpreting the load needs both types to be the same size. A mismatch raises an
-            // exception and the expansion stops. For example, an 8-byte source read as a 4-byte
-            // target fails here.
+            // Reinterpreting the array needs both element types to be the same size. A mismatch
+            // raises an exception and the expansion stops. For example, an 8-byte source read as a
+            // 4-byte target fails here.
             if (Alea.IL.Worker.toIRTypeCore(srcType).size != Alea.IL.Worker.toIRTypeCore(retType).size)
             {
                 // FailWith always throws, so on mismatch this call never returns. The format takes
-                // the two IR types as its {0} and {1} arguments, in that order.
-                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>>(FailWith<Unit>(), new PrintfFormat<FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>, Unit, string, Unit, Tuple<Constructs.IRType, Constructs.IRType>>("expecting the same type size, {0} vs {1}")).Invoke(srcType).Invoke(retType);
+                // the two IR types as its two %A arguments, in that order.
+                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>>(FailWith<Unit>(), new PrintfFormat<FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>, Unit, string, Unit, Tuple<Constructs.IRType, Constructs.IRType>>("expecting the same type size, %A vs %A")).Invoke(srcType).Invoke(retType);
             }
 
             // Alignment must also match, so a load emitted for the target type never assumes a
             // stronger alignment than the source address gives.
             if (Alea.IL.Worker.toIRTypeCore(srcType).alignment != Alea.IL.Worker.toIRTypeCore(retType).alignment)
             {
-                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>>(FailWith<Unit>(), new PrintfFormat<FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>, Unit, string, Unit, Tuple<Constructs.IRType, Constructs.IRType>>("expecting the same type alignment, {0} vs {1}")).Invoke(srcType).Invoke(retType);
+                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>>(FailWith<Unit>(), new PrintfFormat<FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>, Unit, string, Unit, Tuple<Constructs.IRType, Constructs.IRType>>("expecting the same type alignment, %A vs %A")).Invoke(srcType).Invoke(retType);
             }
 
             // Natural alignment is checked apart from declared alignment. Two types can agree on
             // one and differ on the other, and either difference blocks the reinterpretation.
             if (Alea.IL.Worker.toIRTypeCore(srcType).naturalAlignment != Alea.IL.Worker.toIRTypeCore(retType).naturalAlignment)
             {
-                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>>(FailWith<Unit>(), new PrintfFormat<FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>, Unit, string, Unit, Tuple<Constructs.IRType, Constructs.IRType>>("expecting the same type natural alignment, {0} vs {1}")).Invoke(srcType).Invoke(retType);
+                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>>(FailWith<Unit>(), new PrintfFormat<FSharpFunc<Constructs.IRType, FSharpFunc<Constructs.IRType, Unit>>, Unit, string, Unit, Tuple<Constructs.IRType, Constructs.IRType>>("expecting the same type natural alignment, %A vs %A")).Invoke(srcType).Invoke(retType);
             }
 
-            // The volatile pointer type is built from the return element type, not the source
-            // type. The load below therefore yields a value of the target type.
-            Constructs.IRType pDataType = Worker.ast_type_modfier_volatile().IModuleGetType(m, retType, addressSpace, false);
-            // The address is cast before the volatile modifier is applied, so the source pointer
-            // type is not carried into the new pointer.
-            Constructs.IRValue addrCasted = Constructs.IRValue.NewCastValue(addr);
-            Constructs.IRValue addrVolatile = Worker.ast_value_new_set_volatile().IModuleNewValue(m, addrCasted, pDataType);
+            // The new pointer type points at the return array type, not the source one. The
+            // reference below therefore yields an array of the target type.
+            Constructs.IRType pDataType = addr.Reference.Pointer.Type.Pointer.NewWith(Alea.IL.Worker.toIRType(m, minfo.ReturnType)).Pointer.NewWith(addressSpace);
+            // The array's pointer is cast, so the source pointer type is not carried into the
+            // new pointer.
+            Constructs.IRValue addrCasted = addr.Reference.Pointer;
+            Constructs.IRValue addrVolatile = Builders.IRCommonInstructionBuilder.Instance.BuildBitCast(m, addrCasted, pDataType);
             // The result is always Some. Every failing check has already thrown before this point.
-            return FSharpOption<Constructs.IRValue>.Some(Worker.ast_value_new_load().IModuleNewValue(m, addrVolatile, null));
+            return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildReference(m, addrVolatile, null));
         }
     }
     #endregion
