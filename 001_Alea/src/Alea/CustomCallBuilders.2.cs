@@ -7,6 +7,7 @@ using static Alea.Builders;
 using static Alea.Constructs;
 using Alea.IL;
 
+using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 
 namespace Alea
@@ -35,40 +36,40 @@ namespace Alea
                             // Requires a generic method; a method with no generic arguments makes
                             // this index throw rather than decline.
                             var x = methodInfo.GetGenericArguments()[0];
-                            var irType = moduleContext.CreateType(x);
+                            var irType = IRTypeBuilder.Instance.Build(moduleContext, x);
                             // Numeric types are tried before pointer types; a type that is neither
                             // falls through to decline.
-                            var irTypeT = irType as IRNumericType;
+                            var irTypeT = irType.TryInteger;
                             if (irTypeT != null)
                                 {
-                                    var num = irTypeT.NumericType;
-                                    var signed = irTypeT.Signed;
+                                    var num = irTypeT.Value.Bits;
+                                    var signed = irTypeT.Value.Signed;
 
                                     // The constant's CLR type fixes its IR width and signedness,
                                     // so each case must pick the literal that matches both. For
                                     // example, Int16 unsigned yields a 16-bit zero from (ushort)0.
                                     switch (num)
                                     {
-                                        case (NumericType.Int8):
+                                        case (8):
                                             if (signed)
-                                                return FSharpOption<IRValue>.Some(IRConstant.Create(moduleContext, (sbyte)0));
+                                                return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, (sbyte)0));
                                             else
-                                                return FSharpOption<IRValue>.Some(IRConstant.Create(moduleContext, (byte)0));
-                                        case (NumericType.Int16):
+                                                return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, (byte)0));
+                                        case (16):
                                             if (signed)
-                                                return FSharpOption<IRValue>.Some(IRConstant.Create(moduleContext, (short)0));
+                                                return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, (short)0));
                                             else
-                                                return FSharpOption<IRValue>.Some(IRConstant.Create(moduleContext, (ushort)0));
-                                        case (NumericType.Int32):
+                                                return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, (ushort)0));
+                                        case (32):
                                             if (signed)
-                                                return FSharpOption<IRValue>.Some(IRConstant.Create(moduleContext, 0));
+                                                return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, 0));
                                             else
-                                                return FSharpOption<IRValue>.Some(IRConstant.Create(moduleContext, 0u));
-                                        case (NumericType.Int64):
+                                                return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, 0u));
+                                        case (64):
                                             if (signed)
-                                                return FSharpOption<IRValue>.Some(IRConstant.Create(moduleContext, 0L));
+                                                return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, 0L));
                                             else
-                                                return FSharpOption<IRValue>.Some(IRConstant.Create(moduleContext, 0UL));
+                                                return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, 0UL));
                                         // Numeric kinds other than the four integer widths are
                                         // declined instead of producing a mismatched constant.
                                         default:
@@ -78,19 +79,19 @@ namespace Alea
 
                             // A pointer constant is built as a plain integer zero whose width
                             // follows the target's address size.
-                            var irPtrTypeT = irType as IRPtrType;
+                            var irPtrTypeT = irType.TryPointer;
                             if (irPtrTypeT != null)
                             {
-                                var arch = irPtrTypeT.Arch;
+                                var arch = irPtrTypeT.Value;
                                 // A 32-bit address space takes a 4-byte int zero; any other size
                                 // takes an 8-byte long zero.
-                                if (arch.AddressSize == 32)
+                                if (arch.AddressSize.IsAddress32)
                                 {
-                                    return FSharpOption<IRValue>.Some(IRConstant.Create(moduleContext, 0));
+                                    return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, 0));
                                 }
                                 else
                                 {
-                                    return FSharpOption<IRValue>.Some(IRConstant.Create(moduleContext, 0L));
+                                    return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(moduleContext, 0L));
                                 }
                             }
 
@@ -120,7 +121,7 @@ namespace Alea
                                 IRValue x = args.HeadOrDefault;
                                 // The whole argument list is forwarded, so the routine receives
                                 // the single checked argument unchanged.
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_ilogbf", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_ilogbf", typeof(float), args));
                             }
 
                     // Declining here leaves calls with an instance argument, zero arguments or two
@@ -142,7 +143,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_isfinitef", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_isfinitef", typeof(float), args));
                             }
 
                     return null;
@@ -162,7 +163,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_isinff", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_isinff", typeof(float), args));
                             }
 
                     return null;
@@ -182,7 +183,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_isnanf", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_isnanf", typeof(float), args));
                             }
 
                     return null;
@@ -203,7 +204,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_ldexpf", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_ldexpf", typeof(float), args));
                             }
 
                     return null;
@@ -223,7 +224,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_llrintf", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_llrintf", typeof(float), args));
                             }
 
                     return null;
@@ -243,7 +244,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_llroundf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_llroundf", typeof(double), args));
                             }
 
                     return null;
@@ -263,7 +264,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_log2f", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_log2f", typeof(double), args));
                             }
 
                     return null;
@@ -283,7 +284,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_logbf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_logbf", typeof(double), args));
                             }
 
                     return null;
@@ -303,7 +304,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_longJmpf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_longJmpf", typeof(double), args));
                             }
 
                     return null;
@@ -323,7 +324,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_lrintf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_lrintf", typeof(double), args));
                             }
 
                     return null;
@@ -343,7 +344,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic____.LibDeviceFunctionAttribute.MakeExternalCall(moduleContext, "__nv_lroundf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_lroundf", typeof(double), args));
                             }
 
                     return null;
@@ -367,7 +368,7 @@ namespace Alea
                                 // The payload must be an FSharpFunc from bool to IRValue; any
                                 // other payload type makes this cast throw InvalidCastException
                                 // instead of declining.
-                                var buildValue = (FSharpFunc<bool, IRValue>)x.Payload;
+                                var buildValue = (FSharpFunc<bool, IRValue>)x.Properties3.Object;
                                 // The function always runs with true here, and its result becomes
                                 // the call's value.
                                 return FSharpOption<IRValue>.Some(buildValue.Invoke(true));

@@ -18,7 +18,7 @@ namespace Alea {
 			/// </summary>
 			static FSharpOption<Constructs.IRValue> BuildQuotedCall (IRModuleBuildingContext ctx, Constructs.IRValue argument, Type elementType, int dataId)
 			{
-				Builders.IRInstructionBuilder builder = InstructionBuilder.Default ();
+				Builders.IRInstructionBuilder builder = Builders.IRInstructionBuilder.Instance;
 
 				var referencedTypes = new Type [EmbeddedData.Int32 (dataId)];
 				referencedTypes [EmbeddedData.Int32 (dataId + 4)] = typeof (LibDevice);
@@ -32,16 +32,16 @@ namespace Alea {
 
 				var spliceExprs = new FSharpExpr [EmbeddedData.Int32 (dataId + 32)];
 				// The argument is injected as the quotation's only splice, so the rebuilt call
-				// operates on the caller's pointer.
-				spliceExprs [EmbeddedData.Int32 (dataId + 36)] = Splices.Create (argument.Data);
+				// operates on the caller's value.
+				spliceExprs [EmbeddedData.Int32 (dataId + 36)] = argument.Properties3.Expr;
 
 				var serialized = new byte [EmbeddedData.Int32 (dataId + 40)];
 				// The serialized quotation bytes begin right after the length field at dataId +
 				// 40.
 				EmbeddedData.Fill (serialized, dataId + 44);
 
-				FSharpExpr quotation = FSharpExpr.Deserialize40 (typeof (OverridesQuotations), referencedTypes, spliceTypes, spliceExprs, serialized);
-				return FSharpOption<Constructs.IRValue>.Some (BuilderExtensions.BuildCall (builder, ctx, quotation));
+				FSharpExpr quotation = FSharpExpr.Deserialize40 (typeof (BuilderRegistry2), referencedTypes, spliceTypes, spliceExprs, serialized);
+				return FSharpOption<Constructs.IRValue>.Some (builder.BuildExpr (ctx, quotation));
 			}
 
 			static FSharpOption<Constructs.IRValue> BuildForSingleArgument (IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, FSharpList<Constructs.IRValue> irParams, int singleKindId, int singleDataId, int doubleDataId)
@@ -56,14 +56,14 @@ namespace Alea {
 					return null;
 
 				Constructs.IRValue argument = irParams.HeadOrDefault;
-				Constructs.IRType type = Util.IRType (argument);
-				if (Util.TryPointerType (type) == null)
+				Constructs.IRType type = argument.Type;
+				if (type.TryFloatingPoint == null)
 					return null;
 
-				// Single precision is chosen only when the pointee's primitive kind matches the
-				// stored kind. Every other element type falls through to the double-precision
+				// Single precision is chosen only when the argument's floating-point kind matches
+				// the stored kind. Every other kind falls through to the double-precision
 				// routine.
-				bool isSingle = Util.PrimitiveKind (Util.ElementType (Util.AsPointerType (type))) == EmbeddedData.Int32 (singleKindId);
+				bool isSingle = type.FloatingPoint.Kind.Tag == EmbeddedData.Int32 (singleKindId);
 				if (isSingle)
 					return BuildQuotedCall (ctx, argument, typeof (float), singleDataId);
 
@@ -75,8 +75,10 @@ namespace Alea {
 				FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build (IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, MethodInfo info, FSharpList<Constructs.IRValue> irParams)
 				{
 					// The three ids are the single-precision kind, the float record and the double
-					// record. Each builder differs from the others only in these ids.
-					return BuildForSingleArgument (ctx, irObject, irParams, 49723, 49727, 50219);
+					// record. Each builder differs from the others only in these ids. They are this
+					// table's positions: the first builder reads the records of
+					// FloatingPointIntrinsicCallBuilder, the next two those that follow it.
+					return BuildForSingleArgument (ctx, irObject, irParams, 79946, 79950, 80442);
 				}
 			}
 
@@ -84,7 +86,7 @@ namespace Alea {
 
 				FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build (IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, MethodInfo info, FSharpList<Constructs.IRValue> irParams)
 				{
-					return BuildForSingleArgument (ctx, irObject, irParams, 50710, 50714, 51207);
+					return BuildForSingleArgument (ctx, irObject, irParams, 80933, 80937, 81430);
 				}
 			}
 
@@ -92,7 +94,7 @@ namespace Alea {
 
 				FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build (IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, MethodInfo info, FSharpList<Constructs.IRValue> irParams)
 				{
-					return BuildForSingleArgument (ctx, irObject, irParams, 51699, 51703, 52195);
+					return BuildForSingleArgument (ctx, irObject, irParams, 81922, 81926, 82418);
 				}
 			}
 
@@ -107,7 +109,7 @@ namespace Alea {
 
 				public override Constructs.IRValue Invoke (FSharpExpr expr)
 				{
-					return BuilderExtensions.BuildCall (InstructionBuilder.Default (), ctx, expr);
+					return Builders.IRInstructionBuilder.Instance.BuildExpr (ctx, expr);
 				}
 			}
 
@@ -128,8 +130,8 @@ namespace Alea {
 				{
 					// Builds the default call with a fresh closure over ctx that turns quotations
 					// into IR.
-					FSharpFunc<FSharpExpr, Constructs.IRValue> instantiate = Closures.Instantiate (ctx);
-					return DefaultCallBuilder.Build (DefaultCallBuilder.Default (), instantiate, ctx, irObject, info, irParams);
+					FSharpFunc<FSharpExpr, Constructs.IRValue> instantiate = new InstantiateQuotation (ctx);
+					return Builders.IRCallBuilder.Instance.Build (instantiate, ctx, irObject, info, irParams);
 				}
 			}
 		}
