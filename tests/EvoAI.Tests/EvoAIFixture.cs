@@ -28,7 +28,7 @@ namespace EvoAI.Tests
         public readonly string root = Path.Combine(Path.GetTempPath(), "evoai-tests-" + Guid.NewGuid().ToString("N").Substring(0, 8));
         public readonly string mt4;
         public readonly string update;
-        public readonly string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+        public readonly string data = Path.Combine(Path.GetDirectoryName(typeof(EvoAIFixture).Assembly.Location), "Data");
         public Model model;
         public MainWindow window;
         public MT4Manager mt4Manager;
@@ -42,7 +42,7 @@ namespace EvoAI.Tests
             update = Path.Combine(root, "update");
             Directory.CreateDirectory(mt4);
             Directory.CreateDirectory(update);
-            string stubs = AppDomain.CurrentDomain.BaseDirectory;
+            string stubs = Path.GetDirectoryName(typeof(EvoAIFixture).Assembly.Location);
             while (!Directory.Exists(Path.Combine(stubs, "stubs", "005_EvoAI")))
             {
                 stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
@@ -56,7 +56,7 @@ namespace EvoAI.Tests
             Environment.SetEnvironmentVariable("EVOAI_SERVICES", "http://127.0.0.1:" + port);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "config"));
 
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "terminal.exe"), Path.Combine(mt4, "terminal.exe"));
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(EvoAIFixture).Assembly.Location), "terminal.exe"), Path.Combine(mt4, "terminal.exe"));
             Process.Start(new ProcessStartInfo(Path.Combine(mt4, "terminal.exe")) { UseShellExecute = false }).WaitForExit();
             string experts = GeneralUtils.GetDataPathForMT4(mt4) + "/MQL4/Experts/";
             foreach (string ea in new[] { "Test", "Test2" })
