@@ -313,6 +313,28 @@ namespace Alea
         internal Dictionary<object, bool> tempFlagDict;
         internal HashSet<GCHandle> explicitGpuArrays;
 
+        /// <summary>
+        /// A session on the GPU, with its own tracker of implicit memory (arrays go back to the
+        /// host when it is disposed if the options say so) and its caches of temporary memory,
+        /// objects and flags.
+        /// </summary>
+        public Session(Gpu gpu, SessionOptions options)
+        {
+            this.options = options;
+            this.gpu = gpu;
+            this.context = gpu.Context;
+            this.device = gpu.Device;
+            this.tracker = new ImplicitMemoryTracker(options.SyncHostImplicitArray);
+            this.tempMemoryDict = new Dictionary<object, Memory>();
+            this.tempDisposableObjectDict = new Dictionary<object, IDisposable>();
+            this.tempFlagDict = new Dictionary<object, bool>();
+            this.explicitGpuArrays = new HashSet<GCHandle>();
+        }
+
+        public Session(Gpu gpu) : this(gpu, SessionOptions.Default)
+        {
+        }
+
         public override void Dispose(bool disposing)
         {
             var section = this;

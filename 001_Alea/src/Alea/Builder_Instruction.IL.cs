@@ -117,6 +117,14 @@ namespace Alea
             }
 
             internal static Lazy<IRFieldSetBuilder> instanceLazy;
+
+            /// <summary>
+            /// The instance is made by the start-up of its module (BuilderBootstrap).
+            /// </summary>
+            static IRFieldSetBuilder()
+            {
+                _ = Licensing.BuilderBootstrap.Version;
+            }
             internal static int staticInitState;
 
             public static IRFieldSetBuilder Instance

@@ -170,6 +170,14 @@ namespace Alea
                 this.@this = new FSharpRef<IRFieldGetBuilder>(this);
             }
             internal static Lazy<IRFieldGetBuilder> instanceHolder;
+
+            /// <summary>
+            /// The instance is made by the start-up of its module (BuilderBootstrap).
+            /// </summary>
+            static IRFieldGetBuilder()
+            {
+                _ = Licensing.BuilderBootstrap.Version;
+            }
             internal static int staticInitState;
 
             /// <summary>

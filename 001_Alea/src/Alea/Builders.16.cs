@@ -26,6 +26,14 @@ namespace Alea
             /// Lazily created shared instance, built on first access.
             /// </summary>
             internal static System.Lazy<Builders.IRNewObjectBuilder> InstanceLazy;
+
+            /// <summary>
+            /// The instance is made by the start-up of its module (BuilderBootstrap).
+            /// </summary>
+            static IRNewObjectBuilder()
+            {
+                _ = Licensing.BuilderBootstrap.Version;
+            }
             internal static int InstanceCounter;
             /// <summary>
             /// Tracks how far construction has got; members check it before running.

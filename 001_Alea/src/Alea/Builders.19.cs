@@ -58,6 +58,14 @@ namespace Alea
         {
             internal FSharpRef<OfUnmanagedMarshaler> @this;
             internal static Lazy<OfUnmanagedMarshaler> instanceLazy;
+
+            /// <summary>
+            /// The instance is made by the start-up of its module (BuilderBootstrap).
+            /// </summary>
+            static OfUnmanagedMarshaler()
+            {
+                _ = Licensing.BuilderBootstrap.Version;
+            }
             internal static int initState;
 
             public static OfUnmanagedMarshaler Instance

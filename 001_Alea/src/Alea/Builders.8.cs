@@ -81,6 +81,14 @@ namespace Alea
             internal Lazy<IRModuleBuildingContext> runtimeContext64;
 
             internal static Lazy<IRTypeBuilder> instance;
+
+            /// <summary>
+            /// The instance is made by the start-up of its module (BuilderBootstrap).
+            /// </summary>
+            static IRTypeBuilder()
+            {
+                _ = Licensing.BuilderBootstrap.Version;
+            }
             internal static int initStage;
 
             /// <summary>

@@ -20,6 +20,15 @@ namespace Alea
         internal static int initState;
 
         /// <summary>
+        /// The shared tracker is made by the start-up of the runtime module (ClosureHelpers), as
+        /// for Device.
+        /// </summary>
+        static GlobalImplicitMemoryTracker()
+        {
+            _ = Licensing.ClosureHelpers.initState;
+        }
+
+        /// <summary>
         /// Get the GPU global implicit memory tracker.
         /// </summary>
         public static ImplicitMemoryTracker Tracker

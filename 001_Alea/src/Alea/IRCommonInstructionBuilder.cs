@@ -17,6 +17,14 @@ namespace Alea
 		public sealed partial class IRCommonInstructionBuilder
 		{
 			internal static Lazy<IRCommonInstructionBuilder> instanceLazy;
+
+			/// <summary>
+			/// The instance is made by the start-up of its module (BuilderBootstrap).
+			/// </summary>
+			static IRCommonInstructionBuilder()
+			{
+			    _ = Licensing.BuilderBootstrap.Version;
+			}
 			internal static int initState;
 
 			/// <summary>

@@ -15,6 +15,14 @@ namespace Alea
         public sealed partial class IRInstructionBuilder
         {
             internal static Lazy<IRInstructionBuilder> InstanceLazy;
+
+            /// <summary>
+            /// The instance is made by the start-up of its module (BuilderBootstrap).
+            /// </summary>
+            static IRInstructionBuilder()
+            {
+                _ = Licensing.BuilderBootstrap.Version;
+            }
             internal static int StaticInitState;
 
             public static IRInstructionBuilder Instance { get { if ((Volatile.Read(ref StaticInitState) < Licensing.EmbeddedData.ReadInt32(116827))) IntrinsicFunctions.FailStaticInit(); return InstanceLazy.Value; } }

@@ -93,6 +93,14 @@ namespace Alea.cuDNN
         /// </summary>
         internal static Lazy<bool> availability;
 
+        /// <summary>
+        /// The instance is made by the start-up of its module (DnnClosures).
+        /// </summary>
+        static Dnn()
+        {
+            _ = Licensing.DnnClosures.LoadedCount;
+        }
+
         public static Boolean IsAvailable
         {
             get { return availability.Value; }
