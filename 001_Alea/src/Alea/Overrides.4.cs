@@ -53,26 +53,6 @@ namespace Alea
                 return null;
             }
 
-            /// <summary>truncate</summary>
-            [Serializable]
-            internal sealed class LibDeviceCallBuilderOne : ICustomCallBuilder
-            {
-                FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext irmbc, FSharpOption<IRValue> thisArgument, MethodInfo methodInfo, FSharpList<IRValue> arguments)
-                {
-                    return BuildLibDeviceUnaryCall(irmbc, thisArgument, arguments, "__nv_trunc");
-                }
-            }
-
-            /// <summary>sqrt</summary>
-            [Serializable]
-            internal sealed class LibDeviceCallBuilderTwo : ICustomCallBuilder
-            {
-                FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext irmbc, FSharpOption<IRValue> thisArgument, MethodInfo methodInfo, FSharpList<IRValue> arguments)
-                {
-                    return BuildLibDeviceUnaryCall(irmbc, thisArgument, arguments, "__nv_sqrt");
-                }
-            }
-
             /// <summary>log</summary>
             [Serializable]
             internal sealed class LibDeviceCallBuilderThree : ICustomCallBuilder
