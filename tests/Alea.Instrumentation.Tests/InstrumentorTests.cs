@@ -65,7 +65,8 @@ public static class Kernels {
         public InstrumentedAssembly()
         {
             System.IO.Directory.CreateDirectory(Path.Combine(Directory, "Instrumented"));
-            string alea = Compile("Alea", AleaSource);
+            string version = "[assembly: System.Reflection.AssemblyVersion(\"" + typeof(Instrumentor).Assembly.GetName().Version + "\")]\n";
+            string alea = Compile("Alea", AleaSource.Replace("namespace Alea {", version + "namespace Alea {"));
             string user = Compile("User", UserSource, alea);
             Module = Instrument(user, Log);
             Module.Write(Path.Combine(Directory, "Instrumented", "User.dll"));

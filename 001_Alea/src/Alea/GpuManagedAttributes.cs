@@ -8,7 +8,7 @@ namespace Alea
     /// method its memory barriers.
     /// </summary>
     [Serializable]
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property, AllowMultiple = false)]
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property, AllowMultiple = false)]
     public class GpuManagedAttribute : Attribute
     {
     }
@@ -31,5 +31,32 @@ namespace Alea
             this.read = read;
             this.write = write;
         }
+    }
+
+    /// <summary>
+    /// Put on an assembly by the instrumentation: the depth it searched calls to, whether it dumped
+    /// the module, and whether it ran in debug.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = false)]
+    public class GpuManagedParamAttribute : Attribute
+    {
+        internal int depth;
+        internal bool dumpModule;
+        internal bool debug;
+
+        public GpuManagedParamAttribute(int depth, bool dumpModule, bool debug)
+        {
+            this.depth = depth;
+            this.dumpModule = dumpModule;
+            this.debug = debug;
+        }
+    }
+
+    /// <summary>
+    /// Put on an assembly by the instrumentation once it has been rewritten.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = false)]
+    public class __GpuManagedInstrumentedAttribute : Attribute
+    {
     }
 }
