@@ -17,6 +17,7 @@ namespace Alea.Parallel.Linq
         /// within a session instead of reallocated.
         /// </summary>
         private static readonly object TagAggregateTempStorage = new object();
+        private static readonly object TagAggregateOutput = new object();
 
         #region Common Functions
 
@@ -49,15 +50,14 @@ namespace Alea.Parallel.Linq
             var gpu = session.Gpu;
             var length = source.GetLength(session);
             var sourceGetter = source.GetGetter(session);
-            var output = session.AcquireTempMemory<T>(TagAggregateTempStorage, 1);
+            var output = session.AcquireTempMemory<T>(TagAggregateOutput, 1);
             Action<int, T> aggregateResultSetter = (i, value) => output[i] = value;
             var tempLength = 0;
             // The first pass with a null temp pointer only writes the required scratch size into
             // tempLength. The second pass does the actual reduction.
             DeviceReduce.Reduce(session, default(deviceptr<byte>), ref tempLength, length, sourceGetter,
                 aggregateResultSetter, aggregateFunc);
-            // The same tag as the output buffer is used, so this acquire may hand back storage
-            // tied to that tag. The output is read only after the reduction.
+            // The output has its own tag, so acquiring the scratch never frees or overlaps it.
             var temp = session.AcquireTempMemory<byte>(TagAggregateTempStorage, tempLength);
             DeviceReduce.Reduce(session, temp, ref tempLength, length, sourceGetter, aggregateResultSetter,
                 aggregateFunc);
