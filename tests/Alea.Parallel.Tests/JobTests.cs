@@ -1,6 +1,7 @@
 using System;
 using Alea;
 using Alea.Parallel.Block;
+using Alea.Parallel.LibRandom;
 using Alea.Parallel.Linq;
 using Alea.Parallel.Warp;
 using Xunit;
@@ -42,6 +43,16 @@ namespace Alea.Parallel.Tests
             Assert.Equal("BlockThreads must be multiple of WarpThreads.", e.Message);
 
             Assert.Equal(8, BlockReduceWarpReduction.Create(WarpReduceSmem.Create(32), 256).Value.BlockWarps.Value);
+        }
+
+        [Fact]
+        public void DoubleBoxMullerTurnsItsDrawsIntoAnAngleInRadians()
+        {
+            // u = 1/2 gives the radius sqrt(2 ln 2); v = 1/2 is a quarter turn, so all of it goes to the sine.
+            var normals = DeviceRandom.BoxMullerDouble(0, 1u << 31, 0, 1u << 30);
+
+            Assert.Equal(Math.Sqrt(2 * Math.Log(2)), normals.x, 12);
+            Assert.Equal(0, normals.y, 12);
         }
     }
 }

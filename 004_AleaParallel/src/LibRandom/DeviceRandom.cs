@@ -392,7 +392,7 @@ namespace Alea.Parallel.LibRandom
             // Combines two draws into a 53-bit value, as UniformDoubleHQ does, so the radius uses
             // full double precision.
             double u = ((x0 ^ ((ulong)x1 << 21))) * CURAND_2POW53_INV_DOUBLE + (CURAND_2POW53_INV_DOUBLE / 2.0f);
-            double v = ((y0 ^ ((ulong)y1 << 21))) * (CURAND_2POW53_INV_DOUBLE * 2.0) + CURAND_2POW53_INV_DOUBLE;
+            double v = (((y0 ^ ((ulong)y1 << 21))) * (CURAND_2POW53_INV_DOUBLE * 2.0) + CURAND_2POW53_INV_DOUBLE) * System.Math.PI;
             double s = LibDevice.__nv_sqrt(-2.0 * LibDevice.__nv_log(u));
             double2 ret = LibDevice.__nv_sincos(v);
             ret.x *= s;
