@@ -71,6 +71,8 @@ namespace Alea
             internal IRTypeBuilder()
             {
                 this.@this = new FSharpRef<IRTypeBuilder>(this);
+                this.runtimeContext32 = new Lazy<IRModuleBuildingContext>(() => this.CreateModuleBuildingContext(CompileOptions.CreateOptimizedConfig(AddressSize.Address32)));
+                this.runtimeContext64 = new Lazy<IRModuleBuildingContext>(() => this.CreateModuleBuildingContext(CompileOptions.CreateOptimizedConfig(AddressSize.Address64)));
             }
 
             /// <summary>
