@@ -32,6 +32,14 @@ namespace Alea
 
         internal static int InitStage;
 
+        /// <summary>
+        /// The shared registry starts with the built-in builders in every table.
+        /// </summary>
+        internal BuilderRegistry()
+        {
+            this.ResetCustomBuilders();
+        }
+
         internal void NoOpHook()
         {
         }

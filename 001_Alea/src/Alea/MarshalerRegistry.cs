@@ -41,6 +41,16 @@ namespace Alea
             a.AddMarshalers(builders);
         }
 
+        /// <summary>
+        /// The shared registry starts with no user marshalers and the built-in ones in place.
+        /// </summary>
+        internal MarshalerRegistry()
+        {
+            this.toUnmanagedMarshalers = FSharpList<Tuple<Type, ICustomToUnmanagedMarshaler>>.Empty;
+            this.ofUnmanagedMarshalers = FSharpList<Tuple<Type, ICustomOfUnmanagedMarshaler>>.Empty;
+            this.ResetBuilders();
+        }
+
         internal void Touch(){}
 
         /// <summary>

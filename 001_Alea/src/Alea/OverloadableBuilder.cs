@@ -12,13 +12,22 @@ namespace Alea
             public OverloadableBuilder()
             {
                 customBuilders = new Dictionary<K, FSharpList<CB>>();
-                // A marker only: BuilderRegistry forces it once it has filled the tables.
+                // A marker only: BuilderRegistry and MarshalerRegistry force it once they have
+                // filled the tables.
                 activated = new System.Lazy<Microsoft.FSharp.Core.Unit>(() => null);
             }
 
-            /// <summary>Marks the builder as in use; done before each build.</summary>
+            /// <summary>
+            /// Marks the builder as in use; done before each build. Before the first, the shared
+            /// registries are made, which fill the tables with the built-in builders.
+            /// </summary>
             internal void CheckActivation()
             {
+                if (!activated.IsValueCreated)
+                {
+                    BuilderRegistry.Initialize();
+                    MarshalerRegistry.Initialize();
+                }
                 var _ = activated.Value;
             }
 
