@@ -581,10 +581,12 @@ namespace Licensing
             }
 
             /// <summary>
-            /// Every device the driver reports whose architecture is supported, keyed by id.
+            /// Every device the driver reports whose architecture is supported, keyed by id. The
+            /// driver is initialised first.
             /// </summary>
             public override unsafe FSharpMap<int, Device> Invoke(Unit unitVar)
             {
+                _ = Alea.CUDAInterop.initCUDA.Value;
                 int count = 0;
                 Alea.CUDAInterop.cuSafeCall(DriverEntryPoints.DeviceGetCount.Value.Invoke((IntPtr)(&count)));
                 IEnumerable<int> ids = SeqModule.Filter<int>(new IsSupportedArchitecture(), System.Linq.Enumerable.Range(0, count));
