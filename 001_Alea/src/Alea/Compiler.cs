@@ -21,6 +21,15 @@ namespace Alea
         internal static int initState;
 
         /// <summary>
+        /// The fields above, the default options among them, are set by the start-up of the
+        /// module (ModuleBuilderHelpers).
+        /// </summary>
+        static Compiler()
+        {
+            _ = ModuleBuilderHelpers.initState;
+        }
+
+        /// <summary>
         /// This replaces any transform set before it. The stored value is always Some from here on,
         /// so there is no way back to None through this method.
         /// </summary>
