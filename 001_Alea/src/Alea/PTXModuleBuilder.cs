@@ -27,6 +27,14 @@ namespace Alea
         internal static int InitCheck;
 
         /// <summary>
+        /// The link agent is started on the first build that goes through it.
+        /// </summary>
+        public PTXModuleBuilder()
+        {
+            this.agent = LazyExtensions.Create(new ModuleBuilderHelpers.StartMailboxProcessor(this));
+        }
+
+        /// <summary>
         /// PTXModuleBuilder 
         /// </summary>
         public static PTXModuleBuilder Instance
