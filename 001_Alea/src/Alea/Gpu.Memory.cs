@@ -79,7 +79,7 @@ namespace Alea
             LicenseCore.LicenseEntry[] convManual = new LicenseCore.LicenseEntry[combinedLengthManual];
             for (int i = 0; i < combinedLengthManual; i++)
             {
-                convManual[i] = ClosureHelpers.GetOrCreateLicense(licensesTmp[i], null);
+                convManual[i] = ClosureHelpers.OfKey(licensesTmp[i]);
             }
             var licensesManual = ListModule.OfArray(convManual);
             // Licences are searched only when a requested target GPU matches this device's type;

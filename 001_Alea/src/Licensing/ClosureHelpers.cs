@@ -394,10 +394,6 @@ namespace Licensing {
         }
 
         /// <summary>
-        /// Returns the cached entry for a key. On a miss it builds a proxy, wraps it and stores it,
-        /// so later calls with the same key reuse the entry without building another proxy.
-        /// </summary>
-        /// <summary>
         /// The entry for a licence key passed by hand (the "tokens" extension), shared with every
         /// other use of the same key.
         /// </summary>
@@ -405,6 +401,10 @@ namespace Licensing {
             return GetOrCreateLicense(key, null);
         }
 
+        /// <summary>
+        /// Returns the cached entry for a key. On a miss it builds a proxy, wraps it and stores it,
+        /// so later calls with the same key reuse the entry without building another proxy.
+        /// </summary>
         internal static LicenseCore.LicenseEntry GetOrCreateLicense(string key, Microsoft.FSharp.Core.Unit unit) {
             if (LicenseCore.LicenseEntriesByKey.ContainsKey(key)) {
                 return LicenseCore.LicenseEntriesByKey[key];
