@@ -483,6 +483,11 @@ namespace Alea.cuDNN
 	public class OpTensorDescriptor : global::Alea.DisposableObject
 	{
 		internal nint handle;
+		public unsafe OpTensorDescriptor()
+		{
+			// Creates the native descriptor that Dispose releases.
+			fixed (nint* h = &handle) global::Alea.cuDNN.Interop.cudnnSafeCall(global::Alea.cuDNN.Interop.ReleaseContext.Value.Invoke((global::System.IntPtr)h));
+		}
 		public override void Dispose(bool disposing)
 		{
 			// A zero handle means nothing native was created, so only the base cleanup runs.
@@ -530,6 +535,11 @@ namespace Alea.cuDNN
 		/// Non-zero only while a native tensor descriptor is held.
 		/// </summary>
 		internal nint handle;
+		public unsafe TensorDescriptor()
+		{
+			// Creates the native descriptor that Dispose releases.
+			fixed (nint* h = &handle) global::Alea.cuDNN.Interop.cudnnSafeCall(global::Alea.cuDNN.Interop.ResetDescriptor.Value.Invoke((global::System.IntPtr)h));
+		}
 		public override void Dispose(bool disposing)
 		{
 			if (handle != 0)

@@ -1,6 +1,6 @@
-// cuDNN loaders of the DnnClosures table (positions 104-113) whose classes the first commit lacks, and
-// the Invoke of HandleIntFunctionLoaderTwo: each binds, in the form of its plain-name siblings, the
-// cudnn.h entry point that stands at its place in the header's order and has its delegate's shape.
+// cuDNN loaders of the DnnClosures table (positions 104-113) and the Invoke of HandleIntFunctionLoaderTwo:
+// each binds the cudnn.h entry point that stands at its place in the header's order and has its
+// delegate's shape.
 using System;
 using Microsoft.FSharp.Core;
 

@@ -11,6 +11,12 @@ namespace Alea.cuDNN
     {
         internal IntPtr handle;
 
+        public unsafe FilterDescriptor()
+        {
+            // Creates the native descriptor that Dispose releases.
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.SynchronizeStream.Value.Invoke((IntPtr)h));
+        }
+
         /// <summary>
         /// When overridden in a derived class, releases the unmanaged resources used by that class, and optionally releases the managed resources.
         /// </summary>
@@ -116,6 +122,12 @@ namespace Alea.cuDNN
     public partial class ConvolutionDescriptor : DisposableObject
     {
         internal IntPtr handle;
+
+        public unsafe ConvolutionDescriptor()
+        {
+            // Creates the native descriptor that Dispose releases.
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.ShutdownLibrary.Value.Invoke((IntPtr)h));
+        }
 
         /// <summary>
         /// When overridden in a derived class, releases the unmanaged resources used by that class, and optionally releases the managed resources.
@@ -236,6 +248,12 @@ namespace Alea.cuDNN
     {
         internal IntPtr handle;
 
+        public unsafe PoolingDescriptor()
+        {
+            // Creates the native descriptor that Dispose releases.
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.DestroyPoolingDescriptor.Value.Invoke((IntPtr)h));
+        }
+
         /// <summary>
         /// When overridden in a derived class, releases the unmanaged resources used by that class, and optionally releases the managed resources.
         /// </summary>
@@ -330,6 +348,12 @@ namespace Alea.cuDNN
     {
         internal IntPtr handle;
 
+        public unsafe ActivationDescriptor()
+        {
+            // Creates the native descriptor that Dispose releases.
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.DestroyActivationDescriptor.Value.Invoke((IntPtr)h));
+        }
+
         /// <summary>
         /// When overridden in a derived class, releases the unmanaged resources used by that class, and optionally releases the managed resources.
         /// </summary>
@@ -399,6 +423,12 @@ namespace Alea.cuDNN
     {
         internal IntPtr handle;
 
+        public unsafe LRNDescriptor()
+        {
+            // Creates the native descriptor that Dispose releases.
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.ReleaseHandleFunction.Value.Invoke((IntPtr)h));
+        }
+
         /// <summary>
         /// When overridden in a derived class, releases the unmanaged resources used by that class, and optionally releases the managed resources.
         /// </summary>
@@ -462,6 +492,12 @@ namespace Alea.cuDNN
     public class DropoutDescriptor : DisposableObject
     {
         internal IntPtr handle;
+
+        public unsafe DropoutDescriptor()
+        {
+            // Creates the native descriptor that Dispose releases.
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.HandleReportFunction.Value.Invoke((IntPtr)h));
+        }
 
         /// <summary>
         /// When overridden in a derived class, releases the unmanaged resources used by that class, and optionally releases the managed resources.
@@ -527,6 +563,12 @@ namespace Alea.cuDNN
     public class RNNDescriptor : DisposableObject
     {
         internal IntPtr handle;
+
+        public unsafe RNNDescriptor()
+        {
+            // Creates the native descriptor that Dispose releases.
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.HandleDisposeFunction.Value.Invoke((IntPtr)h));
+        }
 
         /// <summary>
         /// When overridden in a derived class, releases the unmanaged resources used by that class, and optionally releases the managed resources.
@@ -595,6 +637,12 @@ namespace Alea.cuDNN
     public partial class SpatialTransformerDescriptor : DisposableObject
     {
         internal IntPtr handle;
+
+        public unsafe SpatialTransformerDescriptor()
+        {
+            // Creates the native descriptor that Dispose releases.
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.HandleCleanupFunction.Value.Invoke((IntPtr)h));
+        }
 
         /// <summary>
         /// When overridden in a derived class, releases the unmanaged resources used by that class, and optionally releases the managed resources.
