@@ -13,7 +13,7 @@ namespace Alea.Tests
         [Fact]
         public void EntryWithAHiddenNameFailsPlainlyWhenBound()
         {
-            var e = Assert.Throws<EntryPointNotFoundException>(() => CUDAInterop.EventDestroy.Value);
+            var e = Assert.Throws<EntryPointNotFoundException>(() => CUDAInterop.CudaCallWithFiveHandlesAndFlags.Value);
             Assert.Contains("hidden value", e.Message);
         }
 

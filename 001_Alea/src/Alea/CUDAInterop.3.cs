@@ -40,18 +40,18 @@ namespace Alea
         /// ModuleGetFunction and ModuleGetGlobal.
         /// </summary>
         public static Lazy<Func<IntPtr, cudaError_enum>> ModuleUnload => CudaDriverBindings.PtrReaderLazy;
-        public static Lazy<Func<IntPtr, cudaError_enum>> EventDestroy => CudaDriverBindings.NintStatusLoaderLazy;
-        public static Lazy<Func<IntPtr, IntPtr, uint, uint, cudaError_enum>> MemcpyAsyncStride => CudaDriverBindings.NintNintUintUintStatusLoaderLazy;
-        public static Lazy<Func<IntPtr, IntPtr, cudaError_enum>> ModuleGetFunction => CudaDriverBindings.NintNintStatusLoaderLazy;
-        public static Lazy<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>> ModuleGetGlobal => CudaDriverBindings.NintNintNintStatusLoaderLazy;
+        public static Lazy<Func<IntPtr, cudaError_enum>> EventDestroy => DriverEntryPoints.EventDestroy;
+        public static Lazy<Func<IntPtr, IntPtr, cudaError_enum>> MemcpyAsyncStride => DriverEntryPoints.Memcpy2DAsync;
+        public static Lazy<Func<IntPtr, IntPtr, string, cudaError_enum>> ModuleGetFunction => DriverEntryPoints.ModuleGetFunction;
+        public static Lazy<Func<IntPtr, IntPtr, IntPtr, string, cudaError_enum>> ModuleGetGlobal => DriverEntryPoints.ModuleGetGlobal;
         /// <summary>
         /// The stream does not block the host; later work queued on the stream waits until the
         /// event has been recorded and reached.
         /// </summary>
-        public static Lazy<Func<IntPtr, uint, cudaError_enum>> StreamWaitEvent => CudaDriverBindings.NintUintStatusLoaderLazy;
-        public static Lazy<Func<uint, IntPtr, IntPtr, cudaError_enum>> DeviceGetAttribute => CudaDriverBindings.UintNintNintStatusLoaderLazy;
-        public static Lazy<Func<uint, IntPtr, IntPtr, cudaError_enum>> DeviceGetProperties => CudaDriverBindings.UintNintNintStatusLoader2Lazy;
-        public static Lazy<Func<IntPtr, IntPtr, cudaError_enum>> DeviceGetName => CudaDriverBindings.NintNintStatusLoader2Lazy;
+        public static Lazy<Func<IntPtr, IntPtr, uint, cudaError_enum>> StreamWaitEvent => DriverEntryPoints.StreamWaitEvent;
+        public static Lazy<Func<IntPtr, CUdevice_attribute_enum, int, cudaError_enum>> DeviceGetAttribute => DriverEntryPoints.DeviceGetAttribute;
+        public static Lazy<Func<IntPtr, int, cudaError_enum>> DeviceGetProperties => DriverEntryPoints.DeviceGetProperties;
+        public static Lazy<Func<System.Text.StringBuilder, int, int, cudaError_enum>> DeviceGetName => DriverEntryPoints.DeviceGetName;
         /// <summary>
         /// The two strings are marshalled by the default delegate rules for string arguments, so
         /// their encoding follows those rules rather than any explicit setting here.
@@ -63,32 +63,32 @@ namespace Alea
         /// </summary>
         public static Lazy<Func<cudaError_enum>> DriverShutdown => CudaDriverBindings.StatusLoaderLazy;
         public static Lazy<Func<cudaError_enum>> DriverReset => CudaDriverBindings.StatusLoader2Lazy;
-        public static Lazy<Func<IntPtr, uint, uint, cudaError_enum>> StreamCreateWithFlags => CudaDriverBindings.NintUintUintStatusLoaderLazy;
+        public static Lazy<Func<IntPtr, uint, cudaError_enum>> StreamCreateWithFlags => DriverEntryPoints.StreamCreate;
         /// <summary>
         /// The launch is queued and may return before the kernel runs, so a success status does not
         /// mean the kernel completed.
         /// </summary>
         public static Lazy<Func<IntPtr, uint, int, uint, cudaError_enum>> LaunchKernelGrid => CudaDriverBindings.NintUintIntUintStatusLoaderLazy;
-        public static Lazy<Func<IntPtr, IntPtr, cudaError_enum>> ContextGetDevice => CudaDriverBindings.NintNintStatusLoader3Lazy;
+        public static Lazy<Func<IntPtr, cudaError_enum>> ContextGetDevice => DriverEntryPoints.CtxGetDevice;
         public static Lazy<Func<IntPtr, IntPtr, uint, CUGLDeviceList_enum, cudaError_enum>> GraphicsGLDevices => CudaDriverBindings.NintNintUintGLDeviceListStatusLoaderLazy;
-        public static Lazy<Func<IntPtr, uint, int, cudaError_enum>> EventCreateWithFlags => CudaDriverBindings.NintUintIntStatusLoaderLazy;
+        public static Lazy<Func<IntPtr, uint, cudaError_enum>> EventCreateWithFlags => DriverEntryPoints.EventCreate;
         public static Lazy<Func<cudaError_enum>> ContextGetCurrentState => CudaDriverBindings.StatusLoader3Lazy;
-        public static Lazy<Func<uint, cudaError_enum>> DeviceGet => CudaDriverBindings.UintStatusLoaderLazy;
+        public static Lazy<Func<IntPtr, int, cudaError_enum>> DeviceGet => DriverEntryPoints.DeviceGet;
         /// <summary>
         /// The async copies below are ordered only within the stream they are queued on; source and
         /// destination buffers must stay valid until that stream passes the copy.
         /// </summary>
-        public static Lazy<Func<IntPtr, IntPtr, uint, cudaError_enum>> MemcpyPeerAsync => CudaDriverBindings.NintNintUintStatusLoaderLazy;
-        public static Lazy<Func<uint, cudaError_enum>> DeviceGetCount => CudaDriverBindings.UintStatusLoader2Lazy;
-        public static Lazy<Func<uint, cudaError_enum>> DeviceTotalMemory => CudaDriverBindings.UintStatusLoader3Lazy;
+        public static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>> MemcpyPeerAsync => DriverEntryPoints.MemcpyPeerAsync;
+        public static Lazy<Func<IntPtr, cudaError_enum>> DeviceGetCount => DriverEntryPoints.DeviceGetCount;
+        public static Lazy<Func<IntPtr, int, cudaError_enum>> DeviceTotalMemory => DriverEntryPoints.DeviceTotalMem;
         public static Lazy<Func<uint, uint, cudaError_enum>> ContextCreateFlags => CudaDriverBindings.UintUintStatusLoaderLazy;
         /// <summary>
         /// The nint parameters are native-sized, so their range matches the process bitness: 32
         /// bits in a 32-bit process and 64 bits in a 64-bit one.
         /// </summary>
         public static Lazy<Func<IntPtr, IntPtr, uint, nint, cudaError_enum>> MemcpyAsyncWithOffset => CudaDriverBindings.NintNintUintNintStatusLoaderLazy;
-        public static Lazy<Func<uint, IntPtr, cudaError_enum>> MemoryGetAddressRange => CudaDriverBindings.UintNintStatusLoaderLazy;
-        public static Lazy<Func<IntPtr, string, cudaError_enum>> ModuleLoadData => CudaDriverBindings.NintStringStatusLoaderLazy;
+        public static Lazy<Func<IntPtr, IntPtr, IntPtr, cudaError_enum>> MemoryGetAddressRange => DriverEntryPoints.MemGetAddressRange;
+        public static Lazy<Func<IntPtr, string, cudaError_enum>> ModuleLoadData => DriverEntryPoints.ModuleLoadData;
         public static Lazy<Func<IntPtr, IntPtr, uint, nint, CUd3d9DeviceList_enum, cudaError_enum>> GraphicsD3D9Devices => CudaDriverBindings.D3d9DeviceListPtrFactoryLazy;
         public static Lazy<Func<IntPtr, IntPtr, uint, nint, cudaError_enum>> MemcpyAsyncDevice => CudaDriverBindings.PtrPtrUintPtrFactoryLazy;
         public static Lazy<Func<IntPtr, uint, nint, int, cudaError_enum>> EventRecordWithFlags => CudaDriverBindings.PtrUintPtrIntFactoryLazy;

@@ -1,6 +1,6 @@
-// Driver loaders of the CudaDriverBindings table (positions 174-197) whose classes the first commit
-// lacks: each binds, in the form of its plain-name siblings, the cuda.h / cudaGL.h / cudaD3D9.h entry
-// point that stands at its place in the headers' order and has its delegate's shape.
+// Driver loaders of the CudaDriverBindings table (positions 174-197): each binds the cuda.h / cudaGL.h /
+// cudaD3D9.h / cudaProfiler.h entry point that stands at its place in the headers' order and has its
+// delegate's shape.
 // NintStatusLoader (position 173) and NintNintNintNintNintIntUintBinding (243) keep their name in the
 // string pool under an index that no file holds: binding them fails plainly.
 using System;

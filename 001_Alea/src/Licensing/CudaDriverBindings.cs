@@ -848,8 +848,9 @@ namespace Licensing
     }
 
     /// <summary>
-    /// Driver entry points bound by their export names through InteropUtil, for the closures whose
-    /// driver calls have no bound slot in CudaDriverBindings. Each is bound on first use.
+    /// Driver entry points bound by their export names through InteropUtil, for the closures and the
+    /// CUDAInterop members whose driver calls have no bound slot in CudaDriverBindings. Each is bound
+    /// on first use.
     /// </summary>
     internal static class DriverEntryPoints
     {
@@ -869,6 +870,16 @@ namespace Licensing
         internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, int, System.IntPtr, uint, cudaError_enum>> OccupancyMaxActiveBlocksPerMultiprocessorWithFlags = Bind<System.Func<System.IntPtr, System.IntPtr, int, System.IntPtr, uint, cudaError_enum>>("cuOccupancyMaxActiveBlocksPerMultiprocessorWithFlags", typeof(System.IntPtr), typeof(System.IntPtr), typeof(int), typeof(System.IntPtr), typeof(uint));
         internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, string, cudaError_enum>> ModuleGetFunction = Bind<System.Func<System.IntPtr, System.IntPtr, string, cudaError_enum>>("cuModuleGetFunction", typeof(System.IntPtr), typeof(System.IntPtr), typeof(string));
         internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, string, cudaError_enum>> ModuleGetGlobal = Bind<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, string, cudaError_enum>>("cuModuleGetGlobal_v2", typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr), typeof(string));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, string, cudaError_enum>> ModuleLoadData = Bind<System.Func<System.IntPtr, string, cudaError_enum>>("cuModuleLoadData", typeof(System.IntPtr), typeof(string));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, int, cudaError_enum>> DeviceGet = Bind<System.Func<System.IntPtr, int, cudaError_enum>>("cuDeviceGet", typeof(System.IntPtr), typeof(int));
+        internal static readonly System.Lazy<System.Func<System.Text.StringBuilder, int, int, cudaError_enum>> DeviceGetName = Bind<System.Func<System.Text.StringBuilder, int, int, cudaError_enum>>("cuDeviceGetName", typeof(System.Text.StringBuilder), typeof(int), typeof(int));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, CUdevice_attribute_enum, int, cudaError_enum>> DeviceGetAttribute = Bind<System.Func<System.IntPtr, CUdevice_attribute_enum, int, cudaError_enum>>("cuDeviceGetAttribute", typeof(System.IntPtr), typeof(CUdevice_attribute_enum), typeof(int));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, int, cudaError_enum>> DeviceGetProperties = Bind<System.Func<System.IntPtr, int, cudaError_enum>>("cuDeviceGetProperties", typeof(System.IntPtr), typeof(int));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, cudaError_enum>> CtxGetDevice = Bind<System.Func<System.IntPtr, cudaError_enum>>("cuCtxGetDevice", typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, cudaError_enum>> MemGetAddressRange = Bind<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, cudaError_enum>>("cuMemGetAddressRange_v2", typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr, cudaError_enum>> MemcpyPeerAsync = Bind<System.Func<System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr, System.IntPtr, cudaError_enum>>("cuMemcpyPeerAsync", typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr), typeof(System.IntPtr));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, uint, cudaError_enum>> StreamWaitEvent = Bind<System.Func<System.IntPtr, System.IntPtr, uint, cudaError_enum>>("cuStreamWaitEvent", typeof(System.IntPtr), typeof(System.IntPtr), typeof(uint));
+        internal static readonly System.Lazy<System.Func<System.IntPtr, cudaError_enum>> EventDestroy = Bind<System.Func<System.IntPtr, cudaError_enum>>("cuEventDestroy_v2", typeof(System.IntPtr));
         internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>> MemAlloc = Bind<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>>("cuMemAlloc_v2", typeof(System.IntPtr), typeof(System.IntPtr));
         internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, uint, cudaError_enum>> MemAllocManaged = Bind<System.Func<System.IntPtr, System.IntPtr, uint, cudaError_enum>>("cuMemAllocManaged", typeof(System.IntPtr), typeof(System.IntPtr), typeof(uint));
         internal static readonly System.Lazy<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>> MemAllocHost = Bind<System.Func<System.IntPtr, System.IntPtr, cudaError_enum>>("cuMemAllocHost_v2", typeof(System.IntPtr), typeof(System.IntPtr));
