@@ -40,7 +40,7 @@ namespace DelegateBinding
         {
             RuntimeSupport.RuntimeInitializer.EnsureInitialized();
             // Set here so BindDelegateFields always sees the module.
-            TargetModule = Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33559358)).Assembly.ManifestModule;
+            TargetModule = typeof(DelegateBinder).Assembly.ManifestModule;
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Alea.CUDA
         // Only attributes placed directly on the method are considered (inherit is false), and the
         // first attribute whose closure produces a value wins. A method without such attributes
         // yields None, which lets the next strategy run.
-        return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallObjectClosure(ctx, irObject, info, irParams), ((global::System.Reflection.MemberInfo) info).GetCustomAttributes(global::System.Type.GetTypeFromHandle(global::TypeTokens.TypeHandles.GetAttributeType(33555356)), false));
+        return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallObjectClosure(ctx, irObject, info, irParams), ((global::System.Reflection.MemberInfo) info).GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomCallBuilder), false));
       }
       
       [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -39,7 +39,7 @@ namespace Alea.CUDA
         // the attributes of the type it was reached through are the ones consulted. Only
         // attributes declared directly on that type count, because inherit is false. An empty
         // attribute array gives None.
-        return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallObjectWithArgsClosure(ctx, irObject, info, irParams), ((global::System.Reflection.MemberInfo) ((global::System.Reflection.MemberInfo) info).ReflectedType).GetCustomAttributes(global::System.Type.GetTypeFromHandle(global::TypeTokens.TypeHandles.GetAttributeType(33555356)), false));
+        return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallObjectWithArgsClosure(ctx, irObject, info, irParams), ((global::System.Reflection.MemberInfo) ((global::System.Reflection.MemberInfo) info).ReflectedType).GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomCallBuilder), false));
       }
       
       [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -48,10 +48,10 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal FSharpOption<Constructs.IRValue> TryBuildFromFieldAttributes(FSharpFunc<Microsoft.FSharp.Quotations.FSharpExpr, Alea.CUDA.Constructs.IRValue> exprToValue, Alea.CUDA.Contexts.IRModuleBuildingContext context, FSharpOption<Alea.CUDA.Constructs.IRValue> irObject, FieldInfo field)
             {
-                // Only attributes of the looked-up attribute type are read, and inherited ones are
+                // Only attributes that are field-get builders are read, and inherited ones are
                 // skipped because the flag is false. TryPick stops at the first attribute whose
                 // builder returns Some; an empty attribute array gives None.
-                return ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.CustomAttributeBuildFunc(context, irObject, field), field.GetCustomAttributes(Type.GetTypeFromHandle(global::TypeTokens.TypeHandles.GetAttributeType(33555399)), false));
+                return ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.CustomAttributeBuildFunc(context, irObject, field), field.GetCustomAttributes(typeof(Builders.ICustomFieldGetBuilder), false));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -60,7 +60,7 @@ namespace Alea.CUDA
                 // This reads attributes from ReflectedType, which is the type the FieldInfo was
                 // obtained through, and it may differ from the field's declaring type. As above,
                 // inherited attributes are skipped and the first Some wins.
-                return ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.ReflectedTypeAttributeBuildFunc(context, irObject, field), field.ReflectedType.GetCustomAttributes(Type.GetTypeFromHandle(global::TypeTokens.TypeHandles.GetAttributeType(33555399)), false));
+                return ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.ReflectedTypeAttributeBuildFunc(context, irObject, field), field.ReflectedType.GetCustomAttributes(typeof(Builders.ICustomFieldGetBuilder), false));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -176,8 +176,7 @@ namespace Alea.CUDA
             public override FSharpOption<Constructs.IRValue> Invoke(object a)
             {
                 // Each attribute returned by the filtered lookup is unboxed to
-                // ICustomFieldGetBuilder. An attribute of that type which does not implement the
-                // interface throws here instead of being skipped.
+                // ICustomFieldGetBuilder.
                 return Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<Alea.CUDA.Builders.ICustomFieldGetBuilder>(a).Build(this.context, this.irObject, this.field);
             }
 

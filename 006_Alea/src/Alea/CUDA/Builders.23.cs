@@ -47,7 +47,7 @@ namespace Alea.CUDA
                 // Attributes are read with inherit set to false, so only attributes placed
                 // directly on this property are considered. The first attribute whose closure
                 // returns Some supplies the result.
-                var picked = ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.AttributeMatchClosure(ctx, irObject, info, irParams, irValue), info.GetCustomAttributes(Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33555502)), false));
+                var picked = ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.AttributeMatchClosure(ctx, irObject, info, irParams, irValue), info.GetCustomAttributes(typeof(Builders.ICustomPropertySetBuilder), false));
 
                 return picked;
             }
@@ -58,7 +58,7 @@ namespace Alea.CUDA
             {
                 // This searches the attributes of the ReflectedType, not DeclaringType, so for an
                 // inherited property the attributes come from the type it was reached through.
-                var picked = ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.PropertySetBuildThunk(ctx, irObject, info, irParams, irValue), ((MemberInfo)info.ReflectedType).GetCustomAttributes(Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33555502)), false));
+                var picked = ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.PropertySetBuildThunk(ctx, irObject, info, irParams, irValue), ((MemberInfo)info.ReflectedType).GetCustomAttributes(typeof(Builders.ICustomPropertySetBuilder), false));
 
                 return picked;
             }

@@ -260,7 +260,7 @@ namespace Alea.CUDA
                 // Both attribute lookups resolve the same attribute type, so a constructor and its
                 // declaring type are searched for one kind of custom builder. inherit is false:
                 // attributes on base members are not considered.
-                Type attributeType = Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33555549));
+                Type attributeType = typeof(ICustomNewObjectBuilder);
                 // TryPick stops at the first attribute whose matcher returns Some; attribute order
                 // from GetCustomAttributes therefore decides which builder wins when several
                 // apply. No attributes gives None.
@@ -269,7 +269,7 @@ namespace Alea.CUDA
 
             internal FSharpOption<Constructs.IRValue> TryBuildFromDeclaringTypeAttributes(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, Contexts.IRModuleBuildingContext ctx, Constructs.IRType irType, ConstructorInfo info, FSharpList<Constructs.IRValue> irParams)
             {
-                Type attributeType = Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33555549));
+                Type attributeType = typeof(ICustomNewObjectBuilder);
                 // ReflectedType, not DeclaringType, is searched: for an inherited constructor this
                 // is the type it was obtained through.
                 return ArrayModule.TryPick<object, Constructs.IRValue>(new CustomBuildWrapper(ctx, irType, info, irParams), info.ReflectedType.GetCustomAttributes(attributeType, false));

@@ -338,7 +338,7 @@ namespace Alea.CUDA
             /// </summary>
             internal FSharpOption<IRType> TryGetFromAttribute(FSharpFunc<Type, IRType> build, IRModuleBuildingContext ctx, Type clrType)
             {
-                var attributeType = Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33555170));
+                var attributeType = typeof(ICustomTypeBuilder);
                 var picked = ArrayModule.TryPick<object, IRType>(new CustomAttributeTypeResolver(ctx, clrType), clrType.GetCustomAttributes(attributeType, false));
                 // No attribute resolved, so null (None) lets the next resolution step try.
                 if (picked == null)

@@ -199,10 +199,9 @@ namespace Alea.CUDA
                 // through and is returned unchanged.
                 if (integerType != null && integerType.Value.Bits != 64)
                 {
-                    // The widening target type is built from a fixed type handle through the
-                    // module context, so it matches what the rest of the module builds for that
-                    // type.
-                    var targetType = IRTypeBuilder.Instance.Build(Context, System.Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777252)));
+                    // The widening target type is long's, built through the module context, so it
+                    // matches what the rest of the module builds for that type.
+                    var targetType = IRTypeBuilder.Instance.Build(Context, typeof(long));
                     // The index is sign-extended, so negative indices keep their value. For
                     // example, an i32 of -1 stays -1 after widening. An empty name lets LLVM
                     // number the instruction.
@@ -396,8 +395,8 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override nint Invoke(Unit unit)
             {
-                // The type comes from a fixed type handle and is built in this module's context.
-                var irType = IRTypeBuilder.Instance.Build(Context, System.Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777219)));
+                // The type is int's, built in this module's context.
+                var irType = IRTypeBuilder.Instance.Build(Context, typeof(int));
                 // Zero with the sign-extend flag set; for a zero value the flag does not change
                 // the result.
                 nint constant = LLVMInterop.LLVMConstInt(irType.LLVM, 0ul, 1);

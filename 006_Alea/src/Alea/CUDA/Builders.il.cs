@@ -102,7 +102,7 @@ namespace Alea.CUDA
                 return context.IRResources[func_name];
 
             var addrSize = context.CompileOptions.AddressSize;
-            var elementType = IRTypeBuilder.Instance.Build(context, Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777248)));
+            var elementType = IRTypeBuilder.Instance.Build(context, typeof(sbyte));
             var paraQualType = new Common.TypeQualifier(true, false);
             var retQualType = new Common.TypeQualifier(false, false);
             var devAddrSpace = Common.AddressSpace.Generic;
@@ -152,7 +152,7 @@ namespace Alea.CUDA
             // The element type and qualifiers match the getter. Only the spaces of the parameter
             // and the return pointer are swapped: the parameter is Generic and the return is the
             // given space.
-            var elementType = IRTypeBuilder.Instance.Build(context, Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777248)));
+            var elementType = IRTypeBuilder.Instance.Build(context, typeof(sbyte));
             var paraQualType = new Common.TypeQualifier(true, false);
             var retQualType = new Common.TypeQualifier(false, false);
             var devAddrSpace = Common.AddressSpace.Generic;

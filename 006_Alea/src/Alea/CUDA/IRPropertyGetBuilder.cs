@@ -254,7 +254,7 @@ namespace Alea.CUDA
                 // attribute whose builder yields Some, so attribute order matters when several
                 // apply. inherit=false means attributes on overridden base members are not
                 // consulted.
-                return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>)new global::Alea.CUDA.Builders.CustomPropertyGetInvoker(ctx, irObject, info, irParams), ((global::System.Reflection.MemberInfo)info).GetCustomAttributes(global::System.Type.GetTypeFromHandle(global::TypeTokens.TypeHandles.GetAttributeType(33555446)), false));
+                return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>)new global::Alea.CUDA.Builders.CustomPropertyGetInvoker(ctx, irObject, info, irParams), ((global::System.Reflection.MemberInfo)info).GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomPropertyGetBuilder), false));
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -264,7 +264,7 @@ namespace Alea.CUDA
                 // Uses ReflectedType, not DeclaringType, so the attribute is read from the type
                 // the property was looked up through; an inherited property picks up builders
                 // attached to the derived type.
-                return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>)new global::Alea.CUDA.Builders.CustomPropertyGetUnboxInvoker(ctx, irObject, info, irParams), ((global::System.Type)((global::System.Reflection.MemberInfo)info).ReflectedType).GetCustomAttributes(global::System.Type.GetTypeFromHandle(global::TypeTokens.TypeHandles.GetAttributeType(33555446)), false));
+                return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>)new global::Alea.CUDA.Builders.CustomPropertyGetUnboxInvoker(ctx, irObject, info, irParams), ((global::System.Type)((global::System.Reflection.MemberInfo)info).ReflectedType).GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomPropertyGetBuilder), false));
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -124,7 +124,7 @@ namespace Alea.CUDA
                     return Builders.IRInstructionBuilder.Instance.Build(
                         moduleBuilder,
                         global::Microsoft.FSharp.Quotations.FSharpExpr.Deserialize(
-                            global::System.Type.GetTypeFromHandle(global::TypeTokens.TypeHandles.GetAttributeType(33555054)),
+                            typeof(global::Alea.CUDA.Overrides),
                             global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Empty,
                             global::Microsoft.FSharp.Collections.FSharpList<global::Microsoft.FSharp.Quotations.FSharpExpr>.Cons(
                                 shift.Properties.Expr,

@@ -241,7 +241,7 @@ namespace Alea.CUDA
                 if (i != b.Array.Length) {
                   throw new System.Exception(Resources2.StringTable.GetString2(266824));
                 }
-                var k = e.GetMethod(Resources2.StringTable.GetString2(266918), new System.Type[] { System.Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777219)) });
+                var k = e.GetMethod(Resources2.StringTable.GetString2(266918), new System.Type[] { typeof(int) });
                 for (var l = 0; l < i; l++) {
                   // Element l is written at buffer plus l times the element size, so with 8-byte
                   // elements the third element goes at offset 16.

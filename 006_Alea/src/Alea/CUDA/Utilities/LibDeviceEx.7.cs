@@ -162,7 +162,7 @@ namespace Alea.CUDA.Utilities
                     {
                         // The quotation is deserialized against this type so that the method names
                         // in the embedded expression resolve in that type's assembly.
-                        Type qualifyingType = Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33554590));
+                        Type qualifyingType = typeof(LibDeviceEx);
                         // The call's single argument is passed as the one splice hole of the
                         // serialized quotation, so the rewritten call consumes the same value.
                         FSharpList<FSharpExpr> args = FSharpList<FSharpExpr>.Cons(arg.Properties.Expr, FSharpList<FSharpExpr>.Empty);

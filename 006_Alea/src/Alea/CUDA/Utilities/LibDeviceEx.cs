@@ -48,8 +48,8 @@ namespace Alea.CUDA.Utilities
                     {
                         // Deserializes a stored quotation of single type and lowers it into an
                         // instruction in the current module context. The byte payload must stay in
-                        // step with the type handle passed here.
-                        var irInstr = Builders.IRInstructionBuilder.Instance.Build(ctx, FSharpExpr.Deserialize(Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33554590)), FSharpList<Type>.Empty, FSharpList<FSharpExpr>.Empty,
+                        // step with the qualifying type passed here.
+                        var irInstr = Builders.IRInstructionBuilder.Instance.Build(ctx, FSharpExpr.Deserialize(typeof(LibDeviceEx), FSharpList<Type>.Empty, FSharpList<FSharpExpr>.Empty,
                         new byte[] { 1, 13, 83, 121, 115, 116, 101, 109, 46, 83, 105, 110, 103, 108, 101, 1, 0, 1, 14, 83, 121, 115, 116, 101, 109, 46, 84, 117, 112, 108, 101, 96, 50, 1, 13, 83, 121, 115, 116, 101, 109, 46, 83, 116, 114, 105, 110, 103,
                         1, 14, 83, 121, 115, 116, 101, 109, 46, 84, 117, 112, 108, 101, 96, 53, 1, 12, 83, 121, 115, 116, 101, 109, 46, 73, 110, 116, 51, 50, 1, 10, 68, 101, 98, 117, 103, 82, 97, 110, 103, 101,
                         1, 75, 67, 58, 92, 85, 115, 101, 114, 115, 92, 68, 101, 118, 101, 108, 92, 68, 111, 99, 117, 109, 101, 110, 116, 115, 92, 80, 114, 111, 106, 101, 99, 116, 115,
@@ -69,7 +69,7 @@ namespace Alea.CUDA.Utilities
                     {
                         // Same lowering as the single branch, but the stored quotation is of
                         // double type.
-                        var irInstr = Builders.IRInstructionBuilder.Instance.Build(ctx, FSharpExpr.Deserialize(Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33554590)), FSharpList<Type>.Empty, FSharpList<FSharpExpr>.Empty,
+                        var irInstr = Builders.IRInstructionBuilder.Instance.Build(ctx, FSharpExpr.Deserialize(typeof(LibDeviceEx), FSharpList<Type>.Empty, FSharpList<FSharpExpr>.Empty,
                         new byte[] { 1, 13, 83, 121, 115, 116, 101, 109, 46, 68, 111, 117, 98, 108, 101, 1, 0, 1, 14, 83, 121, 115, 116, 101, 109,
                         46, 84, 117, 112, 108, 101, 96, 50, 1, 13, 83, 121, 115, 116, 101, 109, 46, 83, 116, 114, 105, 110, 103, 1, 14,
                         83, 121, 115, 116, 101, 109, 46, 84, 117, 112, 108, 101, 96, 53, 1, 12, 83, 121, 115, 116, 101, 109, 46, 73, 110, 116,
@@ -372,8 +372,8 @@ namespace Alea.CUDA.Utilities
                     if (irType.FloatingPoint.Kind.Tag == 0) // Fp32
                     {
                         // Lowers a stored quotation of single type. The bytes must stay in step
-                        // with the type handle passed alongside them.
-                        var irInstr = Builders.IRInstructionBuilder.Instance.Build(ctx, FSharpExpr.Deserialize(Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33554590)), FSharpList<Type>.Empty, FSharpList<FSharpExpr>.Empty,
+                        // with the qualifying type passed alongside them.
+                        var irInstr = Builders.IRInstructionBuilder.Instance.Build(ctx, FSharpExpr.Deserialize(typeof(LibDeviceEx), FSharpList<Type>.Empty, FSharpList<FSharpExpr>.Empty,
                         new byte[] { 1, 13, 83, 121, 115, 116, 101, 109, 46, 83, 105, 110, 103, 108, 101, 1, 0, 1, 14, 83, 121, 115, 116, 101, 109, 46,
                         84, 117, 112, 108, 101, 96, 50, 1, 13, 83, 121, 115, 116, 101, 109, 46, 83, 116, 114, 105, 110, 103, 1, 14, 83, 121,
                         115, 116, 101, 109, 46, 84, 117, 112, 108, 101, 96, 53, 1, 12, 83, 121, 115, 116, 101, 109, 46, 73, 110, 116, 51, 50,
@@ -391,7 +391,7 @@ namespace Alea.CUDA.Utilities
                     else // Fp64
                     {
                         // Same lowering as above, but for the stored quotation of double type.
-                        var irInstr = Builders.IRInstructionBuilder.Instance.Build(ctx, FSharpExpr.Deserialize(Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(33554590)), FSharpList<Type>.Empty, FSharpList<FSharpExpr>.Empty,
+                        var irInstr = Builders.IRInstructionBuilder.Instance.Build(ctx, FSharpExpr.Deserialize(typeof(LibDeviceEx), FSharpList<Type>.Empty, FSharpList<FSharpExpr>.Empty,
                         new byte[] { 1, 13, 83, 121, 115, 116, 101, 109, 46, 68, 111, 117, 98, 108, 101, 1, 0, 1, 14, 83, 121, 115, 116, 101, 109,
                         46, 84, 117, 112, 108, 101, 96, 50, 1, 13, 83, 121, 115, 116, 101, 109, 46, 83, 116, 114, 105, 110, 103, 1, 14,
                         83, 121, 115, 116, 101, 109, 46, 84, 117, 112, 108, 101, 96, 53, 1, 12, 83, 121, 115, 116, 101, 109, 46, 73, 110, 116,

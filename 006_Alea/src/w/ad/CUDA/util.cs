@@ -51,7 +51,7 @@ namespace w.ad.CUDA {
       // Set right after the lazy instance is assigned, so the guard never marks the loader ready
       // before it exists.
       Alea.CUDA.Util.DllLoader.initGuard = 1;
-      Util.ModuleAssembly = Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777244)).Assembly;
+      Util.ModuleAssembly = typeof(FSharpFunc<,>).Assembly;
       // These lookups return null rather than throwing if the named type is absent from
       // FSharp.Core.
       Util.CoreTypeOne = Alea.CUDA.Util.assemblyFSharpCore.GetType(Resources2.StringTable.GetString2(12236));
@@ -64,21 +64,21 @@ namespace w.ad.CUDA {
       // Holds the powers of two 1 to 16 and allows fast membership tests, e.g. Contains(8) is true
       // and Contains(32) is false.
       Util.PowersOfTwo = new HashSet<int>((IEnumerable<int>) ListModule.OfArray<int>(new int[] { 1, 2, 4, 8, 16 }));
-      // Registers the option types that are accepted; the membership test matches exact types
-      // only, not subclasses.
+      // Registers the blittable primitive types, which scatter and gather copy as they are; the
+      // membership test matches exact types only, not subclasses.
       Util.SupportedTypes = new HashSet<Type>((IEnumerable<Type>) ListModule.OfArray<Type>(new Type[] {
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777248)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777249)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777219)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777252)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777254)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777255)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777257)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777258)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777251)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777250)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777253)),
-        Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777261))
+        typeof(sbyte),
+        typeof(byte),
+        typeof(int),
+        typeof(long),
+        typeof(short),
+        typeof(ushort),
+        typeof(uint),
+        typeof(ulong),
+        typeof(float),
+        typeof(double),
+        typeof(IntPtr),
+        typeof(UIntPtr)
       }));
     }
   }
