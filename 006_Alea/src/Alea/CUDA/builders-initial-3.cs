@@ -23,7 +23,7 @@ namespace Alea.CUDA
             var d = LLVMInterop.LLVMGetParam(Value.LLVM, (uint)c);
             // The visible name uses the unshifted slot position a, so "param_0" is the first user
             // slot rather than LLVM parameter zero.
-            LLVMInterop.LLVMSetValueName(d, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpFunc<int,string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string,int>("param_#"))).Invoke(a));
+            LLVMInterop.LLVMSetValueName(d, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpFunc<int,string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string,int>("param_%d"))).Invoke(a));
             if (b is Alea.CUDA.Constructs.IRFunctionParamSlot.ByRef) {
               var e = (Alea.CUDA.Constructs.IRFunctionParamSlot.ByRef)b;
               var f = e.item2;
