@@ -12,14 +12,13 @@ namespace Alea.CUDA
     public static class NVVMInterop
     {
         /// <summary>
-        /// The returned string is marshalled from a native char pointer; the marshaller frees that
-        /// pointer after copying, so the native side must hand out memory it expects to be released
-        /// this way.
+        /// Returns a pointer to libnvvm's own static text, which must not be freed;
+        /// nvvmGetErrorString copies it.
         /// </summary>
         [DllImport("nvvm32_20_0.dll", EntryPoint="nvvmGetErrorString", CallingConvention=CallingConvention.Cdecl)]
-        public static extern string __x86_nvvmGetErrorString(__nvvmResult__ result);
+        public static extern IntPtr __x86_nvvmGetErrorString(__nvvmResult__ result);
         [DllImport("nvvm64_20_0.dll", EntryPoint="nvvmGetErrorString", CallingConvention=CallingConvention.Cdecl)]
-        public static extern string __x64_nvvmGetErrorString(__nvvmResult__ result);
+        public static extern IntPtr __x64_nvvmGetErrorString(__nvvmResult__ result);
         [DllImport("nvvm32_20_0.dll", EntryPoint="nvvmVersion", CallingConvention=CallingConvention.Cdecl)]
         public static extern unsafe __nvvmResult__ __x86_nvvmVersion(int* major, int* minor);
         [DllImport("nvvm64_20_0.dll", EntryPoint="nvvmVersion", CallingConvention=CallingConvention.Cdecl)]
@@ -67,12 +66,12 @@ namespace Alea.CUDA
             switch ((size - 4))
             {
                 case 0:
-                    return __x86_nvvmGetErrorString(arg0);
+                    return Marshal.PtrToStringAnsi(__x86_nvvmGetErrorString(arg0));
             }
             switch ((size - 8))
             {
                 case 0:
-                    return __x64_nvvmGetErrorString(arg0);
+                    return Marshal.PtrToStringAnsi(__x64_nvvmGetErrorString(arg0));
             }
             // Reached only when pointers are neither 4 nor 8 bytes, where neither native library
             // can be loaded.
