@@ -481,8 +481,8 @@ namespace Alea.CUDA
       }
 
       /// <summary>
-      /// The id drawn for the module, which Worker.LoadProgram compares with the registered
-      /// worker threads.
+      /// The record's one field, under the name Worker.LoadProgram reads it by; it compares the
+      /// value with the number of registered worker threads.
       /// </summary>
       internal int workerId
       {
