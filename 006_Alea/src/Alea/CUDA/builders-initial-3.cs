@@ -23,7 +23,7 @@ namespace Alea.CUDA
             var d = LLVMInterop.LLVMGetParam(Value.LLVM, (uint)c);
             // The visible name uses the unshifted slot position a, so "param_0" is the first user
             // slot rather than LLVM parameter zero.
-            LLVMInterop.LLVMSetValueName(d, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpFunc<int,string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string,int>("param_#"))).Invoke(a));
+            LLVMInterop.LLVMSetValueName(d, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpFunc<int,string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string,int>("param_%d"))).Invoke(a));
             if (b is Alea.CUDA.Constructs.IRFunctionParamSlot.ByRef) {
               var e = (Alea.CUDA.Constructs.IRFunctionParamSlot.ByRef)b;
               var f = e.item2;
@@ -241,7 +241,7 @@ namespace Alea.CUDA
                 if (i != b.Array.Length) {
                   throw new System.Exception(Resources2.StringTable.GetString2(266824));
                 }
-                var k = e.GetMethod(Resources2.StringTable.GetString2(266918), new System.Type[] { System.Type.GetTypeFromHandle(TypeTokens.TypeHandles.GetAttributeType(16777219)) });
+                var k = e.GetMethod(Resources2.StringTable.GetString2(266918), new System.Type[] { typeof(int) });
                 for (var l = 0; l < i; l++) {
                   // Element l is written at buffer plus l times the element size, so with 8-byte
                   // elements the third element goes at offset 16.
