@@ -235,8 +235,7 @@ namespace Alea
     
     /// <summary>
     /// Holds the expression translator and the builder for the four-argument optimized closure form
-    /// of the custom property get. No Invoke override appears here, so only the captured state is
-    /// defined.
+    /// of the custom property get.
     /// </summary>
     [Serializable]
     internal class PropertyGetExprClosure : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, FSharpOption<IRValue>>

@@ -76,7 +76,7 @@ namespace Alea
         }
         /// <summary>
         /// Holds the expression converter and the builder for a call that takes the context,
-        /// target, method and arguments in one step. The shown code defines no Invoke for it.
+        /// target, method and arguments in one step.
         /// </summary>
         [Serializable]
         internal class ReflectedCallClosure : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<Constructs.IRValue>, System.Reflection.MethodInfo, FSharpList<Constructs.IRValue>, FSharpOption<Constructs.IRValue>>

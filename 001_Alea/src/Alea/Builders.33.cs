@@ -58,7 +58,7 @@ namespace Alea
 
         /// <summary>
         /// Holds the expression-building function and the owning builder for the four-argument
-        /// field-set step. Invoke is not overridden in this class.
+        /// field-set step.
         /// </summary>
         [Serializable]
         internal class FieldSetBuildClosure : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<Constructs.IRValue>, FieldInfo, Constructs.IRValue, FSharpOption<Constructs.IRValue>>
@@ -322,8 +322,7 @@ namespace Alea
         }
 
         /// <summary>
-        /// This holds the build function and the builder for the third chain. Invoke is not
-        /// overridden in this class.
+        /// This holds the build function and the builder for the third chain.
         /// </summary>
         [Serializable]
         internal class FieldSetBuildClosureTwo : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<Constructs.IRValue>, FieldInfo, Constructs.IRValue, FSharpOption<Constructs.IRValue>>

@@ -92,8 +92,7 @@ namespace Alea
         }
 
         /// <summary>
-        /// Holds the converter and builder for the flattened five-argument form; its Invoke is not
-        /// in this file, so nothing here applies the two stored fields.
+        /// Holds the converter and builder for the flattened five-argument form.
         /// </summary>
         [Serializable]
         internal class ExprSetterCapture : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, NetReflection.PropertyInfo, FSharpList<IRValue>, IRValue, FSharpOption<IRValue>>
@@ -257,8 +256,7 @@ namespace Alea
         }
 
         /// <summary>
-        /// Converter and builder capture for the flattened form used by the second chain; as with
-        /// ExprSetterCapture, its Invoke is not in this file.
+        /// Converter and builder capture for the flattened form used by the second chain.
         /// </summary>
         [Serializable]
         internal class ExprSetterCapture2 : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, NetReflection.PropertyInfo, FSharpList<IRValue>, IRValue, FSharpOption<IRValue>>

@@ -80,8 +80,7 @@ namespace Alea
         }
 
         /// <summary>
-        /// Holds the writer and marshaler for a four-argument optimized closure; it keeps both
-        /// references but defines no Invoke override of its own.
+        /// Holds the writer and marshaler for a four-argument optimized closure.
         /// </summary>
         [Serializable]
         internal class MarshalerPartialClosure : OptimizedClosures.FSharpFunc<ToUnmanagedMarshalContext, IRType, object, IntPtr, FSharpOption<Unit>>
@@ -210,7 +209,7 @@ namespace Alea
 
         /// <summary>
         /// Stores the writer and marshaler for the curried chain as a four-argument optimized
-        /// closure, without an Invoke override of its own.
+        /// closure.
         /// </summary>
         [Serializable]
         internal class MarshalerCurriedClosure : OptimizedClosures.FSharpFunc<ToUnmanagedMarshalContext, IRType, object, IntPtr, FSharpOption<Unit>>
@@ -333,8 +332,7 @@ namespace Alea
         }
 
         /// <summary>
-        /// Keeps writer and marshaler for the third chain as a four-argument optimized closure,
-        /// with no Invoke override here.
+        /// Keeps writer and marshaler for the third chain as a four-argument optimized closure.
         /// </summary>
         [Serializable]
         internal class MarshalerPartialOptimized : OptimizedClosures.FSharpFunc<ToUnmanagedMarshalContext, IRType, object, IntPtr, FSharpOption<Unit>>

@@ -244,8 +244,7 @@ namespace Alea
         }
 
         /// <summary>
-        /// Declares no Invoke override in this file; its string-to-IRTypeSizeInfo behaviour must
-        /// come from the rest of the partial class.
+        /// Fails with the message it is given.
         /// </summary>
         [Serializable]
         internal class SizeInfoParserFunc : FSharpFunc<string, IRTypeSizeInfo>

@@ -751,8 +751,7 @@ namespace Alea
             };
 
             /// <summary>
-            /// Each of these groups mixes signed and unsigned forms. The unsigned sets further down
-            /// tell them apart.
+            /// Each of these groups holds both the signed and the unsigned forms.
             /// </summary>
             internal static HashSet<OpCode> BranchGreaterOpCodes = new HashSet<OpCode>
             {

@@ -690,7 +690,7 @@ namespace Licensing
         }
         /// <summary>
         /// Holds a kernel together with block size and dynamic shared memory size as a deferred
-        /// request. No Invoke is shown for it here.
+        /// request.
         /// </summary>
         [Serializable]
         internal class EvalActiveBlocks : FSharpFunc<Unit, int>

@@ -204,8 +204,7 @@ namespace Licensing
 		}
 
 		/// <summary>
-		/// Captures only the tracker, with no Invoke override, so its behaviour comes from the base
-		/// two-argument function.
+		/// Captures only the tracker and registers each target and entry with it.
 		/// </summary>
 		[Serializable]
 		internal class TrackerEntryAction : OptimizedClosures.FSharpFunc<object, ImplicitMemoryTrackerEntry, Unit>

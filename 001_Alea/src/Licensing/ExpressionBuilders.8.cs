@@ -387,9 +387,6 @@ namespace Licensing
 		[Serializable]
 		internal partial class LambdaPlaceholder : FSharpFunc<Tuple<Type, FSharpExpr, FSharpVar, FSharpExpr>, FSharpExpr>
 		{
-			/// <summary>
-			/// Declares only a constructor in this part; Invoke is not defined here.
-			/// </summary>
 			internal LambdaPlaceholder()
 			{
 			}

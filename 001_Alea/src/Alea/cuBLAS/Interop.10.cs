@@ -21,9 +21,6 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                // This is the only loader here with seven inputs, so a wrong export name here
-                // still compiles, because the delegate type cannot tell one native routine from
-                // another.
                 var funcName = "cublasZhpr_v2";
                 // The native result is read as Status, the same type the delegate returns, so each
                 // call reports its outcome through the returned value.
@@ -68,8 +65,6 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                // Six loaders in this class share this exact delegate type. Only this string
-                // decides which routine is bound, so a swapped name still compiles.
                 var funcName = "cublasSsyr2_v2";
                 var returnType = typeof(Status);
                 // There are ten entries for a Func`11: ten inputs plus the Status result. Index 9
@@ -109,8 +104,6 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                // The strided and pointer-array variants use the same delegate type here, so
-                // nothing but this name separates them.
                 var funcName = "cublasDsyr2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[10];
@@ -146,8 +139,6 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                // This name must stay distinct from the double-precision strided name above,
-                // because both produce interchangeable delegates.
                 var funcName = "cublasCsyr2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[10];
@@ -258,8 +249,6 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                // This is the pointer-array counterpart to the strided loader with the same
-                // prefix. Both yield the same delegate type.
                 var funcName = "cublasZher2_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[10];
@@ -486,9 +475,6 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var instance = InteropUtil.Instance;
-                // The export name alone distinguishes this loader from the one above. The IntPtr
-                // slots may therefore carry pointer arrays instead of matrix pointers, and nothing
-                // in the delegate type shows which.
                 var funcName = "cublasDgemm_v2";
                 var returnType = typeof(Status);
                 var argTypes = new Type[14];

@@ -220,8 +220,7 @@ namespace Alea.cuBLAS
 
 
         /// <summary>
-        /// The StridedBatchLoader classes share one delegate shape. Two of them name the same
-        /// export, so binding through either yields a delegate for the same native routine.
+        /// The StridedBatchLoader classes share one delegate shape.
         /// </summary>
         [Serializable]
         internal class StridedBatchLoaderA : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
@@ -284,7 +283,6 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                // The name string here is identical to the one in StridedBatchLoaderA.
                 return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasCgetriBatched", typeof (Status), new[]
                 {
                     typeof (IntPtr),

@@ -174,8 +174,7 @@ namespace Alea.cuBLAS
 
             /// <summary>
             /// Fourteen inputs: handle, Operation, four ints, then pointer and int groups. The
-            /// batched and strided-batched loaders below all reuse this one delegate type, so they
-            /// must keep the same argument positions.
+            /// loaders below reuse this one delegate type.
             /// </summary>
             public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
@@ -200,9 +199,6 @@ namespace Alea.cuBLAS
             public override Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                // The strided variant is bound through the same fourteen-argument shape as the
-                // pointer-array batched routine. Any difference in what the native routine expects
-                // has to be absorbed by the callers, because this signature does not express it.
                 var name = "cublasDgbmv_v2";
                 var returnType = typeof(Status);
                 var parameterTypes = new[] { typeof(IntPtr), typeof(Operation), typeof(int), typeof(int), typeof(int), typeof(int)

@@ -76,9 +76,6 @@ namespace Alea.cuDNN
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
 			{
-				// Same native entry point that ForwardExtendedFactory binds, but with a different
-				// delegate shape. The two must not be swapped where a specific signature is
-				// expected.
 				return InteropUtil.Instance.readCUDNNDllMethod<Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Status>>("cudnnConvolutionForward", typeof(Status), new Type[]
 				{
 					typeof(nint),
@@ -261,7 +258,7 @@ namespace Alea.cuDNN
 			{
 			}
 			/// <summary>
-			/// This thunk binds the native filter descriptor query; the int argument is sixth.
+			/// This thunk binds the backward-data algorithm search; the int argument is sixth.
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, int, nint, nint, Status> Invoke(Unit _arg1)
 			{
@@ -285,8 +282,8 @@ namespace Alea.cuDNN
 			{
 			}
 			/// <summary>
-			/// Same native symbol as BackwardFilterConvolutionFactory, but typed with an nint
-			/// eighth argument and an int ninth argument.
+			/// The extended backward-data algorithm search, typed with an nint eighth argument and
+			/// an int ninth argument.
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
 			{

@@ -638,8 +638,7 @@ namespace Alea.cuDNN
             }
         }
         /// <summary>
-        /// Has no Invoke override here, so its behaviour comes from its base or from another part
-        /// of the program.
+        /// Ignores the message it is given.
         /// </summary>
         [Serializable]
         internal class NoOpMessageHandler : FSharpFunc<string, Unit>
