@@ -244,7 +244,7 @@ namespace GpuKernels
   }
 
   /// <summary>
-  /// Hidden-value readers (DESIGN.md): the numbers and strings of the kernels are kept in the
+  /// Hidden-value readers: the numbers and strings of the kernels are kept in the
   /// embedded resource that Licensing.StringPool and Licensing.EmbeddedData read, and are read
   /// from there by offset. The resource is absent, so a read fails when it is made.
   /// </summary>

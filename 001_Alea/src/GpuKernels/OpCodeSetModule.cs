@@ -1335,7 +1335,7 @@ namespace GpuKernels
     }
 
     /// <summary>
-    /// Hidden values (DESIGN.md): the opcode sets and lists that OpCodeSetModule hands out, under
+    /// Hidden values: the opcode sets and lists that OpCodeSetModule hands out, under
     /// their hashed names. Their contents are kept out of the source and are not rebuilt here, so
     /// each stays unset.
     /// </summary>

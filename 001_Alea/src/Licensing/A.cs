@@ -101,8 +101,6 @@ using System;
 
    internal static double ReadDouble(int offset) { return BitConverter.ToDouble(DataBlob, offset); }
 
-   internal static IntPtr GetIntPtr(int offset) { return new IntPtr(ReadInt64(offset)); }
-
    internal static int GetInt(int offset) { return ReadInt32(offset); }
 
    internal static int GetValue(int offset) { return ReadInt32(offset); }

@@ -118,9 +118,8 @@ namespace Licensing
     }
 
     /// <summary>
-    /// The bytes of the resource as they are stored; no decoding is done here (the project keeps
-    /// its encoded values hidden). An absent resource gives an empty blob, so every read from it
-    /// fails.
+    /// The bytes of the resource as they are stored; they are not decoded. An absent resource
+    /// gives an empty blob, so every read from it fails.
     /// </summary>
     private static byte[] ComputeHashCore(long reserved, System.IO.Stream stream)
     {

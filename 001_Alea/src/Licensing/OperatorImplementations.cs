@@ -8,8 +8,8 @@ using Microsoft.FSharp.Quotations;
 /// <summary>
 /// The module values of ExpressionBuilders: operator invokers, call builders, types and method
 /// infos that the module builds at start-up from quotations kept in the assembly's hidden
-/// resource. That build reads hidden values and is not written (hidden values are not decoded,
-/// see DESIGN.md), so the fields stay unset and a job that reaches one of them stops there.
+/// resource, which is not decoded, so the fields stay unset and a job that reaches one of them
+/// stops there.
 /// </summary>
 internal static class OperatorImplementations
 {

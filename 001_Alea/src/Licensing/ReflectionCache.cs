@@ -7,7 +7,7 @@ namespace Licensing
     /// <summary>
     /// The module values of PlatformInterop: the support assembly, the types and method it loads
     /// by name, and the reserved codes. The module builds them at start-up from names and numbers
-    /// kept in the hidden resource, which is not decoded (see DESIGN.md); the fields stay unset,
+    /// kept in the hidden resource, which is not decoded; the fields stay unset,
     /// so a job that reaches one of them stops there. PendingCount is the start-up counter that
     /// PlatformInterop touches to run this class's initialisation first.
     /// </summary>

@@ -15,7 +15,7 @@ namespace Microsoft.FSharp.Linq
     internal static partial class QuotationEvaluation
     {
         /// <summary>
-        /// Hidden values (DESIGN.md): the call patterns of the operators the evaluator recognises,
+        /// Hidden values: the call patterns of the operators the evaluator recognises,
         /// built from stored quotations. They are not rebuilt here, so each stays unset; the
         /// evaluation below hands the quotation to FSharp.Core's own converter.
         /// </summary>

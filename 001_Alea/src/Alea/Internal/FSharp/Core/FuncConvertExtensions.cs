@@ -161,18 +161,6 @@ namespace Alea.Internal
             return new Constructs.IRValue(llvmValue, type);
         }
     }
-
-    /// <summary>
-    /// Hidden-value reader (DESIGN.md): reads a stored number by offset from the embedded resource
-    /// that Licensing.EmbeddedData reads.
-    /// </summary>
-    internal static class Constants
-    {
-        internal static int Decode(int offset)
-        {
-            return Licensing.EmbeddedData.ReadInt32(offset);
-        }
-    }
 }
 
 namespace Alea.Internal.FSharp.NativeInterop
