@@ -84,18 +84,18 @@ namespace Licensing
          this.beta = beta;
       }
 
-        /// <summary>
-        /// The library reads the scalars from host memory here, so the pointer mode is set to match
-        /// just before the call.
-        /// </summary>
-        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
-        {
-            float alphaValue = this.alpha.contents;
-            float betaValue = this.beta.contents;
-            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
-            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSsymm(this.@this.handle, this.side, this.uplo, this.m, this.n, &alphaValue, (float*)this._A.handle, this.lda, (float*)this._B.handle, this.ldb, &betaValue, (float*)this._C.handle, this.ldc));
-            return null;
-        }
+      /// <summary>
+      /// The library reads the scalars from host memory here, so the pointer mode is set to match
+      /// just before the call.
+      /// </summary>
+      public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+      {
+         float alphaValue = this.alpha.contents;
+         float betaValue = this.beta.contents;
+         this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+         global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSsymm(this.@this.handle, this.side, this.uplo, this.m, this.n, &alphaValue, (float*)this._A.handle, this.lda, (float*)this._B.handle, this.ldb, &betaValue, (float*)this._C.handle, this.ldc));
+         return null;
+      }
     }
 
     /// <summary>
@@ -182,18 +182,18 @@ namespace Licensing
          this.beta = beta;
       }
 
-        /// <summary>
-        /// The library reads the scalars from host memory here, so the pointer mode is set to match
-        /// just before the call.
-        /// </summary>
-        public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
-        {
-            double alphaValue = this.alpha.contents;
-            double betaValue = this.beta.contents;
-            this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
-            global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDsymm(this.@this.handle, this.side, this.uplo, this.m, this.n, &alphaValue, (double*)this._A.handle, this.lda, (double*)this._B.handle, this.ldb, &betaValue, (double*)this._C.handle, this.ldc));
-            return null;
-        }
+      /// <summary>
+      /// The library reads the scalars from host memory here, so the pointer mode is set to match
+      /// just before the call.
+      /// </summary>
+      public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
+      {
+         double alphaValue = this.alpha.contents;
+         double betaValue = this.beta.contents;
+         this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
+         global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDsymm(this.@this.handle, this.side, this.uplo, this.m, this.n, &alphaValue, (double*)this._A.handle, this.lda, (double*)this._B.handle, this.ldb, &betaValue, (double*)this._C.handle, this.ldc));
+         return null;
+      }
     }
 
     /// <summary>

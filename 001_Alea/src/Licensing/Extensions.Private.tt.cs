@@ -173,10 +173,10 @@ namespace Licensing
             /// </summary>
             public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
             {
-                float alphaValue = this.alpha.contents;
-                float betaValue = this.beta.contents;
+                float alphaValue = alpha.contents;
+                float betaValue = beta.contents;
                 this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
-                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSsbmv(this.@this.handle, this.uplo, this.n, this.k, &alphaValue, (float*)this._A.handle, this.lda, (float*)this.x.handle, this.incx, &betaValue, (float*)this.y.handle, this.incy));
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSsbmv(this.@this.handle, uplo, n, k, &alphaValue, (float*)_A.handle, lda, (float*)x.handle, incx, &betaValue, (float*)y.handle, incy));
                 return null;
             }
         }
@@ -282,10 +282,10 @@ namespace Licensing
             /// </summary>
             public override unsafe global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unit)
             {
-                double alphaValue = this.alpha.contents;
-                double betaValue = this.beta.contents;
+                double alphaValue = alpha.contents;
+                double betaValue = beta.contents;
                 this.@this.SetPointerMode(global::Alea.cuBLAS.PointerMode.HOST);
-                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDsbmv(this.@this.handle, this.uplo, this.n, this.k, &alphaValue, (double*)this._A.handle, this.lda, (double*)this.x.handle, this.incx, &betaValue, (double*)this.y.handle, this.incy));
+                global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDsbmv(this.@this.handle, uplo, n, k, &alphaValue, (double*)_A.handle, lda, (double*)x.handle, incx, &betaValue, (double*)y.handle, incy));
                 return null;
             }
         }
