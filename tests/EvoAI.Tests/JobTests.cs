@@ -233,7 +233,12 @@ namespace EvoAI.Tests
         [Fact]
         public void License_ActivationIsRefused()
         {
-            f.model.license.Activate("user@example.com", "KEY-0001");
+            StringWriter log = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(log);
+            try { f.model.license.Activate("user@example.com", "KEY-0001"); }
+            finally { Console.SetOut(console); }
+            Assert.Contains("activate.php: refused key KEY-0001 for user@example.com", log.ToString());
             Assert.Equal("", f.model.license.identifier);
             Assert.False(File.Exists(Path.Combine(f.root, "config", "EvoAI", "License.json")));
         }

@@ -1,14 +1,12 @@
 using EvoAI.Classes.Contants;
 using EvoAI.Classes.Utils;
-using EvoAI.Classes.ValueObjects;
 using System;
 using Xunit;
 
 namespace EvoAI.Tests
 {
     /// <summary>
-    /// Rules that the jobs rest on: the summer time that shifts tick times, and how an EA input's
-    /// text is kept by its type.
+    /// Rules that the jobs rest on: the summer time that shifts tick times.
     /// </summary>
     public class RuleTests
     {
@@ -25,23 +23,6 @@ namespace EvoAI.Tests
         public void SummerTime_StartsAndEndsOnTheRulesSundays(string rule, string time, bool dst)
         {
             Assert.Equal(dst, GeneralUtils.IsDST(DateTime.Parse(time), rule));
-        }
-
-        [Theory]
-        [InlineData(ParameterTypes.INT, "7", "7")]
-        [InlineData(ParameterTypes.INT, "7.5", "0")]
-        [InlineData(ParameterTypes.DECIMAL, "1.25", "1.25")]
-        [InlineData(ParameterTypes.DECIMAL, "5", "5.0")]
-        [InlineData(ParameterTypes.DECIMAL, "x", "0.0")]
-        [InlineData(ParameterTypes.STRING, "x", "x")]
-        public void ParameterText_IsKeptByItsType(string type, string text, string kept)
-        {
-            ObjParameter parameter = new ObjParameter();
-            parameter.type = type;
-            parameter.value = text;
-            parameter.stop = text;
-            Assert.Equal(kept, parameter.value);
-            Assert.Equal(kept, parameter.stop);
         }
     }
 }

@@ -2,7 +2,7 @@
 // program at them with EVOAI_SERVICES=http://127.0.0.1:8790; each request is told apart by the
 // last part of the path the program's own address has:
 // - activate.php (LicenseManager): the licence server. It always refuses: it never answers with an
-//   identifier.
+//   identifier, and prints the key and email it refused.
 // - download.php (HelperTickDownload): the tick-data server. For the posted symbol and date
 //   (yyyy-MM-dd) it answers the zip of the hourly tick files kept in ticks\SYMBOL\yyyy\MM\dd, or
 //   nothing when it keeps no ticks for that day.
@@ -57,6 +57,8 @@ public class Services
         byte[] body = new byte[0];
         if (name == "activate.php")
         {
+            Dictionary<string, string> form = ReadForm(context.Request);
+            Console.WriteLine("activate.php: refused key " + form["key"] + " for " + form["email"]);
             body = Encoding.UTF8.GetBytes("INVALID");
         }
         else if (name == "download.php")
