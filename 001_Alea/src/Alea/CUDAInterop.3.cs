@@ -40,7 +40,7 @@ namespace Alea
         /// ModuleGetFunction and ModuleGetGlobal.
         /// </summary>
         public static Lazy<Func<IntPtr, cudaError_enum>> ModuleUnload => CudaDriverBindings.PtrReaderLazy;
-        public static Lazy<Func<IntPtr, cudaError_enum>> EventDestroy => DriverEntryPoints.EventDestroy;
+        public static Lazy<Func<IntPtr, cudaError_enum>> EventDestroy => InvokeH8;
         public static Lazy<Func<IntPtr, IntPtr, cudaError_enum>> MemcpyAsyncStride => DriverEntryPoints.Memcpy2DAsync;
         public static Lazy<Func<IntPtr, IntPtr, string, cudaError_enum>> ModuleGetFunction => DriverEntryPoints.ModuleGetFunction;
         public static Lazy<Func<IntPtr, IntPtr, IntPtr, string, cudaError_enum>> ModuleGetGlobal => DriverEntryPoints.ModuleGetGlobal;
@@ -49,9 +49,9 @@ namespace Alea
         /// event has been recorded and reached.
         /// </summary>
         public static Lazy<Func<IntPtr, IntPtr, uint, cudaError_enum>> StreamWaitEvent => DriverEntryPoints.StreamWaitEvent;
-        public static Lazy<Func<IntPtr, CUdevice_attribute_enum, int, cudaError_enum>> DeviceGetAttribute => DriverEntryPoints.DeviceGetAttribute;
-        public static Lazy<Func<IntPtr, int, cudaError_enum>> DeviceGetProperties => DriverEntryPoints.DeviceGetProperties;
-        public static Lazy<Func<System.Text.StringBuilder, int, int, cudaError_enum>> DeviceGetName => DriverEntryPoints.DeviceGetName;
+        public static Lazy<Func<IntPtr, CUdevice_attribute_enum, int, cudaError_enum>> DeviceGetAttribute => ErrorFromPtrAttribute;
+        public static Lazy<Func<IntPtr, int, cudaError_enum>> DeviceGetProperties => ErrorFromPtrIntB;
+        public static Lazy<Func<System.Text.StringBuilder, int, int, cudaError_enum>> DeviceGetName => ErrorFromBuffer;
         /// <summary>
         /// The two strings are marshalled by the default delegate rules for string arguments, so
         /// their encoding follows those rules rather than any explicit setting here.
@@ -78,7 +78,7 @@ namespace Alea
         /// The async copies below are ordered only within the stream they are queued on; source and
         /// destination buffers must stay valid until that stream passes the copy.
         /// </summary>
-        public static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>> MemcpyPeerAsync => DriverEntryPoints.MemcpyPeerAsync;
+        public static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, cudaError_enum>> MemcpyPeerAsync => ErrorFromSixPtrs;
         public static Lazy<Func<IntPtr, cudaError_enum>> DeviceGetCount => DriverEntryPoints.DeviceGetCount;
         public static Lazy<Func<IntPtr, int, cudaError_enum>> DeviceTotalMemory => DriverEntryPoints.DeviceTotalMem;
         public static Lazy<Func<uint, uint, cudaError_enum>> ContextCreateFlags => CudaDriverBindings.UintUintStatusLoaderLazy;
