@@ -188,8 +188,8 @@ namespace Alea
         /// function's parameter slots (after the hidden result pointer of a by-reference return),
         /// buildBody emits the body from the entry block and hands its value to the continuation
         /// that emits the return. A non-kernel function is nounwind and takes the inline choice
-        /// given, if any; a kernel is annotated as such. A detached context builds nothing, and a
-        /// function is defined only once.
+        /// given, if any; a kernel is annotated as such, and its context gets its parameter tracker.
+        /// A detached context builds nothing, and a function is defined only once.
         /// </summary>
         public void Define(IRModuleBuildingContext ctx, IRValue irFunctionPointer, FSharpList<FSharpList<FSharpVar>> paramVars, FSharpFunc<IRBasicBlock, FSharpFunc<FSharpFunc<IRValue, Unit>, Unit>> buildBody, bool isKernel, FSharpOption<bool> isInlined, FSharpOption<string> description)
         {
@@ -210,6 +210,14 @@ namespace Alea
             // A by-reference result is the hidden parameter 0, so the source parameters start at 1.
             int paramIndexOffset = irFunctionType.Function.ReturnSlot is IRFunctionParamSlot.ByRef ? 1 : 0;
             IRFunctionBuildingContext functionCtx = ctx.CurrentIRFunctionBuildingContext;
+            if (isKernel)
+            {
+                // One entry per parameter slot; whether each is read or written is not known.
+                ParamTrackerEntry[] tracker = new ParamTrackerEntry[irFunctionType.Function.NumParams];
+                for (int i = 0; i < tracker.Length; i++)
+                    tracker[i] = new ParamTrackerEntry(null, null);
+                functionCtx.ParamTracker = tracker;
+            }
             functionCtx.AttachFunction(irFunctionPointer);
             nint llvmEntry = LLVMInterop.AppendBasicBlockInContext.Value.Invoke(ctx.IRContext.LLVM, llvmFunction, "entry");
             LLVMInterop.PositionBuilderAtEnd.Value.Invoke(ctx.IRBuilder.LLVM, llvmEntry);
