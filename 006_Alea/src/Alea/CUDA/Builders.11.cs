@@ -305,6 +305,11 @@ namespace Alea.CUDA
             /// through this.
             /// </summary>
             internal FSharpRef<IRConstantBuilder> SelfRef;
+
+            internal IRConstantBuilder()
+            {
+                SelfRef = new FSharpRef<IRConstantBuilder>(this);
+            }
             internal static Lazy<IRConstantBuilder> InstanceLazy;
             /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
             static IRConstantBuilder()

@@ -45,6 +45,12 @@ namespace Alea.CUDA
 
             internal Microsoft.FSharp.Core.FSharpRef<Alea.CUDA.Builders.IRFieldGetBuilder> selfRef;
 
+            internal IRFieldGetBuilder()
+            {
+                this.selfRef = new Microsoft.FSharp.Core.FSharpRef<Alea.CUDA.Builders.IRFieldGetBuilder>(this);
+                this.initState = 1;
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal FSharpOption<Constructs.IRValue> TryBuildFromFieldAttributes(FSharpFunc<Microsoft.FSharp.Quotations.FSharpExpr, Alea.CUDA.Constructs.IRValue> exprToValue, Alea.CUDA.Contexts.IRModuleBuildingContext context, FSharpOption<Alea.CUDA.Constructs.IRValue> irObject, FieldInfo field)
             {

@@ -215,10 +215,19 @@ namespace Alea.CUDA
 
             internal Dictionary<K, FSharpList<CB>> customBuilders;
 
+            public OverloadableBuilder()
+            {
+                customBuilders = new Dictionary<K, FSharpList<CB>>();
+                activation = new Lazy<Unit>(() => null);
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void CheckActivation()
             {
                 var builder = this;
+                // The first build fills the shared registry with the default builders, which
+                // activates every builder.
+                if (!builder.Activated) Compilation.BuilderRegistry.Instance.Reset();
                 if (!builder.Activated)
                 {
                     // Use before Activate is rejected here.

@@ -228,6 +228,12 @@ namespace Alea.CUDA
             internal static int StaticInitState;
             internal int InitState;
 
+            internal IRNewObjectBuilder()
+            {
+                SelfRef = new FSharpRef<IRNewObjectBuilder>(this);
+                InitState = 1;
+            }
+
             public static IRNewObjectBuilder Instance
             {
                 get

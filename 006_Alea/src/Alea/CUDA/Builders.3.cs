@@ -134,6 +134,13 @@ namespace Alea.CUDA
             internal Lazy<IRModuleBuildingContext> Address32Context;
             internal Lazy<IRModuleBuildingContext> Address64Context;
 
+            internal IRTypeBuilder()
+            {
+                SelfRef = new FSharpRef<IRTypeBuilder>(this);
+                Address32Context = Microsoft.FSharp.Control.LazyExtensions.Create(new Address32ContextFactory(this));
+                Address64Context = Microsoft.FSharp.Control.LazyExtensions.Create(new Address64ContextFactory(this));
+            }
+
             internal static Lazy<IRTypeBuilder> instanceLazy;
             /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
             static IRTypeBuilder()

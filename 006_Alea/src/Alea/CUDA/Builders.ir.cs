@@ -390,6 +390,12 @@ namespace Alea.CUDA
             internal static int staticInitState;
             internal int initState;
 
+            internal IRCallBuilder()
+            {
+                selfRef = new FSharpRef<Builders.IRCallBuilder>(this);
+                initState = 1;
+            }
+
             public static IRCallBuilder Instance
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]

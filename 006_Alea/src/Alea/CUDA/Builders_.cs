@@ -76,6 +76,11 @@ namespace Alea.CUDA
         {
             internal FSharpRef<Builders.IRFieldSetBuilder> selfReference;
 
+            internal IRFieldSetBuilder()
+            {
+                this.selfReference = new FSharpRef<Builders.IRFieldSetBuilder>(this);
+            }
+
             internal static Lazy<Builders.IRFieldSetBuilder> lazyInstance;
 
             internal static int staticInitState;

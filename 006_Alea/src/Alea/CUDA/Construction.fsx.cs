@@ -324,6 +324,11 @@ namespace Alea.CUDA
 			/// built can reach it.
 			/// </summary>
 			internal FSharpRef<IRPropertySetBuilder> SelfReference;
+
+			internal IRPropertySetBuilder()
+			{
+				SelfReference = new FSharpRef<IRPropertySetBuilder>(this);
+			}
 			/// <summary>
 			/// Shared instance that is created lazily on first access rather than when the type is
 			/// loaded.

@@ -204,6 +204,11 @@ namespace Alea.CUDA
         {
             internal global::Microsoft.FSharp.Core.FSharpRef<global::Alea.CUDA.Builders.IRPropertyGetBuilder> instanceRef;
 
+            internal IRPropertyGetBuilder()
+            {
+                this.instanceRef = new global::Microsoft.FSharp.Core.FSharpRef<global::Alea.CUDA.Builders.IRPropertyGetBuilder>(this);
+            }
+
             internal static global::System.Lazy<global::Alea.CUDA.Builders.IRPropertyGetBuilder> lazyInstance;
             /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
             static IRPropertyGetBuilder()

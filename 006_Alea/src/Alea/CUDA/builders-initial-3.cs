@@ -166,6 +166,7 @@ namespace Alea.CUDA
           }
           internal static int initCounter;
           internal int initializationCount;
+          internal ToUnmanagedMarshaler() { SelfRef = new Microsoft.FSharp.Core.FSharpRef<Alea.CUDA.Builders.ToUnmanagedMarshaler>(this); initializationCount = 1; }
           /// <summary>
           /// Instance requires the static initializer to have progressed far enough; reading it
           /// earlier fails static initialization.
