@@ -79,6 +79,7 @@ namespace Alea.CUDA
             internal IRFieldSetBuilder()
             {
                 this.selfReference = new FSharpRef<Builders.IRFieldSetBuilder>(this);
+                this.initState = 1;
             }
 
             internal static Lazy<Builders.IRFieldSetBuilder> lazyInstance;

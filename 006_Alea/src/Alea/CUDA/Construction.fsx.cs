@@ -328,6 +328,7 @@ namespace Alea.CUDA
 			internal IRPropertySetBuilder()
 			{
 				SelfReference = new FSharpRef<IRPropertySetBuilder>(this);
+				Ordinal = 1;
 			}
 			/// <summary>
 			/// Shared instance that is created lazily on first access rather than when the type is

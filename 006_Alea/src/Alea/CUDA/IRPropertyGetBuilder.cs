@@ -207,6 +207,7 @@ namespace Alea.CUDA
             internal IRPropertyGetBuilder()
             {
                 this.instanceRef = new global::Microsoft.FSharp.Core.FSharpRef<global::Alea.CUDA.Builders.IRPropertyGetBuilder>(this);
+                this.initStage = 1;
             }
 
             internal static global::System.Lazy<global::Alea.CUDA.Builders.IRPropertyGetBuilder> lazyInstance;
