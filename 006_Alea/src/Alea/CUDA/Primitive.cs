@@ -286,6 +286,11 @@ namespace Alea.CUDA
         {
             internal Common.TypeQualifier allocationQualifier;
 
+            public LocalArrayCreatorAttribute()
+            {
+                this.allocationQualifier = Common.TypeQualifier.Mutable;
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
             {
@@ -371,6 +376,12 @@ namespace Alea.CUDA
             internal Common.TypeQualifier arrayQualifier;
             internal Common.Array2DStorageOrder storageOrder;
 
+            public LocalArray2DCreatorAttribute()
+            {
+                this.arrayQualifier = Common.TypeQualifier.Mutable;
+                this.storageOrder = Common.Array2DStorageOrder.RawMajor;
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
             {
@@ -414,6 +425,11 @@ namespace Alea.CUDA
         public class LocalVariableCreatorAttribute : Attribute, Builders.ICustomCallBuilder
         {
             internal Common.TypeQualifier variableQualifier;
+
+            public LocalVariableCreatorAttribute()
+            {
+                this.variableQualifier = Common.TypeQualifier.Mutable;
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
@@ -494,6 +510,11 @@ namespace Alea.CUDA
         public class SharedArrayCreatorAttribute : Attribute, Builders.ICustomCallBuilder
         {
             internal Common.TypeQualifier sharedQualifier;
+
+            public SharedArrayCreatorAttribute()
+            {
+                this.sharedQualifier = Common.TypeQualifier.Mutable;
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
@@ -584,6 +605,12 @@ namespace Alea.CUDA
             internal Common.TypeQualifier qualifier;
             internal Common.Array2DStorageOrder sharedStorageOrder;
 
+            public SharedArray2DCreatorAttribute()
+            {
+                this.qualifier = Common.TypeQualifier.Mutable;
+                this.sharedStorageOrder = Common.Array2DStorageOrder.RawMajor;
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
             {
@@ -634,6 +661,11 @@ namespace Alea.CUDA
         public class SharedExternCreatorAttribute : Attribute, Builders.ICustomCallBuilder
         {
             internal Common.TypeQualifier externQualifier;
+
+            public SharedExternCreatorAttribute()
+            {
+                this.externQualifier = Common.TypeQualifier.Mutable;
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
@@ -701,6 +733,11 @@ namespace Alea.CUDA
         public class SharedVariableCreatorAttribute : Attribute, Builders.ICustomCallBuilder
         {
             internal Common.TypeQualifier qualifier;
+
+            public SharedVariableCreatorAttribute()
+            {
+                this.qualifier = Common.TypeQualifier.Mutable;
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> irObject, MethodInfo info, Microsoft.FSharp.Collections.FSharpList<Constructs.IRValue> irParams)

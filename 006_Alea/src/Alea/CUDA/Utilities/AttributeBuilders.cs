@@ -101,6 +101,11 @@ namespace Alea.CUDA.Utilities
             /// </summary>
             internal int length;
 
+            public StructEmbeddedArrayFieldAttribute(int length)
+            {
+                this.length = length;
+            }
+
             [MethodImpl(MethodImplOptions.NoInlining)]
             FSharpOption<IRType> ICustomStructOrUnionFieldTypeBuilder.Build(IRModuleBuildingContext ctx, FieldInfo info)
             {
@@ -118,6 +123,11 @@ namespace Alea.CUDA.Utilities
         public class StructEmbeddedArrayItemAttribute : Attribute, ICustomPropertySetBuilder, ICustomPropertyGetBuilder
         {
             internal string fieldName;
+
+            public StructEmbeddedArrayItemAttribute(string fieldName)
+            {
+                this.fieldName = fieldName;
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             FSharpOption<IRValue> ICustomPropertyGetBuilder.Build(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, PropertyInfo info, FSharpList<IRValue> irParams)
@@ -162,6 +172,11 @@ namespace Alea.CUDA.Utilities
         public class StructEmbeddedArrayPropertyAttribute : Attribute, ICustomPropertyGetBuilder
         {
             internal string fieldName;
+
+            public StructEmbeddedArrayPropertyAttribute(string fieldName)
+            {
+                this.fieldName = fieldName;
+            }
             
             [MethodImpl(MethodImplOptions.NoInlining)]
             FSharpOption<IRValue> ICustomPropertyGetBuilder.Build(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, PropertyInfo info, FSharpList<IRValue> irParams)
@@ -187,6 +202,11 @@ namespace Alea.CUDA.Utilities
         public class StructPointerPropertyAttribute : Attribute, ICustomCallBuilder, ICustomPropertySetBuilder, ICustomPropertyGetBuilder
         {
             internal string fieldName;
+
+            public StructPointerPropertyAttribute(string fieldName)
+            {
+                this.fieldName = fieldName;
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             FSharpOption<IRValue> ICustomPropertyGetBuilder.Build(IRModuleBuildingContext ctx, FSharpOption<IRValue> irObject, PropertyInfo info, FSharpList<IRValue> irParams)
@@ -291,6 +311,11 @@ namespace Alea.CUDA.Utilities
         public class ClassEmbeddedArrayFieldAttribute : ClassFieldAttribute, ICustomPropertyGetBuilder
         {
             internal int length;
+
+            public ClassEmbeddedArrayFieldAttribute(int length)
+            {
+                this.length = length;
+            }
 
             public int Length { [MethodImpl(MethodImplOptions.NoInlining)] get { return length; } }
             
@@ -460,6 +485,11 @@ namespace Alea.CUDA.Utilities
         public class RecordEmbeddedArrayFieldAttribute : Attribute, ICustomPropertyGetBuilder
         {
             internal int length;
+
+            public RecordEmbeddedArrayFieldAttribute(int length)
+            {
+                this.length = length;
+            }
 
             public int Length { [MethodImpl(MethodImplOptions.NoInlining)] get { return length; } }
 
