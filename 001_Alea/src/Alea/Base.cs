@@ -23,6 +23,11 @@ namespace Alea
     {
         internal TypeQualifier qualifier;
 
+        public SharedVariableCreatorAttribute()
+        {
+            this.qualifier = TypeQualifier.Mutable;
+        }
+
         /// <summary>
         /// Handles only static calls with zero or one argument; anything else falls through and
         /// returns null, so no IR is produced for it.

@@ -98,6 +98,11 @@ namespace Alea
     {
         internal string fieldName; // field name in the struct or class type
 
+        public FieldToPropertyAttribute(string fieldName)
+        {
+            this.fieldName = fieldName;
+        }
+
         FSharpOption<Constructs.IRValue> Builders.ICustomPropertyGetBuilder.Build(IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> target, PropertyInfo propertyInfo, FSharpList<Constructs.IRValue> parameters)
         {
             // Only a non-indexed instance access maps to the field; a missing target or any index
@@ -122,6 +127,11 @@ namespace Alea
     public class StructEmbeddedArrayItemAttribute : Attribute, Builders.ICustomPropertySetBuilder, Builders.ICustomPropertyGetBuilder
     {
         internal string fieldName; // field name in the struct or class type
+
+        public StructEmbeddedArrayItemAttribute(string fieldName)
+        {
+            this.fieldName = fieldName;
+        }
 
         FSharpOption<Constructs.IRValue> Builders.ICustomPropertyGetBuilder.Build(IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> target, PropertyInfo propertyInfo, FSharpList<Constructs.IRValue> parameters)
         {
@@ -158,6 +168,11 @@ namespace Alea
     {
         internal string fieldName; // field name in the struct or class type
 
+        public StructEmbeddedArrayPropertyAttribute(string fieldName)
+        {
+            this.fieldName = fieldName;
+        }
+
         FSharpOption<Constructs.IRValue> Builders.ICustomPropertyGetBuilder.Build(IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> target, PropertyInfo propertyInfo, FSharpList<Constructs.IRValue> parameters)
         {
             // Returns the embedded array value itself; indexed access is declined.
@@ -174,6 +189,11 @@ namespace Alea
     public class StructPointerPropertyAttribute : Attribute, Builders.ICustomCallBuilder, Builders.ICustomPropertySetBuilder, Builders.ICustomPropertyGetBuilder
     {
         internal string fieldName; // field name in the struct or class type
+
+        public StructPointerPropertyAttribute(string fieldName)
+        {
+            this.fieldName = fieldName;
+        }
 
         FSharpOption<Constructs.IRValue> Builders.ICustomPropertyGetBuilder.Build(IRModuleBuildingContext context, FSharpOption<Constructs.IRValue> target, PropertyInfo propertyInfo, FSharpList<Constructs.IRValue> parameters)
         {

@@ -190,6 +190,11 @@ namespace Alea
     {
         internal int length;
 
+        public RecordEmbeddedArrayFieldAttribute(int length)
+        {
+            this.length = length;
+        }
+
         FSharpOption<IRValue> Builders.ICustomPropertyGetBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> objArg, PropertyInfo property, FSharpList<IRValue> args)
         {
             // The embedded array is read as a struct field with the property's name. Unlike

@@ -104,6 +104,11 @@ namespace Alea
         internal TypeQualifier qualifier;
         internal MatrixStorageOrder order;
 
+        public LocalArray2DCreatorAttribute()
+        {
+            this.order = MatrixStorageOrder.RowMajor;
+        }
+
         FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> objectRepr, MethodInfo methodInfo, FSharpList<IRValue> argReprs)
         {
             // Index 1 is the element type here, so the method is expected to have at least two

@@ -21,6 +21,12 @@ namespace Alea
         internal TypeQualifier qualifier;
         internal MatrixStorageOrder order;
 
+        public SharedArray2DCreatorAttribute()
+        {
+            this.qualifier = TypeQualifier.Mutable;
+            this.order = MatrixStorageOrder.RowMajor;
+        }
+
         /// <summary>
         /// Only a static call with exactly two constant arguments is handled. Every other shape
         /// returns null.

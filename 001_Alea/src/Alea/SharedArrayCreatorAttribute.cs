@@ -21,6 +21,11 @@ namespace Alea
     {
         internal TypeQualifier qualifier;
 
+        public SharedArrayCreatorAttribute()
+        {
+            this.qualifier = TypeQualifier.Mutable;
+        }
+
         /// <summary>
         /// Returns null when the call shape is not one this builder handles.
         /// </summary>

@@ -21,6 +21,11 @@ namespace Alea
     {
         internal TypeQualifier qualifier;
 
+        public SharedExternArrayCreatorAttribute()
+        {
+            this.qualifier = TypeQualifier.Mutable;
+        }
+
         /// <summary>
         /// Handles zero arguments, or a single alignment argument. Anything else returns null.
         /// </summary>
