@@ -111,9 +111,7 @@ namespace Alea
 
         FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> objectRepr, MethodInfo methodInfo, FSharpList<IRValue> argReprs)
         {
-            // Index 1 is the element type here, so the method is expected to have at least two
-            // generic arguments.
-            var elementType = methodInfo.GetGenericArguments()[1];
+            var elementType = methodInfo.GetGenericArguments()[0];
             var rawType = IRTypeBuilder.Instance.Build(context, elementType);
 
             if (objectRepr != null)
