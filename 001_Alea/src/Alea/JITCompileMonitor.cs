@@ -22,6 +22,13 @@ namespace Alea
         /// </summary>
         internal JITCompiledEventHandler handler;
 
+        public JITCompileMonitor()
+        {
+            this.compilations = new List<string>();
+            this.handler = new JITCompiledEventHandler(new Licensing.FunctionClosures.CompilationLogAdder(this).AddCompilation);
+            Events.Instance.JITCompiled += this.handler;
+        }
+
         /// <summary>
         /// The disposing flag is ignored, so the handler is removed on both dispose paths.
         /// </summary>

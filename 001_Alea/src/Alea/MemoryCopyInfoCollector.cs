@@ -15,6 +15,13 @@ namespace Alea
     internal List<MemoryCopyInfo> infos;
     internal MemoryCopiedEventHandler handler;
 
+    public MemoryCopyInfoCollector()
+    {
+      this.infos = new List<MemoryCopyInfo>();
+      this.handler = new MemoryCopiedEventHandler(new FunctionClosures.InfoCollectorAdder(this).AddInfo);
+      Memory.MemoryCopied += this.handler;
+    }
+
     public override void Dispose(bool disposing)
     {
       // Unsubscribes so that the static event no longer keeps this collector alive or adds further
