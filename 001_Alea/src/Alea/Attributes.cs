@@ -388,9 +388,9 @@ namespace Alea
 
         public deviceptr<T> AcquireTempMemory<T>(object tag, int length)
         {
-            // The multiplication is done in int, so a very large length can overflow before the
-            // value reaches nint.
-            nint byteLength = Intrinsic.__sizeof<T>() * length;
+            // The multiplication is done in nint, so a very large length does not overflow an
+            // int.
+            nint byteLength = (nint)Intrinsic.__sizeof<T>() * length;
             Memory value = null;
             bool success = tempMemoryDict.TryGetValue(tag, out value);
             Memory memory;

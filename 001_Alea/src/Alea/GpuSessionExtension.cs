@@ -31,7 +31,7 @@ namespace Alea
         public deviceptr<T> AcquireTempMemory<T>(object tag, int length)
         {
             // length of memory and desired memory size
-            var size = Intrinsic.__sizeof<T>() * length;
+            var size = (nint)Intrinsic.__sizeof<T>() * length;
 
             // lookup existing memory in cache
             Memory memory = null;
