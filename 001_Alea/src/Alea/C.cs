@@ -770,8 +770,8 @@ namespace Alea
     }
     public void Copy<T>(Gpu srcGpu, deviceptr<T> src, Alea.Memory<T> dst, long dstOffset, long length)
     {
-      // This overload does not pass the stream on, unlike the others.
-      Alea.Gpu.Copy<T>(srcGpu, src, dst, dstOffset, length);
+      // This overload passes the stream on, like the others.
+      Alea.Gpu.Copy<T>(this, srcGpu, src, dst, dstOffset, length);
     }
     public void Copy<T>(Alea.Memory<T> src, Alea.Memory<T> dst)
     {

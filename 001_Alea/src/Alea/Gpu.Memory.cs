@@ -842,6 +842,11 @@ namespace Alea
             BaseModule.copyMemory(FSharpOption<Stream>.Some(stream), PtrMemory(srcGpu, src), IntPtr.Zero, dst, (IntPtr)dstOffset, FSharpOption<IntPtr>.Some((IntPtr)length));
         }
 
+        public static void Copy<T>(Stream stream, Gpu srcGpu, deviceptr<T> src, Memory<T> dst, long dstOffset, long length)
+        {
+            BaseModule.copyMemory(FSharpOption<Stream>.Some(stream), PtrMemory(srcGpu, src), IntPtr.Zero, dst, (IntPtr)dstOffset, FSharpOption<IntPtr>.Some((IntPtr)length));
+        }
+
         public static void Copy<T>(Stream stream, Memory<T> src, long srcOffset, Gpu dstGpu, deviceptr<T> dst, long length)
         {
             BaseModule.copyMemory(FSharpOption<Stream>.Some(stream), src, (IntPtr)srcOffset, PtrMemory(dstGpu, dst), IntPtr.Zero, FSharpOption<IntPtr>.Some((IntPtr)length));
