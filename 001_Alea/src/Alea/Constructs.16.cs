@@ -109,12 +109,12 @@ namespace Alea
             // fixed text.
             if (kind.IsSingle && LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(boxed.GetType(), typeof(float)))
             {
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<float, string>>((FSharpFunc<string, string>) new Constructs.IdentityOperatorFunc(), (PrintfFormat<FSharpFunc<float, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<float, string>, Unit, string, string, float>("%d")).Invoke((float) boxed);
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<float, string>>((FSharpFunc<string, string>) new Constructs.IdentityOperatorFunc(), (PrintfFormat<FSharpFunc<float, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<float, string>, Unit, string, string, float>("%f")).Invoke((float) boxed);
             }
 
             if (kind.IsDouble && LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(boxed.GetType(), typeof(double)))
             {
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<double, string>>((FSharpFunc<string, string>) new Constructs.IdentityOperatorFunc2(), (PrintfFormat<FSharpFunc<double, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<double, string>, Unit, string, string, double>("%d")).Invoke((double) boxed);
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<double, string>>((FSharpFunc<string, string>) new Constructs.IdentityOperatorFunc2(), (PrintfFormat<FSharpFunc<double, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<double, string>, Unit, string, string, double>("%f")).Invoke((double) boxed);
             }
 
             return "(float %A)";
