@@ -227,11 +227,11 @@ namespace Alea
       public override nint Invoke(global::Alea.Constructs.IRStructFieldInfo info, global::Alea.Constructs.IRStructFieldLayout layout)
       {
         string name = info.name2;
-        // Size, alignment and offset are taken from the layout's byte values and passed through
-        // unchanged.
-        ulong num = (ulong)(layout.SizeBytes * 1);
-        ulong alignInBits = (ulong)(layout.AlignmentBytes * 1);
-        ulong offsetInBits = (ulong)(layout.OffsetBytes * 1);
+        // Size, alignment and offset are taken from the layout's byte values and converted to
+        // bits.
+        ulong num = (ulong)(layout.SizeBytes * 8);
+        ulong alignInBits = (ulong)(layout.AlignmentBytes * 8);
+        ulong offsetInBits = (ulong)(layout.OffsetBytes * 8);
         // The member's type is created or reused through the field type, so shared field types map
         // to one debug type.
         nint debugType = info.fieldType.GetOrCreateDIType(diBuilder, diHelper);
@@ -683,7 +683,7 @@ namespace Alea
         }
         else
         {
-          test = 0 == 0;
+          test = false;
         }
         if (test)
         {
