@@ -233,12 +233,12 @@ namespace Alea
                 case 0:
                     var pointeeFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<IRType, string>>>(
                         new IdentityTextLastFunc(),
-                        new PrintfFormat<FSharpFunc<string, FSharpFunc<IRType, string>>, Unit, string, string, Tuple<string, IRType>>("%s*"));
+                        new PrintfFormat<FSharpFunc<string, FSharpFunc<IRType, string>>, Unit, string, string, Tuple<string, IRType>>("%s%A*"));
                     return FSharpFunc<string, IRType>.InvokeFast<string>(new PointeeTypeFormatter(pointeeFormat), prefix, irType.PointeeType);
                 default:
                     var format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(
                         new IdentityTextOtherFunc(),
-                        new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>("%s*"));
+                        new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>("%s%s*"));
                     // Each recursive level repeats the same qualifier and address-space prefix
                     // from the outer pointer.
                     return FSharpFunc<string, string>.InvokeFast<string>(new PointerDepthFormatter(format), prefix, DescribePointerType(s - 1, irType.PointeeType.Pointer));
