@@ -23,13 +23,13 @@ namespace Alea
                 // turning it on or off cannot alter the built object.
                 if (Settings.Instance.Diagnostics.Trace)
                 {
-                    FSharpFunc<System.Reflection.ConstructorInfo, Unit> f1 = PrintfModule.PrintFormatLineToTextWriter(Console.Out, new PrintfFormat<FSharpFunc<System.Reflection.ConstructorInfo,Unit>,TextWriter,Unit,Unit,System.Reflection.ConstructorInfo>("Try Invoke Ctor: {0}"));
+                    FSharpFunc<System.Reflection.ConstructorInfo, Unit> f1 = PrintfModule.PrintFormatLineToTextWriter(Console.Out, new PrintfFormat<FSharpFunc<System.Reflection.ConstructorInfo,Unit>,TextWriter,Unit,Unit,System.Reflection.ConstructorInfo>("Try Invoke Ctor: %A"));
                     f1.Invoke(ctorInfo);
-                    FSharpFunc<Type, Unit> f2 = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<Type,Unit>>(Console.Out, new PrintfFormat<FSharpFunc<Type,Unit>,TextWriter,Unit,Unit,Type>("    ReflectedType = {0}"));
+                    FSharpFunc<Type, Unit> f2 = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<Type,Unit>>(Console.Out, new PrintfFormat<FSharpFunc<Type,Unit>,TextWriter,Unit,Unit,Type>("    ReflectedType = %A"));
                         f2.Invoke(ctorInfo.ReflectedType);
                         // The label text is printed exactly as written, so matching on trace
                         // output must use this spelling.
-                        f2 = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<Type,Unit>>(Console.Out, new PrintfFormat<FSharpFunc<Type,Unit>,TextWriter,Unit,Unit,Type>("    DelcaringType = {0}"));;
+                        f2 = PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<Type,Unit>>(Console.Out, new PrintfFormat<FSharpFunc<Type,Unit>,TextWriter,Unit,Unit,Type>("    DelcaringType = %A"));;
                         f2.Invoke(ctorInfo.DeclaringType);
                 }
                 // The option is always Some: once tracing is done the constructor is never
