@@ -312,8 +312,8 @@ namespace Alea.ILBuilders
         internal static readonly HashSet<OpCode> SupportedOpCodes;
 
         /// <summary>
-        /// Only Ldc_I4_M1 of the fixed-value Ldc_I4 forms is added. Ldc_I4_0 through Ldc_I4_8 are
-        /// not in the set, so lookups for them fail. The total is six opcodes.
+        /// The fixed-value Ldc_I4 forms, Ldc_I4_M1 and Ldc_I4_0 through Ldc_I4_8, are added.
+        /// The total is fifteen opcodes.
         /// </summary>
         static CIRConstantInstructionBuilder()
         {
@@ -324,7 +324,16 @@ namespace Alea.ILBuilders
                     OpCodes.Ldc_I8,
                     OpCodes.Ldc_R4,
                     OpCodes.Ldc_R8,
-                    OpCodes.Ldc_I4_M1
+                    OpCodes.Ldc_I4_M1,
+                    OpCodes.Ldc_I4_0,
+                    OpCodes.Ldc_I4_1,
+                    OpCodes.Ldc_I4_2,
+                    OpCodes.Ldc_I4_3,
+                    OpCodes.Ldc_I4_4,
+                    OpCodes.Ldc_I4_5,
+                    OpCodes.Ldc_I4_6,
+                    OpCodes.Ldc_I4_7,
+                    OpCodes.Ldc_I4_8
                 });
             union.UnionWith(IntegerConstantOpCodes);
             SupportedOpCodes = union;
