@@ -94,7 +94,7 @@ namespace Alea
         [Intrinsic.LibDeviceFunction]
         public static float __nv_uint2float_rd(uint x)
         {
-            float value = x;
+            double value = RoundUnsignedToSignificandBits(x, 24, false);
             return (float)Math.Floor(value);
         }
 
@@ -109,21 +109,21 @@ namespace Alea
         [Intrinsic.LibDeviceFunction]
         public static float __nv_uint2float_ru(uint x)
         {
-            float value = x;
+            double value = RoundUnsignedToSignificandBits(x, 24, true);
             return (float)Math.Ceiling(value);
         }
 
         [Intrinsic.LibDeviceFunction]
         public static float __nv_uint2float_rz(uint x)
         {
-            float value = x;
+            double value = RoundUnsignedToSignificandBits(x, 24, false);
             return (float)Math.Truncate(value);
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_ull2double_rd(ulong x)
         {
-            return Math.Floor((double)x);
+            return Math.Floor(RoundUnsignedToSignificandBits(x, 53, false));
         }
 
         [Intrinsic.LibDeviceFunction]
@@ -135,13 +135,25 @@ namespace Alea
         [Intrinsic.LibDeviceFunction]
         public static double __nv_ull2double_ru(ulong x)
         {
-            return Math.Ceiling((double)x);
+            return Math.Ceiling(RoundUnsignedToSignificandBits(x, 53, true));
         }
 
         [Intrinsic.LibDeviceFunction]
         public static double __nv_ull2double_rz(ulong x)
         {
-            return Math.Truncate((double)x);
+            return Math.Truncate(RoundUnsignedToSignificandBits(x, 53, false));
+        }
+
+        private static double RoundUnsignedToSignificandBits(ulong x, int bits, bool up)
+        {
+            int shift = 0;
+            while ((x >> shift) >= (1UL << bits))
+                shift++;
+            ulong truncated = (x >> shift) << shift;
+            double result = truncated;
+            if (up && truncated != x)
+                result += (double)(1UL << shift);
+            return result;
         }
 
         [Intrinsic.LibDeviceFunction]

@@ -427,7 +427,7 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static float __nv_uint2float_rd(uint x)
         {
-            return (float)System.Math.Floor((double)(float)x);
+            return (float)System.Math.Floor(RoundUnsignedToSignificandBits(x, 24, false));
         }
 
         [LibDeviceFunction]
@@ -441,23 +441,21 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static float __nv_uint2float_ru(uint x)
         {
-            return (float)System.Math.Ceiling((double)(float)x);
+            return (float)System.Math.Ceiling(RoundUnsignedToSignificandBits(x, 24, true));
         }
 
         [LibDeviceFunction]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static float __nv_uint2float_rz(uint x)
         {
-            return (float)System.Math.Truncate((double)(float)x);
+            return (float)System.Math.Truncate(RoundUnsignedToSignificandBits(x, 24, false));
         }
 
         [LibDeviceFunction]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double __nv_ull2double_rd(ulong x)
         {
-            // A ulong above 2^53 is already rounded by the conversion to double, before Floor,
-            // Ceiling or Truncate is applied.
-            return System.Math.Floor((double)x);
+            return System.Math.Floor(RoundUnsignedToSignificandBits(x, 53, false));
         }
 
         [LibDeviceFunction]
@@ -471,14 +469,26 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double __nv_ull2double_ru(ulong x)
         {
-            return System.Math.Ceiling((double)x);
+            return System.Math.Ceiling(RoundUnsignedToSignificandBits(x, 53, true));
         }
 
         [LibDeviceFunction]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double __nv_ull2double_rz(ulong x)
         {
-            return System.Math.Truncate((double)x);
+            return System.Math.Truncate(RoundUnsignedToSignificandBits(x, 53, false));
+        }
+
+        private static double RoundUnsignedToSignificandBits(ulong x, int bits, bool up)
+        {
+            int shift = 0;
+            while ((x >> shift) >= (1UL << bits))
+                shift++;
+            ulong truncated = (x >> shift) << shift;
+            double result = truncated;
+            if (up && truncated != x)
+                result += (double)(1UL << shift);
+            return result;
         }
 
         [LibDeviceFunction]
