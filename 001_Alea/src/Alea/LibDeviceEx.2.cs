@@ -304,10 +304,11 @@ namespace Alea
             public static uint __gconv(ulong x, uint _arg76) => (uint)x;
             public static long __gconv(ulong x, long _arg77) => (long)x;
             /// <summary>
-            /// No overload converts a ulong to a float, so such a call binds to another overload or
-            /// fails to compile.
+            /// A ulong converts to a float or double by rounding to the nearest representable
+            /// value.
             /// </summary>
             public static ulong __gconv(ulong x, ulong _arg78) => x;
+            public static float __gconv(ulong x, float _arg79) => x;
             public static double __gconv(ulong x, double _arg80) => x;
 
             /// <summary>
