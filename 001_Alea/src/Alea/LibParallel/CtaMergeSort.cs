@@ -153,13 +153,13 @@ namespace Alea.LibParallel
         public static deviceptr<T> MergePass<T>(int nt, int vt, deviceptr<T> x, int tid, int count, int pass, FSharpFunc<T, FSharpFunc<T, bool>> comp, deviceptr<T> shared)
         {
             // Each thread merges vt inputs from A and vt inputs from B.
-            var coop = 1 << (pass & 31);
+            var coop = 2 << (pass & 31);
             
             // Range of A and B after rebalancing.
             var range = ComputeMergeSortRange(count, tid, coop, vt);
 
-            // Reg -> shared. No sync because we leave it in thread order.
-            LoadStore.RegToSharedThread(nt, vt, x, tid, shared, false);
+            // Reg -> shared, then sync so other threads' keys are visible to the merge path search.
+            LoadStore.RegToSharedThread(nt, vt, x, tid, shared, true);
 
             // Merge from shared mem.
             var diag = vt * tid - range.ARange.Begin;
@@ -190,10 +190,10 @@ namespace Alea.LibParallel
             // are merged into registers before the values are stored.
             var keysShared = new deviceptr<T>(shared.handle);
             var valuesShared = new deviceptr<U>(shared.handle);
-            var coop = 1 << (pass & 31);
+            var coop = 2 << (pass & 31);
             var range = ComputeMergeSortRange(count, tid, coop, vt);
 
-            LoadStore.RegToSharedThread(nt, vt, keys, tid, keysShared, false);
+            LoadStore.RegToSharedThread(nt, vt, keys, tid, keysShared, true);
 
             var diag = vt * tid - range.ARange.Begin;
             var mp = CtaMerge.MergePath(keysShared, range, diag, comp);
@@ -205,7 +205,7 @@ namespace Alea.LibParallel
 
             // Values are written only after SerialMerge has finished reading the keys from the
             // same memory.
-            LoadStore.RegToSharedThread(nt, vt, values, tid, valuesShared, false);
+            LoadStore.RegToSharedThread(nt, vt, values, tid, valuesShared, true);
 
             // Values move by the indices the key merge produced, so pairs stay together.
             var gathered = LoadStore.SharedGather(nt, vt, valuesShared, indices, false);
