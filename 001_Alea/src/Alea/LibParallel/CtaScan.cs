@@ -80,7 +80,7 @@ namespace Alea.LibParallel
                 warpIndex = (tid - IntConstants.ScanIntConstants(23078))/IntConstants.ScanIntConstants(23082);
             }
 
-            if (warpIndex > IntConstants.ScanIntConstants(23086)) value = FSharpFunc<T, T>.InvokeFast<T>(op, value, warpStorage[warpIndex - 1]);
+            if (warpIndex > IntConstants.ScanIntConstants(23086)) value = FSharpFunc<T, T>.InvokeFast<T>(op, warpStorage[warpIndex - 1], value);
 
             i = count + IntConstants.ScanIntConstants(23090);
             warp = (i - IntConstants.ScanIntConstants(23098))/IntConstants.ScanIntConstants(23102) - IntConstants.ScanIntConstants(23106);
