@@ -464,7 +464,7 @@ namespace Alea
 
         /// <summary>
         /// Maps the target arch to the intermediate-code arch by arch number, tested from highest
-        /// to lowest. Numbers 35 and above give 5.0, and 30 to 34 give 3.0.
+        /// to lowest. Numbers 50 and above give 4.5, 35 to 49 give 4.0, and 30 to 34 give 3.0.
         /// </summary>
         public DeviceArch PTXArch
         {
@@ -473,12 +473,12 @@ namespace Alea
                 var num = this.targetArch.number;
                 if (num >= 50)
                 {
-                    return new DeviceArch(5, 0);
+                    return new DeviceArch(4, 5);
                 }
 
                 if (num >= 35)
                 {
-                    return new DeviceArch(5, 0);
+                    return new DeviceArch(4, 0);
                 }
 
                 if (num >= 30)
