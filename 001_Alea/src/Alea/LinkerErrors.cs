@@ -411,7 +411,7 @@ namespace Alea
                 var error = (LinkError.Error)this;
                 // Only the two message texts appear in the text. The native status in Item1 is
                 // left out, so two errors that differ only in status print the same.
-                return PrintfModule.PrintFormatToStringThen<FSharpFunc<String, FSharpFunc<String, String>>>(new PrintfFormat<FSharpFunc<String, FSharpFunc<String, String>>, Unit, String, String, Tuple<String, String>>(@"NVRTC Error: ({0}: {1})")).Invoke(error.@item2).Invoke(error.@item3);
+                return PrintfModule.PrintFormatToStringThen<FSharpFunc<String, FSharpFunc<String, String>>>(new PrintfFormat<FSharpFunc<String, FSharpFunc<String, String>>, Unit, String, String, Tuple<String, String>>(@"NVRTC Error: (%s: %s)")).Invoke(error.@item2).Invoke(error.@item3);
             }
         }
 
