@@ -125,13 +125,12 @@ namespace Alea
           // Any result other than in-place is treated as a new object; another result kind would
           // fail this cast.
           object newObj = (((OfUnmanagedMarshalResult.MarshaledNewObject)result)).item;
-          instantiatingVariables.Value.Add(newObj);
+          instantiatingVariables.Value.Add(Tuple.Create((long)this.offset + (long)j, newObj));
         }
         b = e.MoveNext();
         j = (j + (nint)EmbeddedData.ReadInt64(10768));
       }
-      // New objects are written back from index zero in the order they were produced, not at the
-      // element positions they came from.
+      // New objects are written back at the element positions they came from.
       if (instantiatingVariables.IsValueCreated) {
         int rank = this.array.Rank;
         // Only one rank is handled here; any other rank goes to the formatter in the default
@@ -139,10 +138,11 @@ namespace Alea
         switch (rank - EmbeddedData.ReadInt32(10776)) {
           case 0:
             int i1 = EmbeddedData.ReadInt32(10780);
-            int limit = (this.array.Length - EmbeddedData.ReadInt32(10784));
+            int limit = (instantiatingVariables.Value.Count - EmbeddedData.ReadInt32(10784));
             if (limit >= i1) {
               do {
-                this.array.SetValue(instantiatingVariables.Value[i1], i1);
+                Tuple<long, object> entry = (Tuple<long, object>)instantiatingVariables.Value[i1];
+                this.array.SetValue(entry.Item2, entry.Item1);
                 i1 = (i1 + EmbeddedData.ReadInt32(10788));
               } while (i1 != (limit + EmbeddedData.ReadInt32(10792)));
             }
