@@ -345,7 +345,8 @@ public static partial class Overrides {
                   // PTX bfind returns the bit position of the most significant set bit. The "l"
                   // constraint binds the argument as a 64-bit register and "r" as a 32-bit one.
                   // The result is built with funType, so it has the argument's IR type.
-                  return new FSharpOption<Constructs.IRValue>(Builders.IRCommonInstructionBuilder.Instance.BuildInlineAsm(m, funType, "bfind.u64 $0,$1;", "=r,l", FSharpList<Constructs.IRValue>.Cons(arg, FSharpList<Constructs.IRValue>.Empty), null, null));
+                  // bfind always writes a 32-bit result, so it is widened to 64 bits inside the asm.
+                  return new FSharpOption<Constructs.IRValue>(Builders.IRCommonInstructionBuilder.Instance.BuildInlineAsm(m, funType, "{ .reg .u32 t; bfind.u64 t,$1; cvt.s64.s32 $0,t; }", "=l,l", FSharpList<Constructs.IRValue>.Cons(arg, FSharpList<Constructs.IRValue>.Empty), null, null));
                 default:
                   switch (bits) {
                     case 32:
