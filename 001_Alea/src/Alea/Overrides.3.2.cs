@@ -293,11 +293,11 @@ namespace Alea
                 // The native handle of the module's instruction builder. Each remainder
                 // instruction is appended at that builder's current position.
                 IntPtr builder = NativeBuilders.handle(ModuleContexts.builder(module));
-                // The right operand becomes the first LLVM operand and the converted left operand
+                // The converted left operand becomes the first LLVM operand and the right operand
                 // the second. Remainder is not commutative, so swapping these two lines changes
                 // the emitted result.
-                IntPtr first = IRValueModule.llvmValue(rhs);
-                IntPtr second = IRValueModule.llvmValue(converted);
+                IntPtr first = IRValueModule.llvmValue(converted);
+                IntPtr second = IRValueModule.llvmValue(rhs);
 
                 if (signed)
                 {
