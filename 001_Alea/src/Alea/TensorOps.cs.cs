@@ -526,11 +526,11 @@ else
             }
 else
             {
-              // This branch widens Single.Epsilon to double, so the double constant has the float
-              // epsilon's value.
+              // This branch uses Double.Epsilon, so the double constant has the double epsilon's
+              // value.
               return FSharpOption<Constructs.IRValue>.Some
                 (Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant
-                  (context, (double) Single.Epsilon)
+                  (context, Double.Epsilon)
                 );
             }
           }
