@@ -265,9 +265,9 @@ namespace Alea
 
         public override string ToString()
         {
-            // The format string has two %g slots but only one argument is given, so the result is
-            // the remaining partially applied formatter. That formatter is not a string.
-            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<float, string>>(new SourceComparers.IdentityStringFunc37(), new PrintfFormat<FSharpFunc<float, string>, Unit, string, string, float>("(%g,%g)")).Invoke(this.x);
+            // The format string has one %g slot for the one argument, so the result is the
+            // formatted string.
+            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<float, string>>(new SourceComparers.IdentityStringFunc37(), new PrintfFormat<FSharpFunc<float, string>, Unit, string, string, float>("(%g)")).Invoke(this.x);
         }
 
         public bool Equals(float1 obj)
