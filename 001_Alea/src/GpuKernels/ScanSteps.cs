@@ -588,10 +588,10 @@ namespace GpuKernels
         }
 
         global::Microsoft.FSharp.Core.FSharpFunc<T, global::Microsoft.FSharp.Core.FSharpFunc<T, T>> op = this.Operator;
-        // Inclusive mode puts the element on the left and the carried prefix on the right of
-        // Operator. For a non-commutative operator this order matters, and it differs from the
+        // Inclusive mode puts the carried prefix on the left and the element on the right of
+        // Operator. For a non-commutative operator this order matters, and it matches the
         // exclusive fold, which puts prefix first.
-        value = global::Microsoft.FSharp.Core.FSharpFunc<T, T>.InvokeFast<T>(op, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue15<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720)), this.scan.contents);
+        value = global::Microsoft.FSharp.Core.FSharpFunc<T, T>.InvokeFast<T>(op, this.scan.contents, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue15<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720)));
         return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>) new ScanSteps.ThrowUnit11(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit>) new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
       }
 
