@@ -762,9 +762,9 @@ namespace Licensing
             public override Unit Invoke(Unit _arg31)
             {
                 IntPtr handle = this.@this.handle;
-                // The pitched 2D block is freed through ErrorFromPtrM, the same call the pinned
+                // The pitched 2D block is freed through ErrorFromPtrL, the same call the device
                 // release uses.
-                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.ErrorFromPtrM.Value.Invoke(handle));
+                Alea.CUDAInterop.cuSafeCall(Alea.CUDAInterop.ErrorFromPtrL.Value.Invoke(handle));
                 return null;
             }
         }
