@@ -246,11 +246,12 @@ namespace Licensing
             }
 
             /// <summary>
-            /// The pointer mode is never set here, so the call runs with whatever mode the handle
-            /// last held. That mode decides whether param is read as a host or device address.
+            /// The pointer mode is set to device right before the call, because the handle keeps
+            /// the mode it last held. That mode decides whether param is read as a host or device address.
             /// </summary>
             public override unsafe Unit Invoke(Unit unit)
             {
+                this.@this.SetPointerMode(PointerMode.DEVICE);
                 Interop.cublasSafeCall(Interop.cublasSrotm(this.@this.handle, this.n, (float*) this.x.handle,
                     this.incx, (float*) this.y.handle, this.incy, (float*) this.param.handle));
                 return null;
@@ -286,10 +287,11 @@ namespace Licensing
             }
 
             /// <summary>
-            /// As in SrotmDeviceBuffers, the pointer mode is left as the handle last had it.
+            /// As in SrotmDeviceBuffers, the pointer mode is set to device before the call.
             /// </summary>
             public override unsafe Unit Invoke(Unit unit)
             {
+                this.@this.SetPointerMode(PointerMode.DEVICE);
                 Interop.cublasSafeCall(Interop.cublasDrotm(this.@this.handle, this.n, (double*) this.x.handle,
                     this.incx, (double*) this.y.handle, this.incy, (double*) this.param.handle));
                 return null;
