@@ -329,9 +329,12 @@ namespace Alea.IL.Assembler
 
                 case OperandType.ShortInlineBrTarget:
                 case OperandType.ShortInlineI:
-                case OperandType.ShortInlineVar:
                     // Short forms are a single signed byte.
                     return _reader.ReadSByte();
+
+                // A short local or argument index is a single unsigned byte.
+                case OperandType.ShortInlineVar:
+                    return _reader.ReadByte();
 
                 case OperandType.InlineSwitch:
                     return ReadSwitch();

@@ -148,7 +148,7 @@ namespace Alea.IL.StackAnalysis
                 }
                 else if (opCode.MatchesAny(OpCodes.Stloc_S))
                 {
-                    var index = (sbyte) instruction.Operand;
+                    var index = (byte) instruction.Operand;
                     _locals[index] = _stack.Peek();
                 }
 
@@ -171,7 +171,7 @@ namespace Alea.IL.StackAnalysis
                 }
                 else if (opCode.MatchesAny(OpCodes.Ldarg_S))
                 {
-                    var index = (sbyte) instruction.Operand;
+                    var index = (byte) instruction.Operand;
                     Pushed.Add(_methodDisassembly.Parameters[index]);
                 }
                 else if (opCode.MatchesAny(OpCodes.Ldc_I4, OpCodes.Ldc_I4_0, OpCodes.Ldc_I4_1, OpCodes.Ldc_I4_2, OpCodes.Ldc_I4_3,
@@ -188,7 +188,7 @@ namespace Alea.IL.StackAnalysis
                 }
                 else if (opCode == OpCodes.Ldloc_S)
                 {
-                    var index = (sbyte) instruction.Operand;
+                    var index = (byte) instruction.Operand;
                     Pushed.Add(_locals[index]);
                 }
                 else if (opCode.MatchesAny(OpCodes.Ldelem, OpCodes.Ldobj, OpCodes.Ldsfld))
