@@ -251,7 +251,7 @@ namespace Alea.IL.Assembler
         }
 
         /// <summary>
-        /// Two operands must be a matching Int32, Int64 or Single pair. For example, (Int32, Int32)
+        /// Two operands must be a matching Int32, Int64, Single or Double pair. For example, (Int32, Int32)
         /// gives Int32, and (Int32, Int64) throws. A single operand, as for Neg, is passed through
         /// unchanged.
         /// </summary>
@@ -279,6 +279,10 @@ namespace Alea.IL.Assembler
                 else if (typeof(Single) == First && typeof(Single) == Rest)
                 {
                     return typeof(Single);
+                }
+                else if (typeof(Double) == First && typeof(Double) == Rest)
+                {
+                    return typeof(Double);
                 }
             }
             else if (Conf.Length == 1)
