@@ -46,6 +46,27 @@ namespace Alea.IL.Assembler
             // This is a multimap because several switch cases can target the same offset.
             var MethodLabels = new MultiMap<int, Label>();
 
+            // Switch labels are defined before any code is emitted, so cases that target an
+            // earlier offset can still be marked.
+            var SwitchLabels = new Queue<Label[]>();
+            foreach (var Instruction in Context.Instructions)
+            {
+                if (null != Instruction.Operand && Instruction.OpCode == OpCodes.Switch)
+                {
+                    var Labels = new List<Label>();
+                    // Each case offset is converted to a target offset and given a new label.
+                    // That label is marked later, when the output reaches the target offset.
+                    foreach (var Offset in (int[])Instruction.Operand)
+                    {
+                        var Label = Assembly.DefineLabel();
+                        var TargetOffset = Instruction.ResolveJumpOffset(Offset);
+                        MethodLabels.Add(TargetOffset, Label);
+                        Labels.Add(Label);
+                    }
+                    SwitchLabels.Enqueue(Labels.ToArray());
+                }
+            }
+
             foreach (var Instruction in Context.Instructions)
             {
                 // Labels are matched by exact offset. This relies on each re-emitted instruction
@@ -58,17 +79,7 @@ namespace Alea.IL.Assembler
                 {
                     if (Instruction.OpCode == OpCodes.Switch)
                     {
-                        var Labels = new List<Label>();
-                        // Each case offset is converted to a target offset and given a new label.
-                        // That label is marked later, when the output reaches the target offset.
-                        foreach (var Offset in (int[])Instruction.Operand)
-                        {
-                            var Label = Assembly.DefineLabel();
-                            var TargetOffset = Instruction.ResolveJumpOffset(Offset);
-                            MethodLabels.Add(TargetOffset, Label);
-                            Labels.Add(Label);
-                        }
-                        Assembly.Emit(Instruction.OpCode, Labels.ToArray());
+                        Assembly.Emit(Instruction.OpCode, SwitchLabels.Dequeue());
                     }
                     else Assembly.EmitWithBoxedOperand(Instruction.OpCode, Instruction.Operand);
                 }
