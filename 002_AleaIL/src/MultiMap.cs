@@ -48,7 +48,13 @@ namespace Alea.IL
         {
             // Pairs are flattened in dictionary order and then copied. List.CopyTo throws if the
             // array is too short from index onward.
-            this.ToList().CopyTo(array, index);
+            var pairs = new List<KeyValuePair<TKey, TValue>>();
+            foreach (var pair in this)
+            {
+                pairs.Add(pair);
+            }
+
+            pairs.CopyTo(array, index);
         }
 
         public bool Contains(KeyValuePair<TKey, TValue> pair)
