@@ -185,7 +185,7 @@ namespace Alea.Parallel.Block
         {
             // This is the warp scratch pools followed by the slots for the warp aggregates.
             var warpSharedData = WarpReduce.Value.SizeOfWarpSharedMem<T>().Value * BlockWarps.Value;
-            var warpSharedAggregates = Gpu.SizeOf<T>() * WarpReduce.Value.WarpThreads.Value;
+            var warpSharedAggregates = Gpu.SizeOf<T>() * BlockWarps.Value;
             return Gpu.Constant(warpSharedData + warpSharedAggregates);
         }
 
