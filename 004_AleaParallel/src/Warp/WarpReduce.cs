@@ -51,9 +51,14 @@ namespace Alea.Parallel.Warp
 		/// </summary>
 		public Constant<int> WarpSteps
 		{
-			// Fixed at 5, with offsets 1, 2, 4, 8 and 16, which covers 32 lanes, matching 2^5 =
-			// 32; other WarpThreads values still take 5 steps.
-			get { return Gpu.Constant(5); }
+			// Log2 of WarpThreads, with offsets 1, 2, 4, ... up to half the warp; for 32 lanes
+			// this is 5 steps, matching 2^5 = 32.
+			get
+			{
+				var steps = 0;
+				while ((1 << steps) < WarpThreads.Value) steps++;
+				return Gpu.Constant(steps);
+			}
 		}
 
 		/// <summary>
