@@ -223,18 +223,18 @@ namespace EvoAI.PopupWindows
                     {
                         if (_settings[i].type == ParameterTypes.DECIMAL || _settings[i].type == ParameterTypes.INT)
                         {
-                            double difference = Math.Abs(Convert.ToDouble(_settings[i].stop) - Convert.ToDouble(_settings[i].start)) + 1;
+                            double difference = Math.Abs(Convert.ToDouble(_settings[i].stop) - Convert.ToDouble(_settings[i].start));
                             double step = Math.Abs(Convert.ToDouble(_settings[i].step));
 
                             if (step > 0)
                             {
                                 if (optimisationCount == 0)
                                 {
-                                    optimisationCount = (int)Math.Floor(difference / step);
+                                    optimisationCount = (int)Math.Floor(difference / step) + 1;
                                 }
                                 else
                                 {
-                                    optimisationCount = (int)Math.Floor(difference / step) * Math.Max(optimisationCount, 2);
+                                    optimisationCount = ((int)Math.Floor(difference / step) + 1) * optimisationCount;
                                 }
                             }
                         }
