@@ -66,6 +66,19 @@ namespace EvoAI.PopupWindows
 
         void DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                try
+                {
+                    File.Delete(_path + "EvoAIUpdate.exe");
+                }
+                catch (Exception) { }
+
+                _model.exit = true;
+                Application.Exit();
+                return;
+            }
+
             Close();
         }
 
