@@ -137,6 +137,13 @@ namespace EvoAI.Classes.Helpers
                                             _data.Add(lastHistBar);
                                             lastBarTime = lastBarTime.AddMinutes(_tf);
                                         }
+                                        else if (lastHistBar == null)
+                                        {
+                                            while (tickTime > lastBarTime.AddMinutes(_tf))
+                                            {
+                                                lastBarTime = lastBarTime.AddMinutes(_tf);
+                                            }
+                                        }
                                         // Gaps are filled with flat bars at the last close with
                                         // zero real sums. No bars are filled before the first real
                                         // bar, because lastHistBar is still null then.
