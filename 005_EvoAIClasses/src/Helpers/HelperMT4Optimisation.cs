@@ -478,9 +478,9 @@ namespace EvoAI.Classes.Helpers
             {
                 // Clears done on all tasks, dropped ones included, ready for the next stage.
                 t.done = false;
-                cnt++;
                 if (t.good)
                 {
+                    cnt++;
                     if(t.result.profit < (maxProfit * 0.1) || cnt > (goodTaskCnt * 0.5))
                     {
                         t.good = false;
@@ -557,6 +557,10 @@ namespace EvoAI.Classes.Helpers
                         {
                             last = true;
                         }
+                        else
+                        {
+                            _threadCompleteCount++;
+                        }
                     }                    
                     if (last)
                     {
@@ -588,9 +592,12 @@ namespace EvoAI.Classes.Helpers
                             this.Complete();
                         }
                     }                    
-                    lock (_threadCompleteCountLock)
-                    {                        
-                        _threadCompleteCount++;
+                    if (last)
+                    {
+                        lock (_threadCompleteCountLock)
+                        {                        
+                            _threadCompleteCount++;
+                        }
                     }
                     //wait for all threads to reach complete stage
                     bool allDone = false;
@@ -617,7 +624,7 @@ namespace EvoAI.Classes.Helpers
                     }
                     // Each thread recomputes its end date after the stage number has moved.
                     end = GetEndDate();
-                    if (_stage > _stageCnt)
+                    if (_stage > _stageCnt || _taskCnt == 0)
                     {
                         done = true;
                     }
