@@ -55,6 +55,10 @@ namespace EvoAI.Classes
 
                 while (!success)
                 {
+                    if (Model.Model.GetInstance().exit)
+                    {
+                        return;
+                    }
                     try
                     {
                         buffer = client.DownloadData(_url);

@@ -117,10 +117,14 @@ namespace EvoAI.Classes.Helpers
 
                         byte[] dlData = null;
                         bool dl = false;
-                        // Retries forever every 5 seconds on WebException; other exceptions are
-                        // not caught.
+                        // Retries every 5 seconds on WebException until exit is requested; other
+                        // exceptions are not caught.
                         while (!dl)
                         {
+                            if (_model.exit)
+                            {
+                                return;
+                            }
                             try
                             {
                                 dlData = wb.UploadValues(url, nvc);
