@@ -451,10 +451,9 @@ namespace EvoAI.Classes.ValueObjects
                 }
             }
 
-            // Covers a run still going at the last order; the run's value total is not updated
-            // here.
-            if (consW > consecutiveWins) consecutiveWins = consW;
-            if (consL > consecutiveLosses) consecutiveLosses = consL;
+            // Covers a run still going at the last order, along with the run's value total.
+            if (consW > consecutiveWins) { consecutiveWins = consW; consecutiveWinsValue = consWT; }
+            if (consL > consecutiveLosses) { consecutiveLosses = consL; consecutiveLossesValue = consLT; }
 
             if (totalTrades > 0)
             {
