@@ -52,7 +52,7 @@ namespace EvoAI.Classes.ValueObjects
                 // text unchanged.
                 if (type == ParameterTypes.INT)
                 {
-                    if (_value != "")
+                    if (value != "")
                     {
                         if (GeneralUtils.IsNumber(value)) _value = value;
                         else _value = "0";
@@ -60,7 +60,7 @@ namespace EvoAI.Classes.ValueObjects
                 }
                 else if (type == ParameterTypes.DECIMAL)
                 {
-                    if (_value != "")
+                    if (value != "")
                     {
                         if (GeneralUtils.IsDecimalNumber(value)) _value = value;
                         else if (GeneralUtils.IsNumber(value)) _value = value + ".0";
@@ -85,7 +85,7 @@ namespace EvoAI.Classes.ValueObjects
             set {
                 if (type == ParameterTypes.INT)
                 {
-                    if (_start != "")
+                    if (value != "")
                     {
                         if (GeneralUtils.IsNumber(value)) _start = value;
                         else _start = "0";
@@ -93,7 +93,7 @@ namespace EvoAI.Classes.ValueObjects
                 }
                 else if (type == ParameterTypes.DECIMAL)
                 {
-                    if (_start != "")
+                    if (value != "")
                     {
                         if (GeneralUtils.IsDecimalNumber(value)) _start = value;
                         else if (GeneralUtils.IsNumber(value)) _start = value + ".0";
@@ -113,7 +113,7 @@ namespace EvoAI.Classes.ValueObjects
             set { 
                 if (type == ParameterTypes.INT)
                 {
-                    if (_step != "")
+                    if (value != "")
                     {
                         if (GeneralUtils.IsNumber(value)) _step = value;
                         else _step = "0";
@@ -121,7 +121,7 @@ namespace EvoAI.Classes.ValueObjects
                 }
                 else if (type == ParameterTypes.DECIMAL)
                 {
-                    if (_step != "")
+                    if (value != "")
                     {
                         if (GeneralUtils.IsDecimalNumber(value)) _step = value;
                         else if (GeneralUtils.IsNumber(value)) _step = value + ".0";
@@ -141,7 +141,7 @@ namespace EvoAI.Classes.ValueObjects
             set {
                 if (type == ParameterTypes.INT)
                 {
-                    if (_stop != "")
+                    if (value != "")
                     {
                         if (GeneralUtils.IsNumber(value)) _stop = value;
                         else _stop = "0";
@@ -149,7 +149,7 @@ namespace EvoAI.Classes.ValueObjects
                 }
                 else if (type == ParameterTypes.DECIMAL)
                 {
-                    if (_stop != "")
+                    if (value != "")
                     {
                         if (GeneralUtils.IsDecimalNumber(value)) _stop = value;
                         else if (GeneralUtils.IsNumber(value)) _stop = value + ".0";
