@@ -441,7 +441,7 @@ namespace Alea.CUDA
                     PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, Unit>>>>(Console.Out,
                         new PrintfFormat<
                                 FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, Unit>>>
-                                ,TextWriter,Unit,Unit,Tuple<int, string, string>>("%*d : {%s => %s}"));
+                                ,TextWriter,Unit,Unit,Tuple<int, string, string>>("%d : {%s => %s}"));
                 var forwarder = new ForwardingIntFunc(printer);
                 var position = this.index;
                 var key = pair.Key;
