@@ -275,6 +275,11 @@ namespace Alea.CUDA
             /// </summary>
             public bool Equals(Object obj, IEqualityComparer comp) { if (!object.ReferenceEquals(this, null)) { Common.CompileError tmp = obj as Common.CompileError; if (!object.ReferenceEquals(tmp, null)) { int tag1 = this._tag; int tag2 = tmp._tag; if (tag1 == tag2) { return Common.CompileErrorEquals(this, tmp, comp, null); } else { return false; } } else { return false; } } else { return object.ReferenceEquals(obj, null); } }
 
+            private static string FormatValue(object value)
+            {
+              return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<Object,String>>(new PrintfFormat<FSharpFunc<Object,String>,Unit,String,String,String>("%A")).Invoke(value);
+            }
+
             public override String ToString()
             {
               // Any tag that is not matched, including 0, falls through to the final return.
@@ -282,22 +287,26 @@ namespace Alea.CUDA
               {
                 case 1:
                 {
-                  return "[%A] %s is not supported on device";
+                  var e = (Common.CompileError.UnsupportedCall)this;
+                  return "[" + FormatValue(e.item1) + "] " + e.item2 + " is not supported on device";
                 }
 
                 case 2:
                 {
-                  return "[%A] %s calling constructor is not supported on device";
+                  var e = (Common.CompileError.UnsupportedNewObject)this;
+                  return "[" + FormatValue(e.item1) + "] " + e.item2 + " calling constructor is not supported on device";
                 }
 
                 case 3:
                 {
-                  return "[%A] %s property getter is not supported %s";
+                  var e = (Common.CompileError.UnsupportedPropertyGet)this;
+                  return "[" + FormatValue(e.item1.DeclaringType) + "] " + e.item1.Name + " property getter is not supported " + e.item2;
                 }
 
                 case 4:
                 {
-                  return "[%A] %s property setter is not supported %s";
+                  var e = (Common.CompileError.UnsupportedPropertySet)this;
+                  return "[" + FormatValue(e.item1.DeclaringType) + "] " + e.item1.Name + " property setter is not supported " + e.item2;
                 }
 
                 case 5:
@@ -314,7 +323,7 @@ namespace Alea.CUDA
                 }
               }
 
-              return "expression %A not supported";
+              return "expression " + FormatValue(((Common.CompileError.UnsupportedExpression)this).item) + " not supported";
             }
         }
     }
