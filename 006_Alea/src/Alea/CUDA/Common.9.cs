@@ -696,11 +696,10 @@ namespace Alea.CUDA
                     {
                     }
                     List<string> b1 = a;
-                    // The suffix "0" is literal text after the integer. For example, x = 3 yields
-                    // "sm_30".
-                    FSharpFunc<int, string> a1 = PrintfModule.PrintFormatToStringThen<FSharpFunc<int, string>>(new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("sm_%d0"));
+                    // The integer is the optimisation level. For example, x = 3 yields "-O3".
+                    FSharpFunc<int, string> a1 = PrintfModule.PrintFormatToStringThen<FSharpFunc<int, string>>(new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("-O%d"));
                     int x;
-                    // The number placed in the sm string depends only on the LinkageOpt tag. Tag 1
+                    // The optimisation level depends only on the LinkageOpt tag. Tag 1
                     // gives 3 and any other tag gives 0, independent of deviceArch.
                     if (linkageOpt.Tag == 1)
                     {
@@ -780,7 +779,7 @@ namespace Alea.CUDA
                     else
                     {
                     }
-                    // Order of the result is fixed: -g, the sm string, an optional -arch, then
+                    // Order of the result is fixed: -g, the optimisation switch, an optional -arch, then
                     // ftz, prec-sqrt, prec-div and fmad.
                     return a.ToArray();
                 }
