@@ -46,6 +46,7 @@ public static class LLVMInterop
         LLVMRealOLT = 4,
         LLVMRealOLE = 5,
         LLVMRealONE = 6,
+        LLVMRealUNE = 14,
     }
 
     public enum __LLVMLinkage__

@@ -241,9 +241,9 @@ namespace Alea.CUDA
       [MethodImplAttribute(MethodImplOptions.NoInlining)]
       internal static FSharpOption<Constructs.IRValue> BuildInequality(Contexts.IRModuleBuildingContext ctx, Constructs.IRValue y, Constructs.IRValue x, Unit unitVar)
       {
-        // Floating-point inequality uses ordered ONE, so NaN != NaN yields false here, unlike
-        // .NET, where it is true. Integers use NE regardless of sign.
-        return x.Type.TryInteger != null && x.Type.Integer.Signed || x.Type.TryInteger != null ? FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(LLVMInterop.LLVMBuildICmp(ctx.IRBuilder.LLVM, LLVMInterop.__LLVMIntPredicate__.LLVMIntNE, x.LLVM, y.LLVM, ""), Builders.IRTypeBuilder.Instance.Build(ctx, typeof(bool)))) : x.Type.TryFloatingPoint != null ? FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(LLVMInterop.LLVMBuildFCmp(ctx.IRBuilder.LLVM, LLVMInterop.__LLVMRealPredicate__.LLVMRealONE, x.LLVM, y.LLVM, ""), Builders.IRTypeBuilder.Instance.Build(ctx, typeof(bool)))) : null;
+        // Floating-point inequality uses unordered UNE, so NaN != NaN yields true here, as in
+        // .NET. Integers use NE regardless of sign.
+        return x.Type.TryInteger != null && x.Type.Integer.Signed || x.Type.TryInteger != null ? FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(LLVMInterop.LLVMBuildICmp(ctx.IRBuilder.LLVM, LLVMInterop.__LLVMIntPredicate__.LLVMIntNE, x.LLVM, y.LLVM, ""), Builders.IRTypeBuilder.Instance.Build(ctx, typeof(bool)))) : x.Type.TryFloatingPoint != null ? FSharpOption<Constructs.IRValue>.Some(new Constructs.IRValue(LLVMInterop.LLVMBuildFCmp(ctx.IRBuilder.LLVM, LLVMInterop.__LLVMRealPredicate__.LLVMRealUNE, x.LLVM, y.LLVM, ""), Builders.IRTypeBuilder.Instance.Build(ctx, typeof(bool)))) : null;
       }
 
       [CompilationMappingAttribute(SourceConstructFlags.Value)]
