@@ -236,12 +236,12 @@ namespace Alea.CUDA
                                                         IRStructFieldInfo info0 = _fieldInfos.HeadOrDefault;
                                                         // The first seven fields are mapped from the
                                                         // constant's properties. The rest value is read from
-                                                        // the constant's Item8 property and expanded the
+                                                        // the constant's Rest property and expanded the
                                                         // same way, then appended. For example, ten items
                                                         // give 7 values here plus 3 from the nested tuple.
-                                                        // The constant's runtime type must have an Item8
+                                                        // The constant's runtime type must have a Rest
                                                         // property.
-                                                        return Operators.op_Append<IRValue>(ListModule.Map<IRStructFieldInfo, IRValue>(new ReflectivePropertyConstantFunc(moduleContext, constant), FSharpList<IRStructFieldInfo>.Cons(info0, FSharpList<IRStructFieldInfo>.Cons(info1, FSharpList<IRStructFieldInfo>.Cons(info2, FSharpList<IRStructFieldInfo>.Cons(info3, FSharpList<IRStructFieldInfo>.Cons(info4, FSharpList<IRStructFieldInfo>.Cons(info5, FSharpList<IRStructFieldInfo>.Cons(info6, FSharpList<IRStructFieldInfo>.Empty)))))))), BuildStructConstants(moduleContext, info7.fieldType, constant.GetType().GetProperty("Item8").GetGetMethod().Invoke(constant, new object[0])));
+                                                        return Operators.op_Append<IRValue>(ListModule.Map<IRStructFieldInfo, IRValue>(new ReflectivePropertyConstantFunc(moduleContext, constant), FSharpList<IRStructFieldInfo>.Cons(info0, FSharpList<IRStructFieldInfo>.Cons(info1, FSharpList<IRStructFieldInfo>.Cons(info2, FSharpList<IRStructFieldInfo>.Cons(info3, FSharpList<IRStructFieldInfo>.Cons(info4, FSharpList<IRStructFieldInfo>.Cons(info5, FSharpList<IRStructFieldInfo>.Cons(info6, FSharpList<IRStructFieldInfo>.Empty)))))))), BuildStructConstants(moduleContext, info7.fieldType, constant.GetType().GetProperty("Rest").GetGetMethod().Invoke(constant, new object[0])));
                                                     }
                                                     else
                                                         throw new Exception("tuple must me <= 7 elements");
