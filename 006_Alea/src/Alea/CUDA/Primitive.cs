@@ -1169,7 +1169,7 @@ namespace Alea.CUDA
             public static long operator -(deviceptr<T> ptr1, deviceptr<T> ptr2)
             {
                 // Both pointers are expected to have the same element type T.
-                return ptr1.address - ptr2.address;
+                return (ptr1.address - ptr2.address) / ptr1.elementType.Value.SizeInfo.size;
             }
             #endregion
         }
