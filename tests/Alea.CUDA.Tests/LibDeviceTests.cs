@@ -1,0 +1,20 @@
+using Xunit;
+
+namespace Alea.CUDA.Tests
+{
+    /// <summary>
+    /// The host forms of the directed-rounding conversions round the exact value, not the value
+    /// already rounded to nearest.
+    /// </summary>
+    public class LibDeviceTests
+    {
+        [Fact]
+        public void DirectedRoundingOfLargeUnsignedValuesRoundsTheExactValue()
+        {
+            // 2^24 + 1 rounds to nearest at 2^24; rounded up it is 2^24 + 2.
+            Assert.Equal(16777218f, LibDevice.__nv_uint2float_ru(16777217u));
+            // 2^53 + 3 rounds to nearest at 2^53 + 4; rounded down it is 2^53 + 2.
+            Assert.Equal(9007199254740994.0, LibDevice.__nv_ull2double_rd(9007199254740995UL));
+        }
+    }
+}
