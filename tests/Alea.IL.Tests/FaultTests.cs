@@ -1,4 +1,8 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
+using Alea.IL.Assembler;
 using Xunit;
 
 namespace Alea.IL.Tests
@@ -28,6 +32,27 @@ namespace Alea.IL.Tests
             // do { current[i] = i; current = second; ... }  The loop writes the first array, then the second.
             var loopWrite = JobTests.Disassemble("Alternate").Analyze().Accesses.Single();
             Assert.Equal(new[] { "arg_0", "arg_1" }, loopWrite.Array.Origins.Select(origin => origin.ToString()).OrderBy(name => name));
+        }
+
+        [Fact]
+        public void StackAnalysisReadsShortLocalIndexesAbove127()
+        {
+            // stloc.s and ldloc.s carry local 200 as one unsigned byte.
+            var type = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("WideLocals"), AssemblyBuilderAccess.Run)
+                .DefineDynamicModule("WideLocals").DefineType("WideLocals", TypeAttributes.Public);
+            var il = type.DefineMethod("Store", MethodAttributes.Public | MethodAttributes.Static, typeof(void), new[] { typeof(int[]) }).GetILGenerator();
+            for (var i = 0; i <= 200; i++)
+                il.DeclareLocal(typeof(int[]));
+            il.Emit(OpCodes.Ldarg_0);
+            il.Emit(OpCodes.Stloc_S, (byte) 200);
+            il.Emit(OpCodes.Ldloc_S, (byte) 200);
+            il.Emit(OpCodes.Ldc_I4_0);
+            il.Emit(OpCodes.Ldc_I4_5);
+            il.Emit(OpCodes.Stelem_I4);
+            il.Emit(OpCodes.Ret);
+
+            var write = Disassembler.Disassemble(type.CreateType().GetMethod("Store")).Analyze().Accesses.Single();
+            Assert.Equal("arg_0", write.Array.ToString());
         }
     }
 }
