@@ -54,5 +54,14 @@ namespace Alea.IL.Tests
             var write = Disassembler.Disassemble(type.CreateType().GetMethod("Store")).Analyze().Accesses.Single();
             Assert.Equal("arg_0", write.Array.ToString());
         }
+
+        [Fact]
+        public void ReassembledSwitchMayJumpBackToEarlierCode()
+        {
+            // Cases 0 and 1 jump back to the decrement before the switch.
+            var countdown = Reassembler.Reassemble<Func<int, int>>(JobTests.Disassemble("Countdown"));
+
+            Assert.Equal(new[] { 1, 2, 3, 9 }.Select(Samples.Countdown), new[] { 1, 2, 3, 9 }.Select(countdown));
+        }
     }
 }

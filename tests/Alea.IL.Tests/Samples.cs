@@ -42,5 +42,18 @@ namespace Alea.IL.Tests
                 i++;
             } while (i < count);
         }
+
+        public static int Countdown(int x)
+        {
+        top:
+            x--;
+            switch (x)
+            {
+                case 0: goto top;
+                case 1: goto top;
+                case 2: return 7;
+            }
+            return x;
+        }
     }
 }
