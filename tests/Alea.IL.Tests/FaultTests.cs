@@ -63,5 +63,15 @@ namespace Alea.IL.Tests
 
             Assert.Equal(new[] { 1, 2, 3, 9 }.Select(Samples.Countdown), new[] { 1, 2, 3, 9 }.Select(countdown));
         }
+
+        [Fact]
+        public void StackAnalysisTypesDoubleArithmetic()
+        {
+            // values[0] = values[0] * factor + 1.0
+            var accesses = JobTests.Disassemble("Scale").Analyze().Accesses;
+
+            Assert.Equal(new[] { "ArrayReadAccess arg_0", "ArrayWriteAccess arg_0" },
+                accesses.Select(access => access.GetType().Name + " " + access.Array));
+        }
     }
 }

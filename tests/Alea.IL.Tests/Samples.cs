@@ -55,5 +55,10 @@ namespace Alea.IL.Tests
             }
             return x;
         }
+
+        public static void Scale(double[] values, double factor)
+        {
+            values[0] = values[0] * factor + 1.0;
+        }
     }
 }
