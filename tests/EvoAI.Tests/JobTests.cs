@@ -26,7 +26,7 @@ namespace EvoAI.Tests
             f = fixture;
         }
 
-        private static List<ObjTimeSeriesBar> LoadBars(ObjHistorySymbol symbol, int tf, DateTime start, DateTime end)
+        internal static List<ObjTimeSeriesBar> LoadBars(ObjHistorySymbol symbol, int tf, DateTime start, DateTime end)
         {
             HelperLoadTimeSeriesData helper = new HelperLoadTimeSeriesData();
             helper.Execute(symbol, tf, start, end, 0);
