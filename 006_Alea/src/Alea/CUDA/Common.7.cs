@@ -433,7 +433,7 @@ namespace Alea.CUDA
             {
                 this.major = major;
                 this.minor = minor;
-                this.number = major * 10 + minor;
+                this.number = major * 100 + minor * 10;
             }
 
             public int Major

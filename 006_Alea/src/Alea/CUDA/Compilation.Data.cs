@@ -573,10 +573,10 @@ namespace Alea.CUDA
             internal unsafe PTXModuleBuildingResult Link(FSharpList<IRModule> modules, Common.LinkOptions options)
             {
                 var arch = options.deviceArch.number;
-                var libDevice = arch >= 35 ? LinkedBitcode.Value : arch >= 30 ? CachedBitcode.Value : PendingBitcode.Value;
+                var libDevice = arch >= 350 ? LinkedBitcode.Value : arch >= 300 ? CachedBitcode.Value : PendingBitcode.Value;
                 var optionTexts = new[]
                 {
-                    string.Format("-arch=compute_{0}", arch),
+                    string.Format("-arch=compute_{0}", arch / 10),
                     options.debug ? "-g" : (options.linkageOpt.IsO0 ? "-opt=0" : "-opt=3"),
                     options.flushToZero ? "-ftz=1" : "-ftz=0",
                     options.precSqrt ? "-prec-sqrt=1" : "-prec-sqrt=0",
