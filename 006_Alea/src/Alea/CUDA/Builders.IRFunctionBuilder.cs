@@ -289,9 +289,8 @@ namespace Alea.CUDA
                     ctx.IRVariableTable.DecreaseScope();
                     ctx.PopSourceLocation();
                     variableTable = ctx.IRVariableTable;
-                    // After this function's scope is removed only the outermost scope should
-                    // remain; anything else means a binding scope was left open during body
-                    // generation.
+                    // After this function's scope is removed no scope should remain; any scope
+                    // left means a binding scope was left open during body generation.
                     if (variableTable.scopeStack.TailOrNull != null)
                     {
                         throw new Exception(Resources2.StringTable.GetString2(0x41182));
