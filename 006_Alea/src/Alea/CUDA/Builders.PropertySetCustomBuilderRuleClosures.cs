@@ -30,8 +30,7 @@ namespace Alea.CUDA
             // Applying the property yields a function still waiting for the index arguments and
             // the value; it is wrapped again so the remaining steps accept the generic value type
             // c instead of IRValue.
-            FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>> gen247 = Continuation.Invoke(arg30);
-            return new ValueListThunk<c>(gen247);
+            return new ValueListThunk<c>(Continuation.Invoke(arg30));
           }
         }
 
@@ -54,8 +53,7 @@ namespace Alea.CUDA
           [MethodImpl(MethodImplOptions.NoInlining)]
           public override FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpFunc<c, FSharpOption<IRValue>>>> Invoke(FSharpOption<IRValue> arg20)
           {
-            FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>> gen246 = Function.Invoke(arg20);
-            return new PropertyPartialApplication<b, c>(gen246);
+            return new PropertyPartialApplication<b, c>(Function.Invoke(arg20));
           }
         }
 
@@ -80,8 +78,7 @@ namespace Alea.CUDA
           [MethodImpl(MethodImplOptions.NoInlining)]
           public override FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpFunc<c, FSharpOption<IRValue>>>>> Invoke(a arg10)
           {
-            FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>>> gen245 = Function.Invoke(arg10);
-            return new OptionalObjectApplication<b, c>(gen245);
+            return new OptionalObjectApplication<b, c>(Function.Invoke(arg10));
           }
         }
 
@@ -188,8 +185,7 @@ namespace Alea.CUDA
           {
             // The index argument list may be empty for an ordinary property; it is forwarded
             // unchanged and only the value step remains after this call.
-            FSharpFunc<IRValue, FSharpOption<IRValue>> gen244 = Function.Invoke(arg40);
-            return new IRValueOptionFunction<c>(gen244);
+            return new IRValueOptionFunction<c>(Function.Invoke(arg40));
           }
         }
 
@@ -212,8 +208,7 @@ namespace Alea.CUDA
           [MethodImpl(MethodImplOptions.NoInlining)]
           public override FSharpFunc<FSharpList<IRValue>, FSharpFunc<c, FSharpOption<IRValue>>> Invoke(b arg30)
           {
-            FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>> gen243 = Function.Invoke(arg30);
-            return new ParamsApplication<c>(gen243);
+            return new ParamsApplication<c>(Function.Invoke(arg30));
           }
         }
 
@@ -237,8 +232,7 @@ namespace Alea.CUDA
           [MethodImpl(MethodImplOptions.NoInlining)]
           public override FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpFunc<c, FSharpOption<IRValue>>>> Invoke(FSharpOption<IRValue> arg20)
           {
-            FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>> gen242 = Function.Invoke(arg20);
-            return new PropertyApplication<b, c>(gen242);
+            return new PropertyApplication<b, c>(Function.Invoke(arg20));
           }
         }
 
@@ -262,8 +256,7 @@ namespace Alea.CUDA
           [MethodImpl(MethodImplOptions.NoInlining)]
           public override FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpFunc<c, FSharpOption<IRValue>>>>> Invoke(a arg10)
           {
-            FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>>> gen241 = Function.Invoke(arg10);
-            return new OptionalPropertyApplication<b, c>(gen241);
+            return new OptionalPropertyApplication<b, c>(Function.Invoke(arg10));
           }
         }
 
