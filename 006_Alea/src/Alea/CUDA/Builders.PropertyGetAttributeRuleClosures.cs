@@ -59,10 +59,10 @@ namespace Alea.CUDA
         /// time.
         /// </summary>
         [Serializable]
-        internal class PropertyGetInvoker3 : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, FSharpOption<IRValue>>
+        internal class CustomAttributePropertyGetInvoker : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, FSharpOption<IRValue>>
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal PropertyGetInvoker3(FSharpFunc<FSharpExpr, IRValue> valueBuilder, IRPropertyGetBuilder propertyGetBuilder)
+            internal CustomAttributePropertyGetInvoker(FSharpFunc<FSharpExpr, IRValue> valueBuilder, IRPropertyGetBuilder propertyGetBuilder)
             {
                 this.valueBuilder = valueBuilder;
                 this.propertyGetBuilder = propertyGetBuilder;
@@ -197,13 +197,13 @@ namespace Alea.CUDA
                 // The function returned here takes the context as a plain IRModuleBuildingContext.
                 // Wrapping it in ContextBindingFunction lets it accept any TContext, because each
                 // TContext is an IRModuleBuildingContext under the class constraint.
-                var inner = new PropertyGetInvoker3(valueBuilder, propertyGetBuilder);
+                var inner = new CustomAttributePropertyGetInvoker(valueBuilder, propertyGetBuilder);
                 return new ContextBindingFunction<TContext, TProperty>(inner);
             }
         }
 
         /// <summary>
-        /// This has the same shape as PropertyGetInvoker3. The only difference is that it calls
+        /// This has the same shape as CustomAttributePropertyGetInvoker. The only difference is that it calls
         /// TryBuildFromDeclaringTypeAttributes.
         /// </summary>
         [Serializable]

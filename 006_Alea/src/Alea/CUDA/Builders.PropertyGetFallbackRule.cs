@@ -53,14 +53,14 @@ namespace Alea.CUDA
 		/// callers that use InvokeFast skip partial application.
 		/// </summary>
 		[Serializable]
-		internal class PropertyGetInvoker4 : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, FSharpOption<IRValue>>
+		internal class BuildPropertyGetInvoker : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, FSharpOption<IRValue>>
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 			public FSharpFunc<FSharpExpr, IRValue> Phase;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 			public IRPropertyGetBuilder Builder;
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal PropertyGetInvoker4(FSharpFunc<FSharpExpr, IRValue> phase, IRPropertyGetBuilder builder)
+			internal BuildPropertyGetInvoker(FSharpFunc<FSharpExpr, IRValue> phase, IRPropertyGetBuilder builder)
 			{
 				this.Phase = phase;
 				this.Builder = builder;
@@ -187,7 +187,7 @@ namespace Alea.CUDA
 			{
 				// A fresh phase is built on each call and nothing is cached, so rules built with
 				// different expression builders never share state.
-				FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> phase = new PropertyGetInvoker4(buildExpr, this.Builder);
+				FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> phase = new BuildPropertyGetInvoker(buildExpr, this.Builder);
 				return new ContextBinder<TContext, TProperty>(phase);
 			}
 		}

@@ -44,12 +44,12 @@ namespace Alea.CUDA
         /// builder cannot emit the read.
         /// </summary>
         [Serializable]
-        internal class PropertyGetInvoker2 : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, FSharpOption<IRValue>>
+        internal class RefCellPropertyGetInvoker : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, FSharpOption<IRValue>>
         {
             public FSharpFunc<FSharpExpr, IRValue> ExprConverter;
             public IRPropertyGetBuilder GetBuilder;
 
-            internal PropertyGetInvoker2(FSharpFunc<FSharpExpr, IRValue> exprConverter, IRPropertyGetBuilder getBuilder)
+            internal RefCellPropertyGetInvoker(FSharpFunc<FSharpExpr, IRValue> exprConverter, IRPropertyGetBuilder getBuilder)
             {
                 ExprConverter = exprConverter;
                 GetBuilder = getBuilder;
@@ -180,13 +180,13 @@ namespace Alea.CUDA
             {
                 // The builder and converter are captured once. Each stage returned afterwards
                 // holds only the partially applied function.
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetInvoker2(exprConverter, Builder);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.RefCellPropertyGetInvoker(exprConverter, Builder);
                 return new ContextContinuation<TContext, TProperty>(contextFunc);
             }
         }
 
         /// <summary>
-        /// A four-argument closure, like PropertyGetInvoker2, that routes to the struct field read
+        /// A four-argument closure, like RefCellPropertyGetInvoker, that routes to the struct field read
         /// instead of the ref cell read. None means the property is not handled here.
         /// </summary>
         [Serializable]

@@ -117,14 +117,14 @@ namespace Alea.CUDA
         /// application skips building the chain of intermediate wrappers.
         /// </summary>
         [Serializable]
-        internal class PropertySetInvoker2 : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, IRValue, FSharpOption<IRValue>>
+        internal class CustomBuilderPropertySetInvoker : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, IRValue, FSharpOption<IRValue>>
         {
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]
           public FSharpFunc<FSharpExpr, IRValue> Converter;
           [DebuggerBrowsable(DebuggerBrowsableState.Never)]
           public IRPropertySetBuilder Builder;
           [MethodImpl(MethodImplOptions.NoInlining)]
-          internal PropertySetInvoker2(FSharpFunc<FSharpExpr, IRValue> converter, IRPropertySetBuilder builder) : base()
+          internal CustomBuilderPropertySetInvoker(FSharpFunc<FSharpExpr, IRValue> converter, IRPropertySetBuilder builder) : base()
           {
             this.Converter = converter;
             this.Builder = builder;

@@ -82,7 +82,7 @@ namespace Alea.CUDA
                 // The fully curried rule works on the base types; the wrapper chain below narrows
                 // it to TContext, TProperty and TValue without changing behaviour, since each
                 // generic is constrained to the base type.
-                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>> contextFunc = new PropertySetInvoker3(buildExpr, PropertySetBuilder);
+                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>> contextFunc = new RefStorePropertySetInvoker(buildExpr, PropertySetBuilder);
                 return new ModuleContextPartialClosure<TContext, TProperty, TValue>(contextFunc);
             }
         }

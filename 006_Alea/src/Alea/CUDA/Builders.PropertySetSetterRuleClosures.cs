@@ -24,7 +24,7 @@ namespace Alea.CUDA
             {
                 // The builder and converter are bound here so that every later stage carries only
                 // the remaining arguments; this stage takes the registered custom builders.
-                var continuation = new Builders.PropertySetInvoker2(expressionConverter, this.Builder);
+                var continuation = new Builders.CustomBuilderPropertySetInvoker(expressionConverter, this.Builder);
                 // The result is wrapped so its argument type is TContext rather than
                 // IRModuleBuildingContext; TContext is constrained to derive from it, so passing
                 // it on is always valid.
@@ -209,14 +209,14 @@ namespace Alea.CUDA
         /// intermediate closures.
         /// </summary>
         [Serializable]
-        internal class PropertySetInvoker3 : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, IRValue, FSharpOption<IRValue>>
+        internal class RefStorePropertySetInvoker : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, FSharpOption<IRValue>, PropertyInfo, FSharpList<IRValue>, IRValue, FSharpOption<IRValue>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<FSharpExpr, IRValue> ExpressionConverter;
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public IRPropertySetBuilder Builder;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal PropertySetInvoker3(FSharpFunc<FSharpExpr, IRValue> expressionConverter, IRPropertySetBuilder builder)
+            internal RefStorePropertySetInvoker(FSharpFunc<FSharpExpr, IRValue> expressionConverter, IRPropertySetBuilder builder)
             {
                 this.ExpressionConverter = expressionConverter;
                 this.Builder = builder;
