@@ -83,9 +83,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>> Invoke(b arg30)
             {
-                // The cast always succeeds because b is constrained to PropertyInfo. Only the
-                // declared parameter type changes, not the object.
-                FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>> paramsFunc = PropertyFunc.Invoke((PropertyInfo)((object)arg30));
+                FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>> paramsFunc = PropertyFunc.Invoke(arg30);
                 return new Builders.ParamsClosure(paramsFunc);
             }
         }
@@ -125,10 +123,7 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>> Invoke(a arg10)
         {
-            // The cast to IRModuleBuildingContext goes through object because the generic
-            // constraint alone does not let C# convert a type parameter to its base class
-            // directly. It always succeeds because a is constrained to IRModuleBuildingContext.
-            FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>> objectFunc = ContextFunc.Invoke((IRModuleBuildingContext)((object)arg10));
+            FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>> objectFunc = ContextFunc.Invoke(arg10);
             return new Builders.ObjectPropertyClosure<b>(objectFunc);
         }
     }
@@ -194,8 +189,7 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>> Invoke(b arg30)
         {
-            // The cast always succeeds because b is constrained to PropertyInfo.
-            FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>> paramsFunc = PropertyFunc.Invoke((PropertyInfo)((object)arg30));
+            FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>> paramsFunc = PropertyFunc.Invoke(arg30);
             return new Builders.ParamsInvoker(paramsFunc);
         }
     }
@@ -242,9 +236,7 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>> Invoke(a arg10)
         {
-            // The cast always succeeds because a is constrained to IRModuleBuildingContext. Going
-            // through object keeps the generic conversion legal in C#.
-            FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>> objectFunc = ContextFunc.Invoke((IRModuleBuildingContext)((object)arg10));
+            FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>> objectFunc = ContextFunc.Invoke(arg10);
             return new Builders.ObjectArgBinder<b>(objectFunc);
         }
     }
