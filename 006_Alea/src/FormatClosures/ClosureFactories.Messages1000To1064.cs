@@ -10,7 +10,7 @@ namespace FormatClosures
 			public override string Invoke(string a)
 			{
 				// The field WrappedFunc is declared and set by the constructor in the other part
-				// of the class (ClosureFactories.30.cs); Invoke forwards the argument unchanged
+				// of the class (ClosureFactories.Messages976To985.cs); Invoke forwards the argument unchanged
 				// and returns whatever that function returns.
 				return WrappedFunc.Invoke(a);
 			}
