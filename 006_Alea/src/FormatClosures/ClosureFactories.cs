@@ -71,7 +71,7 @@ namespace FormatClosures
                 {
                     // The specifier starts just after the '%'. From here the catalog owns the rest
                     // of the format text, and this method does not come back into the loop.
-                    return MessageCatalog.YAJWRQxoKT(formatText, position + 1, args, resultType, formatter);
+                    return MessageCatalog.ApplyFormatSpecifier(formatText, position + 1, args, resultType, formatter);
                 }
 
                 position = position + 1;
@@ -587,7 +587,7 @@ namespace Messages
         /// text, producing the function's result type.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object YAJWRQxoKT(string formatText, int position, FSharpList<object> args, Type resultType, FSharpFunc<FSharpList<object>, FSharpFunc<Type, FSharpFunc<int, object>>> formatter)
+        internal static object ApplyFormatSpecifier(string formatText, int position, FSharpList<object> args, Type resultType, FSharpFunc<FSharpList<object>, FSharpFunc<Type, FSharpFunc<int, object>>> formatter)
         {
             switch (formatText[position])
             {
