@@ -171,7 +171,7 @@ namespace FormatClosures
 
         /// <summary>
         /// The order of these steps matters. The runtime is set up first. Then the lazy resource
-        /// manager is stored, then the resource type, and then the Initialized flag is cleared.
+        /// manager is stored, then the FSharpFunc definition, and then the Initialized flag is cleared.
         /// InitializationLevel rises through 1, 4 and 12 as each step finishes, so code reading the
         /// catalog can tell how far setup has got.
         /// </summary>
@@ -185,7 +185,7 @@ namespace FormatClosures
             MessageCatalog.InitializationLevel = 1;
             // This stores the open generic FSharpFunc<,> definition and not the closed
             // FSharpFunc<object, object>.
-            MessageCatalog.ResourceType = typeof(FSharpFunc<object, object>).GetGenericTypeDefinition();
+            MessageCatalog.FunctionTypeDefinition = typeof(FSharpFunc<object, object>).GetGenericTypeDefinition();
             MessageCatalog.InitializationLevel = 4;
             MessageCatalog.Initialized = false;
             MessageCatalog.InitializationLevel = 12;
@@ -598,7 +598,7 @@ namespace Messages
                 case 's':
                     Type functionType = resultType;
                     // The result type is an F# function type, or derives from one.
-                    while (!(functionType.IsGenericType && functionType.GetGenericTypeDefinition().Equals(ResourceType)))
+                    while (!(functionType.IsGenericType && functionType.GetGenericTypeDefinition().Equals(FunctionTypeDefinition)))
                         functionType = functionType.BaseType ?? throw new FormatException(string.Format("{0} is not a function type.", resultType));
                     Type rangeType = functionType.GetGenericArguments()[1];
                     return Microsoft.FSharp.Reflection.FSharpValue.MakeFunction(functionType, FSharpFunc<object, object>.FromConverter(argument =>

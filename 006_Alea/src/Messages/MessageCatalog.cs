@@ -17,7 +17,7 @@ namespace Messages {
         /// </summary>
         internal static System.Lazy<global::System.Resources.ResourceManager> ResourceManagerCache;
         
-        internal static global::System.Type ResourceType;
+        internal static global::System.Type FunctionTypeDefinition;
         
         /// <summary>
         /// This flag is reached only through IsInitialized and SetInitialized, and both of those
