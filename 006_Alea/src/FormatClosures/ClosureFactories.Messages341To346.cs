@@ -24,7 +24,7 @@ namespace FormatClosures
                 // The result goes into a wrapper so that callers hold this assembly's closure type
                 // instead of the object the catalog returned. The arguments then reach the
                 // catalog's function one at a time, in curried order.
-                return (FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>)(new ClosureFactories.CurriedProxy((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>)partialApplication));
+                return new ClosureFactories.CurriedProxy(partialApplication);
             }
         }
         /// <summary>
@@ -77,7 +77,7 @@ namespace FormatClosures
                 // The same one-hole pattern repeats below with different wrapper types. Each
                 // factory builds only its own wrapper, so swapping a wrapper type changes only the
                 // runtime type the caller sees, not the output.
-                return (FSharpFunc<string, string>)(new ClosureFactories.StringFuncAdapter2((FSharpFunc<string, string>)partialApplication));
+                return new ClosureFactories.StringFuncAdapter2(partialApplication);
             }
         }
         [Serializable]
@@ -113,7 +113,7 @@ namespace FormatClosures
                 Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
                 var format1 = format;
                 var partialApplication = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(range, format1);
-                return (FSharpFunc<string, string>)(new ClosureFactories.StringFuncDelegate((FSharpFunc<string, string>)partialApplication));
+                return new ClosureFactories.StringFuncDelegate(partialApplication);
             }
         }
         [Serializable]
@@ -148,7 +148,7 @@ namespace FormatClosures
                 Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
                 var format1 = format;
                 var partialApplication = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(range, format1);
-                return (FSharpFunc<string, string>)(new ClosureFactories.StringFuncHolder7((FSharpFunc<string, string>)partialApplication));
+                return new ClosureFactories.StringFuncHolder7(partialApplication);
             }
         }
         [Serializable]
@@ -183,7 +183,7 @@ namespace FormatClosures
                 Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
                 var format1 = format;
                 var partialApplication = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(range, format1);
-                return (FSharpFunc<string, string>)(new ClosureFactories.StringFuncCarrier3((FSharpFunc<string, string>)partialApplication));
+                return new ClosureFactories.StringFuncCarrier3(partialApplication);
             }
         }
         [Serializable]
@@ -218,7 +218,7 @@ namespace FormatClosures
                 Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
                 var format1 = format;
                 var partialApplication = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(range, format1);
-                return (FSharpFunc<string, string>)(new ClosureFactories.StringFuncBinder((FSharpFunc<string, string>)partialApplication));
+                return new ClosureFactories.StringFuncBinder(partialApplication);
             }
         }
         /// <summary>
@@ -261,7 +261,7 @@ namespace FormatClosures
                 // second-stage wrapper. Partial results can be reused without affecting one
                 // another.
                 FSharpFunc<string, string> clo2 = this.InnerCurried.Invoke(a);
-                return (FSharpFunc<string, string>)(new ClosureFactories.CurriedStringWrapper6((FSharpFunc<string, string>)clo2));
+                return new ClosureFactories.CurriedStringWrapper6(clo2);
             }
         }
         /// <summary>
@@ -284,7 +284,7 @@ namespace FormatClosures
                 var partialApplication = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>>(range, format1);
                 // The catalog's curried function is wrapped at the outer level only. The inner
                 // level is wrapped later, when CurriedStringFunc2.Invoke runs.
-                return (FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>)(new ClosureFactories.CurriedStringFunc2((FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>)partialApplication));
+                return new ClosureFactories.CurriedStringFunc2(partialApplication);
             }
         }
         [Serializable]
@@ -319,7 +319,7 @@ namespace FormatClosures
             public override FSharpFunc<string, string> Invoke(string a)
             {
                 FSharpFunc<string, string> clo2 = this.InnerCurried.Invoke(a);
-                return (FSharpFunc<string, string>)(new ClosureFactories.CurriedResultWrapper((FSharpFunc<string, string>)clo2));
+                return new ClosureFactories.CurriedResultWrapper(clo2);
             }
         }
         /// <summary>
@@ -340,7 +340,7 @@ namespace FormatClosures
                 Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>> format = tupledArg.Item2;
                 var format1 = format;
                 var partialApplication = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>>(range, format1);
-                return (FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>)(new ClosureFactories.CurriedResultFunc2((FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>)partialApplication));
+                return new ClosureFactories.CurriedResultFunc2(partialApplication);
             }
         }
         [Serializable]
@@ -376,7 +376,7 @@ namespace FormatClosures
             public override FSharpFunc<string, string> Invoke(string a)
             {
                 FSharpFunc<string, string> clo2 = this.InnerCurried.Invoke(a);
-                return (FSharpFunc<string, string>)(new ClosureFactories.ChainedStringWrapper2((FSharpFunc<string, string>)clo2));
+                return new ClosureFactories.ChainedStringWrapper2(clo2);
             }
         }
         [Serializable]

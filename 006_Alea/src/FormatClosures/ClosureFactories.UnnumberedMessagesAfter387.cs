@@ -17,14 +17,14 @@ namespace FormatClosures
                 // Runtime initialization runs before the callback is stored. It keeps the same
                 // order as every other constructor in this file.
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.Callback = (FSharpFunc<string, string>)clo1;
+                this.Callback = clo1;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string Invoke(string a)
             {
                 // This is a pure pass-through. A null Callback fails here, at first use, not at
                 // construction.
-                return (string)this.Callback.Invoke(a);
+                return this.Callback.Invoke(a);
             }
         }
 
@@ -44,12 +44,12 @@ namespace FormatClosures
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, string> Invoke(Tuple<string, Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>> tupledArg)
             {
-                string nameOfToken = (string)tupledArg.Item1;
-                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>)tupledArg.Item2;
+                string nameOfToken = tupledArg.Item1;
+                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
                 // The five-type-argument format is passed as the four-type-argument PrintfFormat
                 // it derives from. This is an upcast and cannot fail for a non-null format. The
                 // returned function still expects exactly one string argument.
-                FSharpFunc<string, string> clo1 = (FSharpFunc<string, string>)Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string>)format);
+                FSharpFunc<string, string> clo1 = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, format);
                 // The result is wrapped, not returned directly, so callers always get a
                 // StringCaptureWrapper. That type is not marked serializable here, unlike the
                 // other wrappers.
@@ -73,14 +73,14 @@ namespace FormatClosures
             internal StringFuncWrapper(FSharpFunc<string, string> clo2) : base()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.Handler = (FSharpFunc<string, string>)clo2;
+                this.Handler = clo2;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string Invoke(string a)
             {
                 // This forwards the second string to the partially applied template and returns
                 // the finished text.
-                return (string)this.Handler.Invoke(a);
+                return this.Handler.Invoke(a);
             }
         }
 
@@ -93,14 +93,14 @@ namespace FormatClosures
             internal CurriedStringFuncWrapper2(FSharpFunc<string, FSharpFunc<string, string>> clo1) : base()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.CurriedCallback = (FSharpFunc<string, FSharpFunc<string, string>>)clo1;
+                this.CurriedCallback = clo1;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, string> Invoke(string a)
             {
                 // The first argument is applied immediately. Any failure in the template for that
                 // hole surfaces here, before the second argument is given.
-                FSharpFunc<string, string> clo2 = (FSharpFunc<string, string>)this.CurriedCallback.Invoke(a);
+                FSharpFunc<string, string> clo2 = this.CurriedCallback.Invoke(a);
                 // The inner function is wrapped again so the second stage also stays a
                 // serializable FSharpFunc. Serializing it succeeds only if the captured inner
                 // function is serializable too.
@@ -124,12 +124,12 @@ namespace FormatClosures
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, FSharpFunc<string, string>> Invoke(Tuple<string, Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>>> tupledArg)
             {
-                string nameOfToken = (string)tupledArg.Item1;
-                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>> format = (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>>)tupledArg.Item2;
+                string nameOfToken = tupledArg.Item1;
+                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>> format = tupledArg.Item2;
                 // The same upcast to the four-type-argument format is used here. The format's hole
                 // types must match string then string, or ApplyFormat cannot produce a curried
                 // string-to-string-to-string function.
-                FSharpFunc<string, FSharpFunc<string, string>> clo1 = (FSharpFunc<string, FSharpFunc<string, string>>)Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, FSharpFunc<string, string>>>(nameOfToken, (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string>)format);
+                FSharpFunc<string, FSharpFunc<string, string>> clo1 = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, FSharpFunc<string, string>>>(nameOfToken, format);
                 // Wrapping the curried function means each partial application allocates a fresh
                 // StringFuncWrapper. For example, applying "a" twice yields two distinct objects
                 // with identical behaviour.
@@ -146,12 +146,12 @@ namespace FormatClosures
             internal FormatStringHolder(FSharpFunc<string, string> clo1) : base()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.Formatter = (FSharpFunc<string, string>)clo1;
+                this.Formatter = clo1;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string Invoke(string a)
             {
-                return (string)this.Formatter.Invoke(a);
+                return this.Formatter.Invoke(a);
             }
         }
 
@@ -170,11 +170,11 @@ namespace FormatClosures
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, string> Invoke(Tuple<string, Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>> tupledArg)
             {
-                string nameOfToken = (string)tupledArg.Item1;
-                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>)tupledArg.Item2;
+                string nameOfToken = tupledArg.Item1;
+                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
                 // This relies on the same upcast and the same one-string-hole requirement on the
                 // template.
-                FSharpFunc<string, string> clo1 = (FSharpFunc<string, string>)Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string>)format);
+                FSharpFunc<string, string> clo1 = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, format);
                 return new FormatClosures.ClosureFactories.FormatStringHolder(clo1);
             }
         }
@@ -188,12 +188,12 @@ namespace FormatClosures
             internal TextFuncWrapper(FSharpFunc<string, string> clo1) : base()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.Transform = (FSharpFunc<string, string>)clo1;
+                this.Transform = clo1;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string Invoke(string a)
             {
-                return (string)this.Transform.Invoke(a);
+                return this.Transform.Invoke(a);
             }
         }
 
@@ -212,9 +212,9 @@ namespace FormatClosures
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, string> Invoke(Tuple<string, Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>> tupledArg)
             {
-                string nameOfToken = (string)tupledArg.Item1;
-                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>)tupledArg.Item2;
-                FSharpFunc<string, string> clo1 = (FSharpFunc<string, string>)Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string>)format);
+                string nameOfToken = tupledArg.Item1;
+                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
+                FSharpFunc<string, string> clo1 = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, format);
                 return new FormatClosures.ClosureFactories.TextFuncWrapper(clo1);
             }
         }
@@ -228,12 +228,12 @@ namespace FormatClosures
             internal LabelFuncWrapper(FSharpFunc<string, string> clo1) : base()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.Mapper = (FSharpFunc<string, string>)clo1;
+                this.Mapper = clo1;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string Invoke(string a)
             {
-                return (string)this.Mapper.Invoke(a);
+                return this.Mapper.Invoke(a);
             }
         }
 
@@ -252,9 +252,9 @@ namespace FormatClosures
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, string> Invoke(Tuple<string, Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>> tupledArg)
             {
-                string nameOfToken = (string)tupledArg.Item1;
-                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>)tupledArg.Item2;
-                FSharpFunc<string, string> clo1 = (FSharpFunc<string, string>)Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string>)format);
+                string nameOfToken = tupledArg.Item1;
+                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
+                FSharpFunc<string, string> clo1 = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, format);
                 return new FormatClosures.ClosureFactories.LabelFuncWrapper(clo1);
             }
         }
@@ -268,12 +268,12 @@ namespace FormatClosures
             internal ValueFuncWrapper(FSharpFunc<string, string> clo1) : base()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.Converter = (FSharpFunc<string, string>)clo1;
+                this.Converter = clo1;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string Invoke(string a)
             {
-                return (string)this.Converter.Invoke(a);
+                return this.Converter.Invoke(a);
             }
         }
 
@@ -292,9 +292,9 @@ namespace FormatClosures
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, string> Invoke(Tuple<string, Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>> tupledArg)
             {
-                string nameOfToken = (string)tupledArg.Item1;
-                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>)tupledArg.Item2;
-                FSharpFunc<string, string> clo1 = (FSharpFunc<string, string>)Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string>)format);
+                string nameOfToken = tupledArg.Item1;
+                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
+                FSharpFunc<string, string> clo1 = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, format);
                 return new FormatClosures.ClosureFactories.ValueFuncWrapper(clo1);
             }
         }
@@ -308,12 +308,12 @@ namespace FormatClosures
             internal NestedStringFuncWrapper(FSharpFunc<string, string> clo2) : base()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.Resolver = (FSharpFunc<string, string>)clo2;
+                this.Resolver = clo2;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string Invoke(string a)
             {
-                return (string)this.Resolver.Invoke(a);
+                return this.Resolver.Invoke(a);
             }
         }
 
@@ -326,14 +326,14 @@ namespace FormatClosures
             internal NestedCurriedFuncWrapper(FSharpFunc<string, FSharpFunc<string, string>> clo1) : base()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.CurriedFunc = (FSharpFunc<string, FSharpFunc<string, string>>)clo1;
+                this.CurriedFunc = clo1;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, string> Invoke(string a)
             {
                 // The first string is applied here. The second arrives through the
                 // NestedStringFuncWrapper returned below.
-                FSharpFunc<string, string> clo2 = (FSharpFunc<string, string>)this.CurriedFunc.Invoke(a);
+                FSharpFunc<string, string> clo2 = this.CurriedFunc.Invoke(a);
                 return new FormatClosures.ClosureFactories.NestedStringFuncWrapper(clo2);
             }
         }
@@ -353,9 +353,9 @@ namespace FormatClosures
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, FSharpFunc<string, string>> Invoke(Tuple<string, Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>>> tupledArg)
             {
-                string nameOfToken = (string)tupledArg.Item1;
-                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>> format = (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>>)tupledArg.Item2;
-                FSharpFunc<string, FSharpFunc<string, string>> clo1 = (FSharpFunc<string, FSharpFunc<string, string>>)Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, FSharpFunc<string, string>>>(nameOfToken, (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string>)format);
+                string nameOfToken = tupledArg.Item1;
+                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, string>>, Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>> format = tupledArg.Item2;
+                FSharpFunc<string, FSharpFunc<string, string>> clo1 = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, FSharpFunc<string, string>>>(nameOfToken, format);
                 return new FormatClosures.ClosureFactories.NestedCurriedFuncWrapper(clo1);
             }
         }
@@ -369,12 +369,12 @@ namespace FormatClosures
             internal TemplateFuncWrapper(FSharpFunc<string, string> clo1) : base()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.Decorator = (FSharpFunc<string, string>)clo1;
+                this.Decorator = clo1;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string Invoke(string a)
             {
-                return (string)this.Decorator.Invoke(a);
+                return this.Decorator.Invoke(a);
             }
         }
 
@@ -392,9 +392,9 @@ namespace FormatClosures
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, string> Invoke(Tuple<string, Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>> tupledArg)
             {
-                string nameOfToken = (string)tupledArg.Item1;
-                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>)tupledArg.Item2;
-                FSharpFunc<string, string> clo1 = (FSharpFunc<string, string>)Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string>)format);
+                string nameOfToken = tupledArg.Item1;
+                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
+                FSharpFunc<string, string> clo1 = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, format);
                 return new FormatClosures.ClosureFactories.TemplateFuncWrapper(clo1);
             }
         }
@@ -408,12 +408,12 @@ namespace FormatClosures
             internal MessageFuncWrapper(FSharpFunc<string, string> clo1) : base()
             {
                 RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-                this.Processor = (FSharpFunc<string, string>)clo1;
+                this.Processor = clo1;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override string Invoke(string a)
             {
-                return (string)this.Processor.Invoke(a);
+                return this.Processor.Invoke(a);
             }
         }
 
@@ -431,9 +431,9 @@ namespace FormatClosures
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override FSharpFunc<string, string> Invoke(Tuple<string, Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>> tupledArg)
             {
-                string nameOfToken = (string)tupledArg.Item1;
-                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string>)tupledArg.Item2;
-                FSharpFunc<string, string> clo1 = (FSharpFunc<string, string>)Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string>)format);
+                string nameOfToken = tupledArg.Item1;
+                Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, string>, Microsoft.FSharp.Core.Unit, string, string, string> format = tupledArg.Item2;
+                FSharpFunc<string, string> clo1 = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, string>>(nameOfToken, format);
                 return new FormatClosures.ClosureFactories.MessageFuncWrapper(clo1);
             }
         }

@@ -236,7 +236,7 @@ namespace Messages
       // InvokeFast applies the closure to the tuple and the caller's value in a single call, with
       // no partial application in between. The cast sets the shape the closure must have: it takes
       // the tuple and returns a function from string to string.
-      string arg = FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, string>.InvokeFast<string>((FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, FSharpFunc<string, string>>) new FormatClosures.ClosureFactories.FormatToStringFuncD(), obj, a);
+      string arg = FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, string>.InvokeFast<string>( new FormatClosures.ClosureFactories.FormatToStringFuncD(), obj, a);
       return new Tuple<int, string>(item, arg);
     }
 

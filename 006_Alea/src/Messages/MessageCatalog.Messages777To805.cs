@@ -103,7 +103,7 @@ namespace Messages
       // tuple and its result is a string-to-string function. If either type argument changes, the
       // cast fails at run time instead of at compile time. Whatever value holds, including null,
       // is passed straight through to the formatter without a check here.
-      return new Tuple<int, string>(784, FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, string>.InvokeFast<string>((FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, FSharpFunc<string, string>>) new FormatClosures.ClosureFactories.FormatTupleToStringBuilder(), new Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>(Resources2.StringTable.GetString2(140208), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(Resources2.StringTable.GetString2(140272))), value));
+      return new Tuple<int, string>(784, FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, string>.InvokeFast<string>( new FormatClosures.ClosureFactories.FormatTupleToStringBuilder(), new Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>(Resources2.StringTable.GetString2(140208), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(Resources2.StringTable.GetString2(140272))), value));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -282,7 +282,7 @@ namespace Messages
     {
       // The two keys read here belong only to entry 803. A wrong key yields another entry's text
       // or template, and nothing in this method detects that.
-      return new Tuple<int, string>(803, FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, string>.InvokeFast<string>((FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, FSharpFunc<string, string>>) new FormatClosures.ClosureFactories.FormatTupleToStringMapper(), new Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>(Resources2.StringTable.GetString2(141746), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(Resources2.StringTable.GetString2(141846))), value));
+      return new Tuple<int, string>(803, FSharpFunc<Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>, string>.InvokeFast<string>( new FormatClosures.ClosureFactories.FormatTupleToStringMapper(), new Tuple<string, PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>>(Resources2.StringTable.GetString2(141746), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(Resources2.StringTable.GetString2(141846))), value));
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
