@@ -17,7 +17,7 @@ namespace FormatClosures
             /// State 0 is DebuggerBrowsableState.Never, so the debugger hides this field. It is
             /// still public and can still be written by any code in the assembly.
             /// </summary>
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, FSharpFunc<string, string>> InnerCurriedPartial;
 
             /// <summary>
@@ -58,7 +58,7 @@ namespace FormatClosures
             /// class is Serializable, the function stored here must itself be serializable for the
             /// whole chain to serialize.
             /// </summary>
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>> InnerCurriedPartial;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -128,7 +128,7 @@ namespace FormatClosures
         internal class StringFuncForwarder10 : FSharpFunc<string, string>
         {
 
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> InnerFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -183,7 +183,7 @@ namespace FormatClosures
         internal class StringFuncForwarderB : FSharpFunc<string, string>
         {
 
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> InnerFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -231,7 +231,7 @@ namespace FormatClosures
         internal class StringFuncForwarderC : FSharpFunc<string, string>
         {
 
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> InnerFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -279,7 +279,7 @@ namespace FormatClosures
         internal class StringFuncForwarderD : FSharpFunc<string, string>
         {
 
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> InnerFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -327,7 +327,7 @@ namespace FormatClosures
         internal class StringFuncForwarderE : FSharpFunc<string, string>
         {
 
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> InnerFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -375,7 +375,7 @@ namespace FormatClosures
         internal class StringFuncForwarderF : FSharpFunc<string, string>
         {
 
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> InnerFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -423,7 +423,7 @@ namespace FormatClosures
         internal class StringFuncForwarderG : FSharpFunc<string, string>
         {
 
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> InnerFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -472,7 +472,7 @@ namespace FormatClosures
         internal class CurriedStringInnerForwarder : FSharpFunc<string, string>
         {
 
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> InnerFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -497,7 +497,7 @@ namespace FormatClosures
         internal class CurriedStringPartialB : FSharpFunc<string, FSharpFunc<string, string>>
         {
 
-            [System.Diagnostics.DebuggerBrowsableAttribute((System.Diagnostics.DebuggerBrowsableState)0)]
+            [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public FSharpFunc<string, FSharpFunc<string, string>> InnerCurriedPartialB;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
