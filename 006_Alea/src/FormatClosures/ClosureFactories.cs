@@ -55,7 +55,7 @@ namespace FormatClosures
                     // into first-to-last order, which is the order the {0}, {1}... placeholders in
                     // message expect. An empty list gives an empty array, and message is then used
                     // with nothing filled in.
-                    StringBuilder stringBuilder = builder.AppendFormat(message, SeqModule.ToArray<object>(new ReverseSequence(args, null, null, 0, null)));
+                    builder.AppendFormat(message, SeqModule.ToArray<object>(new ReverseSequence(args, null, null, 0, null)));
                     return builder.ToString();
                 }
 
