@@ -292,7 +292,7 @@ namespace Alea
         // The helper receives the marshaler held in @this and the untyped writer, and returns a
         // writer whose innermost result is an option rather than unit. Only the wrapping into the
         // typed chain happens here; the helper's own behaviour is not interpreted in this class.
-        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> next = global::Alea.Builders.c6cda59a4fbbfd270426792c86ce93d82(this.@this, marshal);
+        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> next = global::Alea.Builders.SelfMarshalingObjectStep(this.@this, marshal);
         return new global::Alea.Builders.ContextTypedWriter<TIRType, TValue>(next);
       }
     }

@@ -47,7 +47,7 @@ namespace Alea {
         // The writer yields Unit, while the function built from it yields FSharpOption of Unit, so
         // callers get an optional result. The binder keeps only the marshaler and does no work
         // until a context arrives.
-        FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc = c009a887b75220fe46bddf1a3773d5b59(this.@this, writer);
+        FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc = AttributeMarshalerStep(this.@this, writer);
         return new ContextBinder3<TType, TValue>(contextFunc);
       }
     }
@@ -174,7 +174,7 @@ namespace Alea {
       {
         // The writer yields Unit, while the function built from it yields FSharpOption of Unit.
         // The result is wrapped per context, so each stage applies exactly one curried argument.
-        FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc = c3f48d5115bb798eba90d1c8a76a6e4d0(this.@this, writer);
+        FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc = RegisteredMarshalerStep(this.@this, writer);
         return new ContextStepBinder<TType, TValue>(contextFunc);
       }
     }
@@ -300,7 +300,7 @@ namespace Alea {
       {
         // The writer yields Unit, while the function built from it yields FSharpOption of Unit.
         // The result is wrapped per context, so each stage applies exactly one curried argument.
-        FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc = c459132a8fd0eab0e3de748eac4f958f5(this.@this, writer);
+        FSharpFunc<ToUnmanagedMarshalContext, FSharpFunc<Constructs.IRType, FSharpFunc<Object, FSharpFunc<IntPtr, FSharpOption<Microsoft.FSharp.Core.Unit>>>>> contextFunc = PrimitiveMarshalStep(this.@this, writer);
         return new ContextChainBinder<TType, TValue>(contextFunc);
       }
     }
@@ -373,25 +373,25 @@ namespace Alea {
       // marshaler with the recursive marshal function and answers Some once it has written the value.
 
       /// <summary>Step 1: an object that marshals itself (and the self-reference and null cases).</summary>
-      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> c6cda59a4fbbfd270426792c86ce93d82(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> SelfMarshalingObjectStep(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
       {
           return new global::Alea.Builders.MarshalWriterFactory(marshal, marshaler);
       }
 
       /// <summary>Step 2: marshaler attributes on the object's type.</summary>
-      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> c009a887b75220fe46bddf1a3773d5b59(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> AttributeMarshalerStep(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
       {
           return new global::Alea.Builders.MarshalInvoker(marshal, marshaler);
       }
 
       /// <summary>Step 3: marshalers registered for the object's type.</summary>
-      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> c3f48d5115bb798eba90d1c8a76a6e4d0(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> RegisteredMarshalerStep(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
       {
           return new global::Alea.Builders.MarshalStepInvoker(marshal, marshaler);
       }
 
       /// <summary>Step 4: primitive values.</summary>
-      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> c459132a8fd0eab0e3de748eac4f958f5(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
+      internal static global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>>>>> PrimitiveMarshalStep(global::Alea.Builders.ToUnmanagedMarshaler marshaler, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.ToUnmanagedMarshalContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpFunc<global::System.IntPtr, global::Microsoft.FSharp.Core.Unit>>>> marshal)
       {
           return new global::Alea.Builders.MarshalChainInvoker(marshal, marshaler);
       }
