@@ -171,12 +171,12 @@ namespace Alea
                     // Records the current object before building the field, so a later delegate
                     // that captures it again is found by the membership test above.
                     typeContext.closureSet.Add(cur);
-                    return Builders.c330ecac8b4ae13d4de5437533cca606c(buildType, typeContext, field, fieldName, fieldValue, null);
+                    return Builders.BuildFieldTypeInValueContext(buildType, typeContext, field, fieldName, fieldValue, null);
                 }
             }
             // Fields whose owner is no delegate, or a delegate without a capture, are built the
             // same way but leave closureSet unchanged.
-            return Builders.c330ecac8b4ae13d4de5437533cca606c(buildType, typeContext, field, fieldName, fieldValue, null);
+            return Builders.BuildFieldTypeInValueContext(buildType, typeContext, field, fieldName, fieldValue, null);
         }
 
 
@@ -185,7 +185,7 @@ namespace Alea
         /// <summary>
         /// Builds a field's IR type with the field's value as the context object.
         /// </summary>
-        internal static FSharpOption<Tuple<string, Constructs.IRType>> c330ecac8b4ae13d4de5437533cca606c(FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, Constructs.IRType>> buildType, IRTypeBuilderContext typeContext, System.Reflection.FieldInfo field, string fieldName, System.Lazy<FSharpOption<object>> fieldValue, Unit unit)
+        internal static FSharpOption<Tuple<string, Constructs.IRType>> BuildFieldTypeInValueContext(FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, Constructs.IRType>> buildType, IRTypeBuilderContext typeContext, System.Reflection.FieldInfo field, string fieldName, System.Lazy<FSharpOption<object>> fieldValue, Unit unit)
         {
             var fieldType = FSharpFunc<IRTypeBuilderContext, Type>.InvokeFast<Constructs.IRType>(buildType, new IRTypeBuilderContext(fieldValue, typeContext.closureSet), field.FieldType);
             return FSharpOption<Tuple<string, Constructs.IRType>>.Some(new Tuple<string, Constructs.IRType>(fieldName, fieldType));

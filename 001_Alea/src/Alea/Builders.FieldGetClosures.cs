@@ -24,7 +24,7 @@ namespace Alea
       /// </summary>
       public override Microsoft.FSharp.Core.FSharpFunc<Alea.IRModuleBuildingContext, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpFunc<TMethod, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>>>> Invoke(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Quotations.FSharpExpr, Alea.Constructs.IRValue> exprConverter)
       {
-        Microsoft.FSharp.Core.FSharpFunc<Alea.IRModuleBuildingContext, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpFunc<System.Reflection.MethodInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>>>> binder = Builders.caa3a98ce3d611da6771503e317a094de(this.@this, exprConverter);
+        Microsoft.FSharp.Core.FSharpFunc<Alea.IRModuleBuildingContext, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpFunc<System.Reflection.MethodInfo, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>>>> binder = Builders.BuildCommonCallClosure(this.@this, exprConverter);
         // The helper's result takes any MethodInfo. ContextMethodBinder exposes it under the
         // narrower TMethod, because FSharpFunc is a class and .NET gives classes no variance.
         return new Builders.ContextMethodBinder<TMethod>(binder);

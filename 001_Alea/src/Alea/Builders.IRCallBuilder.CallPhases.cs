@@ -153,7 +153,7 @@ namespace Alea
             return new CallBuilderOptimizedClosure(buildExpr, builder);
         }
 
-        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> caa3a98ce3d611da6771503e317a094de(IRCallBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BuildCommonCallClosure(IRCallBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
         {
             return new CallExprClosure(buildExpr, builder);
         }

@@ -280,7 +280,7 @@ namespace Alea
             {
                 // The untyped curried function is built for this builder and converter on each
                 // application. Converters passed separately produce separate chains.
-                global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>> next = global::Alea.Builders.cabd7a20d18c333a656a88bda9a17ae79(this.@this,converter);
+                global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>> next = global::Alea.Builders.RegisteredPropertySetPhase(this.@this,converter);
                 // Only the context step is wrapped here. Each later step is wrapped as it is
                 // applied, so nothing past the context is allocated until the caller supplies the
                 // next argument.

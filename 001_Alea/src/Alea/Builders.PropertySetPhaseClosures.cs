@@ -307,7 +307,7 @@ namespace Alea
         // The five build steps of IRPropertySetBuilder, in the order GetBuildSteps tries them.
 
         /// <summary>Step 1: the builders registered for the property.</summary>
-        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>>>> cabd7a20d18c333a656a88bda9a17ae79(IRPropertySetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>>>> RegisteredPropertySetPhase(IRPropertySetBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
         {
             return new PropertySetBuilderClosure(buildExpr, builder);
         }
