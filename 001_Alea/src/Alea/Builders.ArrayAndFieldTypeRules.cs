@@ -356,7 +356,7 @@ namespace Alea
             /// </summary>
             public override FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<T, FSharpOption<Constructs.IRType>>>> Invoke(FSharpFunc<IRTypeBuilderContext, FSharpFunc<System.Type, Constructs.IRType>> resolveFunc)
             {
-                var clo1 = Builders.c207e6c92ee84a96c2c21114f09c01a43(this.@this, resolveFunc);
+                var clo1 = Builders.BuildCustomTypeLookup(this.@this, resolveFunc);
                 return new GenericModuleLookup<T>(clo1);
             }
         }
@@ -467,7 +467,7 @@ namespace Alea
             /// </summary>
             public override FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<T, FSharpOption<Constructs.IRType>>>> Invoke(FSharpFunc<IRTypeBuilderContext, FSharpFunc<System.Type, Constructs.IRType>> resolveFunc)
             {
-                var clo1 = Builders.cf06ef12c6045c4ba069cce8ce2131f24(this.@this, resolveFunc);
+                var clo1 = Builders.BuildGenericCustomTypeLookup(this.@this, resolveFunc);
                 return new GenericModuleContextLookup<T>(clo1);
             }
         }

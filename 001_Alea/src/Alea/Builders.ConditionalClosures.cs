@@ -61,7 +61,7 @@ namespace Alea
 			/// </summary>
 			public override FSharpFunc<IRModuleBuildingContext, FSharpFunc<a, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, IRValue> arg00)
 			{
-				FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> c = Builders.c22a43cd537ac08941abe6d0c46f423f1(this.@this, arg00);
+				FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> c = Builders.BuildNewObjectCall(this.@this, arg00);
 				return new Builders.CtorInvokerWithContext<a, b>(c);
 			}
 		}

@@ -335,7 +335,7 @@ namespace Alea
 
       public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpFunc<TField, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>> Invoke(Alea.IRModuleBuildingContext ctx)
       {
-        Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpFunc<System.Reflection.FieldInfo, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>> curried = Builders.cce7bd0ce12acabae9447075754d7fdf2(this.@this, ctx);
+        Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpFunc<System.Reflection.FieldInfo, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>> curried = Builders.BuildFieldGetFromFieldTypeAttributes(this.@this, ctx);
         return new Builders.FieldGetCurried<TField>(curried);
       }
     }
@@ -423,7 +423,7 @@ namespace Alea
 
       public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpFunc<TField, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>> Invoke(Alea.IRModuleBuildingContext ctx)
       {
-        Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpFunc<System.Reflection.FieldInfo, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>> curried = Builders.c5e5a41cd4ae7634ea07db0873dbb244b(this.@this, ctx);
+        Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>, Microsoft.FSharp.Core.FSharpFunc<System.Reflection.FieldInfo, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>>> curried = Builders.BuildFieldGetFromFieldAttributes(this.@this, ctx);
         return new Builders.FieldGetCurriedAlt<TField>(curried);
       }
     }

@@ -13,12 +13,12 @@ namespace Alea
   
   public static partial class Builders
   {
-    internal static FSharpFunc<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>> cce7bd0ce12acabae9447075754d7fdf2(IRFieldGetBuilder builder, IRModuleBuildingContext ctx)
+    internal static FSharpFunc<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>> BuildFieldGetFromFieldTypeAttributes(IRFieldGetBuilder builder, IRModuleBuildingContext ctx)
     {
       return new FieldGetBuildClosure(ctx, builder);
     }
 
-    internal static FSharpFunc<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>> c5e5a41cd4ae7634ea07db0873dbb244b(IRFieldGetBuilder builder, IRModuleBuildingContext ctx)
+    internal static FSharpFunc<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>> BuildFieldGetFromFieldAttributes(IRFieldGetBuilder builder, IRModuleBuildingContext ctx)
     {
       return new FieldGetOptimizedClosure(ctx, builder);
     }

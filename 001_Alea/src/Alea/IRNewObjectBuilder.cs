@@ -157,7 +157,7 @@ namespace Alea
         }
 
         /// <summary>Step 4: an ordinary call to the constructor.</summary>
-        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> c22a43cd537ac08941abe6d0c46f423f1(IRNewObjectBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
+        internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> BuildNewObjectCall(IRNewObjectBuilder builder, FSharpFunc<FSharpExpr, IRValue> buildExpr)
         {
             return new NewObjectExprPair(buildExpr, builder);
         }

@@ -9,12 +9,12 @@ namespace Alea
 
 	public static partial class Builders
     {
-		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> c207e6c92ee84a96c2c21114f09c01a43(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> BuildCustomTypeLookup(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
 		{
 			return new IRTypeBuildClosure(build, builder);
 		}
 
-		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> cf06ef12c6045c4ba069cce8ce2131f24(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
+		internal static FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, FSharpOption<IRType>>>> BuildGenericCustomTypeLookup(IRTypeBuilder builder, FSharpFunc<IRTypeBuilderContext, FSharpFunc<Type, IRType>> build)
 		{
 			return new IRTypeBuilderClosure(build, builder);
 		}
