@@ -178,7 +178,7 @@ namespace Alea
         }
 
         [Serializable]
-        internal class DivisionBuilder : FSharpFunc<FSharpList<FSharpList<Constructs.IRValue>>, Constructs.IRValue>
+        internal class PrintArgumentCollector : FSharpFunc<FSharpList<FSharpList<Constructs.IRValue>>, Constructs.IRValue>
         {
             public IRModuleBuildingContext ctx;
             public Constructs.IRType irLambdaType;
@@ -193,7 +193,7 @@ namespace Alea
             public FSharpList<FSharpList<Constructs.IRValue>> irValues;
             public int nValues;
 
-            internal DivisionBuilder(IRModuleBuildingContext ctx, Constructs.IRType irLambdaType, Constructs.IRType[] irBufferTypesOrigin, int nArguments, Constructs.IRType[] irBufferTypesExtended, Constructs.IRValue irBuffer, Constructs.IRValue irBufferRef, Lazy<Constructs.IRValue> irFormat, Lazy<Constructs.IRValue> irFormatNewLine, bool newLine, FSharpList<FSharpList<Constructs.IRValue>> irValues, int nValues)
+            internal PrintArgumentCollector(IRModuleBuildingContext ctx, Constructs.IRType irLambdaType, Constructs.IRType[] irBufferTypesOrigin, int nArguments, Constructs.IRType[] irBufferTypesExtended, Constructs.IRValue irBuffer, Constructs.IRValue irBufferRef, Lazy<Constructs.IRValue> irFormat, Lazy<Constructs.IRValue> irFormatNewLine, bool newLine, FSharpList<FSharpList<Constructs.IRValue>> irValues, int nValues)
             {
                 this.ctx = ctx;
                 this.irLambdaType = irLambdaType;
@@ -239,7 +239,7 @@ namespace Alea
                     FSharpList<FSharpList<Constructs.IRValue>> frozenValues = ListModule.Map<FSharpList<Constructs.IRValue>, FSharpList<Constructs.IRValue>>(new ValueListFreezer2(ctx), newValues);
                     // The accumulated list is passed to a new function rather than mutated, so a
                     // lambda value that was already returned keeps its own earlier arguments.
-                    FSharpFunc<FSharpList<FSharpList<Constructs.IRValue>>, Constructs.IRValue> irValue = CreateDivFunction(ctx, irLambdaType, irBufferTypesOrigin, nArguments, irBufferTypesExtended, irBuffer, irBufferRef, irFormat, irFormatNewLine, newLine, Operators.op_Append(irValues, frozenValues));
+                    FSharpFunc<FSharpList<FSharpList<Constructs.IRValue>>, Constructs.IRValue> irValue = CreatePrintArgumentCollector(ctx, irLambdaType, irBufferTypesOrigin, nArguments, irBufferTypesExtended, irBuffer, irBufferRef, irFormat, irFormatNewLine, newLine, Operators.op_Append(irValues, frozenValues));
                     return new Constructs.IRLambdaValue(irLambdaType, irValue);
                 }
                 // More values than arguments: the formatted message is produced from the (nValues,
@@ -286,9 +286,9 @@ namespace Alea
 
             public override Constructs.IRValue Invoke(bool newLine)
             {
-                // The list of collected values starts empty; DivisionBuilder adds to it on each
+                // The list of collected values starts empty; PrintArgumentCollector adds to it on each
                 // call.
-                FSharpFunc<FSharpList<FSharpList<Constructs.IRValue>>, Constructs.IRValue> irValue = CreateDivFunction(ctx, irLambdaType, irBufferTypesOrigin, nArguments, irBufferTypesExtended, irBuffer, irBufferRef, irFormat, irFormatNewLine, newLine, FSharpList<FSharpList<Constructs.IRValue>>.Empty);
+                FSharpFunc<FSharpList<FSharpList<Constructs.IRValue>>, Constructs.IRValue> irValue = CreatePrintArgumentCollector(ctx, irLambdaType, irBufferTypesOrigin, nArguments, irBufferTypesExtended, irBuffer, irBufferRef, irFormat, irFormatNewLine, newLine, FSharpList<FSharpList<Constructs.IRValue>>.Empty);
                 return new Constructs.IRLambdaValue(irLambdaType, irValue);
             }
         }

@@ -105,9 +105,9 @@ namespace Alea
         /// The number of argument groups is computed once here and passed to the builder along with
         /// the list itself.
         /// </summary>
-        internal static FSharpFunc<FSharpList<FSharpList<Constructs.IRValue>>, Constructs.IRValue> CreateDivFunction(IRModuleBuildingContext context, Constructs.IRType returnType, Constructs.IRType[] parameterTypes, int parameterCount, Constructs.IRType[] returnTypes, Constructs.IRValue firstValue, Constructs.IRValue secondValue, Lazy<Constructs.IRValue> lazyFirst, Lazy<Constructs.IRValue> lazySecond, bool flag, FSharpList<FSharpList<Constructs.IRValue>> argumentGroups) {
+        internal static FSharpFunc<FSharpList<FSharpList<Constructs.IRValue>>, Constructs.IRValue> CreatePrintArgumentCollector(IRModuleBuildingContext context, Constructs.IRType returnType, Constructs.IRType[] parameterTypes, int parameterCount, Constructs.IRType[] returnTypes, Constructs.IRValue firstValue, Constructs.IRValue secondValue, Lazy<Constructs.IRValue> lazyFirst, Lazy<Constructs.IRValue> lazySecond, bool flag, FSharpList<FSharpList<Constructs.IRValue>> argumentGroups) {
             int groupCount = argumentGroups.Length;
-            return new Builders.DivisionBuilder(context, returnType, parameterTypes, parameterCount, returnTypes, firstValue, secondValue, lazyFirst, lazySecond, flag, argumentGroups, groupCount);
+            return new Builders.PrintArgumentCollector(context, returnType, parameterTypes, parameterCount, returnTypes, firstValue, secondValue, lazyFirst, lazySecond, flag, argumentGroups, groupCount);
         }
         /// <summary>
         /// Branches the entry block to then/else and ends both arms with a jump to the merge block.
