@@ -6,7 +6,7 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 
 
-namespace BarrierEquality
+namespace Alea.Instrumentation
 {
     internal static class BarrierHelpers
     {

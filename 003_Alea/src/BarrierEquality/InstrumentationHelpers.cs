@@ -9,9 +9,8 @@ using Mono.Cecil.Cil;
 using Mono.Collections.Generic;
 using ICSharpCode.Decompiler;
 using ICSharpCode.Decompiler.ILAst;
-using Alea.Instrumentation;
 
-namespace BarrierEquality
+namespace Alea.Instrumentation
 {
     internal static partial class InstrumentationHelpers
     {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using BarrierEquality;
 using ICSharpCode.Decompiler.ILAst;
 using Microsoft.FSharp.Core;
 using Mono.Cecil.Cil;

@@ -4,7 +4,6 @@ namespace Alea.Instrumentation
   using Mono.Cecil;
   using Mono.Cecil.Cil;
   using Microsoft.FSharp.Core;
-  using BarrierEquality;
 
   [Serializable]
   [CompilationMapping(SourceConstructFlags.ObjectType)]

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BarrierEquality;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Mono.Cecil;

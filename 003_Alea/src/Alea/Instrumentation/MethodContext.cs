@@ -1,4 +1,3 @@
-using BarrierEquality;
 using ICSharpCode.Decompiler.ILAst;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;

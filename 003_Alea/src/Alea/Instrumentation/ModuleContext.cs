@@ -4,7 +4,6 @@ using Mono.Cecil;
 using Mono.Cecil.Rocks;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using BarrierEquality;
 
 namespace Alea.Instrumentation
 {
