@@ -174,22 +174,22 @@ namespace Alea.Instrumentation
         /// </summary>
         internal static HashSet<ILCode> ilCodesStelem
         {
-            get { return c.g.Instrumentation.ILAstUtil.ExtendedCodeSet; }
+            get { return c.g.Instrumentation.ILAstUtil.StelemCodeSet; }
         }
 
         internal static FSharpList<ILCode> StelemCodeList
         {
-            get { return c.g.Instrumentation.ILAstUtil.BlockCodeList; }
+            get { return c.g.Instrumentation.ILAstUtil.StelemCodeList; }
         }
 
         internal static HashSet<ILCode> ilCodesLdelem
         {
-            get { return c.g.Instrumentation.ILAstUtil.PrimaryCodeSet; }
+            get { return c.g.Instrumentation.ILAstUtil.LdelemCodeSet; }
         }
 
         internal static FSharpList<ILCode> LdelemCodeList
         {
-            get { return c.g.Instrumentation.ILAstUtil.PrimaryCodeList; }
+            get { return c.g.Instrumentation.ILAstUtil.LdelemCodeList; }
         }
 
         /// <summary>
@@ -197,12 +197,12 @@ namespace Alea.Instrumentation
         /// </summary>
         internal static HashSet<ILCode> ilCodesCall
         {
-            get { return c.g.Instrumentation.ILAstUtil.SecondaryCodeSet; }
+            get { return c.g.Instrumentation.ILAstUtil.CallCodeSet; }
         }
 
         internal static FSharpList<ILCode> CallCodeList
         {
-            get { return c.g.Instrumentation.ILAstUtil.TerminalCodeList; }
+            get { return c.g.Instrumentation.ILAstUtil.CallCodeList; }
         }
 
         /// <summary>

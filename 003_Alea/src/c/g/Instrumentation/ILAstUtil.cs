@@ -16,7 +16,7 @@ namespace c.g.Instrumentation
         /// The nine Stelem forms, from Stelem_Any through Stelem_Ref, in a fixed order.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly FSharpList<ILCode> BlockCodeList =
+        internal static readonly FSharpList<ILCode> StelemCodeList =
             ListModule.OfArray(new[] {
                 ILCode.Stelem_Any,
                 ILCode.Stelem_I,
@@ -30,10 +30,10 @@ namespace c.g.Instrumentation
 
         /// <summary>
         /// Built from the store-element list on Alea.Instrumentation.ILAstUtil, which is
-        /// BlockCodeList here, so it is declared after that list.
+        /// StelemCodeList here, so it is declared after that list.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly HashSet<ILCode> ExtendedCodeSet =
+        internal static readonly HashSet<ILCode> StelemCodeSet =
             new HashSet<ILCode>(
                 Alea.Instrumentation.ILAstUtil.StelemCodeList);
 
@@ -42,7 +42,7 @@ namespace c.g.Instrumentation
         /// the array slot.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly FSharpList<ILCode> PrimaryCodeList =
+        internal static readonly FSharpList<ILCode> LdelemCodeList =
             ListModule.OfArray(new[] {
                 ILCode.Ldelem_Any,
                 ILCode.Ldelem_I,
@@ -62,7 +62,7 @@ namespace c.g.Instrumentation
         /// Filled from Alea.Instrumentation.ILAstUtil.LdelemCodeList at type initialization.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly HashSet<ILCode> PrimaryCodeSet =
+        internal static readonly HashSet<ILCode> LdelemCodeSet =
             new HashSet<ILCode>(
                 Alea.Instrumentation.ILAstUtil.LdelemCodeList);
 
@@ -71,7 +71,7 @@ namespace c.g.Instrumentation
         /// method.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly FSharpList<ILCode> TerminalCodeList =
+        internal static readonly FSharpList<ILCode> CallCodeList =
             ListModule.OfArray(new[] {
                 ILCode.Call,
                 ILCode.CallGetter,
@@ -86,7 +86,7 @@ namespace c.g.Instrumentation
         /// Filled from Alea.Instrumentation.ILAstUtil.CallCodeList at type initialization.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly HashSet<ILCode> SecondaryCodeSet =
+        internal static readonly HashSet<ILCode> CallCodeSet =
             new HashSet<ILCode>(
                 Alea.Instrumentation.ILAstUtil.CallCodeList);
 
