@@ -233,11 +233,11 @@ namespace Alea.Instrumentation
         {
             get
             {
-                return global::c.g.Instrumentation.Common.MessageWriter;
+                return global::c.g.Instrumentation.Common.InfoLogger;
             }
             set
             {
-                global::c.g.Instrumentation.Common.MessageWriter = value;
+                global::c.g.Instrumentation.Common.InfoLogger = value;
             }
         }
     
@@ -250,11 +250,11 @@ namespace Alea.Instrumentation
         {
             get
             {
-                return global::c.g.Instrumentation.Common.ErrorWriter;
+                return global::c.g.Instrumentation.Common.DebugLogger;
             }
             set
             {
-                global::c.g.Instrumentation.Common.ErrorWriter = value;
+                global::c.g.Instrumentation.Common.DebugLogger = value;
             }
         }
     

@@ -8,8 +8,8 @@ namespace c.g.Instrumentation
     /// </summary>
     internal static class Common
     {
-        internal static FSharpFunc<string, Unit> MessageWriter = new Alea.Instrumentation.Common.NoOpLogger();
+        internal static FSharpFunc<string, Unit> InfoLogger = new Alea.Instrumentation.Common.NoOpLogger();
 
-        internal static FSharpFunc<string, Unit> ErrorWriter = new Alea.Instrumentation.Common.NoOpDebugLogger();
+        internal static FSharpFunc<string, Unit> DebugLogger = new Alea.Instrumentation.Common.NoOpDebugLogger();
     }
 }
