@@ -84,7 +84,7 @@ public static partial class Program
     public static void updateImageCPU()
     {
         // This timer also covers file load and JPEG save, so its figure is larger than the one
-        // BrightnessAdjuster prints for the pixel loop alone.
+        // ContrastAdjuster prints for the pixel loop alone.
         Stopwatch timer = Stopwatch.StartNew();
 
         Tuple<byte[], Bitmap, BitmapData, int> imageData = readImageBytes();
@@ -93,7 +93,7 @@ public static partial class Program
         BitmapData bitmapData = imageData.Item3;
         int all_Bytes = imageData.Item4;
 
-        FSharpFunc<Unit, Unit> update = new BrightnessAdjuster(imageBytes, image, bitmapData);
+        FSharpFunc<Unit, Unit> update = new ContrastAdjuster(imageBytes, image, bitmapData);
         update.Invoke(null);
 
         // The adjusted bytes have to be copied back into the locked bitmap before UnlockBits.
@@ -262,13 +262,13 @@ public static partial class Program
         }
     }
 
-    internal class BrightnessAdjuster : FSharpFunc<Unit, Unit>
+    internal class ContrastAdjuster : FSharpFunc<Unit, Unit>
     {
         public byte[] imageBytes;
         public Bitmap image;
         public BitmapData bitmapData;
 
-        internal BrightnessAdjuster(byte[] imageBytes, Bitmap image, BitmapData bitmapData)
+        internal ContrastAdjuster(byte[] imageBytes, Bitmap image, BitmapData bitmapData)
         {
             this.imageBytes = imageBytes;
             this.image = image;

@@ -61,7 +61,7 @@ namespace Kernels.Tests
             MakeImage(ImageFormat.Png, Color.FromArgb(200, 43, 100, 150), Color.FromArgb(10, 255, 128, 213));
 
             var data = Program.readImageBytes();
-            new Program.BrightnessAdjuster(data.Item1, data.Item2, data.Item3).Invoke(null);
+            new Program.ContrastAdjuster(data.Item1, data.Item2, data.Item3).Invoke(null);
             data.Item2.UnlockBits(data.Item3);
             data.Item2.Dispose();
 
