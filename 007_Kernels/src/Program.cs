@@ -116,7 +116,7 @@ public static partial class Program
         updateImageCPU();
 
         // This blocks until a key is pressed, keeping the console window open to show the timing.
-        ConsoleKeyInfo u = Console.ReadKey();
+        Console.ReadKey();
 
         return 0;
     }
@@ -200,7 +200,6 @@ public static partial class Program
 
         public override ImageTemplate Invoke(KernelDefinition kernel)
         {
-            FSharpFunc<int, FSharpFunc<int, int>> divup = new CeilingDivider();
             return Builder.Return<ImageEntry>(ImageEntry.NewEntry(new KernelBinder(kernel)));
         }
     }
