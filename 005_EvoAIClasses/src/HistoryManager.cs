@@ -202,7 +202,7 @@ namespace EvoAI.Classes
         {
             symbol.OnInitialised -= SymbolInitialised;
             _initialisedCnt += 1;
-            int tmpPercent = (100 * _initialisedCnt) / (int)symbols.Count();
+            int tmpPercent = (100 * _initialisedCnt) / symbols.Count();
             if (_model.loadedPercent < tmpPercent)
             {
                 _model.loadedPercent = tmpPercent;
