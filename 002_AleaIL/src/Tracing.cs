@@ -10,7 +10,7 @@ namespace Alea.IL
 {
     /// <summary>
     /// Output depends on the listeners and switch configured for the source named "Tracing". Every
-    /// event uses id Something.
+    /// event uses id EventId.
     /// </summary>
     internal static class Tracing
     {
@@ -23,12 +23,12 @@ namespace Alea.IL
 
         internal static void Information(string format, params object[] data)
         {
-            TraceSource.TraceEvent(TraceEventType.Information, Something, format, data);
+            TraceSource.TraceEvent(TraceEventType.Information, EventId, format, data);
         }
 
         #region Constants
 
-        const int Something = 0;
+        const int EventId = 0;
 
         #endregion
     }
