@@ -9,7 +9,7 @@ namespace Alea.Parallel.LibRandom
         private const int SkipaheadBlocksize = 4;
         private const int SkipaheadMask = ((1 << SkipaheadBlocksize) - 1);
         private const int PrecalcNumMatrices = 8;
-        private const int PrecalcMatrixSize = (32 * 5 * 5);
+        private const int PrecalcMatrixSize = (32 * MaxXorN * MaxXorN);
         private const int PrecalcBlockSize = 2;
         private const int PrecalcBlockMask = ((1 << PrecalcBlockSize) - 1);
         private const int XorwowSequenceSpacing = 67;
@@ -211,7 +211,7 @@ namespace Alea.Parallel.LibRandom
         private static void MatrixMultiply(deviceptr<uint> matrixA, deviceptr<uint> matrixB, int n) 
         {
             // Sized for 5 words, so n must not exceed 5.
-            var result = __local__.Array<uint>(5);
+            var result = __local__.Array<uint>(MaxXorN);
             // This is to make sure intermediate results fit
             for (int i = 0; i < n * 32; i++) 
             {
