@@ -1236,9 +1236,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class MethodParamNaFilter : FSharpFunc<MethodDefinition , bool>
+        internal class ExclusiveMethodMatcher : FSharpFunc<MethodDefinition , bool>
         {
-            internal MethodParamNaFilter() : base()
+            internal ExclusiveMethodMatcher() : base()
             {
             }
             
@@ -1249,9 +1249,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class MethodParamNaFilterB : FSharpFunc<MethodDefinition , bool>
+        internal class ExclusiveMethodFilter : FSharpFunc<MethodDefinition , bool>
         {
-            internal MethodParamNaFilterB() : base()
+            internal ExclusiveMethodFilter() : base()
             {
             }
             

@@ -286,17 +286,17 @@ namespace Alea.Instrumentation
 		}
 
 		/// <summary>
-		/// If any collected method matches MethodParamNaFilter, the result is narrowed with
-		/// MethodParamNaFilterB; otherwise every collected method is returned.
+		/// If any collected method matches ExclusiveMethodMatcher, the result is narrowed with
+		/// ExclusiveMethodFilter; otherwise every collected method is returned.
 		/// </summary>
 		internal MethodDefinition[] getMethodsForInstrumentation()
 		{
 			MethodDefinition[] methods = SeqModule.ToArray<MethodDefinition>(
 				SeqModule.Collect<TypeDefinition, IEnumerable<MethodDefinition>, MethodDefinition>(
 					new InstrumentationHelpers.MethodsWithParamFilter(), moduleDefinition.Types));
-			if (ArrayModule.Exists<MethodDefinition>(new InstrumentationHelpers.MethodParamNaFilter(), methods))
+			if (ArrayModule.Exists<MethodDefinition>(new InstrumentationHelpers.ExclusiveMethodMatcher(), methods))
 			{
-				return ArrayModule.Filter<MethodDefinition>(new InstrumentationHelpers.MethodParamNaFilterB(), methods);
+				return ArrayModule.Filter<MethodDefinition>(new InstrumentationHelpers.ExclusiveMethodFilter(), methods);
 			}
 			return methods;
 		}
