@@ -78,7 +78,7 @@ namespace Alea.Instrumentation
                 if (count > index)
                 {
                     global::Mono.Cecil.CustomAttributeArgument arg = attribute.ConstructorArguments[index];
-                    return global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>((object) arg.Value);
+                    return global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(arg.Value);
                 }
                 return global::Alea.Instrumentation.Common.GetAttributeArgumentOrDefault<T>(attribute, index, defaultValueOpt, (global::Microsoft.FSharp.Core.Unit) null);
             }
