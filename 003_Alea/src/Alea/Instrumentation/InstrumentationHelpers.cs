@@ -9,9 +9,8 @@ using Mono.Cecil.Cil;
 using Mono.Collections.Generic;
 using ICSharpCode.Decompiler;
 using ICSharpCode.Decompiler.ILAst;
-using Alea.Instrumentation;
 
-namespace BarrierEquality
+namespace Alea.Instrumentation
 {
     internal static partial class InstrumentationHelpers
     {
@@ -1237,9 +1236,9 @@ namespace BarrierEquality
         }
         
         [Serializable]
-        internal class MethodParamNaFilter : FSharpFunc<MethodDefinition , bool>
+        internal class ExclusiveMethodMatcher : FSharpFunc<MethodDefinition , bool>
         {
-            internal MethodParamNaFilter() : base()
+            internal ExclusiveMethodMatcher() : base()
             {
             }
             
@@ -1250,9 +1249,9 @@ namespace BarrierEquality
         }
         
         [Serializable]
-        internal class MethodParamNaFilterB : FSharpFunc<MethodDefinition , bool>
+        internal class ExclusiveMethodFilter : FSharpFunc<MethodDefinition , bool>
         {
-            internal MethodParamNaFilterB() : base()
+            internal ExclusiveMethodFilter() : base()
             {
             }
             

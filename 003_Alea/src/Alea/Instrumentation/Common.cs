@@ -78,7 +78,7 @@ namespace Alea.Instrumentation
                 if (count > index)
                 {
                     global::Mono.Cecil.CustomAttributeArgument arg = attribute.ConstructorArguments[index];
-                    return global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>((object) arg.Value);
+                    return global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(arg.Value);
                 }
                 return global::Alea.Instrumentation.Common.GetAttributeArgumentOrDefault<T>(attribute, index, defaultValueOpt, (global::Microsoft.FSharp.Core.Unit) null);
             }
@@ -233,11 +233,11 @@ namespace Alea.Instrumentation
         {
             get
             {
-                return global::c.g.Instrumentation.Common.MessageWriter;
+                return global::c.g.Instrumentation.Common.InfoLogger;
             }
             set
             {
-                global::c.g.Instrumentation.Common.MessageWriter = value;
+                global::c.g.Instrumentation.Common.InfoLogger = value;
             }
         }
     
@@ -250,11 +250,11 @@ namespace Alea.Instrumentation
         {
             get
             {
-                return global::c.g.Instrumentation.Common.ErrorWriter;
+                return global::c.g.Instrumentation.Common.DebugLogger;
             }
             set
             {
-                global::c.g.Instrumentation.Common.ErrorWriter = value;
+                global::c.g.Instrumentation.Common.DebugLogger = value;
             }
         }
     
