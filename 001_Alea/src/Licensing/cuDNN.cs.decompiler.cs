@@ -81,7 +81,7 @@ namespace Licensing
 			public override unsafe nint Invoke(Unit unit)
 			{
 				nint handle = 0;
-				Interop.cudnnSafeCall(Interop.DestroyHandle.Value.Invoke(new IntPtr(&handle)));
+				Interop.cudnnSafeCall(Interop.CreateHandle.Value.Invoke(new IntPtr(&handle)));
 				return handle;
 			}
 		}
@@ -158,7 +158,7 @@ namespace Licensing
 				// values present at invoke time.
 				nint handle = @this.handle;
 				nint handle2 = stream.Handle;
-				Interop.cudnnSafeCall(Interop.BindHandles.Value.Invoke(handle, handle2));
+				Interop.cudnnSafeCall(Interop.SetStream.Value.Invoke(handle, handle2));
 				// Set only after cudnnSafeCall returns; if that call throws, streamOption keeps
 				// its previous value.
 				@this.streamOption = FSharpOption<Stream>.Some(stream);
@@ -182,7 +182,7 @@ namespace Licensing
 				nint handle = @this.handle;
 				// The handle is rebound to a value read from embedded data instead of a Stream
 				// object, so no stream is recorded afterwards.
-				Interop.cudnnSafeCall(Interop.BindHandles.Value.Invoke(handle, (nint)EmbeddedData.ReadInt64(34068)));
+				Interop.cudnnSafeCall(Interop.SetStream.Value.Invoke(handle, (nint)EmbeddedData.ReadInt64(34068)));
 				// Cleared after the native call, matching SetStreamClosure, so the option is never
 				// None while the handle is still bound to a stream.
 				@this.streamOption = null;
@@ -207,7 +207,7 @@ namespace Licensing
 			public override Unit Invoke(Unit _arg10)
 			{
 				nint handle = @this.handle;
-				Status status = Interop.ReleaseDescriptor.Value.Invoke(handle);
+				Status status = Interop.DestroyHandle.Value.Invoke(handle);
 				// A nonzero status is written to Console.Out and is never raised as an exception.
 				if (status != 0)
 				{

@@ -486,7 +486,7 @@ namespace Alea.cuDNN
 		public unsafe OpTensorDescriptor()
 		{
 			// Creates the native descriptor that Dispose releases.
-			fixed (nint* h = &handle) global::Alea.cuDNN.Interop.cudnnSafeCall(global::Alea.cuDNN.Interop.ReleaseContext.Value.Invoke((global::System.IntPtr)h));
+			fixed (nint* h = &handle) global::Alea.cuDNN.Interop.cudnnSafeCall(global::Alea.cuDNN.Interop.CreateOpTensorDescriptor.Value.Invoke((global::System.IntPtr)h));
 		}
 		public override void Dispose(bool disposing)
 		{
@@ -497,7 +497,7 @@ namespace Alea.cuDNN
 				{
 					// A non-zero status is printed to the console, not thrown, so disposal always
 					// reaches base.Dispose.
-					Status status = global::Alea.cuDNN.Interop.FinalizeHandle.Value.Invoke(handle);
+					Status status = global::Alea.cuDNN.Interop.DestroyOpTensorDescriptor.Value.Invoke(handle);
 					if (status != 0)
 					{
 						global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.cuDNN.Status, global::Microsoft.FSharp.Core.Unit>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::Alea.cuDNN.Status> arg = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.cuDNN.Status, global::Microsoft.FSharp.Core.Unit>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::Alea.cuDNN.Status>("%A");
@@ -538,7 +538,7 @@ namespace Alea.cuDNN
 		public unsafe TensorDescriptor()
 		{
 			// Creates the native descriptor that Dispose releases.
-			fixed (nint* h = &handle) global::Alea.cuDNN.Interop.cudnnSafeCall(global::Alea.cuDNN.Interop.ResetDescriptor.Value.Invoke((global::System.IntPtr)h));
+			fixed (nint* h = &handle) global::Alea.cuDNN.Interop.cudnnSafeCall(global::Alea.cuDNN.Interop.CreateTensorDescriptor.Value.Invoke((global::System.IntPtr)h));
 		}
 		public override void Dispose(bool disposing)
 		{
@@ -547,7 +547,7 @@ namespace Alea.cuDNN
 				try
 				{
 					// Failure here is only printed; the handle field is not cleared afterwards.
-					Status status = global::Alea.cuDNN.Interop.CloseContext.Value.Invoke(handle);
+					Status status = global::Alea.cuDNN.Interop.DestroyTensorDescriptor.Value.Invoke(handle);
 					if (status != 0)
 					{
 						global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.cuDNN.Status, global::Microsoft.FSharp.Core.Unit>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::Alea.cuDNN.Status> arg = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.cuDNN.Status, global::Microsoft.FSharp.Core.Unit>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::Alea.cuDNN.Status>("%A");

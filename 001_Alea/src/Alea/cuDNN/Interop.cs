@@ -44,27 +44,27 @@ namespace Alea.cuDNN
         /// parameter list here without changing the closure it returns will not compile, because
         /// Lazy&lt;T&gt; is invariant in T.
         /// </summary>
-        internal static Lazy<Func<IntPtr, Status>> DestroyHandle
+        internal static Lazy<Func<IntPtr, Status>> CreateHandle
         {
             get { return DnnClosures.CreateHandle; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> ReleaseDescriptor
+        internal static Lazy<Func<IntPtr, Status>> DestroyHandle
         {
             get { return DnnClosures.DestroyHandle; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, Status>> BindHandles
+        internal static Lazy<Func<IntPtr, IntPtr, Status>> SetStream
         {
             get { return DnnClosures.SetStream; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, Status>> AttachDescriptor
+        internal static Lazy<Func<IntPtr, IntPtr, Status>> GetStream
         {
             get { return DnnClosures.GetStream; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> ResetDescriptor
+        internal static Lazy<Func<IntPtr, Status>> CreateTensorDescriptor
         {
             get { return DnnClosures.DestroyTensorDescriptor; }
         }
@@ -106,7 +106,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.GetReduceWorkspaceSize; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> CloseContext
+        internal static Lazy<Func<IntPtr, Status>> DestroyTensorDescriptor
         {
             get { return DnnClosures.DestroyReduceTensorDescriptor; }
         }
@@ -121,7 +121,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.AddTensor; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> ReleaseContext
+        internal static Lazy<Func<IntPtr, Status>> CreateOpTensorDescriptor
         {
             get { return DnnClosures.DestroyOpTensorDescriptor; }
         }
@@ -136,7 +136,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.OpTensor; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> FinalizeHandle
+        internal static Lazy<Func<IntPtr, Status>> DestroyOpTensorDescriptor
         {
             get { return DnnClosures.DestroyActivationDescriptor; }
         }
@@ -156,7 +156,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.SetActivationDescriptor; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> SynchronizeStream
+        internal static Lazy<Func<IntPtr, Status>> CreateFilterDescriptor
         {
             get { return DnnClosures.CreateActivationDescriptor; }
         }
@@ -181,12 +181,12 @@ namespace Alea.cuDNN
             get { return DnnClosures.GetFilter4dDescriptor; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> InitializeTensor
+        internal static Lazy<Func<IntPtr, Status>> DestroyFilterDescriptor
         {
             get { return DnnClosures.DestroyFilterDescriptor; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> ShutdownLibrary
+        internal static Lazy<Func<IntPtr, Status>> CreateConvolutionDescriptor
         {
             get { return DnnClosures.CreateFilterDescriptor; }
         }
@@ -239,7 +239,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.GetConvolutionForwardWorkspaceSize; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> DisposeStream
+        internal static Lazy<Func<IntPtr, Status>> DestroyConvolutionDescriptor
         {
             get { return DnnClosures.DestroyConvolutionForwardAlgorithmPerf; }
         }
@@ -351,7 +351,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.SoftmaxBackward; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> DestroyPoolingDescriptor
+        internal static Lazy<Func<IntPtr, Status>> CreatePoolingDescriptor
         {
             get { return DnnClosures.DestroyPoolingDescriptor; }
         }
@@ -390,7 +390,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.LrnCrossChannelForward; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> DestroyOpDescriptor
+        internal static Lazy<Func<IntPtr, Status>> DestroyPoolingDescriptor
         {
             get { return DnnClosures.DestroyLrnDescriptor; }
         }
@@ -405,7 +405,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.DivisiveNormalizationForward; }
         }
 
-        internal static Lazy<Func<IntPtr, Status>> DestroyActivationDescriptor
+        internal static Lazy<Func<IntPtr, Status>> CreateActivationDescriptor
         {
             get { return DnnClosures.DestroyDropoutDescriptor; }
         }

@@ -24,7 +24,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, Status>> HandleStatusFunction
+        internal static Lazy<Func<nint, Status>> DestroyActivationDescriptor
         {
             get
             {
@@ -55,7 +55,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, Status>> ReleaseHandleFunction
+        internal static Lazy<Func<nint, Status>> CreateLRNDescriptor
         {
             get
             {
@@ -86,7 +86,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, Status>> DestroyDescriptorFunction
+        internal static Lazy<Func<nint, Status>> DestroyLRNDescriptor
         {
             get
             {
@@ -174,7 +174,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, Status>> HandleCleanupFunction
+        internal static Lazy<Func<nint, Status>> CreateSpatialTransformerDescriptor
         {
             get
             {
@@ -192,7 +192,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, Status>> HandleQueryFunction
+        internal static Lazy<Func<nint, Status>> DestroySpatialTransformerDescriptor
         {
             get
             {
@@ -237,7 +237,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, Status>> HandleReportFunction
+        internal static Lazy<Func<nint, Status>> CreateDropoutDescriptor
         {
             get
             {
@@ -246,7 +246,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, Status>> HandleResetFunction
+        internal static Lazy<Func<nint, Status>> DestroyDropoutDescriptor
         {
             get
             {
@@ -304,7 +304,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, Status>> HandleDisposeFunction
+        internal static Lazy<Func<nint, Status>> CreateRNNDescriptor
         {
             get
             {
@@ -313,7 +313,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, Status>> HandleFinalizeFunction
+        internal static Lazy<Func<nint, Status>> DestroyRNNDescriptor
         {
             get
             {

@@ -14,7 +14,7 @@ namespace Alea.cuDNN
         public unsafe FilterDescriptor()
         {
             // Creates the native descriptor that Dispose releases.
-            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.SynchronizeStream.Value.Invoke((IntPtr)h));
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.CreateFilterDescriptor.Value.Invoke((IntPtr)h));
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Alea.cuDNN
                 {
                     // The release status is checked rather than thrown, so a failed release is
                     // only reported on the console and disposal still continues to the base class.
-                    var status = /* dispose_fun */ Interop.InitializeTensor.Value.Invoke(handle);
+                    var status = /* dispose_fun */ Interop.DestroyFilterDescriptor.Value.Invoke(handle);
                     if (status != Status.Success)
                         PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(24322))).Invoke(status);
                 }
@@ -126,7 +126,7 @@ namespace Alea.cuDNN
         public unsafe ConvolutionDescriptor()
         {
             // Creates the native descriptor that Dispose releases.
-            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.ShutdownLibrary.Value.Invoke((IntPtr)h));
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.CreateConvolutionDescriptor.Value.Invoke((IntPtr)h));
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace Alea.cuDNN
             if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(19780))
                 try
                 {
-                    var status = /* dispose_fun */ Interop.DisposeStream.Value.Invoke(handle);
+                    var status = /* dispose_fun */ Interop.DestroyConvolutionDescriptor.Value.Invoke(handle);
                     // A failing status is printed to standard output instead of thrown, so
                     // disposal cannot fail because of the native library.
                     if (status != Status.Success)
@@ -251,7 +251,7 @@ namespace Alea.cuDNN
         public unsafe PoolingDescriptor()
         {
             // Creates the native descriptor that Dispose releases.
-            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.DestroyPoolingDescriptor.Value.Invoke((IntPtr)h));
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.CreatePoolingDescriptor.Value.Invoke((IntPtr)h));
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace Alea.cuDNN
             if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(19932))
                 try
                 {
-                    var status = /* dispose_fun */ Interop.DestroyOpDescriptor.Value.Invoke(handle);
+                    var status = /* dispose_fun */ Interop.DestroyPoolingDescriptor.Value.Invoke(handle);
                     // Release failures are reported on the console and never surface as
                     // exceptions.
                     if (status != Status.Success)
@@ -351,7 +351,7 @@ namespace Alea.cuDNN
         public unsafe ActivationDescriptor()
         {
             // Creates the native descriptor that Dispose releases.
-            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.DestroyActivationDescriptor.Value.Invoke((IntPtr)h));
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.CreateActivationDescriptor.Value.Invoke((IntPtr)h));
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace Alea.cuDNN
                 {
                     // The returned status is only inspected for reporting; it never stops
                     // disposal.
-                    var status = /* dispose_fun */ Interop.HandleStatusFunction.Value.Invoke(handle);
+                    var status = /* dispose_fun */ Interop.DestroyActivationDescriptor.Value.Invoke(handle);
                     if (status != Status.Success)
                         PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(25647))).Invoke(status);
                 }
@@ -426,7 +426,7 @@ namespace Alea.cuDNN
         public unsafe LRNDescriptor()
         {
             // Creates the native descriptor that Dispose releases.
-            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.ReleaseHandleFunction.Value.Invoke((IntPtr)h));
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.CreateLRNDescriptor.Value.Invoke((IntPtr)h));
         }
 
         /// <summary>
@@ -439,7 +439,7 @@ namespace Alea.cuDNN
             if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(20128))
                 try
                 {
-                    var status = /* dispose_fun */ Interop.DestroyDescriptorFunction.Value.Invoke(handle);
+                    var status = /* dispose_fun */ Interop.DestroyLRNDescriptor.Value.Invoke(handle);
                     // A failed release is printed, not thrown.
                     if (status != Status.Success)
                         PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(25811))).Invoke(status);
@@ -496,7 +496,7 @@ namespace Alea.cuDNN
         public unsafe DropoutDescriptor()
         {
             // Creates the native descriptor that Dispose releases.
-            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.HandleReportFunction.Value.Invoke((IntPtr)h));
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.CreateDropoutDescriptor.Value.Invoke((IntPtr)h));
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace Alea.cuDNN
             if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(20180))
                 try
                 {
-                    var status = /* dispose_fun */ Interop.HandleResetFunction.Value.Invoke(handle);
+                    var status = /* dispose_fun */ Interop.DestroyDropoutDescriptor.Value.Invoke(handle);
                     // A failed release is printed on the console and disposal continues.
                     if (status != Status.Success)
                         PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(25947))).Invoke(status);
@@ -567,7 +567,7 @@ namespace Alea.cuDNN
         public unsafe RNNDescriptor()
         {
             // Creates the native descriptor that Dispose releases.
-            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.HandleDisposeFunction.Value.Invoke((IntPtr)h));
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.CreateRNNDescriptor.Value.Invoke((IntPtr)h));
         }
 
         /// <summary>
@@ -580,7 +580,7 @@ namespace Alea.cuDNN
             if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(20204))
                 try
                 {
-                    var status = /* dispose_fun */ Interop.HandleFinalizeFunction.Value.Invoke(handle);
+                    var status = /* dispose_fun */ Interop.DestroyRNNDescriptor.Value.Invoke(handle);
                     // A failed release is reported on the console, never thrown.
                     if (status != Status.Success)
                         PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(26099))).Invoke(status);
@@ -641,7 +641,7 @@ namespace Alea.cuDNN
         public unsafe SpatialTransformerDescriptor()
         {
             // Creates the native descriptor that Dispose releases.
-            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.HandleCleanupFunction.Value.Invoke((IntPtr)h));
+            fixed (IntPtr* h = &handle) Interop.cudnnSafeCall(Interop.CreateSpatialTransformerDescriptor.Value.Invoke((IntPtr)h));
         }
 
         /// <summary>
@@ -654,7 +654,7 @@ namespace Alea.cuDNN
             if (handle != (IntPtr)Licensing.EmbeddedData.ReadInt64(20228))
                 try
                 {
-                    var status = /* dispose_fun */ Interop.HandleQueryFunction.Value.Invoke(handle);
+                    var status = /* dispose_fun */ Interop.DestroySpatialTransformerDescriptor.Value.Invoke(handle);
                     // A failed release is printed and disposal goes on.
                     if (status != Status.Success)
                         PrintfModule.PrintFormatLineToTextWriter(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Status, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Status>(Licensing.StringPool.ReadString(26235))).Invoke(status);
