@@ -542,7 +542,7 @@ namespace Licensing {
             }
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 Alea.cuDNN.ConvolutionBwdFilterAlgo pAlgoValue = default(Alea.cuDNN.ConvolutionBwdFilterAlgo);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.FindBackwardFilterAlgorithm.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.dwDesc.Handle, this.preference, this.memoryLimitInBytes, new System.IntPtr(&pAlgoValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetConvolutionBackwardFilterAlgorithm.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.dwDesc.Handle, this.preference, this.memoryLimitInBytes, new System.IntPtr(&pAlgoValue)));
                 this.pAlgo.contents = pAlgoValue;
                 return null;
             }
@@ -571,7 +571,7 @@ namespace Licensing {
             }
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint pSizeInBytesValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.BackwardFilterAlgorithm.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.gradDesc.Handle, this.algo, new System.IntPtr(&pSizeInBytesValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetConvolutionBackwardFilterWorkspaceSize.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.gradDesc.Handle, this.algo, new System.IntPtr(&pSizeInBytesValue)));
                 this.pSizeInBytes.contents = pSizeInBytesValue;
                 return null;
             }
@@ -611,7 +611,7 @@ namespace Licensing {
                 this.beta = beta;
             }
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BackwardFilterExecute.Value.Invoke(this.@this.handle, scalars[0], this.xDesc.Handle, this.x.handle, this.dyDesc.Handle, this.dy.handle, this.convDesc.Handle, this.algo, this.workSpace.handle, this.workSpaceSizeInBytes, scalars[1], this.dwDesc.Handle, this.dw.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.ConvolutionBackwardFilter.Value.Invoke(this.@this.handle, scalars[0], this.xDesc.Handle, this.x.handle, this.dyDesc.Handle, this.dy.handle, this.convDesc.Handle, this.algo, this.workSpace.handle, this.workSpaceSizeInBytes, scalars[1], this.dwDesc.Handle, this.dw.handle), this.alpha, this.beta);
                 return null;
             }
         }
@@ -641,7 +641,7 @@ namespace Licensing {
             }
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 Alea.cuDNN.ConvolutionBwdDataAlgo pAlgoValue = default(Alea.cuDNN.ConvolutionBwdDataAlgo);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.FindBackwardDataAlgorithm.Value.Invoke(this.@this.handle, this.wDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.dxDesc.Handle, this.preference, this.memoryLimitInBytes, new System.IntPtr(&pAlgoValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetConvolutionBackwardDataAlgorithm.Value.Invoke(this.@this.handle, this.wDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.dxDesc.Handle, this.preference, this.memoryLimitInBytes, new System.IntPtr(&pAlgoValue)));
                 this.pAlgo.contents = pAlgoValue;
                 return null;
             }
@@ -670,7 +670,7 @@ namespace Licensing {
             }
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint pSizeInBytesValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.BackwardDataAlgorithm.Value.Invoke(this.@this.handle, this.wDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.dxDesc.Handle, this.algo, new System.IntPtr(&pSizeInBytesValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetConvolutionBackwardDataWorkspaceSize.Value.Invoke(this.@this.handle, this.wDesc.Handle, this.dyDesc.Handle, this.convDesc.Handle, this.dxDesc.Handle, this.algo, new System.IntPtr(&pSizeInBytesValue)));
                 this.pSizeInBytes.contents = pSizeInBytesValue;
                 return null;
             }
@@ -710,7 +710,7 @@ namespace Licensing {
                 this.beta = beta;
             }
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BackwardDataExecute.Value.Invoke(this.@this.handle, scalars[0], this.wDesc.Handle, this.w.handle, this.dyDesc.Handle, this.dy.handle, this.convDesc.Handle, this.algo, this.workSpace.handle, this.workSpaceSizeInBytes, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.ConvolutionBackwardData.Value.Invoke(this.@this.handle, scalars[0], this.wDesc.Handle, this.w.handle, this.dyDesc.Handle, this.dy.handle, this.convDesc.Handle, this.algo, this.workSpace.handle, this.workSpaceSizeInBytes, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
                 return null;
             }
         }
@@ -805,7 +805,7 @@ namespace Licensing {
                 this.beta = beta;
             }
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunEightPointerPlanB.Value.Invoke(this.@this.handle, this.poolingDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.PoolingForward.Value.Invoke(this.@this.handle, this.poolingDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
                 return null;
             }
         }
@@ -842,7 +842,7 @@ namespace Licensing {
                 this.beta = beta;
             }
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunTwelvePointerOperation.Value.Invoke(this.@this.handle, this.poolingDesc.Handle, scalars[0], this.yDesc.Handle, this.y.handle, this.dyDesc.Handle, this.dy.handle, this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.PoolingBackward.Value.Invoke(this.@this.handle, this.poolingDesc.Handle, scalars[0], this.yDesc.Handle, this.y.handle, this.dyDesc.Handle, this.dy.handle, this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
                 return null;
             }
         }

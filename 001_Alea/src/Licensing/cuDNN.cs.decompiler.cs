@@ -354,7 +354,7 @@ namespace Licensing
 			/// The scale factors are read by the library from host memory, pinned for the call.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunSevenPointerOperation.Value.Invoke(this.@this.handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.TransformTensor.Value.Invoke(this.@this.handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
 			    return null;
 			}
 		}
@@ -395,7 +395,7 @@ namespace Licensing
 			/// The scale factors are read by the library from host memory, pinned for the call.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunSevenPointerPlan.Value.Invoke(this.@this.handle, scalars[0], this.aDesc.Handle, this.A.handle, scalars[1], this.cDesc.Handle, this.C.handle), this.alpha, this.beta);
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.AddTensor.Value.Invoke(this.@this.handle, scalars[0], this.aDesc.Handle, this.A.handle, scalars[1], this.cDesc.Handle, this.C.handle), this.alpha, this.beta);
 			    return null;
 			}
 		}
@@ -447,7 +447,7 @@ namespace Licensing
 			/// The scale factors are read by the library from host memory, pinned for the call.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunElevenPointerOperation.Value.Invoke(this.@this.handle, this.opTensorDesc.Handle, scalars[0], this.aDesc.Handle, this.A.handle, scalars[1], this.bDesc.Handle, this.B.handle, scalars[2], this.cDesc.Handle, this.C.handle), this.alpha1, this.alpha2, this.beta);
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.OpTensor.Value.Invoke(this.@this.handle, this.opTensorDesc.Handle, scalars[0], this.aDesc.Handle, this.A.handle, scalars[1], this.bDesc.Handle, this.B.handle, scalars[2], this.cDesc.Handle, this.C.handle), this.alpha1, this.alpha2, this.beta);
 			    return null;
 			}
 		}
@@ -478,7 +478,7 @@ namespace Licensing
 			/// The scale factors are read by the library from host memory, pinned for the call.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.AddTensorBuffers.Value.Invoke(this.@this.handle, this.yDesc.Handle, this.y.handle, scalars[0]), this.valuePtr);
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.SetTensor.Value.Invoke(this.@this.handle, this.yDesc.Handle, this.y.handle, scalars[0]), this.valuePtr);
 			    return null;
 			}
 		}
@@ -506,7 +506,7 @@ namespace Licensing
 			/// The scale factors are read by the library from host memory, pinned for the call.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.TransformTensorBuffers.Value.Invoke(this.@this.handle, this.yDesc.Handle, this.y.handle, scalars[0]), this.alpha);
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.ScaleTensor.Value.Invoke(this.@this.handle, this.yDesc.Handle, this.y.handle, scalars[0]), this.alpha);
 			    return null;
 			}
 		}
@@ -551,7 +551,7 @@ namespace Licensing
 			/// </summary>
 			public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
 			    Alea.cuDNN.ConvolutionFwdAlgo chosenAlgoValue = default(Alea.cuDNN.ConvolutionFwdAlgo);
-			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.FindConvolutionForwardAlgorithm.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.wDesc.Handle, this.convDesc.Handle, this.yDesc.Handle, this.preference, this.memoryLimitInBytes, new System.IntPtr(&chosenAlgoValue)));
+			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetConvolutionForwardAlgorithm.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.wDesc.Handle, this.convDesc.Handle, this.yDesc.Handle, this.preference, this.memoryLimitInBytes, new System.IntPtr(&chosenAlgoValue)));
 			    this.chosenAlgo.contents = chosenAlgoValue;
 			    return null;
 			}
@@ -594,7 +594,7 @@ namespace Licensing
 			/// </summary>
 			public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
 			    nint workSpaceSizeRefValue = default(nint);
-			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.ConvolutionForwardAlgorithm.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.wDesc.Handle, this.convDesc.Handle, this.yDesc.Handle, this.algo, new System.IntPtr(&workSpaceSizeRefValue)));
+			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetConvolutionForwardWorkspaceSize.Value.Invoke(this.@this.handle, this.xDesc.Handle, this.wDesc.Handle, this.convDesc.Handle, this.yDesc.Handle, this.algo, new System.IntPtr(&workSpaceSizeRefValue)));
 			    this.workSpaceSizeRef.contents = workSpaceSizeRefValue;
 			    return null;
 			}
@@ -654,7 +654,7 @@ namespace Licensing
 			/// The scale factors are read by the library from host memory, pinned for the call.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.ConvolutionForwardExecute.Value.Invoke(this.@this.handle, scalars[0], this.xDesc.Handle, this.x.handle, this.wDesc.Handle, this.w.handle, this.convDesc.Handle, this.algo, this.workSpace.handle, this.workSpaceSizeInBytes, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.ConvolutionForward.Value.Invoke(this.@this.handle, scalars[0], this.xDesc.Handle, this.x.handle, this.wDesc.Handle, this.w.handle, this.convDesc.Handle, this.algo, this.workSpace.handle, this.workSpaceSizeInBytes, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
 			    return null;
 			}
 		}
@@ -695,7 +695,7 @@ namespace Licensing
 			/// The scale factors are read by the library from host memory, pinned for the call.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.RunSevenPointerPlanC.Value.Invoke(this.@this.handle, scalars[0], this.dyDesc.Handle, this.dy.handle, scalars[1], this.dbDesc.Handle, this.db.handle), this.alpha, this.beta);
+			    DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.ConvolutionBackwardBias.Value.Invoke(this.@this.handle, scalars[0], this.dyDesc.Handle, this.dy.handle, scalars[1], this.dbDesc.Handle, this.db.handle), this.alpha, this.beta);
 			    return null;
 			}
 		}

@@ -598,7 +598,7 @@ namespace Alea.cuDNN
 		{
 			fixed (int* dims = dimA)
 			fixed (int* strides = strideA)
-				global::Alea.cuDNN.Interop.cudnnSafeCall(global::Alea.cuDNN.Interop.SetFilterPointers.Value.Invoke(handle, dataType, nbDims, (global::System.IntPtr)dims, (global::System.IntPtr)strides));
+				global::Alea.cuDNN.Interop.cudnnSafeCall(global::Alea.cuDNN.Interop.SetTensorNdDescriptor.Value.Invoke(handle, dataType, nbDims, (global::System.IntPtr)dims, (global::System.IntPtr)strides));
 		}
 	}
 }

@@ -131,7 +131,7 @@ namespace Alea.cuDNN
             IntPtr derivedBnDesc1 = derivedBnDesc.Handle;
             IntPtr xDesc1 = xDesc.Handle;
             BatchNormMode mode1 = mode;
-            Interop.cudnnSafeCall(Interop.BatchNormInferenceFunction.Value(derivedBnDesc1, xDesc1, mode1));
+            Interop.cudnnSafeCall(Interop.DeriveBNTensorDescriptor.Value(derivedBnDesc1, xDesc1, mode1));
         }
 
         /// <summary>

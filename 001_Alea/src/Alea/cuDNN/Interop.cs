@@ -82,7 +82,7 @@ namespace Alea.cuDNN
         /// The DataType is followed by eight ints passed straight through. No count or range is
         /// checked before the native call.
         /// </summary>
-        internal static Lazy<Func<IntPtr, DataType, int, int, int, int, int, int, int, int, Status>> SetTensorNdDescriptor
+        internal static Lazy<Func<IntPtr, DataType, int, int, int, int, int, int, int, int, Status>> SetTensor4dDescriptorEx
         {
             get { return DnnClosures.SetTensorNdDescriptor; }
         }
@@ -96,7 +96,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.GetTensorNdDescriptor; }
         }
 
-        internal static Lazy<Func<IntPtr, DataType, int, IntPtr, IntPtr, Status>> SetFilterPointers
+        internal static Lazy<Func<IntPtr, DataType, int, IntPtr, IntPtr, Status>> SetTensorNdDescriptor
         {
             get { return DnnClosures.SetReduceTensorDescriptor; }
         }
@@ -111,12 +111,12 @@ namespace Alea.cuDNN
             get { return DnnClosures.DestroyReduceTensorDescriptor; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerOperation
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> TransformTensor
         {
             get { return DnnClosures.ReduceTensor; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerPlan
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> AddTensor
         {
             get { return DnnClosures.AddTensor; }
         }
@@ -141,17 +141,17 @@ namespace Alea.cuDNN
             get { return DnnClosures.DestroyActivationDescriptor; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunElevenPointerOperation
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> OpTensor
         {
             get { return DnnClosures.ActivationForward; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, Status>> AddTensorBuffers
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, Status>> SetTensor
         {
             get { return DnnClosures.ActivationBackward; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, Status>> TransformTensorBuffers
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, Status>> ScaleTensor
         {
             get { return DnnClosures.SetActivationDescriptor; }
         }
@@ -224,7 +224,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.GetConvolutionNdDescriptor; }
         }
 
-        internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>> SetPoolingBuffers
+        internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>> SetConvolutionNdDescriptor
         {
             get { return DnnClosures.GetConvolutionForwardAlgorithm; }
         }
@@ -234,7 +234,7 @@ namespace Alea.cuDNN
             get { return DnnClosures.GetConvolutionForwardAlgorithmMaxCount; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>> SetDropoutDescriptor
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>> GetConvolutionNdForwardOutputDim
         {
             get { return DnnClosures.GetConvolutionForwardWorkspaceSize; }
         }
@@ -258,22 +258,22 @@ namespace Alea.cuDNN
             get { return DnnClosures.FindConvolutionForwardAlgorithmEx; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdPreference, IntPtr, IntPtr, Status>> FindConvolutionForwardAlgorithm
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdPreference, IntPtr, IntPtr, Status>> GetConvolutionForwardAlgorithm
         {
             get { return DnnClosures.GetConvolutionForwardAlgorithmLimited; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdAlgo, IntPtr, Status>> ConvolutionForwardAlgorithm
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdAlgo, IntPtr, Status>> GetConvolutionForwardWorkspaceSize
         {
             get { return DnnClosures.ConvolutionForwardAlgorithmSelect; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConvolutionForwardExecute
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConvolutionForward
         {
             get { return DnnClosures.ConvolutionForwardOutput; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerPlanC
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConvolutionBackwardBias
         {
             get { return DnnClosures.ConvolutionBackwardBias; }
         }
@@ -288,17 +288,17 @@ namespace Alea.cuDNN
             get { return DnnClosures.FindConvolutionBackwardFilterAlgorithmEx; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterPreference, IntPtr, IntPtr, Status>> FindBackwardFilterAlgorithm
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterPreference, IntPtr, IntPtr, Status>> GetConvolutionBackwardFilterAlgorithm
         {
             get { return DnnClosures.GetConvolutionBackwardFilterAlgorithm; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterAlgo, IntPtr, Status>> BackwardFilterAlgorithm
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterAlgo, IntPtr, Status>> GetConvolutionBackwardFilterWorkspaceSize
         {
             get { return DnnClosures.ConvolutionBackwardFilterAlgorithm; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> BackwardFilterExecute
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConvolutionBackwardFilter
         {
             get { return DnnClosures.ConvolutionBackwardFilterWorkspace; }
         }
@@ -313,17 +313,17 @@ namespace Alea.cuDNN
             get { return DnnClosures.FindConvolutionBackwardDataAlgorithmEx; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataPreference, IntPtr, IntPtr, Status>> FindBackwardDataAlgorithm
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataPreference, IntPtr, IntPtr, Status>> GetConvolutionBackwardDataAlgorithm
         {
             get { return DnnClosures.GetConvolutionBackwardDataAlgorithm; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataAlgo, IntPtr, Status>> BackwardDataAlgorithm
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataAlgo, IntPtr, Status>> GetConvolutionBackwardDataWorkspaceSize
         {
             get { return DnnClosures.ConvolutionBackwardDataAlgorithm; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> BackwardDataExecute
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConvolutionBackwardData
         {
             get { return DnnClosures.ConvolutionBackwardDataWorkspace; }
         }
@@ -370,12 +370,12 @@ namespace Alea.cuDNN
             get { return DnnClosures.PoolingForward; }
         }
 
-        internal static Lazy<Func<IntPtr, PoolingMode, NanPropagation, int, IntPtr, IntPtr, IntPtr, Status>> PoolingForward
+        internal static Lazy<Func<IntPtr, PoolingMode, NanPropagation, int, IntPtr, IntPtr, IntPtr, Status>> SetPoolingNdDescriptor
         {
             get { return DnnClosures.SetPoolingNdDescriptor; }
         }
 
-        internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> PoolingBackward
+        internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> GetPoolingNdDescriptor
         {
             get { return DnnClosures.PoolingBackward; }
         }
@@ -395,12 +395,12 @@ namespace Alea.cuDNN
             get { return DnnClosures.DestroyLrnDescriptor; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunEightPointerPlanB
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> PoolingForward
         {
             get { return DnnClosures.LrnCrossChannelBackward; }
         }
 
-        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunTwelvePointerOperation
+        internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> PoolingBackward
         {
             get { return DnnClosures.DivisiveNormalizationForward; }
         }
@@ -440,32 +440,32 @@ namespace Alea.cuDNN
 
         internal static Status cudnnDropoutBackward(System.IntPtr handle, System.IntPtr dropoutDesc, System.IntPtr dydesc, System.IntPtr dy, System.IntPtr dxdesc, System.IntPtr dx, System.IntPtr reserveSpace, System.IntPtr reserveSpaceSizeInBytes)
         {
-            return EightHandleAltFunction.Value.Invoke(handle, dropoutDesc, dydesc, dy, dxdesc, dx, reserveSpace, reserveSpaceSizeInBytes);
+            return DropoutBackward.Value.Invoke(handle, dropoutDesc, dydesc, dy, dxdesc, dx, reserveSpace, reserveSpaceSizeInBytes);
         }
 
         internal static Status cudnnDropoutForward(System.IntPtr handle, System.IntPtr dropoutDesc, System.IntPtr xdesc, System.IntPtr x, System.IntPtr ydesc, System.IntPtr y, System.IntPtr reserveSpace, System.IntPtr reserveSpaceSizeInBytes)
         {
-            return EightHandleFunction.Value.Invoke(handle, dropoutDesc, xdesc, x, ydesc, y, reserveSpace, reserveSpaceSizeInBytes);
+            return DropoutForward.Value.Invoke(handle, dropoutDesc, xdesc, x, ydesc, y, reserveSpace, reserveSpaceSizeInBytes);
         }
 
         internal static unsafe Status cudnnRNNBackwardData(System.IntPtr handle, System.IntPtr rnnDesc, int seqLength, nint* yDescPinned, System.IntPtr y, nint* dyDescPinned, System.IntPtr dy, System.IntPtr dhyDesc, System.IntPtr dhy, System.IntPtr dcyDesc, System.IntPtr dcy, System.IntPtr wDesc, System.IntPtr w, System.IntPtr hxDesc, System.IntPtr hx, System.IntPtr cxDesc, System.IntPtr cx, nint* dxDescPinned, System.IntPtr dx, System.IntPtr dhxDesc, System.IntPtr dhx, System.IntPtr dcxDesc, System.IntPtr dcx, System.IntPtr workspace, System.IntPtr workSpaceSizeInBytes, System.IntPtr reserveSpace, System.IntPtr reserveSpaceSizeInBytes)
         {
-            return XXLargeConvolutionFunction.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)yDescPinned, y, (System.IntPtr)dyDescPinned, dy, dhyDesc, dhy, dcyDesc, dcy, wDesc, w, hxDesc, hx, cxDesc, cx, (System.IntPtr)dxDescPinned, dx, dhxDesc, dhx, dcxDesc, dcx, workspace, workSpaceSizeInBytes, reserveSpace, reserveSpaceSizeInBytes);
+            return RNNBackwardData.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)yDescPinned, y, (System.IntPtr)dyDescPinned, dy, dhyDesc, dhy, dcyDesc, dcy, wDesc, w, hxDesc, hx, cxDesc, cx, (System.IntPtr)dxDescPinned, dx, dhxDesc, dhx, dcxDesc, dcx, workspace, workSpaceSizeInBytes, reserveSpace, reserveSpaceSizeInBytes);
         }
 
         internal static unsafe Status cudnnRNNBackwardWeights(System.IntPtr handle, System.IntPtr rnnDesc, int seqLength, nint* xDescPinned, System.IntPtr x, System.IntPtr hxDesc, System.IntPtr hx, nint* yDescPinned, System.IntPtr y, System.IntPtr workspace, System.IntPtr workSpaceSizeInBytes, System.IntPtr dwDesc, System.IntPtr dw, System.IntPtr reserveSpace, System.IntPtr reserveSpaceSizeInBytes)
         {
-            return ConvolutionAlgoFunction.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)xDescPinned, x, hxDesc, hx, (System.IntPtr)yDescPinned, y, workspace, workSpaceSizeInBytes, dwDesc, dw, reserveSpace, reserveSpaceSizeInBytes);
+            return RNNBackwardWeights.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)xDescPinned, x, hxDesc, hx, (System.IntPtr)yDescPinned, y, workspace, workSpaceSizeInBytes, dwDesc, dw, reserveSpace, reserveSpaceSizeInBytes);
         }
 
         internal static unsafe Status cudnnRNNForwardInference(System.IntPtr handle, System.IntPtr rnnDesc, int seqLength, nint* xDescPinned, System.IntPtr x, System.IntPtr hxDesc, System.IntPtr hx, System.IntPtr cxDesc, System.IntPtr cx, System.IntPtr wDesc, System.IntPtr w, nint* yDescPinned, System.IntPtr y, System.IntPtr hyDesc, System.IntPtr hy, System.IntPtr cyDesc, System.IntPtr cy, System.IntPtr workspace, System.IntPtr workSpaceSizeInBytes)
         {
-            return LargeConvolutionFunction.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)xDescPinned, x, hxDesc, hx, cxDesc, cx, wDesc, w, (System.IntPtr)yDescPinned, y, hyDesc, hy, cyDesc, cy, workspace, workSpaceSizeInBytes);
+            return RNNForwardInference.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)xDescPinned, x, hxDesc, hx, cxDesc, cx, wDesc, w, (System.IntPtr)yDescPinned, y, hyDesc, hy, cyDesc, cy, workspace, workSpaceSizeInBytes);
         }
 
         internal static unsafe Status cudnnRNNForwardTraining(System.IntPtr handle, System.IntPtr rnnDesc, int seqLength, nint* xDescPinned, System.IntPtr x, System.IntPtr hxDesc, System.IntPtr hx, System.IntPtr cxDesc, System.IntPtr cx, System.IntPtr wDesc, System.IntPtr w, nint* yDescPinned, System.IntPtr y, System.IntPtr hyDesc, System.IntPtr hy, System.IntPtr cyDesc, System.IntPtr cy, System.IntPtr workspace, System.IntPtr workSpaceSizeInBytes, System.IntPtr reserveSpace, System.IntPtr reserveSpaceSizeInBytes)
         {
-            return XLargeConvolutionFunction.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)xDescPinned, x, hxDesc, hx, cxDesc, cx, wDesc, w, (System.IntPtr)yDescPinned, y, hyDesc, hy, cyDesc, cy, workspace, workSpaceSizeInBytes, reserveSpace, reserveSpaceSizeInBytes);
+            return RNNForwardTraining.Value.Invoke(handle, rnnDesc, seqLength, (System.IntPtr)xDescPinned, x, hxDesc, hx, cxDesc, cx, wDesc, w, (System.IntPtr)yDescPinned, y, hyDesc, hy, cyDesc, cy, workspace, workSpaceSizeInBytes, reserveSpace, reserveSpaceSizeInBytes);
         }
 
         internal static Status cudnnSetConvolution2dDescriptor(System.IntPtr handle, int pad_h, int pad_w, int u, int v, int upscalex, int upscaley, ConvolutionMode mode)
@@ -475,7 +475,7 @@ namespace Alea.cuDNN
 
         internal static Status cudnnSetDropoutDescriptor(System.IntPtr handle, System.IntPtr dnn, float dropout, System.IntPtr states, System.IntPtr stateSizeInBytes, ulong seed)
         {
-            return ScaledPairFunction.Value.Invoke(handle, dnn, dropout, states, stateSizeInBytes, seed);
+            return SetDropoutDescriptor.Value.Invoke(handle, dnn, dropout, states, stateSizeInBytes, seed);
         }
 
         internal static Status cudnnSetFilter4dDescriptor(System.IntPtr handle, DataType dataType, TensorFormat format, int k, int c, int h, int w)
@@ -485,7 +485,7 @@ namespace Alea.cuDNN
 
         internal static Status cudnnSetLRNDescriptor(System.IntPtr handle, uint lrnN, double lrnAlpha, double lrnBeta, double lrnK)
         {
-            return ScaledBlendFunction.Value.Invoke(handle, lrnN, lrnAlpha, lrnBeta, lrnK);
+            return SetLRNDescriptor.Value.Invoke(handle, lrnN, lrnAlpha, lrnBeta, lrnK);
         }
 
         internal static Status cudnnSetPooling2dDescriptor(System.IntPtr handle, PoolingMode mode, NanPropagation maxpoolingNanOpt, int windowHeight, int windowWidth, int verticalPadding, int horizontalPadding, int verticalStride, int horizontalStride)
@@ -495,7 +495,7 @@ namespace Alea.cuDNN
 
         internal static Status cudnnSetRNNDescriptor(System.IntPtr handle, int hiddenSize, int numLayers, System.IntPtr dropoutDesc, RNNInputMode inputMode, DirectionMode direction, RNNMode mode, DataType dataType)
         {
-            return RnnDescriptorFunction.Value.Invoke(handle, hiddenSize, numLayers, dropoutDesc, inputMode, direction, mode, dataType);
+            return SetRNNDescriptor.Value.Invoke(handle, hiddenSize, numLayers, dropoutDesc, inputMode, direction, mode, dataType);
         }
 
         internal static Status cudnnSetTensor4dDescriptor(System.IntPtr handle, TensorFormat format, DataType dataType, int n, int c, int h, int w)
@@ -505,7 +505,7 @@ namespace Alea.cuDNN
 
         internal static Status cudnnSetTensor4dDescriptorEx(System.IntPtr handle, DataType dataType, int n, int c, int h, int w, int nStride, int cStride, int hStride, int wStride)
         {
-            return SetTensorNdDescriptor.Value.Invoke(handle, dataType, n, c, h, w, nStride, cStride, hStride, wStride);
+            return SetTensor4dDescriptorEx.Value.Invoke(handle, dataType, n, c, h, w, nStride, cStride, hStride, wStride);
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Alea.cuDNN
         /// follow the native parameter order exactly, because the delegate is invoked positionally.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, uint, double, double, double, Status>> ScaledBlendFunction
+        internal static Lazy<Func<nint, uint, double, double, double, Status>> SetLRNDescriptor
         {
             get
             {
@@ -131,7 +131,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, BatchNormMode, Status>> BatchNormInferenceFunction
+        internal static Lazy<Func<nint, nint, BatchNormMode, Status>> DeriveBNTensorDescriptor
         {
             get
             {
@@ -183,7 +183,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, SamplerType, DataType, int, nint, Status>> SamplerSetupFunction
+        internal static Lazy<Func<nint, SamplerType, DataType, int, nint, Status>> SetSpatialTransformerNdDescriptor
         {
             get
             {
@@ -277,7 +277,7 @@ namespace Alea.cuDNN
         /// native types, or later arguments are read from the wrong place.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, float, nint, nint, ulong, Status>> ScaledPairFunction
+        internal static Lazy<Func<nint, nint, float, nint, nint, ulong, Status>> SetDropoutDescriptor
         {
             get
             {
@@ -286,7 +286,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>> EightHandleFunction
+        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>> DropoutForward
         {
             get
             {
@@ -295,7 +295,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>> EightHandleAltFunction
+        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>> DropoutBackward
         {
             get
             {
@@ -326,7 +326,7 @@ namespace Alea.cuDNN
         /// numeric values must match what the native library expects for each member.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, int, int, nint, RNNInputMode, DirectionMode, RNNMode, DataType, Status>> RnnDescriptorFunction
+        internal static Lazy<Func<nint, int, int, nint, RNNInputMode, DirectionMode, RNNMode, DataType, Status>> SetRNNDescriptor
         {
             get
             {
@@ -385,7 +385,7 @@ namespace Alea.cuDNN
         /// list.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> LargeConvolutionFunction
+        internal static Lazy<FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> RNNForwardInference
         {
             get
             {
@@ -394,7 +394,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> XLargeConvolutionFunction
+        internal static Lazy<FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> RNNForwardTraining
         {
             get
             {
@@ -403,7 +403,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> XXLargeConvolutionFunction
+        internal static Lazy<FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> RNNBackwardData
         {
             get
             {
@@ -412,7 +412,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> ConvolutionAlgoFunction
+        internal static Lazy<Func<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> RNNBackwardWeights
         {
             get
             {

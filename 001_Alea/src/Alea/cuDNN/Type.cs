@@ -213,7 +213,7 @@ namespace Alea.cuDNN
             fixed (int* pad = padA)
             fixed (int* stride = filterStrideA)
             fixed (int* upscale = upscaleA)
-                Interop.cudnnSafeCall(Interop.SetPoolingBuffers.Value.Invoke(handle, arrayLength, (IntPtr)pad, (IntPtr)stride, (IntPtr)upscale, mode, dataType));
+                Interop.cudnnSafeCall(Interop.SetConvolutionNdDescriptor.Value.Invoke(handle, arrayLength, (IntPtr)pad, (IntPtr)stride, (IntPtr)upscale, mode, dataType));
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace Alea.cuDNN
         public unsafe void GetNDForwardOutputDim(TensorDescriptor inputTensorDesc, FilterDescriptor filterDesc, int nbDims, int[] tensorOutputDimA)
         {
             fixed (int* dims = tensorOutputDimA)
-                Interop.cudnnSafeCall(Interop.SetDropoutDescriptor.Value.Invoke(handle, inputTensorDesc.Handle, filterDesc.Handle, nbDims, (IntPtr)dims));
+                Interop.cudnnSafeCall(Interop.GetConvolutionNdForwardOutputDim.Value.Invoke(handle, inputTensorDesc.Handle, filterDesc.Handle, nbDims, (IntPtr)dims));
         }
     }
 
@@ -336,7 +336,7 @@ namespace Alea.cuDNN
             fixed (int* window = windowDimA)
             fixed (int* padding = paddingA)
             fixed (int* stride = strideA)
-                Interop.cudnnSafeCall(Interop.PoolingForward.Value.Invoke(handle, mode, maxpoolingNanOpt, nbDims, (IntPtr)window, (IntPtr)padding, (IntPtr)stride));
+                Interop.cudnnSafeCall(Interop.SetPoolingNdDescriptor.Value.Invoke(handle, mode, maxpoolingNanOpt, nbDims, (IntPtr)window, (IntPtr)padding, (IntPtr)stride));
         }
     }
 
@@ -700,7 +700,7 @@ namespace Alea.cuDNN
         public unsafe void Set(SamplerType samplerType, DataType dataType, int nbDims, int[] dimA)
         {
             fixed (int* dims = dimA)
-                Interop.cudnnSafeCall(Interop.SamplerSetupFunction.Value.Invoke(handle, samplerType, dataType, nbDims, (IntPtr)dims));
+                Interop.cudnnSafeCall(Interop.SetSpatialTransformerNdDescriptor.Value.Invoke(handle, samplerType, dataType, nbDims, (IntPtr)dims));
         }
     }
 }
