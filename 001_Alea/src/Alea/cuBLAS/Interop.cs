@@ -778,7 +778,7 @@ namespace Alea.cuBLAS
 {
     /// <summary>
     /// The cuBLAS entry points as the closures call them: each takes typed pointers and calls the
-    /// lazily bound function of the same name in BlasClosures (Interop.fs.cs).
+    /// lazily bound function of the same name in BlasClosures (BlasClosures.NativeBindings.cs).
     /// </summary>
     public static partial class Interop
     {
