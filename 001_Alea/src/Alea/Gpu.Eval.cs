@@ -26,7 +26,7 @@ namespace Alea
 
         public void Synchronize()
         {
-            this.context.Eval(new Licensing.ClosureHelpers.CallIzp());
+            this.context.Eval(new Licensing.ClosureHelpers.SynchronizeCall());
         }
 
         public IntPtr PrintBufferSize

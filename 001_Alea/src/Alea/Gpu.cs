@@ -60,7 +60,7 @@ namespace Alea
         /// </summary>
         public void ProfilerStart()
         {
-            this.context.Eval(new Licensing.ClosureHelpers.CallJfx());
+            this.context.Eval(new Licensing.ClosureHelpers.ProfilerStartCall());
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace Alea
         /// </summary>
         public void ProfilerStop()
         {
-            this.context.Eval(new Licensing.ClosureHelpers.CallJfy());
+            this.context.Eval(new Licensing.ClosureHelpers.ProfilerStopCall());
         }
 
         public override string ToString()

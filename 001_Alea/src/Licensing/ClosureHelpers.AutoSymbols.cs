@@ -87,8 +87,8 @@ namespace Licensing {
       }
     }
     [global::System.Serializable]
-    internal class CallJfx : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit> {
-      internal CallJfx () {
+    internal class ProfilerStartCall : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit> {
+      internal ProfilerStartCall () {
       }
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unitVar) {
         // The driver shutdown result goes to cuSafeCall instead of being discarded.
@@ -97,8 +97,8 @@ namespace Licensing {
       }
     }
     [global::System.Serializable]
-    internal class CallJfy : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit> {
-      internal CallJfy () {
+    internal class ProfilerStopCall : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit> {
+      internal ProfilerStopCall () {
       }
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unitVar) {
         // The driver reset status is routed through cuSafeCall in the same way as shutdown.
@@ -107,8 +107,8 @@ namespace Licensing {
       }
     }
     [global::System.Serializable]
-    internal class CallIzp : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit> {
-      internal CallIzp () {
+    internal class SynchronizeCall : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit> {
+      internal SynchronizeCall () {
       }
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Microsoft.FSharp.Core.Unit unitVar) {
         // The argument-free driver call is checked through cuSafeCall like the other driver calls.
