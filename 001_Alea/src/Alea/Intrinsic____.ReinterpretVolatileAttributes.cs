@@ -40,9 +40,9 @@ namespace Alea
     /// exception carrying message, so Invoke never returns normally.
     /// </summary>
     [global::System.Serializable]
-    internal class cdf<T> : Microsoft.FSharp.Core.FSharpFunc<string, T>
+    internal class FailWithValue1<T> : Microsoft.FSharp.Core.FSharpFunc<string, T>
     {
-      internal cdf()
+      internal FailWithValue1()
       {
       }
 
@@ -53,12 +53,12 @@ namespace Alea
     }
 
     /// <summary>
-    /// Same as cdf, but typed to stand in for a deviceptr&lt;T&gt;.
+    /// Same as FailWithValue1, but typed to stand in for a deviceptr&lt;T&gt;.
     /// </summary>
     [global::System.Serializable]
-    internal class cdg<T> : Microsoft.FSharp.Core.FSharpFunc<string, deviceptr<T>>
+    internal class FailWithDevicePtr1<T> : Microsoft.FSharp.Core.FSharpFunc<string, deviceptr<T>>
     {
-      internal cdg()
+      internal FailWithDevicePtr1()
       {
       }
 
@@ -69,12 +69,12 @@ namespace Alea
     }
 
     /// <summary>
-    /// Same as cdf: the return type T is nominal because FailWith always throws.
+    /// Same as FailWithValue1: the return type T is nominal because FailWith always throws.
     /// </summary>
     [global::System.Serializable]
-    internal class cdh<T> : Microsoft.FSharp.Core.FSharpFunc<string, T>
+    internal class FailWithValue2<T> : Microsoft.FSharp.Core.FSharpFunc<string, T>
     {
-      internal cdh()
+      internal FailWithValue2()
       {
       }
 
@@ -85,12 +85,12 @@ namespace Alea
     }
 
     /// <summary>
-    /// Same as cdg. It throws with message instead of producing a deviceptr&lt;T&gt;.
+    /// Same as FailWithDevicePtr1. It throws with message instead of producing a deviceptr&lt;T&gt;.
     /// </summary>
     [global::System.Serializable]
-    internal class cdi<T> : Microsoft.FSharp.Core.FSharpFunc<string, deviceptr<T>>
+    internal class FailWithDevicePtr2<T> : Microsoft.FSharp.Core.FSharpFunc<string, deviceptr<T>>
     {
-      internal cdi()
+      internal FailWithDevicePtr2()
       {
       }
 
@@ -104,9 +104,9 @@ namespace Alea
     /// Failure continuation typed for an FSharpRef&lt;T&gt;. It always throws through FailWith.
     /// </summary>
     [global::System.Serializable]
-    internal class cdj<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>>
+    internal class FailWithFSharpRef<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>>
     {
-      internal cdj()
+      internal FailWithFSharpRef()
       {
       }
 
@@ -121,9 +121,9 @@ namespace Alea
     /// FailWith.
     /// </summary>
     [global::System.Serializable]
-    internal class cdk<T> : Microsoft.FSharp.Core.FSharpFunc<string, volatile_deviceptr<T>>
+    internal class FailWithVolatileDevicePtr<T> : Microsoft.FSharp.Core.FSharpFunc<string, volatile_deviceptr<T>>
     {
-      internal cdk()
+      internal FailWithVolatileDevicePtr()
       {
       }
 
@@ -171,9 +171,9 @@ namespace Alea
     /// Failure continuation typed for a T[]. It always throws through FailWith.
     /// </summary>
     [global::System.Serializable]
-    internal class cdl<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]>
+    internal class FailWithArray1<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]>
     {
-      internal cdl()
+      internal FailWithArray1()
       {
       }
 
@@ -215,9 +215,9 @@ namespace Alea
     /// Throws System.Exception directly. The Unit return type is never produced.
     /// </summary>
     [global::System.Serializable]
-    internal class cdm : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+    internal class ThrowMessage1 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
     {
-      internal cdm()
+      internal ThrowMessage1()
       {
       }
 
@@ -231,11 +231,11 @@ namespace Alea
     /// Forwards each IR type to clo2 unchanged and adds no behaviour of its own.
     /// </summary>
     [global::System.Serializable]
-    internal class cdn : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
+    internal class ForwardIRType1 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2;
-      internal cdn(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
+      internal ForwardIRType1(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
       {
         this.clo2 = func;
       }
@@ -251,11 +251,11 @@ namespace Alea
     /// one-argument function is passed to a helper whose result handles the second type.
     /// </summary>
     [global::System.Serializable]
-    internal class cdo : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+    internal class CurryIRTypes1 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1;
-      internal cdo(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
+      internal CurryIRTypes1(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
       {
         this.clo1 = func;
       }
@@ -263,17 +263,17 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return new cdn(inner);
+        return new ForwardIRType1(inner);
       }
     }
 
     /// <summary>
-    /// Same as cdm: it always throws System.Exception with message.
+    /// Same as ThrowMessage1: it always throws System.Exception with message.
     /// </summary>
     [global::System.Serializable]
-    internal class cdp : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+    internal class ThrowMessage2 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
     {
-      internal cdp()
+      internal ThrowMessage2()
       {
       }
 
@@ -284,14 +284,14 @@ namespace Alea
     }
 
     /// <summary>
-    /// Same as cdn: a pass-through to clo2.
+    /// Same as ForwardIRType1: a pass-through to clo2.
     /// </summary>
     [global::System.Serializable]
-    internal class cdq : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
+    internal class ForwardIRType2 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2;
-      internal cdq(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
+      internal ForwardIRType2(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
       {
         this.clo2 = func;
       }
@@ -303,14 +303,14 @@ namespace Alea
     }
 
     /// <summary>
-    /// Same shape as cdo, but the inner function is handed to a different helper.
+    /// Same shape as CurryIRTypes1, but the inner function is handed to a different helper.
     /// </summary>
     [global::System.Serializable]
-    internal class cdr : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+    internal class CurryIRTypes2 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1;
-      internal cdr(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
+      internal CurryIRTypes2(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
       {
         this.clo1 = func;
       }
@@ -318,7 +318,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return new cdq(inner);
+        return new ForwardIRType2(inner);
       }
     }
 
@@ -326,9 +326,9 @@ namespace Alea
     /// Always throws System.Exception with message. It never returns Unit.
     /// </summary>
     [global::System.Serializable]
-    internal class cds : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+    internal class ThrowMessage3 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
     {
-      internal cds()
+      internal ThrowMessage3()
       {
       }
 
@@ -339,14 +339,14 @@ namespace Alea
     }
 
     /// <summary>
-    /// Pass-through to clo2, as in cdn.
+    /// Pass-through to clo2, as in ForwardIRType1.
     /// </summary>
     [global::System.Serializable]
-    internal class cdt : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
+    internal class ForwardIRType3 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2;
-      internal cdt(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
+      internal ForwardIRType3(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
       {
         this.clo2 = func;
       }
@@ -358,14 +358,14 @@ namespace Alea
     }
 
     /// <summary>
-    /// Same shape as cdo, but the inner function is handed to a different helper.
+    /// Same shape as CurryIRTypes1, but the inner function is handed to a different helper.
     /// </summary>
     [global::System.Serializable]
-    internal class cdu : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+    internal class CurryIRTypes3 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1;
-      internal cdu(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
+      internal CurryIRTypes3(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
       {
         this.clo1 = func;
       }
@@ -373,7 +373,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return new cdt(inner);
+        return new ForwardIRType3(inner);
       }
     }
 
@@ -381,9 +381,9 @@ namespace Alea
     /// Failure continuation typed for a U[]. It always throws through FailWith.
     /// </summary>
     [global::System.Serializable]
-    internal class cdv<U> : Microsoft.FSharp.Core.FSharpFunc<string, U[]>
+    internal class FailWithArray2<U> : Microsoft.FSharp.Core.FSharpFunc<string, U[]>
     {
-      internal cdv()
+      internal FailWithArray2()
       {
       }
 
@@ -423,9 +423,9 @@ namespace Alea
     }
 
     [global::System.Serializable]
-    internal class cdw<T> : Microsoft.FSharp.Core.FSharpFunc<string, T>
+    internal class FailWithValue3<T> : Microsoft.FSharp.Core.FSharpFunc<string, T>
     {
-      internal cdw()
+      internal FailWithValue3()
       {
       }
 
@@ -468,9 +468,9 @@ namespace Alea
     /// Always throws System.Exception with message.
     /// </summary>
     [global::System.Serializable]
-    internal class cdx : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+    internal class ThrowMessage4 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
     {
-      internal cdx()
+      internal ThrowMessage4()
       {
       }
 
@@ -481,14 +481,14 @@ namespace Alea
     }
 
     /// <summary>
-    /// Pass-through to clo2, as in cdn.
+    /// Pass-through to clo2, as in ForwardIRType1.
     /// </summary>
     [global::System.Serializable]
-    internal class cdy : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
+    internal class ForwardIRType4 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2;
-      internal cdy(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
+      internal ForwardIRType4(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
       {
         this.clo2 = func;
       }
@@ -500,14 +500,14 @@ namespace Alea
     }
 
     /// <summary>
-    /// Same shape as cdo, but the inner function is handed to a different helper.
+    /// Same shape as CurryIRTypes1, but the inner function is handed to a different helper.
     /// </summary>
     [global::System.Serializable]
-    internal class cdz : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+    internal class CurryIRTypes4 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1;
-      internal cdz(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
+      internal CurryIRTypes4(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
       {
         this.clo1 = func;
       }
@@ -515,7 +515,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return new cdy(inner);
+        return new ForwardIRType4(inner);
       }
     }
 
@@ -523,9 +523,9 @@ namespace Alea
     /// Always throws System.Exception with message.
     /// </summary>
     [global::System.Serializable]
-    internal class cea : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+    internal class ThrowMessage5 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
     {
-      internal cea()
+      internal ThrowMessage5()
       {
       }
 
@@ -536,14 +536,14 @@ namespace Alea
     }
 
     /// <summary>
-    /// Pass-through to clo2, as in cdn.
+    /// Pass-through to clo2, as in ForwardIRType1.
     /// </summary>
     [global::System.Serializable]
-    internal class ceb : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
+    internal class ForwardIRType5 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2;
-      internal ceb(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
+      internal ForwardIRType5(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
       {
         this.clo2 = func;
       }
@@ -555,14 +555,14 @@ namespace Alea
     }
 
     /// <summary>
-    /// Same shape as cdo, but the inner function is handed to a different helper.
+    /// Same shape as CurryIRTypes1, but the inner function is handed to a different helper.
     /// </summary>
     [global::System.Serializable]
-    internal class cec : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+    internal class CurryIRTypes5 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1;
-      internal cec(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
+      internal CurryIRTypes5(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
       {
         this.clo1 = func;
       }
@@ -570,7 +570,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return new ceb(inner);
+        return new ForwardIRType5(inner);
       }
     }
 
@@ -578,9 +578,9 @@ namespace Alea
     /// Always throws System.Exception with message.
     /// </summary>
     [global::System.Serializable]
-    internal class ced : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+    internal class ThrowMessage6 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
     {
-      internal ced()
+      internal ThrowMessage6()
       {
       }
 
@@ -591,14 +591,14 @@ namespace Alea
     }
 
     /// <summary>
-    /// Pass-through to clo2, as in cdn.
+    /// Pass-through to clo2, as in ForwardIRType1.
     /// </summary>
     [global::System.Serializable]
-    internal class cee : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
+    internal class ForwardIRType6 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2;
-      internal cee(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
+      internal ForwardIRType6(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> func)
       {
         this.clo2 = func;
       }
@@ -610,14 +610,14 @@ namespace Alea
     }
 
     /// <summary>
-    /// Same shape as cdo, but the inner function is handed to a different helper.
+    /// Same shape as CurryIRTypes1, but the inner function is handed to a different helper.
     /// </summary>
     [global::System.Serializable]
-    internal class cef : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+    internal class CurryIRTypes6 : Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>>
     {
       [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
       public Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1;
-      internal cef(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
+      internal CurryIRTypes6(Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit>> func)
       {
         this.clo1 = func;
       }
@@ -625,7 +625,7 @@ namespace Alea
       public override Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(global::Alea.Constructs.IRType arg10)
       {
         Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRType, Microsoft.FSharp.Core.Unit> inner = this.clo1.Invoke(arg10);
-        return new cee(inner);
+        return new ForwardIRType6(inner);
       }
     }
 
@@ -633,9 +633,9 @@ namespace Alea
     /// Failure continuation typed for a U. It always throws through FailWith.
     /// </summary>
     [global::System.Serializable]
-    internal class ceg<U> : Microsoft.FSharp.Core.FSharpFunc<string, U>
+    internal class FailWithValue4<U> : Microsoft.FSharp.Core.FSharpFunc<string, U>
     {
-      internal ceg()
+      internal FailWithValue4()
       {
       }
 
@@ -646,13 +646,13 @@ namespace Alea
     }
 
     /// <summary>
-    /// Failure continuation typed for a deviceptr&lt;T&gt;, the same as cdg. It always throws
+    /// Failure continuation typed for a deviceptr&lt;T&gt;, the same as FailWithDevicePtr1. It always throws
     /// through FailWith.
     /// </summary>
     [global::System.Serializable]
-    internal class ceh<T> : Microsoft.FSharp.Core.FSharpFunc<string, deviceptr<T>>
+    internal class FailWithDevicePtr3<T> : Microsoft.FSharp.Core.FSharpFunc<string, deviceptr<T>>
     {
-      internal ceh()
+      internal FailWithDevicePtr3()
       {
       }
 

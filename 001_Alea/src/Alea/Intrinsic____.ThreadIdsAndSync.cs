@@ -59,7 +59,7 @@ namespace Alea
         [ObjReinterpretFunction]
         public static U __obj_reinterpret<T, U>(T obj)
         {
-            return PrintfModule.PrintFormatToStringThen<U, FSharpFunc<string, U>>(new ceg<U>(), new PrintfFormat<FSharpFunc<string, U>,Unit,string,U,string>(A.c196897362e769c4e6039d8285fd887cb.c174a196669edb499e5800b33cb491505(0x1956))).Invoke(A.c196897362e769c4e6039d8285fd887cb.c174a196669edb499e5800b33cb491505(0xeab9));
+            return PrintfModule.PrintFormatToStringThen<U, FSharpFunc<string, U>>(new FailWithValue4<U>(), new PrintfFormat<FSharpFunc<string, U>,Unit,string,U,string>(A.c196897362e769c4e6039d8285fd887cb.c174a196669edb499e5800b33cb491505(0x1956))).Invoke(A.c196897362e769c4e6039d8285fd887cb.c174a196669edb499e5800b33cb491505(0xeab9));
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace Alea
         [ReflectedDefinition]
         public static FSharpRef<U> __ref_reinterpret<T, U>(FSharpRef<T> @var)
         {
-            var v = PrintfModule.PrintFormatToStringThen<deviceptr<T>, FSharpFunc<string, deviceptr<T>>>(new ceh<T>(), new PrintfFormat<FSharpFunc<string, deviceptr<T>>,Unit,string,deviceptr<T>,string>(A.c196897362e769c4e6039d8285fd887cb.c174a196669edb499e5800b33cb491505(0x1956))).Invoke(A.c196897362e769c4e6039d8285fd887cb.c174a196669edb499e5800b33cb491505(0xe74e));
+            var v = PrintfModule.PrintFormatToStringThen<deviceptr<T>, FSharpFunc<string, deviceptr<T>>>(new FailWithDevicePtr3<T>(), new PrintfFormat<FSharpFunc<string, deviceptr<T>>,Unit,string,deviceptr<T>,string>(A.c196897362e769c4e6039d8285fd887cb.c174a196669edb499e5800b33cb491505(0x1956))).Invoke(A.c196897362e769c4e6039d8285fd887cb.c174a196669edb499e5800b33cb491505(0xe74e));
             deviceptr<U> v0;
             ref var r = ref v;
             // The new pointer keeps the same handle and changes only the element type, so U reads
