@@ -198,8 +198,8 @@ namespace Alea
 
             /// <summary>
             /// Converts a value to the floating-point type targetType. A floating-point source of
-            /// the kind whose tag matches the embedded value gets a kag call, and other
-            /// floating-point kinds are returned unchanged. An integer source takes jzt or jzs
+            /// the kind whose tag matches the embedded value gets a BuildFPCast call, and other
+            /// floating-point kinds are returned unchanged. An integer source takes BuildSIToFP or BuildUIToFP
             /// depending on its signedness. Any other source kind gives None.
             /// </summary>
             internal static FSharpOption<IRValue> ConvertToSingle(IRModuleBuildingContext context, IRType targetType, IRValue value, Unit unit)
@@ -212,7 +212,7 @@ namespace Alea
                 {
                     // The tag is compared with a value read from embedded data at a fixed offset.
                     // ConvertToDouble reads a different offset, so each method sends a different
-                    // source kind through the same kag call.
+                    // source kind through the same BuildFPCast call.
                     if ((sourceType.FloatingPoint.Kind.Tag == Licensing.EmbeddedData.ReadInt32(68695)))
                     {
                         patternInput = context.IRBuilder.LLVM;
@@ -232,7 +232,7 @@ namespace Alea
                 {
                     if ((!FSharpOption<IRIntegerType>.get_IsNone(sourceType.TryInteger)))
                     {
-                        // ConvertToDouble uses the same jzt and jzs pair, so the resulting float
+                        // ConvertToDouble uses the same BuildSIToFP and BuildUIToFP pair, so the resulting float
                         // width comes only from targetType.LLVM.
                         if (sourceType.Integer.Signed)
                         {
