@@ -267,18 +267,18 @@ namespace GpuKernels
           global::Microsoft.FSharp.Core.FSharpFunc<T, global::Microsoft.FSharp.Core.FSharpFunc<T, T>> op = this.Operator;
           // Each device-only read goes through a formatted-failure helper. On the host the format
           // call ends in FailWith, so evaluation stops here and Operator is never reached.
-          T left = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue5<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
-          result = global::Microsoft.FSharp.Core.FSharpFunc<T, T>.InvokeFast<T>(op, left, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue6<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720)));
+          T left = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new ScanSteps.ThrowValue5<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
+          result = global::Microsoft.FSharp.Core.FSharpFunc<T, T>.InvokeFast<T>(op, left, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new ScanSteps.ThrowValue6<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720)));
         }
         else
         {
-          result = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue7<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
+          result = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new ScanSteps.ThrowValue7<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
         }
 
         value = result;
         // The store of value is a device-only write. On the host this call throws as well, so the
         // method never returns normally.
-        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>) new ScanSteps.ThrowUnit7(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit>) new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
+        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>(new ScanSteps.ThrowUnit7(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
       }
 
     }
@@ -384,21 +384,21 @@ namespace GpuKernels
           if (index < this.count)
           {
             global::Microsoft.FSharp.Core.FSharpFunc<T, global::Microsoft.FSharp.Core.FSharpFunc<T, T>> op = this.Operator;
-            T left = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue8<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
-            result = global::Microsoft.FSharp.Core.FSharpFunc<T, T>.InvokeFast<T>(op, left, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue9<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720)));
+            T left = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new ScanSteps.ThrowValue8<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
+            result = global::Microsoft.FSharp.Core.FSharpFunc<T, T>.InvokeFast<T>(op, left, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new ScanSteps.ThrowValue9<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720)));
           }
           else
           {
             // Past-the-end items after the first still take a device-only path here rather than
             // the identity. Only the first out-of-range item is filled with identity directly.
-            result = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue10<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
+            result = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new ScanSteps.ThrowValue10<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
           }
         }
         else
         {
           if (index < this.count)
           {
-            result = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue11<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
+            result = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new ScanSteps.ThrowValue11<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
           }
           else
           {
@@ -410,7 +410,7 @@ namespace GpuKernels
         }
 
         value = result;
-        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>) new ScanSteps.ThrowUnit8(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit>) new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
+        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>(new ScanSteps.ThrowUnit8(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
       }
 
     }
@@ -563,7 +563,7 @@ namespace GpuKernels
           // elements read their prior value through a device-only path.
           if (i > IntConstants.ScanIntConstants(23502))
           {
-            current = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue13<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
+            current = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new ScanSteps.ThrowValue13<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720));
           }
           else
           {
@@ -571,15 +571,15 @@ namespace GpuKernels
           }
 
           value = current;
-          global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>) new ScanSteps.ThrowUnit9(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit>) new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
+          global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>(new ScanSteps.ThrowUnit9(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
           // After the write, elements past the threshold fold their input into the carried prefix.
           // This order means output i excludes input i, which is what makes the result exclusive.
           if (i > IntConstants.ScanIntConstants(23506))
           {
             global::Microsoft.FSharp.Core.FSharpFunc<T, global::Microsoft.FSharp.Core.FSharpFunc<T, T>> scanOp = this.Operator;
             T prefix = this.scan.contents;
-            value = global::Microsoft.FSharp.Core.FSharpFunc<T, T>.InvokeFast<T>(scanOp, prefix, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue14<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720)));
-            return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>) new ScanSteps.ThrowUnit10(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit>) new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
+            value = global::Microsoft.FSharp.Core.FSharpFunc<T, T>.InvokeFast<T>(scanOp, prefix, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new ScanSteps.ThrowValue14<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720)));
+            return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>(new ScanSteps.ThrowUnit10(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
           }
 
           // Only reached when no fold happened. On the host the write above has already thrown, so
@@ -591,8 +591,8 @@ namespace GpuKernels
         // Inclusive mode puts the carried prefix on the left and the element on the right of
         // Operator. For a non-commutative operator this order matters, and it matches the
         // exclusive fold, which puts prefix first.
-        value = global::Microsoft.FSharp.Core.FSharpFunc<T, T>.InvokeFast<T>(op, this.scan.contents, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new ScanSteps.ThrowValue15<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720)));
-        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>) new ScanSteps.ThrowUnit11(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit>) new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
+        value = global::Microsoft.FSharp.Core.FSharpFunc<T, T>.InvokeFast<T>(op, this.scan.contents, global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new ScanSteps.ThrowValue15<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7720)));
+        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>(new ScanSteps.ThrowUnit11(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>(StringTable.GetString(7269))).Invoke(StringTable.GetString(7753));
       }
 
     }

@@ -400,20 +400,20 @@ namespace Licensing
             ConstantBuilderPairList = ListModule.OfArray(new Tuple<Type, ICustomConstantBuilder>[] {CustomConstantBuilders.SInt8, CustomConstantBuilders.UInt8, CustomConstantBuilders.SInt16, CustomConstantBuilders.UInt16, CustomConstantBuilders.SInt32, CustomConstantBuilders.UInt32, CustomConstantBuilders.SInt64, CustomConstantBuilders.UInt64, CustomConstantBuilders.Unit, CustomConstantBuilders.Bool, CustomConstantBuilders.Single, CustomConstantBuilders.Double, CustomConstantBuilders.String, CustomConstantBuilders.Tuple1, CustomConstantBuilders.Tuple2, CustomConstantBuilders.Tuple3, CustomConstantBuilders.Tuple4, CustomConstantBuilders.Tuple5, CustomConstantBuilders.Tuple6, CustomConstantBuilders.Tuple7, CustomConstantBuilders.Tuple8});
             // init CustomCallBuilder map
             // support the following function calls
-            CallBuilderPair1 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetNestedType(StringPool.ReadString(59970)).GetMethod(StringPool.ReadString(59989)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.DefaultValueCallBuilder());
+            CallBuilderPair1 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetNestedType(StringPool.ReadString(59970)).GetMethod(StringPool.ReadString(59989)).GetGenericMethodDefinition(), new CustomCallBuilders.DefaultValueCallBuilder());
             // From here on, most call keys are generic method definitions, obtained by name from a
             // platform-interop type. GetMethod by name alone throws AmbiguousMatchException if
             // that type declares overloads with the name. GetGenericMethodDefinition throws
             // InvalidOperationException if the method found is not generic.
-            CallBuilderPair2 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60008)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.TupleItemGetBuilder());
-            CallBuilderPair3 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60015)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.TupleItemGetOtherBuilder());
-            CallBuilderPair4 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60022)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ForwardArgCallBuilder());
-            CallBuilderPair5 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60047)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.NegationCallBuilder());
-            CallBuilderPair6 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60080)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.IntegerBitsInlineAsmBuilder());
+            CallBuilderPair2 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60008)).GetGenericMethodDefinition(), new CustomCallBuilders.TupleItemGetBuilder());
+            CallBuilderPair3 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60015)).GetGenericMethodDefinition(), new CustomCallBuilders.TupleItemGetOtherBuilder());
+            CallBuilderPair4 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60022)).GetGenericMethodDefinition(), new CustomCallBuilders.ForwardArgCallBuilder());
+            CallBuilderPair5 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60047)).GetGenericMethodDefinition(), new CustomCallBuilders.NegationCallBuilder());
+            CallBuilderPair6 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60080)).GetGenericMethodDefinition(), new CustomCallBuilders.IntegerBitsInlineAsmBuilder());
             // This lookup has no GetGenericMethodDefinition call, so the key is the method exactly
             // as declared. This entry would fail if that method were generic and the other entries
             // were used as the pattern.
-            CallBuilderPair7 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60107)), (ICustomCallBuilder)new CustomCallBuilders.BitwiseNotCallBuilder());
+            CallBuilderPair7 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60107)), new CustomCallBuilders.BitwiseNotCallBuilder());
             // One unary typed builder instance is created here. It must exist before
             // OperatorToIntBuilder is read by the pairs below.
             CallBuilder = new CustomCallBuilders.FirstUnaryTypedBuilder();
@@ -433,66 +433,66 @@ namespace Licensing
             CallBuilderPair16 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60198)).GetGenericMethodDefinition(), CustomCallBuilders.OperatorToIntBuilder);
             CallBuilderPair17 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60215)).GetGenericMethodDefinition(), CustomCallBuilders.OperatorToIntBuilder);
             CallBuilderPair18 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60232)).GetGenericMethodDefinition(), CustomCallBuilders.OperatorToIntBuilder);
-            CallBuilderPair19 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60249)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.SecondUnaryTypedBuilder());
-            CallBuilderPair20 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60266)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ThirdUnaryTypedBuilder());
-            CallBuilderPair21 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60283)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ForwardArgAltCallBuilder());
-            CallBuilderPair22 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60296)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ForwardArgOtherCallBuilder());
-            CallBuilderPair23 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60313)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.NopCallBuilder());
-            CallBuilderPair24 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60326)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.LibDeviceCallBuilder());
-            CallBuilderPair25 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60333)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.FloatingPointLibDeviceCallBuilder());
-            CallBuilderPair26 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60344)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.FloatingPointIntrinsicCallBuilder());
-            CallBuilderPair27 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60359)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.LibDeviceCallBuilder2());
-            CallBuilderPair28 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60376)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.LibDeviceCallBuilder3());
+            CallBuilderPair19 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60249)).GetGenericMethodDefinition(), new CustomCallBuilders.SecondUnaryTypedBuilder());
+            CallBuilderPair20 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60266)).GetGenericMethodDefinition(), new CustomCallBuilders.ThirdUnaryTypedBuilder());
+            CallBuilderPair21 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60283)).GetGenericMethodDefinition(), new CustomCallBuilders.ForwardArgAltCallBuilder());
+            CallBuilderPair22 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60296)).GetGenericMethodDefinition(), new CustomCallBuilders.ForwardArgOtherCallBuilder());
+            CallBuilderPair23 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60313)).GetGenericMethodDefinition(), new CustomCallBuilders.NopCallBuilder());
+            CallBuilderPair24 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60326)).GetGenericMethodDefinition(), new CustomCallBuilders.LibDeviceCallBuilder());
+            CallBuilderPair25 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60333)).GetGenericMethodDefinition(), new CustomCallBuilders.FloatingPointLibDeviceCallBuilder());
+            CallBuilderPair26 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60344)).GetGenericMethodDefinition(), new CustomCallBuilders.FloatingPointIntrinsicCallBuilder());
+            CallBuilderPair27 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60359)).GetGenericMethodDefinition(), new CustomCallBuilders.LibDeviceCallBuilder2());
+            CallBuilderPair28 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60376)).GetGenericMethodDefinition(), new CustomCallBuilders.LibDeviceCallBuilder3());
             // Later, the same pooled names are reused to find overloads in System.Math. This pair
             // keys the generic operator, and those entries key the concrete overloads.
-            CallBuilderPair29 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60385)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.GenericMethodCallBuilder());
-            CallBuilderPair30 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60392)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.LibDeviceCallBuilderThree());
-            CallBuilderPair31 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60399)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.SinglePrecisionCallBuilder());
-            CallBuilderPair32 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60410)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.DoublePrecisionCallBuilder());
-            CallBuilderPair33 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60417)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.HalfPrecisionCallBuilder());
-            CallBuilderPair34 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60426)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ExtendedPrecisionCallBuilder());
-            CallBuilderPair35 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60435)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.LibDeviceCallBuilderOne2());
-            CallBuilderPair36 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60442)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.LibDeviceCallBuilderTwo2());
-            CallBuilderPair37 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60451)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.LibDeviceCallBuilderThree2());
-            CallBuilderPair38 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60460)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.LibDeviceCallBuilderFour());
-            CallBuilderPair39 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60467)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.FloatMathCallBuilder());
-            CallBuilderPair40 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60476)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.FloatMathCallBuilderB());
-            CallBuilderPair41 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60485)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.IntegerFloatIntrinsicBuilder());
-            CallBuilderPair42 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60508)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.IntegerFloatIntrinsicBuilderB());
-            CallBuilderPair43 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60537)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.AddBuilder());
-            CallBuilderPair44 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60560)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.DivideBuilder());
-            CallBuilderPair45 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60583)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.SameTypeOperandBuilder());
-            CallBuilderPair46 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60604)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.SameTypeCallBuilder());
-            CallBuilderPair47 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60627)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.BinaryOperatorCallBuilder1());
-            CallBuilderPair48 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60654)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.BinaryOperatorCallBuilder2());
-            CallBuilderPair49 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60683)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.BinaryOperatorCallBuilder3());
-            CallBuilderPair50 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60726)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.BinaryOperatorCallBuilder4());
-            CallBuilderPair51 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60749)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.BinaryOperatorCallBuilder5());
-            CallBuilderPair52 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60786)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.IntegerToNativeIntBuilder());
-            CallBuilderPair53 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60811)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.IntegerNegateBuilder());
-            CallBuilderPair54 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60838)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.IntegerBitwiseBuilder());
-            CallBuilderPair55 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60865)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.IntegerMinBuilder());
-            CallBuilderPair56 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60890)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.IntegerMaxBuilder());
-            CallBuilderPair57 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60919)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.StaticMethodBuilderA());
-            CallBuilderPair58 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60926)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.StaticMethodBuilderB());
-            CallBuilderPair59 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60933)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.LibDeviceMathCallBuilder());
-            CallBuilderPair60 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60954)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.SwappedApplicationCallBuilder());
-            CallBuilderPair61 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60979)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.CurriedApplicationCallBuilder());
-            CallBuilderPair62 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61006)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.CurriedQuaternaryApplicationCallBuilder());
-            CallBuilderPair63 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61033)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.DirectApplicationCallBuilder());
-            CallBuilderPair64 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61056)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.CurriedBinaryApplicationCallBuilder());
-            CallBuilderPair65 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61081)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ReversedQuaternaryApplicationCallBuilder());
+            CallBuilderPair29 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60385)).GetGenericMethodDefinition(), new CustomCallBuilders.GenericMethodCallBuilder());
+            CallBuilderPair30 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60392)).GetGenericMethodDefinition(), new CustomCallBuilders.LibDeviceCallBuilderThree());
+            CallBuilderPair31 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60399)).GetGenericMethodDefinition(), new CustomCallBuilders.SinglePrecisionCallBuilder());
+            CallBuilderPair32 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60410)).GetGenericMethodDefinition(), new CustomCallBuilders.DoublePrecisionCallBuilder());
+            CallBuilderPair33 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60417)).GetGenericMethodDefinition(), new CustomCallBuilders.HalfPrecisionCallBuilder());
+            CallBuilderPair34 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60426)).GetGenericMethodDefinition(), new CustomCallBuilders.ExtendedPrecisionCallBuilder());
+            CallBuilderPair35 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60435)).GetGenericMethodDefinition(), new CustomCallBuilders.LibDeviceCallBuilderOne2());
+            CallBuilderPair36 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60442)).GetGenericMethodDefinition(), new CustomCallBuilders.LibDeviceCallBuilderTwo2());
+            CallBuilderPair37 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60451)).GetGenericMethodDefinition(), new CustomCallBuilders.LibDeviceCallBuilderThree2());
+            CallBuilderPair38 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60460)).GetGenericMethodDefinition(), new CustomCallBuilders.LibDeviceCallBuilderFour());
+            CallBuilderPair39 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60467)).GetGenericMethodDefinition(), new CustomCallBuilders.FloatMathCallBuilder());
+            CallBuilderPair40 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60476)).GetGenericMethodDefinition(), new CustomCallBuilders.FloatMathCallBuilderB());
+            CallBuilderPair41 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60485)).GetGenericMethodDefinition(), new CustomCallBuilders.IntegerFloatIntrinsicBuilder());
+            CallBuilderPair42 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60508)).GetGenericMethodDefinition(), new CustomCallBuilders.IntegerFloatIntrinsicBuilderB());
+            CallBuilderPair43 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60537)).GetGenericMethodDefinition(), new CustomCallBuilders.AddBuilder());
+            CallBuilderPair44 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60560)).GetGenericMethodDefinition(), new CustomCallBuilders.DivideBuilder());
+            CallBuilderPair45 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60583)).GetGenericMethodDefinition(), new CustomCallBuilders.SameTypeOperandBuilder());
+            CallBuilderPair46 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60604)).GetGenericMethodDefinition(), new CustomCallBuilders.SameTypeCallBuilder());
+            CallBuilderPair47 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60627)).GetGenericMethodDefinition(), new CustomCallBuilders.BinaryOperatorCallBuilder1());
+            CallBuilderPair48 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60654)).GetGenericMethodDefinition(), new CustomCallBuilders.BinaryOperatorCallBuilder2());
+            CallBuilderPair49 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60683)).GetGenericMethodDefinition(), new CustomCallBuilders.BinaryOperatorCallBuilder3());
+            CallBuilderPair50 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60726)).GetGenericMethodDefinition(), new CustomCallBuilders.BinaryOperatorCallBuilder4());
+            CallBuilderPair51 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60749)).GetGenericMethodDefinition(), new CustomCallBuilders.BinaryOperatorCallBuilder5());
+            CallBuilderPair52 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60786)).GetGenericMethodDefinition(), new CustomCallBuilders.IntegerToNativeIntBuilder());
+            CallBuilderPair53 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60811)).GetGenericMethodDefinition(), new CustomCallBuilders.IntegerNegateBuilder());
+            CallBuilderPair54 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60838)).GetGenericMethodDefinition(), new CustomCallBuilders.IntegerBitwiseBuilder());
+            CallBuilderPair55 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60865)).GetGenericMethodDefinition(), new CustomCallBuilders.IntegerMinBuilder());
+            CallBuilderPair56 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60890)).GetGenericMethodDefinition(), new CustomCallBuilders.IntegerMaxBuilder());
+            CallBuilderPair57 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60919)).GetGenericMethodDefinition(), new CustomCallBuilders.StaticMethodBuilderA());
+            CallBuilderPair58 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60926)).GetGenericMethodDefinition(), new CustomCallBuilders.StaticMethodBuilderB());
+            CallBuilderPair59 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60933)).GetGenericMethodDefinition(), new CustomCallBuilders.LibDeviceMathCallBuilder());
+            CallBuilderPair60 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60954)).GetGenericMethodDefinition(), new CustomCallBuilders.SwappedApplicationCallBuilder());
+            CallBuilderPair61 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(60979)).GetGenericMethodDefinition(), new CustomCallBuilders.CurriedApplicationCallBuilder());
+            CallBuilderPair62 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61006)).GetGenericMethodDefinition(), new CustomCallBuilders.CurriedQuaternaryApplicationCallBuilder());
+            CallBuilderPair63 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61033)).GetGenericMethodDefinition(), new CustomCallBuilders.DirectApplicationCallBuilder());
+            CallBuilderPair64 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61056)).GetGenericMethodDefinition(), new CustomCallBuilders.CurriedBinaryApplicationCallBuilder());
+            CallBuilderPair65 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61081)).GetGenericMethodDefinition(), new CustomCallBuilders.ReversedQuaternaryApplicationCallBuilder());
             // This name comes from a much lower pool index than its neighbours. The string is
             // shared with another part of the program, not read from this block's range.
-            CallBuilderPair66 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(12609)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.AllocaStoreCallBuilder());
-            CallBuilderPair67 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61106)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ReferenceCallBuilder());
-            CallBuilderPair68 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61135)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.StoreCallBuilder());
+            CallBuilderPair66 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(12609)).GetGenericMethodDefinition(), new CustomCallBuilders.AllocaStoreCallBuilder());
+            CallBuilderPair67 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61106)).GetGenericMethodDefinition(), new CustomCallBuilders.ReferenceCallBuilder());
+            CallBuilderPair68 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.OptionType.GetMethod(StringPool.ReadString(61135)).GetGenericMethodDefinition(), new CustomCallBuilders.StoreCallBuilder());
             // These four lookups target FuncType instead of OptionType. The element get and set
             // builders are therefore keyed on methods declared by that type.
-            CallBuilderPair69 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.FuncType.GetMethod(StringPool.ReadString(61164)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ArrayElementGetCallBuilder());
-            CallBuilderPair70 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.FuncType.GetMethod(StringPool.ReadString(61181)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ArrayElementSetCallBuilder());
-            CallBuilderPair71 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.FuncType.GetMethod(StringPool.ReadString(61198)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ElementGetCallBuilder());
-            CallBuilderPair72 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.FuncType.GetMethod(StringPool.ReadString(61219)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.ElementSetCallBuilder());
+            CallBuilderPair69 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.FuncType.GetMethod(StringPool.ReadString(61164)).GetGenericMethodDefinition(), new CustomCallBuilders.ArrayElementGetCallBuilder());
+            CallBuilderPair70 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.FuncType.GetMethod(StringPool.ReadString(61181)).GetGenericMethodDefinition(), new CustomCallBuilders.ArrayElementSetCallBuilder());
+            CallBuilderPair71 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.FuncType.GetMethod(StringPool.ReadString(61198)).GetGenericMethodDefinition(), new CustomCallBuilders.ElementGetCallBuilder());
+            CallBuilderPair72 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.FuncType.GetMethod(StringPool.ReadString(61219)).GetGenericMethodDefinition(), new CustomCallBuilders.ElementSetCallBuilder());
             // MethodRef1 through MethodRef4 point at ArrayPropertyHelper methods. They are stored
             // apart from the call pairs and are not keyed in this map. Type.GetMethod returns null
             // when no method has the name, so a renamed helper leaves a null reference here
@@ -501,16 +501,16 @@ namespace Licensing
             MethodRef2 = typeof(CustomCallBuilders.ArrayPropertyHelper).GetMethod(StringPool.ReadString(61291));
             // This lookup uses System.Array itself, so the key is a framework method, not a
             // generic definition.
-            CallBuilderPair73 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(typeof(System.Array).GetMethod(StringPool.ReadString(61340)), (ICustomCallBuilder)new CustomCallBuilders.StructOrArrayCallBuilder());
+            CallBuilderPair73 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(typeof(System.Array).GetMethod(StringPool.ReadString(61340)), new CustomCallBuilders.StructOrArrayCallBuilder());
             MethodRef3 = typeof(CustomCallBuilders.ArrayPropertyHelper).GetMethod(StringPool.ReadString(61367));
             MethodRef4 = typeof(CustomCallBuilders.ArrayPropertyHelper).GetMethod(StringPool.ReadString(61410));
             // This is also a System.Array method keyed directly. It pairs with the operator form
             // of the struct-or-array builder.
-            CallBuilderPair74 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(typeof(System.Array).GetMethod(StringPool.ReadString(61451)), (ICustomCallBuilder)new CustomCallBuilders.StructOrArrayOperatorCallBuilder());
+            CallBuilderPair74 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(typeof(System.Array).GetMethod(StringPool.ReadString(61451)), new CustomCallBuilders.StructOrArrayOperatorCallBuilder());
             // These two lookups go to ListType and yield generic definitions. Generic zero- or
             // one-style values are then produced by constant builders.
-            CallBuilderPair75 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.ListType.GetMethod(StringPool.ReadString(61470)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.GenericValueConstantBuilder());
-            CallBuilderPair76 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.ListType.GetMethod(StringPool.ReadString(61493)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.GenericValueConstantBuilderAlt());
+            CallBuilderPair75 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.ListType.GetMethod(StringPool.ReadString(61470)).GetGenericMethodDefinition(), new CustomCallBuilders.GenericValueConstantBuilder());
+            CallBuilderPair76 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.ListType.GetMethod(StringPool.ReadString(61493)).GetGenericMethodDefinition(), new CustomCallBuilders.GenericValueConstantBuilderAlt());
             System.Type mathType77 = typeof(System.Math);
             string methodName77 = StringPool.ReadString(61514);
             // The parameter array's length and slot come from embedded data. Unfilled slots stay
@@ -522,72 +522,72 @@ namespace Licensing
             parameterTypes77[EmbeddedData.ReadInt32(96656)] = typeof(System.Single);
             // GetMethod with a parameter list returns null when no overload matches. A null key
             // would sit in the pair without any error at this point.
-            CallBuilderPair77 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType77.GetMethod(methodName77, parameterTypes77), (ICustomCallBuilder)new CustomCallBuilders.FloatUnaryCallBuilder());
+            CallBuilderPair77 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType77.GetMethod(methodName77, parameterTypes77), new CustomCallBuilders.FloatUnaryCallBuilder());
             System.Type mathType78 = typeof(System.Math);
             // This pooled name is reused from the generic call entries above. One name keys both
             // the generic operator and this concrete Math overload.
             string methodName78 = StringPool.ReadString(60410);
             System.Type[] parameterTypes78 = new Type[EmbeddedData.ReadInt32(96660)];
             parameterTypes78[EmbeddedData.ReadInt32(96664)] = typeof(System.Single);
-            CallBuilderPair78 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType78.GetMethod(methodName78, parameterTypes78), (ICustomCallBuilder)new CustomCallBuilders.FloatUnaryCallBuilder2());
+            CallBuilderPair78 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType78.GetMethod(methodName78, parameterTypes78), new CustomCallBuilders.FloatUnaryCallBuilder2());
             System.Type mathType79 = typeof(System.Math);
             string methodName79 = StringPool.ReadString(60435);
             System.Type[] parameterTypes79 = new Type[EmbeddedData.ReadInt32(96668)];
             parameterTypes79[EmbeddedData.ReadInt32(96672)] = typeof(System.Single);
-            CallBuilderPair79 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType79.GetMethod(methodName79, parameterTypes79), (ICustomCallBuilder)new CustomCallBuilders.FloatUnaryCallBuilder3());
+            CallBuilderPair79 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType79.GetMethod(methodName79, parameterTypes79), new CustomCallBuilders.FloatUnaryCallBuilder3());
             System.Type mathType80 = typeof(System.Math);
             string methodName80 = StringPool.ReadString(60392);
             System.Type[] parameterTypes80 = new Type[EmbeddedData.ReadInt32(96676)];
             parameterTypes80[EmbeddedData.ReadInt32(96680)] = typeof(System.Single);
-            CallBuilderPair80 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType80.GetMethod(methodName80, parameterTypes80), (ICustomCallBuilder)new CustomCallBuilders.FloatUnaryCallBuilder4());
+            CallBuilderPair80 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType80.GetMethod(methodName80, parameterTypes80), new CustomCallBuilders.FloatUnaryCallBuilder4());
             System.Type mathType81 = typeof(System.Math);
             string methodName81 = StringPool.ReadString(60385);
             System.Type[] parameterTypes81 = new Type[EmbeddedData.ReadInt32(96684)];
             parameterTypes81[EmbeddedData.ReadInt32(96688)] = typeof(System.Single);
-            CallBuilderPair81 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType81.GetMethod(methodName81, parameterTypes81), (ICustomCallBuilder)new CustomCallBuilders.FloatUnaryCallBuilder5());
+            CallBuilderPair81 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType81.GetMethod(methodName81, parameterTypes81), new CustomCallBuilders.FloatUnaryCallBuilder5());
             System.Type mathType82 = typeof(System.Math);
             string methodName82 = StringPool.ReadString(60376);
             System.Type[] parameterTypes82 = new Type[EmbeddedData.ReadInt32(96692)];
             parameterTypes82[EmbeddedData.ReadInt32(96696)] = typeof(System.Single);
-            CallBuilderPair82 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType82.GetMethod(methodName82, parameterTypes82), (ICustomCallBuilder)new CustomCallBuilders.FloatUnaryCallBuilder6());
+            CallBuilderPair82 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType82.GetMethod(methodName82, parameterTypes82), new CustomCallBuilders.FloatUnaryCallBuilder6());
             System.Type mathType83 = typeof(System.Math);
             string methodName83 = StringPool.ReadString(61514);
             System.Type[] parameterTypes83 = new Type[EmbeddedData.ReadInt32(96700)];
             // From here, the same six names repeat with double parameters. Each overload gets its
             // own builder, so float and double lower separately.
             parameterTypes83[EmbeddedData.ReadInt32(96704)] = typeof(System.Double);
-            CallBuilderPair83 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType83.GetMethod(methodName83, parameterTypes83), (ICustomCallBuilder)new CustomCallBuilders.DoubleUnaryCallBuilder());
+            CallBuilderPair83 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType83.GetMethod(methodName83, parameterTypes83), new CustomCallBuilders.DoubleUnaryCallBuilder());
             System.Type mathType84 = typeof(System.Math);
             string methodName84 = StringPool.ReadString(60410);
             System.Type[] parameterTypes84 = new Type[EmbeddedData.ReadInt32(96708)];
             parameterTypes84[EmbeddedData.ReadInt32(96712)] = typeof(System.Double);
-            CallBuilderPair84 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType84.GetMethod(methodName84, parameterTypes84), (ICustomCallBuilder)new CustomCallBuilders.DoubleUnaryCallBuilder2());
+            CallBuilderPair84 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType84.GetMethod(methodName84, parameterTypes84), new CustomCallBuilders.DoubleUnaryCallBuilder2());
             System.Type mathType85 = typeof(System.Math);
             string methodName85 = StringPool.ReadString(60435);
             System.Type[] parameterTypes85 = new Type[EmbeddedData.ReadInt32(96716)];
             parameterTypes85[EmbeddedData.ReadInt32(96720)] = typeof(System.Double);
-            CallBuilderPair85 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType85.GetMethod(methodName85, parameterTypes85), (ICustomCallBuilder)new CustomCallBuilders.DoubleUnaryCallBuilder3());
+            CallBuilderPair85 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType85.GetMethod(methodName85, parameterTypes85), new CustomCallBuilders.DoubleUnaryCallBuilder3());
             System.Type mathType86 = typeof(System.Math);
             string methodName86 = StringPool.ReadString(60392);
             System.Type[] parameterTypes86 = new Type[EmbeddedData.ReadInt32(96724)];
             parameterTypes86[EmbeddedData.ReadInt32(96728)] = typeof(System.Double);
-            CallBuilderPair86 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType86.GetMethod(methodName86, parameterTypes86), (ICustomCallBuilder)new CustomCallBuilders.DoubleUnaryCallBuilder4());
+            CallBuilderPair86 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType86.GetMethod(methodName86, parameterTypes86), new CustomCallBuilders.DoubleUnaryCallBuilder4());
             System.Type mathType87 = typeof(System.Math);
             string methodName87 = StringPool.ReadString(60385);
             System.Type[] parameterTypes87 = new Type[EmbeddedData.ReadInt32(96732)];
             parameterTypes87[EmbeddedData.ReadInt32(96736)] = typeof(System.Double);
-            CallBuilderPair87 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType87.GetMethod(methodName87, parameterTypes87), (ICustomCallBuilder)new CustomCallBuilders.DoubleUnaryCallBuilder5());
+            CallBuilderPair87 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType87.GetMethod(methodName87, parameterTypes87), new CustomCallBuilders.DoubleUnaryCallBuilder5());
             System.Type mathType88 = typeof(System.Math);
             string methodName88 = StringPool.ReadString(60376);
             System.Type[] parameterTypes88 = new Type[EmbeddedData.ReadInt32(96740)];
             parameterTypes88[EmbeddedData.ReadInt32(96744)] = typeof(System.Double);
             // This is the last Math overload. Unlike the other double entries, it uses a libdevice
             // builder.
-            CallBuilderPair88 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType88.GetMethod(methodName88, parameterTypes88), (ICustomCallBuilder)new CustomCallBuilders.DoubleLibDeviceCallBuilder());
+            CallBuilderPair88 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(mathType88.GetMethod(methodName88, parameterTypes88), new CustomCallBuilders.DoubleLibDeviceCallBuilder());
             // These two boolean-related entries are looked up on ExprType and keyed as generic
             // definitions.
-            CallBuilderPair89 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.ExprType.GetMethod(StringPool.ReadString(61525)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.BoolPropertyCallBuilder());
-            CallBuilderPair90 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.ExprType.GetMethod(StringPool.ReadString(61556)).GetGenericMethodDefinition(), (ICustomCallBuilder)new CustomCallBuilders.BoolFlagCallBuilder());
+            CallBuilderPair89 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.ExprType.GetMethod(StringPool.ReadString(61525)).GetGenericMethodDefinition(), new CustomCallBuilders.BoolPropertyCallBuilder());
+            CallBuilderPair90 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(PlatformInterop.ExprType.GetMethod(StringPool.ReadString(61556)).GetGenericMethodDefinition(), new CustomCallBuilders.BoolFlagCallBuilder());
             // The pattern is compiled once and held for the life of the registry. It is not passed
             // to any builder in this block.
             PatternRegex = new Regex(StringPool.ReadString(61579));
@@ -595,7 +595,7 @@ namespace Licensing
             // its slots are filled. The lookup matches only if that length is zero, which selects
             // the parameterless overload. A nonzero length would leave null slots and make
             // GetMethod throw.
-            CallBuilderPair91 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(typeof(System.Console).GetMethod(StringPool.ReadString(61759), new Type[EmbeddedData.ReadInt32(96748)]), (ICustomCallBuilder)new CustomCallBuilders.EmptyConsoleWriteBuilder());
+            CallBuilderPair91 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(typeof(System.Console).GetMethod(StringPool.ReadString(61759), new Type[EmbeddedData.ReadInt32(96748)]), new CustomCallBuilders.EmptyConsoleWriteBuilder());
             // The console entries come in pairs that alternate between two pooled method names,
             // with the same parameter list. Each pair covers one argument type.
             System.Type consoleType92 = typeof(System.Console);
@@ -773,7 +773,7 @@ namespace Licensing
             // The params-array overloads take a string and an object array. They get dedicated
             // builders instead of ConsoleWriteBuilder, because the argument count is not fixed by
             // the signature.
-            CallBuilderPair118 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(consoleType118.GetMethod(methodName118, parameterTypes118), (ICustomCallBuilder)new CustomCallBuilders.ConsoleWriteArgsBuilder());
+            CallBuilderPair118 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(consoleType118.GetMethod(methodName118, parameterTypes118), new CustomCallBuilders.ConsoleWriteArgsBuilder());
             System.Type consoleType119 = typeof(System.Console);
             string methodName119 = StringPool.ReadString(61778);
             System.Type[] parameterTypes119 = new Type[EmbeddedData.ReadInt32(97156)];
@@ -781,33 +781,33 @@ namespace Licensing
             parameterTypes119[EmbeddedData.ReadInt32(97164)] = typeof(object[]);
             // The second params-array builder is a separate class, not the first builder with a
             // flag.
-            CallBuilderPair119 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(consoleType119.GetMethod(methodName119, parameterTypes119), (ICustomCallBuilder)new CustomCallBuilders.ConsoleWriteLineArgsBuilder());
+            CallBuilderPair119 = new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>(consoleType119.GetMethod(methodName119, parameterTypes119), new CustomCallBuilders.ConsoleWriteLineArgsBuilder());
             // default, static set of custom call builders
             CallBuilderPairList = ListModule.OfArray(new Tuple<System.Reflection.MethodInfo, ICustomCallBuilder>[] {CustomCallBuilders.OperatorDefaultOf, CustomCallBuilders.OperatorFst, CustomCallBuilders.OperatorSnd, CustomCallBuilders.OperatorUnaryPlus, CustomCallBuilders.OperatorUnaryNegation, CustomCallBuilders.OperatorIdentity, CustomCallBuilders.OperatorIgnore, CustomCallBuilders.OperatorLogicalNot, CustomCallBuilders.OperatorNot, CustomCallBuilders.OperatorToSByte, CustomCallBuilders.OperatorToInt8, CustomCallBuilders.OperatorToInt16, CustomCallBuilders.OperatorToInt, CustomCallBuilders.OperatorToInt32, CustomCallBuilders.OperatorToInt64, CustomCallBuilders.OperatorToByte, CustomCallBuilders.OperatorToUInt8, CustomCallBuilders.OperatorToUInt16, CustomCallBuilders.OperatorToUInt32, CustomCallBuilders.OperatorToUInt64, CustomCallBuilders.OperatorToSingle, CustomCallBuilders.OperatorToDouble, CustomCallBuilders.OperatorEnum, CustomCallBuilders.OperatorAbs, CustomCallBuilders.OperatorFloor, CustomCallBuilders.OperatorCeiling, CustomCallBuilders.OperatorTruncate, CustomCallBuilders.OperatorSqrt, CustomCallBuilders.OperatorExp, CustomCallBuilders.OperatorLog, CustomCallBuilders.OperatorLog10, CustomCallBuilders.OperatorSin, CustomCallBuilders.OperatorSinh, CustomCallBuilders.OperatorAsin, CustomCallBuilders.OperatorCos, CustomCallBuilders.OperatorCosh, CustomCallBuilders.OperatorAcos, CustomCallBuilders.OperatorTan, CustomCallBuilders.OperatorTanh, CustomCallBuilders.OperatorAtan, CustomCallBuilders.OperatorAddition, CustomCallBuilders.OperatorSubtraction, CustomCallBuilders.OperatorMultiply, CustomCallBuilders.OperatorDivision, CustomCallBuilders.OperatorModulus, CustomCallBuilders.OperatorEquality, CustomCallBuilders.OperatorInequality, CustomCallBuilders.OperatorLessThan, CustomCallBuilders.OperatorLessThanOrEqual, CustomCallBuilders.OperatorGreaterThan, CustomCallBuilders.OperatorGreaterThanOrEqual, CustomCallBuilders.OperatorLeftShift, CustomCallBuilders.OperatorRightShift, CustomCallBuilders.OperatorBitwiseAnd, CustomCallBuilders.OperatorBitwiseOr, CustomCallBuilders.OperatorExclusiveOr, CustomCallBuilders.OperatorMin, CustomCallBuilders.OperatorMax, CustomCallBuilders.OperatorPowInteger, CustomCallBuilders.OperatorPipeRight, CustomCallBuilders.OperatorPipeRight2, CustomCallBuilders.OperatorPipeRight3, CustomCallBuilders.OperatorPipeLeft, CustomCallBuilders.OperatorPipeLeft2, CustomCallBuilders.OperatorPipeLeft3, CustomCallBuilders.OperatorRef, CustomCallBuilders.OperatorDereference, CustomCallBuilders.OperatorColonEquals, CustomCallBuilders.GenericZero, CustomCallBuilders.GenericOne, CustomCallBuilders.IntrinsicGetArray, CustomCallBuilders.IntrinsicSetArray, CustomCallBuilders.IntrinsicGetArray2D, CustomCallBuilders.IntrinsicSetArray2D, CustomCallBuilders.ArrayGetLongLength, CustomCallBuilders.ArrayGetLength, CustomCallBuilders.SystemMathRoundFloat, CustomCallBuilders.SystemMathSinFloat, CustomCallBuilders.SystemMathCosFloat, CustomCallBuilders.SystemMathLogFloat, CustomCallBuilders.SystemMathExpFloat, CustomCallBuilders.SystemMathSqrtFloat, CustomCallBuilders.SystemMathRoundDouble, CustomCallBuilders.SystemMathSinDouble, CustomCallBuilders.SystemMathCosDouble, CustomCallBuilders.SystemMathLogDouble, CustomCallBuilders.SystemMathExpDouble, CustomCallBuilders.SystemMathSqrtDouble, CustomCallBuilders.FSharpPrintFormatLine, CustomCallBuilders.FSharpPrintFormat, CustomCallBuilders.ConsoleWriteLineUnit, CustomCallBuilders.ConsoleWriteLineBoolean, CustomCallBuilders.ConsoleWriteBoolean, CustomCallBuilders.ConsoleWriteLineInt32, CustomCallBuilders.ConsoleWriteInt32, CustomCallBuilders.ConsoleWriteLineInt64, CustomCallBuilders.ConsoleWriteInt64, CustomCallBuilders.ConsoleWriteLineUInt32, CustomCallBuilders.ConsoleWriteUInt32, CustomCallBuilders.ConsoleWriteLineUInt64, CustomCallBuilders.ConsoleWriteUInt64, CustomCallBuilders.ConsoleWriteLineSingle, CustomCallBuilders.ConsoleWriteSingle, CustomCallBuilders.ConsoleWriteLineDouble, CustomCallBuilders.ConsoleWriteDouble, CustomCallBuilders.ConsoleWriteLineString, CustomCallBuilders.ConsoleWriteString, CustomCallBuilders.ConsoleWriteLineObject, CustomCallBuilders.ConsoleWriteObject, CustomCallBuilders.ConsoleWriteLineFormat1, CustomCallBuilders.ConsoleWriteFormat1, CustomCallBuilders.ConsoleWriteLineFormat2, CustomCallBuilders.ConsoleWriteFormat2, CustomCallBuilders.ConsoleWriteLineFormat3, CustomCallBuilders.ConsoleWriteFormat3, CustomCallBuilders.ConsoleWriteLineFormat4, CustomCallBuilders.ConsoleWriteFormat4, CustomCallBuilders.ConsoleWriteLineFormatN, CustomCallBuilders.ConsoleWriteFormatN });
             // init CustomPropertyGetBuilder map
-            PropertyBuilderPair1 = new Tuple<System.Reflection.PropertyInfo, ICustomPropertyGetBuilder>(typeof(System.Array).GetProperty(StringPool.ReadString(61789)), (ICustomPropertyGetBuilder)new CustomPropertyGetBuilders.ArrayRankPropertyBuilder());
-            PropertyBuilderPair2 = new Tuple<System.Reflection.PropertyInfo, ICustomPropertyGetBuilder>(typeof(System.Array).GetProperty(StringPool.ReadString(61798)), (ICustomPropertyGetBuilder)new CustomPropertyGetBuilders.ArrayLongLengthPropertyBuilder());
-            PropertyBuilderPair3 = new Tuple<System.Reflection.PropertyInfo, ICustomPropertyGetBuilder>(typeof(System.Array).GetProperty(StringPool.ReadString(61819)), (ICustomPropertyGetBuilder)new CustomPropertyGetBuilders.ArrayLengthPropertyBuilder());
+            PropertyBuilderPair1 = new Tuple<System.Reflection.PropertyInfo, ICustomPropertyGetBuilder>(typeof(System.Array).GetProperty(StringPool.ReadString(61789)), new CustomPropertyGetBuilders.ArrayRankPropertyBuilder());
+            PropertyBuilderPair2 = new Tuple<System.Reflection.PropertyInfo, ICustomPropertyGetBuilder>(typeof(System.Array).GetProperty(StringPool.ReadString(61798)), new CustomPropertyGetBuilders.ArrayLongLengthPropertyBuilder());
+            PropertyBuilderPair3 = new Tuple<System.Reflection.PropertyInfo, ICustomPropertyGetBuilder>(typeof(System.Array).GetProperty(StringPool.ReadString(61819)), new CustomPropertyGetBuilders.ArrayLengthPropertyBuilder());
             // Rank, LongLength and Length are looked up by name on System.Array. A property
             // GetProperty cannot find is stored as a null key without an error.
             PropertyBuilderPairList = ListModule.OfArray(new Tuple<System.Reflection.PropertyInfo, ICustomPropertyGetBuilder>[] {CustomPropertyGetBuilders.ArrayRank, CustomPropertyGetBuilders.ArrayLongLength, CustomPropertyGetBuilders.ArrayLength});
             // init ICustomToUnmanagedMarshaler map
-            MarshalerPair1 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(bool), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.BoolMarshaler());
+            MarshalerPair1 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(bool), new CustomToUnmanagedMarshaler.BoolMarshaler());
             // The to-unmanaged marshalers cover the fixed-width primitives, the native-width
             // integers and bool. There is no entry for string, void or unit, so those values are
             // not marshalled by this registry.
-            MarshalerPair2 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(sbyte), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.SByteMarshaler());
-            MarshalerPair3 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(byte), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.ByteMarshaler());
-            MarshalerPair4 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(short), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.Int16Marshaler());
-            MarshalerPair5 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(ushort), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.UInt16Marshaler());
-            MarshalerPair6 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(int), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.Int32Marshaler());
-            MarshalerPair7 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(uint), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.UInt32Marshaler());
-            MarshalerPair8 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(long), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.Int64Marshaler());
-            MarshalerPair9 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(ulong), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.UInt64Marshaler());
-            MarshalerPair10 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(IntPtr), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.IntPtrMarshaler());
-            MarshalerPair11 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(UIntPtr), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.UIntPtrMarshaler());
-            MarshalerPair12 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(float), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.SingleMarshaler());
-            MarshalerPair13 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(double), (ICustomToUnmanagedMarshaler)new CustomToUnmanagedMarshaler.DoubleMarshaler());
+            MarshalerPair2 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(sbyte), new CustomToUnmanagedMarshaler.SByteMarshaler());
+            MarshalerPair3 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(byte), new CustomToUnmanagedMarshaler.ByteMarshaler());
+            MarshalerPair4 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(short), new CustomToUnmanagedMarshaler.Int16Marshaler());
+            MarshalerPair5 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(ushort), new CustomToUnmanagedMarshaler.UInt16Marshaler());
+            MarshalerPair6 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(int), new CustomToUnmanagedMarshaler.Int32Marshaler());
+            MarshalerPair7 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(uint), new CustomToUnmanagedMarshaler.UInt32Marshaler());
+            MarshalerPair8 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(long), new CustomToUnmanagedMarshaler.Int64Marshaler());
+            MarshalerPair9 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(ulong), new CustomToUnmanagedMarshaler.UInt64Marshaler());
+            MarshalerPair10 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(IntPtr), new CustomToUnmanagedMarshaler.IntPtrMarshaler());
+            MarshalerPair11 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(UIntPtr), new CustomToUnmanagedMarshaler.UIntPtrMarshaler());
+            MarshalerPair12 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(float), new CustomToUnmanagedMarshaler.SingleMarshaler());
+            MarshalerPair13 = new Tuple<Type, ICustomToUnmanagedMarshaler>(typeof(double), new CustomToUnmanagedMarshaler.DoubleMarshaler());
             // One struct marshaler instance is created here and backs TupleMarshaler for all eight
             // arities below. It must exist before the tuple pairs.
             Marshaler = new CustomToUnmanagedMarshaler.StructMarshaler();
@@ -841,21 +841,21 @@ namespace Licensing
             // unsigned. The order follows this array literal, not the assignments above.
             MarshalerPairList = ListModule.OfArray(new Tuple<Type, ICustomToUnmanagedMarshaler>[] { CustomToUnmanagedMarshaler.SInt8, CustomToUnmanagedMarshaler.SInt16, CustomToUnmanagedMarshaler.SInt32, CustomToUnmanagedMarshaler.SInt64, CustomToUnmanagedMarshaler.UInt8, CustomToUnmanagedMarshaler.UInt16, CustomToUnmanagedMarshaler.UInt32, CustomToUnmanagedMarshaler.UInt64, CustomToUnmanagedMarshaler.SIntPtr, CustomToUnmanagedMarshaler.UIntPtr, CustomToUnmanagedMarshaler.Bool, CustomToUnmanagedMarshaler.Single, CustomToUnmanagedMarshaler.Double, CustomToUnmanagedMarshaler.Tuple1, CustomToUnmanagedMarshaler.Tuple2, CustomToUnmanagedMarshaler.Tuple3, CustomToUnmanagedMarshaler.Tuple4, CustomToUnmanagedMarshaler.Tuple5, CustomToUnmanagedMarshaler.Tuple6, CustomToUnmanagedMarshaler.Tuple7, CustomToUnmanagedMarshaler.Tuple8 });
             // init ICustomOfUnmanagedMarshaler map
-            UnmarshalerPair1 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(bool), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.BoolMarshaler());
+            UnmarshalerPair1 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(bool), new CustomOfUnmanagedMarshaler.BoolMarshaler());
             // The of-unmanaged map has primitives only and no tuple entries. A tuple can be sent
             // to the device by the marshalers above but cannot be read back through this registry.
-            UnmarshalerPair2 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(sbyte), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.SByteMarshaler());
-            UnmarshalerPair3 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(byte), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.ByteMarshaler());
-            UnmarshalerPair4 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(short), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.Int16Marshaler());
-            UnmarshalerPair5 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(ushort), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.UInt16Marshaler());
-            UnmarshalerPair6 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(int), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.Int32Marshaler());
-            UnmarshalerPair7 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(uint), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.UInt32Marshaler());
-            UnmarshalerPair8 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(long), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.Int64Marshaler());
-            UnmarshalerPair9 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(ulong), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.UInt64Marshaler());
-            UnmarshalerPair10 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(IntPtr), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.IntPtrMarshaler());
-            UnmarshalerPair11 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(UIntPtr), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.UIntPtrMarshaler());
-            UnmarshalerPair12 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(float), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.SingleMarshaler());
-            UnmarshalerPair13 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(double), (ICustomOfUnmanagedMarshaler)new CustomOfUnmanagedMarshaler.DoubleMarshaler());
+            UnmarshalerPair2 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(sbyte), new CustomOfUnmanagedMarshaler.SByteMarshaler());
+            UnmarshalerPair3 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(byte), new CustomOfUnmanagedMarshaler.ByteMarshaler());
+            UnmarshalerPair4 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(short), new CustomOfUnmanagedMarshaler.Int16Marshaler());
+            UnmarshalerPair5 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(ushort), new CustomOfUnmanagedMarshaler.UInt16Marshaler());
+            UnmarshalerPair6 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(int), new CustomOfUnmanagedMarshaler.Int32Marshaler());
+            UnmarshalerPair7 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(uint), new CustomOfUnmanagedMarshaler.UInt32Marshaler());
+            UnmarshalerPair8 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(long), new CustomOfUnmanagedMarshaler.Int64Marshaler());
+            UnmarshalerPair9 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(ulong), new CustomOfUnmanagedMarshaler.UInt64Marshaler());
+            UnmarshalerPair10 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(IntPtr), new CustomOfUnmanagedMarshaler.IntPtrMarshaler());
+            UnmarshalerPair11 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(UIntPtr), new CustomOfUnmanagedMarshaler.UIntPtrMarshaler());
+            UnmarshalerPair12 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(float), new CustomOfUnmanagedMarshaler.SingleMarshaler());
+            UnmarshalerPair13 = new Tuple<Type, ICustomOfUnmanagedMarshaler>(typeof(double), new CustomOfUnmanagedMarshaler.DoubleMarshaler());
             // This is the last list. After it is built, every registry the class exposes has been
             // set, and the static constructor completes.
             UnmarshalerPairList = ListModule.OfArray(new Tuple<Type, ICustomOfUnmanagedMarshaler>[] { CustomOfUnmanagedMarshaler.SInt8, CustomOfUnmanagedMarshaler.SInt16, CustomOfUnmanagedMarshaler.SInt32, CustomOfUnmanagedMarshaler.SInt64, CustomOfUnmanagedMarshaler.UInt8, CustomOfUnmanagedMarshaler.UInt16, CustomOfUnmanagedMarshaler.UInt32, CustomOfUnmanagedMarshaler.UInt64, CustomOfUnmanagedMarshaler.SIntPtr, CustomOfUnmanagedMarshaler.UIntPtr, CustomOfUnmanagedMarshaler.Bool, CustomOfUnmanagedMarshaler.Single, CustomOfUnmanagedMarshaler.Double });

@@ -14,7 +14,7 @@ namespace Licensing
     {
       // The hub is built only on the first access to the lazy value, and every caller then gets
       // that same instance.
-      Alea.Events.instanceLazy = LazyExtensions.Create<Alea.Events>((FSharpFunc<Unit, Alea.Events>) new EventLogging.EventsFactory());
+      Alea.Events.instanceLazy = LazyExtensions.Create<Alea.Events>(new EventLogging.EventsFactory());
       // Volatile.Write has release semantics, so a thread that reads initState with a volatile
       // read also sees the lazy instance assigned above. Keep this write after that assignment.
       System.Threading.Volatile.Write(ref Alea.Events.initState, EmbeddedData.ReadInt32(152399));
@@ -24,7 +24,7 @@ namespace Licensing
     {
       // The timestamp is local time taken when the message is raised, not when the text was
       // produced. Handlers receive the hub itself as the sender.
-      events.messageEvent.Trigger((object) events, new Alea.Message(System.DateTime.Now, importance, text));
+      events.messageEvent.Trigger(events, new Alea.Message(System.DateTime.Now, importance, text));
     }
 
     [System.Serializable]
@@ -78,7 +78,7 @@ namespace Licensing
       {
         this.monitor.LogMessage(message);
         // F# represents unit as null in compiled code, so returning null is the unit value.
-        return (Unit) null;
+        return null;
       }
     }
 

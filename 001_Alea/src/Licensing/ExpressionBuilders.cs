@@ -345,7 +345,7 @@ namespace Licensing
                 // holding targetType, and a two-item value list with operand first and expression
                 // second. A builder that reads its values by position depends on that order, so
                 // swapping them or adding items changes what the builder receives.
-                return global::Licensing.ExpressionBuilders.FloatOperator.Invoke(new global::System.Tuple<global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>, global::Microsoft.FSharp.Collections.FSharpList<object>>(global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Cons(targetType, global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Empty), global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(operand, global::Microsoft.FSharp.Collections.FSharpList<object>.Cons((object)expression, global::Microsoft.FSharp.Collections.FSharpList<object>.Empty))));
+                return global::Licensing.ExpressionBuilders.FloatOperator.Invoke(new global::System.Tuple<global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>, global::Microsoft.FSharp.Collections.FSharpList<object>>(global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Cons(targetType, global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Empty), global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(operand, global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(expression, global::Microsoft.FSharp.Collections.FSharpList<object>.Empty))));
             }
             else
             {
@@ -353,7 +353,7 @@ namespace Licensing
                 {
                     // Decimal is dispatched with the same list shape as Single, so DecimalOperator
                     // must accept the same one-type, two-value tuple.
-                    return global::Licensing.ExpressionBuilders.DecimalOperator.Invoke(new global::System.Tuple<global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>, global::Microsoft.FSharp.Collections.FSharpList<object>>(global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Cons(targetType, global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Empty), global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(operand, global::Microsoft.FSharp.Collections.FSharpList<object>.Cons((object)expression, global::Microsoft.FSharp.Collections.FSharpList<object>.Empty))));
+                    return global::Licensing.ExpressionBuilders.DecimalOperator.Invoke(new global::System.Tuple<global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>, global::Microsoft.FSharp.Collections.FSharpList<object>>(global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Cons(targetType, global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Empty), global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(operand, global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(expression, global::Microsoft.FSharp.Collections.FSharpList<object>.Empty))));
                 }
                 else
                 {
@@ -361,7 +361,7 @@ namespace Licensing
                     {
                         // Int32 goes to IntOperator and Int64 to LongOperator. They are separate
                         // builders, so a 32-bit value is never widened on the way in.
-                        return global::Licensing.ExpressionBuilders.IntOperator.Invoke(new global::System.Tuple<global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>, global::Microsoft.FSharp.Collections.FSharpList<object>>(global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Cons(targetType, global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Empty), global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(operand, global::Microsoft.FSharp.Collections.FSharpList<object>.Cons((object)expression, global::Microsoft.FSharp.Collections.FSharpList<object>.Empty))));
+                        return global::Licensing.ExpressionBuilders.IntOperator.Invoke(new global::System.Tuple<global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>, global::Microsoft.FSharp.Collections.FSharpList<object>>(global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Cons(targetType, global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Empty), global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(operand, global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(expression, global::Microsoft.FSharp.Collections.FSharpList<object>.Empty))));
                     }
                     else
                     {
@@ -369,7 +369,7 @@ namespace Licensing
                         {
                             // This is the last supported type. The shape of the tuple must match
                             // that of the other branches.
-                            return global::Licensing.ExpressionBuilders.LongOperator.Invoke(new global::System.Tuple<global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>, global::Microsoft.FSharp.Collections.FSharpList<object>>(global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Cons(targetType, global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Empty), global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(operand, global::Microsoft.FSharp.Collections.FSharpList<object>.Cons((object)expression, global::Microsoft.FSharp.Collections.FSharpList<object>.Empty))));
+                            return global::Licensing.ExpressionBuilders.LongOperator.Invoke(new global::System.Tuple<global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>, global::Microsoft.FSharp.Collections.FSharpList<object>>(global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Cons(targetType, global::Microsoft.FSharp.Collections.FSharpList<global::System.Type>.Empty), global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(operand, global::Microsoft.FSharp.Collections.FSharpList<object>.Cons(expression, global::Microsoft.FSharp.Collections.FSharpList<object>.Empty))));
                         }
                         else
                         {

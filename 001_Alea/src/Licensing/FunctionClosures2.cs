@@ -108,7 +108,7 @@ namespace Licensing {
 			/// NullReferenceException on the first call.
 			/// </summary>
 			public override string Invoke(string arg) {
-				return (string)(InnerFunction.Invoke(arg));
+				return (InnerFunction.Invoke(arg));
 			}
 		}
 		[global::System.Serializable]
@@ -123,7 +123,7 @@ namespace Licensing {
 			/// exception from the inner call therefore propagates before any wrapper is built.
 			/// </summary>
 			public override Microsoft.FSharp.Core.FSharpFunc<string, string> Invoke(string arg) {
-				Microsoft.FSharp.Core.FSharpFunc<string, string> inner = (Microsoft.FSharp.Core.FSharpFunc<string, string>)(InnerFunction.Invoke(arg));
+				Microsoft.FSharp.Core.FSharpFunc<string, string> inner = (InnerFunction.Invoke(arg));
 				return new FunctionClosures2.StringFunctionWrapper(inner);
 			}
 		}
@@ -483,7 +483,7 @@ namespace Licensing {
 			/// inner result is already typed T.
 			/// </summary>
 			public override T Invoke(long arg) {
-				return (T)(InnerFunction.Invoke(arg));
+				return (InnerFunction.Invoke(arg));
 			}
 		}
 		[global::System.Serializable]
@@ -504,7 +504,7 @@ namespace Licensing {
 			public override T Invoke(long idx) {
 				// ReadInt64 returns a long, which is boxed and then unboxed as T, so T must be
 				// long or the unbox throws InvalidCastException.
-				return (T)(Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(global::System.Runtime.InteropServices.Marshal.ReadInt64(@this.handle + elementSize * (nint)(idx))));
+				return (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(global::System.Runtime.InteropServices.Marshal.ReadInt64(@this.handle + elementSize * (nint)(idx))));
 			}
 		}
 		[global::System.Serializable]
@@ -520,7 +520,7 @@ namespace Licensing {
 				// ReadInt32 yields an int, so T must be int. The stride still comes from
 				// elementSize, not from the width of the read: with elementSize 4, idx 10 reads at
 				// handle + 40.
-				return (T)(Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(global::System.Runtime.InteropServices.Marshal.ReadInt32(@this.handle + elementSize * (nint)(idx))));
+				return (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(global::System.Runtime.InteropServices.Marshal.ReadInt32(@this.handle + elementSize * (nint)(idx))));
 			}
 		}
 		[global::System.Serializable]
@@ -534,7 +534,7 @@ namespace Licensing {
 			}
 			public override T Invoke(long idx) {
 				// ReadInt16 yields a short, so T must be short for the unbox to succeed.
-				return (T)(Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(global::System.Runtime.InteropServices.Marshal.ReadInt16(@this.handle + elementSize * (nint)(idx))));
+				return (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(global::System.Runtime.InteropServices.Marshal.ReadInt16(@this.handle + elementSize * (nint)(idx))));
 			}
 		}
 		[global::System.Serializable]
@@ -549,7 +549,7 @@ namespace Licensing {
 			public override T Invoke(long idx) {
 				// ReadByte yields a byte, so T must be byte. A boxed byte will not unbox to sbyte
 				// or bool.
-				return (T)(Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(global::System.Runtime.InteropServices.Marshal.ReadByte(@this.handle + elementSize * (nint)(idx))));
+				return (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(global::System.Runtime.InteropServices.Marshal.ReadByte(@this.handle + elementSize * (nint)(idx))));
 			}
 		}
 		[global::System.Serializable]
@@ -563,7 +563,7 @@ namespace Licensing {
 			}
 			public override T Invoke(long idx) {
 				// ReadIntPtr yields an IntPtr, so T must be nint.
-				return (T)(Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(global::System.Runtime.InteropServices.Marshal.ReadIntPtr(@this.handle + elementSize * (nint)(idx))));
+				return (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(global::System.Runtime.InteropServices.Marshal.ReadIntPtr(@this.handle + elementSize * (nint)(idx))));
 			}
 		}
 		[global::System.Serializable]
@@ -582,10 +582,10 @@ namespace Licensing {
 			/// buffer length, and the indexer throws if the slot is outside it.
 			/// </summary>
 			public override T Invoke(long idx) {
-				nint ptr = (nint)(@this.handle + elementSize * (nint)(idx));
-				float[] buffer = (float[])(Microsoft.FSharp.Collections.ArrayModule.ZeroCreate<float>(EmbeddedData.ReadInt32(114371)));
+				nint ptr = (@this.handle + elementSize * (nint)(idx));
+				float[] buffer = (Microsoft.FSharp.Collections.ArrayModule.ZeroCreate<float>(EmbeddedData.ReadInt32(114371)));
 				global::System.Runtime.InteropServices.Marshal.Copy(ptr, buffer, EmbeddedData.ReadInt32(114375), EmbeddedData.ReadInt32(114379));
-				return (T)(Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>((object)(buffer[EmbeddedData.ReadInt32(114383)])));
+				return (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>((buffer[EmbeddedData.ReadInt32(114383)])));
 			}
 		}
 		[global::System.Serializable]
@@ -603,10 +603,10 @@ namespace Licensing {
 			/// slot apply.
 			/// </summary>
 			public override T Invoke(long idx) {
-				nint ptr = (nint)(@this.handle + elementSize * (nint)(idx));
-				double[] buffer = (double[])(Microsoft.FSharp.Collections.ArrayModule.ZeroCreate<double>(EmbeddedData.ReadInt32(114387)));
+				nint ptr = (@this.handle + elementSize * (nint)(idx));
+				double[] buffer = (Microsoft.FSharp.Collections.ArrayModule.ZeroCreate<double>(EmbeddedData.ReadInt32(114387)));
 				global::System.Runtime.InteropServices.Marshal.Copy(ptr, buffer, EmbeddedData.ReadInt32(114391), EmbeddedData.ReadInt32(114395));
-				return (T)(Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>((object)(buffer[EmbeddedData.ReadInt32(114399)])));
+				return (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>((buffer[EmbeddedData.ReadInt32(114399)])));
 			}
 		}
 		[global::System.Serializable]
@@ -655,22 +655,22 @@ namespace Licensing {
 			/// throws. This method therefore never returns a default or partial value.
 			/// </summary>
 			public override T Invoke(long idx) {
-				nint ptr = (nint)(@this.handle + elementSize * (nint)(idx));
+				nint ptr = (@this.handle + elementSize * (nint)(idx));
 				// The marshaler gets both the IR type and the IL type of the element together with
 				// the context. Keep all three consistent with T, or the returned object will not
 				// unbox to T.
-				Alea.OfUnmanagedMarshalResult result = (Alea.OfUnmanagedMarshalResult)(Alea.Builders.OfUnmanagedMarshaler.Instance.Marshal(MarshalContext, irElementType, ilElementType, ptr));
+				Alea.OfUnmanagedMarshalResult result = (Alea.Builders.OfUnmanagedMarshaler.Instance.Marshal(MarshalContext, irElementType, ilElementType, ptr));
 				if(result is Alea.OfUnmanagedMarshalResult.MarshaledNewObject) {
 					Alea.OfUnmanagedMarshalResult.MarshaledNewObject newObject = (Alea.OfUnmanagedMarshalResult.MarshaledNewObject)(result);
 					// newObject.item is a boxed object, and UnboxGeneric<T> throws
 					// InvalidCastException if it is not a T.
-					return (T)(Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(newObject.item));
+					return (Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(newObject.item));
 				} else {
 					// The pooled printf format takes exactly one System.Type argument, and
 					// ThrowingStringFunc receives the finished text and throws it as a plain
 					// Exception. The cast to T only satisfies the signature, because control never
 					// comes back from Invoke.
-					return (T)(Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, Microsoft.FSharp.Core.FSharpFunc<global::System.Type, T>>(new FunctionClosures2.ThrowingStringFunc<T>(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<global::System.Type, T>, Microsoft.FSharp.Core.Unit, string, T, global::System.Type>(StringPool.ReadString(44606))).Invoke(typeof(T)));
+					return (Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, Microsoft.FSharp.Core.FSharpFunc<global::System.Type, T>>(new FunctionClosures2.ThrowingStringFunc<T>(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<global::System.Type, T>, Microsoft.FSharp.Core.Unit, string, T, global::System.Type>(StringPool.ReadString(44606))).Invoke(typeof(T)));
 				}
 			}
 		}
@@ -694,7 +694,7 @@ namespace Licensing {
 				InnerUnit = function;
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(T arg) {
-				return (Microsoft.FSharp.Core.Unit)(InnerUnit.Invoke(arg));
+				return (InnerUnit.Invoke(arg));
 			}
 		}
 		[global::System.Serializable]
@@ -710,7 +710,7 @@ namespace Licensing {
 			/// the wrapped functions.
 			/// </summary>
 			public override Microsoft.FSharp.Core.FSharpFunc<T, Microsoft.FSharp.Core.Unit> Invoke(long arg) {
-				Microsoft.FSharp.Core.FSharpFunc<T, Microsoft.FSharp.Core.Unit> inner = (Microsoft.FSharp.Core.FSharpFunc<T, Microsoft.FSharp.Core.Unit>)(InnerCurried.Invoke(arg));
+				Microsoft.FSharp.Core.FSharpFunc<T, Microsoft.FSharp.Core.Unit> inner = (InnerCurried.Invoke(arg));
 				return new FunctionClosures2.UnitFunctionWrapper<T>(inner);
 			}
 		}
@@ -734,7 +734,7 @@ namespace Licensing {
 				// same rule that idx stays inside the block.
 				global::System.Runtime.InteropServices.Marshal.WriteInt64(@this.handle + elementSize * (nint)(idx), (long)(object)(value));
 				// F# represents unit as null, so returning null is the normal completion value.
-				return (Microsoft.FSharp.Core.Unit)(null);
+				return (null);
 			}
 		}
 		[global::System.Serializable]
@@ -750,7 +750,7 @@ namespace Licensing {
 				// T must be int exactly, and WriteInt32 writes 4 bytes at the computed address
 				// whatever elementSize is.
 				global::System.Runtime.InteropServices.Marshal.WriteInt32(@this.handle + elementSize * (nint)(idx), (int)(object)(value));
-				return (Microsoft.FSharp.Core.Unit)(null);
+				return (null);
 			}
 		}
 		[global::System.Serializable]
@@ -765,7 +765,7 @@ namespace Licensing {
 			public override Microsoft.FSharp.Core.Unit Invoke(long idx, T value) {
 				// T must be short exactly, and 2 bytes are written at the computed address.
 				global::System.Runtime.InteropServices.Marshal.WriteInt16(@this.handle + elementSize * (nint)(idx), (short)(object)(value));
-				return (Microsoft.FSharp.Core.Unit)(null);
+				return (null);
 			}
 		}
 		[global::System.Serializable]
@@ -780,7 +780,7 @@ namespace Licensing {
 			public override Microsoft.FSharp.Core.Unit Invoke(long idx, T value) {
 				// T must be byte exactly, and a single byte is written at the computed address.
 				global::System.Runtime.InteropServices.Marshal.WriteByte(@this.handle + elementSize * (nint)(idx), (byte)(object)(value));
-				return (Microsoft.FSharp.Core.Unit)(null);
+				return (null);
 			}
 		}
 		[global::System.Serializable]
@@ -796,7 +796,7 @@ namespace Licensing {
 				// T must be nint exactly, and pointer-width bytes are written at the computed
 				// address.
 				global::System.Runtime.InteropServices.Marshal.WriteIntPtr(@this.handle + elementSize * (nint)(idx), (nint)(object)(value));
-				return (Microsoft.FSharp.Core.Unit)(null);
+				return (null);
 			}
 		}
 		[global::System.Serializable]
@@ -815,13 +815,13 @@ namespace Licensing {
 			/// many bytes past ptr are overwritten.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(long idx, T value) {
-				nint ptr = (nint)(@this.handle + elementSize * (nint)(idx));
-				float[] buffer = (float[])(new float[EmbeddedData.ReadInt32(114403)]);
+				nint ptr = (@this.handle + elementSize * (nint)(idx));
+				float[] buffer = (new float[EmbeddedData.ReadInt32(114403)]);
 				// The (float)(object) double cast unboxes, so T must be float exactly. A boxed
 				// double or int throws InvalidCastException here rather than being converted.
 				buffer[EmbeddedData.ReadInt32(114407)] = (float)(object)(value);
 				global::System.Runtime.InteropServices.Marshal.Copy(buffer, EmbeddedData.ReadInt32(114411), ptr, EmbeddedData.ReadInt32(114415));
-				return (Microsoft.FSharp.Core.Unit)(null);
+				return (null);
 			}
 		}
 		[global::System.Serializable]
@@ -838,12 +838,12 @@ namespace Licensing {
 			/// afresh on each call, and count decides how many doubles are written at ptr.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(long idx, T value) {
-				nint ptr = (nint)(@this.handle + elementSize * (nint)(idx));
-				double[] buffer = (double[])(new double[EmbeddedData.ReadInt32(114419)]);
+				nint ptr = (@this.handle + elementSize * (nint)(idx));
+				double[] buffer = (new double[EmbeddedData.ReadInt32(114419)]);
 				// T must be double exactly, because unboxing does no numeric conversion.
 				buffer[EmbeddedData.ReadInt32(114423)] = (double)(object)(value);
 				global::System.Runtime.InteropServices.Marshal.Copy(buffer, EmbeddedData.ReadInt32(114427), ptr, EmbeddedData.ReadInt32(114431));
-				return (Microsoft.FSharp.Core.Unit)(null);
+				return (null);
 			}
 		}
 		[global::System.Serializable]
@@ -881,9 +881,9 @@ namespace Licensing {
 			/// exceed elementSize, or the write runs into the next element.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(long idx, T value) {
-				nint ptr = (nint)(@this.handle + elementSize * (nint)(idx));
+				nint ptr = (@this.handle + elementSize * (nint)(idx));
 				Alea.Builders.ToUnmanagedMarshaler.Instance.Marshal<T>(tomctx, irElementType, value, ptr);
-				return (Microsoft.FSharp.Core.Unit)(null);
+				return (null);
 			}
 		}
 		[global::System.Serializable]
@@ -918,7 +918,7 @@ namespace Licensing {
 			/// already Unit.
 			/// </summary>
 			public override Microsoft.FSharp.Core.Unit Invoke(int arg) {
-				return (Microsoft.FSharp.Core.Unit)(InnerFunction.Invoke(arg));
+				return (InnerFunction.Invoke(arg));
 			}
 		}
 		[global::System.Serializable]
@@ -933,7 +933,7 @@ namespace Licensing {
 			/// one-argument function is wrapped in IntUnitWrapper.
 			/// </summary>
 			public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit> Invoke(int arg) {
-				Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit> inner = (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit>)(InnerCurried.Invoke(arg));
+				Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit> inner = (InnerCurried.Invoke(arg));
 				return new FunctionClosures2.IntUnitWrapper(inner);
 			}
 		}
@@ -1006,7 +1006,7 @@ namespace Licensing {
 				InnerFunction = function;
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(int arg) {
-				return (Microsoft.FSharp.Core.Unit)(InnerFunction.Invoke(arg));
+				return (InnerFunction.Invoke(arg));
 			}
 		}
 		[global::System.Serializable]
@@ -1017,7 +1017,7 @@ namespace Licensing {
 				InnerCurried = function;
 			}
 			public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit> Invoke(int arg) {
-				Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit> inner = (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit>)(InnerCurried.Invoke(arg));
+				Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit> inner = (InnerCurried.Invoke(arg));
 				return new FunctionClosures2.IntUnitWrapperB(inner);
 			}
 		}
@@ -1045,7 +1045,7 @@ namespace Licensing {
 				InnerFunction = function;
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(int arg) {
-				return (Microsoft.FSharp.Core.Unit)(InnerFunction.Invoke(arg));
+				return (InnerFunction.Invoke(arg));
 			}
 		}
 		[global::System.Serializable]
@@ -1056,7 +1056,7 @@ namespace Licensing {
 				InnerCurried = function;
 			}
 			public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit> Invoke(int arg) {
-				Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit> inner = (Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit>)(InnerCurried.Invoke(arg));
+				Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.Unit> inner = (InnerCurried.Invoke(arg));
 				return new FunctionClosures2.IntUnitWrapperC(inner);
 			}
 		}

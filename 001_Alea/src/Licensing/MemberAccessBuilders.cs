@@ -59,7 +59,7 @@ namespace Licensing
     internal static object[] MapArgumentsToObjects(FSharpList<Alea.Constructs.IRValue> irParams, FSharpOption<Alea.Constructs.IRValue> irObjectOpt, System.Reflection.MethodInfo info, Unit unitVar) {
       // SeqModule.Map is lazy. The mapping, and any error from it, happens only while
       // ArrayModule.OfSeq walks the sequence.
-      return ArrayModule.OfSeq<object>(SeqModule.Map<Alea.Constructs.IRValue, object>(new MemberAccessBuilders.MethodArgumentMapper(irParams, irObjectOpt, info), ((System.Collections.Generic.IEnumerable<Alea.Constructs.IRValue>)irParams)));
+      return ArrayModule.OfSeq<object>(SeqModule.Map<Alea.Constructs.IRValue, object>(new MemberAccessBuilders.MethodArgumentMapper(irParams, irObjectOpt, info), (irParams)));
     }
     [Serializable]
     internal class OptionTypeThrowingFunc : FSharpFunc<string, FSharpOption<Alea.Constructs.IRType>> {
@@ -327,7 +327,7 @@ namespace Licensing
       public override object Invoke(Alea.Constructs.IRValue irParam) {
         // F# represents None as null, so a null option here means the value carries no constant.
         FSharpOption<object> value = irParam.Properties3.TryObject;
-        if ((object)value == null) {
+        if (value == null) {
           // Raises immediately. The object result type exists only to fit the mapper's signature.
           return MemberAccessBuilders.BuildMethodCall<object>(this.irParams, this.irObjectOpt, this.info, StringPool.GetMessage(46975));
         } else {
@@ -363,7 +363,7 @@ namespace Licensing
         this.@this = constant;
       }
       public override FSharpOption<object> Invoke(Unit unitVar) {
-        return FSharpOption<object>.Some((object)this.@this.value);
+        return FSharpOption<object>.Some(this.@this.value);
       }
     }
     [Serializable]
@@ -434,7 +434,7 @@ namespace Licensing
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
         Alea.AddressSpace addressSpace = this.@this.addressSpace;
         System.Type valueType = this.@this.valueType;
-        return Alea.GlobalVariableSymbol.Define(ctx, addressSpace, valueType, (FSharpOption<object>)null);
+        return Alea.GlobalVariableSymbol.Define(ctx, addressSpace, valueType, null);
       }
     }
     [Serializable]
@@ -446,7 +446,7 @@ namespace Licensing
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
         Alea.AddressSpace addressSpace = this.@this.addressSpace;
         System.Type valueType = this.@this.valueType;
-        return Alea.GlobalVariableSymbol.Define(ctx, addressSpace, valueType, (FSharpOption<object>)null);
+        return Alea.GlobalVariableSymbol.Define(ctx, addressSpace, valueType, null);
       }
     }
     [Serializable]
@@ -458,7 +458,7 @@ namespace Licensing
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
         Alea.AddressSpace addressSpace = this.@this.addressSpace;
         System.Type valueType = this.@this.valueType;
-        return Alea.GlobalVariableSymbol.Define(ctx, addressSpace, valueType, (FSharpOption<object>)null);
+        return Alea.GlobalVariableSymbol.Define(ctx, addressSpace, valueType, null);
       }
     }
     [Serializable]

@@ -1640,7 +1640,7 @@ this.arguments = arguments;
 /// </summary>
 public override KernelSymbol Invoke(Alea.IRModuleBuildingContext ctx) {
 string name = ctx.IRKernelFunctionNameBuilder.Build(Alea.NameSchema.Auto);
-Tuple<Alea.Constructs.IRValue, Alea.IRFunctionBuildingContext> built = Alea.ILBuilders.CIRFunctionBuilder.BuildFunction(ctx, this.kernelMethodInfo, name, true, (FSharpOption<bool>)null, this.instanceOpt, this.arguments);
+Tuple<Alea.Constructs.IRValue, Alea.IRFunctionBuildingContext> built = Alea.ILBuilders.CIRFunctionBuilder.BuildFunction(ctx, this.kernelMethodInfo, name, true, null, this.instanceOpt, this.arguments);
 KernelSymbol symbol = new KernelSymbol(name, built.Item2.Attributes);
 symbol.SetParamTypes(built.Item1.Type.Pointer.PointeeType);
 return symbol;

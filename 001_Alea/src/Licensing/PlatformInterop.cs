@@ -100,7 +100,7 @@ namespace Licensing
                 PlatformInterop.CurriedStringPrinter printer = new PlatformInterop.CurriedStringPrinter(format);
                 string key = pair.Key;
                 T value = pair.Value;
-                return FSharpFunc<string, string>.InvokeFast<Unit>((FSharpFunc<string, FSharpFunc<string, Unit>>)printer, key, value.ToString());
+                return FSharpFunc<string, string>.InvokeFast<Unit>(printer, key, value.ToString());
             }
         }
 
@@ -396,7 +396,7 @@ namespace Licensing
             internal static bool HasNoAttribute<TAttribute>(MethodInfo method, bool inherit)
             {
                 object[] attributes = method.GetCustomAttributes(typeof(TAttribute), inherit);
-                return (SeqModule.IsEmpty<object>((IEnumerable<object>)attributes) ? 1 : 0) == EmbeddedData.ReadInt32(124619);
+                return (SeqModule.IsEmpty<object>(attributes) ? 1 : 0) == EmbeddedData.ReadInt32(124619);
             }
             internal static bool HasNoAttribute<TAttribute>(FieldInfo field)
             {
@@ -405,12 +405,12 @@ namespace Licensing
             internal static bool HasNoAttribute<TAttribute>(FieldInfo field, bool inherit)
             {
                 object[] attributes = field.GetCustomAttributes(typeof(TAttribute), inherit);
-                return (SeqModule.IsEmpty<object>((IEnumerable<object>)attributes) ? 1 : 0) == EmbeddedData.ReadInt32(124627);
+                return (SeqModule.IsEmpty<object>(attributes) ? 1 : 0) == EmbeddedData.ReadInt32(124627);
             }
             internal static bool HasNoAttribute<TAttribute>(Type type, bool inherit)
             {
                 object[] attributes = type.GetCustomAttributes(typeof(TAttribute), inherit);
-                return (SeqModule.IsEmpty<object>((IEnumerable<object>)attributes) ? 1 : 0) == EmbeddedData.ReadInt32(124631);
+                return (SeqModule.IsEmpty<object>(attributes) ? 1 : 0) == EmbeddedData.ReadInt32(124631);
             }
             /// <summary>
             /// Returns Some only when the attribute count equals one fixed count. Any other count,
@@ -462,7 +462,7 @@ namespace Licensing
             internal static TAttribute[] GetAttributes<TAttribute>(MethodInfo method, bool inherit)
             {
                 object[] attributes = method.GetCustomAttributes(typeof(TAttribute), inherit);
-                if ((object)attributes == null)
+                if (attributes == null)
                 {
                     throw new System.ArgumentNullException(StringPool.ReadString(4068));
                 }
@@ -484,7 +484,7 @@ namespace Licensing
             internal static TAttribute[] GetAttributes<TAttribute>(Type type, bool inherit)
             {
                 object[] attributes = type.GetCustomAttributes(typeof(TAttribute), inherit);
-                if ((object)attributes == null)
+                if (attributes == null)
                 {
                     throw new System.ArgumentNullException(StringPool.ReadString(4068));
                 }
@@ -518,13 +518,13 @@ namespace Licensing
                 // Sorting by metadata token first gives a fixed base order, because GetFields does
                 // not promise any order. SortBy is stable, so when the offset sort below runs,
                 // fields with equal offsets keep this token order.
-                byToken = SeqModule.SortBy<FieldInfo, int>((FSharpFunc<FieldInfo, int>)new PlatformInterop.FieldMetadataToken(), (IEnumerable<FieldInfo>)(object)fields);
+                byToken = SeqModule.SortBy<FieldInfo, int>(new PlatformInterop.FieldMetadataToken(), (IEnumerable<FieldInfo>)(object)fields);
                 IEnumerable<FieldInfo> ordered;
                 if (byOffset)
                 {
                     // Marshal.OffsetOf throws ArgumentException when a field has no marshaled
                     // offset, so offset sorting works only for types that have a marshaled layout.
-                    ordered = SeqModule.SortBy<FieldInfo, nint>((FSharpFunc<FieldInfo, nint>)new PlatformInterop.FieldOffsetFunc(type), byToken);
+                    ordered = SeqModule.SortBy<FieldInfo, nint>(new PlatformInterop.FieldOffsetFunc(type), byToken);
                 }
                 else
                 {
@@ -583,21 +583,21 @@ namespace Licensing
             internal static System.Tuple<FSharpOption<object>, MethodInfo> GetQuotationCallTarget(FSharpExpr expr)
             {
                 FSharpOption<System.Tuple<FSharpList<FSharpList<FSharpVar>>, FSharpExpr>> lambdas = DT.LambdasPattern(expr);
-                if((object)lambdas != null)
+                if(lambdas != null)
                 {
                     FSharpExpr body = lambdas.Value.Item2;
                     FSharpOption<System.Tuple<FSharpOption<FSharpExpr>, MethodInfo, FSharpList<FSharpExpr>>> call = PT.CallPattern(body);
-                    if((object)call != null)
+                    if(call != null)
                     {
                         FSharpOption<FSharpExpr> instance = call.Value.Item1;
                         MethodInfo method = call.Value.Item2;
-                        if((object)instance == null)
+                        if(instance == null)
                         {
-                            return new System.Tuple<FSharpOption<object>, MethodInfo>((FSharpOption<object>)null, method);
+                            return new System.Tuple<FSharpOption<object>, MethodInfo>(null, method);
                         }
                         FSharpExpr instanceExpr = instance.Value;
                         FSharpOption<System.Tuple<object, Type>> value = PT.ValuePattern(instanceExpr);
-                        if((object)value != null)
+                        if(value != null)
                         {
                             object target = value.Value.Item1;
                             return new System.Tuple<FSharpOption<object>, MethodInfo>(FSharpOption<object>.Some(target), method);
@@ -623,7 +623,7 @@ namespace Licensing
                 }
                 else
                 {
-                    return new System.Tuple<FSharpOption<object>, MethodInfo>((FSharpOption<object>)null, del.Method);
+                    return new System.Tuple<FSharpOption<object>, MethodInfo>(null, del.Method);
                 }
             }
             internal static MethodInfo Identity(MethodInfo method)
@@ -666,7 +666,7 @@ namespace Licensing
                 System.Type[] parameterTypes = new System.Type[EmbeddedData.ReadInt32(124715)];
                 parameterTypes[EmbeddedData.ReadInt32(124719)] = operandType;
                 System.Reflection.MethodInfo method = operandType.GetMethod(methodName, parameterTypes);
-                if(HashCompare.GenericEqualityIntrinsic<MethodInfo>(method, (MethodInfo)null))
+                if(HashCompare.GenericEqualityIntrinsic<MethodInfo>(method, null))
                 {
                     return null;
                 }
@@ -692,7 +692,7 @@ namespace Licensing
                 parameterTypes[EmbeddedData.ReadInt32(124731)] = rightType;
                 MethodInfo method = leftType.GetMethod(methodName, parameterTypes);
                 FSharpOption<MethodInfo> onLeft;
-                if(HashCompare.GenericEqualityIntrinsic<System.Reflection.MethodInfo>(method, (MethodInfo)null))
+                if(HashCompare.GenericEqualityIntrinsic<System.Reflection.MethodInfo>(method, null))
                 {
                     onLeft = null;
                 }
@@ -706,7 +706,7 @@ namespace Licensing
                 }
                 method = rightType.GetMethod(methodName, parameterTypes);
                 FSharpOption<MethodInfo> onRight;
-                if(HashCompare.GenericEqualityIntrinsic<System.Reflection.MethodInfo>(method, (MethodInfo)null))
+                if(HashCompare.GenericEqualityIntrinsic<System.Reflection.MethodInfo>(method, null))
                 {
                     onRight = null;
                 }
@@ -718,9 +718,9 @@ namespace Licensing
                 {
                     onRight = null;
                 }
-                if((object)onLeft == null)
+                if(onLeft == null)
                 {
-                    if((object)onRight == null)
+                    if(onRight == null)
                     {
                         return null;
                     }
@@ -736,7 +736,7 @@ namespace Licensing
                 if(value != null)
                 {
                     Array array = value as Array;
-                    if((object)array != null)
+                    if(array != null)
                     {
                         return array.Rank;
                     }
@@ -873,7 +873,7 @@ namespace Licensing
         /// </summary>
         internal static void PrintEntries<T>(Dictionary<string, T> entries)
         {
-            SeqModule.Iterate<KeyValuePair<string, T>>((FSharpFunc<KeyValuePair<string, T>, Unit>)new PlatformInterop.DictionaryEntryPrinter<T>(), (IEnumerable<KeyValuePair<string, T>>)(object)entries);
+            SeqModule.Iterate<KeyValuePair<string, T>>(new PlatformInterop.DictionaryEntryPrinter<T>(), (IEnumerable<KeyValuePair<string, T>>)(object)entries);
         }
 
         /// <summary>
@@ -886,7 +886,7 @@ namespace Licensing
             string location;
             FSharpOption<Alea.QuotationSourceLocation> found = Alea.QuotationSourceLocation.TryGet(expr);
             string text;
-            if((object)found == null)
+            if(found == null)
             {
                 text = StringPool.ReadString(2890);
             }
@@ -896,7 +896,7 @@ namespace Licensing
             }
             location = text;
             FSharpFunc<string, FSharpFunc<FSharpExpr, string>> format = ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<string, FSharpFunc<FSharpExpr, string>>>(new PrintfFormat<FSharpFunc<string, FSharpFunc<FSharpExpr, string>>, Unit, string, string, System.Tuple<string, FSharpExpr>>(StringPool.ReadString(85619)));
-            return FSharpFunc<string, FSharpExpr>.InvokeFast<string>((FSharpFunc<string, FSharpFunc<FSharpExpr, string>>)new PlatformInterop.CurriedExprFunc(format), location, expr);
+            return FSharpFunc<string, FSharpExpr>.InvokeFast<string>(new PlatformInterop.CurriedExprFunc(format), location, expr);
         }
 
         /// <summary>
@@ -911,7 +911,7 @@ namespace Licensing
                 object target = del.Target;
                 if (target == null)
                 {
-                    return new System.Tuple<FSharpOption<object>, MethodInfo>((FSharpOption<object>)null, del.Method);
+                    return new System.Tuple<FSharpOption<object>, MethodInfo>(null, del.Method);
                 }
                 Delegate inner = target as Delegate;
                 if (inner == null)
@@ -946,7 +946,7 @@ namespace Licensing
                 // Recurses through every field's type in layout order. A struct passes only if all
                 // of its fields pass, and a struct with no fields passes, because ForAll on an
                 // empty array is true.
-                return ArrayModule.ForAll<FieldInfo>((FSharpFunc<FieldInfo, bool>)new PlatformInterop.IsBlittableFieldType(), PlatformInterop.ReflectionUtil.GetFieldsInLayoutOrder(type, null));
+                return ArrayModule.ForAll<FieldInfo>(new PlatformInterop.IsBlittableFieldType(), PlatformInterop.ReflectionUtil.GetFieldsInLayoutOrder(type, null));
             }
             else
             {
@@ -968,7 +968,7 @@ namespace Licensing
             {
                 // Same recursive field walk as IsBlittableType, but each field is checked with the
                 // strict rule, so bool is never special-cased at any depth.
-                return ArrayModule.ForAll<FieldInfo>((FSharpFunc<FieldInfo, bool>)new PlatformInterop.IsBlittableFieldTypeStrict(), PlatformInterop.ReflectionUtil.GetFieldsInLayoutOrder(type, null));
+                return ArrayModule.ForAll<FieldInfo>(new PlatformInterop.IsBlittableFieldTypeStrict(), PlatformInterop.ReflectionUtil.GetFieldsInLayoutOrder(type, null));
             }
             else
             {

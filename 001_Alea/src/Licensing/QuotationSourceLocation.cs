@@ -342,7 +342,7 @@ namespace Alea {
 
         public int CompareTo(QuotationSourceLocation obj) {
             if (this != null) {
-                if ((object)obj != null) {
+                if (obj != null) {
                     int num;
                     IComparer comp;
                     comp = LanguagePrimitives.GenericComparer;
@@ -361,7 +361,7 @@ namespace Alea {
                 }
                 return EmbeddedData.ReadInt32(1092);
             }
-            if ((object)obj != null) {
+            if (obj != null) {
                 return EmbeddedData.ReadInt32(1096);
             }
             return EmbeddedData.ReadInt32(1100);
@@ -381,7 +381,7 @@ namespace Alea {
             QuotationSourceLocation quotationSourceLocation;
             quotationSourceLocation = (QuotationSourceLocation)obj;
             if (this != null) {
-                if ((object)quotationSourceLocation != null) {
+                if (quotationSourceLocation != null) {
                     int num;
                     num = string.CompareOrdinal(this.sourceFile, quotationSourceLocation.sourceFile);
                     if (num < EmbeddedData.ReadInt32(1104)) {
@@ -394,7 +394,7 @@ namespace Alea {
                 }
                 return EmbeddedData.ReadInt32(1112);
             }
-            if ((object)quotationSourceLocation != null) {
+            if (quotationSourceLocation != null) {
                 return EmbeddedData.ReadInt32(1116);
             }
             return EmbeddedData.ReadInt32(1120);
@@ -481,10 +481,10 @@ namespace Alea {
             }
             FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>> format;
             format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>>>(
-                (FSharpFunc<string, string>)new SourceComparers.IdentityStringFunc2(),
+                new SourceComparers.IdentityStringFunc2(),
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>>, Unit, string, string, Tuple<string, int, int, int, int>>(StringPool.ReadString(2859)));
             return FSharpFunc<string, int>.InvokeFast<int, int, int, string>(
-                (FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>>)new SourceComparers.StringInt4ToStringWrapper(format),
+                new SourceComparers.StringInt4ToStringWrapper(format),
                 text, this.startLine, this.startColumn, this.finishLine, this.finishColumn);
         }
 
@@ -497,7 +497,7 @@ namespace Alea {
         /// location, or None when none match.
         /// </summary>
         public static FSharpOption<QuotationSourceLocation> TryGet(FSharpExpr expr) {
-            return ListModule.TryPick<FSharpExpr, QuotationSourceLocation>((FSharpFunc<FSharpExpr, FSharpOption<QuotationSourceLocation>>)new SourceComparers.SourceLocationPatternExtractor(), expr.CustomAttributes);
+            return ListModule.TryPick<FSharpExpr, QuotationSourceLocation>(new SourceComparers.SourceLocationPatternExtractor(), expr.CustomAttributes);
         }
 
         /// <summary>
@@ -506,7 +506,7 @@ namespace Alea {
         /// </summary>
         public bool Equals(QuotationSourceLocation obj) {
             if (this != null) {
-                if ((object)obj != null) {
+                if (obj != null) {
                     if (string.Equals(this.sourceFile, obj.sourceFile)) {
                         if (this.startLine == obj.startLine) {
                             if (this.startColumn == obj.startColumn) {
@@ -523,7 +523,7 @@ namespace Alea {
                 }
                 return EmbeddedData.ReadInt32(1240) != 0;
             }
-            return ((object)obj != null ? 1 : 0) == EmbeddedData.ReadInt32(1244);
+            return (obj != null ? 1 : 0) == EmbeddedData.ReadInt32(1244);
         }
 
         /// <summary>

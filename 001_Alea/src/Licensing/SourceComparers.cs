@@ -342,7 +342,7 @@ namespace Licensing {
         /// been removed.
         /// </summary>
         internal static void IterateDictionary<T>(int index, System.Collections.Generic.Dictionary<string, T> dict) {
-            Microsoft.FSharp.Collections.SeqModule.Iterate<System.Collections.Generic.KeyValuePair<string, T>>(((Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.KeyValuePair<string, T>, Microsoft.FSharp.Core.Unit>)(new SourceComparers.DictionaryEntryPrinter<T>(index))), dict);
+            Microsoft.FSharp.Collections.SeqModule.Iterate<System.Collections.Generic.KeyValuePair<string, T>>(((new SourceComparers.DictionaryEntryPrinter<T>(index))), dict);
         }
         [System.Serializable]
         internal class IdentityStringFunc1 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
