@@ -9,7 +9,7 @@ namespace Alea.Instrumentation
     {
         internal static void DumpScope<T>(int i, global::System.Collections.Generic.Dictionary<string, T> dict)
         {
-            global::Microsoft.FSharp.Collections.SeqModule.Iterate<global::System.Collections.Generic.KeyValuePair<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<global::System.Collections.Generic.KeyValuePair<string, T>, global::Microsoft.FSharp.Core.Unit>) new global::Alea.Instrumentation.Common.SymbolPrinter<T>(i), (global::System.Collections.Generic.IEnumerable<global::System.Collections.Generic.KeyValuePair<string, T>>) dict);
+            global::Microsoft.FSharp.Collections.SeqModule.Iterate<global::System.Collections.Generic.KeyValuePair<string, T>>(new global::Alea.Instrumentation.Common.SymbolPrinter<T>(i), dict);
         }
     
         /// <summary>
@@ -30,7 +30,7 @@ namespace Alea.Instrumentation
             global::Mono.Collections.Generic.Collection<global::Mono.Cecil.AssemblyNameReference> assemblyReferences = moduleDefinition.AssemblyReferences;
             // Filters nest, so the name test runs first and the token comparison last. The array
             // equality used by the token matcher compares element by element, not by reference.
-            return global::Microsoft.FSharp.Collections.SeqModule.ToArray<global::Mono.Cecil.AssemblyNameReference>(global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.AssemblyNameReference>((global::Microsoft.FSharp.Core.FSharpFunc<global::Mono.Cecil.AssemblyNameReference, bool>) tokenMatcher, global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.AssemblyNameReference>((global::Microsoft.FSharp.Core.FSharpFunc<global::Mono.Cecil.AssemblyNameReference, bool>) tokenFilter, global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.AssemblyNameReference>((global::Microsoft.FSharp.Core.FSharpFunc<global::Mono.Cecil.AssemblyNameReference, bool>) versionMatcher, global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.AssemblyNameReference>((global::Microsoft.FSharp.Core.FSharpFunc<global::Mono.Cecil.AssemblyNameReference, bool>) new global::Alea.Instrumentation.Common.AleaNameMatcher(), (global::System.Collections.Generic.IEnumerable<global::Mono.Cecil.AssemblyNameReference>) assemblyReferences)))));
+            return global::Microsoft.FSharp.Collections.SeqModule.ToArray<global::Mono.Cecil.AssemblyNameReference>(global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.AssemblyNameReference>(tokenMatcher, global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.AssemblyNameReference>(tokenFilter, global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.AssemblyNameReference>(versionMatcher, global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.AssemblyNameReference>(new global::Alea.Instrumentation.Common.AleaNameMatcher(), assemblyReferences)))));
         }
     
         /// <summary>
@@ -58,8 +58,8 @@ namespace Alea.Instrumentation
             // An absent option is represented by null, so null here means "no default was given".
             if (null == defaultValueOpt)
             {
-                global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<int, T>> formatter = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<int, T>>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new global::Alea.Instrumentation.Common.ThrowingFunc<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<int, T>>, global::Microsoft.FSharp.Core.Unit, string, T, global::System.Tuple<string, int>>("Attribute %s require constructor argument at %d."));
-                return global::Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<T>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<int, T>>) new global::Alea.Instrumentation.Common.StringToIndexedFunc<T>(formatter), ((global::Mono.Cecil.MemberReference) attribute.AttributeType).FullName, index);
+                global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<int, T>> formatter = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<int, T>>>(new global::Alea.Instrumentation.Common.ThrowingFunc<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<int, T>>, global::Microsoft.FSharp.Core.Unit, string, T, global::System.Tuple<string, int>>("Attribute %s require constructor argument at %d."));
+                return global::Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<T>(new global::Alea.Instrumentation.Common.StringToIndexedFunc<T>(formatter), attribute.AttributeType.FullName, index);
             }
             return defaultValueOpt.Value;
         }
@@ -80,11 +80,11 @@ namespace Alea.Instrumentation
                     global::Mono.Cecil.CustomAttributeArgument arg = attribute.ConstructorArguments[index];
                     return global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(arg.Value);
                 }
-                return global::Alea.Instrumentation.Common.GetAttributeArgumentOrDefault<T>(attribute, index, defaultValueOpt, (global::Microsoft.FSharp.Core.Unit) null);
+                return global::Alea.Instrumentation.Common.GetAttributeArgumentOrDefault<T>(attribute, index, defaultValueOpt, null);
             }
             // An attribute without any constructor arguments is handled the same way as a
             // too-short argument list.
-            T defaultResult = global::Alea.Instrumentation.Common.GetAttributeArgumentOrDefault<T>(attribute, index, defaultValueOpt, (global::Microsoft.FSharp.Core.Unit) null);
+            T defaultResult = global::Alea.Instrumentation.Common.GetAttributeArgumentOrDefault<T>(attribute, index, defaultValueOpt, null);
             return defaultResult;
         }
     
@@ -100,7 +100,7 @@ namespace Alea.Instrumentation
                 if (assemblyDefinition.HasCustomAttributes)
                 {
                     global::Mono.Collections.Generic.Collection<global::Mono.Cecil.CustomAttribute> customAttributes = assemblyDefinition.CustomAttributes;
-                    return global::Microsoft.FSharp.Collections.SeqModule.ToArray<global::Mono.Cecil.CustomAttribute>(global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.CustomAttribute>((global::Microsoft.FSharp.Core.FSharpFunc<global::Mono.Cecil.CustomAttribute, bool>) new global::Alea.Instrumentation.Common.AttributeNameFilter(fullname), (global::System.Collections.Generic.IEnumerable<global::Mono.Cecil.CustomAttribute>) customAttributes));
+                    return global::Microsoft.FSharp.Collections.SeqModule.ToArray<global::Mono.Cecil.CustomAttribute>(global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.CustomAttribute>(new global::Alea.Instrumentation.Common.AttributeNameFilter(fullname), customAttributes));
                 }
                 global::Mono.Cecil.CustomAttribute[] getAssemblyCustomAttributesResult = new global::Mono.Cecil.CustomAttribute[0];
                 return getAssemblyCustomAttributesResult;
@@ -119,7 +119,7 @@ namespace Alea.Instrumentation
                 if (typeDefinition.HasCustomAttributes)
                 {
                     global::Mono.Collections.Generic.Collection<global::Mono.Cecil.CustomAttribute> customAttributes = typeDefinition.CustomAttributes;
-                    return global::Microsoft.FSharp.Collections.SeqModule.ToArray<global::Mono.Cecil.CustomAttribute>(global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.CustomAttribute>((global::Microsoft.FSharp.Core.FSharpFunc<global::Mono.Cecil.CustomAttribute, bool>) new global::Alea.Instrumentation.Common.TypeAttributeNameFilter(fullname), (global::System.Collections.Generic.IEnumerable<global::Mono.Cecil.CustomAttribute>) customAttributes));
+                    return global::Microsoft.FSharp.Collections.SeqModule.ToArray<global::Mono.Cecil.CustomAttribute>(global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.CustomAttribute>(new global::Alea.Instrumentation.Common.TypeAttributeNameFilter(fullname), customAttributes));
                 }
                 global::Mono.Cecil.CustomAttribute[] getTypeCustomAttributesResult = new global::Mono.Cecil.CustomAttribute[0];
                 return getTypeCustomAttributesResult;
@@ -138,7 +138,7 @@ namespace Alea.Instrumentation
                 if (propertyDefinition.HasCustomAttributes)
                 {
                     global::Mono.Collections.Generic.Collection<global::Mono.Cecil.CustomAttribute> customAttributes = propertyDefinition.CustomAttributes;
-                    return global::Microsoft.FSharp.Collections.SeqModule.ToArray<global::Mono.Cecil.CustomAttribute>(global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.CustomAttribute>((global::Microsoft.FSharp.Core.FSharpFunc<global::Mono.Cecil.CustomAttribute, bool>) new global::Alea.Instrumentation.Common.PropertyAttributeNameFilter(fullname), (global::System.Collections.Generic.IEnumerable<global::Mono.Cecil.CustomAttribute>) customAttributes));
+                    return global::Microsoft.FSharp.Collections.SeqModule.ToArray<global::Mono.Cecil.CustomAttribute>(global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.CustomAttribute>(new global::Alea.Instrumentation.Common.PropertyAttributeNameFilter(fullname), customAttributes));
                 }
                 global::Mono.Cecil.CustomAttribute[] getPropertyCustomAttributesResult = new global::Mono.Cecil.CustomAttribute[0];
                 return getPropertyCustomAttributesResult;
@@ -157,7 +157,7 @@ namespace Alea.Instrumentation
                 if (methodDefinition.HasCustomAttributes)
                 {
                     global::Mono.Collections.Generic.Collection<global::Mono.Cecil.CustomAttribute> customAttributes = methodDefinition.CustomAttributes;
-                    return global::Microsoft.FSharp.Collections.SeqModule.ToArray<global::Mono.Cecil.CustomAttribute>(global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.CustomAttribute>((global::Microsoft.FSharp.Core.FSharpFunc<global::Mono.Cecil.CustomAttribute, bool>) new global::Alea.Instrumentation.Common.MethodAttributeNameFilter(fullname), (global::System.Collections.Generic.IEnumerable<global::Mono.Cecil.CustomAttribute>) customAttributes));
+                    return global::Microsoft.FSharp.Collections.SeqModule.ToArray<global::Mono.Cecil.CustomAttribute>(global::Microsoft.FSharp.Collections.SeqModule.Filter<global::Mono.Cecil.CustomAttribute>(new global::Alea.Instrumentation.Common.MethodAttributeNameFilter(fullname), customAttributes));
                 }
                 global::Mono.Cecil.CustomAttribute[] getMethodCustomAttributesResult = new global::Mono.Cecil.CustomAttribute[0];
                 return getMethodCustomAttributesResult;
@@ -316,7 +316,7 @@ namespace Alea.Instrumentation
             /// </summary>
             internal bool HasSymbol(string name)
             {
-                return global::Microsoft.FSharp.Collections.ListModule.Exists<global::System.Collections.Generic.Dictionary<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<global::System.Collections.Generic.Dictionary<string, T>, bool>) new global::Alea.Instrumentation.Common.HasSymbolPredicate<T>(name), scopeStack);
+                return global::Microsoft.FSharp.Collections.ListModule.Exists<global::System.Collections.Generic.Dictionary<string, T>>(new global::Alea.Instrumentation.Common.HasSymbolPredicate<T>(name), scopeStack);
             }
     
             /// <summary>
@@ -325,7 +325,7 @@ namespace Alea.Instrumentation
             /// </summary>
             internal global::Microsoft.FSharp.Core.FSharpOption<T> TryGetSymbol(string name)
             {
-                global::Microsoft.FSharp.Core.FSharpOption<global::System.Collections.Generic.Dictionary<string, T>> tryFindResult = global::Microsoft.FSharp.Collections.ListModule.TryFind<global::System.Collections.Generic.Dictionary<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<global::System.Collections.Generic.Dictionary<string, T>, bool>) new global::Alea.Instrumentation.Common.TryGetSymbolPredicate<T>(name), scopeStack);
+                global::Microsoft.FSharp.Core.FSharpOption<global::System.Collections.Generic.Dictionary<string, T>> tryFindResult = global::Microsoft.FSharp.Collections.ListModule.TryFind<global::System.Collections.Generic.Dictionary<string, T>>(new global::Alea.Instrumentation.Common.TryGetSymbolPredicate<T>(name), scopeStack);
                 if (null == tryFindResult)
                 {
                     return null;
@@ -349,7 +349,7 @@ namespace Alea.Instrumentation
                     global::Microsoft.FSharp.Core.FSharpOption<T> symbol = table.TryGetSymbol(name);
                     if (null == symbol)
                     {
-                        global::Microsoft.FSharp.Core.FSharpFunc<string, T> thrower = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>((global::Microsoft.FSharp.Core.FSharpFunc<string, T>) new global::Alea.Instrumentation.Common.SymbolNotFoundThrower<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>("symbol %s not found"));
+                        global::Microsoft.FSharp.Core.FSharpFunc<string, T> thrower = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T, global::Microsoft.FSharp.Core.FSharpFunc<string, T>>(new global::Alea.Instrumentation.Common.SymbolNotFoundThrower<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, T>, global::Microsoft.FSharp.Core.Unit, string, T, string>("symbol %s not found"));
                         return thrower.Invoke(name);
                     }
                     return symbol.Value;
@@ -362,7 +362,7 @@ namespace Alea.Instrumentation
                     if (null == scopes.TailOrNull)
                     {
                         global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string> format = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>, global::Microsoft.FSharp.Core.Unit, string, global::Microsoft.FSharp.Core.Unit, string>("no scope for setting symbol %s");
-                        global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit> thrower = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>) new global::Alea.Instrumentation.Common.NoScopeThrower(), format);
+                        global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit> thrower = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>(new global::Alea.Instrumentation.Common.NoScopeThrower(), format);
                         thrower.Invoke(name);
                         return;
                     }
@@ -559,7 +559,7 @@ namespace Alea.Instrumentation
                 int n = Index;
                 string key = pair.Key;
                 T value = pair.Value;
-                return global::Microsoft.FSharp.Core.FSharpFunc<int, string>.InvokeFast<string, global::Microsoft.FSharp.Core.Unit>((global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>>) adapter, n, key, value.ToString());
+                return global::Microsoft.FSharp.Core.FSharpFunc<int, string>.InvokeFast<string, global::Microsoft.FSharp.Core.Unit>(adapter, n, key, value.ToString());
             }
         }
     
@@ -595,7 +595,7 @@ namespace Alea.Instrumentation
             }
             public override global::System.Collections.Generic.Dictionary<string, T> Invoke(global::System.Collections.Generic.Dictionary<string, T> dict)
             {
-                return new global::System.Collections.Generic.Dictionary<string, T>((IDictionary<string, T>) dict);
+                return new global::System.Collections.Generic.Dictionary<string, T>(dict);
             }
         }
     
@@ -674,7 +674,7 @@ namespace Alea.Instrumentation
             public override bool Invoke(global::Mono.Cecil.AssemblyNameReference reference)
             {
                 byte[] publicKeyToken = reference.PublicKeyToken;
-                return !global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<byte[]>(publicKeyToken, (byte[]) null);
+                return !global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<byte[]>(publicKeyToken, null);
             }
         }
     
@@ -775,7 +775,7 @@ namespace Alea.Instrumentation
             }
             public override bool Invoke(global::Mono.Cecil.CustomAttribute attribute)
             {
-                return string.Equals(((global::Mono.Cecil.MemberReference) attribute.AttributeType).FullName, fullname);
+                return string.Equals(attribute.AttributeType.FullName, fullname);
             }
         }
     
@@ -790,7 +790,7 @@ namespace Alea.Instrumentation
             }
             public override bool Invoke(global::Mono.Cecil.CustomAttribute attribute)
             {
-                return string.Equals(((global::Mono.Cecil.MemberReference) attribute.AttributeType).FullName, fullname);
+                return string.Equals(attribute.AttributeType.FullName, fullname);
             }
         }
     
@@ -805,7 +805,7 @@ namespace Alea.Instrumentation
             }
             public override bool Invoke(global::Mono.Cecil.CustomAttribute attribute)
             {
-                return string.Equals(((global::Mono.Cecil.MemberReference) attribute.AttributeType).FullName, fullname);
+                return string.Equals(attribute.AttributeType.FullName, fullname);
             }
         }
     
@@ -820,7 +820,7 @@ namespace Alea.Instrumentation
             }
             public override bool Invoke(global::Mono.Cecil.CustomAttribute attribute)
             {
-                return string.Equals(((global::Mono.Cecil.MemberReference) attribute.AttributeType).FullName, fullname);
+                return string.Equals(attribute.AttributeType.FullName, fullname);
             }
         }
     
@@ -1250,7 +1250,7 @@ namespace Alea.Instrumentation
                         {
                             return paramResult;
                         }
-                        return global::Alea.Instrumentation.Common.mm(this, obj, (global::Microsoft.FSharp.Core.Unit) null);
+                        return global::Alea.Instrumentation.Common.mm(this, obj, null);
                     }
                     return 1;
                 }
@@ -1276,12 +1276,12 @@ namespace Alea.Instrumentation
                         int paramResult;
                         global::Alea.Instrumentation.Common.Param param = paramInfo;
                         global::Alea.Instrumentation.Common.Param param2 = other.paramInfo;
-                        paramResult = param.CompareTo((object) param2, comp);
+                        paramResult = param.CompareTo(param2, comp);
                         if (paramResult < 0)
                         {
                             return paramResult;
                         }
-                        return global::Alea.Instrumentation.Common.mo(comp, this, other, paramResult, (global::Microsoft.FSharp.Core.Unit) null);
+                        return global::Alea.Instrumentation.Common.mo(comp, this, other, paramResult, null);
                     }
                     return 1;
                 }
@@ -1385,13 +1385,13 @@ namespace Alea.Instrumentation
             {
                 if (null == methodDefinition)
                 {
-                    global::Alea.Instrumentation.Common.MethodParam result = new global::Alea.Instrumentation.Common.MethodParam(global::Alea.Instrumentation.Common.Param.Get((global::Mono.Cecil.AssemblyDefinition) null), false, false, false, false, false, false, global::Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<bool, bool>>.Some(new global::System.Tuple<bool, bool>(true, true)));
+                    global::Alea.Instrumentation.Common.MethodParam result = new global::Alea.Instrumentation.Common.MethodParam(global::Alea.Instrumentation.Common.Param.Get(null), false, false, false, false, false, false, global::Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<bool, bool>>.Some(new global::System.Tuple<bool, bool>(true, true)));
                     return result;
                 }
                 // The record is immutable, so each step replaces the contents of this ref cell.
                 // The helper called below also receives the cell and updates it.
-                global::Microsoft.FSharp.Core.FSharpRef<global::Alea.Instrumentation.Common.MethodParam> methodParamRef = new global::Microsoft.FSharp.Core.FSharpRef<global::Alea.Instrumentation.Common.MethodParam>(new global::Alea.Instrumentation.Common.MethodParam(global::Alea.Instrumentation.Common.Param.Get(((global::Mono.Cecil.MemberReference) methodDefinition).Module.Assembly), false, false, false, false, false, false, (global::Microsoft.FSharp.Core.FSharpOption<global::System.Tuple<bool, bool>>) null));
-                global::Mono.Cecil.AssemblyDefinition assemblyDefinition = ((global::Mono.Cecil.MemberReference) methodDefinition).Module.Assembly;
+                global::Microsoft.FSharp.Core.FSharpRef<global::Alea.Instrumentation.Common.MethodParam> methodParamRef = new global::Microsoft.FSharp.Core.FSharpRef<global::Alea.Instrumentation.Common.MethodParam>(new global::Alea.Instrumentation.Common.MethodParam(global::Alea.Instrumentation.Common.Param.Get(methodDefinition.Module.Assembly), false, false, false, false, false, false, null));
+                global::Mono.Cecil.AssemblyDefinition assemblyDefinition = methodDefinition.Module.Assembly;
                 // The instrumented flag comes from the assembly, not from the method, so it is the
                 // same for every method in that assembly.
                 global::Microsoft.FSharp.Core.FSharpOption<global::Mono.Cecil.CustomAttribute> attributeOpt = global::Alea.Instrumentation.Common.FindAssemblyAttribute("Alea.__GpuManagedInstrumentedAttribute", assemblyDefinition);
@@ -1442,7 +1442,7 @@ namespace Alea.Instrumentation
                     }
                     else
                     {
-                        assemblyDefinition = ((global::Mono.Cecil.MemberReference) methodDefinition).Module.Assembly;
+                        assemblyDefinition = methodDefinition.Module.Assembly;
                         global::Microsoft.FSharp.Core.FSharpOption<global::Mono.Cecil.CustomAttribute> assemblyAttributeOpt = global::Alea.Instrumentation.Common.FindAssemblyAttribute("Alea.GpuManagedHostAccessAttribute", assemblyDefinition);
                         if (null != assemblyAttributeOpt)
                         {
