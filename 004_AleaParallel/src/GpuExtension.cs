@@ -580,7 +580,7 @@ namespace Alea.Parallel
 		/// <param name="numDimensions">dimensions</param>
 		/// <param name="offset">offset</param>
 		/// <returns>generator</returns>
-		private static Generator CreateQuasiRandomGenerator(Session session, QuasiRandomType rngType = QuasiRandomType.Sobol32, uint numDimensions = 1u, ulong offset = (ulong)0)
+		private static Generator CreateQuasiRandomGenerator(Session session, QuasiRandomType rngType = QuasiRandomType.Sobol32, uint numDimensions = 1u, ulong offset = 0)
 		{
 			RngType generatorType;
 			switch (rngType)
@@ -660,7 +660,7 @@ namespace Alea.Parallel
 		/// <param name="rngType">random generator type</param>
 		/// <param name="numDimensions">dimensions</param>
 		/// <param name="offset">offset</param>
-		public static void UsingQuasiRandom(this Session session, QuasiRandomType rngType = QuasiRandomType.Sobol32, uint numDimensions = (uint)1, ulong offset = (ulong)0)
+		public static void UsingQuasiRandom(this Session session, QuasiRandomType rngType = QuasiRandomType.Sobol32, uint numDimensions = 1, ulong offset = 0)
 		{
 			var rng = CreateQuasiRandomGenerator(session, rngType, numDimensions, offset);
 			session.AcquireTempDisposableObject(TagCuRandGenerator, () => rng, true);
@@ -687,7 +687,7 @@ namespace Alea.Parallel
 		/// <param name="session">session</param>
 		/// <param name="numDimensions">dimensions</param>
 		/// <param name="offset">offset</param>
-		public static void ResetQuasiRandom(this Session session, uint numDimensions = (uint)1, ulong offset = (ulong)0)
+		public static void ResetQuasiRandom(this Session session, uint numDimensions = 1, ulong offset = 0)
 		{
 			var generator = GetRandomGenerator(session);
 			// This acts on whatever generator is stored; a pseudo generator is not turned into a
