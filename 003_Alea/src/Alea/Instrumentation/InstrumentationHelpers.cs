@@ -127,7 +127,7 @@ namespace Alea.Instrumentation
             if (@this.methodAccessDynamic.TryGetValue(methodDefinition.FullName, out cachedAccess)) {
                 return cachedAccess;
             }
-            FSharpFunc<int, FSharpFunc<string, string>> gettingFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<string, string>>>(new StringPassThroughFuncF(), new PrintfFormat<FSharpFunc<int, FSharpFunc<string, string>>, Unit, string, string, Tuple<int, string>>("Getting Method Access (%d): %s"));
+            FSharpFunc<int, FSharpFunc<string, string>> gettingFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<string, string>>>(new GettingMethodAccessText(), new PrintfFormat<FSharpFunc<int, FSharpFunc<string, string>>, Unit, string, string, Tuple<int, string>>("Getting Method Access (%d): %s"));
             @this.context.LogDebug(FSharpFunc<int, string>.InvokeFast<string>(new IntStringCurried(gettingFormat), depth, methodDefinition.FullName));
             Common.MethodParam methodParam = Common.MethodParam.Get(methodDefinition);
             FSharpOption<Tuple<bool, bool>> hostAccessOpt = methodParam.hostAccessOpt;
@@ -152,11 +152,11 @@ namespace Alea.Instrumentation
                     access = new Tuple<bool, bool>(true, true);
                 }
             }
-            @this.context.LogDebug(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new IdentityStringFuncI(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("Method Access for %s:")).Invoke(methodDefinition.FullName));
-            @this.context.LogDebug(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new IdentityStringFuncJ(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("  Depth: %d")).Invoke(depth));
-            @this.context.LogDebug(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new IdentityStringFuncK(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("  Declare Type: %s")).Invoke(methodDefinition.DeclaringType.FullName));
-            @this.context.LogDebug(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new IdentityStringFuncL(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("  Assembly : %s")).Invoke(methodDefinition.Module.Assembly.FullName));
-            FSharpFunc<Tuple<bool, bool>, string> accessFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<Tuple<bool, bool>, string>>(new StringPassThroughFuncG(), new PrintfFormat<FSharpFunc<Tuple<bool, bool>, string>, Unit, string, string, Tuple<bool, bool>>("  => %A"));
+            @this.context.LogDebug(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new MethodAccessTitleText(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("Method Access for %s:")).Invoke(methodDefinition.FullName));
+            @this.context.LogDebug(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new MethodAccessDepthText(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("  Depth: %d")).Invoke(depth));
+            @this.context.LogDebug(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new MethodAccessDeclaringTypeText(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("  Declare Type: %s")).Invoke(methodDefinition.DeclaringType.FullName));
+            @this.context.LogDebug(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new MethodAccessAssemblyText(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("  Assembly : %s")).Invoke(methodDefinition.Module.Assembly.FullName));
+            FSharpFunc<Tuple<bool, bool>, string> accessFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<Tuple<bool, bool>, string>>(new MethodAccessResultText(), new PrintfFormat<FSharpFunc<Tuple<bool, bool>, string>, Unit, string, string, Tuple<bool, bool>>("  => %A"));
             @this.context.LogDebug(accessFormat.Invoke(new Tuple<bool, bool>(access.Item1, access.Item2)));
             // The cache is written only after the full analysis has finished. While a method is
             // still being analysed it has no entry, so the self-call check and the depth limit are
@@ -703,9 +703,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class IdentityStringFuncF : FSharpFunc<string , string>
+        internal class AssemblyNameLogText : FSharpFunc<string , string>
         {
-            internal IdentityStringFuncF() : base()
+            internal AssemblyNameLogText() : base()
             {
             }
             
@@ -727,7 +727,7 @@ namespace Alea.Instrumentation
 
             public override Unit Invoke(AssemblyNameReference assembly)
             {
-                this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<AssemblyNameReference , string>>(new IdentityStringFuncF(), new PrintfFormat<FSharpFunc<AssemblyNameReference , string> , Unit , string , string , AssemblyNameReference>("%O")).Invoke(assembly));
+                this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<AssemblyNameReference , string>>(new AssemblyNameLogText(), new PrintfFormat<FSharpFunc<AssemblyNameReference , string> , Unit , string , string , AssemblyNameReference>("%O")).Invoke(assembly));
                 return null;
             }
         }
@@ -746,9 +746,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class IdentityStringFuncG : FSharpFunc<string , string>
+        internal class TypeReferenceLogText : FSharpFunc<string , string>
         {
-            internal IdentityStringFuncG() : base()
+            internal TypeReferenceLogText() : base()
             {
             }
             
@@ -770,7 +770,7 @@ namespace Alea.Instrumentation
 
             public override Unit Invoke(TypeReference ty)
             {
-                this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , string>>(new IdentityStringFuncG(), new PrintfFormat<FSharpFunc<string , string> , Unit , string , string , string>("%s")).Invoke(ty.FullName));
+                this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , string>>(new TypeReferenceLogText(), new PrintfFormat<FSharpFunc<string , string> , Unit , string , string , string>("%s")).Invoke(ty.FullName));
                 return null;
             }
         }
@@ -789,9 +789,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class IdentityStringFuncH : FSharpFunc<string , string>
+        internal class TypeDefinitionLogText : FSharpFunc<string , string>
         {
-            internal IdentityStringFuncH() : base()
+            internal TypeDefinitionLogText() : base()
             {
             }
             
@@ -813,7 +813,7 @@ namespace Alea.Instrumentation
 
             public override Unit Invoke(TypeDefinition ty)
             {
-                this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , string>>(new IdentityStringFuncH(), new PrintfFormat<FSharpFunc<string , string> , Unit , string , string , string>("%s")).Invoke(ty.FullName));
+                this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , string>>(new TypeDefinitionLogText(), new PrintfFormat<FSharpFunc<string , string> , Unit , string , string , string>("%s")).Invoke(ty.FullName));
                 return null;
             }
         }
@@ -860,9 +860,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class StringPassThroughFuncF : FSharpFunc<string , string>
+        internal class GettingMethodAccessText : FSharpFunc<string , string>
         {
-            internal StringPassThroughFuncF() : base()
+            internal GettingMethodAccessText() : base()
             {
             }
             
@@ -984,9 +984,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class IdentityStringFuncI : FSharpFunc<string , string>
+        internal class MethodAccessTitleText : FSharpFunc<string , string>
         {
-            internal IdentityStringFuncI() : base()
+            internal MethodAccessTitleText() : base()
             {
             }
             
@@ -997,9 +997,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class IdentityStringFuncJ : FSharpFunc<string , string>
+        internal class MethodAccessDepthText : FSharpFunc<string , string>
         {
-            internal IdentityStringFuncJ() : base()
+            internal MethodAccessDepthText() : base()
             {
             }
             
@@ -1010,9 +1010,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class IdentityStringFuncK : FSharpFunc<string , string>
+        internal class MethodAccessDeclaringTypeText : FSharpFunc<string , string>
         {
-            internal IdentityStringFuncK() : base()
+            internal MethodAccessDeclaringTypeText() : base()
             {
             }
             
@@ -1023,9 +1023,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class IdentityStringFuncL : FSharpFunc<string , string>
+        internal class MethodAccessAssemblyText : FSharpFunc<string , string>
         {
-            internal IdentityStringFuncL() : base()
+            internal MethodAccessAssemblyText() : base()
             {
             }
             
@@ -1036,9 +1036,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class StringPassThroughFuncG : FSharpFunc<string , string>
+        internal class MethodAccessResultText : FSharpFunc<string , string>
         {
-            internal StringPassThroughFuncG() : base()
+            internal MethodAccessResultText() : base()
             {
             }
             
@@ -1627,9 +1627,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class StringPassThroughFuncI : FSharpFunc<string , string>
+        internal class AttributeWithArgumentsLogText : FSharpFunc<string , string>
         {
-            internal StringPassThroughFuncI() : base()
+            internal AttributeWithArgumentsLogText() : base()
             {
             }
             
@@ -1673,9 +1673,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class IdentityStringFuncO : FSharpFunc<string , string>
+        internal class AttributeWithoutArgumentsLogText : FSharpFunc<string , string>
         {
-            internal IdentityStringFuncO() : base()
+            internal AttributeWithoutArgumentsLogText() : base()
             {
             }
             
@@ -1702,12 +1702,12 @@ namespace Alea.Instrumentation
                     var constructorArguments = attribute.ConstructorArguments;
                     arguments = SeqModule.ToList<object>(SeqModule.Map<CustomAttributeArgument , object>(new ArgumentValueSelector(), constructorArguments));
                     Context context = this.@this.context;
-                    FSharpFunc<string , FSharpFunc<FSharpList<object> , string>> format = PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , FSharpFunc<FSharpList<object> , string>>>(new StringPassThroughFuncI(), new PrintfFormat<FSharpFunc<string , FSharpFunc<FSharpList<object> , string>> , Unit , string , string , Tuple<string , FSharpList<object>>>("%s : %A"));
+                    FSharpFunc<string , FSharpFunc<FSharpList<object> , string>> format = PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , FSharpFunc<FSharpList<object> , string>>>(new AttributeWithArgumentsLogText(), new PrintfFormat<FSharpFunc<string , FSharpFunc<FSharpList<object> , string>> , Unit , string , string , Tuple<string , FSharpList<object>>>("%s : %A"));
                     context.LogInfo(FSharpFunc<string , FSharpList<object>>.InvokeFast<string>(new FormatArgsCurriedOuter(format), attribute.AttributeType.Name, arguments));
                     return null;
                 }
                 else {
-                    this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , string>>(new IdentityStringFuncO(), new PrintfFormat<FSharpFunc<string , string> , Unit , string , string , string>("%s : []")).Invoke(attribute.AttributeType.Name));
+                    this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , string>>(new AttributeWithoutArgumentsLogText(), new PrintfFormat<FSharpFunc<string , string> , Unit , string , string , string>("%s : []")).Invoke(attribute.AttributeType.Name));
                     return null;
                 }
             }
@@ -1727,9 +1727,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class StringPassThroughFuncK : FSharpFunc<string , string>
+        internal class VariableLogText : FSharpFunc<string , string>
         {
-            internal StringPassThroughFuncK() : base()
+            internal VariableLogText() : base()
             {
             }
             
@@ -1785,7 +1785,7 @@ namespace Alea.Instrumentation
             public override Unit Invoke(VariableDefinition variableDefinition)
             {
                 Context context = this.@this.context;
-                FSharpFunc<string , FSharpFunc<TypeReference , string>> format = PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , FSharpFunc<TypeReference , string>>>(new StringPassThroughFuncK(), new PrintfFormat<FSharpFunc<string , FSharpFunc<TypeReference , string>> , Unit , string , string , Tuple<string , TypeReference>>("%s : %O"));
+                FSharpFunc<string , FSharpFunc<TypeReference , string>> format = PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , FSharpFunc<TypeReference , string>>>(new VariableLogText(), new PrintfFormat<FSharpFunc<string , FSharpFunc<TypeReference , string>> , Unit , string , string , Tuple<string , TypeReference>>("%s : %O"));
                 context.LogInfo(FSharpFunc<string , TypeReference>.InvokeFast<string>(new TypeRefFormatCurried(format), variableDefinition.Name, variableDefinition.VariableType));
                 return null;
             }
@@ -1805,9 +1805,9 @@ namespace Alea.Instrumentation
         }
         
         [Serializable]
-        internal class IdentityStringFuncP : FSharpFunc<string , string>
+        internal class InstructionLogText : FSharpFunc<string , string>
         {
-            internal IdentityStringFuncP() : base()
+            internal InstructionLogText() : base()
             {
             }
             
@@ -1829,7 +1829,7 @@ namespace Alea.Instrumentation
 
             public override Unit Invoke(Instruction instruction)
             {
-                this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<Instruction , string>>(new IdentityStringFuncP(), new PrintfFormat<FSharpFunc<Instruction , string> , Unit , string , string , Instruction>("%O")).Invoke(instruction));
+                this.@this.context.LogInfo(PrintfModule.PrintFormatToStringThen<string , FSharpFunc<Instruction , string>>(new InstructionLogText(), new PrintfFormat<FSharpFunc<Instruction , string> , Unit , string , string , Instruction>("%O")).Invoke(instruction));
                 return null;
             }
         }
