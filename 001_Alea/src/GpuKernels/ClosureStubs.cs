@@ -71,34 +71,34 @@ namespace GpuKernels
     [Serializable]
     internal partial class CompareStep<T> : FSharpFunc<int, Unit>
     {
-      public int ValueKind;
+      public int ValuesPerThread;
 
       public FSharpFunc<T, FSharpFunc<T, bool>> comp;
 
       public int flags;
 
       /// <summary>
-      /// Stores valueKind, comp and flags exactly as given, with no range check or null check on
+      /// Stores valuesPerThread, comp and flags exactly as given, with no range check or null check on
       /// comp.
       /// </summary>
       public Alea.deviceptr<T> keys;
 
-      internal CompareStep(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags, Alea.deviceptr<T> keys)
+      internal CompareStep(int valuesPerThread, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags, Alea.deviceptr<T> keys)
       {
-        ValueKind = valueKind;
+        ValuesPerThread = valuesPerThread;
         this.comp = comp;
         this.flags = flags;
         this.keys = keys;
       }
 
       /// <summary>
-      /// Pass I of the odd-even transposition sort over ValueKind slots: pairs (i, i + 1) from
+      /// Pass I of the odd-even transposition sort over ValuesPerThread slots: pairs (i, i + 1) from
       /// i = I mod 2 in steps of two are swapped when out of order, unless flags bit i + 1 marks
       /// the pair's boundary.
       /// </summary>
       public override Unit Invoke(int pass)
       {
-        for (int i = 1 & pass; i < ValueKind - 1; i += 2)
+        for (int i = 1 & pass; i < ValuesPerThread - 1; i += 2)
         {
           if ((2 << i & flags) == 0 && FSharpFunc<T, T>.InvokeFast(comp, keys[i + 1], keys[i]))
           {
@@ -199,7 +199,7 @@ namespace GpuKernels
     [Serializable]
     internal partial class CompareStepPair<T, U> : FSharpFunc<int, Unit>
     {
-      public int ValueKind;
+      public int ValuesPerThread;
 
       public FSharpFunc<T, FSharpFunc<T, bool>> comp;
 
@@ -212,9 +212,9 @@ namespace GpuKernels
 
       public Alea.deviceptr<U> values;
 
-      internal CompareStepPair(int valueKind, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags, Alea.deviceptr<T> keys, Alea.deviceptr<U> values)
+      internal CompareStepPair(int valuesPerThread, FSharpFunc<T, FSharpFunc<T, bool>> comp, int flags, Alea.deviceptr<T> keys, Alea.deviceptr<U> values)
       {
-        ValueKind = valueKind;
+        ValuesPerThread = valuesPerThread;
         this.comp = comp;
         this.flags = flags;
         this.keys = keys;
@@ -226,7 +226,7 @@ namespace GpuKernels
       /// </summary>
       public override Unit Invoke(int pass)
       {
-        for (int i = 1 & pass; i < ValueKind - 1; i += 2)
+        for (int i = 1 & pass; i < ValuesPerThread - 1; i += 2)
         {
           if ((2 << i & flags) == 0 && FSharpFunc<T, T>.InvokeFast(comp, keys[i + 1], keys[i]))
           {
