@@ -107,10 +107,10 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal class ThrowingValueFactory2 : FSharpFunc<string, Constructs.IRValue>
+        internal class VarTypeErrorThrower : FSharpFunc<string, Constructs.IRValue>
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal ThrowingValueFactory2()
+            internal VarTypeErrorThrower()
             {
             }
 
@@ -297,10 +297,10 @@ namespace Alea.CUDA
 
 
         [Serializable]
-        internal class ExceptionThrower2 : FSharpFunc<string, Constructs.IRValue>
+        internal class FieldStoreErrorThrower : FSharpFunc<string, Constructs.IRValue>
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal ExceptionThrower2()
+            internal FieldStoreErrorThrower()
             {
             }
 
@@ -372,10 +372,10 @@ namespace Alea.CUDA
         }
         
         [Serializable]
-        internal class FailWithUnitFunction2 : FSharpFunc<string, Unit>
+        internal class ConstantElementErrorThrower : FSharpFunc<string, Unit>
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal FailWithUnitFunction2()
+            internal ConstantElementErrorThrower()
             {
             }
 
@@ -399,7 +399,7 @@ namespace Alea.CUDA
             {
                 if (!a.IsConstantLLVM)
                 {
-                    PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<Constructs.IRValue, Unit>>(new FailWithUnitFunction2(), new PrintfFormat<FSharpFunc<Constructs.IRValue, Unit>, Unit, string, Unit, Constructs.IRValue>(Resources2.StringTable.GetString2(263940))).Invoke(a);
+                    PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<Constructs.IRValue, Unit>>(new ConstantElementErrorThrower(), new PrintfFormat<FSharpFunc<Constructs.IRValue, Unit>, Unit, string, Unit, Constructs.IRValue>(Resources2.StringTable.GetString2(263940))).Invoke(a);
                 }
                 // Reached only when the value is a constant, because the formatting chain above
                 // raises otherwise.

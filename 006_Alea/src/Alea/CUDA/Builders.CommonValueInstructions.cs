@@ -117,7 +117,7 @@ namespace Alea.CUDA
                     }
                     else
                     {
-                        var fail = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<string, FSharpFunc<IRValue, IRValue>>>(new ThrowingValueFactory2(), new PrintfFormat<FSharpFunc<string, FSharpFunc<IRValue, IRValue>>, Unit, string, IRValue, Tuple<string, IRValue>>("irValue must be of ref or val type but got %A"));
+                        var fail = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<string, FSharpFunc<IRValue, IRValue>>>(new VarTypeErrorThrower(), new PrintfFormat<FSharpFunc<string, FSharpFunc<IRValue, IRValue>>, Unit, string, IRValue, Tuple<string, IRValue>>("irValue must be of ref or val type but got %A"));
                         irVarValue = FSharpFunc<string, IRValue>.InvokeFast<IRValue>(new StringToValueFunction(fail), name, irValue);
                     }
                 }
@@ -160,7 +160,7 @@ namespace Alea.CUDA
                     return Builders.SetVarVal(this, @var, irValue, ctx, irVarValue, useDef, null);
                 }
 
-                var fail = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<string, FSharpFunc<IRValue, IRValue>>>(new ThrowingValueFactory2(), new PrintfFormat<FSharpFunc<string, FSharpFunc<IRValue, IRValue>>, Unit, string, IRValue, Tuple<string, IRValue>>("irValue must be of ref or val type but got %A"));
+                var fail = PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<string, FSharpFunc<IRValue, IRValue>>>(new VarTypeErrorThrower(), new PrintfFormat<FSharpFunc<string, FSharpFunc<IRValue, IRValue>>, Unit, string, IRValue, Tuple<string, IRValue>>("irValue must be of ref or val type but got %A"));
                 return FSharpFunc<string, IRValue>.InvokeFast<IRValue>(new StringToValueFunction(fail), @var.Name, irValue);
             }
 
@@ -262,7 +262,7 @@ namespace Alea.CUDA
                 }
                 else
                 {
-                    return PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRValue, IRValue>>(new ExceptionThrower2(), new PrintfFormat<FSharpFunc<IRValue, IRValue>, Unit, string, IRValue, IRValue>("failed to set structure value by index when strcuture is a struct value, try mutate struct value to reference: %A")).Invoke(irStruct);
+                    return PrintfModule.PrintFormatToStringThen<IRValue, FSharpFunc<IRValue, IRValue>>(new FieldStoreErrorThrower(), new PrintfFormat<FSharpFunc<IRValue, IRValue>, Unit, string, IRValue, IRValue>("failed to set structure value by index when strcuture is a struct value, try mutate struct value to reference: %A")).Invoke(irStruct);
                 }
             }
 

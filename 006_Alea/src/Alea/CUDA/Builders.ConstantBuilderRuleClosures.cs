@@ -103,9 +103,9 @@ namespace Alea.CUDA {
       }
     }
     [global::System.Serializable]
-    internal class ErrorThrower2 : global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> {
+    internal class ArrayConstantErrorThrower : global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> {
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-      internal ErrorThrower2() {}
+      internal ArrayConstantErrorThrower() {}
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue> Invoke(string message) {
         // This closure never returns a value. The option return type exists only so it can sit in
@@ -245,7 +245,7 @@ namespace Alea.CUDA {
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue> Invoke(global::Alea.CUDA.Contexts.IRModuleBuildingContext context, global::Alea.CUDA.Constructs.IRType irType, object value) {
         // This stage tries the registered custom builders. It has the same shape as
-        // ConstantBuildInvoker, so the two can be chained one after the other, with ErrorThrower2
+        // ConstantBuildInvoker, so the two can be chained one after the other, with ArrayConstantErrorThrower
         // used once both return None.
         return this.ConstantBuilder.TryBuildFromCustomBuilders(this.ValueBuilder, context, irType, value);
       }

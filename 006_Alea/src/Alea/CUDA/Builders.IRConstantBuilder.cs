@@ -199,7 +199,7 @@ namespace Alea.CUDA
                         {
                             // Any other target type for a rank-1 array is reported as an error
                             // that names both the IR type and the CLR type.
-                            FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>> format = PrintfModule.PrintFormatToStringThen<FSharpOption<Constructs.IRValue>, FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>>>(new ErrorThrower2(), new PrintfFormat<FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>>, Unit, string, FSharpOption<Constructs.IRValue>, Tuple<Constructs.IRType, Type>>(Resources2.StringTable.GetString2(264726)));
+                            FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>> format = PrintfModule.PrintFormatToStringThen<FSharpOption<Constructs.IRValue>, FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>>>(new ArrayConstantErrorThrower(), new PrintfFormat<FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>>, Unit, string, FSharpOption<Constructs.IRValue>, Tuple<Constructs.IRType, Type>>(Resources2.StringTable.GetString2(264726)));
                             return FSharpFunc<Constructs.IRType, Type>.InvokeFast<FSharpOption<Constructs.IRValue>>(new TypeResolverFactory(format), irType, type);
                         }
                     }
