@@ -106,12 +106,12 @@ namespace Alea.CUDA
         /// its own wrapper type.
         /// </summary>
         [Serializable]
-        internal class ParamsListClosure2 : FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>
+        internal class GenericCustomCallParamsClosure : FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>
         {
             public FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>> listFunc;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal ParamsListClosure2(FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>> listFunc)
+            internal GenericCustomCallParamsClosure(FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>> listFunc)
             {
                 this.listFunc = listFunc;
             }
@@ -124,13 +124,13 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal class MethodInfoClosure2<TMethod> : FSharpFunc<TMethod, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>
+        internal class GenericCustomCallMethodClosure<TMethod> : FSharpFunc<TMethod, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>
             where TMethod : MethodInfo
         {
             public FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>> methodFunc;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal MethodInfoClosure2(FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>> methodFunc)
+            internal GenericCustomCallMethodClosure(FSharpFunc<MethodInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>> methodFunc)
             {
                 this.methodFunc = methodFunc;
             }
@@ -141,7 +141,7 @@ namespace Alea.CUDA
                 // A TMethod is always a MethodInfo because of the constraint, so it can be passed
                 // to the non-generic function without a cast.
                 var listFunc = methodFunc.Invoke(methodInfo);
-                return new Builders.ParamsListClosure2(listFunc);
+                return new Builders.GenericCustomCallParamsClosure(listFunc);
             }
         }
 
@@ -161,7 +161,7 @@ namespace Alea.CUDA
             public override FSharpFunc<TMethod, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>> Invoke(FSharpOption<IRValue> irObject)
             {
                 var methodFunc = optionFunc.Invoke(irObject);
-                return new Builders.MethodInfoClosure2<TMethod>(methodFunc);
+                return new Builders.GenericCustomCallMethodClosure<TMethod>(methodFunc);
             }
         }
 
@@ -183,7 +183,7 @@ namespace Alea.CUDA
             {
                 var optionFunc = contextFunc.Invoke(context);
                 // Only the context is applied here. The object and the method are applied by
-                // OptionContextClosure and MethodInfoClosure2 as the caller gives them, so each
+                // OptionContextClosure and GenericCustomCallMethodClosure as the caller gives them, so each
                 // stage allocates one wrapper.
                 return new Builders.OptionContextClosure<TMethod>(optionFunc);
             }

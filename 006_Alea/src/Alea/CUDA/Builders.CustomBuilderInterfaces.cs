@@ -26,12 +26,12 @@ namespace Alea.CUDA {
     /// the address-taking stage wrapped in its own closure.
     /// </summary>
     [Serializable()]
-    internal class TypeClosure2<TType> : FSharpFunc<TType, FSharpFunc<IntPtr, FSharpOption<object>>> where TType : Type {
+    internal class FromUnmanagedTypeClosure<TType> : FSharpFunc<TType, FSharpFunc<IntPtr, FSharpOption<object>>> where TType : Type {
       
       public FSharpFunc<Type, FSharpFunc<IntPtr, FSharpOption<object>>> Function;
       
       [MethodImplAttribute(MethodImplOptions.NoInlining)]
-      internal TypeClosure2(FSharpFunc<Type, FSharpFunc<IntPtr, FSharpOption<object>>> build) {
+      internal FromUnmanagedTypeClosure(FSharpFunc<Type, FSharpFunc<IntPtr, FSharpOption<object>>> build) {
         this.Function = build;
       }
       
@@ -45,7 +45,7 @@ namespace Alea.CUDA {
     }
     
     /// <summary>
-    /// Fills in the first argument (the IR type) and hands the rest to TypeClosure2, so the full
+    /// Fills in the first argument (the IR type) and hands the rest to FromUnmanagedTypeClosure, so the full
     /// shape is IR type, then CLR type, then address, then optional object.
     /// </summary>
     [Serializable()]
@@ -61,7 +61,7 @@ namespace Alea.CUDA {
       [MethodImplAttribute(MethodImplOptions.NoInlining)]
       public override FSharpFunc<TType, FSharpFunc<IntPtr, FSharpOption<object>>> Invoke(TIrType x) {
         FSharpFunc<Type, FSharpFunc<IntPtr, FSharpOption<object>>> a = this.Function.Invoke(x);
-        return new Builders.TypeClosure2<TType>(a);
+        return new Builders.FromUnmanagedTypeClosure<TType>(a);
       }
     }
     

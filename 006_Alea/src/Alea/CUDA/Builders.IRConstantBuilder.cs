@@ -331,13 +331,13 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal class PartialBuildClosure2<T> : FSharpFunc<Constructs.IRType, FSharpFunc<T, Constructs.IRValue>>
+        internal class IRTypeArgClosure<T> : FSharpFunc<Constructs.IRType, FSharpFunc<T, Constructs.IRValue>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> inner;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal PartialBuildClosure2(FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> inner)
+            internal IRTypeArgClosure(FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> inner)
             {
                 this.inner = inner;
             }
@@ -367,7 +367,7 @@ namespace Alea.CUDA
                 // The context is captured once here; every later partial application builds
                 // constants within that context.
                 FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> build = new BuildValueClosure(this.builder, context);
-                return new PartialBuildClosure2<T>(build);
+                return new IRTypeArgClosure<T>(build);
             }
         }
 

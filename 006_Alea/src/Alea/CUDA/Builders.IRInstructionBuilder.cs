@@ -128,7 +128,7 @@ namespace Alea.CUDA
                 // Supplies Builder and the expression builder together; ContextForwarder then
                 // takes the context, type, constructor and argument list one at a time.
                 FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> clo1 =
-                   new Builders.NewObjectBuildClosure2(arg00, this.Builder);
+                   new Builders.ConstructorCallBuildClosure(arg00, this.Builder);
                 return new Builders.ContextForwarder<a, b, c>(clo1);
             }
         }

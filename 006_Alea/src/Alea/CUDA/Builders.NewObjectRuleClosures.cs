@@ -168,12 +168,12 @@ namespace Alea.CUDA
         /// curried four-argument function through Builders.GU5ABKQRoE.
         /// </summary>
         [Serializable]
-        internal class NewObjectBuilderStage2<a, b, c> : FSharpFunc<FSharpFunc<FSharpExpr,Constructs.IRValue>,FSharpFunc<a,FSharpFunc<b,FSharpFunc<c,FSharpFunc<FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>>>>> where a : Contexts.IRModuleBuildingContext where b : Constructs.IRType where c : ConstructorInfo
+        internal class DeclaringTypeAttributesBuilderFunc<a, b, c> : FSharpFunc<FSharpFunc<FSharpExpr,Constructs.IRValue>,FSharpFunc<a,FSharpFunc<b,FSharpFunc<c,FSharpFunc<FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>>>>> where a : Contexts.IRModuleBuildingContext where b : Constructs.IRType where c : ConstructorInfo
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Builders.IRNewObjectBuilder Builder;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal NewObjectBuilderStage2(Builders.IRNewObjectBuilder builder)
+            internal DeclaringTypeAttributesBuilderFunc(Builders.IRNewObjectBuilder builder)
                 : base()
             {
                 Builder = builder;
@@ -194,14 +194,14 @@ namespace Alea.CUDA
         /// and calling form are the same, only the builder method differs.
         /// </summary>
         [Serializable]
-        internal class NewObjectBuildClosure2 : OptimizedClosures.FSharpFunc<Contexts.IRModuleBuildingContext,Constructs.IRType,System.Reflection.ConstructorInfo,FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>
+        internal class ConstructorCallBuildClosure : OptimizedClosures.FSharpFunc<Contexts.IRModuleBuildingContext,Constructs.IRType,System.Reflection.ConstructorInfo,FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<FSharpExpr,Constructs.IRValue> ExprConverter;
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Builders.IRNewObjectBuilder Builder;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal NewObjectBuildClosure2(FSharpFunc<FSharpExpr,Constructs.IRValue> exprConverter, Builders.IRNewObjectBuilder builder)
+            internal ConstructorCallBuildClosure(FSharpFunc<FSharpExpr,Constructs.IRValue> exprConverter, Builders.IRNewObjectBuilder builder)
                 : base()
             {
                 ExprConverter = exprConverter;

@@ -31,10 +31,10 @@ namespace Alea.CUDA
             public override FSharpFunc<a, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> Invoke(FSharpFunc<FSharpExpr, IRValue> arg00)
             {
                 // The helper turns the builder and expression converter into a function taking
-                // context, target, property and arguments. ContextBinder2 then peels off one
+                // context, target, property and arguments. ConstantPropertyContextBinder then peels off one
                 // argument per call.
                 FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetInvoker(arg00, Builder);
-                return new Builders.ContextBinder2<a, b>(contextFunc);
+                return new Builders.ConstantPropertyContextBinder<a, b>(contextFunc);
             }
         }
         /// <summary>
@@ -109,13 +109,13 @@ namespace Alea.CUDA
 		    /// the rest of the chain with generic wrappers.
 		    /// </summary>
 		    [Serializable]
-    internal class ContextClosure2<a, b> : FSharpFunc<a, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> where a : IRModuleBuildingContext where b : System.Reflection.PropertyInfo
+    internal class IndexedPropertyContextClosure<a, b> : FSharpFunc<a, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> where a : IRModuleBuildingContext where b : System.Reflection.PropertyInfo
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> ContextFunc;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ContextClosure2(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> clo1)
+        internal IndexedPropertyContextClosure(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> clo1)
         {
             ContextFunc = clo1;
         }
@@ -222,13 +222,13 @@ namespace Alea.CUDA
     /// returns the next adapter, so no work is done until the argument list arrives.
     /// </summary>
     [Serializable]
-    internal class ContextBinder2<a, b> : FSharpFunc<a, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> where a : IRModuleBuildingContext where b : System.Reflection.PropertyInfo
+    internal class ConstantPropertyContextBinder<a, b> : FSharpFunc<a, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<b, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> where a : IRModuleBuildingContext where b : System.Reflection.PropertyInfo
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> ContextFunc;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal ContextBinder2(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> clo1)
+        internal ConstantPropertyContextBinder(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> clo1)
         {
             ContextFunc = clo1;
         }

@@ -34,7 +34,7 @@ namespace Alea.CUDA
                 FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> contextFunc = new Builders.PropertyGetResolver(exprConverter, Builder);
                 // The converter is captured here, so every later stage of this rule uses the same
                 // expression translator.
-                return new ContextClosure2<TContext, TProperty>(contextFunc);
+                return new IndexedPropertyContextClosure<TContext, TProperty>(contextFunc);
             }
         }
 

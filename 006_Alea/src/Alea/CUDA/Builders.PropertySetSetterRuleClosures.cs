@@ -120,12 +120,12 @@ namespace Alea.CUDA
         /// still accepts any PropertyInfo.
         /// </summary>
         [Serializable]
-        internal class PropertyInfoClosure2<TProperty, TValue> : FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpFunc<TValue, FSharpOption<IRValue>>>> where TProperty : PropertyInfo where TValue : IRValue
+        internal class PropertySetPropertyClosure<TProperty, TValue> : FSharpFunc<TProperty, FSharpFunc<FSharpList<IRValue>, FSharpFunc<TValue, FSharpOption<IRValue>>>> where TProperty : PropertyInfo where TValue : IRValue
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>> PropertyInfoContinuation;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal PropertyInfoClosure2(FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>> continuation)
+            internal PropertySetPropertyClosure(FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<IRValue>, FSharpFunc<IRValue, FSharpOption<IRValue>>>> continuation)
             {
                 this.PropertyInfoContinuation = continuation;
             }
@@ -156,7 +156,7 @@ namespace Alea.CUDA
                 // The option is passed on unchanged; only the types of the following stages
                 // change.
                 var next = this.OptionContinuation.Invoke(irObject);
-                return new PropertyInfoClosure2<TProperty, TValue>(next);
+                return new PropertySetPropertyClosure<TProperty, TValue>(next);
             }
         }
         /// <summary>

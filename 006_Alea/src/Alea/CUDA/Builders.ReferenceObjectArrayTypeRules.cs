@@ -120,13 +120,13 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal class ContextCurryAdapter2<TContext, TType> : FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> where TContext : IRModuleBuildingContext where TType : Type
+        internal class ReferenceTypeContextAdapter<TContext, TType> : FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> where TContext : IRModuleBuildingContext where TType : Type
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> ContextResolver;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal ContextCurryAdapter2(FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1)
+            internal ReferenceTypeContextAdapter(FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1)
             {
                 this.ContextResolver = clo1;
             }
@@ -164,7 +164,7 @@ namespace Alea.CUDA
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> arg00)
             {
                 FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> clo1 = new IRTypeBuildFunc(arg00, this.TypeBuilder);
-                return new ContextCurryAdapter2<TContext, TType>(clo1);
+                return new ReferenceTypeContextAdapter<TContext, TType>(clo1);
             }
         }
 
