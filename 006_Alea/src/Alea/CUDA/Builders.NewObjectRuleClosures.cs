@@ -13,7 +13,7 @@ namespace Alea.CUDA
         internal partial class BuilderCapture<a, b, c> : FSharpFunc<FSharpFunc<FSharpExpr,Constructs.IRValue>,FSharpFunc<a,FSharpFunc<b,FSharpFunc<c,FSharpFunc<FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>>>>> where a : Contexts.IRModuleBuildingContext where b : Constructs.IRType where c : ConstructorInfo
         {
             /// <summary>
-            /// Entry stage for the path built through FqbAFmEbsJ: it takes a converter and returns
+            /// Entry stage for the path built through NewObjectBuildClosure: it takes a converter and returns
             /// a function curried over context, IR type, constructor and parameters, ending in an
             /// optional IR value.
             /// </summary>
@@ -165,7 +165,7 @@ namespace Alea.CUDA
         
         /// <summary>
         /// Entry point for the attribute path. Given the expression converter, it produces the
-        /// curried four-argument function through Builders.GU5ABKQRoE.
+        /// curried four-argument function through NewObjectInvokeClosure.
         /// </summary>
         [Serializable]
         internal class DeclaringTypeAttributesBuilderFunc<a, b, c> : FSharpFunc<FSharpFunc<FSharpExpr,Constructs.IRValue>,FSharpFunc<a,FSharpFunc<b,FSharpFunc<c,FSharpFunc<FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>>>>> where a : Contexts.IRModuleBuildingContext where b : Constructs.IRType where c : ConstructorInfo

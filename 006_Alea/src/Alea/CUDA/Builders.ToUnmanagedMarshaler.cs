@@ -143,7 +143,7 @@ namespace Alea.CUDA
 
         /// <summary>
         /// Curried entry point: IR type, then value, then pointer. The first stage fixes the IR
-        /// type through SDtAAd2TUu on the captured marshaler.
+        /// type through MarshalInvoker on the captured marshaler.
         /// </summary>
         [Serializable]
         internal class MarshalDispatcher<a> : FSharpFunc<Alea.CUDA.Constructs.IRType, FSharpFunc<a, FSharpFunc<IntPtr, Unit>>>
