@@ -37,11 +37,11 @@ namespace FormatClosures
         }
 
         [Serializable]
-        internal class CurriedStringFunction2 : FSharpFunc<string, FSharpFunc<string, string>>
+        internal class CurriedStringPairFormatter : FSharpFunc<string, FSharpFunc<string, string>>
         {
             public FSharpFunc<string, FSharpFunc<string, string>> InnerCurriedFunction;
 
-            internal CurriedStringFunction2(FSharpFunc<string, FSharpFunc<string, string>> function)
+            internal CurriedStringPairFormatter(FSharpFunc<string, FSharpFunc<string, string>> function)
             {
                 InnerCurriedFunction = function;
             }
@@ -63,7 +63,7 @@ namespace FormatClosures
             {
                 PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string> format = tupledArg.Item2;
                 FSharpFunc<string, FSharpFunc<string, string>> formatter = Messages.MessageCatalog.ApplyFormat<FSharpFunc<string, FSharpFunc<string, string>>>(tupledArg.Item1, format);
-                return new CurriedStringFunction2(formatter);
+                return new CurriedStringPairFormatter(formatter);
             }
         }
 

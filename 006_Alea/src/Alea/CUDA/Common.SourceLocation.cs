@@ -235,11 +235,11 @@ namespace Alea.CUDA
     }
 
     [Serializable]
-    internal class IntToCurriedStringClosure2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>
+    internal class ThreeIntsToStringClosure : FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>> Function;
-        internal IntToCurriedStringClosure2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>> function)
+        internal ThreeIntsToStringClosure(FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>> function)
         {
             this.Function = function;
         }
@@ -251,17 +251,17 @@ namespace Alea.CUDA
     }
 
     [Serializable]
-    internal class IntToCurriedStringClosure3 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>>
+    internal class FourIntsToStringClosure : FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>> Function;
-        internal IntToCurriedStringClosure3(FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>> function)
+        internal FourIntsToStringClosure(FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>> function)
         {
             this.Function = function;
         }
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>> Invoke(int arg20)
         {
-            var clo3 = new Common.IntToCurriedStringClosure2(this.Function.Invoke(arg20));
+            var clo3 = new Common.ThreeIntsToStringClosure(this.Function.Invoke(arg20));
             return clo3;
         }
     }
@@ -279,7 +279,7 @@ namespace Alea.CUDA
         {
             // Outermost step of the curried formatter chain: after the string, it returns a
             // closure that still expects the four integers.
-            var clo2 = new Common.IntToCurriedStringClosure3(this.Function.Invoke(arg10));
+            var clo2 = new Common.FourIntsToStringClosure(this.Function.Invoke(arg10));
             return clo2;
         }
     }

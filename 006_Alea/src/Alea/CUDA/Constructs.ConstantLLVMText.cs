@@ -221,12 +221,12 @@ namespace Alea.CUDA
 			}
 		}
 		[Serializable]
-		internal class CurriedStringFunction2 : FSharpFunc<string, FSharpFunc<string, string>>
+		internal class CurriedStringPairFormatter : FSharpFunc<string, FSharpFunc<string, string>>
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 			public FSharpFunc<string, FSharpFunc<string, string>> OuterFunction;
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			internal CurriedStringFunction2(FSharpFunc<string, FSharpFunc<string, string>> outerFunction)
+			internal CurriedStringPairFormatter(FSharpFunc<string, FSharpFunc<string, string>> outerFunction)
 			{
 				this.OuterFunction = outerFunction;
 			}

@@ -488,7 +488,7 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal partial class FieldLayoutFormatter2 : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
+        internal partial class FieldLayoutArrayFormatter : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
         {
             /// <summary>
             /// Holds the titled sequence formatter factory, in the same role as ItemFormatter in

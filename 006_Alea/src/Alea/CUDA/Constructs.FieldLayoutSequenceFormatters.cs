@@ -43,10 +43,10 @@ namespace Alea.CUDA
             public FSharpOption<object> TryExtra { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return ExtraOption; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { ExtraOption = value; } }
         }
 
-        internal partial class FieldLayoutFormatter2 : FSharpFunc<FSharpFunc<IRStructFieldLayout, string>, FSharpFunc<IRStructFieldLayout[], string[]>>
+        internal partial class FieldLayoutArrayFormatter : FSharpFunc<FSharpFunc<IRStructFieldLayout, string>, FSharpFunc<IRStructFieldLayout[], string[]>>
         {
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	        internal FieldLayoutFormatter2(FSharpFunc<FSharpFunc<IRStructFieldLayout, string>, FSharpFunc<IEnumerable<IRStructFieldLayout>, string[]>> itemFormatter)
+	        internal FieldLayoutArrayFormatter(FSharpFunc<FSharpFunc<IRStructFieldLayout, string>, FSharpFunc<IEnumerable<IRStructFieldLayout>, string[]>> itemFormatter)
 	        {
 		        // Runtime setup runs before any field is stored. Keep it first so the object is
 		        // never used before initialization.
@@ -79,7 +79,7 @@ namespace Alea.CUDA
 		        // formatter exactly as the caller gave them. This factory only adapts the input
 		        // from a sequence to an array.
 		        FSharpFunc<FSharpFunc<IRStructFieldLayout, string>, FSharpFunc<IEnumerable<IRStructFieldLayout>, string[]>> formatter = Constructs.CreateTitledFormatter<IRStructFieldLayout>(title);
-		        return new Constructs.FieldLayoutFormatter2(formatter);
+		        return new Constructs.FieldLayoutArrayFormatter(formatter);
 	        }
         }
 
@@ -208,15 +208,15 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal class CurriedStringAction2 : FSharpFunc<string, FSharpFunc<string, Unit>>
+        internal class TwoStringAction : FSharpFunc<string, FSharpFunc<string, Unit>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-	        public FSharpFunc<string, FSharpFunc<string, Unit>> CurriedStringAction2Inner;
+	        public FSharpFunc<string, FSharpFunc<string, Unit>> Action;
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	        internal CurriedStringAction2(FSharpFunc<string, FSharpFunc<string, Unit>> inner)
+	        internal TwoStringAction(FSharpFunc<string, FSharpFunc<string, Unit>> inner)
 	        {
 		        RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-		        this.CurriedStringAction2Inner = inner;
+		        this.Action = inner;
 	        }
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        public override FSharpFunc<string, Unit> Invoke(string value)
@@ -224,21 +224,21 @@ namespace Alea.CUDA
 		        // The inner action gets the first string right away, and the rest is wrapped as a
 		        // one-string step. Any work the inner function does on partial application happens
 		        // at this point, not when the last string arrives.
-		        FSharpFunc<string, Unit> next = this.CurriedStringAction2Inner.Invoke(value);
+		        FSharpFunc<string, Unit> next = this.Action.Invoke(value);
 		        return new Constructs.StringUnitAdapter(next);
 	        }
         }
 
         [Serializable]
-        internal class CurriedStringAction3 : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>
+        internal class ThreeStringAction : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> CurriedStringAction3Inner;
+	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> Action;
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	        internal CurriedStringAction3(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> inner)
+	        internal ThreeStringAction(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> inner)
 	        {
 		        RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-		        this.CurriedStringAction3Inner = inner;
+		        this.Action = inner;
 	        }
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        public override FSharpFunc<string, FSharpFunc<string, Unit>> Invoke(string value)
@@ -246,103 +246,103 @@ namespace Alea.CUDA
 		        // Each link takes one string, passes it to the stored curried action, and wraps
 		        // what remains in the link that is one arity lower. Three strings reach the action
 		        // in the order given.
-		        FSharpFunc<string, FSharpFunc<string, Unit>> next = this.CurriedStringAction3Inner.Invoke(value);
-		        return new Constructs.CurriedStringAction2(next);
+		        FSharpFunc<string, FSharpFunc<string, Unit>> next = this.Action.Invoke(value);
+		        return new Constructs.TwoStringAction(next);
 	        }
         }
 
         [Serializable]
-        internal class CurriedStringAction4 : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>
+        internal class FourStringAction : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>> CurriedStringAction4Inner;
+	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>> Action;
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	        internal CurriedStringAction4(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>> inner)
+	        internal FourStringAction(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>> inner)
 	        {
 		        RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-		        this.CurriedStringAction4Inner = inner;
+		        this.Action = inner;
 	        }
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        public override FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> Invoke(string value)
 	        {
 		        // One string is consumed here, and the remaining three-string action is handed to
 		        // the three-string link.
-		        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> next = this.CurriedStringAction4Inner.Invoke(value);
-		        return new Constructs.CurriedStringAction3(next);
+		        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> next = this.Action.Invoke(value);
+		        return new Constructs.ThreeStringAction(next);
 	        }
         }
 
         [Serializable]
-        internal class CurriedStringAction5 : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>
+        internal class FiveStringAction : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>> CurriedStringAction5Inner;
+	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>> Action;
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	        internal CurriedStringAction5(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>> inner)
+	        internal FiveStringAction(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>> inner)
 	        {
 		        RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-		        this.CurriedStringAction5Inner = inner;
+		        this.Action = inner;
 	        }
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        public override FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>> Invoke(string value)
 	        {
 		        // One string is consumed here, and the rest goes to the four-string link.
 		        // Arguments keep their order through every link.
-		        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>> next = this.CurriedStringAction5Inner.Invoke(value);
-		        return new Constructs.CurriedStringAction4(next);
+		        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>> next = this.Action.Invoke(value);
+		        return new Constructs.FourStringAction(next);
 	        }
         }
 
         [Serializable]
-        internal class CurriedStringAction6 : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>
+        internal class SixStringAction : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>> CurriedStringAction6Inner;
+	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>> Action;
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	        internal CurriedStringAction6(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>> inner)
+	        internal SixStringAction(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>> inner)
 	        {
 		        RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-		        this.CurriedStringAction6Inner = inner;
+		        this.Action = inner;
 	        }
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        public override FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>> Invoke(string value)
 	        {
 		        // One string is consumed here, and the rest goes to the five-string link.
-		        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>> next = this.CurriedStringAction6Inner.Invoke(value);
-		        return new Constructs.CurriedStringAction5(next);
+		        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>> next = this.Action.Invoke(value);
+		        return new Constructs.FiveStringAction(next);
 	        }
         }
 
         [Serializable]
-        internal class CurriedStringAction7 : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>>
+        internal class SevenStringAction : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>> CurriedStringAction7Inner;
+	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>> Action;
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	        internal CurriedStringAction7(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>> inner)
+	        internal SevenStringAction(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>> inner)
 	        {
 		        RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-		        this.CurriedStringAction7Inner = inner;
+		        this.Action = inner;
 	        }
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        public override FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>> Invoke(string value)
 	        {
 		        // One string is consumed here, and the rest goes to the six-string link.
-		        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>> next = this.CurriedStringAction7Inner.Invoke(value);
-		        return new Constructs.CurriedStringAction6(next);
+		        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>> next = this.Action.Invoke(value);
+		        return new Constructs.SixStringAction(next);
 	        }
         }
 
         [Serializable]
-        internal class CurriedStringAction8 : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>>>
+        internal class EightStringAction : FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>>> CurriedStringAction8Inner;
+	        public FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>>> Action;
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	        internal CurriedStringAction8(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>>> inner)
+	        internal EightStringAction(FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>>> inner)
 	        {
 		        RuntimeSupport.RuntimeInitializer.EnsureInitialized();
-		        this.CurriedStringAction8Inner = inner;
+		        this.Action = inner;
 	        }
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	        public override FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>> Invoke(string value)
@@ -350,8 +350,8 @@ namespace Alea.CUDA
 		        // This is the top of the chain. After eight separate Invoke calls, each with one
 		        // string, the stored action has received all eight in order and runs to Unit. Each
 		        // call allocates a new wrapper object.
-		        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>> next = this.CurriedStringAction8Inner.Invoke(value);
-		        return new Constructs.CurriedStringAction7(next);
+		        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>>>>> next = this.Action.Invoke(value);
+		        return new Constructs.SevenStringAction(next);
 	        }
         }
     }

@@ -616,7 +616,7 @@ namespace Alea.CUDA
                     new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string,
                         Tuple<string, string>>
                         (Resources2.StringTable.GetString2(12086)));
-            return FSharpFunc<string, string>.InvokeFast<string>(new Constructs.CurriedStringFunction2(format), a, description);
+            return FSharpFunc<string, string>.InvokeFast<string>(new Constructs.CurriedStringPairFormatter(format), a, description);
         }
 
         /// <summary>
@@ -677,7 +677,7 @@ namespace Alea.CUDA
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string,
                     Tuple<string, string>>
                     (Resources2.StringTable.GetString2(12132)));
-            return FSharpFunc<string, string>.InvokeFast<string>(new Constructs.CurriedStringFunction3(format), item, str);
+            return FSharpFunc<string, string>.InvokeFast<string>(new Constructs.IndexedFieldNameFormatter(format), item, str);
         }
     }
 }
