@@ -27,7 +27,7 @@ namespace Alea.CUDA
       [Serializable]
       [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
       [CompilationMapping(SourceConstructFlags.Closure)]
-      internal sealed class VoidTypeBuilder2 : global::Alea.CUDA.Builders.ICustomTypeBuilder
+      internal sealed class UnitTypeBuilder : global::Alea.CUDA.Builders.ICustomTypeBuilder
       {
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -16,7 +16,7 @@ namespace Alea.CUDA
             /// double), through BuildConvertToSingle or BuildConvertToDouble.
             /// </summary>
             [Serializable]
-            internal sealed partial class FloatingPointUnaryCallBuilder2 : Builders.ICustomCallBuilder {
+            internal sealed partial class FloatingPointConversionCallBuilder : Builders.ICustomCallBuilder {
                 FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, System.Reflection.MethodInfo methodInfo, FSharpList<Constructs.IRValue> irParams) {
                     if (irParams.TailOrNull == null || irParams.TailOrNull.TailOrNull != null)
                         return null;
@@ -32,12 +32,12 @@ namespace Alea.CUDA
             /// function.
             /// </summary>
             [Serializable]
-            internal sealed partial class FloatingPointUnaryCallBuilder1 : Builders.ICustomCallBuilder {
+            internal sealed partial class LibDeviceUnaryCallBuilder : Builders.ICustomCallBuilder {
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 public string SingleName;
                 [DebuggerBrowsable(DebuggerBrowsableState.Never)]
                 public string DoubleName;
-                internal FloatingPointUnaryCallBuilder1(string singleName, string doubleName) {
+                internal LibDeviceUnaryCallBuilder(string singleName, string doubleName) {
                     SingleName = singleName;
                     DoubleName = doubleName;
                 }
@@ -53,7 +53,7 @@ namespace Alea.CUDA
             /// precision.
             /// </summary>
             [Serializable]
-            internal sealed partial class FloatingPointUnaryCallBuilder3 : Builders.ICustomCallBuilder {
+            internal sealed partial class AbsCallBuilder : Builders.ICustomCallBuilder {
                 FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, System.Reflection.MethodInfo methodInfo, FSharpList<Constructs.IRValue> irParams) {
                     if (irParams.TailOrNull == null || irParams.TailOrNull.TailOrNull != null)
                         return null;
