@@ -17,7 +17,7 @@ namespace Alea.CUDA.Tests
             Exception inner = e;
             while (inner.InnerException != null) inner = inner.InnerException;
             Assert.Contains("Resources2.StringTable.IsEnabled", inner.StackTrace);
-            Assert.Contains("BuilderRegistry2", e.ToString());
+            Assert.Contains("BuildersStartupState", e.ToString());
         }
     }
 }

@@ -255,12 +255,12 @@ namespace Globals {
   using Microsoft.FSharp.Control;
   
   
-  internal static class BuilderRegistry2 {
+  internal static class BuildersStartupState {
     
     internal static int InitializationState;
     
     [MethodImplAttribute(MethodImplOptions.NoInlining)]
-    static BuilderRegistry2() {
+    static BuildersStartupState() {
       // The whole wiring runs only when this flag is set; otherwise every builder's lazy instance
       // field is left as it was, and this type's static constructor does nothing else.
       if (Resources2.StringTable.IsEnabled(180)) {

@@ -161,7 +161,7 @@ namespace Alea.CUDA
       {
         // The static constructor resets the shared initialization state to 0, which marks the
         // builder as not yet initialized until the rest of the initialization raises it.
-        global::Globals.BuilderRegistry2.InitializationState = 0;
+        global::Globals.BuildersStartupState.InitializationState = 0;
       }
     }
     

@@ -131,7 +131,7 @@ namespace Alea.CUDA
             {
                 // The static constructor resets the shared registry's initialization state to 0
                 // when this type is first touched.
-                global::Globals.BuilderRegistry2.InitializationState = 0;
+                global::Globals.BuildersStartupState.InitializationState = 0;
             }
 
             internal int initState;

@@ -216,8 +216,8 @@ namespace Alea.CUDA
             {
                 // Touching the registry's state field forces the static initialization of the
                 // containing file to run before this type is used.
-                Globals.BuilderRegistry2.InitializationState = 0;
-                int marker = Globals.BuilderRegistry2.InitializationState;
+                Globals.BuildersStartupState.InitializationState = 0;
+                int marker = Globals.BuildersStartupState.InitializationState;
             }
         }
 

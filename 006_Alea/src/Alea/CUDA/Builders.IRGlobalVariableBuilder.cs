@@ -121,8 +121,8 @@ namespace Alea.CUDA
           }
           [MethodImpl(MethodImplOptions.NoInlining)]
           static IRGlobalVariableBuilder() {
-            Globals.BuilderRegistry2.InitializationState = 0;
-            var a = Globals.BuilderRegistry2.InitializationState;
+            Globals.BuildersStartupState.InitializationState = 0;
+            var a = Globals.BuildersStartupState.InitializationState;
           }
         }
         [Serializable] 
@@ -162,7 +162,7 @@ namespace Alea.CUDA
           /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
           static ToUnmanagedMarshaler()
           {
-              global::Globals.BuilderRegistry2.InitializationState = 0;
+              global::Globals.BuildersStartupState.InitializationState = 0;
           }
           internal static int initCounter;
           internal int initializationCount;

@@ -24,7 +24,7 @@ namespace Alea.CUDA
             /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
             static IRInstructionBuilder()
             {
-                global::Globals.BuilderRegistry2.InitializationState = 0;
+                global::Globals.BuildersStartupState.InitializationState = 0;
             }
             internal static int InitToken;
 

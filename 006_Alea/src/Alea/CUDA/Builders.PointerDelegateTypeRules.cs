@@ -336,7 +336,7 @@ namespace Alea.CUDA
             /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
             static IRCommonInstructionBuilder()
             {
-                global::Globals.BuilderRegistry2.InitializationState = 0;
+                global::Globals.BuildersStartupState.InitializationState = 0;
             }
 
             internal static int InitFlag;

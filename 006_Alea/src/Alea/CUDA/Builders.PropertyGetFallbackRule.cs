@@ -338,7 +338,7 @@ namespace Alea.CUDA
 			/// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
 			static IRPropertySetBuilder()
 			{
-			    global::Globals.BuilderRegistry2.InitializationState = 0;
+			    global::Globals.BuildersStartupState.InitializationState = 0;
 			}
 			/// <summary>
 			/// Counter shared by all instances; Ordinal stores the value assigned to one instance.
