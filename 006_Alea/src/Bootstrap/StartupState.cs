@@ -12,9 +12,9 @@ namespace Bootstrap {
     [MethodImpl(MethodImplOptions.NoInlining)]
     static StartupState() {
       // The loader itself is built on first use of Instance, not at startup.
-      NativeInterop.NativeMethods.DllLoader2.InstanceLazy = LazyExtensions.Create<NativeInterop.NativeMethods.DllLoader2>((FSharpFunc<Unit, NativeInterop.NativeMethods.DllLoader2>) new NativeInterop.NativeMethods.DllLoaderFactory());
+      NativeInterop.NativeMethods.NativeLibraryLoader.InstanceLazy = LazyExtensions.Create<NativeInterop.NativeMethods.NativeLibraryLoader>((FSharpFunc<Unit, NativeInterop.NativeMethods.NativeLibraryLoader>) new NativeInterop.NativeMethods.DllLoaderFactory());
       // Set last so that Instance passes its check only once InstanceLazy exists.
-      NativeInterop.NativeMethods.DllLoader2.InitState = 5;
+      NativeInterop.NativeMethods.NativeLibraryLoader.InitState = 5;
     }
   }
 }

@@ -40,21 +40,21 @@ namespace NativeInterop {
     [Serializable]
     [SealedAttribute]
     [CompilationMapping(SourceConstructFlags.ObjectType)]
-    internal sealed class DllLoader2 {
+    internal sealed class NativeLibraryLoader {
       internal string BasePath;
       internal int ReferenceCount;
       internal byte[] Payload;
-      internal static Lazy<NativeMethods.DllLoader2> InstanceLazy;
+      internal static Lazy<NativeMethods.NativeLibraryLoader> InstanceLazy;
       internal static int InitState;
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       [SpecialName]
-      internal static NativeMethods.DllLoader2 Instance() {
+      internal static NativeMethods.NativeLibraryLoader Instance() {
         // Guards against use before StartupState has run its static constructor, which sets
         // InitState to 5 only after InstanceLazy is assigned.
-        if (NativeMethods.DllLoader2.InitState < 5)
+        if (NativeMethods.NativeLibraryLoader.InitState < 5)
           LanguagePrimitives.IntrinsicFunctions.FailStaticInit();
-        return NativeMethods.DllLoader2.InstanceLazy.Value;
+        return NativeMethods.NativeLibraryLoader.InstanceLazy.Value;
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -75,7 +75,7 @@ namespace NativeInterop {
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
-      static DllLoader2() {
+      static NativeLibraryLoader() {
         // Touching StartupState forces its static constructor, which fills InstanceLazy and
         // InitState before any Instance call.
         StartupState.InitValue = 0;
@@ -97,14 +97,14 @@ namespace NativeInterop {
     }
 
     [Serializable]
-    internal class DllLoaderFactory : FSharpFunc<Unit, NativeMethods.DllLoader2> {
+    internal class DllLoaderFactory : FSharpFunc<Unit, NativeMethods.NativeLibraryLoader> {
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal DllLoaderFactory() {
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
-      public override NativeMethods.DllLoader2 Invoke(Unit unit) {
-        return (NativeMethods.DllLoader2) new NativeMethods.DllLoader2();
+      public override NativeMethods.NativeLibraryLoader Invoke(Unit unit) {
+        return (NativeMethods.NativeLibraryLoader) new NativeMethods.NativeLibraryLoader();
       }
     }
   }
