@@ -102,7 +102,7 @@ namespace Alea.CUDA
                 var byVal = valueAndSlot.Item2 as IRFunctionParamSlot.ByVal;
                 // Only by-value slots whose type is a pointer get converted. By-value scalars fall
                 // through to the unchanged return.
-                if (byVal != null && (object)byVal.item.TryPointer != null)
+                if (byVal != null && byVal.item.TryPointer != null)
                 {
                     return InstructionBuilder.BuildPointerConvert(Context, valueAndSlot.Item1, byVal.item.Pointer.AddressSpace);
                 }
@@ -162,7 +162,7 @@ namespace Alea.CUDA
 
                 // A value with no reference, such as a computed temporary, has no address. It is
                 // boxed first so the callee gets a pointer to the boxed copy.
-                if ((object)value.TryReference == null)
+                if (value.TryReference == null)
                 {
                     IRValue boxed = InstructionBuilder.BuildBox(Context, value);
                     return new Tuple<IRValue, IRFunctionParamSlot>(boxed.Reference.Pointer, slot);

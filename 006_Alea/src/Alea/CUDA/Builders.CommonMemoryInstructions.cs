@@ -378,7 +378,7 @@ namespace Alea.CUDA
             {
                 IRType irUnderlyingType = IRTypeBuilder.Instance.Build(ctx, typeof(byte));
                 // Unsigned types are zero-extended, so byte 255 stays 255 rather than becoming -1.
-                IntPtr constValue = LLVMInterop.LLVMConstInt(irUnderlyingType.LLVM, (ulong)clrValue, 0);
+                IntPtr constValue = LLVMInterop.LLVMConstInt(irUnderlyingType.LLVM, clrValue, 0);
 
                 IRValueProperties defaults = IRValueProperties.Default;
                 return new IRValue(constValue, irUnderlyingType,
@@ -389,7 +389,7 @@ namespace Alea.CUDA
             public IRValue BuildConstant(IRModuleBuildingContext ctx, ushort clrValue)
             {
                 IRType irUnderlyingType = IRTypeBuilder.Instance.Build(ctx, typeof(ushort));
-                IntPtr constValue = LLVMInterop.LLVMConstInt(irUnderlyingType.LLVM, (ulong)clrValue, 0);
+                IntPtr constValue = LLVMInterop.LLVMConstInt(irUnderlyingType.LLVM, clrValue, 0);
 
                 IRValueProperties defaults = IRValueProperties.Default;
                 return new IRValue(constValue, irUnderlyingType,
@@ -400,7 +400,7 @@ namespace Alea.CUDA
             public IRValue BuildConstant(IRModuleBuildingContext ctx, uint clrValue)
             {
                 IRType irUnderlyingType = IRTypeBuilder.Instance.Build(ctx, typeof(uint));
-                IntPtr constValue = LLVMInterop.LLVMConstInt(irUnderlyingType.LLVM, (ulong)clrValue, 0);
+                IntPtr constValue = LLVMInterop.LLVMConstInt(irUnderlyingType.LLVM, clrValue, 0);
 
                 IRValueProperties defaults = IRValueProperties.Default;
                 return new IRValue(constValue, irUnderlyingType,

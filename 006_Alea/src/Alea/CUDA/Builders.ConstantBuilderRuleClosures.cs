@@ -73,7 +73,7 @@ namespace Alea.CUDA {
         // The index is boxed into a one-element argument array, so Method must take exactly one
         // parameter that accepts an int; otherwise reflection throws. Exceptions thrown inside the
         // accessor reach the caller wrapped in TargetInvocationException.
-        object obj = this.Method.Invoke(this.Target, new object[1]{ (object) index });
+        object obj = this.Method.Invoke(this.Target, new object[1]{ index });
         // ReturnType is fixed when the invoker is built, so every index yields a value of the same
         // IR type. For example, index 3 calls Method(Target, 3) and converts the result with
         // ResultBuilder applied to ReturnType.
@@ -98,7 +98,7 @@ namespace Alea.CUDA {
         // This class repeats MethodArgumentInvoker: the same fields, the same single boxed int
         // argument and the same conversion. A change to one should be mirrored in the other, or
         // callers will see different behaviour depending on which invoker they were given.
-        object obj = this.Method.Invoke(this.Target, new object[1]{ (object) index });
+        object obj = this.Method.Invoke(this.Target, new object[1]{ index });
         return this.ResultBuilder.Invoke(this.ReturnType).Invoke(obj);
       }
     }
@@ -141,7 +141,7 @@ namespace Alea.CUDA {
         // every System.Type passed to it later.
         global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> arg21 = this.Resolver.Invoke(irType);
         // The wrapper only forwards calls. It keeps the curried shape that callers expect.
-        return (global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>) new global::Alea.CUDA.Builders.TypeResolverClosure(arg21);
+        return new global::Alea.CUDA.Builders.TypeResolverClosure(arg21);
       }
     }
     [global::System.Serializable]
@@ -174,7 +174,7 @@ namespace Alea.CUDA {
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue> Invoke(c arg30) {
         // Boxing happens here. A null reference stays null when it is passed on.
-        return this.Inner.Invoke((object) arg30);
+        return this.Inner.Invoke(arg30);
       }
     }
     [global::System.Serializable]
@@ -189,10 +189,10 @@ namespace Alea.CUDA {
       public override global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> Invoke(b arg20) {
         // The IR type is fixed at this stage. The generic parameter b is widened to IRType, which
         // is always valid because of its constraint.
-        global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> arg21 = this.Inner.Invoke((global::Alea.CUDA.Constructs.IRType) arg20);
+        global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> arg21 = this.Inner.Invoke(arg20);
         // The object argument is supplied later through the wrapper. Any c is boxed to object
         // before it reaches Inner.
-        return (global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>) new global::Alea.CUDA.Builders.ObjectArgAdapter<c>(arg21);
+        return new global::Alea.CUDA.Builders.ObjectArgAdapter<c>(arg21);
       }
     }
     [global::System.Serializable]
@@ -207,8 +207,8 @@ namespace Alea.CUDA {
       public override global::Microsoft.FSharp.Core.FSharpFunc<b, global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>> Invoke(a arg10) {
         // The context is bound first, so the same module context applies to every later type and
         // value.
-        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>> arg11 = this.Inner.Invoke((global::Alea.CUDA.Contexts.IRModuleBuildingContext) arg10);
-        return (global::Microsoft.FSharp.Core.FSharpFunc<b, global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>) new global::Alea.CUDA.Builders.CurriedTypeAdapter<b, c>(arg11);
+        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>> arg11 = this.Inner.Invoke(arg10);
+        return new global::Alea.CUDA.Builders.CurriedTypeAdapter<b, c>(arg11);
       }
     }
     /// <summary>
@@ -228,7 +228,7 @@ namespace Alea.CUDA {
         // The builder and the value conversion are combined into a curried context, then type,
         // then value function. The result is wrapped so that it takes the generic parameter types.
         global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Contexts.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>> arg01 = new global::Alea.CUDA.Builders.ConstantBuildInvoker(arg00, this.ConstantBuilder);
-        return (global::Microsoft.FSharp.Core.FSharpFunc<a, global::Microsoft.FSharp.Core.FSharpFunc<b, global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>>) new global::Alea.CUDA.Builders.ContextCurryAdapter<a, b, c>(arg01);
+        return new global::Alea.CUDA.Builders.ContextCurryAdapter<a, b, c>(arg01);
       }
     }
     [global::System.Serializable]
@@ -260,7 +260,7 @@ namespace Alea.CUDA {
       }
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue> Invoke(c arg30) {
-        return this.Inner.Invoke((object) arg30);
+        return this.Inner.Invoke(arg30);
       }
     }
     [global::System.Serializable]
@@ -274,8 +274,8 @@ namespace Alea.CUDA {
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> Invoke(b arg20) {
         // This has the same currying as CurriedTypeAdapter.
-        global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> arg21 = this.Inner.Invoke((global::Alea.CUDA.Constructs.IRType) arg20);
-        return (global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>) new global::Alea.CUDA.Builders.ObjectArgThunk<c>(arg21);
+        global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> arg21 = this.Inner.Invoke(arg20);
+        return new global::Alea.CUDA.Builders.ObjectArgThunk<c>(arg21);
       }
     }
     [global::System.Serializable]
@@ -289,8 +289,8 @@ namespace Alea.CUDA {
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override global::Microsoft.FSharp.Core.FSharpFunc<b, global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>> Invoke(a arg10) {
         // This has the same currying as ContextCurryAdapter, but it ends in TypeArgThunk.
-        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>> arg11 = this.Inner.Invoke((global::Alea.CUDA.Contexts.IRModuleBuildingContext) arg10);
-        return (global::Microsoft.FSharp.Core.FSharpFunc<b, global::Microsoft.FSharp.Core.FSharpFunc<c, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>) new global::Alea.CUDA.Builders.TypeArgThunk<b, c>(arg11);
+        global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRType, global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>> arg11 = this.Inner.Invoke(arg10);
+        return new global::Alea.CUDA.Builders.TypeArgThunk<b, c>(arg11);
       }
     }
     [global::System.Serializable]

@@ -64,7 +64,7 @@ namespace Alea.CUDA {
       public override Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> Invoke(TType type) {
         // The cast to Type lets the base-typed stored function accept the generic subtype. The
         // partial result is wrapped so the last stage can take the pointer.
-        Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> clo3 = this.TypeFunc.Invoke(((System.Type)(type)));
+        Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> clo3 = this.TypeFunc.Invoke(type);
         return new global::Alea.CUDA.Builders.PointerResultWrapper(clo3);
       }
     }
@@ -84,7 +84,7 @@ namespace Alea.CUDA {
       public override Microsoft.FSharp.Core.FSharpFunc<TType, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>> Invoke(TIRType irType) {
         // The cast to IRType is needed because the stored function takes the base type, while this
         // stage is generic over a subtype of it.
-        Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>> clo2 = this.IRTypeFunc.Invoke(((Constructs.IRType)(irType)));
+        Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>> clo2 = this.IRTypeFunc.Invoke(irType);
         return new global::Alea.CUDA.Builders.TypeToPointerFunc<TType>(clo2);
       }
     }
@@ -170,7 +170,7 @@ namespace Alea.CUDA {
       public override Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> Invoke(TType type) {
         // The cast to Type lets the base-typed stored function accept the generic subtype. The
         // partial result is wrapped so the last stage can take the pointer.
-        Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> clo3 = this.TypeFunc.Invoke(((System.Type)(type)));
+        Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> clo3 = this.TypeFunc.Invoke(type);
         return new global::Alea.CUDA.Builders.PointerResultForwarder(clo3);
       }
     }
@@ -189,7 +189,7 @@ namespace Alea.CUDA {
       [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override Microsoft.FSharp.Core.FSharpFunc<TType, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>> Invoke(TIRType irType) {
         // The cast to IRType lets the base-typed stored function accept the generic subtype.
-        Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>> clo2 = this.IRTypeFunc.Invoke(((Constructs.IRType)(irType)));
+        Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>> clo2 = this.IRTypeFunc.Invoke(irType);
         return new global::Alea.CUDA.Builders.TypeToPointerBinder<TType>(clo2);
       }
     }
@@ -273,7 +273,7 @@ namespace Alea.CUDA {
       public override Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> Invoke(TType type) {
         // The cast to Type lets the base-typed stored function accept the generic subtype. The
         // partial result is wrapped so the last stage can take the pointer.
-        Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> clo3 = this.TypeFunc.Invoke(((System.Type)(type)));
+        Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>> clo3 = this.TypeFunc.Invoke(type);
         return new global::Alea.CUDA.Builders.PointerResultDelegator(clo3);
       }
     }
@@ -292,7 +292,7 @@ namespace Alea.CUDA {
       [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override Microsoft.FSharp.Core.FSharpFunc<TType, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>> Invoke(TIRType irType) {
         // The cast to IRType lets the base-typed stored function accept the generic subtype.
-        Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>> clo2 = this.IRTypeFunc.Invoke(((Constructs.IRType)(irType)));
+        Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.FSharpFunc<System.IntPtr, Microsoft.FSharp.Core.FSharpOption<object>>> clo2 = this.IRTypeFunc.Invoke(irType);
         return new global::Alea.CUDA.Builders.TypeBoundPointerFunc<TType>(clo2);
       }
     }

@@ -28,7 +28,7 @@ namespace Alea.CUDA
         // Only attributes placed directly on the method are considered (inherit is false), and the
         // first attribute whose closure produces a value wins. A method without such attributes
         // yields None, which lets the next strategy run.
-        return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallObjectClosure(ctx, irObject, info, irParams), ((global::System.Reflection.MemberInfo) info).GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomCallBuilder), false));
+        return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallObjectClosure(ctx, irObject, info, irParams), info.GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomCallBuilder), false));
       }
       
       [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -39,7 +39,7 @@ namespace Alea.CUDA
         // the attributes of the type it was reached through are the ones consulted. Only
         // attributes declared directly on that type count, because inherit is false. An empty
         // attribute array gives None.
-        return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallObjectWithArgsClosure(ctx, irObject, info, irParams), ((global::System.Reflection.MemberInfo) ((global::System.Reflection.MemberInfo) info).ReflectedType).GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomCallBuilder), false));
+        return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallObjectWithArgsClosure(ctx, irObject, info, irParams), info.ReflectedType.GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomCallBuilder), false));
       }
       
       [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -64,7 +64,7 @@ namespace Alea.CUDA
         // its generic definition. A definition is skipped here because it would already match
         // directly in TryBuildFromCustomBuilders, and a non-generic method has no definition to
         // look up, since GetGenericMethodDefinition would throw for it.
-        if (((global::System.Reflection.MethodBase) info).IsGenericMethod && !((global::System.Reflection.MethodBase) info).IsGenericMethodDefinition && global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(selfRef.contents).customBuilders.ContainsKey(info.GetGenericMethodDefinition()))
+        if (info.IsGenericMethod && !info.IsGenericMethodDefinition && global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(selfRef.contents).customBuilders.ContainsKey(info.GetGenericMethodDefinition()))
         return global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Alea.CUDA.Builders.ICustomCallBuilder, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomCallBuildWithArgsClosure(ctx, irObject, info, irParams), global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRCallBuilder>(selfRef.contents).customBuilders[info.GetGenericMethodDefinition()]);
         else
         return null;
@@ -108,7 +108,7 @@ namespace Alea.CUDA
         global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.MethodInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.CUDA.Constructs.IRValue>, string>>>> format = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.MethodInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.CUDA.Constructs.IRValue>, string>>>>>(new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.MethodInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Type, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Collections.FSharpList<global::Alea.CUDA.Constructs.IRValue>, string>>>>, global::Microsoft.FSharp.Core.Unit, string, string, global::System.Tuple<global::System.Reflection.MethodInfo, global::System.Type, string, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.CUDA.Constructs.IRValue>>>("Unsupported call '%A.%A%s(%A)'"));
         global::Alea.CUDA.Builders.MethodToTypeClosure formatter = new global::Alea.CUDA.Builders.MethodToTypeClosure(format);
         global::System.Reflection.MethodInfo method = info;
-        global::System.Type reflectedType = ((global::System.Reflection.MemberInfo) info).ReflectedType;
+        global::System.Type reflectedType = info.ReflectedType;
         string objectText;
         // The instance part appears only for instance calls. For a static call irObject is None,
         // so the text is empty and the message reads as Type.Method(args).

@@ -248,7 +248,7 @@ namespace Alea.CUDA
             internal Constructs.IRValue BuildValue(Contexts.IRModuleBuildingContext context, Constructs.IRType irType, object constant)
             {
                 IRConstantBuilder cb = this;
-                object dcon = ((object) constant == null ? null : constant);
+                object dcon = (constant == null ? null : constant);
                 LanguagePrimitives.IntrinsicFunctions.CheckThis<IRConstantBuilder>(SelfRef.contents).CheckActivation();
                 FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> buildInner = new ConstantValueBuilderFunc(this, context);
                 FSharpOption<Constructs.IRValue> result = ListModule.TryPick<FSharpFunc<FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>>, FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>>>, Constructs.IRValue>(new PhaseInvoker(context, irType, dcon, buildInner), cb.GetFallbackBuilders<Contexts.IRModuleBuildingContext, Constructs.IRType, object>());
@@ -326,7 +326,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override Constructs.IRValue Invoke(T arg)
             {
-                return this.inner.Invoke((object) arg);
+                return this.inner.Invoke(arg);
             }
         }
 

@@ -124,7 +124,7 @@ namespace Alea.CUDA
             /// Some, so attribute order decides which builder is used when several apply.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)][CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
-            internal FSharpOption<Constructs.IRValue> TryBuildCustomFieldSet(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue value) => Microsoft.FSharp.Collections.ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.CustomFieldSetBuildFunction(ctx, irObject, field, value), ((MemberInfo)field).GetCustomAttributes(typeof(Builders.ICustomFieldSetBuilder), false));
+            internal FSharpOption<Constructs.IRValue> TryBuildCustomFieldSet(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue value) => Microsoft.FSharp.Collections.ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.CustomFieldSetBuildFunction(ctx, irObject, field, value), field.GetCustomAttributes(typeof(Builders.ICustomFieldSetBuilder), false));
 
             /// <summary>
             /// Reads the same attribute set as TryBuildCustomFieldSet but applies
@@ -132,7 +132,7 @@ namespace Alea.CUDA
             /// a second pass through this closure.
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)][CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
-            internal FSharpOption<Constructs.IRValue> TryBuildAttributeFieldSet(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue value) => Microsoft.FSharp.Collections.ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.FieldSetAttributeClosure(ctx, irObject, field, value), ((MemberInfo)field).GetCustomAttributes(typeof(Builders.ICustomFieldSetBuilder), false));
+            internal FSharpOption<Constructs.IRValue> TryBuildAttributeFieldSet(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue value) => Microsoft.FSharp.Collections.ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.FieldSetAttributeClosure(ctx, irObject, field, value), field.GetCustomAttributes(typeof(Builders.ICustomFieldSetBuilder), false));
 
             [MethodImpl(MethodImplOptions.NoInlining)][CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
             internal FSharpOption<Constructs.IRValue> TryBuildStructFieldSet(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue value)
@@ -151,7 +151,7 @@ namespace Alea.CUDA
                         objectValue = objectOption.Value;
                         // The store is addressed by the field's reflected name, so the struct type
                         // must have a member with the same name as the .NET field.
-                        return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildStructFieldSet(ctx, objectValue, ((MemberInfo)field).Name, value));
+                        return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildStructFieldSet(ctx, objectValue, field.Name, value));
                     }
                 }
                 return null;
@@ -183,7 +183,7 @@ namespace Alea.CUDA
                 }
                 // ReflectedType is the type the FieldInfo was obtained through, which can differ
                 // from the declaring type for inherited fields.
-                Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.Unit>>(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, System.Type>(Resources2.StringTable.GetString2(265330))).Invoke(((MemberInfo)field).ReflectedType);
+                Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.Unit>>(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.Type, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, System.Type>(Resources2.StringTable.GetString2(265330))).Invoke(field.ReflectedType);
                 Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Microsoft.FSharp.Core.Unit>>(Console.Out, new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Microsoft.FSharp.Core.Unit>, System.IO.TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Constructs.IRValue>(Resources2.StringTable.GetString2(265378))).Invoke(value);
                 // The formatted message goes to ExceptionThrower, so this call always throws and
                 // the generic TResult only lets the method fit any caller's return type.

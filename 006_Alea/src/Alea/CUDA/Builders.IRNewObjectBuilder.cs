@@ -28,7 +28,7 @@ namespace Alea.CUDA
       /// must return None, not throw, when it does not apply, or later builders never get a chance.
       /// </summary>
       [MethodImpl(MethodImplOptions.NoInlining)]
-      internal FSharpList<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>> GetConstructorBuilders<a, b, c>() where a : IRModuleBuildingContext where b : IRType where c : ConstructorInfo { return FSharpList<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>>.Cons((FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>)new BuilderCapture<a, b, c>(this), FSharpList<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>>.Cons((FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>)new DeclaringTypeAttributesBuilderFunc<a, b, c>(this), FSharpList<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>>.Cons((FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>)new NewObjectBuilderFunc<a, b, c>(this), FSharpList<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>>.Empty))); }
+      internal FSharpList<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>> GetConstructorBuilders<a, b, c>() where a : IRModuleBuildingContext where b : IRType where c : ConstructorInfo { return FSharpList<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>>.Cons(new BuilderCapture<a, b, c>(this), FSharpList<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>>.Cons(new DeclaringTypeAttributesBuilderFunc<a, b, c>(this), FSharpList<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>>.Cons(new NewObjectBuilderFunc<a, b, c>(this), FSharpList<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<a, FSharpFunc<b, FSharpFunc<c, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>>.Empty))); }
       /// <summary>
       /// Never returns normally; the generic result type lets callers use it in any expression
       /// position, as BuildNewObject does with IRValue.
@@ -159,7 +159,7 @@ namespace Alea.CUDA
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override FSharpFunc<Microsoft.FSharp.Collections.FSharpList<IRValue>, Microsoft.FSharp.Core.FSharpOption<IRValue>> Invoke(c arg30)
       {
-        var clo4 = this.CurriedBuilder.Invoke((ConstructorInfo)arg30);
+        var clo4 = this.CurriedBuilder.Invoke(arg30);
         return new ArgumentsFunction(clo4);
       }
     }
@@ -174,7 +174,7 @@ namespace Alea.CUDA
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override FSharpFunc<c, FSharpFunc<Microsoft.FSharp.Collections.FSharpList<IRValue>, Microsoft.FSharp.Core.FSharpOption<IRValue>>> Invoke(b arg20)
       {
-        var clo3 = this.CurriedBuilder.Invoke((IRType)arg20);
+        var clo3 = this.CurriedBuilder.Invoke(arg20);
         return new ConstructorCurry<c>(clo3);
       }
     }
@@ -193,7 +193,7 @@ namespace Alea.CUDA
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override FSharpFunc<b, FSharpFunc<c, FSharpFunc<Microsoft.FSharp.Collections.FSharpList<IRValue>, Microsoft.FSharp.Core.FSharpOption<IRValue>>>> Invoke(a arg10)
       {
-        var clo2 = this.CurriedBuilder.Invoke((IRModuleBuildingContext)arg10);
+        var clo2 = this.CurriedBuilder.Invoke(arg10);
         return new TypeCurry<b, c>(clo2);
       }
     }

@@ -21,7 +21,7 @@ namespace Alea.CUDA
                 // null constant of the property's type is emitted.
                 if (!Resources2.StringTable.IsEnabled(2048))
                 {
-                    if ((object)(irObject) == null)
+                    if (irObject == null)
                     {
                         // A missing object means a static property. The index arguments are
                         // converted to runtime objects, so the getter runs now, at compile time.
@@ -74,18 +74,18 @@ namespace Alea.CUDA
             [FSharp.Core.CompilationArgumentCounts(new int[] {1, 1, 1, 1})]
             internal TResult FailUnsupportedGet<TResult>(Contexts.IRModuleBuildingContext context, FSharp.Core.FSharpOption<Constructs.IRValue> irObject, System.Reflection.PropertyInfo property, FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
             {
-                FSharp.Core.FSharpFunc<System.Reflection.PropertyInfo, FSharp.Core.FSharpFunc<System.Type, FSharp.Core.FSharpFunc<string, FSharp.Core.FSharpFunc<FSharp.Collections.FSharpList<Constructs.IRValue>, string>>>> formatter = FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharp.Core.FSharpFunc<System.Reflection.PropertyInfo, FSharp.Core.FSharpFunc<System.Type, FSharp.Core.FSharpFunc<string, FSharp.Core.FSharpFunc<FSharp.Collections.FSharpList<Constructs.IRValue>, string>>>>>((FSharp.Core.PrintfFormat<FSharp.Core.FSharpFunc<System.Reflection.PropertyInfo, FSharp.Core.FSharpFunc<System.Type, FSharp.Core.FSharpFunc<string, FSharp.Core.FSharpFunc<FSharp.Collections.FSharpList<Constructs.IRValue>, string>>>>, FSharp.Core.Unit, string, string>)(new FSharp.Core.PrintfFormat<FSharp.Core.FSharpFunc<System.Reflection.PropertyInfo, FSharp.Core.FSharpFunc<System.Type, FSharp.Core.FSharpFunc<string, FSharp.Core.FSharpFunc<FSharp.Collections.FSharpList<Constructs.IRValue>, string>>>>, FSharp.Core.Unit, string, string, System.Tuple<System.Reflection.PropertyInfo, System.Type, string, FSharp.Collections.FSharpList<Constructs.IRValue>>>(Resources2.StringTable.GetString2(265492))));
+                FSharp.Core.FSharpFunc<System.Reflection.PropertyInfo, FSharp.Core.FSharpFunc<System.Type, FSharp.Core.FSharpFunc<string, FSharp.Core.FSharpFunc<FSharp.Collections.FSharpList<Constructs.IRValue>, string>>>> formatter = FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharp.Core.FSharpFunc<System.Reflection.PropertyInfo, FSharp.Core.FSharpFunc<System.Type, FSharp.Core.FSharpFunc<string, FSharp.Core.FSharpFunc<FSharp.Collections.FSharpList<Constructs.IRValue>, string>>>>>(new FSharp.Core.PrintfFormat<FSharp.Core.FSharpFunc<System.Reflection.PropertyInfo, FSharp.Core.FSharpFunc<System.Type, FSharp.Core.FSharpFunc<string, FSharp.Core.FSharpFunc<FSharp.Collections.FSharpList<Constructs.IRValue>, string>>>>, FSharp.Core.Unit, string, string, System.Tuple<System.Reflection.PropertyInfo, System.Type, string, FSharp.Collections.FSharpList<Constructs.IRValue>>>(Resources2.StringTable.GetString2(265492)));
                 Builders.FormatPrinter printer = new Builders.FormatPrinter(formatter);
                 System.Reflection.PropertyInfo propertyArg = property;
                 // ReflectedType is the type the property was looked up through, which can be a
                 // derived type rather than the declaring type.
-                System.Type reflectedType = ((System.Reflection.MemberInfo)(property)).ReflectedType;
+                System.Type reflectedType = property.ReflectedType;
                 string objectText;
                 // Only a present object is formatted. A static read uses a fixed text in its
                 // place.
-                if ((object)(irObject) != null)
+                if (irObject != null)
                 {
-                    objectText = FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharp.Core.FSharpFunc<FSharp.Core.FSharpOption<Constructs.IRValue>, string>>((FSharp.Core.PrintfFormat<FSharp.Core.FSharpFunc<FSharp.Core.FSharpOption<Constructs.IRValue>, string>, FSharp.Core.Unit, string, string>)(new FSharp.Core.PrintfFormat<FSharp.Core.FSharpFunc<FSharp.Core.FSharpOption<Constructs.IRValue>, string>, FSharp.Core.Unit, string, string, FSharp.Core.FSharpOption<Constructs.IRValue>>(Resources2.StringTable.GetString2(265646)))).Invoke(irObject);
+                    objectText = FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharp.Core.FSharpFunc<FSharp.Core.FSharpOption<Constructs.IRValue>, string>>(new FSharp.Core.PrintfFormat<FSharp.Core.FSharpFunc<FSharp.Core.FSharpOption<Constructs.IRValue>, string>, FSharp.Core.Unit, string, string, FSharp.Core.FSharpOption<Constructs.IRValue>>(Resources2.StringTable.GetString2(265646))).Invoke(irObject);
                 }
                 else
                 {
@@ -114,7 +114,7 @@ namespace Alea.CUDA
                 FSharp.Core.FSharpOption<Constructs.IRValue> picked = FSharp.Collections.ListModule.TryPick<FSharp.Core.FSharpFunc<FSharp.Core.FSharpFunc<FSharp.Quotations.FSharpExpr, Constructs.IRValue>, FSharp.Core.FSharpFunc<Contexts.IRModuleBuildingContext, FSharp.Core.FSharpFunc<FSharp.Core.FSharpOption<Constructs.IRValue>, FSharp.Core.FSharpFunc<System.Reflection.PropertyInfo, FSharp.Core.FSharpFunc<FSharp.Collections.FSharpList<Constructs.IRValue>, FSharp.Core.FSharpOption<Constructs.IRValue>>>>>>, Constructs.IRValue>(new Builders.PropertyGetBuilderClosure(buildExpr, context, irObject, property, irParams), builder.DefaultGetRules<Contexts.IRModuleBuildingContext, System.Reflection.PropertyInfo>());
                 // No rule matched, so the read becomes a compile error instead of producing a
                 // value.
-                if ((object)(picked) == null)
+                if (picked == null)
                 {
                     return builder.FailUnsupportedGet<Constructs.IRValue>(context, irObject, property, irParams);
                 }
@@ -245,7 +245,7 @@ namespace Alea.CUDA
             [RT.CompilerServices.MethodImpl(RT.CompilerServices.MethodImplOptions.NoInlining)]
             public override string Invoke(FSharp.Core.Unit unit)
             {
-                return FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharp.Core.FSharpFunc<string, string>>((FSharp.Core.PrintfFormat<FSharp.Core.FSharpFunc<string, string>, FSharp.Core.Unit, string, string>)(new FSharp.Core.PrintfFormat<FSharp.Core.FSharpFunc<string, string>, FSharp.Core.Unit, string, string, string>(Resources2.StringTable.GetString2(265666)))).Invoke((this.Property.Name));
+                return FSharp.Core.PrintfModule.PrintFormatToStringThen<FSharp.Core.FSharpFunc<string, string>>(new FSharp.Core.PrintfFormat<FSharp.Core.FSharpFunc<string, string>, FSharp.Core.Unit, string, string, string>(Resources2.StringTable.GetString2(265666))).Invoke((this.Property.Name));
             }
         }
     }

@@ -58,7 +58,7 @@ namespace Alea.CUDA
             {
                 // This searches the attributes of the ReflectedType, not DeclaringType, so for an
                 // inherited property the attributes come from the type it was reached through.
-                var picked = ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.PropertySetBuildThunk(ctx, irObject, info, irParams, irValue), ((MemberInfo)info.ReflectedType).GetCustomAttributes(typeof(Builders.ICustomPropertySetBuilder), false));
+                var picked = ArrayModule.TryPick<object, Constructs.IRValue>(new Builders.PropertySetBuildThunk(ctx, irObject, info, irParams, irValue), info.ReflectedType.GetCustomAttributes(typeof(Builders.ICustomPropertySetBuilder), false));
 
                 return picked;
             }
@@ -98,7 +98,7 @@ namespace Alea.CUDA
                 // A ref-cell store needs an instance to write into and at most one index
                 // parameter. With no instance, or with two or more parameters, this rule returns
                 // None and leaves the assignment to the rules after it.
-                if ((object)irObject == null || (object)irParams.TailOrNull != null)
+                if (irObject == null || irParams.TailOrNull != null)
                 {
                     return null;
                 }
@@ -141,7 +141,7 @@ namespace Alea.CUDA
                 var formatter = new Builders.PropertySetErrorFormatter(format);
                 var reflectedType = info.ReflectedType;
                 string instanceText;
-                if ((object)irObject != null)
+                if (irObject != null)
                 {
                     // An instance, when there is one, is printed through the option formatter.
                     // Otherwise a fixed text takes its place in the message.
@@ -175,7 +175,7 @@ namespace Alea.CUDA
                 var picked = ListModule.TryPick<FSharpFunc<FSharpFunc<FSharpExpr, Constructs.IRValue>, FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>>>, Constructs.IRValue>(new Builders.PhaseInvocationClosure(buildExpr, ctx, irObject, info, irParams, irValue), builder.GetRules<Contexts.IRModuleBuildingContext, PropertyInfo, Constructs.IRValue>());
                 // This is the only place where a failed lookup becomes an error. Every rule before
                 // it has to report "not applicable" by returning None, not by throwing.
-                var result = (object)picked == null ? builder.BuildUnsupportedSet<Constructs.IRValue>(ctx, irObject, info, irParams, irValue) : picked.Value;
+                var result = picked == null ? builder.BuildUnsupportedSet<Constructs.IRValue>(ctx, irObject, info, irParams, irValue) : picked.Value;
                 return result;
             }
         }

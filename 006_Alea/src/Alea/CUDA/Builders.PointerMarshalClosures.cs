@@ -19,7 +19,7 @@ namespace Alea.CUDA
                 // Boxing keeps the value as UInt32, so the object-based writer can tell it apart
                 // from an Int32 with the same bits. Example: 4294967295u arrives as a boxed
                 // UInt32, not as -1.
-                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke((object)value);
+                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke(value);
                 return new NativeIntChain(writer);
             }
         }
@@ -85,7 +85,7 @@ namespace Alea.CUDA
             {
                 // The boxing happens on every call, so each value produces a separate boxed object
                 // for the writer.
-                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke((object)value);
+                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke(value);
                 return new IntPtrClosure(writer);
             }
         }
@@ -143,7 +143,7 @@ namespace Alea.CUDA
 
             public override FSharpFunc<IntPtr, Unit> Invoke(ushort value)
             {
-                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke((object)value);
+                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke(value);
                 return new IntPtrCallback(writer);
             }
         }
@@ -201,7 +201,7 @@ namespace Alea.CUDA
 
             public override FSharpFunc<IntPtr, Unit> Invoke(sbyte value)
             {
-                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke((object)value);
+                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke(value);
                 return new IntPtrWrapper(writer);
             }
         }
@@ -258,7 +258,7 @@ namespace Alea.CUDA
 
             public override FSharpFunc<IntPtr, Unit> Invoke(byte value)
             {
-                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke((object)value);
+                FSharpFunc<IntPtr, Unit> writer = Inner.Invoke(value);
                 return new IntPtrForwarder(writer);
             }
         }
@@ -348,7 +348,7 @@ namespace Alea.CUDA
                 // For a value type TArg this boxes, and the box keeps the exact runtime type. For
                 // a reference type it is the same reference, so a null argument reaches the inner
                 // writer as null.
-                FSharpFunc<IntPtr, FSharpOption<Unit>> writer = Inner.Invoke((object)value);
+                FSharpFunc<IntPtr, FSharpOption<Unit>> writer = Inner.Invoke(value);
                 return new OptionalPointerAction(writer);
             }
         }

@@ -63,7 +63,7 @@ namespace Alea.CUDA
             public override global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> Invoke(TField field)
             {
                 global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>> next = this.FieldFunc.Invoke((global::System.Reflection.FieldInfo)(object)field);
-                return (global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>)new global::Alea.CUDA.Builders.OptionValueFunc<TValue>(next);
+                return new global::Alea.CUDA.Builders.OptionValueFunc<TValue>(next);
             }
         }
 
@@ -87,7 +87,7 @@ namespace Alea.CUDA
             public override global::Microsoft.FSharp.Core.FSharpFunc<TField, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>> Invoke(global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue> irObject)
             {
                 global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>> next = this.OptionFunc.Invoke(irObject);
-                return (global::Microsoft.FSharp.Core.FSharpFunc<TField, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>)new global::Alea.CUDA.Builders.FieldValueFunc<TField, TValue>(next);
+                return new global::Alea.CUDA.Builders.FieldValueFunc<TField, TValue>(next);
             }
         }
 
@@ -112,7 +112,7 @@ namespace Alea.CUDA
             public override global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TField, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>> Invoke(TContext ctx)
             {
                 global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>> next = this.ContextFunc.Invoke((global::Alea.CUDA.Contexts.IRModuleBuildingContext)(object)ctx);
-                return (global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TField, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>>)new global::Alea.CUDA.Builders.OptionFieldFunc<TField, TValue>(next);
+                return new global::Alea.CUDA.Builders.OptionFieldFunc<TField, TValue>(next);
             }
         }
 
@@ -136,7 +136,7 @@ namespace Alea.CUDA
             public override global::Microsoft.FSharp.Core.FSharpFunc<TContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TField, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>>> Invoke(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.CUDA.Constructs.IRValue> exprToValue)
             {
                 global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Contexts.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>>> next = new global::Alea.CUDA.Builders.FieldSetBuildFunction(exprToValue, this.FieldSetBuilder);
-                return (global::Microsoft.FSharp.Core.FSharpFunc<TContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<TField, global::Microsoft.FSharp.Core.FSharpFunc<TValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>>>>)new global::Alea.CUDA.Builders.ContextFieldFunc<TContext, TField, TValue>(next);
+                return new global::Alea.CUDA.Builders.ContextFieldFunc<TContext, TField, TValue>(next);
             }
         }
 
@@ -260,7 +260,7 @@ namespace Alea.CUDA
                 // attribute whose builder yields Some, so attribute order matters when several
                 // apply. inherit=false means attributes on overridden base members are not
                 // consulted.
-                return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>)new global::Alea.CUDA.Builders.CustomPropertyGetInvoker(ctx, irObject, info, irParams), ((global::System.Reflection.MemberInfo)info).GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomPropertyGetBuilder), false));
+                return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomPropertyGetInvoker(ctx, irObject, info, irParams), info.GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomPropertyGetBuilder), false));
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -270,7 +270,7 @@ namespace Alea.CUDA
                 // Uses ReflectedType, not DeclaringType, so the attribute is read from the type
                 // the property was looked up through; an inherited property picks up builders
                 // attached to the derived type.
-                return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<object, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>)new global::Alea.CUDA.Builders.CustomPropertyGetUnboxInvoker(ctx, irObject, info, irParams), ((global::System.Type)((global::System.Reflection.MemberInfo)info).ReflectedType).GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomPropertyGetBuilder), false));
+                return global::Microsoft.FSharp.Collections.ArrayModule.TryPick<object, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomPropertyGetUnboxInvoker(ctx, irObject, info, irParams), info.ReflectedType.GetCustomAttributes(typeof(global::Alea.CUDA.Builders.ICustomPropertyGetBuilder), false));
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -284,7 +284,7 @@ namespace Alea.CUDA
                     // All builders registered for this exact PropertyInfo are tried in list order
                     // and the first Some wins; a property with no registrations returns None
                     // without walking any list.
-                    return global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Alea.CUDA.Builders.ICustomPropertyGetBuilder, global::Alea.CUDA.Constructs.IRValue>((global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.CUDA.Builders.ICustomPropertyGetBuilder, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue>>)new global::Alea.CUDA.Builders.CustomBuilderInvoker(ctx, irObject, info, irParams), global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRPropertyGetBuilder>(this.instanceRef.contents).customBuilders[info]);
+                    return global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Alea.CUDA.Builders.ICustomPropertyGetBuilder, global::Alea.CUDA.Constructs.IRValue>(new global::Alea.CUDA.Builders.CustomBuilderInvoker(ctx, irObject, info, irParams), global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<global::Alea.CUDA.Builders.IRPropertyGetBuilder>(this.instanceRef.contents).customBuilders[info]);
                 }
                 // No registration is not an error: None tells the resolver to fall through to the
                 // next strategy.
@@ -307,7 +307,7 @@ namespace Alea.CUDA
             {
                 // Only a single-receiver, parameterless access qualifies: a missing receiver
                 // (static get) or more than one argument returns None so later strategies can try.
-                global::System.Type reflectedType = ((global::System.Reflection.MemberInfo)info).ReflectedType;
+                global::System.Type reflectedType = info.ReflectedType;
                 // FSharpList's TailOrNull is null only on the empty list, so this rejects any
                 // indexed access; an indexed Value/contents is not a ref-cell read.
                 if (irObject == null || irParams.TailOrNull != null)
@@ -361,7 +361,7 @@ namespace Alea.CUDA
             {
                 // The field name is computed lazily so non-struct receivers, static gets and
                 // indexed gets never pay for formatting it.
-                global::System.Lazy<string> fieldName = global::Microsoft.FSharp.Control.LazyExtensions.Create<string>((global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, string>)new global::Alea.CUDA.Builders.PropertyNameFormatter(info));
+                global::System.Lazy<string> fieldName = global::Microsoft.FSharp.Control.LazyExtensions.Create<string>(new global::Alea.CUDA.Builders.PropertyNameFormatter(info));
                 if (irObject != null)
                 {
                     global::Microsoft.FSharp.Core.FSharpOption<global::Alea.CUDA.Constructs.IRValue> instance = irObject;
