@@ -34,17 +34,17 @@ namespace Alea.CUDA
                 {
                     // A null tail means irParams is empty. FSharpList marks its empty node this
                     // way, so at least one element exists past this check.
-                    if ((object) irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         FSharpList<Constructs.IRValue> _arg1 = irParams;
                         // The tail of the tail is non-null only when the list has two or more
                         // elements.
-                        if ((object) _arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             FSharpList<Constructs.IRValue> _arg2 = _arg1.TailOrNull;
                             // Together with the checks above, this admits exactly two operands.
                             // Three or more fall through to None.
-                            if ((object) _arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 // _arg3 holds the second operand and _arg4 the first. The helper
                                 // call below depends on this pairing.
@@ -91,13 +91,13 @@ namespace Alea.CUDA
                     FSharpList<Constructs.IRValue> _arg1 = default(FSharpList<Constructs.IRValue>),
                         _arg2 = default(FSharpList<Constructs.IRValue>);
                     Constructs.IRValue _arg5 = default(Constructs.IRValue);
-                    if ((object) irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         _arg1 = irParams;
-                        if ((object) _arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             _arg2 = _arg1.TailOrNull;
-                            if ((object) _arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 _arg5 = _arg2.HeadOrDefault;
                                 Constructs.IRValue _arg6 = _arg1.HeadOrDefault;
@@ -141,13 +141,13 @@ namespace Alea.CUDA
                     global::System.Reflection.MethodInfo methodInfo,
                     FSharpList<Constructs.IRValue> irParams)
                 {
-                    if ((object) irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         FSharpList<Constructs.IRValue> _arg1 = irParams;
-                        if ((object) _arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             FSharpList<Constructs.IRValue> _arg2 = _arg1.TailOrNull;
-                            if ((object) _arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 Constructs.IRValue _arg3 = _arg2.HeadOrDefault;
                                 Constructs.IRValue _arg4 = _arg1.HeadOrDefault;
@@ -180,13 +180,13 @@ namespace Alea.CUDA
                     global::System.Reflection.MethodInfo methodInfo,
                     FSharpList<Constructs.IRValue> irParams)
                 {
-                    if ((object) irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         FSharpList<Constructs.IRValue> _arg1 = irParams;
-                        if ((object) _arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             FSharpList<Constructs.IRValue> _arg2 = _arg1.TailOrNull;
-                            if ((object) _arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 Constructs.IRValue _arg3 = _arg2.HeadOrDefault;
                                 Constructs.IRValue _arg4 = _arg1.HeadOrDefault;
@@ -221,13 +221,13 @@ namespace Alea.CUDA
                     global::System.Reflection.MethodInfo methodInfo,
                     FSharpList<Constructs.IRValue> irParams)
                 {
-                    if ((object) irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         FSharpList<Constructs.IRValue> _arg1 = irParams;
-                        if ((object) _arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             FSharpList<Constructs.IRValue> _arg2 = _arg1.TailOrNull;
-                            if ((object) _arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 Constructs.IRValue _arg3 = _arg2.HeadOrDefault;
                                 Constructs.IRValue _arg4 = _arg1.HeadOrDefault;
@@ -262,13 +262,13 @@ namespace Alea.CUDA
                     global::System.Reflection.MethodInfo methodInfo,
                     FSharpList<Constructs.IRValue> irParams)
                 {
-                    if ((object) irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         FSharpList<Constructs.IRValue> _arg1 = irParams;
-                        if ((object) _arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             FSharpList<Constructs.IRValue> _arg2 = _arg1.TailOrNull;
-                            if ((object) _arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 Constructs.IRValue _arg3 = _arg2.HeadOrDefault;
                                 Constructs.IRValue _arg4 = _arg1.HeadOrDefault;
@@ -300,13 +300,13 @@ namespace Alea.CUDA
                     global::System.Reflection.MethodInfo methodInfo,
                     FSharpList<Constructs.IRValue> irParams)
                 {
-                    if ((object) irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         FSharpList<Constructs.IRValue> _arg1 = irParams;
-                        if ((object) _arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             FSharpList<Constructs.IRValue> _arg2 = _arg1.TailOrNull;
-                            if ((object) _arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 Constructs.IRValue _arg3 = _arg2.HeadOrDefault;
                                 Constructs.IRValue _arg4 = _arg1.HeadOrDefault;
@@ -338,13 +338,13 @@ namespace Alea.CUDA
                     global::System.Reflection.MethodInfo methodInfo,
                     FSharpList<Constructs.IRValue> irParams)
                 {
-                    if ((object) irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         FSharpList<Constructs.IRValue> _arg1 = irParams;
-                        if ((object) _arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             FSharpList<Constructs.IRValue> _arg2 = _arg1.TailOrNull;
-                            if ((object) _arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 Constructs.IRValue _arg3 = _arg2.HeadOrDefault;
                                 Constructs.IRValue _arg4 = _arg1.HeadOrDefault;
@@ -377,13 +377,13 @@ namespace Alea.CUDA
                     global::System.Reflection.MethodInfo methodInfo,
                     FSharpList<Constructs.IRValue> irParams)
                 {
-                    if ((object)irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         FSharpList<Constructs.IRValue> _arg1 = irParams;
-                        if ((object)_arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             FSharpList<Constructs.IRValue> _arg2 = _arg1.TailOrNull;
-                            if ((object)_arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 Constructs.IRValue _arg3 = _arg2.HeadOrDefault, 
                                     _arg4 = _arg1.HeadOrDefault;
@@ -421,13 +421,13 @@ namespace Alea.CUDA
                     FSharpList<Constructs.IRValue> _arg1 = default(FSharpList<Constructs.IRValue>),
                         _arg2 = default(FSharpList<Constructs.IRValue>);
                     Constructs.IRValue _arg5 = default(Constructs.IRValue);
-                    if ((object)irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         _arg1 = irParams;
-                        if ((object)_arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             _arg2 = _arg1.TailOrNull;
-                            if ((object)_arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 _arg5 = _arg2.HeadOrDefault;
                                 Constructs.IRValue _arg6 = _arg1.HeadOrDefault;
@@ -544,13 +544,13 @@ namespace Alea.CUDA
                         _arg2 = default(FSharpList<Constructs.IRValue>);
                     Constructs.IRValue _arg3 = default(Constructs.IRValue),
                         _arg4 = default(Constructs.IRValue);
-                    if ((object)irParams.TailOrNull != null)
+                    if (irParams.TailOrNull != null)
                     {
                         _arg1 = irParams;
-                        if ((object)_arg1.TailOrNull.TailOrNull != null)
+                        if (_arg1.TailOrNull.TailOrNull != null)
                         {
                             _arg2 = _arg1.TailOrNull;
-                            if ((object)_arg2.TailOrNull.TailOrNull == null)
+                            if (_arg2.TailOrNull.TailOrNull == null)
                             {
                                 _arg3 = _arg2.HeadOrDefault;
                                 _arg4 = _arg1.HeadOrDefault;

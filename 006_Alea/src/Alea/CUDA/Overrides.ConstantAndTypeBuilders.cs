@@ -34,7 +34,7 @@ public static partial class Overrides
         // The unboxing cast requires obj to be boxed as exactly uint. Any other boxed numeric type
         // throws InvalidCastException rather than converting, and a null obj throws
         // NullReferenceException.
-        return FSharpOption<IRValue>.Some((IRValue)IRCommonInstructionBuilder.Instance.BuildConstant(context, (uint)obj));
+        return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(context, (uint)obj));
       }
     }
     /// <summary>
@@ -51,7 +51,7 @@ public static partial class Overrides
       {
         // The unboxing cast requires obj to be boxed as exactly long. A boxed int, for example,
         // throws instead of widening.
-        return FSharpOption<IRValue>.Some((IRValue)IRCommonInstructionBuilder.Instance.BuildConstant(context, (long)obj));
+        return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(context, (long)obj));
       }
     }
     /// <summary>
@@ -68,7 +68,7 @@ public static partial class Overrides
       {
         // The unboxing cast requires obj to be boxed as exactly ulong. Any other boxed type
         // throws.
-        return FSharpOption<IRValue>.Some((IRValue)IRCommonInstructionBuilder.Instance.BuildConstant(context, (ulong)obj));
+        return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(context, (ulong)obj));
       }
     }
     /// <summary>
@@ -85,7 +85,7 @@ public static partial class Overrides
       {
         // The unboxing cast requires obj to be boxed as exactly float. A boxed double throws
         // instead of narrowing.
-        return FSharpOption<IRValue>.Some((IRValue)IRCommonInstructionBuilder.Instance.BuildConstant(context, (float)obj));
+        return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(context, (float)obj));
       }
     }
     /// <summary>
@@ -102,7 +102,7 @@ public static partial class Overrides
       {
         // The unboxing cast requires obj to be boxed as exactly double. A boxed float throws
         // instead of widening.
-        return FSharpOption<IRValue>.Some((IRValue)IRCommonInstructionBuilder.Instance.BuildConstant(context, (double)obj));
+        return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(context, (double)obj));
       }
     }
     /// <summary>
@@ -119,7 +119,7 @@ public static partial class Overrides
       {
         // This is a reference cast, so a null obj passes through as a null string. Whether
         // BuildConstant accepts null is decided there.
-        return FSharpOption<IRValue>.Some((IRValue)IRCommonInstructionBuilder.Instance.BuildConstant(context, (string)obj));
+        return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildConstant(context, (string)obj));
       }
     }
     /// <summary>
@@ -161,7 +161,7 @@ public static partial class Overrides
         Object val = Target.GetType().GetProperty(propertyName).GetGetMethod().Invoke(Target, new object[0]);
         // Each field value is passed back to the general constant builder with the field's IR
         // type, so nested values such as tuples inside tuples are built the same way.
-        return (IRValue)IRConstantBuilder.Instance.Build<Object>(Context, info.fieldType, val);
+        return IRConstantBuilder.Instance.Build<Object>(Context, info.fieldType, val);
       }
     }
     /// <summary>
@@ -195,7 +195,7 @@ public static partial class Overrides
         Object val = Target.GetType().GetProperty(propertyName).GetGetMethod().Invoke(Target, new object[0]);
         // Each field value goes back through the general constant builder with the field's
         // declared IR type, so nested fields are handled recursively.
-        return (IRValue)IRConstantBuilder.Instance.Build<Object>(Context, info.fieldType, val);
+        return IRConstantBuilder.Instance.Build<Object>(Context, info.fieldType, val);
       }
     }
     /// <summary>
@@ -216,7 +216,7 @@ public static partial class Overrides
         FSharpList<IRValue> constantValues = Overrides.CustomConstantBuilders.BuildStructConstants(context, type, obj);
         // The result is always Some, so this builder never declines a value handed to it. The
         // object must therefore be a tuple whose fields match the IR type.
-        return FSharpOption<IRValue>.Some((IRValue)IRCommonInstructionBuilder.Instance.BuildTupleValue(context, constantValues));
+        return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildTupleValue(context, constantValues));
       }
     }
   }
@@ -689,7 +689,7 @@ public static partial class Overrides
         IRContext irContext = context.IRContext;
         // The result is always Some, whatever CLR type is passed. The builder does not check that
         // the type is actually void, so the registration decides which types reach it.
-        return FSharpOption<IRType>.Some((IRType)new IRVoidType(irContext));
+        return FSharpOption<IRType>.Some(new IRVoidType(irContext));
       }
     }
   }

@@ -37,7 +37,7 @@ namespace Alea.CUDA
           irContext = buildingCtx.IRContext;
           // Every call creates a new IRVoidType rather than reusing one, and Some is always
           // returned, so this builder never declines a type.
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRVoidType(irContext));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRVoidType(irContext));
         }
       }
       [Serializable]
@@ -52,7 +52,7 @@ namespace Alea.CUDA
           global::Alea.CUDA.Constructs.IRContext irContext;
           irContext = buildingCtx.IRContext;
           // Booleans get a dedicated IR bool type rather than an integer of some width.
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRBoolType(irContext));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRBoolType(irContext));
         }
       }
       [Serializable]
@@ -68,7 +68,7 @@ namespace Alea.CUDA
           irContext = buildingCtx.IRContext;
           // Signed 8-bit integer; the third argument selects signedness, and the unsigned builders
           // differ from these only in that flag.
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)8, true));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 8, true));
         }
       }
       [Serializable]
@@ -83,7 +83,7 @@ namespace Alea.CUDA
           global::Alea.CUDA.Constructs.IRContext irContext;
           irContext = buildingCtx.IRContext;
           // Same 8-bit width as sbyte with the signed flag false.
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)8, false));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 8, false));
         }
       }
       [Serializable]
@@ -97,7 +97,7 @@ namespace Alea.CUDA
         {
           global::Alea.CUDA.Constructs.IRContext irContext;
           irContext = buildingCtx.IRContext;
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)16, true));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 16, true));
         }
       }
       [Serializable]
@@ -111,7 +111,7 @@ namespace Alea.CUDA
         {
           global::Alea.CUDA.Constructs.IRContext irContext;
           irContext = buildingCtx.IRContext;
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)16, false));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 16, false));
         }
       }
       [Serializable]
@@ -125,7 +125,7 @@ namespace Alea.CUDA
         {
           global::Alea.CUDA.Constructs.IRContext irContext;
           irContext = buildingCtx.IRContext;
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)32, true));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 32, true));
         }
       }
       [Serializable]
@@ -139,7 +139,7 @@ namespace Alea.CUDA
         {
           global::Alea.CUDA.Constructs.IRContext irContext;
           irContext = buildingCtx.IRContext;
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)32, false));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 32, false));
         }
       }
       [Serializable]
@@ -153,7 +153,7 @@ namespace Alea.CUDA
         {
           global::Alea.CUDA.Constructs.IRContext irContext;
           irContext = buildingCtx.IRContext;
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)64, true));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 64, true));
         }
       }
       [Serializable]
@@ -167,7 +167,7 @@ namespace Alea.CUDA
         {
           global::Alea.CUDA.Constructs.IRContext irContext;
           irContext = buildingCtx.IRContext;
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)64, false));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 64, false));
         }
       }
       [Serializable]
@@ -186,10 +186,10 @@ namespace Alea.CUDA
           if (buildingCtx.CompileOptions.AddressSize.Tag == 1)
           {
             irContext = buildingCtx.IRContext;
-            return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)64, true));
+            return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 64, true));
           }
           irContext = buildingCtx.IRContext;
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)32, true));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 32, true));
         }
       }
       [Serializable]
@@ -208,10 +208,10 @@ namespace Alea.CUDA
           if (buildingCtx.CompileOptions.AddressSize.Tag == 1)
           {
             irContext = buildingCtx.IRContext;
-            return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)64, false));
+            return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 64, false));
           }
           irContext = buildingCtx.IRContext;
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)32, false));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 32, false));
         }
       }
       [Serializable]
@@ -227,7 +227,7 @@ namespace Alea.CUDA
           irContext = buildingCtx.IRContext;
           // Single maps to the single-precision floating-point kind; Double below uses the double
           // kind, and neither depends on the target's address size.
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRFloatingPointType(irContext, global::Alea.CUDA.Common.FloatingPointKind.Single));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRFloatingPointType(irContext, global::Alea.CUDA.Common.FloatingPointKind.Single));
         }
       }
       [Serializable]
@@ -241,7 +241,7 @@ namespace Alea.CUDA
         {
           global::Alea.CUDA.Constructs.IRContext irContext;
           irContext = buildingCtx.IRContext;
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some((global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRFloatingPointType(irContext, global::Alea.CUDA.Common.FloatingPointKind.Double));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRFloatingPointType(irContext, global::Alea.CUDA.Common.FloatingPointKind.Double));
         }
       }
       [Serializable]
@@ -256,11 +256,11 @@ namespace Alea.CUDA
           global::Alea.CUDA.Constructs.IRContext irContext = buildingCtx.IRContext;
           // The pointee is an unsigned 8-bit integer, the same type ByteTypeBuilder produces, so a
           // byte pointer and a generic pointer to byte have matching element types.
-          global::Alea.CUDA.Constructs.IRType byteTyp = (global::Alea.CUDA.Constructs.IRType)new global::Alea.CUDA.Constructs.IRIntegerType(irContext, (int)8, false);
+          global::Alea.CUDA.Constructs.IRType byteTyp = new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 8, false);
 
           // Built with the same unqualified, generic-address-space settings as PointerTypeBuilder,
           // with the width again taken from the target's address size.
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, buildingCtx.CompileOptions.AddressSize, byteTyp, new global::Alea.CUDA.Common.TypeQualifier(false, false), FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(global::Alea.CUDA.Common.AddressSpace.Generic), (FSharpOption<global::Alea.CUDA.Constructs.IRType>)null));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, buildingCtx.CompileOptions.AddressSize, byteTyp, new global::Alea.CUDA.Common.TypeQualifier(false, false), FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(global::Alea.CUDA.Common.AddressSpace.Generic), null));
         }
       }
       [Serializable]
@@ -286,7 +286,7 @@ namespace Alea.CUDA
           // is 32 or 64 bits depending on compile options.
           global::Alea.CUDA.Common.AddressSize ccx = buildingCtx.CompileOptions.AddressSize;
           // The optional range is passed as None, so no range is attached to the pointer.
-          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, ccx, itemTyp0, typeQual, FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(addressSpace), (FSharpOption<global::Alea.CUDA.Constructs.IRType>)null));
+          return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(global::Alea.CUDA.Constructs.IRPointerType.Create(buildingCtx.IRContext, ccx, itemTyp0, typeQual, FSharpOption<global::Alea.CUDA.Common.AddressSpace>.Some(addressSpace), null));
         }
       }
       [Serializable]
@@ -324,7 +324,7 @@ namespace Alea.CUDA
           // GetGenericArguments returns an empty array, not null, for a non-generic type, so this
           // branch does not run for that case; a non-generic type instead yields a struct with
           // zero fields.
-          if ((object)itemRuntimeTyps == null)
+          if (itemRuntimeTyps == null)
           {
             throw new global::System.ArgumentNullException(global::Resources2.StringTable.GetString2(286518));
           }
@@ -358,8 +358,8 @@ namespace Alea.CUDA
             global::Alea.CUDA.Constructs.IRStructOrUnionBuildingParam.Create
             (
               itemTyps
-             ,(FSharpOption<global::Alea.CUDA.Constructs.IRStructOrUnionAlignmentKind>)null
-             ,(FSharpOption<global::Alea.CUDA.Constructs.IRStructOrUnionLayoutHint>)null
+             ,null
+             ,null
             )
           ;
 
@@ -383,7 +383,6 @@ namespace Alea.CUDA
           return
             FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some
             (
-              (global::Alea.CUDA.Constructs.IRType)
               new global::Alea.CUDA.Constructs.IRStructType
               (
                 irContext

@@ -41,7 +41,7 @@ namespace Alea.CUDA
                             // The target type comes from the method's generic arguments, not from
                             // any value, so the method must be generic with at least one type
                             // argument.
-                            Type arg0Type = (((MethodBase)(methodInfo)).GetGenericArguments())[0];
+                            Type arg0Type = (methodInfo.GetGenericArguments())[0];
                             IRType argIRType0 = IRTypeBuilder.Instance.Build(moduleContext, arg0Type);
                             IRIntegerType integer;
                             bool unsigned;
@@ -197,34 +197,34 @@ namespace Alea.CUDA
             {
                 FSharpList<IRStructFieldInfo> fieldInfos = ListModule.OfArray<IRStructFieldInfo>(type.Struct.FieldInfos);
                 // A struct with no fields throws here.
-                if ((object)fieldInfos.TailOrNull != null)
+                if (fieldInfos.TailOrNull != null)
                 {
                     {
                         FSharpList<IRStructFieldInfo> _fieldInfos = fieldInfos;
-                        if ((object)_fieldInfos.TailOrNull.TailOrNull != null)
+                        if (_fieldInfos.TailOrNull.TailOrNull != null)
                         {
-                            if ((object)_fieldInfos.TailOrNull.TailOrNull.TailOrNull != null)
+                            if (_fieldInfos.TailOrNull.TailOrNull.TailOrNull != null)
                             {
-                                if ((object)_fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull != null)
+                                if (_fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull != null)
                                 {
-                                    if ((object)_fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull != null)
+                                    if (_fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull != null)
                                     {
-                                        if ((object)_fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull != null)
+                                        if (_fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull != null)
                                         {
-                                            if ((object)_fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull != null)
+                                            if (_fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull != null)
                                             {
                                                 // This holds for eight or more fields. The eighth
                                                 // field of a long tuple holds the rest of the tuple,
                                                 // so it is expanded by recursion instead of being
                                                 // mapped directly.
-                                                if ((object)_fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull != null)
+                                                if (_fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull != null)
                                                 {
                                                     // This is the list starting at the eighth field,
                                                     // index 7.
                                                     FSharpList<IRStructFieldInfo> _fieldInfos_1_2 = _fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull;
                                                     // Exactly eight fields are allowed. A ninth field
                                                     // throws below.
-                                                    if ((object)_fieldInfos_1_2.TailOrNull.TailOrNull == null)
+                                                    if (_fieldInfos_1_2.TailOrNull.TailOrNull == null)
                                                     {
                                                         IRStructFieldInfo info7 = _fieldInfos_1_2.HeadOrDefault;
                                                         IRStructFieldInfo info6 = _fieldInfos.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.TailOrNull.HeadOrDefault;
