@@ -12,7 +12,7 @@ namespace Bootstrap {
     [MethodImpl(MethodImplOptions.NoInlining)]
     static StartupState() {
       // The loader itself is built on first use of Instance, not at startup.
-      NativeInterop.NativeMethods.NativeLibraryLoader.InstanceLazy = LazyExtensions.Create<NativeInterop.NativeMethods.NativeLibraryLoader>((FSharpFunc<Unit, NativeInterop.NativeMethods.NativeLibraryLoader>) new NativeInterop.NativeMethods.DllLoaderFactory());
+      NativeInterop.NativeMethods.NativeLibraryLoader.InstanceLazy = LazyExtensions.Create<NativeInterop.NativeMethods.NativeLibraryLoader>(new NativeInterop.NativeMethods.DllLoaderFactory());
       // Set last so that Instance passes its check only once InstanceLazy exists.
       NativeInterop.NativeMethods.NativeLibraryLoader.InitState = 5;
     }

@@ -71,7 +71,7 @@ namespace NativeInterop {
         // A zero handle means the load failed; the formatted message carrying the full path is
         // thrown as an exception by FailureHandler.
         if (handle == IntPtr.Zero)
-          PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>((FSharpFunc<string, Unit>) new NativeMethods.FailureHandler(), (PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit>) new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(Resources2.StringTable.GetString2(273620))).Invoke(path);
+          PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new NativeMethods.FailureHandler(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(Resources2.StringTable.GetString2(273620))).Invoke(path);
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]
@@ -104,7 +104,7 @@ namespace NativeInterop {
 
       [MethodImpl(MethodImplOptions.NoInlining)]
       public override NativeMethods.NativeLibraryLoader Invoke(Unit unit) {
-        return (NativeMethods.NativeLibraryLoader) new NativeMethods.NativeLibraryLoader();
+        return new NativeMethods.NativeLibraryLoader();
       }
     }
   }

@@ -300,7 +300,7 @@ namespace Alea.CUDA
           }
           else
           {
-            result = (global::Microsoft.FSharp.Core.FSharpOption<string>)null;
+            result = null;
           }
           return result;
         }

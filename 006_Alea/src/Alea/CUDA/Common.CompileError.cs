@@ -28,17 +28,17 @@ namespace Alea.CUDA
             // The format string has two %O holes, so InvokeFast passes the method first and its
             // ReflectedType second; swapping the order would print the type where the method name
             // belongs.
-            return FSharpOption<string>.Some(FSharpFunc<System.Reflection.MethodInfo, System.Type>.InvokeFast<string>(new MethodInfoToTypeNameMapper(format), item1, ((System.Reflection.MemberInfo)item1).ReflectedType)); }
+            return FSharpOption<string>.Some(FSharpFunc<System.Reflection.MethodInfo, System.Type>.InvokeFast<string>(new MethodInfoToTypeNameMapper(format), item1, item1.ReflectedType)); }
           else if (this is UnsupportedNewObject) { var _unsupportedNewObject = (UnsupportedNewObject)this; System.Reflection.ConstructorInfo item1 = _unsupportedNewObject.item1; FSharpFunc<System.Reflection.ConstructorInfo, FSharpFunc<System.Type, string>> format = PrintfModule.PrintFormatToStringThen<FSharpFunc<System.Reflection.ConstructorInfo, FSharpFunc<System.Type, string>>>(new PrintfFormat<FSharpFunc<System.Reflection.ConstructorInfo, FSharpFunc<System.Type, string>>, Unit, string, string, Tuple<System.Reflection.ConstructorInfo, System.Type>>("Creating instances with constructor \"%O\" of type \"%O\" on the device is not supported."));
             // Same two-argument order as the call case, with one %O for each argument; keep the
             // argument list and format holes in step when editing either.
-            return FSharpOption<string>.Some(FSharpFunc<System.Reflection.ConstructorInfo, System.Type>.InvokeFast<string>(new ConstructorInfoToTypeNameMapper(format), item1, ((System.Reflection.MemberInfo)item1).ReflectedType)); }
+            return FSharpOption<string>.Some(FSharpFunc<System.Reflection.ConstructorInfo, System.Type>.InvokeFast<string>(new ConstructorInfoToTypeNameMapper(format), item1, item1.ReflectedType)); }
           else if (this is UnsupportedPropertyGet) { var _unsupportedPropertyGet = (UnsupportedPropertyGet)this; System.Reflection.PropertyInfo item1 = _unsupportedPropertyGet.item1; FSharpFunc<System.Reflection.PropertyInfo, FSharpFunc<System.Type, string>> format = PrintfModule.PrintFormatToStringThen<FSharpFunc<System.Reflection.PropertyInfo, FSharpFunc<System.Type, string>>>(new PrintfFormat<FSharpFunc<System.Reflection.PropertyInfo, FSharpFunc<System.Type, string>>, Unit, string, string, Tuple<System.Reflection.PropertyInfo, System.Type>>("Un-supported property get \"%O\" in type \"%O\"."));
-            return FSharpOption<string>.Some(FSharpFunc<System.Reflection.PropertyInfo, System.Type>.InvokeFast<string>(new PropertyInfoToTypeNameMapper(format), item1, ((System.Reflection.MemberInfo)item1).ReflectedType)); }
+            return FSharpOption<string>.Some(FSharpFunc<System.Reflection.PropertyInfo, System.Type>.InvokeFast<string>(new PropertyInfoToTypeNameMapper(format), item1, item1.ReflectedType)); }
           else if (this is UnsupportedPropertySet) { var _unsupportedPropertySet = (UnsupportedPropertySet)this; System.Reflection.PropertyInfo item1 = _unsupportedPropertySet.item1; FSharpFunc<System.Reflection.PropertyInfo, FSharpFunc<System.Type, string>> format = PrintfModule.PrintFormatToStringThen<FSharpFunc<System.Reflection.PropertyInfo, FSharpFunc<System.Type, string>>>(new PrintfFormat<FSharpFunc<System.Reflection.PropertyInfo, FSharpFunc<System.Type, string>>, Unit, string, string, Tuple<System.Reflection.PropertyInfo, System.Type>>("Un-supported property set \"%O\" in type \"%O\"."));
             // The property set message uses the same method, then reflected type order as the
             // property get message above.
-            return FSharpOption<string>.Some(FSharpFunc<System.Reflection.PropertyInfo, System.Type>.InvokeFast<string>(new PropertyInfoToTypeNameFactory(format), item1, ((System.Reflection.MemberInfo)item1).ReflectedType)); }
+            return FSharpOption<string>.Some(FSharpFunc<System.Reflection.PropertyInfo, System.Type>.InvokeFast<string>(new PropertyInfoToTypeNameFactory(format), item1, item1.ReflectedType)); }
           else
             return null;
         }
@@ -69,7 +69,7 @@ namespace Alea.CUDA
       {
         // A null receiver can only reach this when the method is called non-virtually; two nulls
         // count as equal and null never equals a non-null error.
-        if ((object)(this) != null)
+        if (this != null)
         {
           if (obj != null)
           {
@@ -86,7 +86,7 @@ namespace Alea.CUDA
         }
         else
         {
-          return (object)(obj) == null;
+          return obj == null;
         }
       }
 

@@ -109,7 +109,7 @@ namespace Alea.CUDA
             if (this is SourceLocation.Description)
                 return string.CompareOrdinal(((Description)this).item, ((Description)obj).item);
             if (this is SourceLocation.Quotation)
-                return ((Quotation)this).item.CompareTo((object)((Quotation)obj).item, LanguagePrimitives.GenericComparer);
+                return ((Quotation)this).item.CompareTo(((Quotation)obj).item, LanguagePrimitives.GenericComparer);
             return 0;
         }
 
@@ -134,7 +134,7 @@ namespace Alea.CUDA
             if (this is SourceLocation.Description)
                 return string.CompareOrdinal(((Description)this).item, ((Description)that).item);
             if (this is SourceLocation.Quotation)
-                return ((Quotation)this).item.CompareTo((object)((Quotation)that).item, comp);
+                return ((Quotation)this).item.CompareTo(((Quotation)that).item, comp);
             return 0;
         }
 
@@ -183,7 +183,7 @@ namespace Alea.CUDA
             if (this is SourceLocation.Description)
                 return string.Equals(((Description)this).item, ((Description)that).item);
             if (this is SourceLocation.Quotation)
-                return ((Quotation)this).item.Equals((object)((Quotation)that).item, comp);
+                return ((Quotation)this).item.Equals(((Quotation)that).item, comp);
             // Only NotAvailable reaches this point, and all its instances are equal.
             return true;
         }

@@ -257,7 +257,7 @@ namespace Alea.CUDA
             {
                 // A call made through a null reference gives 0 here rather than throwing, matching
                 // Equals, which treats two nulls as equal.
-                if (null == (Object)this)
+                if (null == this)
                     return 0;
 
                 int hashResult = 0;
@@ -300,10 +300,10 @@ namespace Alea.CUDA
             {
                 // Structural equality is handed off to EqualCompileResults together with the
                 // caller's comparer.
-                if ((Object)this != null)
+                if (this != null)
                     return Alea.CUDA.Compilation.EqualCompileResults<T>(this, obj, comp, null);
                 else
-                    return (Object)obj == null;
+                    return obj == null;
             }
 
             public bool Succeeded
@@ -477,7 +477,7 @@ namespace Alea.CUDA
 
             public bool Equals(Alea.CUDA.Compilation.CompileResult<T> obj)
             {
-                if ((Object)this != null)
+                if (this != null)
                 {
                     if (obj != null)
                     {
@@ -523,7 +523,7 @@ namespace Alea.CUDA
                         return false;
                 }
                 else
-                    return (Object)obj == null;
+                    return obj == null;
             }
 
             public sealed override bool Equals(Object obj)

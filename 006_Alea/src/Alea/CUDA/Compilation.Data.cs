@@ -464,7 +464,7 @@ namespace Alea.CUDA
                 Fail rightFail = (Fail)other;
                 // The link error is compared through its own structural Equals with the same
                 // comparer, so Fail equality follows LinkError's rules.
-                return leftFail.Error4.Equals((object)rightFail.Error4, comp);
+                return leftFail.Error4.Equals(rightFail.Error4, comp);
             }
 
             public bool Equals(PTXModuleBuildingResult obj)

@@ -212,7 +212,7 @@ namespace Alea.CUDA
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public override A Invoke(IRModuleBuildingContext context)
       {
-        global::Alea.CUDA.Compilation.Template<A> template = this.RestOfComputation.Invoke((Unit)null);
+        global::Alea.CUDA.Compilation.Template<A> template = this.RestOfComputation.Invoke(null);
         return template.compute.Invoke(context);
       }
 

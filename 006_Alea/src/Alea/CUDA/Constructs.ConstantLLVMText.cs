@@ -163,13 +163,13 @@ namespace Alea.CUDA
 							// A truncated array is labelled array_view so the shortened output
 							// cannot be mistaken for the whole constant.
 							FSharpFunc<string, string> viewFormat = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%A :> array_view<_>"));
-							IEnumerable<string> viewElements = (IEnumerable<string>)elements;
+							IEnumerable<string> viewElements = elements;
 							// Elements are joined with " , " and the joined string is then
 							// formatted with %A, which renders it as a quoted string.
 							return viewFormat.Invoke(string.Join(" , ", SeqModule.ToArray<string>(viewElements)));
 						}
 						FSharpFunc<string, string> arrayFormat = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%A :> array<_>"));
-						IEnumerable<string> arrayElements = (IEnumerable<string>)elements;
+						IEnumerable<string> arrayElements = elements;
 						return arrayFormat.Invoke(string.Join(" , ", SeqModule.ToArray<string>(arrayElements)));
 					}
 					if (!(irType.TryStruct == null))
@@ -190,7 +190,7 @@ namespace Alea.CUDA
 								fieldIndex = fieldIndex + 1;
 							}
 							FSharpFunc<string, string> structFormat = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%A"));
-							IEnumerable<string> structFields = (IEnumerable<string>)fields;
+							IEnumerable<string> structFields = fields;
 							return structFormat.Invoke(string.Join(" , ", SeqModule.ToArray<string>(structFields)));
 						}
 						// A struct type whose field list is null is rejected rather than printed

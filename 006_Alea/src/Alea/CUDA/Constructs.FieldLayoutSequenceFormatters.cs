@@ -121,7 +121,7 @@ namespace Alea.CUDA
 		        // An array already implements IEnumerable of its element type, so this is a
 		        // reference conversion and not a copy. The converter sees the same elements in the
 		        // same order as the caller's array.
-		        return this.SequenceToArrayConverter.Invoke((IEnumerable<IRStructFieldLayout>)layouts);
+		        return this.SequenceToArrayConverter.Invoke(layouts);
 	        }
         }
 

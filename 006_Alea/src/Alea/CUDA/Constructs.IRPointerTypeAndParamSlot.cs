@@ -280,7 +280,7 @@ namespace Alea.CUDA
             public int GetHashCode(IEqualityComparer comp)
             {
                 var hashCode = 0;
-                if ((object)this != null)
+                if (this != null)
                 {
                     hashCode = 0;
                     if (this is ByVal)
@@ -328,7 +328,7 @@ namespace Alea.CUDA
 
             public bool Equals(object obj, IEqualityComparer comp)
             {
-                if ((object)this != null)
+                if (this != null)
                 {
                     var that = obj as IRFunctionParamSlot;
                     if (that == null)

@@ -186,7 +186,7 @@ namespace Alea.CUDA
             // so equal contents in separate arrays count as equal.
             if (LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Tuple<string, Constructs.IRType>[]>(comp, this.fieldItems, that.fieldItems))
             {
-              if (this.alignment2.Equals((object)that.alignment2, comp))
+              if (this.alignment2.Equals(that.alignment2, comp))
               {
                 // None equals only None; Some hints compare through their own Sizes and Packing.
                 return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<Microsoft.FSharp.Core.FSharpOption<Constructs.IRStructOrUnionLayoutHint>>(comp, this.layout, that.layout);

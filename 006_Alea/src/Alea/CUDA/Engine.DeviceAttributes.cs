@@ -22,10 +22,10 @@ namespace Alea.CUDA
       // The count check and the Dequeue are two separate steps with no lock here. Any thread that
       // can enqueue or dequeue on the same queue must be kept out between them by the caller, or
       // the Dequeue can find the queue already empty.
-      if (((IEnumerable<Engine.WorkerThreadJob>)@this.jobs).Count<Engine.WorkerThreadJob>() > 0)
+      if (@this.jobs.Count<Engine.WorkerThreadJob>() > 0)
         return FSharpOption<Engine.WorkerThreadJob>.Some(@this.jobs.Dequeue());
       else
-        return (FSharpOption<Engine.WorkerThreadJob>)null;
+        return null;
     }
 
     /// A structure describing the properties of a CUDA device.

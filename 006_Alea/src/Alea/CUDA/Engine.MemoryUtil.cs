@@ -421,7 +421,7 @@ namespace Alea.CUDA
                     return null;
                 }
                 var value = worker.Value;
-                ((Common.DisposableObject)value).Dispose(true);
+                value.Dispose(true);
                 // Dispose(true) has already released resources, so the finalizer is suppressed to
                 // avoid a second release.
                 GC.SuppressFinalize(value);

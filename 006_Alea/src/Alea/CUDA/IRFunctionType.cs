@@ -238,9 +238,9 @@ namespace Alea.CUDA
       {
         bool _arg2;
         // A null receiver is equal only to a null argument.
-        if ((object) this == null)
-          return (object) obj == null;
-        else if ((object) obj == null)
+        if (this == null)
+          return obj == null;
+        else if (obj == null)
           _arg2 = false;
         else if ((!(this is Constructs.IRFunctionParamSlot.ByRef)
           ? 0
@@ -383,7 +383,7 @@ namespace Alea.CUDA
         // Each parameter slot is printed with its own ToString, and the results are joined with ",
         // ", so an empty parameter list gives an empty string.
         FSharpList<string> str = ListModule.Map<Constructs.IRFunctionParamSlot, string>(FSharpFunc<Constructs.IRFunctionParamSlot, string>.FromConverter((Constructs.IRFunctionParamSlot slot) => slot.ToString()), this.paramSlots);
-        IEnumerable<string> str0 = (IEnumerable<string>) str;
+        IEnumerable<string> str0 = str;
         string @join = string.Join(@", ", SeqModule.ToArray<string>(str0));
         // The return slot comes first. For example, a return slot printed as "int" with two
         // parameter slots printed as "a" and "b" gives "int a, b".

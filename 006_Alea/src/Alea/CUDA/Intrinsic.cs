@@ -178,7 +178,7 @@ namespace Alea.CUDA
                 if ((ReferenceEquals(irObject, null)) &&
                     (ReferenceEquals(irParams.TailOrNull, null)))
                 {
-                    var type = ((System.Reflection.MethodBase)info).GetGenericArguments()[0];
+                    var type = info.GetGenericArguments()[0];
                     var irType = Builders.IRTypeBuilder.Instance.Build(ctx, type);
                     // The size is emitted as a compile-time constant, so no work is done at run
                     // time.
@@ -201,7 +201,7 @@ namespace Alea.CUDA
                 if ((ReferenceEquals(irObject, null)) &&
                     (ReferenceEquals(irParams.TailOrNull, null)))
                 {
-                    var type = ((System.Reflection.MethodBase)info).GetGenericArguments()[0];
+                    var type = info.GetGenericArguments()[0];
                     var irType = Builders.IRTypeBuilder.Instance.Build(ctx, type);
                     // Emits the alignment of the first generic argument as a constant.
                     return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(
@@ -226,7 +226,7 @@ namespace Alea.CUDA
                 if ((ReferenceEquals(irObject, null)) &&
                     (ReferenceEquals(irParams.TailOrNull, null)))
                 {
-                    var type = ((System.Reflection.MethodBase)info).GetGenericArguments()[0];
+                    var type = info.GetGenericArguments()[0];
                     irType = Builders.IRTypeBuilder.Instance.Build(ctx, type);
                     var irPointerType = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irType, new Common.TypeQualifier(false, false), null, null);
                     // When the ccx tag is 1 the zero is a 64-bit constant, otherwise a 32-bit one,

@@ -26,7 +26,7 @@ namespace Alea.CUDA.Utilities
             {
                 // Every non-null EpsilonHost compares equal to any other, since the type carries
                 // no fields to distinguish instances.
-                if ((((object)this) != null))
+                if ((this != null))
                 {
                     if ((obj as EpsilonHost) != null)
                     {
@@ -43,9 +43,9 @@ namespace Alea.CUDA.Utilities
 
             public bool Equals(EpsilonHost obj)
             {
-                if ((((object)this) != null))
+                if ((this != null))
                 {
-                    EpsilonHost that = (obj as EpsilonHost);
+                    EpsilonHost that = obj;
                     return (that != null);
                 }
                 else

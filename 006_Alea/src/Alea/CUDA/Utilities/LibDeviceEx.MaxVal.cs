@@ -321,7 +321,7 @@ namespace Alea.CUDA.Utilities
 
             public override short Invoke(Unit unitVar0)
             {
-                return (short)32767;
+                return 32767;
             }
         }
 
@@ -339,7 +339,7 @@ namespace Alea.CUDA.Utilities
             /// </summary>
             public override short Invoke(Unit unitVar0)
             {
-                return (short)-1;
+                return -1;
             }
         }
 

@@ -203,7 +203,7 @@ namespace Alea.CUDA.Utilities
           [DebuggerNonUserCode]
           internal object __DebugDisplay()
           {
-            return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<LibDeviceEx.Sqrt2PiHost, string>>((PrintfFormat<FSharpFunc<LibDeviceEx.Sqrt2PiHost, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<LibDeviceEx.Sqrt2PiHost, string>, Unit, string, string, string>("Sqrt2PiHost.{17D322B2-5616-40ed-AC51-842D7B3C28E2}")).Invoke((LibDeviceEx.Sqrt2PiHost) this);
+            return ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<LibDeviceEx.Sqrt2PiHost, string>>(new PrintfFormat<FSharpFunc<LibDeviceEx.Sqrt2PiHost, string>, Unit, string, string, string>("Sqrt2PiHost.{17D322B2-5616-40ed-AC51-842D7B3C28E2}")).Invoke(this);
           }
 
           [MethodImpl(MethodImplOptions.NoInlining)]

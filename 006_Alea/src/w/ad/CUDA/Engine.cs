@@ -8,13 +8,13 @@ namespace w.ad.CUDA
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         static Engine() {
             // The device map is wrapped lazily, so no device is queried until it is first used.
-            Alea.CUDA.Engine.Device.lazyDeviceDict = Microsoft.FSharp.Control.LazyExtensions.Create<Microsoft.FSharp.Collections.FSharpMap<int, Alea.CUDA.Engine.Device>>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Collections.FSharpMap<int, Alea.CUDA.Engine.Device>>) new Alea.CUDA.Engine.DeviceDictFactory());
+            Alea.CUDA.Engine.Device.lazyDeviceDict = Microsoft.FSharp.Control.LazyExtensions.Create<Microsoft.FSharp.Collections.FSharpMap<int, Alea.CUDA.Engine.Device>>(new Alea.CUDA.Engine.DeviceDictFactory());
             // Stage numbers are set right after each field they guard, so a reader that checks the
             // stage never sees that field unassigned.
             Alea.CUDA.Engine.Device.staticInitStage = 7;
-            Alea.CUDA.Engine.Device.lazyDevices = Microsoft.FSharp.Control.LazyExtensions.Create<Alea.CUDA.Engine.Device[]>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Alea.CUDA.Engine.Device[]>) new Alea.CUDA.Engine.DeviceArrayFactory());
+            Alea.CUDA.Engine.Device.lazyDevices = Microsoft.FSharp.Control.LazyExtensions.Create<Alea.CUDA.Engine.Device[]>(new Alea.CUDA.Engine.DeviceArrayFactory());
             Alea.CUDA.Engine.Device.staticInitStage = 8;
-            Alea.CUDA.Engine.WorkerThreadRegistry.instance = Microsoft.FSharp.Control.LazyExtensions.Create<Alea.CUDA.Engine.WorkerThreadRegistry>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Alea.CUDA.Engine.WorkerThreadRegistry>) new Alea.CUDA.Engine.WorkerThreadRegistryFactory());
+            Alea.CUDA.Engine.WorkerThreadRegistry.instance = Microsoft.FSharp.Control.LazyExtensions.Create<Alea.CUDA.Engine.WorkerThreadRegistry>(new Alea.CUDA.Engine.WorkerThreadRegistryFactory());
             Alea.CUDA.Engine.WorkerThreadRegistry.registryInitStage = 4;
             // defaultWorker starts empty, and the getter creates it on first request.
             Alea.CUDA.Engine.Worker.defaultWorker = null;

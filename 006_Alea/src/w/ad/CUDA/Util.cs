@@ -44,10 +44,10 @@ namespace w.ad.CUDA {
     [MethodImpl(MethodImplOptions.NoInlining)]
     static Util() {
       // Each initialiser runs at most once, on first access to its Value, not here.
-      Util.LazyInitA = LazyExtensions.Create<Unit>((FSharpFunc<Unit, Unit>) new Alea.CUDA.Util.PlatformInitializer());
-      Util.LazyInitB = LazyExtensions.Create<Unit>((FSharpFunc<Unit, Unit>) new Alea.CUDA.Util.PlatformInitializerSecond());
-      Util.LazyInitC = LazyExtensions.Create<Unit>((FSharpFunc<Unit, Unit>) new Alea.CUDA.Util.NoOpAction());
-      Alea.CUDA.Util.DllLoader.instance = LazyExtensions.Create<Alea.CUDA.Util.DllLoader>((FSharpFunc<Unit, Alea.CUDA.Util.DllLoader>) new Alea.CUDA.Util.DllLoaderFactory());
+      Util.LazyInitA = LazyExtensions.Create<Unit>(new Alea.CUDA.Util.PlatformInitializer());
+      Util.LazyInitB = LazyExtensions.Create<Unit>(new Alea.CUDA.Util.PlatformInitializerSecond());
+      Util.LazyInitC = LazyExtensions.Create<Unit>(new Alea.CUDA.Util.NoOpAction());
+      Alea.CUDA.Util.DllLoader.instance = LazyExtensions.Create<Alea.CUDA.Util.DllLoader>(new Alea.CUDA.Util.DllLoaderFactory());
       // Set right after the lazy instance is assigned, so the guard never marks the loader ready
       // before it exists.
       Alea.CUDA.Util.DllLoader.initGuard = 1;
@@ -63,10 +63,10 @@ namespace w.ad.CUDA {
       Util.CoreOperatorMethod = Alea.CUDA.Util.moduleMicrosoftFSharpCoreOperators.GetMethod(Resources2.StringTable.GetString2(12600));
       // Holds the powers of two 1 to 16 and allows fast membership tests, e.g. Contains(8) is true
       // and Contains(32) is false.
-      Util.PowersOfTwo = new HashSet<int>((IEnumerable<int>) ListModule.OfArray<int>(new int[] { 1, 2, 4, 8, 16 }));
+      Util.PowersOfTwo = new HashSet<int>(ListModule.OfArray<int>(new int[] { 1, 2, 4, 8, 16 }));
       // Registers the blittable primitive types, which scatter and gather copy as they are; the
       // membership test matches exact types only, not subclasses.
-      Util.SupportedTypes = new HashSet<Type>((IEnumerable<Type>) ListModule.OfArray<Type>(new Type[] {
+      Util.SupportedTypes = new HashSet<Type>(ListModule.OfArray<Type>(new Type[] {
         typeof(sbyte),
         typeof(byte),
         typeof(int),
