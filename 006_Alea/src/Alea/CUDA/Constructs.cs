@@ -417,10 +417,9 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int NextFieldAlignment(Constructs.IRStructType @this, int numFields, int[] fieldAlignments, int i)
         {
-            Constructs.IRStructType unboxIRStructType = @this;
             if (i == (numFields - 1))
             {
-                return unboxIRStructType.structAlignment;
+                return @this.structAlignment;
             }
             return fieldAlignments[i + 1];
         }
@@ -432,10 +431,9 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int NextFieldNaturalAlignment(Constructs.IRStructType @this, int numFields, int[] fieldNaturalAlignments, int i)
         {
-            Constructs.IRStructType unboxIRStructType = @this;
             if (i == (numFields - 1))
             {
-                return unboxIRStructType.structNaturalAlignment;
+                return @this.structNaturalAlignment;
             }
             return fieldNaturalAlignments[i + 1];
         }
@@ -448,10 +446,9 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int NextFieldOffset(Constructs.IRStructType @this, int numFields, int[] fieldOffsets, int i)
         {
-            Constructs.IRStructType unboxIRStructType = @this;
             if (i == (numFields - 1))
             {
-                return unboxIRStructType.structSize;
+                return @this.structSize;
             }
             return fieldOffsets[i + 1];
         }
@@ -609,8 +606,7 @@ namespace Alea.CUDA
             {
                 return description;
             }
-            FSharpOption<string> option2 = option;
-            string a = option2.Value;
+            string a = option.Value;
             FSharpFunc<string, FSharpFunc<string, string>> format = PrintfModule.PrintFormatToStringThen
                 <FSharpFunc<string, FSharpFunc<string, string>>>(
                     new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string,
@@ -667,12 +663,11 @@ namespace Alea.CUDA
         internal static string FormatIndexedFieldName(Constructs.IRValue @this, IntPtr llvmValue, Constructs.IRType irIndexType,
             Constructs.IRStructFieldInfo irFieldInfo)
         {
-            Constructs.IRValue unboxIRValue = @this;
             string item = irFieldInfo.name;
             // The index constant is built in the index type's own width and treated as signed.
             IntPtr index = LLVMInterop.LLVMConstInt(irIndexType.LLVM, (ulong)irFieldInfo.irIndex, 1);
             IntPtr value = LLVMInterop.LLVMConstExtractElement(llvmValue, index);
-            string str = unboxIRValue.strConstantLLVM(value, null, irFieldInfo.fieldType);
+            string str = @this.strConstantLLVM(value, null, irFieldInfo.fieldType);
             var format = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<string, string>>>(
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string,
                     Tuple<string, string>>

@@ -22,8 +22,7 @@ namespace Alea.CUDA
                     // Unboxing needs the exact boxed type. A boxed value of another type throws
                     // InvalidCastException, and a null value throws NullReferenceException.
                     ushort unboxed = ((ushort) value);
-                    var address = pointer;
-                    ((ushort*) address)[0] = unboxed;
+                    ((ushort*) pointer)[0] = unboxed;
                     // Some(null) is Some of unit, which reports that the value was written. The
                     // caller must have reserved at least two bytes at pointer.
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
@@ -39,8 +38,7 @@ namespace Alea.CUDA
                     // The boxed value must be exactly an int, and pointer must address at least
                     // four writable bytes.
                     int unboxed = ((int) value);
-                    var address = pointer;
-                    ((int*) address)[0] = unboxed;
+                    ((int*) pointer)[0] = unboxed;
                     // Returning Some reports that this marshaler handled the value, so no other
                     // marshaler runs.
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
@@ -54,8 +52,7 @@ namespace Alea.CUDA
                 unsafe global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> global::Alea.CUDA.Builders.ICustomToUnmanagedMarshaler.Marshal(Alea.CUDA.Constructs.IRType irType, object value, global::System.IntPtr pointer)
                 {
                     uint unboxed = ((uint) value);
-                    var address = pointer;
-                    ((int*) address)[0] = unchecked((int) unboxed);
+                    ((int*) pointer)[0] = unchecked((int) unboxed);
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -69,8 +66,7 @@ namespace Alea.CUDA
                     // The boxed value must be exactly a long, and pointer must address at least
                     // eight writable bytes.
                     long unboxed = ((long) value);
-                    var address = pointer;
-                    ((long*) address)[0] = unboxed;
+                    ((long*) pointer)[0] = unboxed;
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -82,8 +78,7 @@ namespace Alea.CUDA
                 unsafe global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> global::Alea.CUDA.Builders.ICustomToUnmanagedMarshaler.Marshal(Alea.CUDA.Constructs.IRType irType, object value, global::System.IntPtr pointer)
                 {
                     ulong unboxed = ((ulong) value);
-                    var address = pointer;
-                    ((long*) address)[0] = unchecked((long) unboxed);
+                    ((long*) pointer)[0] = unchecked((long) unboxed);
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -97,8 +92,7 @@ namespace Alea.CUDA
                     // The boxed value must be exactly an IntPtr. The write uses the pointer width
                     // of the current process.
                     global::System.IntPtr unboxed = ((global::System.IntPtr) value);
-                    var address = pointer;
-                    ((global::System.IntPtr*) address)[0] = unboxed;
+                    ((global::System.IntPtr*) pointer)[0] = unboxed;
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -111,8 +105,7 @@ namespace Alea.CUDA
                 {
                     // The boxed value must be exactly a UIntPtr, or the unbox throws.
                     global::System.UIntPtr unboxed = ((global::System.UIntPtr) value);
-                    var address = pointer;
-                    ((global::System.IntPtr*) address)[0] = (global::System.IntPtr) unboxed.ToPointer();
+                    ((global::System.IntPtr*) pointer)[0] = (global::System.IntPtr) unboxed.ToPointer();
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -126,8 +119,7 @@ namespace Alea.CUDA
                     // The boxed value must be exactly a float. A boxed double is not converted and
                     // throws instead.
                     float unboxed = ((float) value);
-                    var address = pointer;
-                    ((float*) address)[0] = unboxed;
+                    ((float*) pointer)[0] = unboxed;
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -141,8 +133,7 @@ namespace Alea.CUDA
                     // The boxed value must be exactly a double, and pointer must address at least
                     // eight writable bytes.
                     double unboxed = ((double) value);
-                    var address = pointer;
-                    ((double*) address)[0] = unboxed;
+                    ((double*) pointer)[0] = unboxed;
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
