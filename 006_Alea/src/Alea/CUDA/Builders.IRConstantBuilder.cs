@@ -19,8 +19,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining), CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
             internal FSharpOption<Constructs.IRValue> TryBuildCustom(FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> buildInner, Contexts.IRModuleBuildingContext context, Constructs.IRType irType, object constant)
             {
-                IRConstantBuilder cb = this;
-                Type type = cb.GetObjectType(constant);
+                Type type = this.GetObjectType(constant);
                 if (type.IsGenericType && LanguagePrimitives.IntrinsicFunctions.CheckThis<IRConstantBuilder>(SelfRef.contents).customBuilders.ContainsKey(type.GetGenericTypeDefinition()))
                 {
                     // Registered builders are tried in list order and the first Some wins; if all
@@ -40,8 +39,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining), CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
             internal FSharpOption<Constructs.IRValue> BuildFromClrValue(FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> buildInner, Contexts.IRModuleBuildingContext context, Constructs.IRType irType, object constant)
             {
-                IRConstantBuilder cb = this;
-                Type type = cb.GetObjectType(constant);
+                Type type = this.GetObjectType(constant);
                 FSharpOption<FieldInfo[]> opt1 = Util.CLRTypeUtil.TryGetStructFields(type);
                 if (opt1 != null)
                 {
@@ -247,16 +245,14 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining), CompilationArgumentCounts(new int[] { 1, 1, 1 })]
             internal Constructs.IRValue BuildValue(Contexts.IRModuleBuildingContext context, Constructs.IRType irType, object constant)
             {
-                IRConstantBuilder cb = this;
-                object dcon = (constant == null ? null : constant);
                 LanguagePrimitives.IntrinsicFunctions.CheckThis<IRConstantBuilder>(SelfRef.contents).CheckActivation();
                 FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> buildInner = new ConstantValueBuilderFunc(this, context);
-                FSharpOption<Constructs.IRValue> result = ListModule.TryPick<FSharpFunc<FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>>, FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>>>, Constructs.IRValue>(new PhaseInvoker(context, irType, dcon, buildInner), cb.GetFallbackBuilders<Contexts.IRModuleBuildingContext, Constructs.IRType, object>());
+                FSharpOption<Constructs.IRValue> result = ListModule.TryPick<FSharpFunc<FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>>, FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>>>, Constructs.IRValue>(new PhaseInvoker(context, irType, constant, buildInner), this.GetFallbackBuilders<Contexts.IRModuleBuildingContext, Constructs.IRType, object>());
                 // No builder accepted the value, so this reports it and throws instead of
                 // returning a placeholder.
                 if (result == null)
                 {
-                    return this.ReportUnsupportedValue<Constructs.IRValue>(context, irType, dcon);
+                    return this.ReportUnsupportedValue<Constructs.IRValue>(context, irType, constant);
                 }
                 return result.Value;
             }

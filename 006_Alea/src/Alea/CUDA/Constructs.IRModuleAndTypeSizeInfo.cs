@@ -23,8 +23,7 @@ namespace Alea.CUDA
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override void Dispose(bool disposing)
             {
-                var m = this;
-                var llvm = m.TryLLVM;
+                var llvm = this.TryLLVM;
                 // The handle is optional. ModuleDisposer runs only when TryLLVM holds a value, so
                 // a module whose native handle was never created frees nothing here.
                 OptionModule.Iterate(new ModuleDisposer(), llvm);
@@ -109,8 +108,7 @@ namespace Alea.CUDA
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public override void Dispose(bool disposing)
             {
-                var m = this;
-                var llvm = m.TryLLVM;
+                var llvm = this.TryLLVM;
                 // The builder handle is optional, as with IRModule. LLVMDisposeBuilder runs only
                 // when TryLLVM has a value, and then the base disposal runs.
                 OptionModule.Iterate(new BuilderDisposer(), llvm);
