@@ -291,7 +291,7 @@ namespace Alea.CUDA
             if (type.TryFloatingPoint != null)
             {
                 // Kind tag 0 selects single precision; every other kind gets a double zero.
-                if (type.FloatingPoint.Kind.Tag == 0)
+                if (type.FloatingPoint.Kind.Tag == Common.FloatingPointKind.Tags.Single)
                 {
                     return builder.BuildConstant(ctx, 0f);
                 }

@@ -189,7 +189,7 @@ namespace Alea.CUDA
                 // Only tag 0 selects the 32-bit float. Every other kind tag falls through to
                 // double, so a new floating-point kind must be handled before this branch or it
                 // will silently become double.
-                if (this.@this.kind.Tag == 0)
+                if (this.@this.kind.Tag == Common.FloatingPointKind.Tags.Single)
                 {
                     return LLVMInterop.LLVMFloatTypeInContext(llvmContext);
                 }

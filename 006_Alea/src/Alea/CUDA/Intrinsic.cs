@@ -231,7 +231,7 @@ namespace Alea.CUDA
                     var irPointerType = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irType, new Common.TypeQualifier(false, false), null, null);
                     // When the ccx tag is 1 the zero is a 64-bit constant, otherwise a 32-bit one,
                     // so the integer width matches the pointer width chosen for that setting.
-                    var constant = ctx.CompileOptions.AddressSize.Tag == 1
+                    var constant = ctx.CompileOptions.AddressSize.Tag == Common.AddressSize.Tags.Address64
                         ? Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 0L)
                         : Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 0);
                     return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(

@@ -183,7 +183,7 @@ namespace Alea.CUDA
           // ccx is the target's address size; only case 1 yields a 64-bit signed integer, every
           // other case falls back to 32 bits, so a new address-size case lands on 32 unless this
           // test is widened.
-          if (buildingCtx.CompileOptions.AddressSize.Tag == 1)
+          if (buildingCtx.CompileOptions.AddressSize.Tag == global::Alea.CUDA.Common.AddressSize.Tags.Address64)
           {
             irContext = buildingCtx.IRContext;
             return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 64, true));
@@ -205,7 +205,7 @@ namespace Alea.CUDA
           // Same address-size test as the signed native integer: case 1 gives 64 bits, anything
           // else 32, and the flag stays false so the width follows the target while the type stays
           // unsigned.
-          if (buildingCtx.CompileOptions.AddressSize.Tag == 1)
+          if (buildingCtx.CompileOptions.AddressSize.Tag == global::Alea.CUDA.Common.AddressSize.Tags.Address64)
           {
             irContext = buildingCtx.IRContext;
             return FSharpOption<global::Alea.CUDA.Constructs.IRType>.Some(new global::Alea.CUDA.Constructs.IRIntegerType(irContext, 64, false));

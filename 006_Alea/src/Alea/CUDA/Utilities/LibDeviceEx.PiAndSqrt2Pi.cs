@@ -159,7 +159,7 @@ namespace Alea.CUDA.Utilities
             if ((irObject != null) || (irParams.TailOrNull != null)) return null;
             var irType = Builders.IRTypeBuilder.Instance.Build(ctx, info.GetGenericArguments()[0]);
             if (irType.TryFloatingPoint == null) return null;
-            if (irType.FloatingPoint.Kind.Tag == 0) return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.3283064E-10f));
+            if (irType.FloatingPoint.Kind.Tag == Alea.CUDA.Common.FloatingPointKind.Tags.Single) return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.3283064E-10f));
             return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.3283064365386963E-10));
           }
         }
@@ -371,7 +371,7 @@ namespace Alea.CUDA.Utilities
             if ((irObject != null) || (irParams.TailOrNull != null)) return null;
             var irType = Builders.IRTypeBuilder.Instance.Build(ctx, info.GetGenericArguments()[0]);
             if (irType.TryFloatingPoint == null) return null;
-            if (irType.FloatingPoint.Kind.Tag == 0) return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.5066283f));
+            if (irType.FloatingPoint.Kind.Tag == Alea.CUDA.Common.FloatingPointKind.Tags.Single) return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.5066283f));
             return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.5066282746310007));
           }
         }

@@ -168,7 +168,7 @@ namespace Alea.CUDA.Utilities
                         FSharpList<FSharpExpr> args = FSharpList<FSharpExpr>.Cons(arg.Properties.Expr, FSharpList<FSharpExpr>.Empty);
                         // Tag 0 selects the single-precision routine. Every other floating-point
                         // kind, including double, takes the second branch.
-                        if (arg.Type.FloatingPoint.Kind.Tag == 0)
+                        if (arg.Type.FloatingPoint.Kind.Tag == Alea.CUDA.Common.FloatingPointKind.Tags.Single)
                         {
                             return FSharpOption<IRValue>.Some(IRInstructionBuilder.Instance.Build(ctx, FSharpExpr.Deserialize(qualifyingType, FSharpList<Type>.Empty, args, new byte[]
                             {

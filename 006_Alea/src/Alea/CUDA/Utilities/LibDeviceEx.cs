@@ -44,7 +44,7 @@ namespace Alea.CUDA.Utilities
                 {
                     // Only kind tag 0 is treated as single precision; every other floating-point
                     // kind goes to the double branch.
-                    if (irType.FloatingPoint.Kind.Tag == 0) // Fp32
+                    if (irType.FloatingPoint.Kind.Tag == Alea.CUDA.Common.FloatingPointKind.Tags.Single) // Fp32
                     {
                         // Deserializes a stored quotation of single type and lowers it into an
                         // instruction in the current module context. The byte payload must stay in
@@ -369,7 +369,7 @@ namespace Alea.CUDA.Utilities
                 {
                     // Kind tag 0 is single precision; every other floating-point kind is lowered
                     // as double.
-                    if (irType.FloatingPoint.Kind.Tag == 0) // Fp32
+                    if (irType.FloatingPoint.Kind.Tag == Alea.CUDA.Common.FloatingPointKind.Tags.Single) // Fp32
                     {
                         // Lowers a stored quotation of single type. The bytes must stay in step
                         // with the qualifying type passed alongside them.
