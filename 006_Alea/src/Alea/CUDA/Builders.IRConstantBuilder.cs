@@ -19,8 +19,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining), CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
             internal FSharpOption<Constructs.IRValue> TryBuildCustom(FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> buildInner, Contexts.IRModuleBuildingContext context, Constructs.IRType irType, object constant)
             {
-                IRConstantBuilder cb = this;
-                Type type = cb.GetObjectType(constant);
+                Type type = this.GetObjectType(constant);
                 if (type.IsGenericType && LanguagePrimitives.IntrinsicFunctions.CheckThis<IRConstantBuilder>(SelfRef.contents).customBuilders.ContainsKey(type.GetGenericTypeDefinition()))
                 {
                     // Registered builders are tried in list order and the first Some wins; if all
@@ -40,8 +39,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining), CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
             internal FSharpOption<Constructs.IRValue> BuildFromClrValue(FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> buildInner, Contexts.IRModuleBuildingContext context, Constructs.IRType irType, object constant)
             {
-                IRConstantBuilder cb = this;
-                Type type = cb.GetObjectType(constant);
+                Type type = this.GetObjectType(constant);
                 FSharpOption<FieldInfo[]> opt1 = Util.CLRTypeUtil.TryGetStructFields(type);
                 if (opt1 != null)
                 {
@@ -199,7 +197,7 @@ namespace Alea.CUDA
                         {
                             // Any other target type for a rank-1 array is reported as an error
                             // that names both the IR type and the CLR type.
-                            FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>> format = PrintfModule.PrintFormatToStringThen<FSharpOption<Constructs.IRValue>, FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>>>(new ErrorThrower2(), new PrintfFormat<FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>>, Unit, string, FSharpOption<Constructs.IRValue>, Tuple<Constructs.IRType, Type>>(Resources2.StringTable.GetString2(264726)));
+                            FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>> format = PrintfModule.PrintFormatToStringThen<FSharpOption<Constructs.IRValue>, FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>>>(new ArrayConstantErrorThrower(), new PrintfFormat<FSharpFunc<Constructs.IRType, FSharpFunc<Type, FSharpOption<Constructs.IRValue>>>, Unit, string, FSharpOption<Constructs.IRValue>, Tuple<Constructs.IRType, Type>>(Resources2.StringTable.GetString2(264726)));
                             return FSharpFunc<Constructs.IRType, Type>.InvokeFast<FSharpOption<Constructs.IRValue>>(new TypeResolverFactory(format), irType, type);
                         }
                     }
@@ -247,16 +245,14 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining), CompilationArgumentCounts(new int[] { 1, 1, 1 })]
             internal Constructs.IRValue BuildValue(Contexts.IRModuleBuildingContext context, Constructs.IRType irType, object constant)
             {
-                IRConstantBuilder cb = this;
-                object dcon = ((object) constant == null ? null : constant);
                 LanguagePrimitives.IntrinsicFunctions.CheckThis<IRConstantBuilder>(SelfRef.contents).CheckActivation();
                 FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> buildInner = new ConstantValueBuilderFunc(this, context);
-                FSharpOption<Constructs.IRValue> result = ListModule.TryPick<FSharpFunc<FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>>, FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>>>, Constructs.IRValue>(new PhaseInvoker(context, irType, dcon, buildInner), cb.GetFallbackBuilders<Contexts.IRModuleBuildingContext, Constructs.IRType, object>());
+                FSharpOption<Constructs.IRValue> result = ListModule.TryPick<FSharpFunc<FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>>, FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<Constructs.IRType, FSharpFunc<object, FSharpOption<Constructs.IRValue>>>>>, Constructs.IRValue>(new PhaseInvoker(context, irType, constant, buildInner), this.GetFallbackBuilders<Contexts.IRModuleBuildingContext, Constructs.IRType, object>());
                 // No builder accepted the value, so this reports it and throws instead of
                 // returning a placeholder.
                 if (result == null)
                 {
-                    return this.ReportUnsupportedValue<Constructs.IRValue>(context, irType, dcon);
+                    return this.ReportUnsupportedValue<Constructs.IRValue>(context, irType, constant);
                 }
                 return result.Value;
             }
@@ -326,18 +322,18 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override Constructs.IRValue Invoke(T arg)
             {
-                return this.inner.Invoke((object) arg);
+                return this.inner.Invoke(arg);
             }
         }
 
         [Serializable]
-        internal class PartialBuildClosure2<T> : FSharpFunc<Constructs.IRType, FSharpFunc<T, Constructs.IRValue>>
+        internal class IRTypeArgClosure<T> : FSharpFunc<Constructs.IRType, FSharpFunc<T, Constructs.IRValue>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> inner;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal PartialBuildClosure2(FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> inner)
+            internal IRTypeArgClosure(FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> inner)
             {
                 this.inner = inner;
             }
@@ -367,7 +363,7 @@ namespace Alea.CUDA
                 // The context is captured once here; every later partial application builds
                 // constants within that context.
                 FSharpFunc<Constructs.IRType, FSharpFunc<object, Constructs.IRValue>> build = new BuildValueClosure(this.builder, context);
-                return new PartialBuildClosure2<T>(build);
+                return new IRTypeArgClosure<T>(build);
             }
         }
 

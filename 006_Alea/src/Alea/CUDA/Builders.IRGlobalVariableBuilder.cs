@@ -23,7 +23,7 @@ namespace Alea.CUDA
             var d = LLVMInterop.LLVMGetParam(Value.LLVM, (uint)c);
             // The visible name uses the unshifted slot position a, so "param_0" is the first user
             // slot rather than LLVM parameter zero.
-            LLVMInterop.LLVMSetValueName(d, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpFunc<int,string>>((Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string,int>("param_%d"))).Invoke(a));
+            LLVMInterop.LLVMSetValueName(d, Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpFunc<int,string>>(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int,string>,Microsoft.FSharp.Core.Unit,string,string,int>("param_%d")).Invoke(a));
             if (b is Alea.CUDA.Constructs.IRFunctionParamSlot.ByRef) {
               var e = (Alea.CUDA.Constructs.IRFunctionParamSlot.ByRef)b;
               var f = e.item2;
@@ -59,19 +59,19 @@ namespace Alea.CUDA
               } else if (g.IsRefType) {
                 t = Builders.IRCommonInstructionBuilder.Instance.BuildBox(ModuleContext, j);
               } else {
-                t = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Alea.CUDA.Constructs.IRValue,Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>>((Microsoft.FSharp.Core.FSharpFunc<string,Alea.CUDA.Constructs.IRValue>)(new Alea.CUDA.Builders.ThrowingValueFactory2()), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue,Alea.CUDA.Constructs.IRType>("cannot marshal type: %A"))).Invoke(g);
+                t = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Alea.CUDA.Constructs.IRValue,Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>>(new Alea.CUDA.Builders.VarTypeErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Alea.CUDA.Constructs.IRValue>,Microsoft.FSharp.Core.Unit,string,Alea.CUDA.Constructs.IRValue,Alea.CUDA.Constructs.IRType>("cannot marshal type: %A")).Invoke(g);
               }
             }
             // Parameter variables are copied before binding; a single variable is bound to the
             // value directly, several are bound by index through IndexedVarBinder, and an empty
             // list binds nothing.
-            var n = Microsoft.FSharp.Collections.ListModule.Map<Microsoft.FSharp.Quotations.FSharpVar,Microsoft.FSharp.Quotations.FSharpVar>((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Quotations.FSharpVar,Microsoft.FSharp.Quotations.FSharpVar>)(new Alea.CUDA.Builders.MutableVarCopier()), paramVars);
+            var n = Microsoft.FSharp.Collections.ListModule.Map<Microsoft.FSharp.Quotations.FSharpVar,Microsoft.FSharp.Quotations.FSharpVar>(new Alea.CUDA.Builders.MutableVarCopier(), paramVars);
             if (n.TailOrNull != null) {
               if (n.TailOrNull.TailOrNull == null) {
                 Builders.IRCommonInstructionBuilder.Instance.BuildVarBind(ModuleContext, n.HeadOrDefault, t);
                 return null;
               } else {
-                Microsoft.FSharp.Collections.ListModule.IterateIndexed<Microsoft.FSharp.Quotations.FSharpVar>((Microsoft.FSharp.Core.FSharpFunc<int,Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Quotations.FSharpVar,Microsoft.FSharp.Core.Unit>>)(new Alea.CUDA.Builders.IndexedVarBinder(ModuleContext, t)), n);
+                Microsoft.FSharp.Collections.ListModule.IterateIndexed<Microsoft.FSharp.Quotations.FSharpVar>(new Alea.CUDA.Builders.IndexedVarBinder(ModuleContext, t), n);
                 return null;
               }
             }
@@ -121,8 +121,8 @@ namespace Alea.CUDA
           }
           [MethodImpl(MethodImplOptions.NoInlining)]
           static IRGlobalVariableBuilder() {
-            Globals.BuilderRegistry2.InitializationState = 0;
-            var a = Globals.BuilderRegistry2.InitializationState;
+            Globals.BuildersStartupState.InitializationState = 0;
+            var a = Globals.BuildersStartupState.InitializationState;
           }
         }
         [Serializable] 
@@ -162,7 +162,7 @@ namespace Alea.CUDA
           /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
           static ToUnmanagedMarshaler()
           {
-              global::Globals.BuilderRegistry2.InitializationState = 0;
+              global::Globals.BuildersStartupState.InitializationState = 0;
           }
           internal static int initCounter;
           internal int initializationCount;
@@ -184,7 +184,7 @@ namespace Alea.CUDA
           internal Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit> TryMarshalByAttribute(Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>> a, Alea.CUDA.Constructs.IRType b, object c, nint d) {
             // Only attributes declared directly on the object's runtime type are considered, and
             // the first marshaler that reports success wins.
-            return Microsoft.FSharp.Collections.ArrayModule.TryPick<object,Microsoft.FSharp.Core.Unit>((Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>)(new Alea.CUDA.Builders.CustomAttributeMarshaler(b, c, d)), c.GetType().GetCustomAttributes(typeof(Alea.CUDA.Builders.ICustomToUnmanagedMarshaler), false));
+            return Microsoft.FSharp.Collections.ArrayModule.TryPick<object,Microsoft.FSharp.Core.Unit>(new Alea.CUDA.Builders.CustomAttributeMarshaler(b, c, d), c.GetType().GetCustomAttributes(typeof(Alea.CUDA.Builders.ICustomToUnmanagedMarshaler), false));
           }
           [MethodImpl(MethodImplOptions.NoInlining)]
           [CompilationArgumentCounts(new int[]{ 1, 1, 1, 1 })]
@@ -192,7 +192,7 @@ namespace Alea.CUDA
             // Registered marshalers are looked up by the exact runtime type, and the first one in
             // the list that accepts the object is used.
             if (SelfRef.contents.customBuilders.ContainsKey(c.GetType())) {
-              return Microsoft.FSharp.Collections.ListModule.TryPick<Alea.CUDA.Builders.ICustomToUnmanagedMarshaler,Microsoft.FSharp.Core.Unit>((Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Builders.ICustomToUnmanagedMarshaler,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>)(new Alea.CUDA.Builders.MarshalDispatch(b, c, d)), SelfRef.contents.customBuilders[c.GetType()]);
+              return Microsoft.FSharp.Collections.ListModule.TryPick<Alea.CUDA.Builders.ICustomToUnmanagedMarshaler,Microsoft.FSharp.Core.Unit>(new Alea.CUDA.Builders.MarshalDispatch(b, c, d), SelfRef.contents.customBuilders[c.GetType()]);
             } else {
               return null;
             }
@@ -205,7 +205,7 @@ namespace Alea.CUDA
             // definition, so one registration covers every instantiation.
             var f = e.IsGenericType ? SelfRef.contents.customBuilders.ContainsKey(e.GetGenericTypeDefinition()) : false;
             if (f) {
-              return Microsoft.FSharp.Collections.ListModule.TryPick<Alea.CUDA.Builders.ICustomToUnmanagedMarshaler,Microsoft.FSharp.Core.Unit>((Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Builders.ICustomToUnmanagedMarshaler,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>)(new Alea.CUDA.Builders.GenericMarshalerLookup(b, c, d)), SelfRef.contents.customBuilders[e.GetGenericTypeDefinition()]);
+              return Microsoft.FSharp.Collections.ListModule.TryPick<Alea.CUDA.Builders.ICustomToUnmanagedMarshaler,Microsoft.FSharp.Core.Unit>(new Alea.CUDA.Builders.GenericMarshalerLookup(b, c, d), SelfRef.contents.customBuilders[e.GetGenericTypeDefinition()]);
             } else {
               return null;
             }
@@ -258,12 +258,12 @@ namespace Alea.CUDA
           }
           [MethodImpl(MethodImplOptions.NoInlining)]
           internal Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>> BuildMarshalRules<a, b>() where a: Alea.CUDA.Constructs.IRType {
-            return Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>>.Cons((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>)(new Alea.CUDA.Builders.AttributeMarshalRule<a, b>(this)), Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>>.Cons((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>)(new Alea.CUDA.Builders.ExactTypeMarshalRule<a, b>(this)), Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>>.Cons((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>)(new Alea.CUDA.Builders.GenericTypeMarshalRule<a, b>(this)), Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>>.Cons((Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>)(new Alea.CUDA.Builders.MarshalStep<a, b>(this)), Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>>.Empty))));
+            return Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>>.Cons(new Alea.CUDA.Builders.AttributeMarshalRule<a, b>(this), Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>>.Cons(new Alea.CUDA.Builders.ExactTypeMarshalRule<a, b>(this), Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>>.Cons(new Alea.CUDA.Builders.GenericTypeMarshalRule<a, b>(this), Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>>.Cons(new Alea.CUDA.Builders.MarshalStep<a, b>(this), Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Alea.CUDA.Constructs.IRType,Microsoft.FSharp.Core.FSharpFunc<object,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.Unit>>>,Microsoft.FSharp.Core.FSharpFunc<a,Microsoft.FSharp.Core.FSharpFunc<b,Microsoft.FSharp.Core.FSharpFunc<nint,Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>>>>>>.Empty))));
           }
           [MethodImpl(MethodImplOptions.NoInlining)]
           [CompilationArgumentCounts(new int[]{ 1, 1 })]
           internal a FormatTypeName<a>(Alea.CUDA.Constructs.IRType b, object c) {
-            return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<a,Microsoft.FSharp.Core.FSharpFunc<System.Type,a>>((Microsoft.FSharp.Core.FSharpFunc<string,a>)(new Alea.CUDA.Builders.FailFunc<a>()), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.Type,a>,Microsoft.FSharp.Core.Unit,string,a> )(new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.Type,a>,Microsoft.FSharp.Core.Unit,string,a,System.Type>("cannot marshal %A % A"))).Invoke(c.GetType());
+            return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<a,Microsoft.FSharp.Core.FSharpFunc<System.Type,a>>(new Alea.CUDA.Builders.FailFunc<a>(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.Type,a>,Microsoft.FSharp.Core.Unit,string,a,System.Type>("cannot marshal %A % A")).Invoke(c.GetType());
           }
         }
     }

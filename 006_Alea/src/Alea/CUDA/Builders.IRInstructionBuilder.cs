@@ -24,7 +24,7 @@ namespace Alea.CUDA
             /// <summary>Touching the module's start-up state runs its initialiser, which sets Instance.</summary>
             static IRInstructionBuilder()
             {
-                global::Globals.BuilderRegistry2.InitializationState = 0;
+                global::Globals.BuildersStartupState.InitializationState = 0;
             }
             internal static int InitToken;
 
@@ -128,7 +128,7 @@ namespace Alea.CUDA
                 // Supplies Builder and the expression builder together; ContextForwarder then
                 // takes the context, type, constructor and argument list one at a time.
                 FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>> clo1 =
-                   new Builders.NewObjectBuildClosure2(arg00, this.Builder);
+                   new Builders.ConstructorCallBuildClosure(arg00, this.Builder);
                 return new Builders.ContextForwarder<a, b, c>(clo1);
             }
         }

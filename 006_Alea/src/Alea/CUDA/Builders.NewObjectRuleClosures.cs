@@ -13,7 +13,7 @@ namespace Alea.CUDA
         internal partial class BuilderCapture<a, b, c> : FSharpFunc<FSharpFunc<FSharpExpr,Constructs.IRValue>,FSharpFunc<a,FSharpFunc<b,FSharpFunc<c,FSharpFunc<FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>>>>> where a : Contexts.IRModuleBuildingContext where b : Constructs.IRType where c : ConstructorInfo
         {
             /// <summary>
-            /// Entry stage for the path built through FqbAFmEbsJ: it takes a converter and returns
+            /// Entry stage for the path built through NewObjectBuildClosure: it takes a converter and returns
             /// a function curried over context, IR type, constructor and parameters, ending in an
             /// optional IR value.
             /// </summary>
@@ -165,15 +165,15 @@ namespace Alea.CUDA
         
         /// <summary>
         /// Entry point for the attribute path. Given the expression converter, it produces the
-        /// curried four-argument function through Builders.GU5ABKQRoE.
+        /// curried four-argument function through NewObjectInvokeClosure.
         /// </summary>
         [Serializable]
-        internal class NewObjectBuilderStage2<a, b, c> : FSharpFunc<FSharpFunc<FSharpExpr,Constructs.IRValue>,FSharpFunc<a,FSharpFunc<b,FSharpFunc<c,FSharpFunc<FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>>>>> where a : Contexts.IRModuleBuildingContext where b : Constructs.IRType where c : ConstructorInfo
+        internal class DeclaringTypeAttributesBuilderFunc<a, b, c> : FSharpFunc<FSharpFunc<FSharpExpr,Constructs.IRValue>,FSharpFunc<a,FSharpFunc<b,FSharpFunc<c,FSharpFunc<FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>>>>> where a : Contexts.IRModuleBuildingContext where b : Constructs.IRType where c : ConstructorInfo
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Builders.IRNewObjectBuilder Builder;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal NewObjectBuilderStage2(Builders.IRNewObjectBuilder builder)
+            internal DeclaringTypeAttributesBuilderFunc(Builders.IRNewObjectBuilder builder)
                 : base()
             {
                 Builder = builder;
@@ -194,14 +194,14 @@ namespace Alea.CUDA
         /// and calling form are the same, only the builder method differs.
         /// </summary>
         [Serializable]
-        internal class NewObjectBuildClosure2 : OptimizedClosures.FSharpFunc<Contexts.IRModuleBuildingContext,Constructs.IRType,System.Reflection.ConstructorInfo,FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>
+        internal class ConstructorCallBuildClosure : OptimizedClosures.FSharpFunc<Contexts.IRModuleBuildingContext,Constructs.IRType,System.Reflection.ConstructorInfo,FSharpList<Constructs.IRValue>,FSharpOption<Constructs.IRValue>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<FSharpExpr,Constructs.IRValue> ExprConverter;
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public Builders.IRNewObjectBuilder Builder;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal NewObjectBuildClosure2(FSharpFunc<FSharpExpr,Constructs.IRValue> exprConverter, Builders.IRNewObjectBuilder builder)
+            internal ConstructorCallBuildClosure(FSharpFunc<FSharpExpr,Constructs.IRValue> exprConverter, Builders.IRNewObjectBuilder builder)
                 : base()
             {
                 ExprConverter = exprConverter;

@@ -109,7 +109,7 @@ namespace Alea.CUDA
             if (this is SourceLocation.Description)
                 return string.CompareOrdinal(((Description)this).item, ((Description)obj).item);
             if (this is SourceLocation.Quotation)
-                return ((Quotation)this).item.CompareTo((object)((Quotation)obj).item, LanguagePrimitives.GenericComparer);
+                return ((Quotation)this).item.CompareTo(((Quotation)obj).item, LanguagePrimitives.GenericComparer);
             return 0;
         }
 
@@ -134,7 +134,7 @@ namespace Alea.CUDA
             if (this is SourceLocation.Description)
                 return string.CompareOrdinal(((Description)this).item, ((Description)that).item);
             if (this is SourceLocation.Quotation)
-                return ((Quotation)this).item.CompareTo((object)((Quotation)that).item, comp);
+                return ((Quotation)this).item.CompareTo(((Quotation)that).item, comp);
             return 0;
         }
 
@@ -183,7 +183,7 @@ namespace Alea.CUDA
             if (this is SourceLocation.Description)
                 return string.Equals(((Description)this).item, ((Description)that).item);
             if (this is SourceLocation.Quotation)
-                return ((Quotation)this).item.Equals((object)((Quotation)that).item, comp);
+                return ((Quotation)this).item.Equals(((Quotation)that).item, comp);
             // Only NotAvailable reaches this point, and all its instances are equal.
             return true;
         }
@@ -235,11 +235,11 @@ namespace Alea.CUDA
     }
 
     [Serializable]
-    internal class IntToCurriedStringClosure2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>
+    internal class ThreeIntsToStringClosure : FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>> Function;
-        internal IntToCurriedStringClosure2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>> function)
+        internal ThreeIntsToStringClosure(FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>> function)
         {
             this.Function = function;
         }
@@ -251,17 +251,17 @@ namespace Alea.CUDA
     }
 
     [Serializable]
-    internal class IntToCurriedStringClosure3 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>>
+    internal class FourIntsToStringClosure : FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>> Function;
-        internal IntToCurriedStringClosure3(FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>> function)
+        internal FourIntsToStringClosure(FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>>> function)
         {
             this.Function = function;
         }
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, String>>> Invoke(int arg20)
         {
-            var clo3 = new Common.IntToCurriedStringClosure2(this.Function.Invoke(arg20));
+            var clo3 = new Common.ThreeIntsToStringClosure(this.Function.Invoke(arg20));
             return clo3;
         }
     }
@@ -279,7 +279,7 @@ namespace Alea.CUDA
         {
             // Outermost step of the curried formatter chain: after the string, it returns a
             // closure that still expects the four integers.
-            var clo2 = new Common.IntToCurriedStringClosure3(this.Function.Invoke(arg10));
+            var clo2 = new Common.FourIntsToStringClosure(this.Function.Invoke(arg10));
             return clo2;
         }
     }

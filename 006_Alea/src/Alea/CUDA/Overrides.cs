@@ -22,8 +22,7 @@ namespace Alea.CUDA
                     // Unboxing needs the exact boxed type. A boxed value of another type throws
                     // InvalidCastException, and a null value throws NullReferenceException.
                     ushort unboxed = ((ushort) value);
-                    var address = pointer;
-                    ((ushort*) address)[0] = unboxed;
+                    ((ushort*) pointer)[0] = unboxed;
                     // Some(null) is Some of unit, which reports that the value was written. The
                     // caller must have reserved at least two bytes at pointer.
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
@@ -39,8 +38,7 @@ namespace Alea.CUDA
                     // The boxed value must be exactly an int, and pointer must address at least
                     // four writable bytes.
                     int unboxed = ((int) value);
-                    var address = pointer;
-                    ((int*) address)[0] = unboxed;
+                    ((int*) pointer)[0] = unboxed;
                     // Returning Some reports that this marshaler handled the value, so no other
                     // marshaler runs.
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
@@ -54,8 +52,7 @@ namespace Alea.CUDA
                 unsafe global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> global::Alea.CUDA.Builders.ICustomToUnmanagedMarshaler.Marshal(Alea.CUDA.Constructs.IRType irType, object value, global::System.IntPtr pointer)
                 {
                     uint unboxed = ((uint) value);
-                    var address = pointer;
-                    ((int*) address)[0] = unchecked((int) unboxed);
+                    ((int*) pointer)[0] = unchecked((int) unboxed);
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -69,8 +66,7 @@ namespace Alea.CUDA
                     // The boxed value must be exactly a long, and pointer must address at least
                     // eight writable bytes.
                     long unboxed = ((long) value);
-                    var address = pointer;
-                    ((long*) address)[0] = unboxed;
+                    ((long*) pointer)[0] = unboxed;
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -82,8 +78,7 @@ namespace Alea.CUDA
                 unsafe global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit> global::Alea.CUDA.Builders.ICustomToUnmanagedMarshaler.Marshal(Alea.CUDA.Constructs.IRType irType, object value, global::System.IntPtr pointer)
                 {
                     ulong unboxed = ((ulong) value);
-                    var address = pointer;
-                    ((long*) address)[0] = unchecked((long) unboxed);
+                    ((long*) pointer)[0] = unchecked((long) unboxed);
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -97,8 +92,7 @@ namespace Alea.CUDA
                     // The boxed value must be exactly an IntPtr. The write uses the pointer width
                     // of the current process.
                     global::System.IntPtr unboxed = ((global::System.IntPtr) value);
-                    var address = pointer;
-                    ((global::System.IntPtr*) address)[0] = unboxed;
+                    ((global::System.IntPtr*) pointer)[0] = unboxed;
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -111,8 +105,7 @@ namespace Alea.CUDA
                 {
                     // The boxed value must be exactly a UIntPtr, or the unbox throws.
                     global::System.UIntPtr unboxed = ((global::System.UIntPtr) value);
-                    var address = pointer;
-                    ((global::System.IntPtr*) address)[0] = (global::System.IntPtr) unboxed.ToPointer();
+                    ((global::System.IntPtr*) pointer)[0] = (global::System.IntPtr) unboxed.ToPointer();
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -126,8 +119,7 @@ namespace Alea.CUDA
                     // The boxed value must be exactly a float. A boxed double is not converted and
                     // throws instead.
                     float unboxed = ((float) value);
-                    var address = pointer;
-                    ((float*) address)[0] = unboxed;
+                    ((float*) pointer)[0] = unboxed;
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -141,8 +133,7 @@ namespace Alea.CUDA
                     // The boxed value must be exactly a double, and pointer must address at least
                     // eight writable bytes.
                     double unboxed = ((double) value);
-                    var address = pointer;
-                    ((double*) address)[0] = unboxed;
+                    ((double*) pointer)[0] = unboxed;
                     return global::Microsoft.FSharp.Core.FSharpOption<global::Microsoft.FSharp.Core.Unit>.Some(null);
                 }
             }
@@ -539,13 +530,13 @@ namespace CudaBuilderRegistry
             return ListModule.OfArray(items);
         }
 
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorAsin = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Asin"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_asinf", "__nv_asin"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorCos = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Cos"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_cosf", "__nv_cos"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorCosh = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Cosh"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_coshf", "__nv_cosh"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorAcos = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Acos"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_acosf", "__nv_acos"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorTan = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Tan"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_tanf", "__nv_tan"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorTanh = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Tanh"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_tanhf", "__nv_tanh"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorAtan = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Atan"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_atanf", "__nv_atan"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorAsin = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Asin"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_asinf", "__nv_asin"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorCos = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Cos"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_cosf", "__nv_cos"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorCosh = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Cosh"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_coshf", "__nv_cosh"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorAcos = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Acos"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_acosf", "__nv_acos"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorTan = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Tan"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_tanf", "__nv_tan"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorTanh = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Tanh"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_tanhf", "__nv_tanh"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorAtan = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Atan"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_atanf", "__nv_atan"));
         internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorAddition = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "op_Addition"), new Alea.CUDA.Overrides.CustomCallBuilders.IntegerAddCallBuilder());
         internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorSubtraction = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "op_Subtraction"), new Alea.CUDA.Overrides.CustomCallBuilders.IntegerSubtractCallBuilder());
         internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorMultiply = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "op_Multiply"), new Alea.CUDA.Overrides.CustomCallBuilders.MultiplyCallBuilder());
@@ -564,7 +555,7 @@ namespace CudaBuilderRegistry
         internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorExclusiveOr = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "op_ExclusiveOr"), new Alea.CUDA.Overrides.CustomCallBuilders.XorBuilder());
         internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorMin = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Min"), new Alea.CUDA.Overrides.CustomCallBuilders.PipeLeftBuilder());
         internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorMax = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Max"), new Alea.CUDA.Overrides.CustomCallBuilders.PipeRightBuilder());
-        internal static readonly Tuple<Type, Alea.CUDA.Builders.ICustomTypeBuilder> UnitTypeEntry = new Tuple<Type, Alea.CUDA.Builders.ICustomTypeBuilder>(typeof(Unit), new Alea.CUDA.Overrides.CustomTypeBuilders.VoidTypeBuilder2());
+        internal static readonly Tuple<Type, Alea.CUDA.Builders.ICustomTypeBuilder> UnitTypeEntry = new Tuple<Type, Alea.CUDA.Builders.ICustomTypeBuilder>(typeof(Unit), new Alea.CUDA.Overrides.CustomTypeBuilders.UnitTypeBuilder());
         internal static readonly Tuple<Type, Alea.CUDA.Builders.ICustomTypeBuilder> VoidTypeEntry = new Tuple<Type, Alea.CUDA.Builders.ICustomTypeBuilder>(typeof(void), new Alea.CUDA.Overrides.CustomTypeBuilders.VoidTypeBuilder());
         internal static readonly Tuple<Type, Alea.CUDA.Builders.ICustomTypeBuilder> SInt8TypeEntry = new Tuple<Type, Alea.CUDA.Builders.ICustomTypeBuilder>(typeof(bool), new Alea.CUDA.Overrides.CustomTypeBuilders.BoolTypeBuilder());
         internal static readonly Tuple<Type, Alea.CUDA.Builders.ICustomTypeBuilder> SInt16TypeEntry = new Tuple<Type, Alea.CUDA.Builders.ICustomTypeBuilder>(typeof(sbyte), new Alea.CUDA.Overrides.CustomTypeBuilders.SByteTypeBuilder());
@@ -616,19 +607,19 @@ namespace CudaBuilderRegistry
         internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorToUInt16Entry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "ToUInt16"), Alea.CUDA.Overrides.CustomCallBuilders.OperatorToIntBuilder(16, false));
         internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorToUInt32Entry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "ToUInt32"), Alea.CUDA.Overrides.CustomCallBuilders.OperatorToIntBuilder(32, false));
         internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorToUInt64Entry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "ToUInt64"), Alea.CUDA.Overrides.CustomCallBuilders.OperatorToIntBuilder(64, false));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorToSingleEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "ToSingle"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder2());
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorToDoubleEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "ToDouble"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder2());
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorToSingleEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "ToSingle"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointConversionCallBuilder());
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorToDoubleEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "ToDouble"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointConversionCallBuilder());
         internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorEnumEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "ToEnum"), new Alea.CUDA.Overrides.CustomCallBuilders.EnumConversionCallBuilder());
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorAbsEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Abs"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder3());
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorFloorEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Floor"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_floorf", "__nv_floor"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorCeilingEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Ceiling"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_ceilf", "__nv_ceil"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorTruncateEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Truncate"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_truncf", "__nv_trunc"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorSqrtEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Sqrt"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_sqrtf", "__nv_sqrt"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorExpEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Exp"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_expf", "__nv_exp"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorLogEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Log"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_logf", "__nv_log"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorLog10Entry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Log10"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_log10f", "__nv_log10"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorSinEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Sin"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_sinf", "__nv_sin"));
-        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorSinhEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Sinh"), new Alea.CUDA.Overrides.CustomCallBuilders.FloatingPointUnaryCallBuilder1("__nv_sinhf", "__nv_sinh"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorAbsEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Abs"), new Alea.CUDA.Overrides.CustomCallBuilders.AbsCallBuilder());
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorFloorEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Floor"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_floorf", "__nv_floor"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorCeilingEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Ceiling"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_ceilf", "__nv_ceil"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorTruncateEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Truncate"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_truncf", "__nv_trunc"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorSqrtEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Sqrt"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_sqrtf", "__nv_sqrt"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorExpEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Exp"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_expf", "__nv_exp"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorLogEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Log"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_logf", "__nv_log"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorLog10Entry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Log10"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_log10f", "__nv_log10"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorSinEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Sin"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_sinf", "__nv_sin"));
+        internal static readonly Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder> OperatorSinhEntry = new Tuple<MethodInfo, Alea.CUDA.Builders.ICustomCallBuilder>(Operator(typeof(Operators), "Sinh"), new Alea.CUDA.Overrides.CustomCallBuilders.LibDeviceUnaryCallBuilder("__nv_sinhf", "__nv_sinh"));
         internal static readonly Tuple<Type, Alea.CUDA.Builders.ICustomConstantBuilder> UnitConstantEntry = new Tuple<Type, Alea.CUDA.Builders.ICustomConstantBuilder>(typeof(Unit), new Alea.CUDA.Overrides.CustomConstantBuilders.NopConstantBuilder());
         internal static readonly Tuple<Type, Alea.CUDA.Builders.ICustomConstantBuilder> SInt8ConstantEntry = new Tuple<Type, Alea.CUDA.Builders.ICustomConstantBuilder>(typeof(bool), new Alea.CUDA.Overrides.CustomConstantBuilders.BoolConstantBuilder());
         internal static readonly Tuple<Type, Alea.CUDA.Builders.ICustomConstantBuilder> SInt16ConstantEntry = new Tuple<Type, Alea.CUDA.Builders.ICustomConstantBuilder>(typeof(sbyte), new Alea.CUDA.Overrides.CustomConstantBuilders.SInt8ConstantBuilder());
