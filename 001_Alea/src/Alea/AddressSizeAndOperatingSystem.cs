@@ -186,7 +186,7 @@ namespace Alea
 
         public sealed override int GetHashCode()
         {
-            return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+            return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
         }
         
         public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -482,7 +482,7 @@ namespace Alea
 
         public sealed override int GetHashCode()
         {
-            return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+            return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
         }
         
         public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)

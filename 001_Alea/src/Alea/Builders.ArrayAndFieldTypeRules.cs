@@ -106,12 +106,12 @@ namespace Alea
                 // The F# option is represented as a null reference when it is None, so this checks
                 // for Some whose payload is itself null. A Some(null) object yields None rather
                 // than being handed to reflection.
-                if ((object) option != null &&
+                if (option != null &&
                     LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(option.Value, null))
                 {
                     return null;
                 }
-                else if ((object) option != null)
+                else if (option != null)
                 {
                     // Only a non-null Some reaches here, so GetValue receives the object being
                     // built. A static field ignores the target, an instance field reads that
@@ -120,7 +120,7 @@ namespace Alea
                     System.Object thisValue = this.fieldInfo.GetValue(systemObject);
                     // A field holding null is reported as None (null), the same as an object that
                     // is absent, so callers cannot tell "field is null" from "no object to read".
-                    if (null != (System.Object) thisValue)
+                    if (null != thisValue)
                     {
                         return FSharpOption<object>.Some(thisValue);
                     }

@@ -59,7 +59,7 @@ namespace Alea
                 result.needTrack = Licensing.EmbeddedData.ReadInt32(114947) != 0;
                 return FSharpOption<Constructs.IRType>.Some(result);
             }
-            return null as FSharpOption<Constructs.IRType>;
+            return null;
         }
         /// <summary>
         /// Yields an IRDynamicType that pairs a binder type with the delegate's method; the
@@ -98,7 +98,7 @@ namespace Alea
                 var methodInfo = envMatch.Item2;
                 // static method, with no capture
 
-                var newEnv = LazyExtensions.CreateFromValue<FSharpOption<object>>((FSharpOption<object>)null);
+                var newEnv = LazyExtensions.CreateFromValue<FSharpOption<object>>(null);
                 var binderTy = FSharpFunc<IRTypeBuilderContext, Type>.InvokeFast<Constructs.IRType>(buildType, new IRTypeBuilderContext(newEnv, typeContext.closureSet), typeof(int));
                 var delegateInfo = Constructs.IRTypeStaticInfo.NewDelegateInfo(methodInfo);
                 return FSharpOption<Constructs.IRType>.Some(new Constructs.IRDynamicType(binderTy, delegateInfo));
@@ -139,7 +139,7 @@ namespace Alea
                     {
                         var capture = ownerMatch.Value.Item1.Value;
                         // check if recursively build struct or union type
-                        var tyRecStruct = new Constructs.IRSelfReferenceType(FSharpFunc<IRTypeBuilderContext, Type>.InvokeFast<Constructs.IRType>(buildType, new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>((FSharpOption<object>)null), new HashSet<object>()), typeof(int)));
+                        var tyRecStruct = new Constructs.IRSelfReferenceType(FSharpFunc<IRTypeBuilderContext, Type>.InvokeFast<Constructs.IRType>(buildType, new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>(null), new HashSet<object>()), typeof(int)));
                         return FSharpOption<Tuple<string, Constructs.IRType>>.Some(new Tuple<string, Constructs.IRType>(fieldName, tyRecStruct));
                     }
                 }

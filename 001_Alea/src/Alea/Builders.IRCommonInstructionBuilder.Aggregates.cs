@@ -108,7 +108,7 @@ namespace Alea
                     return this.BuildStore(ctx, fieldPtr, irValue, null);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(72418))).Invoke(irUnion);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>(new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(72418))).Invoke(irUnion);
             }
 
             public Constructs.IRValue BuildUnionFieldSet(IRModuleBuildingContext ctx, Constructs.IRValue irUnion, string fieldName, Constructs.IRValue irValue)
@@ -236,7 +236,7 @@ namespace Alea
                     return this.BuildStore(ctx, fieldPtr, irValue, null);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(72877))).Invoke(irStruct);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>(new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(72877))).Invoke(irStruct);
             }
 
             /// <summary>
@@ -308,7 +308,7 @@ namespace Alea
                 nint[] irPtrElementConstantLLVMs = new nint[num0];
                 for (int index = 0; index < num0; ++index)
                     irPtrElementConstantLLVMs[index] = ResolveIndirectPointer(irArrayElementConstantLLVMs[index]);
-                nint irElementsConstant = LLVMInterop.LLVMConstArrayEx((nint)(irArrayType1.ElementType.LLVM), irPtrElementConstantLLVMs);
+                nint irElementsConstant = LLVMInterop.LLVMConstArrayEx(irArrayType1.ElementType.LLVM, irPtrElementConstantLLVMs);
                 // The fold starts at index 0 with the constant array from above; its final Item2
                 // is the finished array constant.
                 nint arrayConstant = InsertNonConstants(ctx, irElementsConstant, irArrayElementConstantLLVMs);
@@ -401,7 +401,7 @@ namespace Alea
                     return this.BuildStore(ctx, irElementPtr, irValue, null);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(73027))).Invoke(irArray);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>>(new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRValue>(Licensing.StringPool.GetMessage(73027))).Invoke(irArray);
             }
 
             /// <summary>
@@ -440,7 +440,7 @@ namespace Alea
                     return this.BuildConstant(ctx, length);
                 }
                 else
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>>((global::Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>)new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRType>(Licensing.StringPool.GetMessage(73122))).Invoke(irArrayType);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>>(new Licensing.SourceComparers.ThrowingFunc<Constructs.IRValue>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRValue>, global::Microsoft.FSharp.Core.Unit, string, Constructs.IRValue, Constructs.IRType>(Licensing.StringPool.GetMessage(73122))).Invoke(irArrayType);
             }
             #endregion
         }

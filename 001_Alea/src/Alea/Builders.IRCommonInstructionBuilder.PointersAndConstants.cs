@@ -111,7 +111,7 @@ namespace Alea
       {
         // The element type is found by folding over the indices. If the fold yields nothing, the
         // result keeps the base pointer's type.
-        var irGEPElementType = ListModule.Fold(new ElementTypeResolver(irBasePointer, irIndices), (FSharpOption<IRType>)null, irIndices);
+        var irGEPElementType = ListModule.Fold(new ElementTypeResolver(irBasePointer, irIndices), null, irIndices);
         var irGEPValuePointerType = irGEPElementType == null ? irBasePointer.Type : irBasePointer.Type.Pointer.NewWith(irGEPElementType.Value);
         // Indices are converted before emitting, and only their LLVM values are passed on.
         var irConvertedIndices = ListModule.Map(new GetElementPtrClosure(this, ctx, irBasePointer, irIndices), irIndices);
@@ -357,7 +357,7 @@ namespace Alea
       {
         var irUInt8Type = IRTypeBuilder.Instance.Build(ctx, typeof(byte));
         // Unsigned values are passed with zero extension, so for example 255 stays 255.
-        var llvmValue = LLVMInterop.ConstInt.Value(irUInt8Type.LLVM, (ulong)clrValue, 0);
+        var llvmValue = LLVMInterop.ConstInt.Value(irUInt8Type.LLVM, clrValue, 0);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irUInt8Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }
@@ -365,7 +365,7 @@ namespace Alea
       public IRValue BuildConstant(IRModuleBuildingContext ctx, ushort clrValue)
       {
         var irUInt16Type = IRTypeBuilder.Instance.Build(ctx, typeof(ushort));
-        var llvmValue = LLVMInterop.ConstInt.Value(irUInt16Type.LLVM, (ulong)clrValue, 0);
+        var llvmValue = LLVMInterop.ConstInt.Value(irUInt16Type.LLVM, clrValue, 0);
         var defaultProperties = Constructs.IRValueProperties.Default;
         return new IRValue(llvmValue, irUInt16Type, new Constructs.IRValueProperties(FSharpOption<object>.Some(clrValue), defaultProperties.ExprSlot, defaultProperties.ExtraSlot, defaultProperties.AutoTagFlag));
       }

@@ -154,7 +154,7 @@ namespace Alea
                     // whether an IRUnionType or an IRStructType is created.
                     bool isUnion = Licensing.PlatformInterop.UnionPattern(clrType).IsChoice1Of2;
                     var mk_ctx = ctx.IRContext;
-                    return FSharpOption<IRType>.Some(isUnion ? ((IRType)(new IRUnionType(mk_ctx, structOrUnionBuildingParamArg, null))) : ((IRType)(new IRStructType(mk_ctx, structOrUnionBuildingParamArg, null))));
+                    return FSharpOption<IRType>.Some(isUnion ? new IRUnionType(mk_ctx, structOrUnionBuildingParamArg, null) : new IRStructType(mk_ctx, structOrUnionBuildingParamArg, null));
                 } else {
                     return null;
                 }

@@ -91,7 +91,7 @@ namespace Alea
         // Casting to object boxes the value as System.UInt64, so the writer below sees the exact
         // runtime type. Unboxing must name that same type: (long)(object)5UL throws
         // InvalidCastException even though 5 fits in a long.
-        Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit> writer = this.ObjectFunction.Invoke((object) value);
+        Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit> writer = this.ObjectFunction.Invoke(value);
         return new Alea.Builders.UlongApplication(writer);
       }
     }
@@ -185,7 +185,7 @@ namespace Alea
       {
         // The box carries System.Int32 and keeps the sign. For example, -1 arrives as Int32 -1,
         // not as the uint bit pattern 0xFFFFFFFF.
-        Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit> writer = this.ObjectFunction.Invoke((object) value);
+        Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit> writer = this.ObjectFunction.Invoke(value);
         return new Alea.Builders.IntApplication(writer);
       }
     }
@@ -271,7 +271,7 @@ namespace Alea
       {
         // Boxed as System.UInt32. A value above int.MaxValue, such as 3000000000, stays whole
         // rather than wrapping, and it only unboxes back as uint.
-        Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit> writer = this.ObjectFunction.Invoke((object) value);
+        Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit> writer = this.ObjectFunction.Invoke(value);
         return new Alea.Builders.UintApplication(writer);
       }
     }
@@ -357,7 +357,7 @@ namespace Alea
       {
         // Boxed as System.Int16 and not widened to int. A writer that unboxes it as int would
         // throw InvalidCastException, so two-byte values keep their own runtime type.
-        Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit> writer = this.ObjectFunction.Invoke((object) value);
+        Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit> writer = this.ObjectFunction.Invoke(value);
         return new Alea.Builders.ShortApplication(writer);
       }
     }
@@ -442,7 +442,7 @@ namespace Alea
       {
         // Boxed as System.UInt16. Each call makes a new box, so apply this stage once and reuse
         // the returned writer for many addresses to avoid an allocation per write.
-        Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit> writer = this.ObjectFunction.Invoke((object) value);
+        Microsoft.FSharp.Core.FSharpFunc<nint, Microsoft.FSharp.Core.Unit> writer = this.ObjectFunction.Invoke(value);
         return new Alea.Builders.UshortApplication(writer);
       }
     }

@@ -27,7 +27,7 @@ namespace Alea
       System.Tuple<Constructs.IRType, Microsoft.FSharp.Collections.FSharpList<Constructs.IRType>> signature;
       // Recursion stops at the first output that is not a lambda. A lambda whose output is not a
       // function gives one parameter, for example a -> d becomes a function of (a) returning d.
-      if ((object)outputType.TryLambda != null)
+      if (outputType.TryLambda != null)
       {
         Constructs.IRType innerType = Builders.BuildDeviceFunctionTypeFromLambda(
                                         typeBuilder,
@@ -38,7 +38,7 @@ namespace Alea
         Constructs.IRType returnType = innerType.Function.ReturnSlot.Type;
         Microsoft.FSharp.Collections.FSharpList<Constructs.IRType> paramTypes =
           Microsoft.FSharp.Collections.ListModule.Map<Constructs.IRFunctionParamSlot, Constructs.IRType>(
-            (Microsoft.FSharp.Core.FSharpFunc<Constructs.IRFunctionParamSlot, Constructs.IRType>)new Builders.ParamSlotToTypeFunction(),
+            new Builders.ParamSlotToTypeFunction(),
             innerType.Function.ParamSlots);
         signature =
           new System.Tuple<Constructs.IRType, Microsoft.FSharp.Collections.FSharpList<Constructs.IRType>>(
@@ -79,7 +79,7 @@ namespace Alea
       Constructs.IRType outputType = lambda.OutputType;
 
       System.Tuple<Constructs.IRType, Microsoft.FSharp.Collections.FSharpList<Constructs.IRType>> signature;
-      if ((object)outputType.TryLambda != null)
+      if (outputType.TryLambda != null)
       {
         Constructs.IRType innerType = Builders.BuildKernelFunctionTypeFromLambda(
                                         typeBuilder,
@@ -88,7 +88,7 @@ namespace Alea
         Constructs.IRType returnType = innerType.Function.ReturnSlot.Type;
         Microsoft.FSharp.Collections.FSharpList<Constructs.IRType> paramTypes =
           Microsoft.FSharp.Collections.ListModule.Map<Constructs.IRFunctionParamSlot, Constructs.IRType>(
-            (Microsoft.FSharp.Core.FSharpFunc<Constructs.IRFunctionParamSlot, Constructs.IRType>)new Builders.ParamSlotTypeProjector(),
+            new Builders.ParamSlotTypeProjector(),
             innerType.Function.ParamSlots);
         signature =
           new System.Tuple<Constructs.IRType, Microsoft.FSharp.Collections.FSharpList<Constructs.IRType>>(
@@ -141,7 +141,7 @@ namespace Alea
           // runs for such a space.
           cacheKey =
             Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<AddressSpace, string>>(
-              (Microsoft.FSharp.Core.FSharpFunc<string, string>)new Builders.ErrorStringFailer(),
+              new Builders.ErrorStringFailer(),
               new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<AddressSpace, string>, Microsoft.FSharp.Core.Unit, string, string, AddressSpace>(
                 StringPool.ReadString(68254))).Invoke(addressSpace);
           break;
@@ -169,7 +169,7 @@ namespace Alea
           byteType,
           new TypeQualifier(EmbeddedData.ReadInt32(114435) != 0, EmbeddedData.ReadInt32(114439) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(
-            addressSpace), (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
+            addressSpace), null);
       Constructs.IRType genericPointerType =
         Constructs.IRPointerType.Create(
           context.IRContext,
@@ -177,7 +177,7 @@ namespace Alea
           byteType,
           new TypeQualifier(EmbeddedData.ReadInt32(114443) != 0, EmbeddedData.ReadInt32(114447) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(
-            genericSpace), (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
+            genericSpace), null);
       // The shape is one parameter, a byte pointer in the given space, returning a byte pointer in
       // the generic space. Both pointers use the module's configured pointer size.
       Constructs.IRType functionType =
@@ -194,7 +194,7 @@ namespace Alea
           functionType,
           new TypeQualifier(EmbeddedData.ReadInt32(114451) != 0, EmbeddedData.ReadInt32(114455) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(
-            AddressSpace.Code), (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
+            AddressSpace.Code), null);
 
       // Only a declaration is added here, with no body. The IR value pairs the raw LLVM handle
       // with a pointer-to-function type in the code space, so callers treat it as a callable
@@ -242,7 +242,7 @@ namespace Alea
         default:
           cacheKey =
             Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<AddressSpace, string>>(
-              (Microsoft.FSharp.Core.FSharpFunc<string, string>)new Builders.ErrorStringFailerAlt(),
+              new Builders.ErrorStringFailerAlt(),
               new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<AddressSpace, string>, Microsoft.FSharp.Core.Unit, string, string, AddressSpace>(
                 StringPool.ReadString(68641))).Invoke(addressSpace);
           break;
@@ -269,7 +269,7 @@ namespace Alea
           byteType,
           new TypeQualifier(EmbeddedData.ReadInt32(114459) != 0, EmbeddedData.ReadInt32(114463) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(genericSpace),
-          (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
+          null);
 
       Constructs.IRType targetPointerType =
         Constructs.IRPointerType.Create(
@@ -278,7 +278,7 @@ namespace Alea
           byteType,
           new TypeQualifier(EmbeddedData.ReadInt32(114467) != 0, EmbeddedData.ReadInt32(114471) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(
-            addressSpace), (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
+            addressSpace), null);
 
       // The parameter and return are swapped relative to the to-generic helper: it takes a generic
       // byte pointer and returns a byte pointer in the target space.
@@ -297,7 +297,7 @@ namespace Alea
           functionType,
           new TypeQualifier(EmbeddedData.ReadInt32(114475) != 0, EmbeddedData.ReadInt32(114479) != 0),
           Microsoft.FSharp.Core.FSharpOption<AddressSpace>.Some(
-            AddressSpace.Code), (Microsoft.FSharp.Core.FSharpOption<Constructs.IRType>)null);
+            AddressSpace.Code), null);
 
       nint function =
         LLVMInterop.AddFunction.Value.Invoke(
@@ -391,13 +391,13 @@ namespace Alea
       // matches the option return so the call can sit in return position.
       Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>>> failure =
         Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>>>>(
-          (Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>>)new Builders.FailingOptionalValueFactory(),
+          new Builders.FailingOptionalValueFactory(),
           new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>, System.Tuple<string, string>>(
             StringPool.ReadString(69032)));
       // Both space names are passed as strings from their own ToString, source first and target
       // second, so the message can report the unsupported pair however it was reached.
       return Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast<Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>>(
-               (Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>>>)new Builders.PartialOptionalValueBinder(failure),
+               new Builders.PartialOptionalValueBinder(failure),
                sourceSpace.ToString(),
                targetSpace.ToString());
     }
@@ -415,12 +415,12 @@ namespace Alea
     {
       Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, TResult>> format =
         Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<TResult, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, TResult>>>(
-          (Microsoft.FSharp.Core.FSharpFunc<string, TResult>)new Builders.ThrowingFunc<TResult>(),
+          new Builders.ThrowingFunc<TResult>(),
           new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, TResult>>, Microsoft.FSharp.Core.Unit, string, TResult, System.Tuple<Constructs.IRValue, Constructs.IRType>>(
             StringPool.ReadString(69115)));
       return
         Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRType>.InvokeFast<TResult>(
-          (Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, TResult>>)new Builders.ValueTypeResultAdapter<TResult>(format),
+          new Builders.ValueTypeResultAdapter<TResult>(format),
           value,
           type);
     }
@@ -437,29 +437,29 @@ namespace Alea
       if (qualifierKind is Microsoft.FSharp.Core.FSharpChoice<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit>.Choice2Of3)
       {
         format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, string>>>(
-                   (Microsoft.FSharp.Core.FSharpFunc<string, string>)new Builders.StringPassthrough(),
+                   new Builders.StringPassthrough(),
                    new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, string>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, Constructs.IRValue>>(
                      StringPool.ReadString(69219)));
         return Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>.InvokeFast<string>(
-                 (Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, string>>)new Builders.NameValueNameAdapterB(format), name, value);
+                 new Builders.NameValueNameAdapterB(format), name, value);
       }
       if (qualifierKind is Microsoft.FSharp.Core.FSharpChoice<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit>.Choice3Of3)
       {
         format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, string>>>(
-                   (Microsoft.FSharp.Core.FSharpFunc<string, string>)new Builders.StringEcho(),
+                   new Builders.StringEcho(),
                    new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, string>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, Constructs.IRValue>>(
                      StringPool.ReadString(69258)));
         return Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>.InvokeFast<string>(
-                 (Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, string>>)new Builders.NameValueNameAdapterC(format), name, value);
+                 new Builders.NameValueNameAdapterC(format), name, value);
       }
       // This is the first class of the three, and the format used whenever neither of the other
       // two applies.
       format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, string>>>(
-                 (Microsoft.FSharp.Core.FSharpFunc<string, string>)new Builders.StringIdentity(),
+                 new Builders.StringIdentity(),
                  new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, string>>, Microsoft.FSharp.Core.Unit, string, string, System.Tuple<string, Constructs.IRValue>>(
                    StringPool.ReadString(69196)));
       return Microsoft.FSharp.Core.FSharpFunc<string, Constructs.IRValue>.InvokeFast<string>(
-               (Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, string>>)new Builders.NameValueNameAdapter(format), name, value);
+               new Builders.NameValueNameAdapter(format), name, value);
     }
   }
 }

@@ -191,7 +191,7 @@ namespace Alea
                 {
                     return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(primitive));
                 }
-                if (Licensing.PlatformInterop.ReflectionUtil.IsSimpleValueType(clrType) && (object)irType.TryStruct != null)
+                if (Licensing.PlatformInterop.ReflectionUtil.IsSimpleValueType(clrType) && irType.TryStruct != null)
                 {
                     if (Licensing.PlatformInterop.ReflectionUtil.IsBlittable(clrType))
                     {
@@ -219,7 +219,7 @@ namespace Alea
                 {
                     return typeValue;
                 }
-                if (clrType.IsArray && (object)irType.TryStruct != null)
+                if (clrType.IsArray && irType.TryStruct != null)
                 {
                     var builders = LanguagePrimitives.IntrinsicFunctions.CheckThis(this.@this.contents).customBuilders;
                     return builders.ContainsKey(typeof(Array))

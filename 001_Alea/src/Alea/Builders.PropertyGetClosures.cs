@@ -89,7 +89,7 @@ namespace Alea
             public override Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> Invoke(TValue arg40)
             {
                 // Always an upcast, because TValue is constrained to IRValue.
-                return this.Converter.Invoke((Constructs.IRValue)arg40);
+                return this.Converter.Invoke(arg40);
             }
         }
         /// <summary>
@@ -110,7 +110,7 @@ namespace Alea
             {
                 // Always an upcast, because TInfo is constrained to FieldInfo. The untyped result
                 // is wrapped again so that the next argument is still taken as TValue.
-                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>> c = this.CurriedFunction.Invoke((System.Reflection.FieldInfo)arg30);
+                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>> c = this.CurriedFunction.Invoke(arg30);
                 return new Alea.Builders.ValueOptionAdapter<TValue>(c);
             }
         }

@@ -452,7 +452,7 @@ namespace Alea
                 FSharpOption<object> objectOption = this.tctx.clrObject.Value;
                 // An F# None option is represented as null, so a null check is the None test; with
                 // no bound object there is no instance to read the field from.
-                if ((object)objectOption != null) 
+                if (objectOption != null) 
                 {
                         FSharpOption<object> @as = objectOption;
                         object self = @as.Value;

@@ -21,7 +21,7 @@ namespace Alea
 				Type type = value.GetType();
 
 				bool isStruct = Licensing.PlatformInterop.ReflectionUtil.IsSimpleValueType(type)
-					? (object)irType.TryStruct != null
+					? irType.TryStruct != null
 					: Licensing.EmbeddedData.ReadInt32(117079) != 0;
 				if (isStruct)
 				{
@@ -64,7 +64,7 @@ namespace Alea
 
 				if (type.IsEnum)
 				{
-					if ((object)irType.TryInteger != null)
+					if (irType.TryInteger != null)
 					{
 						// Enums are written as their underlying integer; an enum without an
 						// integer IR type is left to other marshalers.
@@ -74,7 +74,7 @@ namespace Alea
 				}
 
 				bool isIRArray = type.IsArray
-					? (object)irType.TryArray != null
+					? irType.TryArray != null
 					: Licensing.EmbeddedData.ReadInt32(117103) != 0;
 				bool isFixedArray = isIRArray
 					? Licensing.PlatformInterop.ReflectionUtil.GetArrayRank(value) == Licensing.EmbeddedData.ReadInt32(117107)
@@ -117,7 +117,7 @@ namespace Alea
 				}
 
 				bool isStructArray = type.IsArray
-					? (object)irType.TryStruct != null
+					? irType.TryStruct != null
 					: Licensing.EmbeddedData.ReadInt32(117151) != 0;
 				if (isStructArray)
 				{
@@ -147,7 +147,7 @@ namespace Alea
 				{
 					return null;
 				}
-				if ((object)irType.TryStruct != null)
+				if (irType.TryStruct != null)
 				{
 					object target = callback.Target;
 					if (target != null)
@@ -173,7 +173,7 @@ namespace Alea
 				{
 					return null;
 				}
-				if ((object)irType.TryStruct != null)
+				if (irType.TryStruct != null)
 				{
 					IRStructFieldInfo[] fieldInfos = irType.Struct.FieldInfos;
 					if (fieldInfos == null)

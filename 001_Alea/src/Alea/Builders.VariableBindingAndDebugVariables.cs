@@ -381,7 +381,7 @@ namespace Alea
             IRModuleBuildingContext context, FSharpVar variable, Constructs.IRValue value, Constructs.IRValue variableValue, Unit unit)
         {
             FSharpFunc<Unit, Tuple<Constructs.IRValue, FSharpOption<string>>> loadAddress = value.TryReference != null
-                ? (FSharpFunc<Unit, Tuple<Constructs.IRValue, FSharpOption<string>>>)new ReferencePointerTuple(value)
+                ? new ReferencePointerTuple(value)
                 : new AllocaStoreTuple(builder, context, value);
             if (variableValue.TryReference != null && variableValue.Reference.Level == 2)
             {

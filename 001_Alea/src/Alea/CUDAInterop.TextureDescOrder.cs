@@ -28,7 +28,7 @@ namespace Alea
             // Each field is boxed and passed to the F# generic comparer rather than compared with
             // a typed operator. Every field is therefore ordered by the same F# comparison rules,
             // whatever its type.
-            int num = LanguagePrimitives.GenericComparer.Compare((object) this.__addressMode, (object) local.__addressMode);
+            int num = LanguagePrimitives.GenericComparer.Compare(__addressMode, local.__addressMode);
             if (num < 0)
               return num;
             if (num > 0)
@@ -36,47 +36,47 @@ namespace Alea
             // Addressing is compared on all three axes before filtering is considered. Descriptors
             // that differ only in the V or W mode therefore sort apart even when their U modes
             // match.
-            int num2 = LanguagePrimitives.GenericComparer.Compare((object) this.AddressModeV, (object) local.AddressModeV);
+            int num2 = LanguagePrimitives.GenericComparer.Compare(AddressModeV, local.AddressModeV);
             if (num2 < 0)
               return num2;
             if (num2 > 0)
               return num2;
-            int num3 = LanguagePrimitives.GenericComparer.Compare((object) this.AddressModeW, (object) local.AddressModeW);
+            int num3 = LanguagePrimitives.GenericComparer.Compare(AddressModeW, local.AddressModeW);
             if (num3 < 0)
               return num3;
             if (num3 > 0)
               return num3;
-            int num4 = LanguagePrimitives.GenericComparer.Compare((object) this.__filterMode, (object) local.__filterMode);
+            int num4 = LanguagePrimitives.GenericComparer.Compare(__filterMode, local.__filterMode);
             if (num4 < 0)
               return num4;
             if (num4 > 0)
               return num4;
-            int num5 = LanguagePrimitives.GenericComparer.Compare((object) this.__flags, (object) local.__flags);
+            int num5 = LanguagePrimitives.GenericComparer.Compare(__flags, local.__flags);
             if (num5 < 0)
               return num5;
             if (num5 > 0)
               return num5;
-            int num6 = LanguagePrimitives.GenericComparer.Compare((object) this.__maxAnisotropy, (object) local.__maxAnisotropy);
+            int num6 = LanguagePrimitives.GenericComparer.Compare(__maxAnisotropy, local.__maxAnisotropy);
             if (num6 < 0)
               return num6;
             if (num6 > 0)
               return num6;
-            int num7 = LanguagePrimitives.GenericComparer.Compare((object) this.__mipmapFilterMode, (object) local.__mipmapFilterMode);
+            int num7 = LanguagePrimitives.GenericComparer.Compare(__mipmapFilterMode, local.__mipmapFilterMode);
             if (num7 < 0)
               return num7;
             if (num7 > 0)
               return num7;
-            int num8 = LanguagePrimitives.GenericComparer.Compare((object) this.__mipmapLevelBias, (object) local.__mipmapLevelBias);
+            int num8 = LanguagePrimitives.GenericComparer.Compare(__mipmapLevelBias, local.__mipmapLevelBias);
             if (num8 < 0)
               return num8;
             if (num8 > 0)
               return num8;
-            int num9 = LanguagePrimitives.GenericComparer.Compare((object) this.__minMipmapLevelClamp, (object) local.__minMipmapLevelClamp);
+            int num9 = LanguagePrimitives.GenericComparer.Compare(__minMipmapLevelClamp, local.__minMipmapLevelClamp);
             if (num9 < 0)
               return num9;
             if (num9 > 0)
               return num9;
-            int num10 = LanguagePrimitives.GenericComparer.Compare((object) this.__maxMipmapLevelClamp, (object) local.__maxMipmapLevelClamp);
+            int num10 = LanguagePrimitives.GenericComparer.Compare(__maxMipmapLevelClamp, local.__maxMipmapLevelClamp);
             if (num10 < 0)
               return num10;
             if (num10 > 0)
@@ -84,7 +84,7 @@ namespace Alea
             // The reserved words take part in the ordering too. Two descriptors that differ only
             // in reserved content never compare as zero, which keeps this ordering as strict as a
             // field-by-field equality test.
-            int num11 = LanguagePrimitives.GenericComparer.Compare((object) this.__reserved, (object) local.__reserved);
+            int num11 = LanguagePrimitives.GenericComparer.Compare(__reserved, local.__reserved);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
@@ -92,78 +92,78 @@ namespace Alea
             // This reuses the last result variable for each remaining reserved word. Each word is
             // still an independent tie-breaker, tried only when every earlier field compared
             // equal.
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved1, (object) local.Reserved1);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved1, local.Reserved1);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved2, (object) local.Reserved2);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved2, local.Reserved2);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved3, (object) local.Reserved3);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved3, local.Reserved3);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved4, (object) local.Reserved4);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved4, local.Reserved4);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved5, (object) local.Reserved5);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved5, local.Reserved5);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved6, (object) local.Reserved6);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved6, local.Reserved6);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved7, (object) local.Reserved7);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved7, local.Reserved7);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved8, (object) local.Reserved8);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved8, local.Reserved8);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved9, (object) local.Reserved9);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved9, local.Reserved9);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved10, (object) local.Reserved10);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved10, local.Reserved10);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved11, (object) local.Reserved11);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved11, local.Reserved11);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved12, (object) local.Reserved12);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved12, local.Reserved12);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved13, (object) local.Reserved13);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved13, local.Reserved13);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
-            num11 = LanguagePrimitives.GenericComparer.Compare((object) this.Reserved14, (object) local.Reserved14);
+            num11 = LanguagePrimitives.GenericComparer.Compare(Reserved14, local.Reserved14);
             if (num11 < 0)
               return num11;
             if (num11 > 0)
               return num11;
             // This is the final tie-breaker. A zero here means every compared field matched.
-            return LanguagePrimitives.GenericComparer.Compare((object) this.Reserved15, (object) local.Reserved15);
+            return LanguagePrimitives.GenericComparer.Compare(Reserved15, local.Reserved15);
           }
 
           /// <summary>

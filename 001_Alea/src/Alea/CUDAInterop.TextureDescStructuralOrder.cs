@@ -421,7 +421,7 @@ namespace Alea
                 num = -1049535487 + ((int)__maxAnisotropy + ((num << 5) + (num >> 2)));
                 // The negated constant evaluates to 1222068019, so this step adds a positive seed
                 // like most of the others.
-                num = -unchecked((int)-1222068019) + ((int)__flags + ((num << 5) + (num >> 2)));
+                num = -unchecked(-1222068019) + ((int)__flags + ((num << 5) + (num >> 2)));
                 num = -159430370 + ((int)__filterMode + ((num << 5) + (num >> 2)));
                 num = 324456868 + ((int)AddressModeW + ((num << 5) + (num >> 2)));
                 num = 1920841013 + ((int)AddressModeV + ((num << 5) + (num >> 2)));

@@ -43,7 +43,7 @@ namespace Alea
                 // throws an Exception whose message includes the value formatted with %A; nothing
                 // is returned.
                 default:
-                    return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<CUDAInterop.CUfunc_cache_enum, Microsoft.FSharp.Core.FSharpFunc<CacheConfig, CUDAInterop.CUfunc_cache_enum>>(Microsoft.FSharp.Core.FSharpFunc<string, CUDAInterop.CUfunc_cache_enum>.FromConverter(message => { throw new Exception(message); }), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<CacheConfig, CUDAInterop.CUfunc_cache_enum>, Microsoft.FSharp.Core.Unit, string, CUDAInterop.CUfunc_cache_enum>) new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<CacheConfig, CUDAInterop.CUfunc_cache_enum>, Microsoft.FSharp.Core.Unit, string, CUDAInterop.CUfunc_cache_enum, CacheConfig>("CacheConfigAttribute.ToConfigEnum: Invalid cache config %A")).Invoke(config);
+                    return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<CUDAInterop.CUfunc_cache_enum, Microsoft.FSharp.Core.FSharpFunc<CacheConfig, CUDAInterop.CUfunc_cache_enum>>(Microsoft.FSharp.Core.FSharpFunc<string, CUDAInterop.CUfunc_cache_enum>.FromConverter(message => { throw new Exception(message); }), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<CacheConfig, CUDAInterop.CUfunc_cache_enum>, Microsoft.FSharp.Core.Unit, string, CUDAInterop.CUfunc_cache_enum, CacheConfig>("CacheConfigAttribute.ToConfigEnum: Invalid cache config %A")).Invoke(config);
             }
         }
     }
@@ -85,7 +85,7 @@ namespace Alea
                 // An unnamed enum value throws an Exception naming the value rather than falling
                 // back to the default bank size.
                 default:
-                    return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<CUDAInterop.CUsharedconfig_enum, Microsoft.FSharp.Core.FSharpFunc<SharedMemConfig, CUDAInterop.CUsharedconfig_enum>>(Microsoft.FSharp.Core.FSharpFunc<string, CUDAInterop.CUsharedconfig_enum>.FromConverter(message => { throw new Exception(message); }), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<SharedMemConfig, CUDAInterop.CUsharedconfig_enum>, Microsoft.FSharp.Core.Unit, string, CUDAInterop.CUsharedconfig_enum>) new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<SharedMemConfig, CUDAInterop.CUsharedconfig_enum>, Microsoft.FSharp.Core.Unit, string, CUDAInterop.CUsharedconfig_enum, SharedMemConfig>("SharedMemConfigAttribute.ToConfigEnum: Invalid shared memory config %A")).Invoke(config);
+                    return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<CUDAInterop.CUsharedconfig_enum, Microsoft.FSharp.Core.FSharpFunc<SharedMemConfig, CUDAInterop.CUsharedconfig_enum>>(Microsoft.FSharp.Core.FSharpFunc<string, CUDAInterop.CUsharedconfig_enum>.FromConverter(message => { throw new Exception(message); }), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<SharedMemConfig, CUDAInterop.CUsharedconfig_enum>, Microsoft.FSharp.Core.Unit, string, CUDAInterop.CUsharedconfig_enum, SharedMemConfig>("SharedMemConfigAttribute.ToConfigEnum: Invalid shared memory config %A")).Invoke(config);
             }
         }
     }

@@ -205,13 +205,13 @@ namespace Alea
     public bool Equals(object obj, System.Collections.IEqualityComparer comp) {
       if (this == null)
       {
-        return (object)obj == null;
+        return obj == null;
       }
       else
       {
         var that = obj as CompileOptions;
         return
-        ((object)that != null ||
+        (that != null ||
         false ?
         (System.String.Equals(
         this.ModuleNameValue,
@@ -303,7 +303,7 @@ namespace Alea
     public CompileOptions InstallExtensions(System.Collections.Generic.IEnumerable<System.Tuple<string, object>> extensions) {
       var clo169545 = this;
       Microsoft.FSharp.Collections.SeqModule.Iterate(
-      (Microsoft.FSharp.Core.FSharpFunc<System.Tuple<string, object>, Microsoft.FSharp.Core.Unit>)new Licensing.SourceComparers.CompileOptionsSetter(clo169545),
+      new Licensing.SourceComparers.CompileOptionsSetter(clo169545),
       extensions);
       return clo169545;
     }
@@ -364,13 +364,13 @@ namespace Alea
     public bool Equals(CompileOptions obj) {
       if (this == null)
       {
-        return (object)obj == null;
+        return obj == null;
       }
       else
       {
         var that = obj;
         return
-        ((object)that != null ||
+        (that != null ||
         false ?
         (System.String.Equals(
         this.ModuleNameValue,
@@ -427,7 +427,7 @@ namespace Alea
     public sealed override bool Equals(object obj) {
       var that = obj as CompileOptions;
       return
-      ((object)that != null ?
+      (that != null ?
       this.Equals(
       that) :
       false);

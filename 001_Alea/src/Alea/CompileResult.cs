@@ -241,7 +241,7 @@ namespace Alea
             {
                 CompileResult<T> a = this;
                 int b;
-                if ((object)a is CompileResult<T>.Failure)
+                if (a is CompileResult<T>.Failure)
                 {
                     b = 1;
                 }
@@ -273,7 +273,7 @@ namespace Alea
             {
                 int a = 0;
                 CompileResult<T>.Success b;
-                if ((object)this is CompileResult<T>.Success)
+                if (this is CompileResult<T>.Success)
                 {
                     b = ((CompileResult<T>.Success)(object)this);
                     a = 0;
@@ -316,7 +316,7 @@ namespace Alea
                     int c;
                     CompileResult<T> d = this;
                     int e;
-                    if ((object)d is CompileResult<T>.Failure)
+                    if (d is CompileResult<T>.Failure)
                     {
                         e = 1;
                     }
@@ -327,7 +327,7 @@ namespace Alea
                     b = e;
                     CompileResult<T> f = a;
                     int g;
-                    if ((object)f is CompileResult<T>.Failure)
+                    if (f is CompileResult<T>.Failure)
                     {
                         g = 1;
                     }
@@ -384,7 +384,7 @@ namespace Alea
                     int b;
                     CompileResult<T> c = this;
                     int d;
-                    if ((object)c is CompileResult<T>.Failure)
+                    if (c is CompileResult<T>.Failure)
                     {
                         d = 1;
                     }
@@ -395,7 +395,7 @@ namespace Alea
                     a = d;
                     CompileResult<T> e = obj;
                     int f;
-                    if ((object)e is CompileResult<T>.Failure)
+                    if (e is CompileResult<T>.Failure)
                     {
                         f = 1;
                     }

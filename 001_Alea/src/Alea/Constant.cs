@@ -89,7 +89,7 @@ namespace Alea
                     IntPtr llvm = Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, EmbeddedData.ReadInt32(8612)).LLVM;
 
                     Constructs.IRValue e = new Constructs.IRValue(llvm, d);
-                    object value = (object) this.value;
+                    object value = this.value;
                     e.Properties3.TryObject = FSharpOption<object>.Some(value);
 
                     return FSharpOption<Constructs.IRValue>.Some(e);

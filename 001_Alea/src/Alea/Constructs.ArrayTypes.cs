@@ -314,7 +314,7 @@ namespace Alea
         {
           // Natural is detected by its private case type. Tag, CompareTo and GetHashCode all treat
           // any value that is neither Packed nor Specified as Natural.
-          return (object)this is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Natural;
+          return this is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Natural;
         }
       }
 
@@ -333,7 +333,7 @@ namespace Alea
         [global::System.Diagnostics.DebuggerNonUserCode]
         get
         {
-          return (object)this is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified;
+          return this is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified;
         }
       }
 
@@ -355,7 +355,7 @@ namespace Alea
         [global::System.Diagnostics.DebuggerNonUserCode]
         get
         {
-          return (object)this is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed;
+          return this is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed;
         }
       }
 
@@ -369,7 +369,7 @@ namespace Alea
           global::Alea.Constructs.IRStructOrUnionAlignmentKind obj = this;
           // Packed is tested first, then Specified. Anything else falls through to Natural's tag.
           // The case order in the union attributes is Natural, Specified, Packed.
-          return (object)obj is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119175) : ((object)obj is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119179) : global::Licensing.EmbeddedData.ReadInt32(119183));
+          return obj is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119175) : (obj is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119179) : global::Licensing.EmbeddedData.ReadInt32(119183));
         }
       }
 
@@ -391,12 +391,12 @@ namespace Alea
           if (obj != null)
           {
             global::Alea.Constructs.IRStructOrUnionAlignmentKind obj1 = this;
-            int num = (object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119187) : ((object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119191) : global::Licensing.EmbeddedData.ReadInt32(119195));
+            int num = obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119187) : (obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119191) : global::Licensing.EmbeddedData.ReadInt32(119195));
             global::Alea.Constructs.IRStructOrUnionAlignmentKind obj2 = obj;
-            int num1 = (object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119199) : ((object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119203) : global::Licensing.EmbeddedData.ReadInt32(119207));
+            int num1 = obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119199) : (obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119203) : global::Licensing.EmbeddedData.ReadInt32(119207));
             if (num == num1)
             {
-              if ((object)this is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)
+              if (this is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)
               {
                 global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified specified = (global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)this;
                 // Both tags are equal here, so obj is also Specified and this cast cannot fail.
@@ -450,12 +450,12 @@ namespace Alea
           if ((global::Alea.Constructs.IRStructOrUnionAlignmentKind)obj != null)
           {
             global::Alea.Constructs.IRStructOrUnionAlignmentKind obj1 = this;
-            int num = (object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119231) : ((object)obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119235) : global::Licensing.EmbeddedData.ReadInt32(119239));
+            int num = obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119231) : (obj1 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119235) : global::Licensing.EmbeddedData.ReadInt32(119239));
             global::Alea.Constructs.IRStructOrUnionAlignmentKind obj2 = structOrUnionAlignmentKind;
-            int num1 = (object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119243) : ((object)obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119247) : global::Licensing.EmbeddedData.ReadInt32(119251));
+            int num1 = obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed ? global::Licensing.EmbeddedData.ReadInt32(119243) : (obj2 is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified ? global::Licensing.EmbeddedData.ReadInt32(119247) : global::Licensing.EmbeddedData.ReadInt32(119251));
             if (num == num1)
             {
-              if ((object)this is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)
+              if (this is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)
               {
                 global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified specified = (global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)this;
                 global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified specified1 = (global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)structOrUnionAlignmentKind;
@@ -488,7 +488,7 @@ namespace Alea
           // here has to match the equality rules for the union.
           int h = global::Licensing.EmbeddedData.ReadInt32(119275);
           global::Alea.Constructs.IRStructOrUnionAlignmentKind structOrUnionAlignmentKind = this;
-          if ((object)structOrUnionAlignmentKind is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)
+          if (structOrUnionAlignmentKind is global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)
           {
             global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified specified = (global::Alea.Constructs.IRStructOrUnionAlignmentKind.Specified)this;
             h = global::Licensing.EmbeddedData.ReadInt32(119283);
@@ -497,7 +497,7 @@ namespace Alea
             h = global::Licensing.EmbeddedData.ReadInt32(119287) + (specified.item + ((h << global::Licensing.EmbeddedData.ReadInt32(119291)) + (h >> global::Licensing.EmbeddedData.ReadInt32(119295))));
             return h;
           }
-          if ((object)structOrUnionAlignmentKind is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed)
+          if (structOrUnionAlignmentKind is global::Alea.Constructs.IRStructOrUnionAlignmentKind._Packed)
           {
             // Packed and Natural are singletons without data, so each one returns a constant.
             h = global::Licensing.EmbeddedData.ReadInt32(119299);
@@ -513,7 +513,7 @@ namespace Alea
       public sealed override int GetHashCode()
       {
         // This delegates to the structural overload, which never uses the comparer it is given.
-        return this.GetHashCode((global::System.Collections.IEqualityComparer)global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+        return this.GetHashCode(Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
       }
     }
   }

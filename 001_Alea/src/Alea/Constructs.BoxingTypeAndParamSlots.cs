@@ -25,7 +25,7 @@ namespace Alea
             {
                 // When no address space is given, the pointer falls back to the generic space.
                 AddressSpace addressSpace2 = FSharpOption<AddressSpace>.get_IsSome(addressSpace) ? addressSpace.Value : AddressSpace.Generic;
-                IRType elementType = (IRType)(new IRIntegerType(irContext, 8, false));
+                IRType elementType = new IRIntegerType(irContext, 8, false);
                 return new IRPointerType(irContext, addressSize, elementType, qualifier, addressSpace2, null, FSharpOption<Type>.Some(typeof(string)));
             }
         }
@@ -143,11 +143,11 @@ namespace Alea
             /// </summary>
             public static IRType Create(IRContext irContext, AddressSize addressSize)
             {
-                IRType i8 = (IRType)(new IRIntegerType(irContext, 8, false));
+                IRType i8 = new IRIntegerType(irContext, 8, false);
                 TypeQualifier qualifier = new TypeQualifier(false, false);
                 AddressSpace addressSpace = AddressSpace.Generic;
                 IRType impl = IRPointerType.Create(irContext, addressSize, i8, qualifier, FSharpOption<AddressSpace>.Some(addressSpace), null);
-                return (IRType)(new IRBoxingType(irContext, impl));
+                return new IRBoxingType(irContext, impl);
             }
         }
 
@@ -292,7 +292,7 @@ namespace Alea
                             {
                                 AddressSpace item = byRef.item3;
                                 AddressSpace item2 = byRef2.item3;
-                                return item.Equals((object)item2, comp);
+                                return item.Equals(item2, comp);
                             }
                             return false;
                         }

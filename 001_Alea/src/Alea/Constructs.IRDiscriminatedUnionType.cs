@@ -388,7 +388,7 @@ namespace Alea {
                 // Decomposes the managed value into its case and that case's field values, in
                 // declaration order. clrDUType is passed so that the case is resolved against the
                 // union type this IR type was built from.
-                System.Tuple<Microsoft.FSharp.Reflection.UnionCaseInfo, object[]> unionFields = Microsoft.FSharp.Reflection.FSharpValue.GetUnionFields(clrDUObject, clrDUType, (Microsoft.FSharp.Core.FSharpOption<System.Reflection.BindingFlags>)null);
+                System.Tuple<Microsoft.FSharp.Reflection.UnionCaseInfo, object[]> unionFields = Microsoft.FSharp.Reflection.FSharpValue.GetUnionFields(clrDUObject, clrDUType, null);
                 object[] fieldValues = unionFields.Item2;
                 Microsoft.FSharp.Reflection.UnionCaseInfo unionCase = unionFields.Item1;
                 // The branches below follow the storage scheme tags given by the case attributes

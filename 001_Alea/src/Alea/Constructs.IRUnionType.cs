@@ -261,7 +261,7 @@ namespace Alea
 
                     // F# represents None as null, so a union with no reference-type hint reports
                     // itself as a value type.
-                    return (object)tryRefTypeHint == null;
+                    return tryRefTypeHint == null;
                 }
             }
 
@@ -329,20 +329,20 @@ namespace Alea
                 // of 15 and the order below must not change.
                 var reserves = new IntPtr[15];
                 var i = 0;
-                reserves[i++] = ConstantUnionFromUint(this, (uint)9);
+                reserves[i++] = ConstantUnionFromUint(this, 9);
                 reserves[i++] = IntPtr.Zero;
                 reserves[i++] = scope;
                 reserves[i++] = CreateUnionNamedString(this, "<union>");
-                reserves[i++] = ConstantUnionFromUint(this, (uint)0);
+                reserves[i++] = ConstantUnionFromUint(this, 0);
                 // Size and alignment are stored in bits. A 12-byte union with 4-byte alignment
                 // gives 96 and 32.
                 reserves[i++] = ConstantUnionFromUlong(this, (ulong)(_this.Size * 8));
                 reserves[i++] = ConstantUnionFromUlong(this, (ulong)(_this.Alignment * 8));
-                reserves[i++] = ConstantUnionFromUint(this, (uint)0);
-                reserves[i++] = ConstantUnionFromUint(this, (uint)0);
+                reserves[i++] = ConstantUnionFromUint(this, 0);
+                reserves[i++] = ConstantUnionFromUint(this, 0);
                 reserves[i++] = IntPtr.Zero;
                 reserves[i++] = membersArray;
-                reserves[i++] = ConstantUnionFromUint(this, (uint)0);
+                reserves[i++] = ConstantUnionFromUint(this, 0);
                 reserves[i++] = IntPtr.Zero;
                 reserves[i++] = IntPtr.Zero;
                 reserves[i++] = IntPtr.Zero;
@@ -364,7 +364,7 @@ namespace Alea
 
                 // Every entry in fieldOffsets must pass IntEqualsCheck. An empty offsets array
                 // passes.
-                if (!ArrayModule.ForAll((FSharpFunc<int, bool>)new IntEqualsCheck(), fieldOffsets))
+                if (!ArrayModule.ForAll(new IntEqualsCheck(), fieldOffsets))
                 {
                     problems.Add("Field offsets are wrong");
                 }

@@ -38,7 +38,7 @@ namespace Alea
             {
                 // Presence is judged from the option after mapping; None maps to None, so this is
                 // false exactly when no lazy handle was stored.
-                get { return (object)this.TryLLVM != null; }
+                get { return TryLLVM != null; }
             }
 
             /// <summary>
@@ -50,7 +50,7 @@ namespace Alea
                 get
                 {
                     Microsoft.FSharp.Core.FSharpOption<System.IntPtr> _result106373 = this.TryLLVM;
-                    if ((object)_result106373 == null)
+                    if (_result106373 == null)
                         return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<System.IntPtr, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, System.IntPtr>>(new Constructs.MissingLLVMError(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, System.IntPtr>, Microsoft.FSharp.Core.Unit, string, System.IntPtr, Constructs.IRValue>(Licensing.StringPool.ReadString(82292))).Invoke(this);
                     else
                         return _result106373.Value;
@@ -73,7 +73,7 @@ namespace Alea
                     else
                     {
                         Microsoft.FSharp.Core.FSharpOption<System.IntPtr> _result106376 = this.TryLLVM;
-                        if ((object)_result106376 == null)
+                        if (_result106376 == null)
                             return Licensing.EmbeddedData.ReadInt32(122371) != 0;
                         else
                         {
@@ -92,7 +92,7 @@ namespace Alea
 
             public bool HasType
             {
-                get { return (object)this.TryType != null; }
+                get { return TryType != null; }
             }
 
             /// <summary>
@@ -104,7 +104,7 @@ namespace Alea
                 get
                 {
                     Microsoft.FSharp.Core.FSharpOption<Constructs.IRType> _result106371 = this.TryType;
-                    if ((object)_result106371 == null)
+                    if (_result106371 == null)
                         return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRType>>(new Constructs.MissingTypeError(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRType>, Microsoft.FSharp.Core.Unit, string, Constructs.IRType, Constructs.IRValue>(Licensing.StringPool.ReadString(82335))).Invoke(this);
                     else
                         return _result106371.Value;
@@ -132,7 +132,7 @@ namespace Alea
                 get
                 {
                     Constructs.IRValueProperties _this107101 = this.Properties3;
-                    return (object)_this107101.ObjectSlot != null;
+                    return _this107101.ObjectSlot != null;
                 }
             }
 
@@ -154,7 +154,7 @@ namespace Alea
                 get
                 {
                     Constructs.IRValueProperties _this107113 = this.Properties3;
-                    return (object)_this107113.ExprSlot != null;
+                    return _this107113.ExprSlot != null;
                 }
             }
 
@@ -176,7 +176,7 @@ namespace Alea
                 get
                 {
                     Constructs.IRValueProperties _this107134 = this.Properties3;
-                    return (object)_this107134.ExtraSlot != null;
+                    return _this107134.ExtraSlot != null;
                 }
             }
 
@@ -197,7 +197,7 @@ namespace Alea
 
             public bool IsLambda
             {
-                get { return (object)this.TryLambda != null; }
+                get { return TryLambda != null; }
             }
 
             /// <summary>
@@ -208,7 +208,7 @@ namespace Alea
                 get
                 {
                     Microsoft.FSharp.Core.FSharpOption<Constructs.IRLambdaValue> _result106367 = this.TryLambda;
-                    if ((object)_result106367 == null)
+                    if (_result106367 == null)
                         return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRLambdaValue, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRLambdaValue>>(new Constructs.MissingLambdaError(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRLambdaValue>, Microsoft.FSharp.Core.Unit, string, Constructs.IRLambdaValue, Constructs.IRValue>(Licensing.StringPool.ReadString(82378))).Invoke(this);
                     else
                         return _result106367.Value;
@@ -225,7 +225,7 @@ namespace Alea
 
             public bool IsReference
             {
-                get { return (object)this.TryReference != null; }
+                get { return TryReference != null; }
             }
 
             /// <summary>
@@ -236,7 +236,7 @@ namespace Alea
                 get
                 {
                     Microsoft.FSharp.Core.FSharpOption<Constructs.IRReferenceValue> _result106361 = this.TryReference;
-                    if ((object)_result106361 == null)
+                    if (_result106361 == null)
                         return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Constructs.IRReferenceValue, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRReferenceValue>>(new Constructs.MissingReferenceError(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, Constructs.IRReferenceValue>, Microsoft.FSharp.Core.Unit, string, Constructs.IRReferenceValue, Constructs.IRValue>(Licensing.StringPool.ReadString(82429))).Invoke(this);
                     else
                         return _result106361.Value;
@@ -251,7 +251,7 @@ namespace Alea
                 get
                 {
                     Constructs.IRValue _this106883 = this;
-                    if ((object)_this106883.TryReference != null)
+                    if (_this106883.TryReference != null)
                         return _this106883.Reference.IsConst;
                     else
                         return Licensing.EmbeddedData.ReadInt32(122379) != 0;
@@ -266,7 +266,7 @@ namespace Alea
                 get
                 {
                     Constructs.IRValue _this106891 = this;
-                    if ((object)_this106891.TryReference != null)
+                    if (_this106891.TryReference != null)
                         return _this106891.Reference.IsMutable;
                     else
                         return Licensing.EmbeddedData.ReadInt32(122383) != 0;
@@ -281,7 +281,7 @@ namespace Alea
                 get
                 {
                     Constructs.IRValue _this106899 = this;
-                    if ((object)_this106899.TryReference != null)
+                    if (_this106899.TryReference != null)
                         return _this106899.Reference.IsVolatile;
                     else
                         return Licensing.EmbeddedData.ReadInt32(122387) != 0;
@@ -298,7 +298,7 @@ namespace Alea
                 get
                 {
                     Microsoft.FSharp.Core.FSharpOption<Constructs.IRType> _result106352 = this.TryType;
-                    if ((object)_result106352 == null)
+                    if (_result106352 == null)
                         return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<bool, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, bool>>(new Constructs.MissingConstantError(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, bool>, Microsoft.FSharp.Core.Unit, string, bool, Constructs.IRValue>(Licensing.StringPool.ReadString(82335))).Invoke(this);
                     else
                     {
@@ -307,17 +307,17 @@ namespace Alea
                         Constructs.IRType _input1 = type.Value;
                         // Lambda and CLR-object types never reach the native handle check, so they
                         // need no handle to be classified.
-                        if ((object)_input1.TryLambda != null)
+                        if (_input1.TryLambda != null)
                             return Licensing.EmbeddedData.ReadInt32(122391) != 0;
                         else
                         {
-                            if ((object)_input1.TryCLRObject != null)
+                            if (_input1.TryCLRObject != null)
                                 return Licensing.EmbeddedData.ReadInt32(122395) != 0;
                             else
                             {
                                 Microsoft.FSharp.Core.FSharpOption<System.IntPtr> llvm91;
                                 llvm91 = TryLLVM;
-                                if ((object)llvm91 == null)
+                                if (llvm91 == null)
                                     return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<bool, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, bool>>(new Constructs.FailWithBoolFunc(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRValue, bool>, Microsoft.FSharp.Core.Unit, string, bool, Constructs.IRValue>(Licensing.StringPool.ReadString(82292))).Invoke(this);
                                 else
                                 {
@@ -353,7 +353,7 @@ namespace Alea
                 Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, string>> format112187;
                 // A value with no type gets a fixed description and never touches its native
                 // handle.
-                if ((object)_result106352 == null)
+                if (_result106352 == null)
                     clauseVal110611 = Licensing.StringPool.ReadString(82497);
                 else
                 {
@@ -361,14 +361,14 @@ namespace Alea
                     // A lambda-typed value is described from its type alone, before any native
                     // handle is consulted, so lambdas print even without one.
                     _input1 = type.Value;
-                    if ((object)_input1.TryLambda != null)
+                    if (_input1.TryLambda != null)
                         clauseVal110611 = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, string>>(new Constructs.DescribeLambdaType(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, string>, Microsoft.FSharp.Core.Unit, string, string, Constructs.IRType>(Licensing.StringPool.ReadString(82504))).Invoke(_input1);
                     else
                     {
                         llvm108159 = TryLLVM;
                         // Typed values without a native handle are described from their type
                         // alone.
-                        if ((object)llvm108159 == null)
+                        if (llvm108159 == null)
                             clauseVal110611 = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, string>>(new Constructs.DescribeUntypedType(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, string>, Microsoft.FSharp.Core.Unit, string, string, Constructs.IRType>(Licensing.StringPool.ReadString(82525))).Invoke(_input1);
                         else
                         {

@@ -80,8 +80,8 @@ namespace Alea
                 if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<MethodInfo>(comp, this.method, other.method)) return false;
                 // Fields are compared in declaration order, and the first mismatch returns false;
                 // a null instanceInfo on this side throws instead of returning false.
-                if (!this.instanceInfo.Equals((object)other.instanceInfo, comp)) return false;
-                return this.argumentInfos.Equals((object)other.argumentInfos, comp);
+                if (!this.instanceInfo.Equals(other.instanceInfo, comp)) return false;
+                return this.argumentInfos.Equals(other.argumentInfos, comp);
             }
 
             public override string ToString()
@@ -415,7 +415,7 @@ namespace Alea
                 // The qualifier is compared first, and a mismatch returns false before the address
                 // space is examined.
                 if (!LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<TypeQualifier>(comp, this.qualifier2, other.qualifier2)) return false;
-                return this.addressSpace2.Equals((object)other.addressSpace2, comp);
+                return this.addressSpace2.Equals(other.addressSpace2, comp);
             }
         }
     }

@@ -82,7 +82,7 @@ namespace Alea
                 // An array upcasts to IEnumerable without allocation, so the converter sees the
                 // caller's array as it is. If the converter enumerates lazily, changes the caller
                 // makes to the array afterwards may show up in the result.
-                return this.ArrayConverter.Invoke((global::System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>)layouts);
+                return this.ArrayConverter.Invoke(layouts);
             }
         }
 
@@ -171,7 +171,7 @@ namespace Alea
             }
             public override string[] Invoke(Constructs.IRStructFieldLayout[] layouts)
             {
-                return this.ArrayConverter.Invoke((global::System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>)layouts);
+                return this.ArrayConverter.Invoke(layouts);
             }
         }
 
@@ -251,7 +251,7 @@ namespace Alea
             }
             public override string[] Invoke(Constructs.IRStructFieldLayout[] layouts)
             {
-                return this.ArrayConverter.Invoke((global::System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>)layouts);
+                return this.ArrayConverter.Invoke(layouts);
             }
         }
 
@@ -328,7 +328,7 @@ namespace Alea
             }
             public override string[] Invoke(Constructs.IRStructFieldLayout[] layouts)
             {
-                return this.ArrayConverter.Invoke((global::System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>)layouts);
+                return this.ArrayConverter.Invoke(layouts);
             }
         }
 
@@ -404,7 +404,7 @@ namespace Alea
             }
             public override string[] Invoke(Constructs.IRStructFieldLayout[] layouts)
             {
-                return this.ArrayConverter.Invoke((global::System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>)layouts);
+                return this.ArrayConverter.Invoke(layouts);
             }
         }
 
@@ -484,7 +484,7 @@ namespace Alea
             }
             public override string[] Invoke(Constructs.IRStructFieldLayout[] layouts)
             {
-                return this.ArrayConverter.Invoke((global::System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>)layouts);
+                return this.ArrayConverter.Invoke(layouts);
             }
         }
 

@@ -174,7 +174,7 @@ namespace Alea
             {
                 // A null field name throws NullReferenceException here. The cast to object makes
                 // ToString go through virtual dispatch.
-                string fieldName = ((object)this.@this.fieldNames[i]).ToString();
+                string fieldName = this.@this.fieldNames[i].ToString();
                 int alignment = layout.AlignmentBytes;
                 FSharpFunc<string, FSharpFunc<int, string>> format;
                 // First check: compares alignment ANDed with (alignment minus a stored constant)

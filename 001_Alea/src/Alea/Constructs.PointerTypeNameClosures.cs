@@ -41,7 +41,7 @@ namespace Alea
                 object[] attributes;
                 // The stored flag decides whether attributes declared on base types are searched
                 // as well.
-                attributes = ((MemberInfo)this.@this.clrDUType).GetCustomAttributes(typeof(AlignAttribute), global::Licensing.EmbeddedData.ReadInt32(122679) != 0);
+                attributes = @this.clrDUType.GetCustomAttributes(typeof(AlignAttribute), global::Licensing.EmbeddedData.ReadInt32(122679) != 0);
                 // Only an attribute count equal to the stored count reaches the case that reads an
                 // element. Every other count falls back to Natural without raising an error.
                 switch (attributes.Length - global::Licensing.EmbeddedData.ReadInt32(122683))

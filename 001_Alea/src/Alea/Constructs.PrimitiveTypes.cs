@@ -150,7 +150,7 @@ namespace Alea
                 }
                 // Formats as "I" followed by the bit count, so a signed and an unsigned type of
                 // the same width print the same, for example "I32" for both S32 and U32.
-                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<int, string>>((Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.IdentityString7(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, string>, Microsoft.FSharp.Core.Unit, string, string>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, string>, Microsoft.FSharp.Core.Unit, string, string, int>("I%d")).Invoke(this.bits);
+                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<int, string>>(new Constructs.IdentityString7(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, string>, Microsoft.FSharp.Core.Unit, string, string, int>("I%d")).Invoke(this.bits);
             }
 
             public override IntPtr CreateDIType(DIBuilder diBuilder, DITypeBuildHelper _arg3)
@@ -369,7 +369,7 @@ namespace Alea
                 }
                 // The kind is printed with %A inside "Floating(...)", so the text follows the
                 // kind's own structural formatting.
-                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<FloatingPointKind, string>>((Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.FloatingPointNameFormatter(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<FloatingPointKind, string>, Microsoft.FSharp.Core.Unit, string, string>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<FloatingPointKind, string>, Microsoft.FSharp.Core.Unit, string, string, FloatingPointKind>("Floating(%A)")).Invoke(this.kind);
+                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<FloatingPointKind, string>>(new Constructs.FloatingPointNameFormatter(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<FloatingPointKind, string>, Microsoft.FSharp.Core.Unit, string, string, FloatingPointKind>("Floating(%A)")).Invoke(this.kind);
             }
 
             public override IntPtr CreateDIType(DIBuilder diBuilder, DITypeBuildHelper _arg4)

@@ -475,7 +475,7 @@ namespace Alea
             public bool IsField
             {
                 [DebuggerNonUserCode]
-                get { return (object)this is Field; }
+                get { return this is Field; }
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -483,7 +483,7 @@ namespace Alea
             public bool IsPadding
             {
                 [DebuggerNonUserCode]
-                get { return (object)this is Padding; }
+                get { return this is Padding; }
             }
 
             /// <summary>
@@ -499,7 +499,7 @@ namespace Alea
                 {
                     var self = this;
                     int tag;
-                    if ((object)self is Padding)
+                    if (self is Padding)
                     {
                         tag = Licensing.EmbeddedData.ReadInt32(119687);
                     }
@@ -537,7 +537,7 @@ namespace Alea
                     var hash = Licensing.EmbeddedData.ReadInt32(119695);
                     Field field;
                     string name;
-                    if ((object)this is Field)
+                    if (this is Field)
                     {
                         field = (Field)(object)this;
                         hash = Licensing.EmbeddedData.ReadInt32(119699);
@@ -593,7 +593,7 @@ namespace Alea
                         Padding thisPadding, otherPadding;
                         var self = this;
                         int selfTag;
-                        if ((object)self is Padding)
+                        if (self is Padding)
                         {
                             selfTag = Licensing.EmbeddedData.ReadInt32(119763);
                         }
@@ -604,7 +604,7 @@ namespace Alea
                         thisTag = selfTag;
                         var target = other;
                         int targetTag;
-                        if ((object)target is Padding)
+                        if (target is Padding)
                         {
                             targetTag = Licensing.EmbeddedData.ReadInt32(119771);
                         }
@@ -617,7 +617,7 @@ namespace Alea
                         // result is decided without looking at any contents.
                         if (thisTag == otherTag)
                         {
-                            if ((object)this is Field)
+                            if (this is Field)
                             {
                                 thisField = (Field)(object)this;
                                 otherField = (Field)(object)other;
@@ -680,7 +680,7 @@ namespace Alea
                         Padding thisPadding, otherPadding;
                         var self = this;
                         int selfTag;
-                        if ((object)self is Padding)
+                        if (self is Padding)
                         {
                             selfTag = Licensing.EmbeddedData.ReadInt32(119799);
                         }
@@ -691,7 +691,7 @@ namespace Alea
                         thisTag = selfTag;
                         var target = obj;
                         int targetTag;
-                        if ((object)target is Padding)
+                        if (target is Padding)
                         {
                             targetTag = Licensing.EmbeddedData.ReadInt32(119807);
                         }
@@ -704,7 +704,7 @@ namespace Alea
                         // never mix the two cases.
                         if (thisTag == otherTag)
                         {
-                            if ((object)this is Field)
+                            if (this is Field)
                             {
                                 thisField = (Field)(object)this;
                                 otherField = (Field)(object)obj;

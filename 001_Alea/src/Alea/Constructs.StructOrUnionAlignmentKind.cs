@@ -138,7 +138,7 @@ namespace Alea
                             if (this is IRStructOrUnionAlignmentKind.Specified)
                             {
                                 var tag = (IRStructOrUnionAlignmentKind.Specified)this;
-                                var tag2 = (IRStructOrUnionAlignmentKind.Specified)((IRStructOrUnionAlignmentKind)obj);
+                                var tag2 = (IRStructOrUnionAlignmentKind.Specified)obj;
                                 return (tag.item == tag2.item);
                             }
                             result = true;
@@ -168,7 +168,7 @@ namespace Alea
                 IRStructOrUnionAlignmentKind value = obj as IRStructOrUnionAlignmentKind;
                 if (value != null)
                 {
-                    return this.Equals((IRStructOrUnionAlignmentKind)value);
+                    return this.Equals(value);
                 }
                 return false;
             }
@@ -200,7 +200,7 @@ namespace Alea
                     // The value is stored as given. No range or power-of-two check is made here.
                     this.item = item;
                 }
-                [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)1, (int)0)]
+                [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 1, 0)]
                 [global::System.Diagnostics.DebuggerNonUserCode]
                 public int Item
                 {
@@ -242,7 +242,7 @@ namespace Alea
                 {
                     this.Target = target;
                 }
-                [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)1, (int)0)]
+                [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 1, 0)]
                 [global::System.Diagnostics.DebuggerNonUserCode]
                 public int Item
                 {
@@ -287,7 +287,7 @@ namespace Alea
                 this.fieldOffsets2 = fieldOffsets;
                 this.structSize2 = structSize;
             }
-            [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)0)]
+            [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
             public int[] FieldOffsets
             {
                 get
@@ -295,7 +295,7 @@ namespace Alea
                     return this.fieldOffsets2;
                 }
             }
-            [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)1)]
+            [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
             public int StructSize
             {
                 get
@@ -490,7 +490,7 @@ namespace Alea
                 IRStructOrUnionLayoutHint value = obj as IRStructOrUnionLayoutHint;
                 if (value != null)
                 {
-                    return this.Equals((IRStructOrUnionLayoutHint)value);
+                    return this.Equals(value);
                 }
                 return false;
             }
@@ -522,7 +522,7 @@ namespace Alea
                 this.AlignmentKind2 = alignmentKind;
                 this.LayoutHint2 = layoutHint;
             }
-            [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)0)]
+            [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 0)]
             public global::System.Tuple<global::System.String, IRType>[] Fields
             {
                 get
@@ -530,7 +530,7 @@ namespace Alea
                     return this.FieldSpecs;
                 }
             }
-            [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)1)]
+            [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 1)]
             public IRStructOrUnionAlignmentKind AlignmentKind
             {
                 get
@@ -538,7 +538,7 @@ namespace Alea
                     return this.AlignmentKind2;
                 }
             }
-            [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, (int)2)]
+            [global::Microsoft.FSharp.Core.CompilationMapping(global::Microsoft.FSharp.Core.SourceConstructFlags.Field, 2)]
             public FSharpOption<IRStructOrUnionLayoutHint> LayoutHint
             {
                 get
@@ -585,7 +585,7 @@ namespace Alea
                             IRStructOrUnionAlignmentKind kind2 = value2.AlignmentKind2;
                             // The kind's own comparer-aware Equals is used, so a Specified
                             // alignment only matches when the int values agree.
-                            if (kind1.Equals((object)kind2, comp))
+                            if (kind1.Equals(kind2, comp))
                             {
                                 return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<IRStructOrUnionLayoutHint>>(comp, LayoutHint2, value2.LayoutHint2);
                             }
@@ -654,7 +654,7 @@ namespace Alea
                 IRStructOrUnionAlignmentKind item = global::Microsoft.FSharp.Core.Operators.DefaultArg<IRStructOrUnionAlignmentKind>(alignmentKind, IRStructOrUnionAlignmentKind.Natural);
                 // MapIndexed keeps the input order and gives each element its zero-based index to
                 // build its name.
-                return new IRStructOrUnionBuildingParam(global::Microsoft.FSharp.Collections.ArrayModule.MapIndexed<IRType, global::System.Tuple<global::System.String, IRType>>((global::Microsoft.FSharp.Core.FSharpFunc<int,global::Microsoft.FSharp.Core.FSharpFunc<IRType,global::System.Tuple<global::System.String, IRType>>>)(new FormatIndexedNameTypePair()), fields), item, layoutHint);
+                return new IRStructOrUnionBuildingParam(global::Microsoft.FSharp.Collections.ArrayModule.MapIndexed<IRType, global::System.Tuple<global::System.String, IRType>>(new FormatIndexedNameTypePair(), fields), item, layoutHint);
             }
         }    
     }

@@ -237,7 +237,7 @@ namespace Alea
         nint debugType = info.fieldType.GetOrCreateDIType(diBuilder, diHelper);
         // No scope and no line are given, so the member is attached only to the file handle, at
         // line 0 with no flags.
-        return LLVMInterop.DIBuilderCreateMemberType.Value.Invoke(diBuilder.LLVM, (nint)(0.0 * 0), name, @file, (uint)0, num, alignInBits, offsetInBits, (uint)0, debugType);
+        return LLVMInterop.DIBuilderCreateMemberType.Value.Invoke(diBuilder.LLVM, (nint)(0.0 * 0), name, @file, 0, num, alignInBits, offsetInBits, 0, debugType);
       }
     }
 
@@ -335,7 +335,7 @@ namespace Alea
       }
       public override nint Invoke(nint llvmContext)
       {
-        nint[] _result = (nint[]) null;
+        nint[] _result = null;
         global::Alea.Constructs.IRStructFieldSlot[] _arg1 = @this.fieldSlots;
         // Matches the null check of Array.map, so a missing slot array fails before any LLVM call.
         if (_arg1 != null)
@@ -394,7 +394,7 @@ namespace Alea
       }
       public override nint Invoke(nint llvmContext)
       {
-        nint[] _result = (nint[]) null;
+        nint[] _result = null;
         global::Alea.Constructs.IRStructFieldSlot[] _arg1 = @this.fieldSlotsWithoutTailPadding;
         if (_arg1 != null)
         {
@@ -483,7 +483,7 @@ namespace Alea
       public override global::System.Tuple<string, global::Alea.Constructs.IRType> Invoke(int i, global::Alea.Constructs.IRType irFieldType)
       {
         // The printf continuation is an identity, so the formatted text is returned unchanged.
-        return new global::System.Tuple<string, global::Alea.Constructs.IRType>(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>(new global::Alea.Constructs.OperatorIdentityStringFunc(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, string>, global::Microsoft.FSharp.Core.Unit, string, string, int>("f%d")).Invoke(i), irFieldType);
+        return new global::System.Tuple<string, global::Alea.Constructs.IRType>(global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<int, string>>(new global::Alea.Constructs.OperatorIdentityStringFunc(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, string>, global::Microsoft.FSharp.Core.Unit, string, string, int>("f%d")).Invoke(i), irFieldType);
       }
     }
 

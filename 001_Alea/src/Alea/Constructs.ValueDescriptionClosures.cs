@@ -35,7 +35,7 @@ namespace Alea
           // "false" and any other value prints "true".
           switch ((sbyte) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr))
           {
-            case (sbyte) 0:
+            case 0:
               return "false";
             default:
               return "true";
@@ -58,26 +58,26 @@ namespace Alea
               // Signed types are read with sign extension and then narrowed, so an 8-bit all-ones
               // constant prints as -1 rather than 255.
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<sbyte, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc8(), (PrintfFormat<FSharpFunc<sbyte, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<sbyte, string>, Unit, string, string, sbyte>("%d")).Invoke((sbyte) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<sbyte, string>>(new Constructs.IdentityStringFunc8(), new PrintfFormat<FSharpFunc<sbyte, string>, Unit, string, string, sbyte>("%d")).Invoke((sbyte) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
               // Unsigned types are read with zero extension, so the same 8-bit all-ones constant
               // prints as 255.
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<byte, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc9(), (PrintfFormat<FSharpFunc<byte, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<byte, string>, Unit, string, string, byte>("%d")).Invoke((byte) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<byte, string>>(new Constructs.IdentityStringFunc9(), new PrintfFormat<FSharpFunc<byte, string>, Unit, string, string, byte>("%d")).Invoke((byte) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             case 16:
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<short, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc6(), (PrintfFormat<FSharpFunc<short, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<short, string>, Unit, string, string, short>("%d")).Invoke((short) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc7(), (PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string, ushort>("%d")).Invoke((ushort) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<short, string>>(new Constructs.IdentityStringFunc6(), new PrintfFormat<FSharpFunc<short, string>, Unit, string, string, short>("%d")).Invoke((short) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, string>>(new Constructs.IdentityStringFunc7(), new PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string, ushort>("%d")).Invoke((ushort) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             case 32:
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc4(), (PrintfFormat<FSharpFunc<int, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("%d")).Invoke((int) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<uint, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc5(), (PrintfFormat<FSharpFunc<uint, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<uint, string>, Unit, string, string, uint>("%d")).Invoke((uint) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new Constructs.IdentityStringFunc4(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("%d")).Invoke((int) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<uint, string>>(new Constructs.IdentityStringFunc5(), new PrintfFormat<FSharpFunc<uint, string>, Unit, string, string, uint>("%d")).Invoke((uint) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             case 64:
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<long, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc2(), (PrintfFormat<FSharpFunc<long, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>("%d")).Invoke(LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<long, string>>(new Constructs.IdentityStringFunc2(), new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>("%d")).Invoke(LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
               // A 64-bit unsigned value goes straight through as ulong, so values above the signed
               // 64-bit range still print as positive numbers.
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc3(), (PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string, ulong>("%d")).Invoke(LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, string>>(new Constructs.IdentityStringFunc3(), new PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string, ulong>("%d")).Invoke(LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             default:
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<Constructs.IRType, string>>((FSharpFunc<string, string>) new Constructs.ThrowingStringFunc2(), (PrintfFormat<FSharpFunc<Constructs.IRType, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<Constructs.IRType, string>, Unit, string, string, Constructs.IRType>("(unknown %O)")).Invoke(type);
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<Constructs.IRType, string>>(new Constructs.ThrowingStringFunc2(), new PrintfFormat<FSharpFunc<Constructs.IRType, string>, Unit, string, string, Constructs.IRType>("(unknown %O)")).Invoke(type);
           }
         }
 
@@ -109,12 +109,12 @@ namespace Alea
             // fixed text.
             if (kind.IsSingle && LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(boxed.GetType(), typeof(float)))
             {
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<float, string>>((FSharpFunc<string, string>) new Constructs.IdentityOperatorFunc(), (PrintfFormat<FSharpFunc<float, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<float, string>, Unit, string, string, float>("%f")).Invoke((float) boxed);
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<float, string>>(new Constructs.IdentityOperatorFunc(), new PrintfFormat<FSharpFunc<float, string>, Unit, string, string, float>("%f")).Invoke((float) boxed);
             }
 
             if (kind.IsDouble && LanguagePrimitives.HashCompare.GenericEqualityIntrinsic(boxed.GetType(), typeof(double)))
             {
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<double, string>>((FSharpFunc<string, string>) new Constructs.IdentityOperatorFunc2(), (PrintfFormat<FSharpFunc<double, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<double, string>, Unit, string, string, double>("%f")).Invoke((double) boxed);
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<double, string>>(new Constructs.IdentityOperatorFunc2(), new PrintfFormat<FSharpFunc<double, string>, Unit, string, string, double>("%f")).Invoke((double) boxed);
             }
 
             return "(float %A)";
@@ -183,14 +183,14 @@ namespace Alea
           {
             // The truncated form has no braces. Elements 1, 2 and 3 of a longer array print as "1,
             // 2, 3...".
-            FSharpFunc<string, string> truncatedFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc10(), (PrintfFormat<FSharpFunc<string, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%s..."));
-            sequence = (IEnumerable<string>) items;
+            FSharpFunc<string, string> truncatedFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Constructs.IdentityStringFunc10(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%s..."));
+            sequence = items;
             return truncatedFormat.Invoke(string.Join(", ", SeqModule.ToArray<string>(sequence)));
           }
           else
           {
-            FSharpFunc<string, string> fullFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc11(), (PrintfFormat<FSharpFunc<string, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("{%s}"));
-            sequence = (IEnumerable<string>) items;
+            FSharpFunc<string, string> fullFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Constructs.IdentityStringFunc11(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("{%s}"));
+            sequence = items;
             return fullFormat.Invoke(string.Join(", ", SeqModule.ToArray<string>(sequence)));
           }
         }
@@ -228,8 +228,8 @@ namespace Alea
           }
 
           items = buffer;
-          FSharpFunc<string, string> structFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>((FSharpFunc<string, string>) new Constructs.IdentityStringFunc13(), (PrintfFormat<FSharpFunc<string, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("{%s}"));
-          sequence = (IEnumerable<string>) items;
+          FSharpFunc<string, string> structFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Constructs.IdentityStringFunc13(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("{%s}"));
+          sequence = items;
           return structFormat.Invoke(string.Join(", ", SeqModule.ToArray<string>(sequence)));
         }
 
@@ -483,9 +483,9 @@ namespace Alea
       {
         var sb = this.Output.AppendLine(
           PrintfModule.PrintFormatToStringThen<string, FSharpFunc<Constructs.IRTypeStaticInfo, string>>(
-            (FSharpFunc<string, string>) new Constructs.IdentityStringFuncE(
+             new Constructs.IdentityStringFuncE(
             ),
-            (PrintfFormat<FSharpFunc<Constructs.IRTypeStaticInfo, string>, Unit, string, string>) new PrintfFormat<FSharpFunc<Constructs.IRTypeStaticInfo, string>, Unit, string, string, Constructs.IRTypeStaticInfo>(
+             new PrintfFormat<FSharpFunc<Constructs.IRTypeStaticInfo, string>, Unit, string, string, Constructs.IRTypeStaticInfo>(
               "  %A")).Invoke(arg));
         // null is the Unit value expected by the F# function signature.
         return null;

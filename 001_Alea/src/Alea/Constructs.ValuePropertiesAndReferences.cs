@@ -25,7 +25,7 @@ namespace Alea
                 get
                 {
                     var tryLLVM = TryLLVM;
-                    if ((object)tryLLVM != null)
+                    if (tryLLVM != null)
                     {
                         // A Some holding the sentinel counts as having no handle, just like None.
                         if (tryLLVM.Value != (nint)global::Licensing.EmbeddedData.ReadInt64(122103))
@@ -47,7 +47,7 @@ namespace Alea
                 get
                 {
                     var tryStorageLLVM = TryStorageLLVM;
-                    if ((object)tryStorageLLVM != null)
+                    if (tryStorageLLVM != null)
                     {
                         if (tryStorageLLVM.Value != (nint)global::Licensing.EmbeddedData.ReadInt64(122127))
                         {
@@ -554,7 +554,7 @@ namespace Alea
                 // When the cache is None, the dereference is recomputed, so load runs again on
                 // each call.
                 var cached = dereferenceCache;
-                if ((object)cached == null)
+                if (cached == null)
                 {
                     return ComputeDereference();
                 }

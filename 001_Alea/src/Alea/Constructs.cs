@@ -197,12 +197,12 @@ namespace Alea
             System.Array array = value as System.Array;
             if (array != null)
             {
-                FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>>((FSharpFunc<string, string>)new Constructs.StringReturnFunc(), (PrintfFormat<FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>, Unit, string, string>)new PrintfFormat<FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>, Unit, string, string, System.Tuple<int, string, string>>(global::Licensing.StringPool.ReadString(76965)));
+                FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>>(new Constructs.StringReturnFunc(), new PrintfFormat<FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>>, Unit, string, string, System.Tuple<int, string, string>>(global::Licensing.StringPool.ReadString(76965)));
                 FSharpFunc<int, FSharpFunc<string, FSharpFunc<string, string>>> formatter = new Constructs.ArrayRankFormatter(format);
                 int rank = array.Rank;
                 // GetElementType is never null for an array type, so reading Name here does not
                 // fail.
-                string elementTypeName = ((System.Reflection.MemberInfo)array.GetType().GetElementType()).Name;
+                string elementTypeName = array.GetType().GetElementType().Name;
                 // Rank is at least 1 for any array, so the negative-count check below does not
                 // throw for arrays.
                 int count = array.Rank;
@@ -226,7 +226,7 @@ namespace Alea
                     } while (index != last + global::Licensing.EmbeddedData.ReadInt32(118119));
                 }
                 // lengths was just allocated, so this null check never throws here.
-                if ((object)lengths == null)
+                if (lengths == null)
                 {
                     throw new System.ArgumentNullException(global::Licensing.StringPool.ReadString(4068));
                 }
@@ -239,17 +239,17 @@ namespace Alea
                     do
                     {
                         long length = lengths[index];
-                        lengthTexts[index] = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<long, string>>((FSharpFunc<string, string>)new Constructs.IdentityStringOperator(), (PrintfFormat<FSharpFunc<long, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>(global::Licensing.StringPool.ReadString(1456))).Invoke(length);
+                        lengthTexts[index] = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<long, string>>(new Constructs.IdentityStringOperator(), new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>(global::Licensing.StringPool.ReadString(1456))).Invoke(length);
                         index = index + global::Licensing.EmbeddedData.ReadInt32(118131);
                     } while (index != last + global::Licensing.EmbeddedData.ReadInt32(118135));
                 }
-                System.Collections.Generic.IEnumerable<string> texts = (System.Collections.Generic.IEnumerable<string>)lengthTexts;
+                System.Collections.Generic.IEnumerable<string> texts = lengthTexts;
                 // The length texts are joined with one separator from the string pool and passed
                 // to the formatter along with the rank and the element type name. The order of
                 // these arguments must match the format's holes.
                 return FSharpFunc<int, string>.InvokeFast<string, string>(formatter, rank, elementTypeName, string.Join(global::Licensing.StringPool.ReadString(20774), SeqModule.ToArray<string>(texts)));
             }
-            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<object, string>>((FSharpFunc<string, string>)new Constructs.ObjectFormatter(), (PrintfFormat<FSharpFunc<object, string>, Unit, string, string>)new PrintfFormat<FSharpFunc<object, string>, Unit, string, string, object>(global::Licensing.StringPool.ReadString(77006))).Invoke(value);
+            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<object, string>>(new Constructs.ObjectFormatter(), new PrintfFormat<FSharpFunc<object, string>, Unit, string, string, object>(global::Licensing.StringPool.ReadString(77006))).Invoke(value);
         }
         
         
@@ -269,7 +269,7 @@ namespace Alea
                     {
                     Constructs.IRTypeStaticInfo.DelegateInfo delegateInfo = (Constructs.IRTypeStaticInfo.DelegateInfo)(object)info;
                     System.Reflection.MethodInfo method = delegateInfo._methodInfo;
-                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.MemberNameFormatter(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Licensing.StringPool.ReadString(77030))).Invoke(((System.Reflection.MemberInfo)(method)).Name);
+                    return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>(new Constructs.MemberNameFormatter(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, string>, global::Microsoft.FSharp.Core.Unit, string, string, string>(global::Licensing.StringPool.ReadString(77030))).Invoke(method.Name);
                     }
 
             case 2:
@@ -284,7 +284,7 @@ namespace Alea
                     switch (instance.GetType().IsPrimitive)
                     {
                     case true:
-                        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<object, string>>((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.PrimitiveValueFormatter(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<object, string>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<object, string>, global::Microsoft.FSharp.Core.Unit, string, string, object>(global::Licensing.StringPool.ReadString(77043))).Invoke(instance);
+                        return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<object, string>>(new Constructs.PrimitiveValueFormatter(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<object, string>, global::Microsoft.FSharp.Core.Unit, string, string, object>(global::Licensing.StringPool.ReadString(77043))).Invoke(instance);
                     default:
                         return FormatRuntimeValue(instance, null);
                     }
@@ -295,7 +295,7 @@ namespace Alea
                     Constructs.IRTypeStaticInfo.ComposedInfo composed = (Constructs.IRTypeStaticInfo.ComposedInfo)(object)info;
                     Constructs.IRTypeStaticInfo head = composed.item1;
                     Microsoft.FSharp.Collections.FSharpList<Constructs.IRTypeStaticInfo> tail = composed.item2;
-                    global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>> format = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>>((global::Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.PairFormatter(), (global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>, global::Microsoft.FSharp.Core.Unit, string, string>)new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>, global::Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>>(global::Licensing.StringPool.ReadString(77056)));
+                    global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>> format = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>>(new Constructs.PairFormatter(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>, global::Microsoft.FSharp.Core.Unit, string, string, Tuple<string, string>>(global::Licensing.StringPool.ReadString(77056)));
                     Constructs.ComposedFormatter formatter = new Constructs.ComposedFormatter(format);
                     // The head is formatted recursively, and so is each item in the tail through
                     // formatItem. A deep composition therefore uses stack in proportion to its
@@ -304,10 +304,10 @@ namespace Alea
                     // An empty tail maps to an empty list, so the join yields an empty string for
                     // the second slot.
                     Microsoft.FSharp.Collections.FSharpList<string> tailTexts = global::Microsoft.FSharp.Collections.ListModule.Map<Constructs.IRTypeStaticInfo, string>(formatItem, tail);
-                    System.Collections.Generic.IEnumerable<string> tailSequence = (global::System.Collections.Generic.IEnumerable<string>)tailTexts;
+                    System.Collections.Generic.IEnumerable<string> tailSequence = tailTexts;
                     // The tail texts are joined with the same separator used for array lengths in
                     // FormatRuntimeValue.
-                    return global::Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast<string>((global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, string>>)formatter, headText, string.Join(global::Licensing.StringPool.ReadString(20774), global::Microsoft.FSharp.Collections.SeqModule.ToArray<string>(tailSequence)));
+                    return global::Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast<string>(formatter, headText, string.Join(global::Licensing.StringPool.ReadString(20774), global::Microsoft.FSharp.Collections.SeqModule.ToArray<string>(tailSequence)));
                     }
             }
         }

@@ -297,7 +297,7 @@ namespace Alea
       {
         Dictionary<int, DIObject> dictionary = this.diObjects;
         FSharpFunc<KeyValuePair<int, DIObject>, Unit> func = new DumpPrinter();
-        SeqModule.Iterate<KeyValuePair<int, DIObject>>(func, (IEnumerable<KeyValuePair<int, DIObject>>) dictionary);
+        SeqModule.Iterate<KeyValuePair<int, DIObject>>(func, dictionary);
       }
       /// <summary>
       /// Tries each parser in a fixed order and stores the first match under the id it returns. A
@@ -407,15 +407,15 @@ namespace Alea
           ((ScopeWriterFunc) func1).StringBuilder = stringBuilder8;
           // The writer is created with a null builder and gets its sb set on the next line. It
           // must not run before that assignment.
-          FSharpFunc<DIScope, Unit> func2 = new DIScopeWriter((StringBuilder) null);
+          FSharpFunc<DIScope, Unit> func2 = new DIScopeWriter(null);
           StringBuilder stringBuilder10 = stringBuilder1;
           ((DIScopeWriter) func2).sb = stringBuilder10;
           List<DIScope> diScopes = this.diScopes;
           // Both passes walk the same scope list. All of func1's output is written before any of
           // func2's, and the closing brace comes only after both.
-          SeqModule.Iterate<DIScope>(func1, (IEnumerable<DIScope>) diScopes);
+          SeqModule.Iterate<DIScope>(func1, diScopes);
           List<DIScope> diScopes1 = this.diScopes;
-          SeqModule.Iterate<DIScope>(func2, (IEnumerable<DIScope>) diScopes1);
+          SeqModule.Iterate<DIScope>(func2, diScopes1);
           // The closing brace must come last, or Graphviz rejects the digraph.
           StringBuilder stringBuilder11 = stringBuilder1.AppendLine("}");
           return stringBuilder1.ToString();
@@ -452,7 +452,7 @@ namespace Alea
           if (subProgram.item.fileId == this.parentScope.id)
           {
             AddScope(this._this, this.parentScope, key, value);
-            return (Unit) null;
+            return null;
           }
         }
 
@@ -464,14 +464,14 @@ namespace Alea
           if (block.item.blockContextId == this.parentScope.id)
           {
             AddScope(this._this, this.parentScope, key, value);
-            return (Unit) null;
+            return null;
           }
         }
 
         // Everything that did not become a child scope is attached to this scope, so each object
         // is handled by exactly one of the three calls.
-        AttachObjectToScope(this._this, this.parentScope, key, value, (Unit) null);
-        return (Unit) null;
+        AttachObjectToScope(this._this, this.parentScope, key, value, null);
+        return null;
       }
     }
 
@@ -505,10 +505,10 @@ namespace Alea
           AttachAllObjects(this._this, diScope);
           List<DIScope> diScopeList = this.diScopes;
           diScopeList.Add(diScope);
-          return (Unit) null;
+          return null;
         }
 
-        return (Unit) null;
+        return null;
       }
     }
 

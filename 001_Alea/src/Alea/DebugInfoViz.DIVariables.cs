@@ -149,7 +149,7 @@ namespace Alea
       {
         // On an instance call this is never null, so only the first branch runs. A null obj sorts
         // below any instance and makes the result 1.
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
             return DebugInfoViz.CompareGlobalVars(this, obj, null);
@@ -177,7 +177,7 @@ namespace Alea
         // This overload ignores comp and delegates to CompareGlobalVars2, not CompareGlobalVars,
         // so the two CompareTo paths can only be relied on to agree if those helpers agree.
         global::Alea.DebugInfoViz.DIGlobalVar diGlobalVar = (global::Alea.DebugInfoViz.DIGlobalVar) obj;
-        if ((object) this != null)
+        if (this != null)
         {
           if ((global::Alea.DebugInfoViz.DIGlobalVar) obj != null)
             return DebugInfoViz.CompareGlobalVars2(this, diGlobalVar, null);
@@ -195,7 +195,7 @@ namespace Alea
 
       public int GetHashCode(System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           int num1 = 0;
           // Hash mixing starts from the last field, lineNumber, and works backwards to contextId,
@@ -233,7 +233,7 @@ namespace Alea
 
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           global::Alea.DebugInfoViz.DIGlobalVar diGlobalVar = obj as global::Alea.DebugInfoViz.DIGlobalVar;
           if (diGlobalVar != null)
@@ -264,7 +264,7 @@ namespace Alea
 
       public bool Equals(global::Alea.DebugInfoViz.DIGlobalVar obj)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
           {
@@ -386,7 +386,7 @@ namespace Alea
 
       public int CompareTo(global::Alea.DebugInfoViz.DIArgVar obj)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
           {
@@ -432,7 +432,7 @@ namespace Alea
       public int CompareTo(object obj, System.Collections.IComparer comp)
       {
         global::Alea.DebugInfoViz.DIArgVar diArgVar = (global::Alea.DebugInfoViz.DIArgVar) obj;
-        if ((object) this != null)
+        if (this != null)
         {
           if ((global::Alea.DebugInfoViz.DIArgVar) obj != null)
           {
@@ -467,7 +467,7 @@ namespace Alea
 
       public int GetHashCode(System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           int num1 = 0;
           // Here the chain runs lineNumber, argOrder, fileId, name, contextId. argOrder takes
@@ -499,7 +499,7 @@ namespace Alea
 
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           global::Alea.DebugInfoViz.DIArgVar diArgVar = obj as global::Alea.DebugInfoViz.DIArgVar;
           if (diArgVar != null)
@@ -539,7 +539,7 @@ namespace Alea
       /// </summary>
       public bool Equals(global::Alea.DebugInfoViz.DIArgVar obj)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
           {
@@ -600,7 +600,7 @@ namespace Alea
       /// </summary>
       public int CompareTo(global::Alea.DebugInfoViz.DIAutoVar obj)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
             return DebugInfoViz.CompareAutoVars(this, obj, null);
@@ -624,7 +624,7 @@ namespace Alea
         // The cast throws for a foreign type. comp is ignored and the Fast helper is used for
         // non-null values.
         global::Alea.DebugInfoViz.DIAutoVar diAutoVar = (global::Alea.DebugInfoViz.DIAutoVar) obj;
-        if ((object) this != null)
+        if (this != null)
         {
           if ((global::Alea.DebugInfoViz.DIAutoVar) obj != null)
             return DebugInfoViz.CompareAutoVarsFast(this, diAutoVar, null);
@@ -641,7 +641,7 @@ namespace Alea
       }
       public int GetHashCode(System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           int num1 = 0;
           // This mixes the autoVar fields in the same order and with the same constants as
@@ -669,7 +669,7 @@ namespace Alea
       }
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           global::Alea.DebugInfoViz.DIAutoVar diAutoVar = obj as global::Alea.DebugInfoViz.DIAutoVar;
           if (diAutoVar != null)
@@ -699,7 +699,7 @@ namespace Alea
       }
       public bool Equals(global::Alea.DebugInfoViz.DIAutoVar obj)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
           {

@@ -85,7 +85,7 @@ namespace Alea
         {
             // Builds a curried formatter that takes major then minor; for major 3 and minor 5 the
             // result is "DeviceArch.ToString version=3.5".
-            FSharpFunc<int, FSharpFunc<int, string>> func = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, string>>>(FSharpFunc<string, string>.FromConverter(text => text), (Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string>) new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string, Tuple<int, int>>("DeviceArch.ToString version=%d.%d"));
+            FSharpFunc<int, FSharpFunc<int, string>> func = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, string>>>(FSharpFunc<string, string>.FromConverter(text => text), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string, Tuple<int, int>>("DeviceArch.ToString version=%d.%d"));
             return FSharpFunc<int, int>.InvokeFast<string>(func, this.major, this.minor);
         }
 
@@ -105,7 +105,7 @@ namespace Alea
         /// </summary>
         public override bool Equals(object other)
         {
-            if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(other, (object) null))
+            if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(other, null))
                 return false;
             DeviceArch deviceArch = other as DeviceArch;
             if (deviceArch != null)
@@ -142,7 +142,7 @@ namespace Alea
         /// </summary>
         int IComparable.CompareTo(object other)
         {
-            if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(other, (object) null))
+            if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(other, null))
                 return 1;
             DeviceArch deviceArch = other as DeviceArch;
             if (deviceArch != null)

@@ -200,7 +200,7 @@ namespace Alea
                 // Non-CLS exceptions arrive wrapped; unwrapping gives the original message to the
                 // report.
                 var exn_ = (exn is System.Runtime.CompilerServices.RuntimeWrappedException) ? (Exception)((System.Runtime.CompilerServices.RuntimeWrappedException)exn).WrappedException : exn;
-                var ex = (Exception)exn_;
+                var ex = exn_;
                 // Splits the message into lines and drops empty ones; a message with no text
                 // becomes "<empty message>".
                 var exnMsgs = ArrayModule.Filter(
@@ -275,7 +275,7 @@ namespace Alea
             catch (Exception exn)
             {
                 var exn_ = (exn is System.Runtime.CompilerServices.RuntimeWrappedException) ? (Exception)((System.Runtime.CompilerServices.RuntimeWrappedException)exn).WrappedException : exn;
-                var ex = (Exception)exn_;
+                var ex = exn_;
                 var exnMsgs = ArrayModule.Filter(
                     FSharpFunc<string, bool>.FromConverter(m => m != null && m.Length > 0),
                     Regex.Split(ex.Message, "\\n"));
@@ -331,7 +331,7 @@ namespace Alea
         {
             // Programs are cached per template object, so a template passed again returns the same
             // entry and is not compiled a second time.
-            return (T)this.programs.GetOrAdd((object)template, new Func<object, object>(new ClosureHelpers.GpuTemplateBinding<T>(this, template).Evaluate));
+            return (T)this.programs.GetOrAdd(template, new Func<object, object>(new ClosureHelpers.GpuTemplateBinding<T>(this, template).Evaluate));
         }
 
         internal static void PrepareCopy(FSharpOption<Stream> streamOpt, Memory src, Memory dst)
@@ -464,7 +464,7 @@ namespace Alea
         public static T[,] Copy2DToHost<T>(Memory<T> src)
         {
             var patternInput = src.Layout;
-            if ((object)patternInput is MemoryLayout.Layout2D)
+            if (patternInput is MemoryLayout.Layout2D)
             {
                 var m = (MemoryLayout.Layout2D)(object)patternInput;
                 var width = m._width;
@@ -475,7 +475,7 @@ namespace Alea
             }
             // Any other layout throws with that layout in the message and returns nothing.
             return PrintfModule.PrintFormatToStringThen<T[,], FSharpFunc<MemoryLayout, T[,]>>
-                ((FSharpFunc<string, T[,]>)new ClosureHelpers.ThrowRectArrayError<T>(), 
+                (new ClosureHelpers.ThrowRectArrayError<T>(), 
                 new PrintfFormat<FSharpFunc<MemoryLayout, T[,]>, Unit, string, T[,], MemoryLayout>("Memory is not 2D but  %A")).Invoke(src.Layout);
         }
 

@@ -265,7 +265,7 @@ namespace Alea
                 }
                 // The offset is relative to the instruction. ResolveJumpOffset turns it into the
                 // position that the label collection is looked up by.
-                return ((LabelCollection<Alea.IL.Label>)context.DisassemblyData.Labels).Resolve(instruction.ResolveJumpOffset(offset)).Name;
+                return context.DisassemblyData.Labels.Resolve(instruction.ResolveJumpOffset(offset)).Name;
             }
 
             /// <summary>

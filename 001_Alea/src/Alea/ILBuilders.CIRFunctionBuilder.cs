@@ -60,7 +60,7 @@ namespace Alea
                 var arg = ctx;
                 var arg_1 = SourceLocation
                         .NewDescription(
-                            PrintfModule.PrintFormatToStringThen((FSharpFunc<string, string>)(new ILBuilders.StringIdentity3()), (PrintfFormat<FSharpFunc<Type, FSharpFunc<MethodInfo, string>>, Unit, string, string, Tuple<Type, MethodInfo>>)(new PrintfFormat<FSharpFunc<Type, FSharpFunc<MethodInfo, string>>, Unit, string, string, Tuple<Type, MethodInfo>>(StringPool.ReadString(53014))))
+                            PrintfModule.PrintFormatToStringThen(new ILBuilders.StringIdentity3(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<MethodInfo, string>>, Unit, string, string, Tuple<Type, MethodInfo>>(StringPool.ReadString(53014)))
                                 .Invoke(methodInfo.ReflectedType)
                                 .Invoke(methodInfo)
 );
@@ -73,15 +73,15 @@ namespace Alea
                 // When the method has no source info, sourceLocation is None and neither the push
                 // here nor the matching pop later runs.
                 FSharpOption<SourceLocation> sourceLocation = OptionModule.Map<IL.PDB.MethodSourceInfo, SourceLocation>(
-                    (FSharpFunc<IL.PDB.MethodSourceInfo, SourceLocation>)new ILBuilders.EntrySourceLocationProvider(),
+                    new ILBuilders.EntrySourceLocationProvider(),
                     methodSourceInfoOpt);
                 FSharpOption<SourceLocation> other = sourceLocation;
-                OptionModule.Iterate<SourceLocation>((FSharpFunc<SourceLocation, Unit>)(new ILBuilders.SourceLocationPusher(ctx)), other);
+                OptionModule.Iterate<SourceLocation>(new ILBuilders.SourceLocationPusher(ctx), other);
                 // Pairs each ParameterInfo with its metadata by position. paramInfos and
                 // paramMetadata must have the same length, since the two-list map fails on a
                 // mismatch.
                 var result = ListModule.MapIndexed2<ParameterInfo, ILBuilders.ILFunctionParameterMetadata, Tuple<string, Type, Constructs.IRType, FSharpOption<object>>>(
-                    (FSharpFunc<int, FSharpFunc<ParameterInfo, FSharpFunc<ILBuilders.ILFunctionParameterMetadata, Tuple<string, Type, Constructs.IRType, FSharpOption<object>>>>>)(new ILBuilders.ParameterDescriptorBuilder(thisBuilder)),
+                    new ILBuilders.ParameterDescriptorBuilder(thisBuilder),
                     paramInfos,
                     paramMetadata);
                 Tuple<FSharpList<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>>, bool> tuple;
@@ -135,7 +135,7 @@ namespace Alea
                         ILBuilders.ILFunctionParameterMetadata.ByObject fromClosureParamOpt_ObjectValue = (ILBuilders.ILFunctionParameterMetadata.ByObject)fromClosureParamOpt;
                         var obj = fromClosureParamOpt_ObjectValue.item;
                         tuple1 = new Tuple<Constructs.IRType, FSharpOption<object>, bool>(
-                            Builders.IRTypeBuilder.Instance.Build(ctx, declaringType, LazyExtensions.Create<FSharpOption<object>>((FSharpFunc<Unit, FSharpOption<object>>)(new ILBuilders.LazyOptionalObjectThunk(obj)))),
+                            Builders.IRTypeBuilder.Instance.Build(ctx, declaringType, LazyExtensions.Create<FSharpOption<object>>(new ILBuilders.LazyOptionalObjectThunk(obj))),
                             FSharpOption<object>.Some(obj),
                             EmbeddedData.ReadInt32(50675) != 0);
                     }
@@ -158,14 +158,14 @@ namespace Alea
                 var tupleResult = tuple;
                 bool hasClosureParam = tupleResult.Item2;
                 var parameters = tupleResult.Item1;
-                var parameterVars = ListModule.Map<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, FSharpVar>((FSharpFunc<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, FSharpVar>)new ILBuilders.ParameterVarFactory(), parameters);
+                var parameterVars = ListModule.Map<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, FSharpVar>(new ILBuilders.ParameterVarFactory(), parameters);
                 // Maps parameter position to name, counting the closure as position 0 when
                 // present. With a closure and IL parameters (a, b) the map is {0: closure name, 1:
                 // a, 2: b}.
-                FSharpMap<int, string> localNames = MapModule.OfSeq<int, string>(SeqModule.MapIndexed<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, Tuple<int, string>>((FSharpFunc<int, FSharpFunc<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, Tuple<int, string>>>)new ILBuilders.IndexedParameterNamer(), (IEnumerable<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>>)parameters));
-                FSharpList<Constructs.IRType> list = ListModule.Map<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, Constructs.IRType>((FSharpFunc<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, Constructs.IRType>)new ILBuilders.ParameterIRTypeSelector(), parameters);
-                FSharpList<FSharpOption<object>> list2 = ListModule.Map<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, FSharpOption<object>>((FSharpFunc<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, FSharpOption<object>>)new ILBuilders.ParameterObjectSelector(), parameters);
-                FSharpFunc<Constructs.IRValue, Constructs.IRValue>[] array = ListModule.ToArray<FSharpFunc<Constructs.IRValue, Constructs.IRValue>>(ListModule.Map<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, FSharpFunc<Constructs.IRValue, Constructs.IRValue>>((FSharpFunc<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, FSharpFunc<Constructs.IRValue, Constructs.IRValue>>)new ILBuilders.ParameterValueBuilderFactory(thisBuilder), parameters));
+                FSharpMap<int, string> localNames = MapModule.OfSeq<int, string>(SeqModule.MapIndexed<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, Tuple<int, string>>(new ILBuilders.IndexedParameterNamer(), parameters));
+                FSharpList<Constructs.IRType> list = ListModule.Map<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, Constructs.IRType>(new ILBuilders.ParameterIRTypeSelector(), parameters);
+                FSharpList<FSharpOption<object>> list2 = ListModule.Map<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, FSharpOption<object>>(new ILBuilders.ParameterObjectSelector(), parameters);
+                FSharpFunc<Constructs.IRValue, Constructs.IRValue>[] array = ListModule.ToArray<FSharpFunc<Constructs.IRValue, Constructs.IRValue>>(ListModule.Map<Tuple<string, Type, Constructs.IRType, FSharpOption<object>>, FSharpFunc<Constructs.IRValue, Constructs.IRValue>>(new ILBuilders.ParameterValueBuilderFactory(thisBuilder), parameters));
                 Constructs.IRType returnType = Builders.IRTypeBuilder.Instance.Build(ctx, methodInfo.ReturnType);
                 // Argument accessors are stored on the context before the function is declared or
                 // defined, so the body builder can reach parameter values by index.
@@ -174,8 +174,8 @@ namespace Alea
                 // above are only printed here.
                 if (Settings.Instance.Diagnostics.Trace)
                 {
-                    string str1 = string.Join(StringPool.ReadString(53083), SeqModule.ToArray<string>((IEnumerable<string>)ListModule.Map<FSharpOption<object>, string>((FSharpFunc<FSharpOption<object>, string>)new ILBuilders.OptionValueFormatter(), list2)));
-                    string str2 = PrintfModule.PrintFormatToStringThen((FSharpFunc<string, string>)(new ILBuilders.StringIdentity4()), (PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>)new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(53088)))
+                    string str1 = string.Join(StringPool.ReadString(53083), SeqModule.ToArray<string>(ListModule.Map<FSharpOption<object>, string>(new ILBuilders.OptionValueFormatter(), list2)));
+                    string str2 = PrintfModule.PrintFormatToStringThen(new ILBuilders.StringIdentity4(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(53088)))
                         .Invoke(str1);
                     PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Out, new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>(StringPool.ReadString(53097)));
                     PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<MethodInfo, Unit>>(Console.Out, new PrintfFormat<FSharpFunc<MethodInfo, Unit>, TextWriter, Unit, Unit, MethodInfo>(StringPool.ReadString(53136))).Invoke(methodInfo);
@@ -208,7 +208,7 @@ namespace Alea
                     PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, Unit>>(Console.Out, new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit, string>(StringPool.ReadString(53301))).Invoke(str2);
                     PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<int, Unit>>(Console.Out, new PrintfFormat<FSharpFunc<int, Unit>, TextWriter, Unit, Unit, int>(StringPool.ReadString(53334))).Invoke(ilMethodDisassembly.Locals.Count);
                     var list3 = ilMethodDisassembly.Locals;
-                    SeqModule.IterateIndexed<Type>((FSharpFunc<int, FSharpFunc<Type, Unit>>)(new ILBuilders.PrintIndexedTypeAction()), (IEnumerable<Type>)list3);
+                    SeqModule.IterateIndexed<Type>(new ILBuilders.PrintIndexedTypeAction(), list3);
                     PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Out, new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>(StringPool.ReadString(53371)));
                     ilMethodDisassembly.__PrettyPrint(Console.Out);
                 }
@@ -226,7 +226,7 @@ namespace Alea
                 {
                     FSharpOption<Constructs.IRValue> closureParamValueOpt;
                     if (closureParamOpt == null)
-                        closureParamValueOpt = (FSharpOption<Constructs.IRValue>)null;
+                        closureParamValueOpt = null;
                     else if (!(closureParamOpt.Value is ILBuilders.ILFunctionParameterMetadata.ByObject))
                     {
                         var closureParamValueOpt_IRValue = (ILBuilders.ILFunctionParameterMetadata.ByIRValue)closureParamOpt.Value;
@@ -239,20 +239,20 @@ namespace Alea
                     FSharpList<ILBuilders.ILFunctionParameterMetadata> collection = paramMetadata;
                     // The key uses the IL arguments from paramMetadata, which does not include the
                     // closure. The closure is supplied separately as the key's optional value.
-                    FSharpList<Constructs.IRValue> args = ListModule.Map<ILBuilders.ILFunctionParameterMetadata, Constructs.IRValue>((FSharpFunc<ILBuilders.ILFunctionParameterMetadata, Constructs.IRValue>)new ILBuilders.ParameterToIRValue(), collection);
+                    FSharpList<Constructs.IRValue> args = ListModule.Map<ILBuilders.ILFunctionParameterMetadata, Constructs.IRValue>(new ILBuilders.ParameterToIRValue(), collection);
                     Constructs.FunctionKey functionKey = Builders.IRCommonInstructionBuilder.CreateFunctionKey(methodInfo, alphaWildcard, args);
                     ctx.IRDeviceFunctions.Add(functionKey, valueRef);
                 }
                 // Each parameter variable is wrapped as a one-element list, so every parameter
                 // forms its own group in the definition.
-                FSharpList<FSharpList<FSharpVar>> g = ListModule.Map<FSharpVar, FSharpList<FSharpVar>>((FSharpFunc<FSharpVar, FSharpList<FSharpVar>>)new ILBuilders.SingletonVarList(), parameterVars);
-                FSharpFunc<Constructs.IRBasicBlock, FSharpFunc<FSharpFunc<Constructs.IRValue, Unit>, Unit>> body = (FSharpFunc<Constructs.IRBasicBlock, FSharpFunc<FSharpFunc<Constructs.IRValue, Unit>, Unit>>)new ILBuilders.BuildFunctionBody(thisBuilder, isKernel, methodSourceInfoOpt, hasClosureParam, localNames, returnType);
+                FSharpList<FSharpList<FSharpVar>> g = ListModule.Map<FSharpVar, FSharpList<FSharpVar>>(new ILBuilders.SingletonVarList(), parameterVars);
+                FSharpFunc<Constructs.IRBasicBlock, FSharpFunc<FSharpFunc<Constructs.IRValue, Unit>, Unit>> body = new ILBuilders.BuildFunctionBody(thisBuilder, isKernel, methodSourceInfoOpt, hasClosureParam, localNames, returnType);
                 string description = StringPool.ReadString(53483);
-                Builders.IRFunctionBuilder.Instance.Define(ctx, valueRef, g, body, isKernel, turnOffBoundsCheckOpt, (FSharpOption<string>)FSharpOption<string>.Some(description));
+                Builders.IRFunctionBuilder.Instance.Define(ctx, valueRef, g, body, isKernel, turnOffBoundsCheckOpt, FSharpOption<string>.Some(description));
                 FSharpOption<SourceLocation> other_1 = sourceLocation;
                 // Pops the PDB location first, then the description location, which is the reverse
                 // of the order they were pushed.
-                OptionModule.Iterate<SourceLocation>((FSharpFunc<SourceLocation, Unit>)(new ILBuilders.PopSourceLocationAction(thisBuilder)), other_1);
+                OptionModule.Iterate<SourceLocation>(new ILBuilders.PopSourceLocationAction(thisBuilder), other_1);
                 SourceLocation sourceLocation1 = ctx.PopSourceLocation();
                 // This pop matches the push of context at the start, leaving the outer building
                 // context current for the caller.

@@ -53,12 +53,12 @@ namespace Alea
         // Scopes opened here come after the location update, so the instruction's line is recorded
         // in the enclosing scope. An empty IncScopes list returns early.
         if (this.ilInstruction.IncScopes.Count <= EmbeddedData.ReadInt32(50759))
-          return (Unit) null;
+          return null;
         List<IL.PDB.SourceScope> incScopes = this.ilInstruction.IncScopes;
         // Scopes are bound in list order, and each pushes a nested block. Reordering IncScopes
         // changes the nesting.
-        SeqModule.Iterate<IL.PDB.SourceScope>((FSharpFunc<IL.PDB.SourceScope, Unit>) new ILBuilders.ScopeBinder(this.ctx), (IEnumerable<IL.PDB.SourceScope>) incScopes);
-        return (Unit) null;
+        SeqModule.Iterate<IL.PDB.SourceScope>(new ILBuilders.ScopeBinder(this.ctx), incScopes);
+        return null;
       }
     }
 
@@ -126,7 +126,7 @@ namespace Alea
       public override FSharpFunc<object, Unit> Invoke(OpCode arg30)
       {
         FSharpFunc<object, Unit> _arg3 = this.Inner.Invoke(arg30);
-        return (FSharpFunc<object, Unit>) new ILBuilders.ObjectActionAdapter(_arg3);
+        return new ILBuilders.ObjectActionAdapter(_arg3);
       }
 
       internal OpCodeActionBinder(FSharpFunc<OpCode, FSharpFunc<object, Unit>> _arg2)
@@ -145,7 +145,7 @@ namespace Alea
       public override FSharpFunc<OpCode, FSharpFunc<object, Unit>> Invoke(int arg20)
       {
         FSharpFunc<OpCode, FSharpFunc<object, Unit>> _arg2 = this.Inner.Invoke(arg20);
-        return (FSharpFunc<OpCode, FSharpFunc<object, Unit>>) new ILBuilders.OpCodeActionBinder(_arg2);
+        return new ILBuilders.OpCodeActionBinder(_arg2);
       }
 
       internal IntOpCodeBinder(FSharpFunc<int, FSharpFunc<OpCode, FSharpFunc<object, Unit>>> _arg1)
@@ -164,7 +164,7 @@ namespace Alea
       public override FSharpFunc<int, FSharpFunc<OpCode, FSharpFunc<object, Unit>>> Invoke(int arg10)
       {
         FSharpFunc<int, FSharpFunc<OpCode, FSharpFunc<object, Unit>>> _arg1 = this.Inner.Invoke(arg10);
-        return (FSharpFunc<int, FSharpFunc<OpCode, FSharpFunc<object, Unit>>>) new ILBuilders.IntOpCodeBinder(_arg1);
+        return new ILBuilders.IntOpCodeBinder(_arg1);
       }
 
       internal IntPairOpCodeBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<OpCode, FSharpFunc<object, Unit>>>> _arg0)
@@ -211,7 +211,7 @@ namespace Alea
         nint valFunc = LLVMInterop.GetBasicBlockTerminator.Value.Invoke(basicBlock);
         if (valFunc != (nint) EmbeddedData.ReadInt64(50763))
           Builders.IRCommonInstructionBuilder.Instance.TryTagCurrentDebugLocationByEnd(this.ctx.ModuleContext, valFunc, FSharpOption<int>.Some(EmbeddedData.ReadInt32(50771)));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -242,7 +242,7 @@ namespace Alea
       public override FSharpFunc<int, Unit> Invoke(string arg10)
       {
         FSharpFunc<int, Unit> _arg1 = this.Inner.Invoke(arg10);
-        return (FSharpFunc<int, Unit>) new ILBuilders.IntActionAdapter(_arg1);
+        return new ILBuilders.IntActionAdapter(_arg1);
       }
 
       internal StringIntActionBinder(FSharpFunc<string, FSharpFunc<int, Unit>> _arg0)
@@ -293,7 +293,7 @@ namespace Alea
       public override FSharpFunc<MethodInfo, string> Invoke(Type arg10)
       {
         FSharpFunc<MethodInfo, string> _arg1 = this.Inner.Invoke(arg10);
-        return (FSharpFunc<MethodInfo, string>) new ILBuilders.MethodInfoNameAdapter(_arg1);
+        return new ILBuilders.MethodInfoNameAdapter(_arg1);
       }
 
       internal TypeMethodNameBinder(FSharpFunc<Type, FSharpFunc<MethodInfo, string>> _arg0)
@@ -327,7 +327,7 @@ namespace Alea
       public override Unit Invoke(SourceLocation arg00)
       {
         this.objectArg.PushSourceLocation(arg00);
-        return (Unit) null;
+        return null;
       }
 
       internal SourceLocationPusher(IRModuleBuildingContext _arg2)
@@ -388,7 +388,7 @@ namespace Alea
         if (paramName == null || string.Equals(paramName, ""))
         {
           PrintfFormat<FSharpFunc<int, string>, Unit, string, string> format = new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(StringPool.ReadString(54047));
-          str1 = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>((FSharpFunc<string, string>) new ILBuilders.IdentityFormatter(), format).Invoke(i);
+          str1 = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new ILBuilders.IdentityFormatter(), format).Invoke(i);
         }
         else
         {
@@ -418,7 +418,7 @@ namespace Alea
           object obj = byObject.item;
           // The IR type is built from the CLR parameter type with the object available lazily, so
           // the type builder can inspect the actual instance.
-          Constructs.IRType irType = Builders.IRTypeBuilder.Instance.Build(this.@this.ctx, type, LazyExtensions.Create<FSharpOption<object>>((FSharpFunc<Unit, FSharpOption<object>>) new ILBuilders.LazyOptionalObject(obj)));
+          Constructs.IRType irType = Builders.IRTypeBuilder.Instance.Build(this.@this.ctx, type, LazyExtensions.Create<FSharpOption<object>>(new ILBuilders.LazyOptionalObject(obj)));
           typeAndObject = new Tuple<Constructs.IRType, FSharpOption<object>>(irType, FSharpOption<object>.Some(obj));
         }
         return new Tuple<string, Type, Constructs.IRType, FSharpOption<object>>(str2, type, typeAndObject.Item1, typeAndObject.Item2);
@@ -586,11 +586,11 @@ namespace Alea
         {
           if (irObjectOpt == null)
             throw new Exception(StringPool.ReadString(54203));
-          return (FSharpFunc<Constructs.IRValue, Constructs.IRValue>) new ILBuilders.ConstantObjectValueBuilder(this.@this, irType, irObjectOpt);
+          return new ILBuilders.ConstantObjectValueBuilder(this.@this, irType, irObjectOpt);
         }
         // Ordinary types keep their incoming value, with the object attached only when one is
         // present.
-        return (FSharpFunc<Constructs.IRValue, Constructs.IRValue>) new ILBuilders.ObjectValueAttacher(irObjectOpt);
+        return new ILBuilders.ObjectValueAttacher(irObjectOpt);
       }
 
       internal ParameterValueBuilderFactory(ILBuilders.CIRFunctionBuilder CIRFunctionBuilder_)

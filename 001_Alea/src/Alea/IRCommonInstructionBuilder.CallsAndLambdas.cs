@@ -262,7 +262,7 @@ namespace Alea
 							System.Type[] parameterTypes = (from p in parameters select p.ParameterType).ToArray();
 							// Only the exact parameter types of the original method are matched,
 							// across instance, static and inherited members.
-							System.Reflection.MethodInfo methodInfo = type_.GetMethod(name_, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy, (System.Reflection.Binder) null, parameterTypes, System.Linq.Enumerable.ToArray<System.Reflection.ParameterModifier>(System.Linq.Enumerable.Empty<System.Reflection.ParameterModifier>()));
+							System.Reflection.MethodInfo methodInfo = type_.GetMethod(name_, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.FlattenHierarchy, null, parameterTypes, System.Linq.Enumerable.ToArray<System.Reflection.ParameterModifier>(System.Linq.Enumerable.Empty<System.Reflection.ParameterModifier>()));
 							if (methodInfo != null)
 							{
 								Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Quotations.FSharpExpr> _option0 = Microsoft.FSharp.Quotations.FSharpExpr.TryGetReflectedDefinition(methodInfo);

@@ -448,10 +448,10 @@ namespace Alea
                 // stack is empty, and both the pointer and diFunction are None. An attached
                 // function therefore always reports false.
                 return
-                    (object)this.variableTable.scopeStack.TailOrNull == null &&            // at function scope
+                    variableTable.scopeStack.TailOrNull == null &&            // at function scope
                     (this.diScopeStack.Count == 0) &&
-                    (object)this.functionPointer == null &&                  // detached
-                    (object)this.diFunction == null;                         // detached
+                    functionPointer == null &&                  // detached
+                    diFunction == null;                         // detached
             }
         }
 

@@ -85,7 +85,7 @@ namespace Alea
         return this.WorkerCount == obj2.WorkerCount;
       }
 
-      return (object) obj == null;
+      return obj == null;
     }
 
     internal static CompilerInfo Current
@@ -150,7 +150,7 @@ namespace Alea
       // Bytes above 127 are not valid ASCII and print as '?', so the dump is only readable for
       // text bitcode.
       var str = System.Text.Encoding.ASCII.GetString(this.bitcode);
-      Console.WriteLine(global::Licensing.StringPool.ReadString(4911), (object) str);
+      Console.WriteLine(global::Licensing.StringPool.ReadString(4911), str);
     }
   }
 
@@ -220,7 +220,7 @@ namespace Alea
     public void Dump()
     {
       var str = System.Text.Encoding.ASCII.GetString(this.bitcode);
-      Console.WriteLine(global::Licensing.StringPool.ReadString(4911), (object) str);
+      Console.WriteLine(global::Licensing.StringPool.ReadString(4911), str);
     }
   }
 
@@ -373,7 +373,7 @@ namespace Alea
         LinkError item6 = item4.item;
         return item5.Equals(item6, comp);
       }
-      return (object) obj == null;
+      return obj == null;
     }
 
     public bool Equals(PTXModuleBuildingResult obj)
@@ -407,7 +407,7 @@ namespace Alea
         return false;
       }
       // Only a null compared with null returns true here.
-      return (object) obj == null;
+      return obj == null;
     }
 
     public sealed override bool Equals(object obj)

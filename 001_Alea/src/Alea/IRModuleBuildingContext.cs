@@ -564,7 +564,7 @@ namespace Alea
             get
             {
                 // With no valid debug file recorded, the helper is given a zero handle.
-                var file = (nint)(diValidFile == null ? 0 : diValidFile.Value);
+                var file = diValidFile == null ? 0 : diValidFile.Value;
                 var ret = new DITypeBuildHelper(file);
                 return ret;
             }

@@ -47,7 +47,7 @@ namespace Alea
             [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
             internal FSharpOption<IRValue> TryBuildFromCustomAttributes(FSharpFunc<FSharpExpr, IRValue> build, IRModuleBuildingContext ctx, IRType irType, ConstructorInfo info, FSharpList<IRValue> irParams)
             {
-                return ArrayModule.TryPick<Object, IRValue>(new ConstructorBuildAttempt(ctx, irType, info, irParams), ((MemberInfo)info).GetCustomAttributes(typeof(ICustomNewObjectBuilder), Licensing.EmbeddedData.ReadInt32(116787) != 0));
+                return ArrayModule.TryPick<Object, IRValue>(new ConstructorBuildAttempt(ctx, irType, info, irParams), info.GetCustomAttributes(typeof(ICustomNewObjectBuilder), Licensing.EmbeddedData.ReadInt32(116787) != 0));
             }
 
             /// <summary>
@@ -57,7 +57,7 @@ namespace Alea
             [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
             internal FSharpOption<IRValue> TryBuildFromReflectedTypeAttributes(FSharpFunc<FSharpExpr, IRValue> build, IRModuleBuildingContext ctx, IRType irType, ConstructorInfo info, FSharpList<IRValue> irParams)
             {
-                return ArrayModule.TryPick<Object, IRValue>(new ConstructorBuildAttemptCopy(ctx, irType, info, irParams), ((MemberInfo)((MemberInfo)info).ReflectedType).GetCustomAttributes(typeof(ICustomNewObjectBuilder), Licensing.EmbeddedData.ReadInt32(116791) != 0));
+                return ArrayModule.TryPick<Object, IRValue>(new ConstructorBuildAttemptCopy(ctx, irType, info, irParams), info.ReflectedType.GetCustomAttributes(typeof(ICustomNewObjectBuilder), Licensing.EmbeddedData.ReadInt32(116791) != 0));
             }
 
             /// <summary>
@@ -105,7 +105,7 @@ namespace Alea
                 // A None here is an F# option represented as null, which the null test below
                 // relies on.
                 FSharpOption<IRValue> result = b.TryBuildFirstMatch(build, ctx, irType, info, irParams);
-                if ((object)result == null) {
+                if (result == null) {
                     return b.ThrowNoBuilderMatch<IRValue>(ctx, irType, info, irParams);
                 } else {
                     return result.Value;

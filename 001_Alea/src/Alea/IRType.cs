@@ -186,7 +186,7 @@ namespace Alea
             public override string ToString()
             {
                 var iRLambdaType = this;
-                var lambdaType = (FSharpOption<string>)iRLambdaType.Description;
+                var lambdaType = iRLambdaType.Description;
                 return (lambdaType == null)
                     ? "lambda type"
                     : lambdaType.Value;

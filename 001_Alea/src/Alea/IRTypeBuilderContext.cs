@@ -62,7 +62,7 @@ namespace Alea
         }
         public sealed override int GetHashCode()
         {
-            return ((IRTypeBuilderContext)this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+            return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
         }
         public bool Equals(object obj, IEqualityComparer comp)
         {
@@ -91,7 +91,7 @@ namespace Alea
         {
             get
             {
-                return new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>((FSharpOption<object>) null), new HashSet<object>());
+                return new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>(null), new HashSet<object>());
             }
         }
         /// <summary>

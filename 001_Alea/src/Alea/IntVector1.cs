@@ -72,7 +72,7 @@ namespace Alea
         {
             int num = 0;
             int arg = this.x;
-            num = -862048943 + (int) (arg + (((uint) (num << 6) + (int) (num >> 2))));
+            num = -862048943 + (int) (arg + (((uint) (num << 6) + (num >> 2))));
             return num;
         }
 

@@ -97,7 +97,7 @@ namespace Alea {
                     // The format is completed with the identity function, so the printf result is
                     // the formatted string itself. It is wrapped in CurriedStringFuncWrapper so
                     // that InvokeFast can apply both string arguments at once.
-                    var format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>((FSharpFunc<string, string>)new IdentityStringFunc(), (PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string>)new Printf(StringPool.ReadString(66391)));
+                    var format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(new IdentityStringFunc(), new Printf(StringPool.ReadString(66391)));
                     var value = FSharpFunc<string, string>.InvokeFast<string>(new CurriedStringFuncWrapper(format), StringPool.ReadString(58677), Operation);
                     return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildInlineAsm(context, type2, value, StringPool.ReadString(66343), ListModule.Empty<IRValue>(), FSharpOption<bool>.Some(EmbeddedData.ReadInt32(114227) != 0), null));
                 }

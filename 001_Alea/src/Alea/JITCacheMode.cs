@@ -176,7 +176,7 @@ namespace Alea
         public sealed override int GetHashCode()
         {
             // Delegates to the structural overload so both hash paths give the same result.
-            return ((IStructuralEquatable)this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+            return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
         }
 
         public bool Equals(object obj, IEqualityComparer comp)

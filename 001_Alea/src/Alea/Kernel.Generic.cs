@@ -56,7 +56,7 @@ namespace Alea
       FSharpExpr<T> a = this.symbol.LambdaExpr;
       FSharpList<FSharpList<FSharpVar>> b;
       // Only a lambda expression matches here; any other shape fails with "match failure" below.
-      FSharpOption<Tuple<FSharpList<FSharpList<FSharpVar>>, FSharpExpr>> c = DerivedPatternsModule.LambdasPattern((FSharpExpr)a);
+      FSharpOption<Tuple<FSharpList<FSharpList<FSharpVar>>, FSharpExpr>> c = DerivedPatternsModule.LambdasPattern(a);
       FSharpList<FSharpList<FSharpVar>> d, j;
 
       if (c != null) {

@@ -432,7 +432,7 @@ namespace Alea
             // The entry is removed before disposal, so a failing dispose cannot leave a stale
             // entry behind.
             trackedMemory.Remove(target);
-            ((DisposableObject)memory).Dispose(false);
+            memory.Dispose(false);
             // The memory is already disposed here, so its finalizer must not run again.
             GC.SuppressFinalize(memory);
         }

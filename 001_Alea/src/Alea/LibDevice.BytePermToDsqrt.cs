@@ -21,7 +21,7 @@
                 // this function's message, and the continuation receives the text and produces the
                 // result. Per the library contract, that means raising the error instead of
                 // returning a value.
-                return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new Licensing.SourceComparers.ThrowingFunc<int>(), ((PrintfFormat<FSharpFunc<string, int>, Unit, string, int>)(new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(61832));
+                return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new Licensing.SourceComparers.ThrowingFunc<int>(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(61832));
             }
 
             /// <summary>
@@ -101,7 +101,7 @@
             {
                 // Host calls never compute the sum. Only compiled device code maps this to the
                 // built-in routine, and here the continuation is handed the message.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(61861));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(61861));
             }
 
             /// <summary>
@@ -112,7 +112,7 @@
             {
                 // Same host pattern: the arguments are unused and the continuation receives this
                 // function's message.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(61886));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(61886));
             }
 
             /// <summary>
@@ -122,7 +122,7 @@
             public static double __nv_dadd_ru(double x, double y)
             {
                 // Same host pattern with this function's own message and continuation type.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(61911));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(61911));
             }
 
             /// <summary>
@@ -133,7 +133,7 @@
             {
                 // Same host pattern. Each rounding variant has its own continuation class and
                 // message entry, so keep them paired when adding variants.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(61936));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(61936));
             }
 
             /// <summary>
@@ -144,7 +144,7 @@
             {
                 // Division on the host follows the same message path. No division is done, so a
                 // zero divisor is not special here.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(61961));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(61961));
             }
 
             /// <summary>
@@ -154,7 +154,7 @@
             public static double __nv_ddiv_rn(double x, double y)
             {
                 // Same host message path as the other division variants.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(61986));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(61986));
             }
 
             /// <summary>
@@ -165,7 +165,7 @@
             {
                 // Same host message path. The continuation's return type must match the method's
                 // double result for the format types to line up.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62011));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62011));
             }
 
             /// <summary>
@@ -175,7 +175,7 @@
             public static double __nv_ddiv_rz(double x, double y)
             {
                 // Same host message path with this variant's own message entry.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62036));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62036));
             }
 
             /// <summary>
@@ -186,7 +186,7 @@
             {
                 // Multiplication variants follow the same host pattern: the arguments are unused
                 // and the continuation receives the message.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62061));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62061));
             }
 
             /// <summary>
@@ -196,7 +196,7 @@
             public static double __nv_dmul_rn(double x, double y)
             {
                 // Same host message path for this rounding mode.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62086));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62086));
             }
 
             /// <summary>
@@ -206,7 +206,7 @@
             public static double __nv_dmul_ru(double x, double y)
             {
                 // Same host message path for this rounding mode.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62111));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62111));
             }
 
             /// <summary>
@@ -216,7 +216,7 @@
             public static double __nv_dmul_rz(double x, double y)
             {
                 // Same host message path for this rounding mode.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62136));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62136));
             }
 
             /// <summary>
@@ -228,7 +228,7 @@
                 // The format and continuation are typed on float here, not double, because the
                 // method returns float. Changing one without the other breaks the generic
                 // instantiation.
-                return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), ((PrintfFormat<FSharpFunc<string, float>, Unit, string, float>)(new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62161));
+                return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62161));
             }
 
             /// <summary>
@@ -238,7 +238,7 @@
             public static float __nv_double2float_rn(double d)
             {
                 // Float-typed host message path for this rounding mode.
-                return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), ((PrintfFormat<FSharpFunc<string, float>, Unit, string, float>)(new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62202));
+                return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62202));
             }
 
             /// <summary>
@@ -248,7 +248,7 @@
             public static float __nv_double2float_ru(double d)
             {
                 // Float-typed host message path for this rounding mode.
-                return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), ((PrintfFormat<FSharpFunc<string, float>, Unit, string, float>)(new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62243));
+                return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62243));
             }
 
             /// <summary>
@@ -258,7 +258,7 @@
             public static float __nv_double2float_rz(double d)
             {
                 // Float-typed host message path for this rounding mode.
-                return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), ((PrintfFormat<FSharpFunc<string, float>, Unit, string, float>)(new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62284));
+                return PrintfModule.PrintFormatToStringThen<float, FSharpFunc<string, float>>(new Licensing.SourceComparers.ThrowingFunc<float>(), new PrintfFormat<FSharpFunc<string, float>, Unit, string, float, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62284));
             }
 
             /// <summary>
@@ -269,7 +269,7 @@
             {
                 // The result type is int, so the format and continuation are instantiated on int.
                 // The double argument is never read on the host.
-                return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new Licensing.SourceComparers.ThrowingFunc<int>(), ((PrintfFormat<FSharpFunc<string, int>, Unit, string, int>)(new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62325));
+                return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new Licensing.SourceComparers.ThrowingFunc<int>(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62325));
             }
 
             /// <summary>
@@ -280,7 +280,7 @@
             {
                 // Reciprocal variants use their own continuation classes but the same shared
                 // format entry. A zero input is not examined on the host.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62360));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62360));
             }
 
             /// <summary>
@@ -290,7 +290,7 @@
             public static double __nv_drcp_rn(double x)
             {
                 // Same host message path as the other reciprocal variants.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62385));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62385));
             }
 
             /// <summary>
@@ -300,7 +300,7 @@
             public static double __nv_drcp_ru(double x)
             {
                 // Same host message path as the other reciprocal variants.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62410));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62410));
             }
 
             /// <summary>
@@ -310,7 +310,7 @@
             public static double __nv_drcp_rz(double x)
             {
                 // Same host message path as the other reciprocal variants.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62435));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62435));
             }
 
             /// <summary>
@@ -321,7 +321,7 @@
             {
                 // Square-root variants follow the same pattern. Negative inputs are not checked on
                 // the host because no computation happens.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62460));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62460));
             }
 
             /// <summary>
@@ -332,7 +332,7 @@
             {
                 // This message entry lies outside the run used by its neighbours, so keep it
                 // matched to this variant when editing.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(59779));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(59779));
             }
 
             /// <summary>
@@ -342,7 +342,7 @@
             public static double __nv_dsqrt_ru(double x)
             {
                 // Same host message path for this rounding mode.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62487));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62487));
             }
 
             /// <summary>
@@ -352,7 +352,7 @@
             public static double __nv_dsqrt_rz(double x)
             {
                 // Same host message path for this rounding mode.
-                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), ((PrintfFormat<FSharpFunc<string, double>, Unit, string, double>)(new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))))).Invoke(StringPool.ReadString(62514));
+                return PrintfModule.PrintFormatToStringThen<double, FSharpFunc<string, double>>(new Licensing.SourceComparers.ThrowingFunc<double>(), new PrintfFormat<FSharpFunc<string, double>, Unit, string, double, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(62514));
             }
         }
     }

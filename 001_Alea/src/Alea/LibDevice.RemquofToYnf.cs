@@ -152,7 +152,7 @@ namespace Alea
             ulong truncated = (x >> shift) << shift;
             double result = truncated;
             if (up && truncated != x)
-                result += (double)(1UL << shift);
+                result += 1UL << shift;
             return result;
         }
 

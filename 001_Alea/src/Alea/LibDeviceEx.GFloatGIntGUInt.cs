@@ -562,17 +562,17 @@ namespace Alea
       public static ushort __guint(byte x, ushort _arg2)
       {
         // Widening from an unsigned type zero-extends, so 255 stays 255 at every wider width.
-        return (ushort) x;
+        return x;
       }
 
       public static uint __guint(byte x, uint _arg3)
       {
-        return (uint) x;
+        return x;
       }
 
       public static ulong __guint(byte x, ulong _arg4)
       {
-        return (ulong) x;
+        return x;
       }
 
       public static byte __guint(ushort x, byte _arg5)
@@ -589,12 +589,12 @@ namespace Alea
 
       public static uint __guint(ushort x, uint _arg7)
       {
-        return (uint) x;
+        return x;
       }
 
       public static ulong __guint(ushort x, ulong _arg8)
       {
-        return (ulong) x;
+        return x;
       }
 
       public static byte __guint(uint x, byte _arg9)
@@ -615,7 +615,7 @@ namespace Alea
 
       public static ulong __guint(uint x, ulong _arg12)
       {
-        return (ulong) x;
+        return x;
       }
 
       public static byte __guint(ulong x, byte _arg13)
@@ -793,12 +793,12 @@ namespace Alea
       /// </summary>
       public static float __gint2float(sbyte x, float _arg1)
       {
-        return (float) x;
+        return x;
       }
 
       public static double __gint2float(sbyte x, double _arg2)
       {
-        return (double) x;
+        return x;
       }
 
       static GInt2Float()

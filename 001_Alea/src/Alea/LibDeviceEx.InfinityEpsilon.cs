@@ -41,7 +41,7 @@ namespace Alea
             {
               return FSharpOption<Constructs.IRValue>.Some
                 (Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant
-                  (context, (float) Single.PositiveInfinity)
+                  (context, float.PositiveInfinity)
                 );
             }
 else
@@ -239,7 +239,7 @@ else
       public bool Equals(LibDeviceEx.PosInfinity obj)
       {
         if (this == null) {
-          return ((LibDeviceEx.PosInfinity) obj) == null;
+          return obj == null;
         }
 else
         {
@@ -286,7 +286,7 @@ else
             {
               return FSharpOption<Constructs.IRValue>.Some
                 (Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant
-                  (context, (float) Single.NegativeInfinity)
+                  (context, float.NegativeInfinity)
                 );
             }
 else
@@ -473,7 +473,7 @@ else
       public bool Equals(LibDeviceEx.NegInfinity obj)
       {
         if (this == null) {
-          return ((LibDeviceEx.NegInfinity) obj) == null;
+          return obj == null;
         }
 else
         {
@@ -521,7 +521,7 @@ else
             {
               return FSharpOption<Constructs.IRValue>.Some
                 (Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant
-                  (context, (float) Single.Epsilon)
+                  (context, float.Epsilon)
                 );
             }
 else
@@ -707,7 +707,7 @@ else
       public bool Equals(LibDeviceEx.Epsilon obj)
       {
         if (this == null) {
-          return ((LibDeviceEx.Epsilon) obj) == null;
+          return obj == null;
         }
 else
         {

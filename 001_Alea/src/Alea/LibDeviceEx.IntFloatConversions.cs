@@ -9,7 +9,7 @@ namespace Alea
             //
             public static float __gint2float(short x, float _arg3)
             {
-                return (float)x;
+                return x;
             }
 
             /// <summary>
@@ -18,33 +18,33 @@ namespace Alea
             /// </summary>
             public static double __gint2float(short x, double _arg4)
             {
-                return (double)x;
+                return x;
             }
 
             public static float __gint2float(int x, float _arg5)
             {
                 // Conversion to float is exact only up to 2^24. For example, 16777217 becomes
                 // 16777216.
-                return (float)x;
+                return x;
             }
 
             public static double __gint2float(int x, double _arg6)
             {
-                return (double)x;
+                return x;
             }
 
             public static float __gint2float(long x, float _arg7)
             {
                 // Conversion to float rounds to the nearest float for magnitudes above 2^24, so
                 // large longs lose their low bits.
-                return (float)x;
+                return x;
             }
 
             public static double __gint2float(long x, double _arg8)
             {
                 // Conversion to double is exact only up to 2^53. Larger magnitudes round to the
                 // nearest double.
-                return (double)x;
+                return x;
             }
         }
 
@@ -135,39 +135,39 @@ namespace Alea
             //
             public static float __guint2float(byte x, float _arg1)
             {
-                return (float)x;
+                return x;
             }
 
             public static double __guint2float(byte x, double _arg2)
             {
-                return (double)x;
+                return x;
             }
 
             public static float __guint2float(ushort x, float _arg3)
             {
-                return (float)x;
+                return x;
             }
 
             public static double __guint2float(ushort x, double _arg4)
             {
-                return (double)x;
+                return x;
             }
 
             public static float __guint2float(uint x, float _arg5)
             {
                 // A uint above 2^24 can round here. For example, 4294967295 becomes 4294967296f.
-                return (float)x;
+                return x;
             }
 
             public static double __guint2float(uint x, double _arg6)
             {
-                return (double)x;
+                return x;
             }
 
             public static double __guint2float(ulong x, double _arg8)
             {
                 // A ulong above 2^53 rounds to the nearest double.
-                return (double)x;
+                return x;
             }
         }
 

@@ -40,7 +40,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return obj == (object)null ? true : false;
+                    return obj == null ? true : false;
                 }
                 else
                 {
@@ -171,7 +171,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return obj == (object)null ? true : false;
+                    return obj == null ? true : false;
                 }
                 else
                 {
@@ -261,7 +261,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    if (obj == (object)null)
+                    if (obj == null)
                     {
                         return 0;
                     }
@@ -272,7 +272,7 @@ namespace Alea
                 }
                 else
                 {
-                    if (obj == (object)null)
+                    if (obj == null)
                     {
                         return 1;
                     }
@@ -299,7 +299,7 @@ namespace Alea
                 GUInt2Int objTemp = (GUInt2Int)obj;
                 if (this == null)
                 {
-                    if (objTemp == (object)null)
+                    if (objTemp == null)
                     {
                         return 0;
                     }
@@ -310,7 +310,7 @@ namespace Alea
                 }
                 else
                 {
-                    if (objTemp == (object)null)
+                    if (objTemp == null)
                     {
                         return 1;
                     }
@@ -350,7 +350,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return obj == (object)null ? true : false;
+                    return obj == null ? true : false;
                 }
                 else
                 {
@@ -376,17 +376,17 @@ namespace Alea
 
             public static short __guint2int(byte x, short _arg2)
             {
-                return (short)x;
+                return x;
             }
 
             public static int __guint2int(byte x, int _arg3)
             {
-                return (int)x;
+                return x;
             }
 
             public static long __guint2int(byte x, long _arg4)
             {
-                return (long)x;
+                return x;
             }
 
             public static sbyte __guint2int(ushort x, sbyte _arg5)
@@ -404,12 +404,12 @@ namespace Alea
 
             public static int __guint2int(ushort x, int _arg7)
             {
-                return (int)x;
+                return x;
             }
 
             public static long __guint2int(ushort x, long _arg8)
             {
-                return (long)x;
+                return x;
             }
 
             public static sbyte __guint2int(uint x, sbyte _arg9)
@@ -429,7 +429,7 @@ namespace Alea
 
             public static long __guint2int(uint x, long _arg12)
             {
-                return (long)x;
+                return x;
             }
 
             /// <summary>
@@ -463,7 +463,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return obj == (object)null ? true : false;
+                    return obj == null ? true : false;
                 }
                 else
                 {
@@ -540,7 +540,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    if (obj == (object)null)
+                    if (obj == null)
                     {
                         return 0;
                     }
@@ -551,7 +551,7 @@ namespace Alea
                 }
                 else
                 {
-                    if (obj == (object)null)
+                    if (obj == null)
                     {
                         return 1;
                     }
@@ -572,7 +572,7 @@ namespace Alea
                 GOfInt32 objTemp = (GOfInt32)obj;
                 if (this == null)
                 {
-                    if (objTemp == (object)null)
+                    if (objTemp == null)
                     {
                         return 0;
                     }
@@ -583,7 +583,7 @@ namespace Alea
                 }
                 else
                 {
-                    if (objTemp == (object)null)
+                    if (objTemp == null)
                     {
                         return 1;
                     }
@@ -617,7 +617,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return obj == (object)null ? true : false;
+                    return obj == null ? true : false;
                 }
                 else
                 {
@@ -660,7 +660,7 @@ namespace Alea
 
             public static int __gofint32(int x, int _arg5)
             {
-                return (int)x;
+                return x;
             }
 
             public static uint __gofint32(int x, uint _arg6)
@@ -670,7 +670,7 @@ namespace Alea
 
             public static long __gofint32(int x, long _arg7)
             {
-                return (long)x;
+                return x;
             }
 
             public static ulong __gofint32(int x, ulong _arg8)
@@ -684,19 +684,19 @@ namespace Alea
             /// </summary>
             public static float __gofint32(int x, float _arg9)
             {
-                return (float)x;
+                return x;
             }
 
             public static double __gofint32(int x, double _arg10)
             {
-                return (double)x;
+                return x;
             }
 
             public bool Equals(GOfInt32 obj)
             {
                 if (this == null)
                 {
-                    return obj == (object)null ? true : false;
+                    return obj == null ? true : false;
                 }
                 else
                 {
@@ -769,7 +769,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    if (obj == (object)null)
+                    if (obj == null)
                     {
                         return 0;
                     }
@@ -780,7 +780,7 @@ namespace Alea
                 }
                 else
                 {
-                    if (obj == (object)null)
+                    if (obj == null)
                     {
                         return 1;
                     }
@@ -804,7 +804,7 @@ namespace Alea
                 GOfInt64 objTemp = (GOfInt64)obj;
                 if (this == null)
                 {
-                    if (objTemp == (object)null)
+                    if (objTemp == null)
                     {
                         return 0;
                     }
@@ -815,7 +815,7 @@ namespace Alea
                 }
                 else
                 {
-                    if (objTemp == (object)null)
+                    if (objTemp == null)
                     {
                         return 1;
                     }
@@ -852,7 +852,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return obj == (object)null ? true : false;
+                    return obj == null ? true : false;
                 }
                 else
                 {
@@ -902,7 +902,7 @@ namespace Alea
 
             public static long __gofint64(long x, long _arg7)
             {
-                return (long)x;
+                return x;
             }
 
             public static ulong __gofint64(long x, ulong _arg8)
@@ -918,19 +918,19 @@ namespace Alea
             /// </summary>
             public static float __gofint64(long x, float _arg9)
             {
-                return (float)x;
+                return x;
             }
 
             public static double __gofint64(long x, double _arg10)
             {
-                return (double)x;
+                return x;
             }
 
             public bool Equals(GOfInt64 obj)
             {
                 if (this == null)
                 {
-                    return obj == (object)null ? true : false;
+                    return obj == null ? true : false;
                 }
                 else
                 {

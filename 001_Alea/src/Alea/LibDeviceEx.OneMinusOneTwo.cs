@@ -96,9 +96,9 @@ namespace Alea
             /// </summary>
             public int CompareTo(LibDeviceEx.One obj)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 0;
                     }
@@ -109,7 +109,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 1;
                     }
@@ -129,9 +129,9 @@ namespace Alea
                 // Same ordering as CompareTo(One). The comparer is ignored because there are no
                 // fields to compare, and a wrong type throws on the cast.
                 var that = (LibDeviceEx.One)obj;
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 0;
                     }
@@ -142,7 +142,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 1;
                     }
@@ -158,7 +158,7 @@ namespace Alea
             /// </summary>
             public int GetHashCode(System.Collections.IEqualityComparer comp)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
                     var hashed = 0;
                     return hashed;
@@ -177,7 +177,7 @@ namespace Alea
             {
                 // Any One equals any other, because the type carries no state. Objects of other
                 // types are never equal.
-                if ((object)this == null)
+                if (this == null)
                 {
                     return obj == null;
                 }
@@ -203,19 +203,19 @@ namespace Alea
             }
             public bool Equals(LibDeviceEx.One obj)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
                 else
                 {
-                    if ((object)this == (object)obj)
+                    if (this == obj)
                     {
                         return true;
                     }
                     else
                     {
-                        if ((object)obj == (object)null)
+                        if (obj == null)
                         {
                             return false;
                         }
@@ -318,9 +318,9 @@ namespace Alea
             /// </summary>
             public int CompareTo(LibDeviceEx.MinusOne obj)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 0;
                     }
@@ -331,7 +331,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 1;
                     }
@@ -350,9 +350,9 @@ namespace Alea
             {
                 // The comparer is unused, and a wrong object type throws on this cast.
                 var that = (LibDeviceEx.MinusOne)obj;
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 0;
                     }
@@ -363,7 +363,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 1;
                     }
@@ -378,7 +378,7 @@ namespace Alea
             /// </summary>
             public int GetHashCode(System.Collections.IEqualityComparer comp)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
                     var hashed = 0;
                     return hashed;
@@ -395,7 +395,7 @@ namespace Alea
             }
             public bool Equals(object obj, System.Collections.IEqualityComparer comp)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
                     return obj == null;
                 }
@@ -421,19 +421,19 @@ namespace Alea
             }
             public bool Equals(LibDeviceEx.MinusOne obj)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
                 else
                 {
-                    if ((object)this == (object)obj)
+                    if (this == obj)
                     {
                         return true;
                     }
                     else
                     {
-                        if ((object)obj == (object)null)
+                        if (obj == null)
                         {
                             return false;
                         }
@@ -535,9 +535,9 @@ namespace Alea
             /// </summary>
             public int CompareTo(LibDeviceEx.Two obj)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 0;
                     }
@@ -548,7 +548,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 1;
                     }
@@ -567,9 +567,9 @@ namespace Alea
             {
                 // The comparer is ignored, and a wrong type throws here.
                 var that = (LibDeviceEx.Two)obj;
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 0;
                     }
@@ -580,7 +580,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 1;
                     }
@@ -595,7 +595,7 @@ namespace Alea
             /// </summary>
             public int GetHashCode(System.Collections.IEqualityComparer comp)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
                     var hashed = 0;
                     return hashed;
@@ -612,7 +612,7 @@ namespace Alea
             }
             public bool Equals(object obj, System.Collections.IEqualityComparer comp)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
                     return obj == null;
                 }
@@ -638,19 +638,19 @@ namespace Alea
             }
             public bool Equals(LibDeviceEx.Two obj)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
                 else
                 {
-                    if ((object)this == (object)obj)
+                    if (this == obj)
                     {
                         return true;
                     }
                     else
                     {
-                        if ((object)obj == (object)null)
+                        if (obj == null)
                         {
                             return false;
                         }

@@ -97,7 +97,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
                 else
                 {
@@ -124,14 +124,14 @@ namespace Alea
                 return 2.32830646E-10f;
             }
 
-            public bool Equals(OneOver2To32 obj) { if (this == null) return (object)obj == null; return (object)obj != null; }
+            public bool Equals(OneOver2To32 obj) { if (this == null) return obj == null; return obj != null; }
             /// <summary>
             /// Null or another type gives false rather than throwing, unlike CompareTo(object).
             /// </summary>
             public sealed override bool Equals(object obj)
             {
                 OneOver2To32 obj_ = obj as OneOver2To32;
-                if ((object)obj_ != null)
+                if (obj_ != null)
                 {
                     return Equals(obj_);
                 }
@@ -153,13 +153,13 @@ namespace Alea
                 // Builds only a static call with no arguments. An empty F# list has a null tail,
                 // and a None instance is null. Any other call shape returns None, so no constant
                 // is built.
-                if ((object)instance == null && args.TailOrNull == null)
+                if (instance == null && args.TailOrNull == null)
                 {
                     // Requires a generic method, and its first type argument chooses the
                     // precision. A non-generic method would throw IndexOutOfRangeException here.
                     var type = method.GetGenericArguments()[0];
                     var irType = Builders.IRTypeBuilder.Instance.Build(context, type);
-                    if ((object)irType.TryFloatingPoint != null)
+                    if (irType.TryFloatingPoint != null)
                     {
                         // Kind tag 0 gets the single-precision literal, and every other
                         // floating-point kind gets the double. Keep both literals identical to the
@@ -246,7 +246,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
                 else
                 {
@@ -271,11 +271,11 @@ namespace Alea
             {
                 return 2.32830654E-10f;
             }
-            public bool Equals(OneOver2To32MinusOne obj) { if (this == null) return (object)obj == null; return (object)obj != null; }
+            public bool Equals(OneOver2To32MinusOne obj) { if (this == null) return obj == null; return obj != null; }
             public sealed override bool Equals(object obj)
             {
                 OneOver2To32MinusOne obj_ = obj as OneOver2To32MinusOne;
-                if ((object)obj_ != null) { return Equals(obj_); }
+                if (obj_ != null) { return Equals(obj_); }
                 return false;
             }
             #endregion
@@ -292,11 +292,11 @@ namespace Alea
             {
                 // Same rules as OneOver2To32Attribute: a static call with no arguments and a
                 // generic method, otherwise None.
-                if ((object)instance == null && args.TailOrNull == null)
+                if (instance == null && args.TailOrNull == null)
                 {
                     var type = method.GetGenericArguments()[0];
                     var irType = Builders.IRTypeBuilder.Instance.Build(context, type);
-                    if ((object)irType.TryFloatingPoint != null)
+                    if (irType.TryFloatingPoint != null)
                     {
                         // Tag 0 gets the float literal and every other floating-point kind the
                         // double. Both must stay equal to the __oneover2to32minus1 overloads.
@@ -380,7 +380,7 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
                 else
                 {
@@ -404,11 +404,11 @@ namespace Alea
             {
                 return 2.71828175f;
             }
-            public bool Equals(EulerE obj) { if (this == null) return (object)obj == null; return (object)obj != null; }
+            public bool Equals(EulerE obj) { if (this == null) return obj == null; return obj != null; }
             public sealed override bool Equals(object obj)
             {
                 EulerE obj_ = obj as EulerE;
-                if ((object)obj_ != null) { return Equals(obj_); }
+                if (obj_ != null) { return Equals(obj_); }
                 return false;
             }
             #endregion
@@ -425,11 +425,11 @@ namespace Alea
             {
                 // Same rules as OneOver2To32Attribute: a static call with no arguments and a
                 // generic method, otherwise None.
-                if ((object)instance == null && args.TailOrNull == null)
+                if (instance == null && args.TailOrNull == null)
                 {
                     var type = method.GetGenericArguments()[0];
                     var irType = Builders.IRTypeBuilder.Instance.Build(context, type);
-                    if ((object)irType.TryFloatingPoint != null)
+                    if (irType.TryFloatingPoint != null)
                     {
                         // Tag 0 gets the float literal and every other floating-point kind the
                         // double. Both must stay equal to the __e overloads.

@@ -207,7 +207,7 @@ namespace Alea
         public sealed override int GetHashCode()
         {
             // Routes through the structural overload so that both hash paths always agree.
-            return ((IStructuralEquatable)this).GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+            return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
         }
 
         /// <summary>

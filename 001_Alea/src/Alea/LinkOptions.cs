@@ -435,10 +435,10 @@ namespace Alea
                 // A requested arch below the compile options' minimum is rejected. The format
                 // string comes from the string pool and takes the requested arch and the minimum,
                 // in that order.
-                var fail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>>((FSharpFunc<string, Unit>)new SourceComparers.ThrowingUnitFunc1(), (PrintfFormat<FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>, Unit, string, Unit>)new PrintfFormat<FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>, Unit, string, Unit, Tuple<DeviceArch, DeviceArch>>(StringPool.ReadString(3335)));
+                var fail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>>(new SourceComparers.ThrowingUnitFunc1(), new PrintfFormat<FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>, Unit, string, Unit, Tuple<DeviceArch, DeviceArch>>(StringPool.ReadString(3335)));
                 // The two arguments are applied to the formatter here, so the message is produced
                 // only after both are supplied.
-                FSharpFunc<DeviceArch, DeviceArch>.InvokeFast<Unit>((FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>)new SourceComparers.DeviceArchPairUnitWrapper(fail), arch_arch, compileOptions.MinimalArchValue);
+                FSharpFunc<DeviceArch, DeviceArch>.InvokeFast<Unit>(new SourceComparers.DeviceArchPairUnitWrapper(fail), arch_arch, compileOptions.MinimalArchValue);
             }
 
             var g = compileOptions.LinkageGValue;
@@ -488,7 +488,7 @@ namespace Alea
 
                 // Arch numbers below 30 have no mapping. The formatted "failed compiling for"
                 // message is passed to the wrapper and its result is returned.
-                return PrintfModule.PrintFormatToStringThen<DeviceArch, FSharpFunc<DeviceArch, DeviceArch>>((FSharpFunc<string, DeviceArch>)new SourceComparers.ThrowingDeviceArchFunc(), (PrintfFormat<FSharpFunc<DeviceArch, DeviceArch>, Unit, string, DeviceArch, DeviceArch>)new PrintfFormat<FSharpFunc<DeviceArch, DeviceArch>, Unit, string, DeviceArch, DeviceArch>("failed compiling for %A")).Invoke(this.targetArch);
+                return PrintfModule.PrintFormatToStringThen<DeviceArch, FSharpFunc<DeviceArch, DeviceArch>>(new SourceComparers.ThrowingDeviceArchFunc(), new PrintfFormat<FSharpFunc<DeviceArch, DeviceArch>, Unit, string, DeviceArch, DeviceArch>("failed compiling for %A")).Invoke(this.targetArch);
             }
         }
 
@@ -509,7 +509,7 @@ namespace Alea
                 }
 
                 // Only LinkageOpt tag 1 gives "-opt=1"; every other tag gives "-opt=0".
-                list.Add(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>((FSharpFunc<string, string>)new SourceComparers.IdentityStringFunc7(), (PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>)new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("-opt=%d")).Invoke(((this.optLevel.Tag == 1) ? 1 : 0)));
+                list.Add(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new SourceComparers.IdentityStringFunc7(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("-opt=%d")).Invoke(((this.optLevel.Tag == 1) ? 1 : 0)));
                 var ptxArch = self.PTXArch;
                 var major = ptxArch.major;
                 var minor = ptxArch.minor;
@@ -525,7 +525,7 @@ namespace Alea
                             // Any other minor under major 3 goes to the "failed compiling for"
                             // formatter with the arch.
                             default:
-                                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>((FSharpFunc<string, Unit>)new SourceComparers.ThrowingUnitFunc2(), (PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>)new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
+                                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ThrowingUnitFunc2(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
                                 break;
                         }
                         break;
@@ -544,7 +544,7 @@ namespace Alea
                                         list.Add("-ptx50");
                                         break;
                                     default:
-                                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>((FSharpFunc<string, Unit>)new SourceComparers.ThrowingUnitFunc2(), (PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>)new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
+                                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ThrowingUnitFunc2(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
                                         break;
                                 }
                                 break;
@@ -552,7 +552,7 @@ namespace Alea
                         break;
                     // Any major other than 3 or 4 goes to the "failed compiling for" formatter.
                     default:
-                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>((FSharpFunc<string, Unit>)new SourceComparers.ThrowingUnitFunc2(), (PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>)new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
+                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ThrowingUnitFunc2(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
                         break;
                 }
                 // The precision flags follow the arch flag. Flush-to-zero is emitted only when on,

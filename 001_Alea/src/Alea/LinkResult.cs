@@ -26,11 +26,11 @@ namespace Alea
     [DebuggerNonUserCode]
     internal LinkResult() { }
     [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
-    public static LinkResult<T> NewSuccess(PTXModule<T> item1, String item2) { return (LinkResult<T>)(new LinkResult<T>.Success(item1, item2)); }
+    public static LinkResult<T> NewSuccess(PTXModule<T> item1, String item2) { return new LinkResult<T>.Success(item1, item2); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]
     public bool IsSuccess { [DebuggerNonUserCode]get { return this is LinkResult<T>.Success; } }
     [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
-    public static LinkResult<T> NewFailure(LinkError item) { return (LinkResult<T>)(new LinkResult<T>.Failure(item)); }
+    public static LinkResult<T> NewFailure(LinkError item) { return new LinkResult<T>.Failure(item); }
     [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]
     public bool IsFailure { [DebuggerNonUserCode]get { return this is LinkResult<T>.Failure; } }
     [DebuggerBrowsable(DebuggerBrowsableState.Never), DebuggerNonUserCode]
@@ -209,12 +209,12 @@ namespace Alea
           var log = tmp.item2;
           // A log is reported only when its length exceeds the stored threshold. A success with a
           // shorter log therefore looks the same as one with no log, and HasLog is false for it.
-          return (log.Length > EmbeddedData.GetInt(9532)) ? FSharpOption<String>.Some(log) : (FSharpOption<String>)null;
+          return (log.Length > EmbeddedData.GetInt(9532)) ? FSharpOption<String>.Some(log) : null;
         }
         else
         {
           // A failure never carries a log, even when linking produced output before failing.
-          return (FSharpOption<String>)null;
+          return null;
         }
       }
     }
@@ -224,7 +224,7 @@ namespace Alea
       {
         // None is returned as null, which is how FSharpOption represents it. HasLog and HasError
         // depend on that null.
-        return (this is LinkResult<T>.Failure) ? FSharpOption<LinkError>.Some(((LinkResult<T>.Failure)this).item) : (FSharpOption<LinkError>)null;
+        return (this is LinkResult<T>.Failure) ? FSharpOption<LinkError>.Some(((LinkResult<T>.Failure)this).item) : null;
       }
     }
     /// <summary>
@@ -233,14 +233,14 @@ namespace Alea
     public Boolean HasLog
     {
       // Comparing the option itself to null avoids touching .Value, which would fail on None.
-      get { return (object)this.Log != null; }
+      get { return Log != null; }
     }
     /// <summary>
     /// returns true if there is an error
     /// </summary>
     public Boolean HasError
     {
-      get { return (object)this.Error != null; }
+      get { return Error != null; }
     }
     /// <summary>
     /// string representation

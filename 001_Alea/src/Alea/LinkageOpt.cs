@@ -90,7 +90,7 @@ namespace Alea
         [DebuggerNonUserCode]
         internal object __DebugDisplay33()
         {
-            return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<LinkageOpt, string>>((Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<LinkageOpt, string>, Unit, string, string>) new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<LinkageOpt, string>, Unit, string, string, string>("%+A")).Invoke(this);
+            return Microsoft.FSharp.Core.ExtraTopLevelOperators.PrintFormatToString<FSharpFunc<LinkageOpt, string>>(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<LinkageOpt, string>, Unit, string, string, string>("%+A")).Invoke(this);
         }
 
         public int CompareTo(LinkageOpt obj)
@@ -98,7 +98,7 @@ namespace Alea
             // Null checks on this mirror the union's generated pattern; a null receiver is treated
             // as less than any instance and equal to null.
             if (this == null)
-                return !(obj == (LinkageOpt) null) ? -1 : 0;
+                return !(obj == null) ? -1 : 0;
             if (obj == null)
                 return 1;
             // A zero difference means the same case; otherwise the sign of this._tag minus
@@ -125,7 +125,7 @@ namespace Alea
             // throws InvalidCastException.
             LinkageOpt linkageOpt = (LinkageOpt) obj;
             if (this == null)
-                return !((LinkageOpt) obj == (LinkageOpt) null) ? -1 : 0;
+                return !((LinkageOpt) obj == null) ? -1 : 0;
             if ((LinkageOpt) obj == null)
                 return 1;
             switch ((linkageOpt._tag - this._tag))
@@ -149,7 +149,7 @@ namespace Alea
 
         public sealed override int GetHashCode()
         {
-            return this.GetHashCode((IEqualityComparer) LanguagePrimitives.GenericEqualityComparer);
+            return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
         }
 
         public bool Equals(object obj, IEqualityComparer comp)
@@ -181,7 +181,7 @@ namespace Alea
         public bool Equals(LinkageOpt obj)
         {
             if (this == null)
-                return obj == (LinkageOpt) null;
+                return obj == null;
             if (obj == null)
                 return false;
             return this._tag == obj._tag;

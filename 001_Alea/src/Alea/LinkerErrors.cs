@@ -36,9 +36,9 @@ namespace Alea
 
         public int CompareTo(LinkWarning obj)
         {
-            if ((object)this != null)
+            if (this != null)
             {
-                if ((object)obj != null)
+                if (obj != null)
                 {
                     // With no fields, any two non-null warnings are equal. A null always sorts
                     // before a non-null value.
@@ -48,7 +48,7 @@ namespace Alea
             }
             else
             {
-                if ((object)obj != null)
+                if (obj != null)
                 {
                     return -1;
                 }
@@ -67,9 +67,9 @@ namespace Alea
         {
             // The comparer is ignored because there are no fields to compare.
             var obj2 = ((LinkWarning)obj);
-            if ((object)this != null)
+            if (this != null)
             {
-                if ((object)((LinkWarning)obj) != (object)null)
+                if ((LinkWarning)obj != null)
                 {
                     return 0;
                 }
@@ -77,7 +77,7 @@ namespace Alea
             }
             else
             {
-                if ((object)((LinkWarning)obj) != (object)null)
+                if ((LinkWarning)obj != null)
                 {
                     return -1;
                 }
@@ -87,7 +87,7 @@ namespace Alea
 
         public int GetHashCode(System.Collections.IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 int hashData = 0;
                 // Every warning hashes to 0, which matches every warning being equal.
@@ -106,7 +106,7 @@ namespace Alea
 
         public bool Equals(object obj, System.Collections.IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 LinkWarning that = obj as LinkWarning;
                 if (that != null)
@@ -124,7 +124,7 @@ namespace Alea
 
         public bool Equals(LinkWarning obj)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 // Any non-null warning is equal to this one, whatever instance it is.
                 return obj != null;
@@ -172,7 +172,7 @@ namespace Alea
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         [System.Diagnostics.DebuggerNonUserCode]
-        public bool IsError { [System.Diagnostics.DebuggerNonUserCode]get { return (object)this is LinkError.Error; } }
+        public bool IsError { [System.Diagnostics.DebuggerNonUserCode]get { return this is LinkError.Error; } }
 
         [Serializable]
         [System.Diagnostics.DebuggerDisplay("{__DebugDisplay(),nq}")]
@@ -245,7 +245,7 @@ namespace Alea
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         [System.Diagnostics.DebuggerNonUserCode]
-        public bool IsException { [System.Diagnostics.DebuggerNonUserCode]get { return (object)this is LinkError.Exception; } }
+        public bool IsException { [System.Diagnostics.DebuggerNonUserCode]get { return this is LinkError.Exception; } }
 
         [Serializable]
         [System.Diagnostics.DebuggerDisplay("{__DebugDisplay(),nq}")]
@@ -295,7 +295,7 @@ namespace Alea
 
         public int GetHashCode(System.Collections.IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 int num = 0;
                 if (this is LinkError.Error)
@@ -346,7 +346,7 @@ namespace Alea
 
         public bool Equals(object obj, System.Collections.IEqualityComparer comp)
         {
-            if ((object)this != null)
+            if (this != null)
             {
                 LinkError that = obj as LinkError;
                 if (that != null)
@@ -357,7 +357,7 @@ namespace Alea
                     int thatTag = that is LinkError.Exception ? 1 : 0;
                     if (thisTag == thatTag)
                     {
-                        if ((object)this is LinkError.Error)
+                        if (this is LinkError.Error)
                         {
                             var thisError = (LinkError.Error)this;
                             var thatError = (LinkError.Error)that;
@@ -417,15 +417,15 @@ namespace Alea
 
         public bool Equals(LinkError obj)
         {
-            if ((object)this != null)
+            if (this != null)
             {
-                if ((object)obj != null)
+                if (obj != null)
                 {
                     int thisTag = this is LinkError.Exception ? 1 : 0;
                     int thatTag = obj is LinkError.Exception ? 1 : 0;
                     if (thisTag == thatTag)
                     {
-                        if ((object)this is LinkError.Error)
+                        if (this is LinkError.Error)
                         {
                             var thisError = (LinkError.Error)this;
                             var thatError = (LinkError.Error)obj;

@@ -125,7 +125,7 @@ namespace Alea
           // Any result other than in-place is treated as a new object; another result kind would
           // fail this cast.
           object newObj = (((OfUnmanagedMarshalResult.MarshaledNewObject)result)).item;
-          instantiatingVariables.Value.Add(Tuple.Create((long)this.offset + (long)j, newObj));
+          instantiatingVariables.Value.Add(Tuple.Create((long)this.offset + j, newObj));
         }
         b = e.MoveNext();
         j = (j + (nint)EmbeddedData.ReadInt64(10768));

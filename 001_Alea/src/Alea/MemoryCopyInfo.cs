@@ -193,7 +193,7 @@ namespace Alea
         {
             string prefix;
             FSharpOption<Stream> streamOpt = this.StreamOption;
-            if ((object)streamOpt != null)
+            if (streamOpt != null)
             {
                 Stream stream = streamOpt.Value;
                 prefix = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<IntPtr, string>>(

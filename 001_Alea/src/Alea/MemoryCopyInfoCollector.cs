@@ -36,7 +36,7 @@ namespace Alea
     {
       List<MemoryCopyInfo> a = this.infos;
 
-      SeqModule.Iterate<MemoryCopyInfo>(new FunctionClosures.InfoPrinter(), (IEnumerable<MemoryCopyInfo>)a);
+      SeqModule.Iterate<MemoryCopyInfo>(new FunctionClosures.InfoPrinter(), a);
     }
 
     /// <summary>
@@ -109,7 +109,7 @@ namespace Alea
             // device-to-host copy give (2, 1, 0).
             return SeqModule.Reduce<Tuple<int, int, int>>(
             sum,
-            SeqModule.Map<MemoryCopyInfo, Tuple<int, int, int>>(new FunctionClosures.DirectionToOffsetTuple(), (IEnumerable<MemoryCopyInfo>)a));
+            SeqModule.Map<MemoryCopyInfo, Tuple<int, int, int>>(new FunctionClosures.DirectionToOffsetTuple(), a));
           }
       }
     }

@@ -134,7 +134,7 @@ namespace Alea
         [DebuggerNonUserCode]
         internal object DebugDisplay()
         {
-            return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<MemorySpace, string>, Unit, string, string, string>)new PrintfFormat<FSharpFunc<MemorySpace, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
+            return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<MemorySpace, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
         }
 
         public int GetHashCode(System.Collections.IEqualityComparer comp)

@@ -29,27 +29,27 @@ namespace Alea
 
     [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public bool IsAuto { [DebuggerNonUserCode] get { return (object)this is Alea.NameSchema._Auto; } }
+    public bool IsAuto { [DebuggerNonUserCode] get { return this is Alea.NameSchema._Auto; } }
 
     [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
-    public static Alea.NameSchema NewSpecified(string item) { return (Alea.NameSchema)(new Alea.NameSchema.Specified(item)); }
+    public static Alea.NameSchema NewSpecified(string item) { return new Alea.NameSchema.Specified(item); }
 
     [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public bool IsSpecified { [DebuggerNonUserCode] get { return (object)this is Alea.NameSchema.Specified; } }
+    public bool IsSpecified { [DebuggerNonUserCode] get { return this is Alea.NameSchema.Specified; } }
 
     [CompilationMapping(SourceConstructFlags.UnionCase, 2)]
-    public static Alea.NameSchema NewAutoWithName(string item) { return (Alea.NameSchema)(new Alea.NameSchema.AutoWithName(item)); }
+    public static Alea.NameSchema NewAutoWithName(string item) { return new Alea.NameSchema.AutoWithName(item); }
 
     [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    public bool IsAutoWithName { [DebuggerNonUserCode] get { return (object)this is Alea.NameSchema.AutoWithName; } }
+    public bool IsAutoWithName { [DebuggerNonUserCode] get { return this is Alea.NameSchema.AutoWithName; } }
 
     [DebuggerNonUserCode]
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public int Tag { 
       [DebuggerNonUserCode]
-      get { var _src_ = ((Alea.NameSchema)(this)); return
+      get { var _src_ = this; return
              (_src_ is Alea.NameSchema.AutoWithName) ? EmbeddedData.ReadInt32(7516) : 
              (_src_ is Alea.NameSchema.Specified) ? EmbeddedData.ReadInt32(7520) : 
              EmbeddedData.ReadInt32(7524); 
@@ -72,20 +72,20 @@ namespace Alea
         // The tag difference orders cases before any item is compared, so values of different
         // cases never reach the casts below; those casts are valid only because equal tags mean
         // the same subclass.
-        int tagCompare = Tag - ((Alea.NameSchema)(obj)).Tag;
+        int tagCompare = Tag - obj.Tag;
         if (tagCompare != 0) { return tagCompare; }
         else {
-          Alea.NameSchema _src_ = ((Alea.NameSchema)(this));
+          Alea.NameSchema _src_ = this;
 
           if ((_src_ is Alea.NameSchema.Specified)) {
             Alea.NameSchema.Specified thisCase = ((Alea.NameSchema.Specified)_src_);
-            Alea.NameSchema.Specified otherCase = ((Alea.NameSchema.Specified)((Alea.NameSchema)(obj)));
+            Alea.NameSchema.Specified otherCase = ((Alea.NameSchema.Specified)obj);
             // Ordinal comparison is culture-independent, so sort order stays the same on every
             // machine; a null item orders before any non-null item.
             return System.String.CompareOrdinal(thisCase.item , otherCase.item);
           } else  if ((_src_ is Alea.NameSchema.AutoWithName)) {
             Alea.NameSchema.AutoWithName thisCase = ((Alea.NameSchema.AutoWithName)_src_);
-            Alea.NameSchema.AutoWithName otherCase = ((Alea.NameSchema.AutoWithName)((Alea.NameSchema)(obj)));
+            Alea.NameSchema.AutoWithName otherCase = ((Alea.NameSchema.AutoWithName)obj);
             return System.String.CompareOrdinal(thisCase.item , otherCase.item);
           } else {
             return EmbeddedData.ReadInt32(7552);
@@ -111,18 +111,18 @@ namespace Alea
       } else  if (_unboxed == null) {
       return EmbeddedData.ReadInt32(7596);
       } else {
-        int tagCompare = Tag - ((Alea.NameSchema)(_unboxed)).Tag;
+        int tagCompare = Tag - _unboxed.Tag;
         if (tagCompare != 0) { return tagCompare; }
         else {
-          Alea.NameSchema _src_ = ((Alea.NameSchema)(this));
+          Alea.NameSchema _src_ = this;
 
           if ((_src_ is Alea.NameSchema.Specified)) {
             Alea.NameSchema.Specified thisCase = ((Alea.NameSchema.Specified)_src_);
-            Alea.NameSchema.Specified otherCase = ((Alea.NameSchema.Specified)((Alea.NameSchema)(_unboxed)));
+            Alea.NameSchema.Specified otherCase = ((Alea.NameSchema.Specified)_unboxed);
             return System.String.CompareOrdinal(thisCase.item , otherCase.item);
           } else  if ((_src_ is Alea.NameSchema.AutoWithName)) {
             Alea.NameSchema.AutoWithName thisCase = ((Alea.NameSchema.AutoWithName)_src_);
-            Alea.NameSchema.AutoWithName otherCase = ((Alea.NameSchema.AutoWithName)((Alea.NameSchema)(_unboxed)));
+            Alea.NameSchema.AutoWithName otherCase = ((Alea.NameSchema.AutoWithName)_unboxed);
             return System.String.CompareOrdinal(thisCase.item , otherCase.item);
           } else {
             return EmbeddedData.ReadInt32(7592);
@@ -136,7 +136,7 @@ namespace Alea
         return EmbeddedData.ReadInt32(7656);
       } else {
         int h;
-        Alea.NameSchema _src_ = ((Alea.NameSchema)(this));
+        Alea.NameSchema _src_ = this;
 
         if ((_src_ is Alea.NameSchema.Specified)) {
           Alea.NameSchema.Specified thisCase = ((Alea.NameSchema.Specified)_src_);
@@ -179,23 +179,23 @@ namespace Alea
       if (target == null) {
       return EmbeddedData.ReadInt32(7692) != 0;
       } else {
-      var _unboxed = (NameSchema)target;
+      var _unboxed = target;
       // A tag mismatch settles inequality before any cast, so the casts below are reached only
       // when both sides are the same case.
-      int tagCompare = Tag - ((Alea.NameSchema)(_unboxed)).Tag;
+      int tagCompare = Tag - _unboxed.Tag;
         if (tagCompare != 0) { return EmbeddedData.ReadInt32(7688) != 0; }
         else {
-          Alea.NameSchema _src_ = ((Alea.NameSchema)(this));
+          Alea.NameSchema _src_ = this;
 
           if ((_src_ is Alea.NameSchema.Specified)) {
             Alea.NameSchema.Specified thisCase = ((Alea.NameSchema.Specified)_src_);
-            Alea.NameSchema.Specified otherCase = ((Alea.NameSchema.Specified)((Alea.NameSchema)(_unboxed)));
+            Alea.NameSchema.Specified otherCase = ((Alea.NameSchema.Specified)_unboxed);
             // String.Equals is ordinal and treats two null items as equal, matching CompareTo
             // returning zero for them.
             return System.String.Equals(thisCase.item , otherCase.item);
           } else  if ((_src_ is Alea.NameSchema.AutoWithName)) {
             Alea.NameSchema.AutoWithName thisCase = ((Alea.NameSchema.AutoWithName)_src_);
-            Alea.NameSchema.AutoWithName otherCase = ((Alea.NameSchema.AutoWithName)((Alea.NameSchema)(_unboxed)));
+            Alea.NameSchema.AutoWithName otherCase = ((Alea.NameSchema.AutoWithName)_unboxed);
             return System.String.Equals(thisCase.item , otherCase.item);
           } else {
             return EmbeddedData.ReadInt32(7684) != 0;
@@ -213,18 +213,18 @@ namespace Alea
         if (obj == null) {
           return EmbeddedData.ReadInt32(7732) != 0;
         } else {
-          int tagCompare = Tag - ((Alea.NameSchema)(obj)).Tag;
+          int tagCompare = Tag - obj.Tag;
           if (tagCompare != 0) { return EmbeddedData.ReadInt32(7728) != 0; }
           else {
-            Alea.NameSchema _src_ = ((Alea.NameSchema)(this));
+            Alea.NameSchema _src_ = this;
 
             if ((_src_ is Alea.NameSchema.Specified)) {
               Alea.NameSchema.Specified thisCase = ((Alea.NameSchema.Specified)_src_);
-              Alea.NameSchema.Specified otherCase = ((Alea.NameSchema.Specified)((Alea.NameSchema)(obj)));
+              Alea.NameSchema.Specified otherCase = ((Alea.NameSchema.Specified)obj);
               return System.String.Equals(thisCase.item , otherCase.item);
             } else  if ((_src_ is Alea.NameSchema.AutoWithName)) {
               Alea.NameSchema.AutoWithName thisCase = ((Alea.NameSchema.AutoWithName)_src_);
-              Alea.NameSchema.AutoWithName otherCase = ((Alea.NameSchema.AutoWithName)((Alea.NameSchema)(obj)));
+              Alea.NameSchema.AutoWithName otherCase = ((Alea.NameSchema.AutoWithName)obj);
               return System.String.Equals(thisCase.item , otherCase.item);
             } else {
               return EmbeddedData.ReadInt32(7724) != 0;
@@ -239,7 +239,7 @@ namespace Alea
       // the typed overload.
       var _unboxed = obj as NameSchema;
       if (_unboxed != null) {
-        return Equals((NameSchema)_unboxed);
+        return Equals(_unboxed);
       } else {
         return EmbeddedData.ReadInt32(7740) != 0;
       }

@@ -48,7 +48,7 @@ namespace Alea
         {
             get
             {
-                return new OfUnmanagedMarshalContext((FSharpOption<FSharpFunc<object, FSharpOption<OfUnmanagedMarshalResult>>>) null, (FSharpOption<object>) null);
+                return new OfUnmanagedMarshalContext(null, null);
             }
         }
     }

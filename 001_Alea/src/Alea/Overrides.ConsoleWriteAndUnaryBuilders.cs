@@ -205,7 +205,7 @@ public static partial class Overrides {
       FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext m, FSharpOption<Constructs.IRValue> _, MethodInfo minfo, FSharpList<Constructs.IRValue> args) {
         // A null FSharpOption is F# None, so this accepts only a call with no target instance. An
         // F# list with a null tail is the empty list, so the call must also have zero arguments.
-        if (((object)_ == null ? (args.TailOrNull == null) : false)) {
+        if ((_ == null ? (args.TailOrNull == null) : false)) {
           // The value type comes from the method's first generic argument, not from its return
           // type, so minfo must be a generic method instantiation.
           Type type = minfo.GetGenericArguments()[0];
@@ -226,7 +226,7 @@ public static partial class Overrides {
       FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext m, FSharpOption<Constructs.IRValue> _, MethodInfo minfo, FSharpList<Constructs.IRValue> args) {
         // This accepts only a call with no target instance and at least one argument. The nested
         // check below narrows that to exactly one.
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           // A null tail of the tail means the list holds exactly one element. Two or more
           // arguments are declined.
@@ -249,7 +249,7 @@ public static partial class Overrides {
     internal sealed class TupleItemGetOtherBuilder : Builders.ICustomCallBuilder {
       
       FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext m, FSharpOption<Constructs.IRValue> _, MethodInfo minfo, FSharpList<Constructs.IRValue> args) {
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           if ((_arg1.TailOrNull.TailOrNull == null)) {
             Constructs.IRValue vp = _arg1.HeadOrDefault;
@@ -272,7 +272,7 @@ public static partial class Overrides {
       FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext m, FSharpOption<Constructs.IRValue> _, MethodInfo minfo, FSharpList<Constructs.IRValue> args) {
         // With no target instance and exactly one argument, the argument itself is the result, and
         // no instruction is emitted.
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           if ((_arg1.TailOrNull.TailOrNull == null)) {
             Constructs.IRValue value = _arg1.HeadOrDefault;
@@ -291,7 +291,7 @@ public static partial class Overrides {
     internal sealed class NegationCallBuilder : Builders.ICustomCallBuilder {
       
       FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext m, FSharpOption<Constructs.IRValue> _, MethodInfo minfo, FSharpList<Constructs.IRValue> args) {
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           if ((_arg1.TailOrNull.TailOrNull == null)) {
             Constructs.IRValue value = _arg1.HeadOrDefault;
@@ -327,7 +327,7 @@ public static partial class Overrides {
     internal sealed class IntegerBitsInlineAsmBuilder : Builders.ICustomCallBuilder {
       
       FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext m, FSharpOption<Constructs.IRValue> _, MethodInfo minfo, FSharpList<Constructs.IRValue> args) {
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           if ((_arg1.TailOrNull.TailOrNull == null)) {
             Constructs.IRValue arg = _arg1.HeadOrDefault;
@@ -374,7 +374,7 @@ public static partial class Overrides {
       FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext m, FSharpOption<Constructs.IRValue> _, MethodInfo minfo, FSharpList<Constructs.IRValue> args) {
         // There is no type check here, so the bitwise not is built for whatever IR type the single
         // argument has, and the result keeps that type.
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           if ((_arg1.TailOrNull.TailOrNull == null)) {
             Constructs.IRValue arg = _arg1.HeadOrDefault;
@@ -399,7 +399,7 @@ public static partial class Overrides {
         // The target type is taken from the method's return type. It is built before the argument
         // checks, so it is built even when the call is then declined.
         Constructs.IRType retType = Builders.IRTypeBuilder.Instance.Build(m, minfo.ReturnType);
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           if ((_arg1.TailOrNull.TailOrNull == null)) {
             Constructs.IRValue array = _arg1.HeadOrDefault;
@@ -423,7 +423,7 @@ public static partial class Overrides {
         // The target type comes from the method's return type and is built before the argument
         // checks, as in FirstUnaryTypedBuilder.
         Constructs.IRType retType = Builders.IRTypeBuilder.Instance.Build(m, minfo.ReturnType);
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           if ((_arg1.TailOrNull.TailOrNull == null)) {
             Constructs.IRValue array = _arg1.HeadOrDefault;
@@ -446,7 +446,7 @@ public static partial class Overrides {
         // The target type comes from the method's return type and is built before the argument
         // checks, as in FirstUnaryTypedBuilder.
         Constructs.IRType retType = Builders.IRTypeBuilder.Instance.Build(m, minfo.ReturnType);
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           if ((_arg1.TailOrNull.TailOrNull == null)) {
             Constructs.IRValue array = _arg1.HeadOrDefault;
@@ -468,7 +468,7 @@ public static partial class Overrides {
       FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext m, FSharpOption<Constructs.IRValue> _, MethodInfo minfo, FSharpList<Constructs.IRValue> args) {
         // This has the same pass-through rule as ForwardArgCallBuilder: no target instance and
         // exactly one argument, which is returned unchanged.
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           if ((_arg1.TailOrNull.TailOrNull == null)) {
             Constructs.IRValue value = _arg1.HeadOrDefault;
@@ -489,7 +489,7 @@ public static partial class Overrides {
       FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Alea.IRModuleBuildingContext m, FSharpOption<Constructs.IRValue> _, MethodInfo minfo, FSharpList<Constructs.IRValue> args) {
         // This has the same pass-through rule as ForwardArgCallBuilder: no target instance and
         // exactly one argument, which is returned unchanged.
-        if (((object)_ == null ? !(args.TailOrNull == null) : false)) {
+        if ((_ == null ? !(args.TailOrNull == null) : false)) {
           FSharpList<Constructs.IRValue> _arg1 = args;
           if ((_arg1.TailOrNull.TailOrNull == null)) {
             Constructs.IRValue value = _arg1.HeadOrDefault;

@@ -147,7 +147,7 @@ namespace Alea{
 					// single byte. The result is true only when that byte equals the integer read
 					// from embedded data, and false for every other byte value.
 					var value = *((byte*)p);
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)(value == Licensing.EmbeddedData.ReadInt32(68671))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(value == Licensing.EmbeddedData.ReadInt32(68671)));
 				}
 			}
 			[Serializable]
@@ -161,7 +161,7 @@ namespace Alea{
 				/// </summary>
 				unsafe FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context , IRType irType , Type type , IntPtr pointer){
 					var p = pointer;
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)(*((sbyte*)p))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(*((sbyte*)p)));
 				}
 			}
 			[Serializable]
@@ -175,7 +175,7 @@ namespace Alea{
 				/// </summary>
 				unsafe FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context , IRType irType , Type type , IntPtr pointer){
 					var p = pointer;
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)(*((byte*)p))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(*((byte*)p)));
 				}
 			}
 			[Serializable]
@@ -190,7 +190,7 @@ namespace Alea{
 				/// </summary>
 				unsafe FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context , IRType irType , Type type , IntPtr pointer){
 					var p = pointer;
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)(*((short*)p))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(*((short*)p)));
 				}
 			}
 			[Serializable]
@@ -205,7 +205,7 @@ namespace Alea{
 				/// </summary>
 				unsafe FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context , IRType irType , Type type , IntPtr pointer){
 					var p = pointer;
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)(*((ushort*)p))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(*((ushort*)p)));
 				}
 			}
 			[Serializable]
@@ -219,7 +219,7 @@ namespace Alea{
 				/// </summary>
 				unsafe FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context , IRType irType , Type type , IntPtr pointer){
 					var p = pointer;
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)((int)(*((int*)p)))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(*((int*)p)));
 				}
 			}
 			[Serializable]
@@ -233,7 +233,7 @@ namespace Alea{
 				/// </summary>
 				unsafe FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context , IRType irType , Type type , IntPtr pointer){
 					var p = pointer;
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)((uint)(*((uint*)p)))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(*((uint*)p)));
 				}
 			}
 			[Serializable]
@@ -247,7 +247,7 @@ namespace Alea{
 				/// </summary>
 				unsafe FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context , IRType irType , Type type , IntPtr pointer){
 					var p = pointer;
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)((long)(*((long*)p)))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(*((long*)p)));
 				}
 			}
 			[Serializable]
@@ -261,7 +261,7 @@ namespace Alea{
 				/// </summary>
 				unsafe FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context , IRType irType , Type type , IntPtr pointer){
 					var p = pointer;
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)((ulong)(*((ulong*)p)))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject(*((ulong*)p)));
 				}
 			}
 			[Serializable]
@@ -278,7 +278,7 @@ namespace Alea{
 					var p = pointer;
 					// The value is read through a void pointer, so its width follows the pointer
 					// size of the running process: 4 bytes in a 32-bit process, 8 in a 64-bit one.
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)((IntPtr)(*((void**)p)))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((IntPtr)(*((void**)p))));
 				}
 			}
 			[Serializable]
@@ -291,7 +291,7 @@ namespace Alea{
 					var p = pointer;
 					// Uses the same native-width read as the IntPtr marshaler, then wraps the raw
 					// address as UIntPtr, so no sign interpretation takes place.
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)((UIntPtr)(*((void**)p)))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((UIntPtr)(*((void**)p))));
 				}
 			}
 			[Serializable]
@@ -306,7 +306,7 @@ namespace Alea{
 				/// </summary>
 				unsafe FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context , IRType irType , Type type , IntPtr pointer){
 					var p = pointer;
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)((float)(*((float*)p)))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((float)(*((float*)p))));
 				}
 			}
 			[Serializable]
@@ -320,7 +320,7 @@ namespace Alea{
 				/// </summary>
 				unsafe FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context , IRType irType , Type type , IntPtr pointer){
 					var p = pointer;
-					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((object)((double)(*((double*)p)))));
+					return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.NewMarshaledNewObject((double)(*((double*)p))));
 				}
 			}
 		}

@@ -137,8 +137,8 @@ namespace Alea
                     // builder's defaults.
                     Constructs.IRStructOrUnionBuildingParam buildingParam = Constructs.IRStructOrUnionBuildingParam.Create(
                         fieldTypes,
-                        (FSharpOption<Constructs.IRStructOrUnionAlignmentKind>)null,
-                        (FSharpOption<Constructs.IRStructOrUnionLayoutHint>)null);
+                        null,
+                        null);
                     Constructs.IRContext irContext = context.IRContext;
                     TypeQualifier qualifier = new TypeQualifier(
                         Licensing.EmbeddedData.ReadInt32(96644) != 0,

@@ -21,7 +21,7 @@ namespace Alea
 
                 // Integer exponents are checked before floating-point ones. Within this branch
                 // only the two widths tested below are handled; any other width returns None.
-                if ((object)exponentType.TryInteger != null)
+                if (exponentType.TryInteger != null)
                 {
                     int bits = exponentType.Integer.Bits;
                     bool signed = exponentType.Integer.Signed;
@@ -128,7 +128,7 @@ namespace Alea
 
                 // Exponent types that are neither integer nor floating-point fall through to the
                 // final None.
-                if ((object)exponentType.TryFloatingPoint != null)
+                if (exponentType.TryFloatingPoint != null)
                 {
                     // Only one floating-point kind tag takes the path whose type table carries
                     // float. Every other kind goes to the double path below, not to None.

@@ -29,7 +29,7 @@ namespace Alea {
           sbyte value = (sbyte)ilObject;
           IntPtr ptr = buffer;
           *(sbyte*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -44,7 +44,7 @@ namespace Alea {
           long value = (long)ilObject;
           IntPtr ptr = buffer;
           *(long*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -59,7 +59,7 @@ namespace Alea {
           ulong value = (ulong)ilObject;
           IntPtr ptr = buffer;
           *(ulong*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -74,7 +74,7 @@ namespace Alea {
           byte value = (byte)ilObject;
           IntPtr ptr = buffer;
           *(byte*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -89,7 +89,7 @@ namespace Alea {
           ushort value = (ushort)ilObject;
           IntPtr ptr = buffer;
           *(ushort*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -104,7 +104,7 @@ namespace Alea {
           uint value = (uint)ilObject;
           IntPtr ptr = buffer;
           *(uint*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -119,7 +119,7 @@ namespace Alea {
           int value = (int)ilObject;
           IntPtr ptr = buffer;
           *(int*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -223,7 +223,7 @@ namespace Alea {
           IntPtr value = (IntPtr)ilObject;
           IntPtr ptr = buffer;
           *(IntPtr*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -238,7 +238,7 @@ namespace Alea {
           UIntPtr value = (UIntPtr)ilObject;
           IntPtr ptr = buffer;
           *(UIntPtr*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -253,7 +253,7 @@ namespace Alea {
           float value = (float)ilObject;
           IntPtr ptr = buffer;
           *(float*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -268,7 +268,7 @@ namespace Alea {
           double value = (double)ilObject;
           IntPtr ptr = buffer;
           *(double*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -283,7 +283,7 @@ namespace Alea {
           short value = (short)ilObject;
           IntPtr ptr = buffer;
           *(short*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
 
@@ -309,7 +309,7 @@ namespace Alea {
           byte value = (byte)flagValue;
           IntPtr ptr = buffer;
           *(byte*)ptr = value;
-          return FSharpOption<Unit>.Some((Unit)null);
+          return FSharpOption<Unit>.Some(null);
         }
       }
     }

@@ -28,7 +28,7 @@ namespace Alea
             // pointers are equal.
             Pitched2DPtr<T> other = obj;
             var comp = LanguagePrimitives.GenericComparer;
-            var result = pointer.CompareTo((object)other.pointer, comp);
+            var result = pointer.CompareTo(other.pointer, comp);
             if (result < 0) { return result; }
             if (result > 0) { return result; }
             if (pitchInElements < other.pitchInElements) { return -1; }
@@ -45,7 +45,7 @@ namespace Alea
         public int CompareTo(object obj, System.Collections.IComparer comp)
         {
             Pitched2DPtr<T> other = (Pitched2DPtr<T>)obj;
-            var result = pointer.CompareTo((object)other.pointer, comp);
+            var result = pointer.CompareTo(other.pointer, comp);
             if (result < 0) { return result; }
             if (result > 0) { return result; }
             if (pitchInElements < other.pitchInElements) { return -1; }
@@ -73,7 +73,7 @@ namespace Alea
             if (obj is Pitched2DPtr<T>)
             {
                 var other = (Pitched2DPtr<T>)obj;
-                if (pointer.Equals((object)other.pointer, comp))
+                if (pointer.Equals(other.pointer, comp))
                 {
                     return pitchInElements == other.pitchInElements;
                 }

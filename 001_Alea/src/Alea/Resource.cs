@@ -85,7 +85,7 @@ namespace Alea
     {
       // A null this can only be reached through a non-virtual call such as a static dispatch from
       // F#. It hashes to 0 to match the null-equals-null rule in Equals.
-      if ((object)this == null)
+      if (this == null)
       {
         return 0;
       }
@@ -101,7 +101,7 @@ namespace Alea
           // Seeding ret with the case tag (0, 1, 2) first keeps a ByName and a ByField over
           // equal-hashing items from colliding by construction. A null name hashes as 0, so two
           // null-name keys hash alike and also compare equal.
-          ret = -1640531527 + ((((x.item) != null) ? (((object)x.item).GetHashCode()) : (0)) + ((ret << 6) + (ret >> 2)));
+          ret = -1640531527 + ((((x.item) != null) ? (x.item.GetHashCode()) : (0)) + ((ret << 6) + (ret >> 2)));
         }
         else
         {
@@ -136,16 +136,16 @@ namespace Alea
     {
       // A null receiver equals only a null argument, which keeps this overload symmetric with the
       // object-typed Equals.
-      if ((object)this == null)
+      if (this == null)
       {
-        return (object)obj == null;
+        return obj == null;
       }
       else
       {
         var matchValue = obj as GlobalResourceKey;
         if (matchValue is GlobalResourceKey)
         {
-          var that = ((GlobalResourceKey)matchValue);
+          var that = matchValue;
           var matchValue_1 = this;
           int this_tag;
           if (matchValue_1 is GlobalResourceKey.ByProperty)
@@ -200,13 +200,13 @@ namespace Alea
     }
     public bool Equals(GlobalResourceKey obj)
     {
-      if ((object)this == null)
+      if (this == null)
       {
-        return (object)obj == null;
+        return obj == null;
       }
       else
       {
-        if ((object)obj == null)
+        if (obj == null)
         {
           return false;
         }
@@ -270,7 +270,7 @@ namespace Alea
         var matchValue = obj as GlobalResourceKey;
         if (matchValue is GlobalResourceKey)
         {
-          var obj_1 = ((GlobalResourceKey)matchValue);
+          var obj_1 = matchValue;
           return this.Equals(obj_1);
         }
         else
@@ -462,7 +462,7 @@ namespace Alea
     }
     public int GetHashCode(System.Collections.IEqualityComparer comp)
     {
-      if ((object)this == null)
+      if (this == null)
       {
         return 0;
       }
@@ -484,14 +484,14 @@ namespace Alea
     }
     public bool Equals(object obj, System.Collections.IEqualityComparer comp)
     {
-      if ((object)this == null)
+      if (this == null)
       {
-        return (object)obj == null;
+        return obj == null;
       }
       else
       {
         var that = obj as Alea.GlobalResource;
-        if ((object)that == null)
+        if (that == null)
         {
           return false;
         }
@@ -542,13 +542,13 @@ namespace Alea
     /// </summary>
     public bool Equals(Alea.GlobalResource obj)
     {
-      if ((object)this == null)
+      if (this == null)
       {
-        return (object)obj == null;
+        return obj == null;
       }
       else
       {
-        if ((object)obj == null)
+        if (obj == null)
         {
           return false;
         }
@@ -585,7 +585,7 @@ namespace Alea
         var matchValue = obj as GlobalResource;
         if (matchValue is GlobalResource)
         {
-          var obj_1 = ((GlobalResource)matchValue);
+          var obj_1 = matchValue;
           return this.Equals(obj_1);
         }
         else

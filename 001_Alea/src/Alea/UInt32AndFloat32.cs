@@ -103,8 +103,8 @@ namespace Alea
         /// </summary>
         public override string ToString()
         {
-            FSharpFunc<uint, FSharpFunc<float, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<uint, FSharpFunc<float, string>>>((FSharpFunc<string, string>)new SourceComparers.IdentityStringFunc43(), (PrintfFormat<FSharpFunc<uint, FSharpFunc<float, string>>, Unit, string, string>)new PrintfFormat<FSharpFunc<uint, FSharpFunc<float, string>>, Unit, string, string, Tuple<uint, float>>(StringPool.ReadString(4142)));
-            return FSharpFunc<uint, float>.InvokeFast<string>((FSharpFunc<uint, FSharpFunc<float, string>>)new SourceComparers.UIntFloatToStringWrapper(format), this.uint32, this.float32);
+            FSharpFunc<uint, FSharpFunc<float, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<uint, FSharpFunc<float, string>>>(new SourceComparers.IdentityStringFunc43(), new PrintfFormat<FSharpFunc<uint, FSharpFunc<float, string>>, Unit, string, string, Tuple<uint, float>>(StringPool.ReadString(4142)));
+            return FSharpFunc<uint, float>.InvokeFast<string>(new SourceComparers.UIntFloatToStringWrapper(format), this.uint32, this.float32);
         }
         /// <summary>
         /// Equal bits with both floats NaN count as equal, which gives NaN reflexive equality.

@@ -74,7 +74,7 @@ namespace Alea
             int num = -340263930;
             num = (-1521134295 + LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<double>(comp, @float)) + (num << 6) + (num >> 2);
             ulong num1 = uint64;
-            return (-1521134295 + (int)((int)num1 ^ (int)(num1 >> 32))) + (num << 6) + (num >> 2);
+            return (-1521134295 + ((int)num1 ^ (int)(num1 >> 32))) + (num << 6) + (num >> 2);
         }
         public override int GetHashCode()
         {
@@ -98,8 +98,8 @@ namespace Alea
         /// </summary>
         public override string ToString()
         {
-            FSharpFunc<ulong, FSharpFunc<double, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, FSharpFunc<double, string>>>((FSharpFunc<string, string>)new SourceComparers.IdentityStringFunc44(), (PrintfFormat<FSharpFunc<ulong, FSharpFunc<double, string>>, Unit, string, string>)new PrintfFormat<FSharpFunc<ulong, FSharpFunc<double, string>>, Unit, string, string, Tuple<ulong, double>>(StringPool.ReadString(4142)));
-            return FSharpFunc<ulong, double>.InvokeFast<string>((FSharpFunc<ulong, FSharpFunc<double, string>>)new SourceComparers.ULongDoubleToStringWrapper(format), this.uint64, this.@float);
+            FSharpFunc<ulong, FSharpFunc<double, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, FSharpFunc<double, string>>>(new SourceComparers.IdentityStringFunc44(), new PrintfFormat<FSharpFunc<ulong, FSharpFunc<double, string>>, Unit, string, string, Tuple<ulong, double>>(StringPool.ReadString(4142)));
+            return FSharpFunc<ulong, double>.InvokeFast<string>(new SourceComparers.ULongDoubleToStringWrapper(format), this.uint64, this.@float);
         }
         /// <summary>
         /// Two NaNs with equal bits are treated as equal so that equality stays reflexive.

@@ -129,7 +129,7 @@ namespace Alea
             // results come from stored values rather than throwing.
             if (this != null)
             {
-                if ((object)obj != null)
+                if (obj != null)
                 {
                     int thisTag, objTag;
                     if (this is _Return)
@@ -186,7 +186,7 @@ namespace Alea
                 }
                 return EmbeddedData.ReadInt32(3188);
             }
-            if ((object)obj != null)
+            if (obj != null)
             {
                 return EmbeddedData.ReadInt32(3192);
             }
@@ -367,7 +367,7 @@ namespace Alea
         {
             if (this != null)
             {
-                if ((object)obj != null)
+                if (obj != null)
                 {
                     int thisTag, objTag;
                     if (this is _Return)

@@ -34,9 +34,9 @@ namespace Alea
             IntPtr intPtr = obj1.handle;
             // Compares as signed native integers, so an address with the top bit set sorts before
             // low addresses.
-            if ((nint) handle < (nint) intPtr)
+            if (handle < (nint) intPtr)
                 return -1;
-            return (nint) handle > (nint) intPtr ? 1 : 0;
+            return handle > (nint) intPtr ? 1 : 0;
         }
 
         public int CompareTo(object obj)
@@ -52,9 +52,9 @@ namespace Alea
             ref deviceptr<T> obj1 = ref deviceptr;
             IntPtr handle = this.handle;
             IntPtr intPtr = obj1.handle;
-            if ((nint) handle < (nint) intPtr)
+            if (handle < (nint) intPtr)
                 return -1;
-            return (nint) handle > (nint) intPtr ? 1 : 0;
+            return handle > (nint) intPtr ? 1 : 0;
         }
 
         public int GetHashCode(IEqualityComparer comp)
@@ -96,56 +96,56 @@ namespace Alea
             // On the host this always fails with a message built from the format string. Every
             // accessor below, through VolatileDereference, follows the same pattern with its own
             // message.
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>((FSharpFunc<string, T>) new FunctionClosures2.FailWithGenericA<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6894));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericA<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6894));
         }
 
         public T LongGet(long idx)
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>((FSharpFunc<string, T>) new FunctionClosures2.FailWithGenericB<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6925));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericB<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6925));
         }
 
         public void Set(int idx, T value)
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>((FSharpFunc<string, Unit>) new FunctionClosures2.FailWithUnitA(), (PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>) new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6964));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitA(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6964));
         }
 
         public void LongSet(long idx, T value)
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>((FSharpFunc<string, Unit>) new FunctionClosures2.FailWithUnitB(), (PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>) new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6995));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitB(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6995));
         }
 
         public T this[int idx]
         {
             get
             {
-                return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>((FSharpFunc<string, T>) new FunctionClosures2.FailWithGenericC<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7034));
+                return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericC<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7034));
             }
             set
             {
-                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>((FSharpFunc<string, Unit>) new FunctionClosures2.FailWithUnitC(), (PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>) new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7067));
+                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitC(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7067));
             }
         }
 
         public T Dereference()
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>((FSharpFunc<string, T>) new FunctionClosures2.FailWithGenericD<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7100));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericD<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7100));
         }
 
         public FSharpRef<T> Ref(int idx)
         {
-            return PrintfModule.PrintFormatToStringThen<FSharpRef<T>, FSharpFunc<string, FSharpRef<T>>>((FSharpFunc<string, FSharpRef<T>>) new FunctionClosures2.FailWithRefA<T>(), new PrintfFormat<FSharpFunc<string, FSharpRef<T>>, Unit, string, FSharpRef<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7143));
+            return PrintfModule.PrintFormatToStringThen<FSharpRef<T>, FSharpFunc<string, FSharpRef<T>>>(new FunctionClosures2.FailWithRefA<T>(), new PrintfFormat<FSharpFunc<string, FSharpRef<T>>, Unit, string, FSharpRef<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7143));
         }
 
         public FSharpRef<T> LongRef(long idx)
         {
-            return PrintfModule.PrintFormatToStringThen<FSharpRef<T>, FSharpFunc<string, FSharpRef<T>>>((FSharpFunc<string, FSharpRef<T>>) new FunctionClosures2.FailWithRefB<T>(), new PrintfFormat<FSharpFunc<string, FSharpRef<T>>, Unit, string, FSharpRef<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7170));
+            return PrintfModule.PrintFormatToStringThen<FSharpRef<T>, FSharpFunc<string, FSharpRef<T>>>(new FunctionClosures2.FailWithRefB<T>(), new PrintfFormat<FSharpFunc<string, FSharpRef<T>>, Unit, string, FSharpRef<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7170));
         }
 
         public deviceptr<T> Ptr(int idx)
         {
             // The stride is T's size as the IR type builder reports it, so layout rules there
             // decide the offset, not the host's managed size.
-            IRType irType = Builders.IRTypeBuilder.Instance.Build(typeof(T), (FSharpOption<AddressSize>) null);
+            IRType irType = Builders.IRTypeBuilder.Instance.Build(typeof(T), null);
             // The product idx * size is computed in int. Offsets past the int range need LongPtr.
             // Example: with a 4-byte T, Ptr(3) adds 12 bytes.
             return new deviceptr<T>(this.handle + idx * irType.SizeInfo.size);
@@ -153,45 +153,45 @@ namespace Alea
 
         public deviceptr<T> LongPtr(long idx)
         {
-            IRType irType = Builders.IRTypeBuilder.Instance.Build(typeof(T), (FSharpOption<AddressSize>) null);
+            IRType irType = Builders.IRTypeBuilder.Instance.Build(typeof(T), null);
             // The product is computed in long, so large element offsets keep their full width
             // before they are added.
-            return new deviceptr<T>((nint) this.handle + (nint) (idx * irType.SizeInfo.size));
+            return new deviceptr<T>(handle + (nint) (idx * irType.SizeInfo.size));
         }
 
         public volatile_deviceptr<T> Volatile()
         {
-            return PrintfModule.PrintFormatToStringThen<volatile_deviceptr<T>, FSharpFunc<string, volatile_deviceptr<T>>>((FSharpFunc<string, volatile_deviceptr<T>>) new FunctionClosures2.FailWithDevicePtr<T>(), new PrintfFormat<FSharpFunc<string, volatile_deviceptr<T>>, Unit, string, volatile_deviceptr<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7205));
+            return PrintfModule.PrintFormatToStringThen<volatile_deviceptr<T>, FSharpFunc<string, volatile_deviceptr<T>>>(new FunctionClosures2.FailWithDevicePtr<T>(), new PrintfFormat<FSharpFunc<string, volatile_deviceptr<T>>, Unit, string, volatile_deviceptr<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7205));
         }
 
         public void VolatileSet(int idx, T value)
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>((FSharpFunc<string, Unit>) new FunctionClosures2.FailWithUnitD(), (PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>) new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7242));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitD(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7242));
         }
 
         public void VolatileLongSet(long idx, T value)
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>((FSharpFunc<string, Unit>) new FunctionClosures2.FailWithUnitE(), (PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>) new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7289));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitE(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7289));
         }
 
         public T VolatileGet(int idx)
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>((FSharpFunc<string, T>) new FunctionClosures2.FailWithGenericE<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7344));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericE<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7344));
         }
 
         public T VolatileLongGet(long idx)
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>((FSharpFunc<string, T>) new FunctionClosures2.FailWithGenericF<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7391));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericF<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7391));
         }
 
         public void VolatileSet(T value)
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>((FSharpFunc<string, Unit>) new FunctionClosures2.FailWithUnitF(), (PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>) new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7242));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitF(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7242));
         }
 
         public T VolatileDereference()
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>((FSharpFunc<string, T>) new FunctionClosures2.FailWithGenericG<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7344));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericG<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7344));
         }
 
         public deviceptr<U> Reinterpret<U>()
@@ -203,7 +203,7 @@ namespace Alea
 
         public override string ToString()
         {
-            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<IntPtr, string>>((FSharpFunc<string, string>) new FunctionClosures2.StringIdentityB(), new PrintfFormat<FSharpFunc<IntPtr, string>, Unit, string, string, IntPtr>(StringPool.ReadString(7446))).Invoke(this.handle);
+            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<IntPtr, string>>(new FunctionClosures2.StringIdentityB(), new PrintfFormat<FSharpFunc<IntPtr, string>, Unit, string, string, IntPtr>(StringPool.ReadString(7446))).Invoke(this.handle);
         }
 
         /// <summary>
@@ -242,7 +242,7 @@ namespace Alea
             {
                 *(IntPtr*) destination = this.handle;
             }
-            Unit unit = (Unit) null;
+            Unit unit = null;
             // Returning Some tells the marshaling caller that this value has already been written.
             return FSharpOption<Unit>.Some(unit);
         }

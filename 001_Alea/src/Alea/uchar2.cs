@@ -97,8 +97,8 @@ namespace Alea
 			hash = 0;
 			// Mixes fields from last to first so x is folded in last; with hash starting at 0, y=0
 			// gives 217, then x=0 gives 217 + 434 = 651.
-			hash = unchecked (217 + ((int)this.y + ((hash << 1) + (hash >> 28))));
-			hash = unchecked (217 + ((int)this.x + ((hash << 1) + (hash >> 28))));
+			hash = unchecked (217 + (y + ((hash << 1) + (hash >> 28))));
+			hash = unchecked (217 + (x + ((hash << 1) + (hash >> 28))));
 			return hash;
 		}
 		public override int GetHashCode()

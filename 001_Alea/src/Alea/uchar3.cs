@@ -121,9 +121,9 @@ namespace Alea
 			hash = 0;
 			// Fields are folded z, y, x, so x enters last; all-zero fields give 217, then 651,
 			// then 217 + 1302 = 1519.
-			hash = unchecked (217 + ((int)this.z + ((hash << 1) + (hash >> 28))));
-			hash = unchecked (217 + ((int)this.y + ((hash << 1) + (hash >> 28))));
-			hash = unchecked (217 + ((int)this.x + ((hash << 1) + (hash >> 28))));
+			hash = unchecked (217 + (z + ((hash << 1) + (hash >> 28))));
+			hash = unchecked (217 + (y + ((hash << 1) + (hash >> 28))));
+			hash = unchecked (217 + (x + ((hash << 1) + (hash >> 28))));
 			return hash;
 		}
 		public override int GetHashCode()

@@ -148,10 +148,10 @@ namespace Alea
 			// Folds w, z, y, x in that order; each step doubles the running hash, adds bits
 			// shifted down by 28 and adds 217 plus the field, with overflow allowed to wrap.
 			// All-zero fields give 217, 651, 1519, 3255.
-			hash = unchecked (217 + ((int)this.w + ((hash << 1) + (hash >> 28))));
-			hash = unchecked (217 + ((int)this.z + ((hash << 1) + (hash >> 28))));
-			hash = unchecked (217 + ((int)this.y + ((hash << 1) + (hash >> 28))));
-			hash = unchecked (217 + ((int)this.x + ((hash << 1) + (hash >> 28))));
+			hash = unchecked (217 + (w + ((hash << 1) + (hash >> 28))));
+			hash = unchecked (217 + (z + ((hash << 1) + (hash >> 28))));
+			hash = unchecked (217 + (y + ((hash << 1) + (hash >> 28))));
+			hash = unchecked (217 + (x + ((hash << 1) + (hash >> 28))));
 			return hash;
 		}
 		public override int GetHashCode()

@@ -463,12 +463,12 @@ namespace Alea
         {
             // Widening float to double is exact, so x and y become the real and imaginary parts
             // without loss.
-            return new Complex((double)this.x, (double)this.y);
+            return new Complex(x, y);
         }
 
         public static Complex ToComplex(float2 c)
         {
-            return new Complex((double)c.x, (double)c.y);
+            return new Complex(c.x, c.y);
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace Alea
             {
                 do
                 {
-                    array[num] = new Complex((double)c[num].x, (double)c[num].y);
+                    array[num] = new Complex(c[num].x, c[num].y);
                     num++;
                 }while (num != num2 + 1);
             }

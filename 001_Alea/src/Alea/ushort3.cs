@@ -35,8 +35,8 @@ namespace Alea
         {
             ref var obj2 = ref obj;
             int num;
-            int x = (int) this.x;
-            int num2 = (int) obj2.x;
+            int x = this.x;
+            int num2 = obj2.x;
             if (x < num2)
             {
                 num = -1;
@@ -55,8 +55,8 @@ namespace Alea
                 return num5;
             }
             // This point is reached only when the x values are equal; y breaks the tie.
-            x = (int) this.y;
-            num2 = (int) obj2.y;
+            x = y;
+            num2 = obj2.y;
             int num3;
             if (x < num2)
             {
@@ -76,8 +76,8 @@ namespace Alea
                 return num4;
             }
             // Both x and y are equal here, so z alone decides.
-            x = (int) this.z;
-            num2 = (int) obj2.z;
+            x = z;
+            num2 = obj2.z;
             if (x < num2)
             {
                 return -1;
@@ -100,8 +100,8 @@ namespace Alea
         {
             var input = (ushort3) obj;
             ref var obj2 = ref input;
-            int x = (int) this.x;
-            int num = (int) obj2.x;
+            int x = this.x;
+            int num = obj2.x;
             int num2;
             if (x < num)
             {
@@ -120,8 +120,8 @@ namespace Alea
             {
                 return num3;
             }
-            x = (int) this.y;
-            num = (int) obj2.y;
+            x = y;
+            num = obj2.y;
             int num4;
             if (x < num)
             {
@@ -140,8 +140,8 @@ namespace Alea
             {
                 return num5;
             }
-            x = (int) this.z;
-            num = (int) obj2.z;
+            x = z;
+            num = obj2.z;
             if (x < num)
             {
                 return -1;
@@ -157,14 +157,14 @@ namespace Alea
         public int GetHashCode(IEqualityComparer comp)
         {
             int num = 0;
-            int arg = (int) this.z;
+            int arg = z;
             // The arithmetic may wrap around. That is acceptable for a hash but needs an unchecked
             // context if the project turns overflow checking on.
-            num = -862048943 + (int) (arg + (((uint) (num << 6) + (int) (num >> 2))));
-            arg = (int) this.y;
-            num = -862048943 + (int) (arg + (((uint) (num << 6) + (int) (num >> 2))));
-            arg = (int) this.x;
-            num = -862048943 + (int) (arg + (((uint) (num << 6) + (int) (num >> 2))));
+            num = -862048943 + (int) (arg + (((uint) (num << 6) + (num >> 2))));
+            arg = y;
+            num = -862048943 + (int) (arg + (((uint) (num << 6) + (num >> 2))));
+            arg = x;
+            num = -862048943 + (int) (arg + (((uint) (num << 6) + (num >> 2))));
             return num;
         }
 

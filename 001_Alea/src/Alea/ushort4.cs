@@ -36,8 +36,8 @@ namespace Alea
         {
             var obj2 = obj;
             ref var obj3 = ref obj2;
-            int x = (int) this.x;
-            int num = (int) obj3.x;
+            int x = this.x;
+            int num = obj3.x;
             int num2;
             if (x < num)
             {
@@ -56,8 +56,8 @@ namespace Alea
             {
                 return num3;
             }
-            x = (int) this.y;
-            num = (int) obj3.y;
+            x = y;
+            num = obj3.y;
             int num4;
             if (x < num)
             {
@@ -76,8 +76,8 @@ namespace Alea
             {
                 return num5;
             }
-            x = (int) this.z;
-            num = (int) obj3.z;
+            x = z;
+            num = obj3.z;
             int num6;
             if (x < num)
             {
@@ -97,8 +97,8 @@ namespace Alea
                 return num7;
             }
             // The first three fields are equal here, so w alone decides.
-            x = (int) this.w;
-            num = (int) obj3.w;
+            x = w;
+            num = obj3.w;
             if (x < num)
             {
                 return -1;
@@ -120,8 +120,8 @@ namespace Alea
             var input = (ushort4) obj;
             var obj2 = input;
             ref var obj3 = ref obj2;
-            int x = (int) this.x;
-            int num = (int) obj3.x;
+            int x = this.x;
+            int num = obj3.x;
             int num2;
             if (x < num)
             {
@@ -140,8 +140,8 @@ namespace Alea
             {
                 return num3;
             }
-            x = (int) this.y;
-            num = (int) obj3.y;
+            x = y;
+            num = obj3.y;
             int num4;
             if (x < num)
             {
@@ -160,8 +160,8 @@ namespace Alea
             {
                 return num5;
             }
-            x = (int) this.z;
-            num = (int) obj3.z;
+            x = z;
+            num = obj3.z;
             int num6;
             if (x < num)
             {
@@ -180,8 +180,8 @@ namespace Alea
             {
                 return num7;
             }
-            x = (int) this.w;
-            num = (int) obj3.w;
+            x = w;
+            num = obj3.w;
             if (x < num)
             {
                 return -1;
@@ -197,16 +197,16 @@ namespace Alea
         public int GetHashCode(IEqualityComparer comp)
         {
             int num = 0;
-            int arg = (int) this.w;
+            int arg = w;
             // The shifts spread earlier fields into higher bits so that swapped components tend to
             // hash differently. Wrap-around is expected.
-            num = -862048943 + (int) (arg + (((uint) (num << 6) + (int) (num >> 2))));
-            arg = (int) this.z;
-            num = -862048943 + (int) (arg + (((uint) (num << 6) + (int) (num >> 2))));
-            arg = (int) this.y;
-            num = -862048943 + (int) (arg + (((uint) (num << 6) + (int) (num >> 2))));
-            arg = (int) this.x;
-            num = -862048943 + (int) (arg + (((uint) (num << 6) + (int) (num >> 2))));
+            num = -862048943 + (int) (arg + (((uint) (num << 6) + (num >> 2))));
+            arg = z;
+            num = -862048943 + (int) (arg + (((uint) (num << 6) + (num >> 2))));
+            arg = y;
+            num = -862048943 + (int) (arg + (((uint) (num << 6) + (num >> 2))));
+            arg = x;
+            num = -862048943 + (int) (arg + (((uint) (num << 6) + (num >> 2))));
             return num;
         }
 

@@ -17,7 +17,7 @@ namespace Alea.Experiment
         FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> instanceOpt, MethodInfo methodInfo, FSharpList<Constructs.IRValue> argData)
         {
             // A static call with exactly the kernel and one argument is turned into an application of the kernel.
-            if ((object)instanceOpt == null && !argData.IsEmpty && !argData.Tail.IsEmpty && argData.Tail.Tail.IsEmpty)
+            if (instanceOpt == null && !argData.IsEmpty && !argData.Tail.IsEmpty && argData.Tail.Tail.IsEmpty)
             {
                 var kernel = argData.Head;
                 var arg = argData.Tail.Head;

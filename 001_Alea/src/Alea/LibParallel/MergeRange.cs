@@ -94,7 +94,7 @@ namespace Alea.LibParallel
 
 		public bool Equals(object obj, IEqualityComparer comp)
 		{
-			return LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MergeRange>(obj) && (this.ARange.Equals((object)((MergeRange)obj).ARange, comp) && this.BRange.Equals((object)((MergeRange)obj).BRange, comp));
+			return LanguagePrimitives.IntrinsicFunctions.TypeTestGeneric<MergeRange>(obj) && (this.ARange.Equals(((MergeRange)obj).ARange, comp) && this.BRange.Equals(((MergeRange)obj).BRange, comp));
 		}
 
 		/// <summary>

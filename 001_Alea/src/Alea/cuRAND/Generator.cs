@@ -64,7 +64,7 @@ namespace Alea.cuRAND
         			{}}
         	// Keeps the Gpu reachable until the native destroy above has finished, so it cannot be
         	// collected partway through the disposal.
-        	if (gpuOpt != null) System.GC.KeepAlive((object) gpuOpt.Value);
+        	if (gpuOpt != null) System.GC.KeepAlive(gpuOpt.Value);
         	base.Dispose(disposing);}
 
         [GpuManagedHostAccess(false, false)]
@@ -173,7 +173,7 @@ namespace Alea.cuRAND
         	var array = output;
         	// The overload is picked by the runtime element type, so one Array parameter accepts
         	// several numeric arrays.
-        	var etype = ((object) output).GetType().GetElementType();
+        	var etype = output.GetType().GetElementType();
         	FSharpFunc<nint, FSharpFunc<long, Unit>> f;
         	// Only uint and ulong arrays are accepted for raw bits.
         	if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Type>(etype, typeof(uint))) f = new CuRandRuntime.RawPointerClosure(this);
@@ -199,7 +199,7 @@ namespace Alea.cuRAND
         	{var gen = this;
         	var manageImplicit = GlobalImplicitMemoryTracker.GetInManagedFlag();
         	var array = output;
-        	var etype = ((object) output).GetType().GetElementType();
+        	var etype = output.GetType().GetElementType();
         	FSharpFunc<nint, FSharpFunc<long, Unit>> f;
         	// Uniform output accepts only float or double arrays. Any other type fails when
         	// ApplyToArray is run.
@@ -226,7 +226,7 @@ namespace Alea.cuRAND
         	{var gen = this;
         	var manageImplicit = GlobalImplicitMemoryTracker.GetInManagedFlag();
         	var array = output;
-        	var etype = ((object) output).GetType().GetElementType();
+        	var etype = output.GetType().GetElementType();
         	FSharpFunc<nint, FSharpFunc<long, Unit>> f;
         	// mean and stddev come in as double. For a float array they are passed to the
         	// single-precision closure.
@@ -253,7 +253,7 @@ namespace Alea.cuRAND
         	{var gen = this;
         	var manageImplicit = GlobalImplicitMemoryTracker.GetInManagedFlag();
         	var array = output;
-        	var etype = ((object) output).GetType().GetElementType();
+        	var etype = output.GetType().GetElementType();
         	FSharpFunc<nint, FSharpFunc<long, Unit>> f;
         	// Same dispatch as GenerateNormal. The mean and stddev describe the underlying normal
         	// distribution, as in cuRAND.
@@ -275,7 +275,7 @@ namespace Alea.cuRAND
         	{var gen = this;
         	var manageImplicit = GlobalImplicitMemoryTracker.GetInManagedFlag();
         	var array = output;
-        	var etype = ((object) output).GetType().GetElementType();
+        	var etype = output.GetType().GetElementType();
         	FSharpFunc<nint, FSharpFunc<long, Unit>> f;
         	// Poisson counts are produced only into uint arrays. Float or double arrays take the
         	// failure path.
@@ -296,7 +296,7 @@ namespace Alea.cuRAND
         	{var gen = this;
         	var manageImplicit = GlobalImplicitMemoryTracker.GetInManagedFlag();
         	var array = output;
-        	var etype = ((object) output).GetType().GetElementType();
+        	var etype = output.GetType().GetElementType();
         	FSharpFunc<nint, FSharpFunc<long, Unit>> f;
         	// Same as the overload above, with the Poisson method forwarded to the native call.
         	if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Type>(etype, typeof(uint))) f = new CuRandRuntime.PoissonMethodPointerClosure(this, lambda, mth);
