@@ -84,23 +84,19 @@ namespace Alea {
         switch (tag) {
           case 1:
             {
-              var ret1 = IntConstants.ScanIntConstants(7572);
-              return ret1;
+              return IntConstants.ScanIntConstants(7572);
             }
           case 2:
             {
-              var ret = IntConstants.ScanIntConstants(7576);
-              return ret;
+              return IntConstants.ScanIntConstants(7576);
             }
           case 3:
             {
-              var ret0 = IntConstants.ScanIntConstants(7580);
-              return ret0;
+              return IntConstants.ScanIntConstants(7580);
             }
           default:
             {
-              var ret2 = IntConstants.ScanIntConstants(7568);
-              return ret2;
+              return IntConstants.ScanIntConstants(7568);
             }
         }
       }

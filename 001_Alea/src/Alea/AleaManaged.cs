@@ -407,8 +407,7 @@ namespace Alea
                         else
                         {
                             {
-                                int num = 0;
-                                return num;
+                                return 0;
                             }
                         }
                     }

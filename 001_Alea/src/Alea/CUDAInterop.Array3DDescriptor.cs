@@ -469,8 +469,7 @@ namespace Alea
             {
                 get
                 {
-                    nint width = __Width;
-                    return width;
+                    return __Width;
                 }
                 set
                 {
@@ -485,8 +484,7 @@ namespace Alea
             {
                 get
                 {
-                    nint height = __Height;
-                    return height;
+                    return __Height;
                 }
                 set
                 {
@@ -501,8 +499,7 @@ namespace Alea
             {
                 get
                 {
-                    nint depth = __Depth;
-                    return depth;
+                    return __Depth;
                 }
                 set
                 {
@@ -533,8 +530,7 @@ namespace Alea
             {
                 get
                 {
-                    uint numChannels = __NumChannels;
-                    return numChannels;
+                    return __NumChannels;
                 }
                 set
                 {
@@ -551,8 +547,7 @@ namespace Alea
             {
                 get
                 {
-                    uint flags = __Flags;
-                    return flags;
+                    return __Flags;
                 }
                 set
                 {

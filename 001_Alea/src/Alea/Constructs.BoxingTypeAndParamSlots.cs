@@ -165,8 +165,7 @@ namespace Alea
             [CompilationMapping(SourceConstructFlags.UnionCase, 0)]
             public static IRFunctionParamSlot NewByVal(IRType item)
             {
-                ByVal byVal = new ByVal(item);
-                return byVal;
+                return new ByVal(item);
             }
 
             [DebuggerNonUserCode]
@@ -184,8 +183,7 @@ namespace Alea
             [CompilationMapping(SourceConstructFlags.UnionCase, 1)]
             public static IRFunctionParamSlot NewByRef(IRType item1, TypeQualifier item2, AddressSpace item3)
             {
-                ByRef byRef = new ByRef(item1, item2, item3);
-                return byRef;
+                return new ByRef(item1, item2, item3);
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]

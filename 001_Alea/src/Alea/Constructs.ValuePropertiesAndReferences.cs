@@ -30,8 +30,7 @@ namespace Alea
                         // A Some holding the sentinel counts as having no handle, just like None.
                         if (tryLLVM.Value != (nint)global::Licensing.EmbeddedData.ReadInt64(122103))
                         {
-                            var llvm = tryLLVM.Value;
-                            return llvm;
+                            return tryLLVM.Value;
                         }
                     }
                     return PrintfModule.PrintFormatToStringThen<nint, FSharpFunc<IRType, nint>>(new LLVMErrorFormatter(), new PrintfFormat<FSharpFunc<IRType, nint>, Unit, string, nint, IRType>("%A")).Invoke(this);
@@ -51,8 +50,7 @@ namespace Alea
                     {
                         if (tryStorageLLVM.Value != (nint)global::Licensing.EmbeddedData.ReadInt64(122127))
                         {
-                            var storageLLVM = tryStorageLLVM.Value;
-                            return storageLLVM;
+                            return tryStorageLLVM.Value;
                         }
                     }
                     return PrintfModule.PrintFormatToStringThen<nint, FSharpFunc<IRType, nint>>(new StorageLLVMErrorFormatter(), new PrintfFormat<FSharpFunc<IRType, nint>, Unit, string, nint, IRType>("%A")).Invoke(this);

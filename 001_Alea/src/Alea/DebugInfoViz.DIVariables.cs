@@ -217,8 +217,7 @@ namespace Alea
           // or removed from Equals, it has to be added to or removed from this chain too, or equal
           // objects could hash differently.
           int num6 = num4 + num5 + (num3 << 7) + (num3 >> 2);
-          int num7 = 6 + this.contextId + (num6 << 7) + (num6 >> 2);
-          return num7;
+          return 6 + this.contextId + (num6 << 7) + (num6 >> 2);
         }
         else
           return 0;
@@ -485,8 +484,7 @@ namespace Alea
           else
             num6 = 0;
           int num7 = num5 + num6 + (num4 << 7) + (num4 >> 2);
-          int num8 = 6 + this.contextId + (num7 << 7) + (num7 >> 2);
-          return num8;
+          return 6 + this.contextId + (num7 << 7) + (num7 >> 2);
         }
         else
           return 0;
@@ -657,8 +655,7 @@ namespace Alea
           else
             num5 = 0;
           int num6 = num4 + num5 + (num3 << 7) + (num3 >> 2);
-          int num7 = 6 + this.autoVarContextId + (num6 << 7) + (num6 >> 2);
-          return num7;
+          return 6 + this.autoVarContextId + (num6 << 7) + (num6 >> 2);
         }
         else
           return 0;

@@ -730,8 +730,7 @@ namespace Alea
             {
                 var memPair = explicitMem.Value;
                 var mem = memPair.Item1;
-                var dev = Gpu.Get(mem.Context.Device.deviceId);
-                return dev;
+                return Gpu.Get(mem.Context.Device.deviceId);
             }
             else
             {

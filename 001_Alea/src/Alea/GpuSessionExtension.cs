@@ -87,8 +87,7 @@ namespace Alea
             if (memoryOpt != null)
             {
                 var tuple = memoryOpt.Value;
-                var memory = tuple.Item1;
-                return memory;
+                return tuple.Item1;
             }
             else
             {
@@ -97,8 +96,7 @@ namespace Alea
                 if (readAccess && writeAccess) tracker.DeviceReadWriteBarrier(array, context);
                 else if (readAccess) tracker.DeviceReadBarrier(array, context);
                 else if (writeAccess) tracker.DeviceWriteBarrier(array, context);
-                var memory = tracker.GetDeviceMemory(array, context);
-                return memory;
+                return tracker.GetDeviceMemory(array, context);
             }
         }
     }

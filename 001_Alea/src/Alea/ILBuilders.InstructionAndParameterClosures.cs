@@ -509,8 +509,7 @@ namespace Alea
         string name = tupledArg.Item1;
         Type type = tupledArg.Item2;
         Constructs.IRType irType = tupledArg.Item3;
-        FSharpOption<object> irObjectOpt = tupledArg.Item4;
-        return irObjectOpt;
+        return tupledArg.Item4;
       }
     }
 

@@ -282,8 +282,7 @@ namespace Alea
                 var irManagedArray = builder.BuildArrayNew(ctx, irIdx.Type, irLens);
 
                 // create array struct from the pointer and the managed array
-                var irArrayStruct = builder.BuildStructNew(ctx, irArrayType, ListModule.OfArray(new[] { irManagedPtr, irManagedArray }));
-                return irArrayStruct;
+                return builder.BuildStructNew(ctx, irArrayType, ListModule.OfArray(new[] { irManagedPtr, irManagedArray }));
             }
 
             public IRValue BuildArrayFromStaticArray(IRModuleBuildingContext ctx, IRValue irStaticArrayPointer, Type ilArrayType)
@@ -415,8 +414,7 @@ namespace Alea
 
             public IRValue BuildVarGet(IRModuleBuildingContext ctx, FSharpVar var)
             {
-                var irVariable = ctx.CurrentIRFunctionBuildingContext.VariableTable[var.Name];
-                return irVariable;
+                return ctx.CurrentIRFunctionBuildingContext.VariableTable[var.Name];
             }
         }
     }

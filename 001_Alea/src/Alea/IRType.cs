@@ -121,8 +121,7 @@ namespace Alea
                     var diParamTypes = ArrayModule.OfList(FSharpList<IntPtr>.Cons(GetDebugTypeForParam(this, diBuilder, diHelper, addressSize, returnSlot), ListModule.Map<IRFunctionParamSlot, IntPtr>(createParamDIType, paramSlots)));
                     var diFunTypeArray = LLVMInterop.LLVMDIBuilderGetOrCreateArrayEx(diBuilder.LLVM, diParamTypes);
                     var llvmDiBuilder = diBuilder.LLVM;
-                    var diType = LLVMInterop.DIBuilderCreateSubroutineType.Value.Invoke(llvmDiBuilder, diFile, diFunTypeArray);
-                    return diType;
+                    return LLVMInterop.DIBuilderCreateSubroutineType.Value.Invoke(llvmDiBuilder, diFile, diFunTypeArray);
             }
 
             public static IRType Create(IRContext irContext, IRFunctionParamSlot returnSlot, FSharpList<IRFunctionParamSlot> paramSlots)

@@ -160,13 +160,11 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
                 else
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
             }
             public sealed override int GetHashCode()
@@ -380,13 +378,11 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
                 else
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
             }
             public sealed override int GetHashCode()
@@ -597,13 +593,11 @@ namespace Alea
             {
                 if (this == null)
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
                 else
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
             }
             public sealed override int GetHashCode()

@@ -234,8 +234,7 @@ namespace Alea
                     // Raised only for the managed space, which has no context.
                     throw new Exception(StringPool.ReadString(18572));
                 }
-                var value = option.Value;
-                return value;
+                return option.Value;
             }
         }
 

@@ -35,8 +35,7 @@ namespace Alea
         public int CompareTo(char1 obj)
         {
             var comp = LanguagePrimitives.GenericComparer;
-            var cmp1 = comp.Compare(this.x, obj.x);
-            return cmp1;
+            return comp.Compare(this.x, obj.x);
         }
 
         public int CompareTo(object obj)
@@ -49,8 +48,7 @@ namespace Alea
         public int CompareTo(object obj, IComparer comp)
         {
             var trg = (char1)obj;
-            var cmp1 = this.x < trg.x ? -1 : (this.x > trg.x ? 1 : 0);
-            return cmp1;
+            return this.x < trg.x ? -1 : (this.x > trg.x ? 1 : 0);
         }
 
         /// <summary>
@@ -152,8 +150,7 @@ namespace Alea
             var cmp1 = comp.Compare(this.x, obj.x);
             if (cmp1 != 0) return cmp1;
             var comp2 = LanguagePrimitives.GenericComparer;
-            var cmp2 = comp2.Compare(this.y, obj.y);
-            return cmp2;
+            return comp2.Compare(this.y, obj.y);
         }
 
         public int CompareTo(object obj)
@@ -170,8 +167,7 @@ namespace Alea
             var trg = (char2)obj;
             var cmp1 = this.x < trg.x ? -1 : (this.x > trg.x ? 1 : 0);
             if (cmp1 != 0) return cmp1;
-            var cmp2 = this.y < trg.y ? -1 : (this.y > trg.y ? 1 : 0);
-            return cmp2;
+            return this.y < trg.y ? -1 : (this.y > trg.y ? 1 : 0);
         }
 
         /// <summary>

@@ -64,8 +64,7 @@ namespace Alea
             IntPtr handle = this.handle;
             // Folds only the low 32 bits of the handle into fixed constants, so addresses that
             // differ only above bit 31 share a hash. Equality still tells them apart.
-            int num3 = num2 + ((int) (ulong) (nuint) (nint) handle + (num1 << 6) + (num1 >> 2));
-            return num3;
+            return num2 + ((int) (ulong) (nuint) (nint) handle + (num1 << 6) + (num1 >> 2));
         }
 
         public override int GetHashCode()

@@ -53,8 +53,7 @@ namespace Alea
             if (cmp1 != 0) return cmp1;
             var cmp2 = comp.Compare(this.y, obj.y);
             if (cmp2 != 0) return cmp2;
-            var cmp3 = comp.Compare(this.z, obj.z);
-            return cmp3;
+            return comp.Compare(this.z, obj.z);
         }
 
         /// <summary>
@@ -78,8 +77,7 @@ namespace Alea
             if (cmp1 != 0) return cmp1;
             var cmp2 = this.y < trg.y ? -1 : (this.y > trg.y ? 1 : 0);
             if (cmp2 != 0) return cmp2;
-            var cmp3 = this.z < trg.z ? -1 : (this.z > trg.z ? 1 : 0);
-            return cmp3;
+            return this.z < trg.z ? -1 : (this.z > trg.z ? 1 : 0);
         }
 
         /// <summary>
