@@ -41,7 +41,7 @@ namespace Alea
         public bool IsAddress32
         {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-            get { return this.Tag == 0; }
+            get { return this.Tag == Tags.Address32; }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -67,7 +67,7 @@ namespace Alea
         public bool IsAddress64
         {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-            get { return this.Tag == 1; }
+            get { return this.Tag == Tags.Address64; }
         }
 
         [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -216,7 +216,7 @@ namespace Alea
             get
             { 
                 int tag = this._tag;
-                return (tag == 0) ? 4 : 8;               
+                return (tag == Tags.Address32) ? 4 : 8;               
             }
         }
         
@@ -225,7 +225,7 @@ namespace Alea
             get
             { 
                 int tag = this._tag;
-                return (tag == 0) ? 32 : 64;               
+                return (tag == Tags.Address32) ? 32 : 64;               
             }
         }
         

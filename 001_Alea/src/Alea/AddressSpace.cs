@@ -43,22 +43,22 @@ namespace Alea
         }
 
         public static AddressSpace Code { get { return CodeInstance; } }
-        public bool IsCode { get { return this.Tag == 0; } }
+        public bool IsCode { get { return this.Tag == Tags.Code; } }
 
         public static AddressSpace Generic { get { return GenericInstance; } }
-        public bool IsGeneric { get { return this.Tag == 1; } }
+        public bool IsGeneric { get { return this.Tag == Tags.Generic; } }
 
         public static AddressSpace Global { get { return GlobalInstance; } }
-        public bool IsGlobal { get { return this.Tag == 2; } }
+        public bool IsGlobal { get { return this.Tag == Tags.Global; } }
 
         public static AddressSpace Shared { get { return SharedInstance; } }
-        public bool IsShared { get { return this.Tag == 3; } }
+        public bool IsShared { get { return this.Tag == Tags.Shared; } }
 
         public static AddressSpace Constant { get { return ConstantInstance; } }
-        public bool IsConstant { get { return this.Tag == 4; } }
+        public bool IsConstant { get { return this.Tag == Tags.Constant; } }
 
         public static AddressSpace Local { get { return LocalInstance; } }
-        public bool IsLocal { get { return this.Tag == 5; } }
+        public bool IsLocal { get { return this.Tag == Tags.Local; } }
 
 
         public int Tag
@@ -216,15 +216,15 @@ namespace Alea
         {
             switch (this.Tag)
             {
-                case 0:
+                case Tags.Code:
                     return "Code";
-                case 1:
+                case Tags.Generic:
                     return "Generic";
-                case 2:
+                case Tags.Global:
                     return "Global";
-                case 3:
+                case Tags.Shared:
                     return "Shared";
-                case 4:
+                case Tags.Constant:
                     return "Constant";
                 // Tag 5 and any unexpected tag both print as "Local", so this never throws.
                 default:

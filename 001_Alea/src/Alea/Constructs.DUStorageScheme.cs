@@ -86,7 +86,7 @@ namespace Alea
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool IsWithoutPayload
             {
-                get { return Tag == 0; }
+                get { return Tag == Tags.WithoutPayload; }
             }
 
             public static DUStorageScheme NewWithPayload(IRType _irDUType, IRType _irTagType, IRType _irPayloadType)
@@ -97,7 +97,7 @@ namespace Alea
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool IsWithPayload
             {
-                get { return Tag == 1; }
+                get { return Tag == Tags.WithPayload; }
             }
 
             public static DUStorageScheme NewSingleCaseWithoutFields(IRType _irDUType)
@@ -108,7 +108,7 @@ namespace Alea
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool IsSingleCaseWithoutFields
             {
-                get { return Tag == 2; }
+                get { return Tag == Tags.SingleCaseWithoutFields; }
             }
 
             public static DUStorageScheme NewSingleCaseWithFields(IRType _irDUType)
@@ -119,7 +119,7 @@ namespace Alea
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public bool IsSingleCaseWithFields
             {
-                get { return Tag == 3; }
+                get { return Tag == Tags.SingleCaseWithFields; }
             }
 
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -174,11 +174,11 @@ namespace Alea
                     // WithoutPayload, which throws if the object is not one.
                     switch (Tag)
                     {
-                        case 1:
+                        case Tags.WithPayload:
                             return ((WithPayload)this)._irDUType;
-                        case 2:
+                        case Tags.SingleCaseWithoutFields:
                             return ((SingleCaseWithoutFields)this)._irDUType;
-                        case 3:
+                        case Tags.SingleCaseWithFields:
                             return ((SingleCaseWithFields)this)._irDUType;
                         default:
                             return ((WithoutPayload)this)._irDUType;
@@ -203,7 +203,7 @@ namespace Alea
                 // with HashStorageScheme: schemes that are equal here must hash alike.
                 switch (Tag)
                 {
-                    case 1:
+                    case Tags.WithPayload:
                     {
                         WithPayload self = (WithPayload)this;
                         WithPayload other = (WithPayload)obj;
@@ -213,13 +213,13 @@ namespace Alea
                             && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(self._irTagType, other._irTagType)
                             && LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(self._irPayloadType, other._irPayloadType);
                     }
-                    case 2:
+                    case Tags.SingleCaseWithoutFields:
                     {
                         SingleCaseWithoutFields self = (SingleCaseWithoutFields)this;
                         SingleCaseWithoutFields other = (SingleCaseWithoutFields)obj;
                         return LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic(self._irDUType, other._irDUType);
                     }
-                    case 3:
+                    case Tags.SingleCaseWithFields:
                     {
                         SingleCaseWithFields self = (SingleCaseWithFields)this;
                         SingleCaseWithFields other = (SingleCaseWithFields)obj;

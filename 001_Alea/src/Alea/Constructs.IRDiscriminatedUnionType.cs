@@ -397,7 +397,7 @@ namespace Alea {
                 // the default branch.
                 Constructs.DUStorageScheme scheme = storageScheme;
                 switch (scheme.Tag) {
-                case 1: {
+                case Constructs.DUStorageScheme.Tags.WithPayload: {
                     // Tag plus payload layout. A 32-bit tag sits at the start of the buffer, and a
                     // payload region sits at the offset of a field of the union's struct type.
                     Constructs.DUStorageScheme.WithPayload withPayload = (Constructs.DUStorageScheme.WithPayload)scheme;
@@ -428,9 +428,9 @@ namespace Alea {
                 }
                 // A single case with no fields stores nothing. The buffer is left untouched, and
                 // no tag is written because only one case can occur.
-                case 2:
+                case Constructs.DUStorageScheme.Tags.SingleCaseWithoutFields:
                     return;
-                case 3: {
+                case Constructs.DUStorageScheme.Tags.SingleCaseWithFields: {
                     // A single case with fields has no tag. The case's fields are laid out
                     // directly at the start of the buffer, as the struct of the union type itself.
                     Constructs.DUStorageScheme.SingleCaseWithFields singleCase = (Constructs.DUStorageScheme.SingleCaseWithFields)scheme;

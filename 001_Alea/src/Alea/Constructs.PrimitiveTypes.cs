@@ -384,7 +384,7 @@ namespace Alea
                 // Tag 0 of the kind is Single, named float, and every other tag double. Both use
                 // encoding 4, the DWARF float encoding, so only the name and the size tell them
                 // apart in the debugger.
-                if (this.kind.Tag == 0)
+                if (this.kind.Tag == FloatingPointKind.Tags.Single)
                 {
                     str = "float";
                     tag = 4U;

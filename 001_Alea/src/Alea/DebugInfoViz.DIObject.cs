@@ -22,7 +22,7 @@ namespace Alea
             public bool IsBlock
             {
                 [DebuggerNonUserCode]
-                get { return Tag == 2; }
+                get { return Tag == Tags.Block; }
             }
 
             /// <summary>
@@ -37,7 +37,7 @@ namespace Alea
             public bool IsLocation
             {
                 [DebuggerNonUserCode]
-                get { return Tag == 3; }
+                get { return Tag == Tags.Location; }
             }
 
             [CompilationMapping(SourceConstructFlags.UnionCase, 4)]
@@ -48,7 +48,7 @@ namespace Alea
             public bool IsAutoVar
             {
                 [DebuggerNonUserCode]
-                get { return Tag == 4; }
+                get { return Tag == Tags.AutoVar; }
             }
 
             [CompilationMapping(SourceConstructFlags.UnionCase, 5)]
@@ -59,7 +59,7 @@ namespace Alea
             public bool IsArgVar
             {
                 [DebuggerNonUserCode]
-                get { return Tag == 5; }
+                get { return Tag == Tags.ArgVar; }
             }
 
             [CompilationMapping(SourceConstructFlags.UnionCase, 6)]
@@ -70,7 +70,7 @@ namespace Alea
             public bool IsGlobalVar
             {
                 [DebuggerNonUserCode]
-                get { return Tag == 6; }
+                get { return Tag == Tags.GlobalVar; }
             }
 
             /// <summary>
@@ -112,7 +112,7 @@ namespace Alea
                             // branch chosen always matches both operands.
                             switch (Tag)
                             {
-                                case 0:
+                                case Tags.File:
                                     {
                                         var file = (File)this;
                                         var file2 = (File)obj;
@@ -125,7 +125,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, genericComparer);
                                     }
 
-                                case 1:
+                                case Tags.SubProgram:
                                     {
                                         var subProgram = (SubProgram)this;
                                         var subProgram2 = (SubProgram)obj;
@@ -135,7 +135,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, genericComparer);
                                     }
 
-                                case 2:
+                                case Tags.Block:
                                     {
                                         var block = (Block)this;
                                         var block2 = (Block)obj;
@@ -145,7 +145,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, genericComparer);
                                     }
 
-                                case 3:
+                                case Tags.Location:
                                     {
                                         var location = (Location)this;
                                         var location2 = (Location)obj;
@@ -158,7 +158,7 @@ namespace Alea
                                 // Equal tags guarantee both sides are the same case class, so each
                                 // cast below cannot fail; a new case needs a matching branch here,
                                 // or it falls through to the tag difference of zero.
-                                case 4:
+                                case Tags.AutoVar:
                                     {
                                         var autoVar = (AutoVar)this;
                                         var autoVar2 = (AutoVar)obj;
@@ -168,7 +168,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, genericComparer);
                                     }
 
-                                case 5:
+                                case Tags.ArgVar:
                                     {
                                         var argVar = (ArgVar)this;
                                         var argVar2 = (ArgVar)obj;
@@ -178,7 +178,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, genericComparer);
                                     }
 
-                                case 6:
+                                case Tags.GlobalVar:
                                     {
                                         var globalVar = (GlobalVar)this;
                                         var globalVar2 = (GlobalVar)obj;
@@ -225,7 +225,7 @@ namespace Alea
                         {
                             switch (Tag)
                             {
-                                case 0:
+                                case Tags.File:
                                     {
                                         var file = (File)this;
                                         var file2 = (File)other;
@@ -234,7 +234,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, comp);
                                     }
 
-                                case 1:
+                                case Tags.SubProgram:
                                     {
                                         var subProgram = (SubProgram)this;
                                         var subProgram2 = (SubProgram)other;
@@ -243,7 +243,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, comp);
                                     }
 
-                                case 2:
+                                case Tags.Block:
                                     {
                                         var block = (Block)this;
                                         var block2 = (Block)other;
@@ -252,7 +252,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, comp);
                                     }
 
-                                case 3:
+                                case Tags.Location:
                                     {
                                         var location = (Location)this;
                                         var location2 = (Location)other;
@@ -261,7 +261,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, comp);
                                     }
 
-                                case 4:
+                                case Tags.AutoVar:
                                     {
                                         var autoVar = (AutoVar)this;
                                         var autoVar2 = (AutoVar)other;
@@ -270,7 +270,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, comp);
                                     }
 
-                                case 5:
+                                case Tags.ArgVar:
                                     {
                                         var argVar = (ArgVar)this;
                                         var argVar2 = (ArgVar)other;
@@ -279,7 +279,7 @@ namespace Alea
                                         return item.CompareTo(otherItem, comp);
                                     }
 
-                                case 6:
+                                case Tags.GlobalVar:
                                     {
                                         var globalVar = (GlobalVar)this;
                                         var globalVar2 = (GlobalVar)other;
@@ -311,7 +311,7 @@ namespace Alea
                     var hash = 0;
                     switch (Tag)
                     {
-                        case 0:
+                        case Tags.File:
                             {
                                 var file = (File)this;
                                 hash = 0;
@@ -325,7 +325,7 @@ namespace Alea
                                 break;
                             }
 
-                        case 1:
+                        case Tags.SubProgram:
                             {
                                 var subProgram = (SubProgram)this;
                                 hash = 1;
@@ -334,7 +334,7 @@ namespace Alea
                                 break;
                             }
 
-                        case 2:
+                        case Tags.Block:
                             {
                                 var block = (Block)this;
                                 hash = 2;
@@ -343,7 +343,7 @@ namespace Alea
                                 break;
                             }
 
-                        case 3:
+                        case Tags.Location:
                             {
                                 var location = (Location)this;
                                 hash = 3;
@@ -352,7 +352,7 @@ namespace Alea
                                 break;
                             }
 
-                        case 4:
+                        case Tags.AutoVar:
                             {
                                 var autoVar = (AutoVar)this;
                                 hash = 4;
@@ -361,7 +361,7 @@ namespace Alea
                                 break;
                             }
 
-                        case 5:
+                        case Tags.ArgVar:
                             {
                                 var argVar = (ArgVar)this;
                                 hash = 5;
@@ -370,7 +370,7 @@ namespace Alea
                                 break;
                             }
 
-                        case 6:
+                        case Tags.GlobalVar:
                             {
                                 var globalVar = (GlobalVar)this;
                                 hash = 6;
@@ -408,7 +408,7 @@ namespace Alea
                         {
                             switch (Tag)
                             {
-                                case 0:
+                                case Tags.File:
                                     {
                                         var file = (File)this;
                                         var file2 = (File)other;
@@ -419,7 +419,7 @@ namespace Alea
                                         return item.Equals(otherItem, comp);
                                     }
 
-                                case 1:
+                                case Tags.SubProgram:
                                     {
                                         var subProgram = (SubProgram)this;
                                         var subProgram2 = (SubProgram)other;
@@ -428,7 +428,7 @@ namespace Alea
                                         return item.Equals(otherItem, comp);
                                     }
 
-                                case 2:
+                                case Tags.Block:
                                     {
                                         var block = (Block)this;
                                         var block2 = (Block)other;
@@ -437,7 +437,7 @@ namespace Alea
                                         return item.Equals(otherItem, comp);
                                     }
 
-                                case 3:
+                                case Tags.Location:
                                     {
                                         var location = (Location)this;
                                         var location2 = (Location)other;
@@ -446,7 +446,7 @@ namespace Alea
                                         return item.Equals(otherItem, comp);
                                     }
 
-                                case 4:
+                                case Tags.AutoVar:
                                     {
                                         var autoVar = (AutoVar)this;
                                         var autoVar2 = (AutoVar)other;
@@ -455,7 +455,7 @@ namespace Alea
                                         return item.Equals(otherItem, comp);
                                     }
 
-                                case 5:
+                                case Tags.ArgVar:
                                     {
                                         var argVar = (ArgVar)this;
                                         var argVar2 = (ArgVar)other;
@@ -464,7 +464,7 @@ namespace Alea
                                         return item.Equals(otherItem, comp);
                                     }
 
-                                case 6:
+                                case Tags.GlobalVar:
                                     {
                                         var globalVar = (GlobalVar)this;
                                         var globalVar2 = (GlobalVar)other;
@@ -503,49 +503,49 @@ namespace Alea
                         {
                             switch (Tag)
                             {
-                                case 0:
+                                case Tags.File:
                                     {
                                         var file = (File)this;
                                         var file2 = (File)obj;
                                         return file.item.Equals(file2.item);
                                     }
 
-                                case 1:
+                                case Tags.SubProgram:
                                     {
                                         var subProgram = (SubProgram)this;
                                         var subProgram2 = (SubProgram)obj;
                                         return subProgram.item.Equals(subProgram2.item);
                                     }
 
-                                case 2:
+                                case Tags.Block:
                                     {
                                         var block = (Block)this;
                                         var block2 = (Block)obj;
                                         return block.item.Equals(block2.item);
                                     }
 
-                                case 3:
+                                case Tags.Location:
                                     {
                                         var location = (Location)this;
                                         var location2 = (Location)obj;
                                         return location.item.Equals(location2.item);
                                     }
 
-                                case 4:
+                                case Tags.AutoVar:
                                     {
                                         var autoVar = (AutoVar)this;
                                         var autoVar2 = (AutoVar)obj;
                                         return autoVar.item.Equals(autoVar2.item);
                                     }
 
-                                case 5:
+                                case Tags.ArgVar:
                                     {
                                         var argVar = (ArgVar)this;
                                         var argVar2 = (ArgVar)obj;
                                         return argVar.item.Equals(argVar2.item);
                                     }
 
-                                case 6:
+                                case Tags.GlobalVar:
                                     {
                                         var globalVar = (GlobalVar)this;
                                         var globalVar2 = (GlobalVar)obj;

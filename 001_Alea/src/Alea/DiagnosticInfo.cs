@@ -33,7 +33,7 @@ namespace Alea {
             [DebuggerNonUserCode()]
             get {
                 {
-                    return this.Tag == 0;
+                    return this.Tag == Tags.DebugInfo;
                 }
             }
         }
@@ -51,7 +51,7 @@ namespace Alea {
             [DebuggerNonUserCode()]
             get {
                 {
-                    return this.Tag == 1;
+                    return this.Tag == Tags.LineInfo;
                 }
             }
         }
@@ -69,7 +69,7 @@ namespace Alea {
             [DebuggerNonUserCode()]
             get {
                 {
-                    return this.Tag == 2;
+                    return this.Tag == Tags.NoInfo;
                 }
             }
         }
@@ -210,7 +210,7 @@ namespace Alea {
             get {
                 {
                     // Only DebugInfo needs debug information; LineInfo and NoInfo both give false.
-                    return this.Tag == 0;
+                    return this.Tag == Tags.DebugInfo;
                 }
             }
         }
@@ -219,9 +219,9 @@ namespace Alea {
                 // Full debug information implies line information, so both DebugInfo and LineInfo
                 // report true; only NoInfo reports false.
                 switch (this.Tag) {
-                    case 0:
+                    case Tags.DebugInfo:
                         return true;
-                    case 1:
+                    case Tags.LineInfo:
                         return true;
                     default:
                         return false;

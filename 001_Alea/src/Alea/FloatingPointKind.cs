@@ -48,7 +48,7 @@ namespace Alea
             [global::System.Diagnostics.DebuggerNonUserCode]
             get
             {
-                return this.Tag == 0;
+                return this.Tag == Tags.Single;
             }
         }
 
@@ -68,7 +68,7 @@ namespace Alea
             [global::System.Diagnostics.DebuggerNonUserCode]
             get
             {
-                return this.Tag == 1;
+                return this.Tag == Tags.Double;
             }
         }
 
@@ -207,7 +207,7 @@ namespace Alea
         public override string ToString()
         {
             // Any nonzero tag is reported as "Double", so only tag 0 prints "Single".
-            if (this.Tag != 0)
+            if (this.Tag != Tags.Single)
             {
                 return "Double";
             }

@@ -106,10 +106,10 @@ namespace Alea
 				int enabled;
 				switch (ctx.CompileOptions.DiagnosticInfoValue.Tag)
 				{
-					case 0:
+					case DiagnosticInfo.Tags.DebugInfo:
 						enabled = EmbeddedData.ReadInt32(115379);
 						break;
-					case 1:
+					case DiagnosticInfo.Tags.LineInfo:
 						enabled = EmbeddedData.ReadInt32(115383);
 						break;
 					default:
@@ -205,9 +205,9 @@ namespace Alea
 			{
 				switch (ctx.CompileOptions.DiagnosticInfoValue.Tag)
 				{
-					case 0:
+					case DiagnosticInfo.Tags.DebugInfo:
 						return EmbeddedData.ReadInt32(firstId) != 0;
-					case 1:
+					case DiagnosticInfo.Tags.LineInfo:
 						return EmbeddedData.ReadInt32(secondId) != 0;
 					default:
 						return EmbeddedData.ReadInt32(otherId) != 0;

@@ -223,10 +223,10 @@ namespace Alea
                 // Each union case of the option selects its own enable flag; any nonzero flag
                 // turns the native query on.
                 switch (ctx.CompileOptions.DiagnosticInfo.Tag) {
-                case 0:
+                case DiagnosticInfo.Tags.DebugInfo:
                     i = Licensing.EmbeddedData.ReadInt32(116835);
                     break;
-                case 1:
+                case DiagnosticInfo.Tags.LineInfo:
                     i = Licensing.EmbeddedData.ReadInt32(116839);
                     break;
                 default:

@@ -37,7 +37,7 @@ namespace Alea
           if (irType.TryFloatingPoint != null) {
             // Kind tag 1 gets a 32-bit float constant. Every other floating-point kind falls to
             // the double branch.
-            if (irType.FloatingPoint.Kind.Tag == 1)
+            if (irType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Double)
             {
               return FSharpOption<Constructs.IRValue>.Some
                 (Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant
@@ -282,7 +282,7 @@ else
           var irType = Alea.Builders.IRTypeBuilder.Instance.Build(context, type);
           if (irType.TryFloatingPoint != null) {
             // Tag 1 takes the 32-bit constant. Any other floating-point kind gets a double.
-            if (irType.FloatingPoint.Kind.Tag == 1)
+            if (irType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Double)
             {
               return FSharpOption<Constructs.IRValue>.Some
                 (Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant
@@ -517,7 +517,7 @@ else
           if (irType.TryFloatingPoint != null) {
             // Tag 1 gets a 32-bit float constant. Other floating-point kinds use the double
             // branch.
-            if (irType.FloatingPoint.Kind.Tag == 1)
+            if (irType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Double)
             {
               return FSharpOption<Constructs.IRValue>.Some
                 (Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant

@@ -49,7 +49,7 @@ namespace Alea
 							// Kind tag 0 selects the single-precision constant; every other
 							// floating-point kind falls through to double, so a wider or narrower
 							// float kind still gets Double.MaxValue.
-							if (irt.FloatingPoint.Kind.Tag == 0)
+							if (irt.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
 							{
 								return new FSharpOption<IRValue>(IRCommonInstructionBuilder.Instance.BuildConstant(context, Single.MaxValue));
 							}
@@ -238,7 +238,7 @@ namespace Alea
 							// As with max, any floating-point kind other than tag 0 gets
 							// Double.MinValue, which is the most negative finite double, not the
 							// smallest positive one.
-							if (irt.FloatingPoint.Kind.Tag == 0)
+							if (irt.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
 							{
 								return new FSharpOption<IRValue>(IRCommonInstructionBuilder.Instance.BuildConstant(context, Single.MinValue));
 							}

@@ -35,7 +35,7 @@ namespace Alea
                         // Kind tag 0 gets a single-precision literal. Every other floating-point
                         // kind gets a double, so a new kind added to the enumeration would
                         // silently become a double.
-                        if (type.FloatingPoint.Kind.Tag == 0)
+                        if (type.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 1f));
                         else
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 1.0));
@@ -259,7 +259,7 @@ namespace Alea
                     if (type.TryFloatingPoint != null)
                     {
                         // Tag 0 gives -1f. Any other floating kind gives the double -1.0.
-                        if (type.FloatingPoint.Kind.Tag == 0)
+                        if (type.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, -1f));
                         else
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, -1.0));
@@ -475,7 +475,7 @@ namespace Alea
                     if (type.TryFloatingPoint != null)
                     {
                         // Tag 0 gives 2f. Other floating kinds give 2.0 as a double.
-                        if (type.FloatingPoint.Kind.Tag == 0)
+                        if (type.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2f));
                         else
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.0));

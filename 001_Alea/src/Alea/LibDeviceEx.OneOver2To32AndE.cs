@@ -164,7 +164,7 @@ namespace Alea
                         // Kind tag 0 gets the single-precision literal, and every other
                         // floating-point kind gets the double. Keep both literals identical to the
                         // host overloads of __oneover2to32 so host and kernel results agree.
-                        if (((irType).FloatingPoint.Kind.Tag == 0))
+                        if (((irType).FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single))
                             return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, 2.32830646E-10f));
                         return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, 2.3283064365386963E-10));
                     }
@@ -300,7 +300,7 @@ namespace Alea
                     {
                         // Tag 0 gets the float literal and every other floating-point kind the
                         // double. Both must stay equal to the __oneover2to32minus1 overloads.
-                        if (((irType).FloatingPoint.Kind.Tag == 0))
+                        if (((irType).FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single))
                             return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, 2.32830654E-10f));
                         return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, 2.3283064370807974E-10));
                     }
@@ -433,7 +433,7 @@ namespace Alea
                     {
                         // Tag 0 gets the float literal and every other floating-point kind the
                         // double. Both must stay equal to the __e overloads.
-                        if (((irType).FloatingPoint.Kind.Tag == 0))
+                        if (((irType).FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single))
                             return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, 2.71828175f));
                         return FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(context, 2.7182818284590451));
                     }
