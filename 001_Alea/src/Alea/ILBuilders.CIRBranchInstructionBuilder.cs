@@ -77,7 +77,7 @@ namespace Alea
                     operands = PopValuePair(context, null);
                     // Each comparison helper returns None when it cannot compare the two operand
                     // types. That case is turned into an exception instead of being passed on.
-                    comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new ContextValueForwarder16(context), context.TryCompareGreater(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
+                    comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new BranchGreaterLocationTagger(context), context.TryCompareGreater(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
                     if (comparison == null)
                     {
                         throw new Exception(Licensing.StringPool.ReadString(51955));
@@ -97,7 +97,7 @@ namespace Alea
                 else if (BranchGreaterOrEqualOpCodes.Contains(opCode))
                 {
                     operands = PopValuePair(context, null);
-                    comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new ContextValueForwarder17(context), context.TryCompareGreaterOrEqual(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
+                    comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new BranchGreaterOrEqualLocationTagger(context), context.TryCompareGreaterOrEqual(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
                     if (comparison == null)
                     {
                         throw new Exception(Licensing.StringPool.ReadString(51997));
@@ -107,7 +107,7 @@ namespace Alea
                 else if (BranchEqualOpCodes.Contains(opCode))
                 {
                     operands = PopValuePair(context, null);
-                    comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new ContextValueForwarder18(context), context.TryCompareEqual(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
+                    comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new BranchEqualLocationTagger(context), context.TryCompareEqual(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
                     if (comparison == null)
                     {
                         throw new Exception(Licensing.StringPool.ReadString(52018));
@@ -117,7 +117,7 @@ namespace Alea
                 else if (BranchLessOpCodes.Contains(opCode))
                 {
                     operands = PopValuePair(context, null);
-                    comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new ContextValueForwarder19(context), context.TryCompareLess(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
+                    comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new BranchLessLocationTagger(context), context.TryCompareLess(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
                     if (comparison == null)
                     {
                         throw new Exception(Licensing.StringPool.ReadString(52039));
@@ -127,7 +127,7 @@ namespace Alea
                 else if (BranchLessOrEqualOpCodes.Contains(opCode))
                 {
                     operands = PopValuePair(context, null);
-                    comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new ContextValueForwarder20(context), context.TryCompareLessOrEqual(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
+                    comparison = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(new BranchLessOrEqualLocationTagger(context), context.TryCompareLessOrEqual(operands.Item1, operands.Item2, BranchShortOpCodes.Contains(opCode)));
                     if (comparison == null)
                     {
                         throw new Exception(Licensing.StringPool.ReadString(52060));

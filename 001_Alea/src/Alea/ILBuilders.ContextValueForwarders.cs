@@ -215,10 +215,10 @@ namespace Alea
       }
     }
     [Serializable]
-    internal class ContextValueForwarder13 : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
+    internal class CeqLocationTagger : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
     {
       public  ILBuilders.CIRFunctionBuildingContext ctx;
-      internal   ContextValueForwarder13(ILBuilders.CIRFunctionBuildingContext ctx)
+      internal   CeqLocationTagger(ILBuilders.CIRFunctionBuildingContext ctx)
       {
         this.ctx = ctx;
       }
@@ -228,10 +228,10 @@ namespace Alea
       }
     }
     [Serializable]
-    internal class ContextValueForwarder14 : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
+    internal class CgtLocationTagger : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
     {
       public  ILBuilders.CIRFunctionBuildingContext ctx;
-      internal   ContextValueForwarder14(ILBuilders.CIRFunctionBuildingContext ctx)
+      internal   CgtLocationTagger(ILBuilders.CIRFunctionBuildingContext ctx)
       {
         this.ctx = ctx;
       }
@@ -241,10 +241,10 @@ namespace Alea
       }
     }
     [Serializable]
-    internal class ContextValueForwarder15 : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
+    internal class CltLocationTagger : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
     {
       public  ILBuilders.CIRFunctionBuildingContext ctx;
-      internal   ContextValueForwarder15(ILBuilders.CIRFunctionBuildingContext ctx)
+      internal   CltLocationTagger(ILBuilders.CIRFunctionBuildingContext ctx)
       {
         this.ctx = ctx;
       }
@@ -254,10 +254,10 @@ namespace Alea
       }
     }
     [Serializable]
-    internal class ContextValueForwarder16 : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
+    internal class BranchGreaterLocationTagger : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
     {
       public  ILBuilders.CIRFunctionBuildingContext ctx;
-      internal   ContextValueForwarder16(ILBuilders.CIRFunctionBuildingContext ctx)
+      internal   BranchGreaterLocationTagger(ILBuilders.CIRFunctionBuildingContext ctx)
       {
         this.ctx = ctx;
       }
@@ -267,10 +267,10 @@ namespace Alea
       }
     }
     [Serializable]
-    internal class ContextValueForwarder17 : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
+    internal class BranchGreaterOrEqualLocationTagger : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
     {
       public  ILBuilders.CIRFunctionBuildingContext ctx;
-      internal   ContextValueForwarder17(ILBuilders.CIRFunctionBuildingContext ctx)
+      internal   BranchGreaterOrEqualLocationTagger(ILBuilders.CIRFunctionBuildingContext ctx)
       {
         this.ctx = ctx;
       }
@@ -280,10 +280,10 @@ namespace Alea
       }
     }
     [Serializable]
-    internal class ContextValueForwarder18 : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
+    internal class BranchEqualLocationTagger : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
     {
       public  ILBuilders.CIRFunctionBuildingContext ctx;
-      internal   ContextValueForwarder18(ILBuilders.CIRFunctionBuildingContext ctx)
+      internal   BranchEqualLocationTagger(ILBuilders.CIRFunctionBuildingContext ctx)
       {
         this.ctx = ctx;
       }
@@ -293,10 +293,10 @@ namespace Alea
       }
     }
     [Serializable]
-    internal class ContextValueForwarder19 : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
+    internal class BranchLessLocationTagger : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
     {
       public  ILBuilders.CIRFunctionBuildingContext ctx;
-      internal   ContextValueForwarder19(ILBuilders.CIRFunctionBuildingContext ctx)
+      internal   BranchLessLocationTagger(ILBuilders.CIRFunctionBuildingContext ctx)
       {
         this.ctx = ctx;
       }
@@ -306,10 +306,10 @@ namespace Alea
       }
     }
     [Serializable]
-    internal class ContextValueForwarder20 : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
+    internal class BranchLessOrEqualLocationTagger : FSharpFunc<Constructs.IRValue,Constructs.IRValue>
     {
       public  ILBuilders.CIRFunctionBuildingContext ctx;
-      internal   ContextValueForwarder20(ILBuilders.CIRFunctionBuildingContext ctx)
+      internal   BranchLessOrEqualLocationTagger(ILBuilders.CIRFunctionBuildingContext ctx)
       {
         this.ctx = ctx;
       }

@@ -650,7 +650,7 @@ namespace Alea
                         // The built comparison is passed through the forwarder before it is
                         // pushed, and a None result skips the push.
                         result = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(
-                            new ContextValueForwarder13(context),
+                            new CeqLocationTagger(context),
                             context.BuildCeq(operands.Item1, operands.Item2, UnsignedCompareOpCodes.Contains(code)));
                         if (result == null)
                         {
@@ -666,7 +666,7 @@ namespace Alea
                         // builds through BuildCgt.
                         operands = PopOperands(context, null);
                         result = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(
-                            new ContextValueForwarder14(context),
+                            new CgtLocationTagger(context),
                             context.BuildCgt(operands.Item1, operands.Item2, UnsignedCompareOpCodes.Contains(code)));
                         if (result == null)
                         {
@@ -680,7 +680,7 @@ namespace Alea
                     {
                         operands = PopOperands(context, null);
                         result = OptionModule.Map<Constructs.IRValue, Constructs.IRValue>(
-                            new ContextValueForwarder15(context),
+                            new CltLocationTagger(context),
                             context.BuildClt(operands.Item1, operands.Item2, UnsignedCompareOpCodes.Contains(code)));
                         if (result == null)
                         {
