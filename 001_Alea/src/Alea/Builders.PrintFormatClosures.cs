@@ -22,9 +22,9 @@ namespace Alea
     /// unchanged.
     /// </summary>
     [Serializable]
-    internal class StringIdentity2 : FSharpFunc<string, string>
+    internal class PlatformConstantFormatIdentity : FSharpFunc<string, string>
     {
-      internal StringIdentity2()
+      internal PlatformConstantFormatIdentity()
       {
       }
       public override string Invoke(string x)
@@ -86,7 +86,7 @@ namespace Alea
       {
         Builders.IRCommonInstructionBuilder @builder = Builders.IRCommonInstructionBuilder.Instance;
         IRModuleBuildingContext @context = this.ctx;
-        FSharpFunc<string, string> @identity = new Builders.StringIdentity2();
+        FSharpFunc<string, string> @identity = new Builders.PlatformConstantFormatIdentity();
         PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>> @printFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(Licensing.StringPool.ReadString(59005));
         FSharpFunc<string, FSharpFunc<string, string>> @printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(@identity, @printFormat);
         FSharpFunc<string, FSharpFunc<string, string>> @curried = new Builders.StringCurriedWrapper(@printer);
@@ -433,9 +433,9 @@ namespace Alea
     }
 
     [Serializable]
-    internal class StringIdentityC : FSharpFunc<string, string>
+    internal class PlatformFormatIdentity : FSharpFunc<string, string>
     {
-      internal StringIdentityC()
+      internal PlatformFormatIdentity()
       {
       }
       public override string Invoke(string x)
@@ -492,7 +492,7 @@ namespace Alea
       {
         Builders.IRCommonInstructionBuilder @builder = Builders.IRCommonInstructionBuilder.Instance;
         IRModuleBuildingContext @context = this.ctx;
-        FSharpFunc<string, string> @identity = new Builders.StringIdentityC();
+        FSharpFunc<string, string> @identity = new Builders.PlatformFormatIdentity();
         PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>> @printFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(Licensing.StringPool.ReadString(59005));
         FSharpFunc<string, FSharpFunc<string, string>> @printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(@identity, @printFormat);
         FSharpFunc<string, FSharpFunc<string, string>> @curried = new Builders.StringCurriedWrapperD(@printer);

@@ -60,7 +60,7 @@ namespace Alea
                 var arg = ctx;
                 var arg_1 = SourceLocation
                         .NewDescription(
-                            PrintfModule.PrintFormatToStringThen(new ILBuilders.StringIdentity3(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<MethodInfo, string>>, Unit, string, string, Tuple<Type, MethodInfo>>(StringPool.ReadString(53014)))
+                            PrintfModule.PrintFormatToStringThen(new ILBuilders.MethodDescriptionFormatIdentity(), new PrintfFormat<FSharpFunc<Type, FSharpFunc<MethodInfo, string>>, Unit, string, string, Tuple<Type, MethodInfo>>(StringPool.ReadString(53014)))
                                 .Invoke(methodInfo.ReflectedType)
                                 .Invoke(methodInfo)
 );
@@ -175,7 +175,7 @@ namespace Alea
                 if (Settings.Instance.Diagnostics.Trace)
                 {
                     string str1 = string.Join(StringPool.ReadString(53083), SeqModule.ToArray<string>(ListModule.Map<FSharpOption<object>, string>(new ILBuilders.OptionValueFormatter(), list2)));
-                    string str2 = PrintfModule.PrintFormatToStringThen(new ILBuilders.StringIdentity4(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(53088)))
+                    string str2 = PrintfModule.PrintFormatToStringThen(new ILBuilders.TraceArgumentsFormatIdentity(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(53088)))
                         .Invoke(str1);
                     PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Out, new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>(StringPool.ReadString(53097)));
                     PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<MethodInfo, Unit>>(Console.Out, new PrintfFormat<FSharpFunc<MethodInfo, Unit>, TextWriter, Unit, Unit, MethodInfo>(StringPool.ReadString(53136))).Invoke(methodInfo);

@@ -54,9 +54,9 @@ namespace Alea
 		}
 
 		[Serializable]
-		internal class StringIdentity4 : FSharpFunc<string, string>
+		internal class TraceArgumentsFormatIdentity : FSharpFunc<string, string>
 		{
-			internal StringIdentity4()
+			internal TraceArgumentsFormatIdentity()
 			{
 			}
 

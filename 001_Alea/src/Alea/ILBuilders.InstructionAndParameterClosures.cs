@@ -253,9 +253,9 @@ namespace Alea
     }
 
     [global::System.Serializable]
-    internal class StringIdentity3 : FSharpFunc<string, string>
+    internal class MethodDescriptionFormatIdentity : FSharpFunc<string, string>
     {
-      internal StringIdentity3()
+      internal MethodDescriptionFormatIdentity()
         : base()
       {
       }

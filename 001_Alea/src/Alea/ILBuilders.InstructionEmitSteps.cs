@@ -198,9 +198,9 @@ namespace Alea
     }
 
     [Serializable]
-    internal class StringIdentity2 : FSharpFunc<string, string>
+    internal class LocalNameFormatIdentity : FSharpFunc<string, string>
     {
-      internal StringIdentity2()
+      internal LocalNameFormatIdentity()
       {
       }
 
@@ -416,7 +416,7 @@ namespace Alea
         Type type = ctx.DisassemblyData.Locals[slot.Id];
         // The IL local name is built from the slot id alone, so the same id always yields the same
         // key into HookTable.
-        string ilLocalName = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new ILBuilders.StringIdentity2(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(50541))).Invoke(slot.Id);
+        string ilLocalName = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new ILBuilders.LocalNameFormatIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(50541))).Invoke(slot.Id);
         FSharpOption<IRType> result;
         // A local whose type cannot be lowered leaves result as None instead of aborting, and
         // falls through to a deferred VariableBinder hook.

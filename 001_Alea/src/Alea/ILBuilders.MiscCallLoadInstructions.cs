@@ -384,7 +384,7 @@ namespace Alea {
   
     /// <summary>The name a local is bound under: the same format DeclareLocals and the slot binder use.</summary>
     internal static string LocalName(int index) {
-      return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new StringIdentity2(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(50541))).Invoke(index);
+      return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new LocalNameFormatIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(Licensing.StringPool.ReadString(50541))).Invoke(index);
     }
 
     /// <summary>The value a variable of the function being built is bound to.</summary>
