@@ -445,11 +445,11 @@ namespace Alea
     }
 
     [Serializable]
-    internal class StringFuncWrapperC : FSharpFunc<string, string>
+    internal class PlatformFormatLineEndingStep : FSharpFunc<string, string>
     {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public FSharpFunc<string, string> @Inner;
-      internal StringFuncWrapperC(FSharpFunc<string, string> @inner)
+      internal PlatformFormatLineEndingStep(FSharpFunc<string, string> @inner)
       {
         this.@Inner = @inner;
       }
@@ -460,18 +460,18 @@ namespace Alea
     }
 
     [Serializable]
-    internal class StringCurriedWrapperD : FSharpFunc<string, FSharpFunc<string, string>>
+    internal class PlatformFormatTextStep : FSharpFunc<string, FSharpFunc<string, string>>
     {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public FSharpFunc<string, FSharpFunc<string, string>> @Inner;
-      internal StringCurriedWrapperD(FSharpFunc<string, FSharpFunc<string, string>> @inner)
+      internal PlatformFormatTextStep(FSharpFunc<string, FSharpFunc<string, string>> @inner)
       {
         this.@Inner = @inner;
       }
       public override FSharpFunc<string, string> Invoke(string @value)
       {
         FSharpFunc<string, string> @partial = this.@Inner.Invoke(@value);
-        return new Builders.StringFuncWrapperC(@partial);
+        return new Builders.PlatformFormatLineEndingStep(@partial);
       }
     }
 
@@ -495,7 +495,7 @@ namespace Alea
         FSharpFunc<string, string> @identity = new Builders.PlatformFormatIdentity();
         PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>> @printFormat = new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(Licensing.StringPool.ReadString(59005));
         FSharpFunc<string, FSharpFunc<string, string>> @printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(@identity, @printFormat);
-        FSharpFunc<string, FSharpFunc<string, string>> @curried = new Builders.StringCurriedWrapperD(@printer);
+        FSharpFunc<string, FSharpFunc<string, string>> @curried = new Builders.PlatformFormatTextStep(@printer);
         string @text = this.@strFormatNew;
         PlatformUtil @platform = PlatformUtil.Instance;
         string @lineEnding;
