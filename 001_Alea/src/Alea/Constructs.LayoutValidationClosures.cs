@@ -97,9 +97,9 @@ namespace Alea
         }
 
         [Serializable]
-        internal class StringIdentityAlt : FSharpFunc<string, string>
+        internal class FieldOffsetErrorFormatIdentity : FSharpFunc<string, string>
         {
-            internal StringIdentityAlt()
+            internal FieldOffsetErrorFormatIdentity()
             {
             }
 
@@ -198,7 +198,7 @@ namespace Alea
                 if (layout.OffsetBytes % layout.AlignmentBytes != 0)
                 {
                     List<string> errors1 = this.errors;
-                    format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<int, string>>>(new Constructs.StringIdentityAlt(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, string>>, Unit, string, string, Tuple<string, int>>(StringPool.ReadString(83023)));
+                    format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<int, string>>>(new Constructs.FieldOffsetErrorFormatIdentity(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, string>>, Unit, string, string, Tuple<string, int>>(StringPool.ReadString(83023)));
                     // The int hole again receives AlignmentBytes, with the name as the string.
                     string value1 = FSharpFunc<string, int>.InvokeFast<string>(new Constructs.FormatFieldErrorSecond(format), fieldName, layout.AlignmentBytes);
                     errors1.Add(value1);
@@ -209,9 +209,9 @@ namespace Alea
         }
 
         [Serializable]
-        internal class StringIdentityThird : FSharpFunc<string, string>
+        internal class IndentFormatIdentity : FSharpFunc<string, string>
         {
-            internal StringIdentityThird()
+            internal IndentFormatIdentity()
             {
             }
 
@@ -273,7 +273,7 @@ namespace Alea
             {
                 // Both padders share pooled format 59005, which takes two strings and is applied
                 // here as (filler, text).
-                FSharpFunc<string, FSharpFunc<string, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(new Constructs.StringIdentityThird(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(StringPool.ReadString(59005)));
+                FSharpFunc<string, FSharpFunc<string, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(new Constructs.IndentFormatIdentity(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(StringPool.ReadString(59005)));
                 // The filler is the pooled pad string repeated (length - str.Length) times.
                 // Example: length 6 and "abc" give three copies followed by "abc". If str is
                 // longer than length, the count is negative and StringModule.Replicate throws
@@ -284,9 +284,9 @@ namespace Alea
         }
 
         [Serializable]
-        internal class StringIdentityFourth : FSharpFunc<string, string>
+        internal class RightPadFormatIdentity : FSharpFunc<string, string>
         {
-            internal StringIdentityFourth()
+            internal RightPadFormatIdentity()
             {
             }
 
@@ -347,7 +347,7 @@ namespace Alea
 
             public override string Invoke(string str)
             {
-                FSharpFunc<string, FSharpFunc<string, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(new Constructs.StringIdentityFourth(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(StringPool.ReadString(59005)));
+                FSharpFunc<string, FSharpFunc<string, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(new Constructs.RightPadFormatIdentity(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(StringPool.ReadString(59005)));
                 // Argument order (str, filler) is the only difference from IndentPrinter. Swapping
                 // them turns this into a left pad.
                 return FSharpFunc<string, string>.InvokeFast<string>(new Constructs.StringWrapperAltFactory(format), str, StringModule.Replicate(this.length - str.Length, StringPool.ReadString(3628)));
