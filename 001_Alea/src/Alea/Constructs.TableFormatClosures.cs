@@ -490,9 +490,9 @@ namespace Alea
         /// Identity continuation; it returns the formatted text as it is.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc2 : FSharpFunc<string, string>
+        internal class Int64FormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc2()
+            internal Int64FormatIdentity()
             {
             }
             
@@ -503,12 +503,12 @@ namespace Alea
         }
         
         /// <summary>
-        /// Identity continuation, like IdentityStringFunc2.
+        /// Identity continuation, like Int64FormatIdentity.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc3 : FSharpFunc<string, string>
+        internal class UInt64FormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc3()
+            internal UInt64FormatIdentity()
             {
             }
             
@@ -519,12 +519,12 @@ namespace Alea
         }
         
         /// <summary>
-        /// Identity continuation, like IdentityStringFunc2.
+        /// Identity continuation, like Int64FormatIdentity.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc4 : FSharpFunc<string, string>
+        internal class Int32FormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc4()
+            internal Int32FormatIdentity()
             {
             }
             
@@ -535,12 +535,12 @@ namespace Alea
         }
         
         /// <summary>
-        /// Identity continuation, like IdentityStringFunc2.
+        /// Identity continuation, like Int64FormatIdentity.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc5 : FSharpFunc<string, string>
+        internal class UInt32FormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc5()
+            internal UInt32FormatIdentity()
             {
             }
             
@@ -551,12 +551,12 @@ namespace Alea
         }
         
         /// <summary>
-        /// Identity continuation, like IdentityStringFunc2.
+        /// Identity continuation, like Int64FormatIdentity.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc6 : FSharpFunc<string, string>
+        internal class Int16FormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc6()
+            internal Int16FormatIdentity()
             {
             }
             
@@ -567,12 +567,12 @@ namespace Alea
         }
         
         /// <summary>
-        /// Identity continuation, like IdentityStringFunc2.
+        /// Identity continuation, like Int64FormatIdentity.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc7 : FSharpFunc<string, string>
+        internal class UInt16FormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc7()
+            internal UInt16FormatIdentity()
             {
             }
             
@@ -583,12 +583,12 @@ namespace Alea
         }
         
         /// <summary>
-        /// Identity continuation, like IdentityStringFunc2.
+        /// Identity continuation, like Int64FormatIdentity.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc8 : FSharpFunc<string, string>
+        internal class SByteFormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc8()
+            internal SByteFormatIdentity()
             {
             }
             
@@ -599,12 +599,12 @@ namespace Alea
         }
         
         /// <summary>
-        /// Identity continuation, like IdentityStringFunc2.
+        /// Identity continuation, like Int64FormatIdentity.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc9 : FSharpFunc<string, string>
+        internal class ByteFormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc9()
+            internal ByteFormatIdentity()
             {
             }
             
@@ -648,12 +648,12 @@ namespace Alea
         }
         
         /// <summary>
-        /// Identity continuation, like IdentityStringFunc2.
+        /// Identity continuation, like Int64FormatIdentity.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc10 : FSharpFunc<string, string>
+        internal class TruncatedArrayFormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc10()
+            internal TruncatedArrayFormatIdentity()
             {
             }
             
@@ -664,12 +664,12 @@ namespace Alea
         }
         
         /// <summary>
-        /// Identity continuation, like IdentityStringFunc2.
+        /// Identity continuation, like Int64FormatIdentity.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc11 : FSharpFunc<string, string>
+        internal class ArrayFormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc11()
+            internal ArrayFormatIdentity()
             {
             }
             
@@ -738,12 +738,12 @@ namespace Alea
         }
         
         /// <summary>
-        /// Identity continuation, like IdentityStringFunc2.
+        /// Identity continuation, like Int64FormatIdentity.
         /// </summary>
         [Serializable]
-        internal class IdentityStringFunc13 : FSharpFunc<string, string>
+        internal class StructFormatIdentity : FSharpFunc<string, string>
         {
-            internal IdentityStringFunc13()
+            internal StructFormatIdentity()
             {
             }
             

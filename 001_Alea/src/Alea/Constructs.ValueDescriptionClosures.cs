@@ -58,24 +58,24 @@ namespace Alea
               // Signed types are read with sign extension and then narrowed, so an 8-bit all-ones
               // constant prints as -1 rather than 255.
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<sbyte, string>>(new Constructs.IdentityStringFunc8(), new PrintfFormat<FSharpFunc<sbyte, string>, Unit, string, string, sbyte>("%d")).Invoke((sbyte) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<sbyte, string>>(new Constructs.SByteFormatIdentity(), new PrintfFormat<FSharpFunc<sbyte, string>, Unit, string, string, sbyte>("%d")).Invoke((sbyte) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
               // Unsigned types are read with zero extension, so the same 8-bit all-ones constant
               // prints as 255.
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<byte, string>>(new Constructs.IdentityStringFunc9(), new PrintfFormat<FSharpFunc<byte, string>, Unit, string, string, byte>("%d")).Invoke((byte) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<byte, string>>(new Constructs.ByteFormatIdentity(), new PrintfFormat<FSharpFunc<byte, string>, Unit, string, string, byte>("%d")).Invoke((byte) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             case 16:
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<short, string>>(new Constructs.IdentityStringFunc6(), new PrintfFormat<FSharpFunc<short, string>, Unit, string, string, short>("%d")).Invoke((short) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, string>>(new Constructs.IdentityStringFunc7(), new PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string, ushort>("%d")).Invoke((ushort) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<short, string>>(new Constructs.Int16FormatIdentity(), new PrintfFormat<FSharpFunc<short, string>, Unit, string, string, short>("%d")).Invoke((short) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, string>>(new Constructs.UInt16FormatIdentity(), new PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string, ushort>("%d")).Invoke((ushort) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             case 32:
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new Constructs.IdentityStringFunc4(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("%d")).Invoke((int) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<uint, string>>(new Constructs.IdentityStringFunc5(), new PrintfFormat<FSharpFunc<uint, string>, Unit, string, string, uint>("%d")).Invoke((uint) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new Constructs.Int32FormatIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("%d")).Invoke((int) LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<uint, string>>(new Constructs.UInt32FormatIdentity(), new PrintfFormat<FSharpFunc<uint, string>, Unit, string, string, uint>("%d")).Invoke((uint) LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             case 64:
               if (flag)
-                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<long, string>>(new Constructs.IdentityStringFunc2(), new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>("%d")).Invoke(LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
+                return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<long, string>>(new Constructs.Int64FormatIdentity(), new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>("%d")).Invoke(LLVMInterop.ConstIntGetSExtValue.Value.Invoke(valuePtr));
               // A 64-bit unsigned value goes straight through as ulong, so values above the signed
               // 64-bit range still print as positive numbers.
-              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, string>>(new Constructs.IdentityStringFunc3(), new PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string, ulong>("%d")).Invoke(LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
+              return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, string>>(new Constructs.UInt64FormatIdentity(), new PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string, ulong>("%d")).Invoke(LLVMInterop.ConstIntGetZExtValue.Value.Invoke(valuePtr));
             default:
               return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<Constructs.IRType, string>>(new Constructs.ThrowingStringFunc2(), new PrintfFormat<FSharpFunc<Constructs.IRType, string>, Unit, string, string, Constructs.IRType>("(unknown %O)")).Invoke(type);
           }
@@ -183,13 +183,13 @@ namespace Alea
           {
             // The truncated form has no braces. Elements 1, 2 and 3 of a longer array print as "1,
             // 2, 3...".
-            FSharpFunc<string, string> truncatedFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Constructs.IdentityStringFunc10(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%s..."));
+            FSharpFunc<string, string> truncatedFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Constructs.TruncatedArrayFormatIdentity(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%s..."));
             sequence = items;
             return truncatedFormat.Invoke(string.Join(", ", SeqModule.ToArray<string>(sequence)));
           }
           else
           {
-            FSharpFunc<string, string> fullFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Constructs.IdentityStringFunc11(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("{%s}"));
+            FSharpFunc<string, string> fullFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Constructs.ArrayFormatIdentity(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("{%s}"));
             sequence = items;
             return fullFormat.Invoke(string.Join(", ", SeqModule.ToArray<string>(sequence)));
           }
@@ -228,7 +228,7 @@ namespace Alea
           }
 
           items = buffer;
-          FSharpFunc<string, string> structFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Constructs.IdentityStringFunc13(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("{%s}"));
+          FSharpFunc<string, string> structFormat = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new Constructs.StructFormatIdentity(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("{%s}"));
           sequence = items;
           return structFormat.Invoke(string.Join(", ", SeqModule.ToArray<string>(sequence)));
         }
