@@ -41,7 +41,7 @@ namespace Alea
         public bool IsAddress32
         {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-            get { return this.Tag == 0; }
+            get { return this.Tag == Tags.Address32; }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
@@ -67,7 +67,7 @@ namespace Alea
         public bool IsAddress64
         {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
-            get { return this.Tag == 1; }
+            get { return this.Tag == Tags.Address64; }
         }
 
         [global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -186,7 +186,7 @@ namespace Alea
 
         public sealed override int GetHashCode()
         {
-            return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+            return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
         }
         
         public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
@@ -216,7 +216,7 @@ namespace Alea
             get
             { 
                 int tag = this._tag;
-                return (tag == 0) ? 4 : 8;               
+                return (tag == Tags.Address32) ? 4 : 8;               
             }
         }
         
@@ -225,7 +225,7 @@ namespace Alea
             get
             { 
                 int tag = this._tag;
-                return (tag == 0) ? 32 : 64;               
+                return (tag == Tags.Address32) ? 32 : 64;               
             }
         }
         
@@ -482,7 +482,7 @@ namespace Alea
 
         public sealed override int GetHashCode()
         {
-            return ((global::System.Collections.IStructuralEquatable)this).GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
+            return this.GetHashCode(global::Microsoft.FSharp.Core.LanguagePrimitives.GenericEqualityComparer);
         }
         
         public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)

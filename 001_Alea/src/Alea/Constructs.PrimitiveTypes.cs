@@ -150,7 +150,7 @@ namespace Alea
                 }
                 // Formats as "I" followed by the bit count, so a signed and an unsigned type of
                 // the same width print the same, for example "I32" for both S32 and U32.
-                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<int, string>>((Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.IdentityString7(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, string>, Microsoft.FSharp.Core.Unit, string, string>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, string>, Microsoft.FSharp.Core.Unit, string, string, int>("I%d")).Invoke(this.bits);
+                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<int, string>>(new Constructs.IdentityString7(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<int, string>, Microsoft.FSharp.Core.Unit, string, string, int>("I%d")).Invoke(this.bits);
             }
 
             public override IntPtr CreateDIType(DIBuilder diBuilder, DITypeBuildHelper _arg3)
@@ -369,7 +369,7 @@ namespace Alea
                 }
                 // The kind is printed with %A inside "Floating(...)", so the text follows the
                 // kind's own structural formatting.
-                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<FloatingPointKind, string>>((Microsoft.FSharp.Core.FSharpFunc<string, string>)new Constructs.FloatingPointNameFormatter(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<FloatingPointKind, string>, Microsoft.FSharp.Core.Unit, string, string>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<FloatingPointKind, string>, Microsoft.FSharp.Core.Unit, string, string, FloatingPointKind>("Floating(%A)")).Invoke(this.kind);
+                return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string, Microsoft.FSharp.Core.FSharpFunc<FloatingPointKind, string>>(new Constructs.FloatingPointNameFormatter(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<FloatingPointKind, string>, Microsoft.FSharp.Core.Unit, string, string, FloatingPointKind>("Floating(%A)")).Invoke(this.kind);
             }
 
             public override IntPtr CreateDIType(DIBuilder diBuilder, DITypeBuildHelper _arg4)
@@ -384,7 +384,7 @@ namespace Alea
                 // Tag 0 of the kind is Single, named float, and every other tag double. Both use
                 // encoding 4, the DWARF float encoding, so only the name and the size tell them
                 // apart in the debugger.
-                if (this.kind.Tag == 0)
+                if (this.kind.Tag == FloatingPointKind.Tags.Single)
                 {
                     str = "float";
                     tag = 4U;

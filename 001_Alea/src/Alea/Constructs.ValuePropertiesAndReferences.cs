@@ -25,13 +25,12 @@ namespace Alea
                 get
                 {
                     var tryLLVM = TryLLVM;
-                    if ((object)tryLLVM != null)
+                    if (tryLLVM != null)
                     {
                         // A Some holding the sentinel counts as having no handle, just like None.
                         if (tryLLVM.Value != (nint)global::Licensing.EmbeddedData.ReadInt64(122103))
                         {
-                            var llvm = tryLLVM.Value;
-                            return llvm;
+                            return tryLLVM.Value;
                         }
                     }
                     return PrintfModule.PrintFormatToStringThen<nint, FSharpFunc<IRType, nint>>(new LLVMErrorFormatter(), new PrintfFormat<FSharpFunc<IRType, nint>, Unit, string, nint, IRType>("%A")).Invoke(this);
@@ -47,12 +46,11 @@ namespace Alea
                 get
                 {
                     var tryStorageLLVM = TryStorageLLVM;
-                    if ((object)tryStorageLLVM != null)
+                    if (tryStorageLLVM != null)
                     {
                         if (tryStorageLLVM.Value != (nint)global::Licensing.EmbeddedData.ReadInt64(122127))
                         {
-                            var storageLLVM = tryStorageLLVM.Value;
-                            return storageLLVM;
+                            return tryStorageLLVM.Value;
                         }
                     }
                     return PrintfModule.PrintFormatToStringThen<nint, FSharpFunc<IRType, nint>>(new StorageLLVMErrorFormatter(), new PrintfFormat<FSharpFunc<IRType, nint>, Unit, string, nint, IRType>("%A")).Invoke(this);
@@ -554,7 +552,7 @@ namespace Alea
                 // When the cache is None, the dereference is recomputed, so load runs again on
                 // each call.
                 var cached = dereferenceCache;
-                if ((object)cached == null)
+                if (cached == null)
                 {
                     return ComputeDereference();
                 }

@@ -149,7 +149,7 @@ namespace Alea
       {
         // On an instance call this is never null, so only the first branch runs. A null obj sorts
         // below any instance and makes the result 1.
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
             return DebugInfoViz.CompareGlobalVars(this, obj, null);
@@ -177,7 +177,7 @@ namespace Alea
         // This overload ignores comp and delegates to CompareGlobalVars2, not CompareGlobalVars,
         // so the two CompareTo paths can only be relied on to agree if those helpers agree.
         global::Alea.DebugInfoViz.DIGlobalVar diGlobalVar = (global::Alea.DebugInfoViz.DIGlobalVar) obj;
-        if ((object) this != null)
+        if (this != null)
         {
           if ((global::Alea.DebugInfoViz.DIGlobalVar) obj != null)
             return DebugInfoViz.CompareGlobalVars2(this, diGlobalVar, null);
@@ -195,7 +195,7 @@ namespace Alea
 
       public int GetHashCode(System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           int num1 = 0;
           // Hash mixing starts from the last field, lineNumber, and works backwards to contextId,
@@ -217,8 +217,7 @@ namespace Alea
           // or removed from Equals, it has to be added to or removed from this chain too, or equal
           // objects could hash differently.
           int num6 = num4 + num5 + (num3 << 7) + (num3 >> 2);
-          int num7 = 6 + this.contextId + (num6 << 7) + (num6 >> 2);
-          return num7;
+          return 6 + this.contextId + (num6 << 7) + (num6 >> 2);
         }
         else
           return 0;
@@ -233,7 +232,7 @@ namespace Alea
 
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           global::Alea.DebugInfoViz.DIGlobalVar diGlobalVar = obj as global::Alea.DebugInfoViz.DIGlobalVar;
           if (diGlobalVar != null)
@@ -264,7 +263,7 @@ namespace Alea
 
       public bool Equals(global::Alea.DebugInfoViz.DIGlobalVar obj)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
           {
@@ -386,7 +385,7 @@ namespace Alea
 
       public int CompareTo(global::Alea.DebugInfoViz.DIArgVar obj)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
           {
@@ -432,7 +431,7 @@ namespace Alea
       public int CompareTo(object obj, System.Collections.IComparer comp)
       {
         global::Alea.DebugInfoViz.DIArgVar diArgVar = (global::Alea.DebugInfoViz.DIArgVar) obj;
-        if ((object) this != null)
+        if (this != null)
         {
           if ((global::Alea.DebugInfoViz.DIArgVar) obj != null)
           {
@@ -467,7 +466,7 @@ namespace Alea
 
       public int GetHashCode(System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           int num1 = 0;
           // Here the chain runs lineNumber, argOrder, fileId, name, contextId. argOrder takes
@@ -485,8 +484,7 @@ namespace Alea
           else
             num6 = 0;
           int num7 = num5 + num6 + (num4 << 7) + (num4 >> 2);
-          int num8 = 6 + this.contextId + (num7 << 7) + (num7 >> 2);
-          return num8;
+          return 6 + this.contextId + (num7 << 7) + (num7 >> 2);
         }
         else
           return 0;
@@ -499,7 +497,7 @@ namespace Alea
 
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           global::Alea.DebugInfoViz.DIArgVar diArgVar = obj as global::Alea.DebugInfoViz.DIArgVar;
           if (diArgVar != null)
@@ -539,7 +537,7 @@ namespace Alea
       /// </summary>
       public bool Equals(global::Alea.DebugInfoViz.DIArgVar obj)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
           {
@@ -600,7 +598,7 @@ namespace Alea
       /// </summary>
       public int CompareTo(global::Alea.DebugInfoViz.DIAutoVar obj)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
             return DebugInfoViz.CompareAutoVars(this, obj, null);
@@ -624,7 +622,7 @@ namespace Alea
         // The cast throws for a foreign type. comp is ignored and the Fast helper is used for
         // non-null values.
         global::Alea.DebugInfoViz.DIAutoVar diAutoVar = (global::Alea.DebugInfoViz.DIAutoVar) obj;
-        if ((object) this != null)
+        if (this != null)
         {
           if ((global::Alea.DebugInfoViz.DIAutoVar) obj != null)
             return DebugInfoViz.CompareAutoVarsFast(this, diAutoVar, null);
@@ -641,7 +639,7 @@ namespace Alea
       }
       public int GetHashCode(System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           int num1 = 0;
           // This mixes the autoVar fields in the same order and with the same constants as
@@ -657,8 +655,7 @@ namespace Alea
           else
             num5 = 0;
           int num6 = num4 + num5 + (num3 << 7) + (num3 >> 2);
-          int num7 = 6 + this.autoVarContextId + (num6 << 7) + (num6 >> 2);
-          return num7;
+          return 6 + this.autoVarContextId + (num6 << 7) + (num6 >> 2);
         }
         else
           return 0;
@@ -669,7 +666,7 @@ namespace Alea
       }
       public bool Equals(object obj, global::System.Collections.IEqualityComparer comp)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           global::Alea.DebugInfoViz.DIAutoVar diAutoVar = obj as global::Alea.DebugInfoViz.DIAutoVar;
           if (diAutoVar != null)
@@ -699,7 +696,7 @@ namespace Alea
       }
       public bool Equals(global::Alea.DebugInfoViz.DIAutoVar obj)
       {
-        if ((object) this != null)
+        if (this != null)
         {
           if (obj != null)
           {

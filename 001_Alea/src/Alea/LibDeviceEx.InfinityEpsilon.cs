@@ -37,11 +37,11 @@ namespace Alea
           if (irType.TryFloatingPoint != null) {
             // Kind tag 1 gets a 32-bit float constant. Every other floating-point kind falls to
             // the double branch.
-            if (irType.FloatingPoint.Kind.Tag == 1)
+            if (irType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Double)
             {
               return FSharpOption<Constructs.IRValue>.Some
                 (Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant
-                  (context, (float) Single.PositiveInfinity)
+                  (context, float.PositiveInfinity)
                 );
             }
 else
@@ -239,7 +239,7 @@ else
       public bool Equals(LibDeviceEx.PosInfinity obj)
       {
         if (this == null) {
-          return ((LibDeviceEx.PosInfinity) obj) == null;
+          return obj == null;
         }
 else
         {
@@ -282,11 +282,11 @@ else
           var irType = Alea.Builders.IRTypeBuilder.Instance.Build(context, type);
           if (irType.TryFloatingPoint != null) {
             // Tag 1 takes the 32-bit constant. Any other floating-point kind gets a double.
-            if (irType.FloatingPoint.Kind.Tag == 1)
+            if (irType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Double)
             {
               return FSharpOption<Constructs.IRValue>.Some
                 (Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant
-                  (context, (float) Single.NegativeInfinity)
+                  (context, float.NegativeInfinity)
                 );
             }
 else
@@ -473,7 +473,7 @@ else
       public bool Equals(LibDeviceEx.NegInfinity obj)
       {
         if (this == null) {
-          return ((LibDeviceEx.NegInfinity) obj) == null;
+          return obj == null;
         }
 else
         {
@@ -517,11 +517,11 @@ else
           if (irType.TryFloatingPoint != null) {
             // Tag 1 gets a 32-bit float constant. Other floating-point kinds use the double
             // branch.
-            if (irType.FloatingPoint.Kind.Tag == 1)
+            if (irType.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Double)
             {
               return FSharpOption<Constructs.IRValue>.Some
                 (Alea.Builders.IRCommonInstructionBuilder.Instance.BuildConstant
-                  (context, (float) Single.Epsilon)
+                  (context, float.Epsilon)
                 );
             }
 else
@@ -707,7 +707,7 @@ else
       public bool Equals(LibDeviceEx.Epsilon obj)
       {
         if (this == null) {
-          return ((LibDeviceEx.Epsilon) obj) == null;
+          return obj == null;
         }
 else
         {

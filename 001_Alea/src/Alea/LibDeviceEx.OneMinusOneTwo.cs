@@ -35,7 +35,7 @@ namespace Alea
                         // Kind tag 0 gets a single-precision literal. Every other floating-point
                         // kind gets a double, so a new kind added to the enumeration would
                         // silently become a double.
-                        if (type.FloatingPoint.Kind.Tag == 0)
+                        if (type.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 1f));
                         else
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 1.0));
@@ -96,9 +96,9 @@ namespace Alea
             /// </summary>
             public int CompareTo(LibDeviceEx.One obj)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 0;
                     }
@@ -109,7 +109,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 1;
                     }
@@ -129,9 +129,9 @@ namespace Alea
                 // Same ordering as CompareTo(One). The comparer is ignored because there are no
                 // fields to compare, and a wrong type throws on the cast.
                 var that = (LibDeviceEx.One)obj;
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 0;
                     }
@@ -142,7 +142,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 1;
                     }
@@ -158,15 +158,13 @@ namespace Alea
             /// </summary>
             public int GetHashCode(System.Collections.IEqualityComparer comp)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
                 else
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
             }
             public sealed override int GetHashCode()
@@ -177,7 +175,7 @@ namespace Alea
             {
                 // Any One equals any other, because the type carries no state. Objects of other
                 // types are never equal.
-                if ((object)this == null)
+                if (this == null)
                 {
                     return obj == null;
                 }
@@ -203,19 +201,19 @@ namespace Alea
             }
             public bool Equals(LibDeviceEx.One obj)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
                 else
                 {
-                    if ((object)this == (object)obj)
+                    if (this == obj)
                     {
                         return true;
                     }
                     else
                     {
-                        if ((object)obj == (object)null)
+                        if (obj == null)
                         {
                             return false;
                         }
@@ -261,7 +259,7 @@ namespace Alea
                     if (type.TryFloatingPoint != null)
                     {
                         // Tag 0 gives -1f. Any other floating kind gives the double -1.0.
-                        if (type.FloatingPoint.Kind.Tag == 0)
+                        if (type.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, -1f));
                         else
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, -1.0));
@@ -318,9 +316,9 @@ namespace Alea
             /// </summary>
             public int CompareTo(LibDeviceEx.MinusOne obj)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 0;
                     }
@@ -331,7 +329,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 1;
                     }
@@ -350,9 +348,9 @@ namespace Alea
             {
                 // The comparer is unused, and a wrong object type throws on this cast.
                 var that = (LibDeviceEx.MinusOne)obj;
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 0;
                     }
@@ -363,7 +361,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 1;
                     }
@@ -378,15 +376,13 @@ namespace Alea
             /// </summary>
             public int GetHashCode(System.Collections.IEqualityComparer comp)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
                 else
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
             }
             public sealed override int GetHashCode()
@@ -395,7 +391,7 @@ namespace Alea
             }
             public bool Equals(object obj, System.Collections.IEqualityComparer comp)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
                     return obj == null;
                 }
@@ -421,19 +417,19 @@ namespace Alea
             }
             public bool Equals(LibDeviceEx.MinusOne obj)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
                 else
                 {
-                    if ((object)this == (object)obj)
+                    if (this == obj)
                     {
                         return true;
                     }
                     else
                     {
-                        if ((object)obj == (object)null)
+                        if (obj == null)
                         {
                             return false;
                         }
@@ -479,7 +475,7 @@ namespace Alea
                     if (type.TryFloatingPoint != null)
                     {
                         // Tag 0 gives 2f. Other floating kinds give 2.0 as a double.
-                        if (type.FloatingPoint.Kind.Tag == 0)
+                        if (type.FloatingPoint.Kind.Tag == FloatingPointKind.Tags.Single)
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2f));
                         else
                             return Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue>.Some(Builders.IRCommonInstructionBuilder.Instance.BuildConstant(ctx, 2.0));
@@ -535,9 +531,9 @@ namespace Alea
             /// </summary>
             public int CompareTo(LibDeviceEx.Two obj)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 0;
                     }
@@ -548,7 +544,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)obj == (object)null)
+                    if (obj == null)
                     {
                         return 1;
                     }
@@ -567,9 +563,9 @@ namespace Alea
             {
                 // The comparer is ignored, and a wrong type throws here.
                 var that = (LibDeviceEx.Two)obj;
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 0;
                     }
@@ -580,7 +576,7 @@ namespace Alea
                 }
                 else
                 {
-                    if ((object)that == (object)null)
+                    if (that == null)
                     {
                         return 1;
                     }
@@ -595,15 +591,13 @@ namespace Alea
             /// </summary>
             public int GetHashCode(System.Collections.IEqualityComparer comp)
             {
-                if ((object)this == (object)null)
+                if (this == null)
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
                 else
                 {
-                    var hashed = 0;
-                    return hashed;
+                    return 0;
                 }
             }
             public sealed override int GetHashCode()
@@ -612,7 +606,7 @@ namespace Alea
             }
             public bool Equals(object obj, System.Collections.IEqualityComparer comp)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
                     return obj == null;
                 }
@@ -638,19 +632,19 @@ namespace Alea
             }
             public bool Equals(LibDeviceEx.Two obj)
             {
-                if ((object)this == null)
+                if (this == null)
                 {
-                    return (object)obj == null;
+                    return obj == null;
                 }
                 else
                 {
-                    if ((object)this == (object)obj)
+                    if (this == obj)
                     {
                         return true;
                     }
                     else
                     {
-                        if ((object)obj == (object)null)
+                        if (obj == null)
                         {
                             return false;
                         }

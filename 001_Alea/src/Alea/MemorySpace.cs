@@ -134,7 +134,7 @@ namespace Alea
         [DebuggerNonUserCode]
         internal object DebugDisplay()
         {
-            return ExtraTopLevelOperators.PrintFormatToString((PrintfFormat<FSharpFunc<MemorySpace, string>, Unit, string, string, string>)new PrintfFormat<FSharpFunc<MemorySpace, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
+            return ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<MemorySpace, string>, Unit, string, string, string>("%+0.8A")).Invoke(this);
         }
 
         public int GetHashCode(System.Collections.IEqualityComparer comp)
@@ -234,8 +234,7 @@ namespace Alea
                     // Raised only for the managed space, which has no context.
                     throw new Exception(StringPool.ReadString(18572));
                 }
-                var value = option.Value;
-                return value;
+                return option.Value;
             }
         }
 
