@@ -5,7 +5,7 @@ namespace Alea.cuBLAS
 {
     public static partial class Interop
     {
-        internal partial class FiveArgFuncLoaderG: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        internal partial class IcaminLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
         {
             /// <summary>
             /// Each call asks the shared helper again for a delegate. Nothing in this class keeps
@@ -42,18 +42,18 @@ namespace Alea.cuBLAS
         /// itself.
         /// </summary>
         [Serializable]
-        internal class MixedArgsStatusLoaderB: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        internal class IzaminLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
         {
             /// <summary>
             /// The constructor is internal, so only this assembly creates loaders. The class holds
             /// no fields, so every instance makes the same request.
             /// </summary>
-            internal MixedArgsStatusLoaderB()
+            internal IzaminLoader()
             {
             }
 
             /// <summary>
-            /// Same five-slot layout as FiveArgFuncLoaderG. Only the resource id differs, and the
+            /// Same five-slot layout as IcaminLoader. Only the resource id differs, and the
             /// same holds for loaders C to F.
             /// </summary>
             public override Func<nint, int, nint, int, nint, Status> Invoke(Unit _arg1)
@@ -72,9 +72,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class MixedArgsStatusLoaderC: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        internal class SasumLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
         {
-            internal MixedArgsStatusLoaderC()
+            internal SasumLoader()
             {
             }
 
@@ -94,9 +94,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class MixedArgsStatusLoaderD: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        internal class DasumLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
         {
-            internal MixedArgsStatusLoaderD()
+            internal DasumLoader()
             {
             }
 
@@ -116,9 +116,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class MixedArgsStatusLoaderE: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        internal class ScasumLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
         {
-            internal MixedArgsStatusLoaderE()
+            internal ScasumLoader()
             {
             }
 
@@ -138,9 +138,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class MixedArgsStatusLoaderF: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        internal class DzasumLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
         {
-            internal MixedArgsStatusLoaderF()
+            internal DzasumLoader()
             {
             }
 
@@ -160,9 +160,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class EightArgStatusLoaderA: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        internal class SrotLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
         {
-            internal EightArgStatusLoaderA()
+            internal SrotLoader()
             {
             }
 
@@ -190,14 +190,14 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class EightArgStatusLoaderB: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        internal class DrotLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
         {
-            internal EightArgStatusLoaderB()
+            internal DrotLoader()
             {
             }
 
             /// <summary>
-            /// Same eight-slot layout as EightArgStatusLoaderA. Only the resource id differs, and
+            /// Same eight-slot layout as SrotLoader. Only the resource id differs, and
             /// the same holds for loaders C to F.
             /// </summary>
             public override Func<nint, int, nint, int, nint, int, nint, nint, Status> Invoke(Unit _arg1)
@@ -219,9 +219,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class EightArgStatusLoaderC: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        internal class CrotLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
         {
-            internal EightArgStatusLoaderC()
+            internal CrotLoader()
             {
             }
 
@@ -244,9 +244,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class EightArgStatusLoaderD: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        internal class CsrotLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
         {
-            internal EightArgStatusLoaderD()
+            internal CsrotLoader()
             {
             }
 
@@ -269,9 +269,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class EightArgStatusLoaderE: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        internal class ZrotLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
         {
-            internal EightArgStatusLoaderE()
+            internal ZrotLoader()
             {
             }
 
@@ -294,9 +294,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class EightArgStatusLoaderF: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
+        internal class ZdrotLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, nint, Status>>
         {
-            internal EightArgStatusLoaderF()
+            internal ZdrotLoader()
             {
             }
 
@@ -319,9 +319,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PointerArgStatusLoaderA: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
+        internal class SrotgLoader: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
         {
-            internal PointerArgStatusLoaderA()
+            internal SrotgLoader()
             {
             }
 
@@ -346,14 +346,14 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PointerArgStatusLoaderB: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
+        internal class DrotgLoader: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
         {
-            internal PointerArgStatusLoaderB()
+            internal DrotgLoader()
             {
             }
 
             /// <summary>
-            /// Same all-pointer layout as PointerArgStatusLoaderA. Only the resource id differs,
+            /// Same all-pointer layout as SrotgLoader. Only the resource id differs,
             /// and the same holds for loaders C and D.
             /// </summary>
             public override Func<nint, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
@@ -372,9 +372,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PointerArgStatusLoaderC: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
+        internal class CrotgLoader: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
         {
-            internal PointerArgStatusLoaderC()
+            internal CrotgLoader()
             {
             }
 
@@ -394,9 +394,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PointerArgStatusLoaderD: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
+        internal class ZrotgLoader: FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, Status>>
         {
-            internal PointerArgStatusLoaderD()
+            internal ZrotgLoader()
             {
             }
 
@@ -416,9 +416,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class SevenArgStatusLoaderA: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, Status>>
+        internal class SrotmLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, int, nint, Status>>
         {
-            internal SevenArgStatusLoaderA()
+            internal SrotmLoader()
             {
             }
 
@@ -445,13 +445,13 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal partial class IntPtrIntStatusLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal partial class DrotmLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
-            /// Same delegate shape as SevenArgStatusLoaderA, with seven arguments and a Status
+            /// Same delegate shape as SrotmLoader, with seven arguments and a Status
             /// result.
             /// </summary>
-            internal IntPtrIntStatusLoader()
+            internal DrotmLoader()
             {
             }
         }

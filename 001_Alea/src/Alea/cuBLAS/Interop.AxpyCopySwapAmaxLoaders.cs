@@ -7,7 +7,7 @@ namespace Alea.cuBLAS
 
     public static partial class Interop
     {
-        internal partial class PtrSeptetIntStatusLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal partial class SaxpyLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// Builds the native binding for the batched double-precision LU solve. The Unit
@@ -48,13 +48,13 @@ namespace Alea.cuBLAS
         /// named loader above.
         /// </summary>
         [Serializable]
-        internal class SevenArgFuncLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class DaxpyLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// The constructor is internal, so only code in this assembly can create the loader. It
             /// does nothing, so all work happens in Invoke.
             /// </summary>
-            internal SevenArgFuncLoaderB()
+            internal DaxpyLoader()
             {
                 ;
             }
@@ -82,9 +82,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class SevenArgFuncLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class CaxpyLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal SevenArgFuncLoaderC()
+            internal CaxpyLoader()
             {
                 ;
             }
@@ -112,9 +112,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class SevenArgFuncLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class ZaxpyLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal SevenArgFuncLoaderD()
+            internal ZaxpyLoader()
             {
                 ;
             }
@@ -146,9 +146,9 @@ namespace Alea.cuBLAS
         /// at compile time, and only the name string tells them apart.
         /// </summary>
         [Serializable]
-        internal class SixArgFuncLoaderA : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class ScopyLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal SixArgFuncLoaderA()
+            internal ScopyLoader()
             {
                 ;
             }
@@ -180,9 +180,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class SixArgFuncLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class DcopyLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal SixArgFuncLoaderB()
+            internal DcopyLoader()
             {
                 ;
             }
@@ -206,9 +206,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class SixArgFuncLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class CcopyLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal SixArgFuncLoaderC()
+            internal CcopyLoader()
             {
                 ;
             }
@@ -232,9 +232,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class SixArgFuncLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class ZcopyLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal SixArgFuncLoaderD()
+            internal ZcopyLoader()
             {
                 ;
             }
@@ -258,9 +258,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class SixArgFuncLoaderE : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class SswapLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal SixArgFuncLoaderE()
+            internal SswapLoader()
             {
                 ;
             }
@@ -286,9 +286,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class SixArgFuncLoaderF : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class DswapLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal SixArgFuncLoaderF()
+            internal DswapLoader()
             {
                 ;
             }
@@ -312,9 +312,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class SixArgFuncLoaderG : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class CswapLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal SixArgFuncLoaderG()
+            internal CswapLoader()
             {
                 ;
             }
@@ -338,9 +338,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class SixArgFuncLoaderH : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class ZswapLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal SixArgFuncLoaderH()
+            internal ZswapLoader()
             {
                 ;
             }
@@ -368,9 +368,9 @@ namespace Alea.cuBLAS
         /// so this call's last argument is a pointer rather than a count.
         /// </summary>
         [Serializable]
-        internal class FiveArgFuncLoaderA : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class IsamaxLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal FiveArgFuncLoaderA()
+            internal IsamaxLoader()
             {
                 ;
             }
@@ -396,9 +396,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class FiveArgFuncLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class IdamaxLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal FiveArgFuncLoaderB()
+            internal IdamaxLoader()
             {
                 ;
             }
@@ -421,9 +421,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class FiveArgFuncLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class IcamaxLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal FiveArgFuncLoaderC()
+            internal IcamaxLoader()
             {
                 ;
             }
@@ -446,9 +446,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class FiveArgFuncLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class IzamaxLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal FiveArgFuncLoaderD()
+            internal IzamaxLoader()
             {
                 ;
             }
@@ -471,9 +471,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class FiveArgFuncLoaderE : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class IsaminLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal FiveArgFuncLoaderE()
+            internal IsaminLoader()
             {
                 ;
             }
@@ -499,9 +499,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class FiveArgFuncLoaderF : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class IdaminLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal FiveArgFuncLoaderF()
+            internal IdaminLoader()
             {
                 ;
             }
@@ -526,13 +526,13 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal partial class FiveArgFuncLoaderG: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
+        internal partial class IcaminLoader: FSharpFunc<Unit, Func<nint, int, nint, int, nint, Status>>
         {
             /// <summary>
             /// Like the other loaders, the constructor is internal and empty, so the class can be
             /// created only inside this assembly and creating it does no work.
             /// </summary>
-            internal FiveArgFuncLoaderG()
+            internal IcaminLoader()
             {
                 ;
             }

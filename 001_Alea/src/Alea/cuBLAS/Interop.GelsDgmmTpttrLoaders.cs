@@ -5,7 +5,7 @@ namespace Alea.cuBLAS
 {
     public static partial class Interop 
     {
-        internal partial class IntIntPointerLoaderD : FSharpFunc<Unit, Func<nint, int, int, nint, int, nint, nint, int, Status>>
+        internal partial class ZgeqrfBatchedLoader : FSharpFunc<Unit, Func<nint, int, int, nint, int, nint, nint, int, Status>>
         {
             /// <summary>
             /// Invoke ignores its Unit argument; calling it is what starts the lookup. This method
@@ -40,13 +40,13 @@ namespace Alea.cuBLAS
         }
         
         [Serializable]
-        internal class BatchedOperationLoader : FSharpFunc<Unit, Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>
+        internal class SgelsBatchedLoader : FSharpFunc<Unit, Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>
         {
             /// <summary>
             /// Internal and empty, so instances can only be created inside this assembly and carry
             /// no state.
             /// </summary>
-            internal BatchedOperationLoader()
+            internal SgelsBatchedLoader()
             {
             }
         
@@ -84,14 +84,14 @@ namespace Alea.cuBLAS
         }
         
         /// <summary>
-        /// Same delegate signature as BatchedOperationLoader, ScaledOperationLoader and
-        /// ExtendedOperationLoader. Only the string table id tells these four apart, so a wrong id
+        /// Same delegate signature as SgelsBatchedLoader, CgelsBatchedLoader and
+        /// ZgelsBatchedLoader. Only the string table id tells these four apart, so a wrong id
         /// binds a different routine with no compile-time error.
         /// </summary>
         [Serializable]
-        internal class StridedOperationLoader : FSharpFunc<Unit, Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>
+        internal class DgelsBatchedLoader : FSharpFunc<Unit, Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>
         {
-            internal StridedOperationLoader()
+            internal DgelsBatchedLoader()
             {
             }
         
@@ -121,9 +121,9 @@ namespace Alea.cuBLAS
         }
         
         [Serializable]
-        internal class ScaledOperationLoader : FSharpFunc<Unit, Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>
+        internal class CgelsBatchedLoader : FSharpFunc<Unit, Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>
         {
-            internal ScaledOperationLoader()
+            internal CgelsBatchedLoader()
             {
             }
         
@@ -153,9 +153,9 @@ namespace Alea.cuBLAS
         }
         
         [Serializable]
-        internal class ExtendedOperationLoader : FSharpFunc<Unit, Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>
+        internal class ZgelsBatchedLoader : FSharpFunc<Unit, Func<nint, Operation, int, int, int, nint, int, nint, int, nint, nint, int, Status>>
         {
-            internal ExtendedOperationLoader()
+            internal ZgelsBatchedLoader()
             {
             }
         
@@ -185,13 +185,13 @@ namespace Alea.cuBLAS
         }
         
         /// <summary>
-        /// SideModeLoader, SideModeWideLoader, SideModeCompactLoader and SideModeTrailingLoader
+        /// SdgmmLoader, DdgmmLoader, CdgmmLoader and ZdgmmLoader
         /// share one signature and differ only by string table id, so an id mix-up is silent.
         /// </summary>
         [Serializable]
-        internal class SideModeLoader : FSharpFunc<Unit, Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>
+        internal class SdgmmLoader : FSharpFunc<Unit, Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>
         {
-            internal SideModeLoader()
+            internal SdgmmLoader()
             {
             }
         
@@ -219,9 +219,9 @@ namespace Alea.cuBLAS
         }
         
         [Serializable]
-        internal class SideModeWideLoader : FSharpFunc<Unit, Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>
+        internal class DdgmmLoader : FSharpFunc<Unit, Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>
         {
-            internal SideModeWideLoader()
+            internal DdgmmLoader()
             {
             }
         
@@ -247,9 +247,9 @@ namespace Alea.cuBLAS
         }
         
         [Serializable]
-        internal class SideModeCompactLoader : FSharpFunc<Unit, Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>
+        internal class CdgmmLoader : FSharpFunc<Unit, Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>
         {
-            internal SideModeCompactLoader()
+            internal CdgmmLoader()
             {
             }
         
@@ -275,9 +275,9 @@ namespace Alea.cuBLAS
         }
         
         [Serializable]
-        internal class SideModeTrailingLoader : FSharpFunc<Unit, Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>
+        internal class ZdgmmLoader : FSharpFunc<Unit, Func<nint, SideMode, int, int, nint, int, nint, int, nint, int, Status>>
         {
-            internal SideModeTrailingLoader()
+            internal ZdgmmLoader()
             {
             }
         
@@ -303,14 +303,14 @@ namespace Alea.cuBLAS
         }
         
         /// <summary>
-        /// FillModeLoader, FillModeOffsetLoader, FillModeStridedLoader and FillModeCompactLoader
-        /// share this signature and differ only by id. FillModeSwappedLoader looks alike but orders
+        /// StpttrLoader, DtpttrLoader, CtpttrLoader and ZtpttrLoader
+        /// share this signature and differ only by id. StrttpLoader looks alike but orders
         /// its arguments differently.
         /// </summary>
         [Serializable]
-        internal class FillModeLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, Status>>
+        internal class StpttrLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, Status>>
         {
-            internal FillModeLoader()
+            internal StpttrLoader()
             {
             }
         
@@ -334,9 +334,9 @@ namespace Alea.cuBLAS
         }
         
         [Serializable]
-        internal class FillModeOffsetLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, Status>>
+        internal class DtpttrLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, Status>>
         {
-            internal FillModeOffsetLoader()
+            internal DtpttrLoader()
             {
             }
         
@@ -358,9 +358,9 @@ namespace Alea.cuBLAS
         }
         
         [Serializable]
-        internal class FillModeStridedLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, Status>>
+        internal class CtpttrLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, Status>>
         {
-            internal FillModeStridedLoader()
+            internal CtpttrLoader()
             {
             }
         
@@ -382,9 +382,9 @@ namespace Alea.cuBLAS
         }
         
         [Serializable]
-        internal class FillModeCompactLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, Status>>
+        internal class ZtpttrLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, Status>>
         {
-            internal FillModeCompactLoader()
+            internal ZtpttrLoader()
             {
             }
         
@@ -410,9 +410,9 @@ namespace Alea.cuBLAS
         /// FillMode siblings. Do not copy their type lists into it.
         /// </summary>
         [Serializable]
-        internal class FillModeSwappedLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, int, nint, Status>>
+        internal class StrttpLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, int, nint, Status>>
         {
-            internal FillModeSwappedLoader()
+            internal StrttpLoader()
             {
             }
         

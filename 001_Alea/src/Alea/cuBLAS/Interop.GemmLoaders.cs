@@ -10,9 +10,9 @@ namespace Alea.cuBLAS
         /// pooled name.
         /// </summary>
         [Serializable]
-        internal class OperationPairScaledLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class CgemmLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationPairScaledLoader()
+            internal CgemmLoader()
             {
             }
 
@@ -37,9 +37,9 @@ namespace Alea.cuBLAS
         /// Same fourteen-parameter shape as the loader above, bound under its own pooled name.
         /// </summary>
         [Serializable]
-        internal class OperationPairLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class ZgemmLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationPairLoader()
+            internal ZgemmLoader()
             {
             }
 
@@ -60,9 +60,9 @@ namespace Alea.cuBLAS
         /// all three in step if the shape changes.
         /// </summary>
         [Serializable]
-        internal class OperationPairStridedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class HgemmLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationPairStridedLoader()
+            internal HgemmLoader()
             {
             }
 
@@ -79,9 +79,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class DataTypeFuncExLoader : FSharpFunc<Unit, FuncEx<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, DataType, int, IntPtr, DataType, int, IntPtr, IntPtr, DataType, int, Status>>
+        internal class GemmExLoader : FSharpFunc<Unit, FuncEx<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, DataType, int, IntPtr, DataType, int, IntPtr, IntPtr, DataType, int, Status>>
         {
-            internal DataTypeFuncExLoader()
+            internal GemmExLoader()
             {
             }
 

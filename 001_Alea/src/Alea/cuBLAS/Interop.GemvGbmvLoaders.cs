@@ -8,7 +8,7 @@ namespace Alea.cuBLAS
 
     public static partial class Interop
     {
-        internal partial class IntPtrIntStatusLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal partial class DrotmLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
             /// Each call asks InteropUtil for a fresh binding. Any caching or one-time binding has
@@ -41,13 +41,13 @@ namespace Alea.cuBLAS
         /// after it is read back.
         /// </summary>
         [Serializable]
-        internal class PointerSextetStatusLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        internal class SrotmgLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
         {
             /// <summary>
             /// The constructor is internal and empty because a loader has no state. Any instance
             /// behaves the same, so sharing one instance or creating a new one changes nothing.
             /// </summary>
-            internal PointerSextetStatusLoader()
+            internal SrotmgLoader()
             {
             }
 
@@ -64,14 +64,14 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PointerSextetStatusLoaderB : FSharpFunc<Unit, Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        internal class DrotmgLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
         {
-            internal PointerSextetStatusLoaderB()
+            internal DrotmgLoader()
             {
             }
 
             /// <summary>
-            /// This has the same shape as PointerSextetStatusLoader. Only the symbol name tells the
+            /// This has the same shape as SrotmgLoader. Only the symbol name tells the
             /// two apart, so copying one into the other without changing the name binds the same
             /// routine twice.
             /// </summary>
@@ -86,9 +86,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class OperationStridedStatusLoaderA : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class SgemvLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationStridedStatusLoaderA()
+            internal SgemvLoader()
             {
             }
 
@@ -112,9 +112,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class OperationStridedStatusLoaderB : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class DgemvLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationStridedStatusLoaderB()
+            internal DgemvLoader()
             {
             }
 
@@ -130,9 +130,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class OperationStridedStatusLoaderC : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class CgemvLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationStridedStatusLoaderC()
+            internal CgemvLoader()
             {
             }
 
@@ -148,9 +148,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class OperationStridedStatusLoaderD : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class ZgemvLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationStridedStatusLoaderD()
+            internal ZgemvLoader()
             {
             }
 
@@ -166,9 +166,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class OperationQuadStatusLoaderA : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class SgbmvLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationQuadStatusLoaderA()
+            internal SgbmvLoader()
             {
             }
 
@@ -190,9 +190,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class OperationQuadStatusLoaderB : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class DgbmvLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationQuadStatusLoaderB()
+            internal DgbmvLoader()
             {
             }
 
@@ -208,9 +208,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class OperationQuadStatusLoaderC : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class CgbmvLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationQuadStatusLoaderC()
+            internal CgbmvLoader()
             {
             }
 
@@ -226,9 +226,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class OperationQuadStatusLoaderD : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class ZgbmvLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal OperationQuadStatusLoaderD()
+            internal ZgbmvLoader()
             {
             }
 
@@ -249,9 +249,9 @@ namespace Alea.cuBLAS
         /// reads.
         /// </summary>
         [Serializable]
-        internal class FillModeDiagStatusLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
+        internal class StrmvLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal FillModeDiagStatusLoader()
+            internal StrmvLoader()
             {
             }
 
@@ -270,13 +270,13 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal partial class FillModeDiagStatusLoaderBase : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
+        internal partial class DtrmvLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
-            /// The base class shares the Func shape of FillModeDiagStatusLoader. It is partial, so
+            /// The base class shares the Func shape of StrmvLoader. It is partial, so
             /// its Invoke override and symbol name are supplied elsewhere in this class.
             /// </summary>
-            internal FillModeDiagStatusLoaderBase()
+            internal DtrmvLoader()
             {
             }
         }

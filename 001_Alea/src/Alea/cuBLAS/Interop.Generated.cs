@@ -155,9 +155,9 @@ namespace Alea.cuBLAS
         /// here, and since it has no instance fields only its type is recorded.
         /// </summary>
         [Serializable]
-        internal class StatusFunctionLoaderA : FSharpFunc<Unit, Func<IntPtr, Status>>
+        internal class CreateLoader : FSharpFunc<Unit, Func<IntPtr, Status>>
         {
-            internal StatusFunctionLoaderA()
+            internal CreateLoader()
             {
             }
 
@@ -185,9 +185,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class StatusFunctionLoaderB : FSharpFunc<Unit, Func<IntPtr, Status>>
+        internal class DestroyLoader : FSharpFunc<Unit, Func<IntPtr, Status>>
         {
-            internal StatusFunctionLoaderB()
+            internal DestroyLoader()
             {
             }
 
@@ -207,9 +207,9 @@ namespace Alea.cuBLAS
         /// name they resolve. The parameter array therefore needs exactly two IntPtr entries.
         /// </summary>
         [Serializable]
-        internal class NativePairStatusLoaderA : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
+        internal class GetVersionLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
         {
-            internal NativePairStatusLoaderA()
+            internal GetVersionLoader()
             {
             }
 
@@ -227,9 +227,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativePairStatusLoaderB : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
+        internal class SetStreamLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
         {
-            internal NativePairStatusLoaderB()
+            internal SetStreamLoader()
             {
             }
 
@@ -247,9 +247,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativePairStatusLoaderC : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
+        internal class GetStreamLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
         {
-            internal NativePairStatusLoaderC()
+            internal GetStreamLoader()
             {
             }
 
@@ -267,9 +267,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativePairStatusLoaderD : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
+        internal class GetPointerModeLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
         {
-            internal NativePairStatusLoaderD()
+            internal GetPointerModeLoader()
             {
             }
 
@@ -291,9 +291,9 @@ namespace Alea.cuBLAS
         /// hold two entries in that order.
         /// </summary>
         [Serializable]
-        internal class PointerModeStatusLoader : FSharpFunc<Unit, Func<IntPtr, PointerMode, Status>>
+        internal class SetPointerModeLoader : FSharpFunc<Unit, Func<IntPtr, PointerMode, Status>>
         {
-            internal PointerModeStatusLoader()
+            internal SetPointerModeLoader()
             {
             }
 
@@ -313,9 +313,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativePairStatusLoaderE : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
+        internal class GetAtomicsModeLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, Status>>
         {
-            internal NativePairStatusLoaderE()
+            internal GetAtomicsModeLoader()
             {
             }
 
@@ -337,9 +337,9 @@ namespace Alea.cuBLAS
         /// hold two entries in that order.
         /// </summary>
         [Serializable]
-        internal class AtomicsModeStatusLoader : FSharpFunc<Unit, Func<IntPtr, AtomicsMode, Status>>
+        internal class SetAtomicsModeLoader : FSharpFunc<Unit, Func<IntPtr, AtomicsMode, Status>>
         {
-            internal AtomicsModeStatusLoader()
+            internal SetAtomicsModeLoader()
             {
             }
 
@@ -361,13 +361,13 @@ namespace Alea.cuBLAS
         /// <summary>
         /// Unlike the loaders above, the first parameter is int, not IntPtr, so this routine has no
         /// pointer ahead of its leading integers. There are six parameters in all, so the array
-        /// must hold six entries: int, int, IntPtr, int, IntPtr, int. GemmExStatusLoaderB has the
+        /// must hold six entries: int, int, IntPtr, int, IntPtr, int. GetVectorLoader has the
         /// same shape.
         /// </summary>
         [Serializable]
-        internal class GemmExStatusLoaderA : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, Status>>
+        internal class SetVectorLoader : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal GemmExStatusLoaderA()
+            internal SetVectorLoader()
             {
             }
 
@@ -389,9 +389,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class GemmExStatusLoaderB : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, Status>>
+        internal class GetVectorLoader : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal GemmExStatusLoaderB()
+            internal GetVectorLoader()
             {
             }
 
@@ -413,14 +413,14 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// Three leading ints instead of two, otherwise laid out like GemmExStatusLoaderA. That
+        /// Three leading ints instead of two, otherwise laid out like SetVectorLoader. That
         /// makes seven parameters: int, int, int, IntPtr, int, IntPtr, int. The B variant shares
         /// this shape.
         /// </summary>
         [Serializable]
-        internal class BatchedGemmStatusLoaderA : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, Status>>
+        internal class SetMatrixLoader : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal BatchedGemmStatusLoaderA()
+            internal SetMatrixLoader()
             {
             }
 
@@ -444,9 +444,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class BatchedGemmStatusLoaderB : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, Status>>
+        internal class GetMatrixLoader : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal BatchedGemmStatusLoaderB()
+            internal GetMatrixLoader()
             {
             }
 
@@ -470,14 +470,14 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// GemmExStatusLoaderA's layout with a trailing IntPtr added, giving seven parameters. The
+        /// SetVectorLoader's layout with a trailing IntPtr added, giving seven parameters. The
         /// last slot is a pointer where the batched loaders have an int in that position, so these
         /// two families cannot be swapped.
         /// </summary>
         [Serializable]
-        internal class StridedGemmStatusLoaderA : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class SetVectorAsyncLoader : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal StridedGemmStatusLoaderA()
+            internal SetVectorAsyncLoader()
             {
             }
 
@@ -503,9 +503,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class StridedGemmStatusLoaderB : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class GetVectorAsyncLoader : FSharpFunc<Unit, Func<int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal StridedGemmStatusLoaderB()
+            internal GetVectorAsyncLoader()
             {
             }
 
@@ -534,9 +534,9 @@ namespace Alea.cuBLAS
         /// data must therefore come out as 8.
         /// </summary>
         [Serializable]
-        internal class BatchedStridedGemmStatusLoaderA : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class SetMatrixAsyncLoader : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal BatchedStridedGemmStatusLoaderA()
+            internal SetMatrixAsyncLoader()
             {
             }
 
@@ -563,9 +563,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal partial class BatchedStridedGemmStatusLoaderB : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal partial class GetMatrixAsyncLoader : FSharpFunc<Unit, Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal BatchedStridedGemmStatusLoaderB()
+            internal GetMatrixAsyncLoader()
             {
             }
         }

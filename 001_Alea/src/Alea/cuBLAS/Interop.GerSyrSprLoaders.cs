@@ -5,7 +5,7 @@ namespace Alea.cuBLAS
 {
     public static partial class Interop
     {
-        internal partial class LoadSignatureOne : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal partial class DgerLoader : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// The Type array passed to LoadFunction must match the generic delegate's parameters
@@ -38,18 +38,18 @@ namespace Alea.cuBLAS
         /// called, not when the binder is constructed.
         /// </summary>
         [Serializable]
-        internal class LoadSignatureTwo : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class CgeruLoader : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// The empty internal constructor lets only code in this assembly create the binder; it
             /// holds no state, so every instance binds the same routine.
             /// </summary>
-            internal LoadSignatureTwo()
+            internal CgeruLoader()
             {
             }
 
             /// <summary>
-            /// This binder has the same ten-parameter shape as LoadSignatureOne and differs only in
+            /// This binder has the same ten-parameter shape as DgerLoader and differs only in
             /// the pool index, so the same rule holds here: keep the generic arguments and the Type
             /// array identical.
             /// </summary>
@@ -74,9 +74,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadSignatureThree : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class CgercLoader : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal LoadSignatureThree()
+            internal CgercLoader()
             {
             }
 
@@ -102,9 +102,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadSignatureFour : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class ZgeruLoader : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal LoadSignatureFour()
+            internal ZgeruLoader()
             {
             }
 
@@ -129,9 +129,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadSignatureFive : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class ZgercLoader : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal LoadSignatureFive()
+            internal ZgercLoader()
             {
             }
 
@@ -160,9 +160,9 @@ namespace Alea.cuBLAS
         /// IntPtr.
         /// </summary>
         [Serializable]
-        internal class LoadFillModeSignatureOne : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class SsyrLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal LoadFillModeSignatureOne()
+            internal SsyrLoader()
             {
             }
 
@@ -189,14 +189,14 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadFillModeSignatureTwo : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class DsyrLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal LoadFillModeSignatureTwo()
+            internal DsyrLoader()
             {
             }
 
             /// <summary>
-            /// Same eight-parameter fill-mode shape as LoadFillModeSignatureOne; only the pool
+            /// Same eight-parameter fill-mode shape as SsyrLoader; only the pool
             /// index differs.
             /// </summary>
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
@@ -215,9 +215,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadFillModeSignatureThree : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class CsyrLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal LoadFillModeSignatureThree()
+            internal CsyrLoader()
             {
             }
 
@@ -240,9 +240,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadFillModeSignatureFour : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class ZsyrLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal LoadFillModeSignatureFour()
+            internal ZsyrLoader()
             {
             }
 
@@ -265,9 +265,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadFillModeSignatureFive : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class CherLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal LoadFillModeSignatureFive()
+            internal CherLoader()
             {
             }
 
@@ -290,9 +290,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadFillModeSignatureSix : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class ZherLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal LoadFillModeSignatureSix()
+            internal ZherLoader()
             {
             }
 
@@ -319,9 +319,9 @@ namespace Alea.cuBLAS
         /// an IntPtr, giving seven parameters.
         /// </summary>
         [Serializable]
-        internal class LoadFillModeShortSignatureOne : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>
+        internal class SsprLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>
         {
-            internal LoadFillModeShortSignatureOne()
+            internal SsprLoader()
             {
             }
 
@@ -346,9 +346,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadFillModeShortSignatureTwo : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>
+        internal class DsprLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>
         {
-            internal LoadFillModeShortSignatureTwo()
+            internal DsprLoader()
             {
             }
 
@@ -369,9 +369,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadFillModeShortSignatureThree : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>
+        internal class ChprLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>
         {
-            internal LoadFillModeShortSignatureThree()
+            internal ChprLoader()
             {
             }
 
@@ -392,13 +392,13 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal partial class FillModeSevenArgLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>
+        internal partial class ZhprLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
             /// This partial class shares the seven-parameter short fill-mode delegate type; its
             /// Invoke must return that same Func shape to satisfy the FSharpFunc base.
             /// </summary>
-            internal FillModeSevenArgLoader()
+            internal ZhprLoader()
             {
             }
         }

@@ -11,7 +11,7 @@ namespace Alea.cuBLAS
     public static partial class Interop
     {
 
-        internal partial class GeamVariantLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal partial class DgeamLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// Invoke ignores its Unit argument. It only exists so the loader can act as an F#
@@ -49,13 +49,13 @@ namespace Alea.cuBLAS
         /// it. This matters because F# closures that capture it are serialized the same way.
         /// </summary>
         [Serializable]
-        internal class GemmOpsLoaderB : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class CgeamLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// The constructor is internal and empty, so only code in this assembly creates
             /// loaders. A loader holds no state, and every instance behaves the same.
             /// </summary>
-            internal GemmOpsLoaderB()
+            internal CgeamLoader()
             {
             }
 
@@ -90,9 +90,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class GemmOpsLoaderC : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class ZgeamLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal GemmOpsLoaderC()
+            internal ZgeamLoader()
             {
             }
 
@@ -125,9 +125,9 @@ namespace Alea.cuBLAS
         /// they bind.
         /// </summary>
         [Serializable]
-        internal class StridedLoaderA : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class SgetrfBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal StridedLoaderA()
+            internal SgetrfBatchedLoader()
             {
             }
 
@@ -151,9 +151,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class StridedLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class DgetrfBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal StridedLoaderB()
+            internal DgetrfBatchedLoader()
             {
             }
 
@@ -174,9 +174,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class StridedLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class CgetrfBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal StridedLoaderC()
+            internal CgetrfBatchedLoader()
             {
             }
 
@@ -197,9 +197,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class StridedLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class ZgetrfBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal StridedLoaderD()
+            internal ZgetrfBatchedLoader()
             {
             }
 
@@ -223,9 +223,9 @@ namespace Alea.cuBLAS
         /// The StridedBatchLoader classes share one delegate shape.
         /// </summary>
         [Serializable]
-        internal class StridedBatchLoaderA : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class SgetriBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal StridedBatchLoaderA()
+            internal SgetriBatchedLoader()
             {
             }
 
@@ -250,9 +250,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class StridedBatchLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class DgetriBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal StridedBatchLoaderB()
+            internal DgetriBatchedLoader()
             {
             }
 
@@ -275,9 +275,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class StridedBatchLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class CgetriBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal StridedBatchLoaderC()
+            internal CgetriBatchedLoader()
             {
             }
 
@@ -300,9 +300,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class StridedBatchLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class ZgetriBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal StridedBatchLoaderD()
+            internal ZgetriBatchedLoader()
             {
             }
 
@@ -329,9 +329,9 @@ namespace Alea.cuBLAS
         /// name.
         /// </summary>
         [Serializable]
-        internal class MixedOpsLoaderA : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class SgetrsBatchedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal MixedOpsLoaderA()
+            internal SgetrsBatchedLoader()
             {
             }
 
@@ -358,9 +358,9 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal class MixedOpsLoaderB : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal class DgetrsBatchedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
-            internal MixedOpsLoaderB()
+            internal DgetrsBatchedLoader()
             {
             }
 
@@ -385,13 +385,13 @@ namespace Alea.cuBLAS
 
 
         [Serializable]
-        internal partial class MixedOpsLoaderC : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal partial class CgetrsBatchedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
-            /// MixedOpsLoaderC is partial, and this part declares only its internal constructor and
+            /// CgetrsBatchedLoader is partial, and this part declares only its internal constructor and
             /// base type.
             /// </summary>
-            internal MixedOpsLoaderC()
+            internal CgetrsBatchedLoader()
             {
             }
         }

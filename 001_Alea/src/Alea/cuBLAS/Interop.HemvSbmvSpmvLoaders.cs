@@ -5,7 +5,7 @@ namespace Alea.cuBLAS
 
     public static partial class Interop
     {
-        internal partial class EmptyFuncLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+        internal partial class ZsymvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>
         {
             /// <summary>
             /// Unit carries no data, so every Invoke of this loader resolves the same entry, with
@@ -32,13 +32,13 @@ namespace Alea.cuBLAS
         /// fields, so nothing but its type is kept.
         /// </summary>
         [Serializable]
-        internal class PointerFillModeLoaderB : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+        internal class ChemvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>
         {
             /// <summary>
             /// The constructor is internal and empty because the loader holds no state. Every
             /// instance binds the same entry.
             /// </summary>
-            internal PointerFillModeLoaderB()
+            internal ChemvLoader()
             {
             }
             public override Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
@@ -53,9 +53,9 @@ namespace Alea.cuBLAS
             }
         }
         [Serializable]
-        internal class PointerFillModeLoaderC : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+        internal class ZhemvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>
         {
-            internal PointerFillModeLoaderC()
+            internal ZhemvLoader()
             {
             }
             public override Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
@@ -72,9 +72,9 @@ namespace Alea.cuBLAS
         /// delegate and the argument array both have to show that extra int in the fourth place.
         /// </summary>
         [Serializable]
-        internal class PointerFillModeIntLoaderA : FSharpFunc<Unit, Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+        internal class SsbmvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
         {
-            internal PointerFillModeIntLoaderA()
+            internal SsbmvLoader()
             {
             }
             public override Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
@@ -89,9 +89,9 @@ namespace Alea.cuBLAS
             }
         }
         [Serializable]
-        internal class PointerFillModeIntLoaderB : FSharpFunc<Unit, Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+        internal class DsbmvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
         {
-            internal PointerFillModeIntLoaderB()
+            internal DsbmvLoader()
             {
             }
             public override Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
@@ -104,9 +104,9 @@ namespace Alea.cuBLAS
             }
         }
         [Serializable]
-        internal class PointerFillModeIntLoaderC : FSharpFunc<Unit, Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+        internal class ChbmvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
         {
-            internal PointerFillModeIntLoaderC()
+            internal ChbmvLoader()
             {
             }
             public override Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
@@ -119,9 +119,9 @@ namespace Alea.cuBLAS
             }
         }
         [Serializable]
-        internal class PointerFillModeIntLoaderD : FSharpFunc<Unit, Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+        internal class ZhbmvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
         {
-            internal PointerFillModeIntLoaderD()
+            internal ZhbmvLoader()
             {
             }
             public override Func<nint, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
@@ -139,9 +139,9 @@ namespace Alea.cuBLAS
         /// their arrays cannot be reused here.
         /// </summary>
         [Serializable]
-        internal class PointerFillModeTripleLoaderA : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>
+        internal class SspmvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>
         {
-            internal PointerFillModeTripleLoaderA()
+            internal SspmvLoader()
             {
             }
             public override Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
@@ -156,9 +156,9 @@ namespace Alea.cuBLAS
             }
         }
         [Serializable]
-        internal class PointerFillModeTripleLoaderB : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>
+        internal class DspmvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>
         {
-            internal PointerFillModeTripleLoaderB()
+            internal DspmvLoader()
             {
             }
             public override Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
@@ -171,9 +171,9 @@ namespace Alea.cuBLAS
             }
         }
         [Serializable]
-        internal class PointerFillModeTripleLoaderC : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>
+        internal class ChpmvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>
         {
-            internal PointerFillModeTripleLoaderC()
+            internal ChpmvLoader()
             {
             }
             public override Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
@@ -186,9 +186,9 @@ namespace Alea.cuBLAS
             }
         }
         [Serializable]
-        internal class PointerFillModeTripleLoaderD : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>
+        internal class ZhpmvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status>>
         {
-            internal PointerFillModeTripleLoaderD()
+            internal ZhpmvLoader()
             {
             }
             public override Func<nint, FillMode, int, nint, nint, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
@@ -205,9 +205,9 @@ namespace Alea.cuBLAS
         /// int, for ten arguments.
         /// </summary>
         [Serializable]
-        internal class PointerIntLoaderA : FSharpFunc<Unit, Func<nint, int, int, nint, nint, int, nint, int, nint, int, Status>>
+        internal class SgerLoader : FSharpFunc<Unit, Func<nint, int, int, nint, nint, int, nint, int, nint, int, Status>>
         {
-            internal PointerIntLoaderA()
+            internal SgerLoader()
             {
             }
             public override Func<nint, int, int, nint, nint, int, nint, int, nint, int, Status> Invoke(Unit _arg1)
@@ -224,13 +224,13 @@ namespace Alea.cuBLAS
             }
         }
         [Serializable]
-        internal partial class LoadSignatureOne : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal partial class DgerLoader : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// This constructor is empty and internal, as in the other loaders, since the class
             /// carries no state of its own.
             /// </summary>
-            internal LoadSignatureOne()
+            internal DgerLoader()
             {
             }
         }

@@ -7,7 +7,7 @@ namespace Alea.cuBLAS
 {
     public static partial class Interop
     {
-        internal partial class BatchedStridedGemmStatusLoaderB : FSharpFunc<Unit, System.Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal partial class GetMatrixAsyncLoader : FSharpFunc<Unit, System.Func<int, int, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
             /// Nothing is bound until Invoke runs. The Unit argument only triggers the call and
@@ -42,12 +42,12 @@ namespace Alea.cuBLAS
         /// The class has no fields, so there is no state to carry.
         /// </summary>
         [Serializable]
-        internal class UnitStringIntActionLoader : FSharpFunc<Unit, Action<string, int>>
+        internal class XerblaLoader : FSharpFunc<Unit, Action<string, int>>
         {
             /// <summary>
             /// The constructor is internal, so only this assembly can create the loader.
             /// </summary>
-            internal UnitStringIntActionLoader()
+            internal XerblaLoader()
             {
             }
 
@@ -72,12 +72,12 @@ namespace Alea.cuBLAS
         /// is bound depends on the instance chosen.
         /// </summary>
         [Serializable]
-        internal class PtrQuintStatusLoaderA : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class Snrm2Loader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
             /// The constructor is internal and keeps no state.
             /// </summary>
-            internal PtrQuintStatusLoaderA()
+            internal Snrm2Loader()
             {
             }
 
@@ -104,9 +104,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrQuintStatusLoaderB : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class Dnrm2Loader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal PtrQuintStatusLoaderB()
+            internal Dnrm2Loader()
             {
             }
 
@@ -128,9 +128,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrQuintStatusLoaderC : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class Scnrm2Loader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal PtrQuintStatusLoaderC()
+            internal Scnrm2Loader()
             {
             }
 
@@ -151,9 +151,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrQuintStatusLoaderD : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class Dznrm2Loader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal PtrQuintStatusLoaderD()
+            internal Dznrm2Loader()
             {
             }
 
@@ -178,9 +178,9 @@ namespace Alea.cuBLAS
         /// name they read.
         /// </summary>
         [Serializable]
-        internal class PtrSeptetStatusLoaderA : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class SdotLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal PtrSeptetStatusLoaderA()
+            internal SdotLoader()
             {
             }
 
@@ -205,9 +205,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrSeptetStatusLoaderB : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class DdotLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal PtrSeptetStatusLoaderB()
+            internal DdotLoader()
             {
             }
 
@@ -231,9 +231,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrSeptetStatusLoaderC : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class CdotuLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal PtrSeptetStatusLoaderC()
+            internal CdotuLoader()
             {
             }
 
@@ -257,9 +257,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrSeptetStatusLoaderD : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class CdotcLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal PtrSeptetStatusLoaderD()
+            internal CdotcLoader()
             {
             }
 
@@ -282,9 +282,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrSeptetStatusLoaderE : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class ZdotuLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal PtrSeptetStatusLoaderE()
+            internal ZdotuLoader()
             {
             }
 
@@ -307,9 +307,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrSeptetStatusLoaderF : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class ZdotcLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
-            internal PtrSeptetStatusLoaderF()
+            internal ZdotcLoader()
             {
             }
 
@@ -336,9 +336,9 @@ namespace Alea.cuBLAS
         /// Status.
         /// </summary>
         [Serializable]
-        internal class PtrQuintPtrPairStatusLoaderA : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class SscalLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal PtrQuintPtrPairStatusLoaderA()
+            internal SscalLoader()
             {
             }
 
@@ -361,9 +361,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrQuintPtrPairStatusLoaderB : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class DscalLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal PtrQuintPtrPairStatusLoaderB()
+            internal DscalLoader()
             {
             }
 
@@ -384,9 +384,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrQuintPtrPairStatusLoaderC : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class CscalLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal PtrQuintPtrPairStatusLoaderC()
+            internal CscalLoader()
             {
             }
 
@@ -407,9 +407,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrQuintPtrPairStatusLoaderD : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class CsscalLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal PtrQuintPtrPairStatusLoaderD()
+            internal CsscalLoader()
             {
             }
 
@@ -430,9 +430,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrQuintPtrPairStatusLoaderE : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class ZscalLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal PtrQuintPtrPairStatusLoaderE()
+            internal ZscalLoader()
             {
             }
 
@@ -453,9 +453,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class PtrQuintPtrPairStatusLoaderF : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class ZdscalLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal PtrQuintPtrPairStatusLoaderF()
+            internal ZdscalLoader()
             {
             }
 
@@ -477,14 +477,14 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal partial class PtrSeptetIntStatusLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal partial class SaxpyLoader : FSharpFunc<Unit, System.Func<IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// The constructor is internal, and this part of the class declares no Invoke. The Func
             /// type takes seven arguments, with IntPtr, int, IntPtr, IntPtr, int, IntPtr, int
             /// before Status.
             /// </summary>
-            internal PtrSeptetIntStatusLoader()
+            internal SaxpyLoader()
             {
             }
         }

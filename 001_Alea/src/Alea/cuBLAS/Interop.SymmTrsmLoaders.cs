@@ -8,7 +8,7 @@ namespace Alea.cuBLAS
 {
   public static partial class Interop
   {
-    internal partial class FillOperationLoader : FSharpFunc<Unit, Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+    internal partial class ZherkxLoader : FSharpFunc<Unit, Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
     {
       /// <summary>
       /// Builds the parameter type list for the named native export and asks InteropUtil for a
@@ -50,13 +50,13 @@ namespace Alea.cuBLAS
     /// The object has no fields, so only its type is recorded.
     /// </summary>
     [Serializable]
-    internal class SideFillLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+    internal class SsymmLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
     {
       /// <summary>
       /// Internal, so only code in this assembly can create the loader. It holds no state, and
       /// every Invoke rebuilds the type list.
       /// </summary>
-      internal SideFillLoader() { }
+      internal SsymmLoader() { }
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
@@ -89,9 +89,9 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class SideFillLoaderTwo : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+    internal class DsymmLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
     {
-      internal SideFillLoaderTwo() { }
+      internal DsymmLoader() { }
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
@@ -116,9 +116,9 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class SideFillLoaderThree : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+    internal class CsymmLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
     {
-      internal SideFillLoaderThree() { }
+      internal CsymmLoader() { }
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
@@ -143,9 +143,9 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class SideFillLoaderFour : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+    internal class ZsymmLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
     {
-      internal SideFillLoaderFour() { }
+      internal ZsymmLoader() { }
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
@@ -170,9 +170,9 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class SideFillLoaderFive : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+    internal class ChemmLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
     {
-      internal SideFillLoaderFive() { }
+      internal ChemmLoader() { }
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
@@ -197,9 +197,9 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class SideFillLoaderSix : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+    internal class ZhemmLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
     {
-      internal SideFillLoaderSix() { }
+      internal ZhemmLoader() { }
       public override Func<nint, SideMode, FillMode, int, int, nint, nint, int, nint, int, nint, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
@@ -228,9 +228,9 @@ namespace Alea.cuBLAS
     /// DiagType after FillMode and has 12 parameters, not 13.
     /// </summary>
     [Serializable]
-    internal class SideFillOperationDiagLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>
+    internal class StrsmLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>
     {
-      internal SideFillOperationDiagLoader() { }
+      internal StrsmLoader() { }
       public override Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
@@ -261,9 +261,9 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class SideFillOperationDiagLoaderTwo : FSharpFunc<Unit, Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>
+    internal class DtrsmLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>
     {
-      internal SideFillOperationDiagLoaderTwo() { }
+      internal DtrsmLoader() { }
       public override Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
@@ -287,9 +287,9 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class SideFillOperationDiagLoaderThree : FSharpFunc<Unit, Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>
+    internal class CtrsmLoader : FSharpFunc<Unit, Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status>>
     {
-      internal SideFillOperationDiagLoaderThree() { }
+      internal CtrsmLoader() { }
       public override Func<nint, SideMode, FillMode, Operation, DiagType, int, int, nint, nint, int, nint, int, Status> Invoke(Unit _arg1)
       {
         var interopUtil = InteropUtil.Instance;
@@ -313,13 +313,13 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal partial class SideFillOperationDiagLoaderFour : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+    internal partial class ZtrsmLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
     {
       /// <summary>
       /// Internal parameterless constructor matching the other loaders, so instances can be created
       /// anywhere inside the assembly.
       /// </summary>
-      internal SideFillOperationDiagLoaderFour() { }
+      internal ZtrsmLoader() { }
     }
   }
 }

@@ -11,7 +11,7 @@ namespace Alea.cuBLAS
         /// <remarks>
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`8[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,Alea.cuBLAS.Status]]
         /// </remarks>
-        internal partial class FillModeSevenArgLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>
+        internal partial class ZhprLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
             /// Returns a delegate bound to the native export named below. The Unit argument carries
@@ -50,13 +50,13 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`11[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,System.Int32,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class FillModeTenArgLoaderA : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class Ssyr2Loader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// The constructor is internal, so only this assembly creates the loader. The class
             /// holds no fields, so every instance behaves alike and serialization carries no state.
             /// </summary>
-            internal FillModeTenArgLoaderA() { }
+            internal Ssyr2Loader() { }
 
             /// <summary>
             /// Returns a fresh ten-input delegate for the export named below, with the same lookup
@@ -93,13 +93,13 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`11[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,System.Int32,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class FillModeTenArgLoaderB : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class Dsyr2Loader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// This class has the same shape as the loader above and differs only in the export
             /// name it binds.
             /// </summary>
-            internal FillModeTenArgLoaderB() { }
+            internal Dsyr2Loader() { }
 
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
@@ -128,13 +128,13 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`11[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,System.Int32,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class FillModeTenArgLoaderC : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class Csyr2Loader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// This class has the same shape as the other ten-input loaders. Only the export name
             /// differs.
             /// </summary>
-            internal FillModeTenArgLoaderC() { }
+            internal Csyr2Loader() { }
 
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
@@ -163,13 +163,13 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`11[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,System.Int32,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class FillModeTenArgLoaderD : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class Zsyr2Loader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// This class has the same shape as the other ten-input loaders. Only the export name
             /// differs.
             /// </summary>
-            internal FillModeTenArgLoaderD() { }
+            internal Zsyr2Loader() { }
 
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
@@ -201,13 +201,13 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`11[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,System.Int32,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class FillModeTenArgLoaderE : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class Cher2Loader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// This class has the same shape as the other ten-input loaders. Only the export name
             /// differs.
             /// </summary>
-            internal FillModeTenArgLoaderE() { }
+            internal Cher2Loader() { }
 
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
@@ -238,13 +238,13 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`11[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,System.Int32,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class FillModeTenArgLoaderF : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+        internal class Zher2Loader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// This class has the same shape as the other ten-input loaders. Only the export name
             /// differs.
             /// </summary>
-            internal FillModeTenArgLoaderF() { }
+            internal Zher2Loader() { }
 
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
@@ -273,12 +273,12 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`10[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class FillModeNineArgLoaderA : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class Sspr2Loader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
             /// The constructor is internal and the class has no state, like the ten-input loaders.
             /// </summary>
-            internal FillModeNineArgLoaderA() { }
+            internal Sspr2Loader() { }
 
             /// <summary>
             /// Returns a nine-input delegate. Four loaders below share this type, so the export
@@ -311,13 +311,13 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`10[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class FillModeNineArgLoaderB : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class Dspr2Loader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
             /// This class has the same shape as the nine-input loader above. Only the export name
             /// differs.
             /// </summary>
-            internal FillModeNineArgLoaderB() { }
+            internal Dspr2Loader() { }
 
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
@@ -347,13 +347,13 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`10[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class FillModeNineArgLoaderC : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class Chpr2Loader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
             /// This class has the same shape as the other nine-input loaders. Only the export name
             /// differs.
             /// </summary>
-            internal FillModeNineArgLoaderC() { }
+            internal Chpr2Loader() { }
 
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
@@ -381,13 +381,13 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`10[System.IntPtr,Alea.cuBLAS.FillMode,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class FillModeNineArgLoaderD : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>
+        internal class Zhpr2Loader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status>>
         {
             /// <summary>
             /// This class has the same shape as the other nine-input loaders. Only the export name
             /// differs.
             /// </summary>
-            internal FillModeNineArgLoaderD() { }
+            internal Zhpr2Loader() { }
 
             public override Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, Status> Invoke(Unit _arg1)
             {
@@ -417,12 +417,12 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`15[System.IntPtr,Alea.cuBLAS.Operation,Alea.cuBLAS.Operation,System.Int32,System.Int32,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,System.IntPtr,System.Int32,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class OperationFourteenArgLoaderA : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class SgemmLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
             /// <summary>
             /// The constructor is internal and the class has no state, like the other loaders.
             /// </summary>
-            internal OperationFourteenArgLoaderA() { }
+            internal SgemmLoader() { }
 
             /// <summary>
             /// Returns a fourteen-input delegate. The two Operation inputs come right after the
@@ -464,13 +464,13 @@ namespace Alea.cuBLAS
         /// FSharpFunc`2[Microsoft.FSharp.Core.Unit,System.Func`15[System.IntPtr,Alea.cuBLAS.Operation,Alea.cuBLAS.Operation,System.Int32,System.Int32,System.Int32,System.IntPtr,System.IntPtr,System.Int32,System.IntPtr,System.Int32,System.IntPtr,System.IntPtr,System.Int32,Alea.cuBLAS.Status]]
         /// </remarks>
         [Serializable]
-        internal class OperationFourteenArgLoaderB : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class DgemmLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
             /// <summary>
             /// This loader's delegate type is identical to the one above, so the two classes are
             /// interchangeable to callers.
             /// </summary>
-            internal OperationFourteenArgLoaderB() { }
+            internal DgemmLoader() { }
 
             public override Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
             {

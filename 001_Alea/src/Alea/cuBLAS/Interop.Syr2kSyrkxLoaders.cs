@@ -6,7 +6,7 @@ namespace Alea.cuBLAS
 {
     public static partial class Interop
     {
-        internal partial class FillModeEmptyLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal partial class Dsyr2kLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
             /// <summary>
             /// Runs only when the enclosing lazy value is first forced; the Unit argument carries
@@ -32,13 +32,13 @@ namespace Alea.cuBLAS
         /// then pointer and int groups for scalars and matrices, returning a Status.
         /// </summary>
         [Serializable]
-        internal class NativeFunctionLoader02 : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class Csyr2kLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
             /// <summary>
             /// The constructor is internal so that only code in this assembly creates loader
             /// instances.
             /// </summary>
-            internal NativeFunctionLoader02()
+            internal Csyr2kLoader()
             {
             }
 
@@ -59,16 +59,16 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativeFunctionLoader03 : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class Zsyr2kLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal NativeFunctionLoader03()
+            internal Zsyr2kLoader()
             {
             }
 
             public override Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit unit)
             {
                 // The string pool offsets climb by 31 between the earlier loaders and by 25 from
-                // NativeFunctionLoader07 onward, so an edit to the pool that shifts offsets must
+                // DsyrkxLoader onward, so an edit to the pool that shifts offsets must
                 // be matched here.
                 return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>(
                     StringPool.ReadString(39447),
@@ -78,9 +78,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativeFunctionLoader04 : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class Cher2kLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal NativeFunctionLoader04()
+            internal Cher2kLoader()
             {
             }
 
@@ -94,9 +94,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativeFunctionLoader05 : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class Zher2kLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal NativeFunctionLoader05()
+            internal Zher2kLoader()
             {
             }
 
@@ -112,9 +112,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativeFunctionLoader06 : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class SsyrkxLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal NativeFunctionLoader06()
+            internal SsyrkxLoader()
             {
             }
 
@@ -128,9 +128,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativeFunctionLoader07 : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class DsyrkxLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal NativeFunctionLoader07()
+            internal DsyrkxLoader()
             {
             }
 
@@ -146,9 +146,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativeFunctionLoader08 : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class CsyrkxLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal NativeFunctionLoader08()
+            internal CsyrkxLoader()
             {
             }
 
@@ -162,9 +162,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativeFunctionLoader09 : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class ZsyrkxLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal NativeFunctionLoader09()
+            internal ZsyrkxLoader()
             {
             }
 
@@ -178,9 +178,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class NativeFunctionLoader10 : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class CherkxLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal NativeFunctionLoader10()
+            internal CherkxLoader()
             {
             }
 
@@ -197,14 +197,14 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal partial class FillOperationLoader : FSharpFunc<Unit, Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+        internal partial class ZherkxLoader : FSharpFunc<Unit, Func<nint, FillMode, Operation, int, int, nint, nint, int, nint, int, nint, nint, int, Status>>
         {
             /// <summary>
-            /// This part of FillOperationLoader declares only the constructor; its Invoke override
+            /// This part of ZherkxLoader declares only the constructor; its Invoke override
             /// lives in another part of the partial class, which must supply the entry name and a
             /// delegate type matching the base FSharpFunc type argument.
             /// </summary>
-            internal FillOperationLoader()
+            internal ZherkxLoader()
             {
             }
         }

@@ -8,13 +8,13 @@ namespace Alea.cuBLAS
         // SYRK
 
         [Serializable]
-        internal class FillModeOperationLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class SsyrkLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
             /// <summary>
             /// Internal constructor: instances are created only inside this assembly, usually as
             /// lazily applied F# function values.
             /// </summary>
-            internal FillModeOperationLoader()
+            internal SsyrkLoader()
             {
             }
 
@@ -43,9 +43,9 @@ namespace Alea.cuBLAS
         /// pooled name. A routine sharing this loader must accept exactly these arguments.
         /// </summary>
         [Serializable]
-        internal class FillModeOperationSmallLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class DsyrkLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal FillModeOperationSmallLoader()
+            internal DsyrkLoader()
             {
             }
 
@@ -68,9 +68,9 @@ namespace Alea.cuBLAS
         /// Same eleven-parameter shape, resolved under another pooled name.
         /// </summary>
         [Serializable]
-        internal class FillModeOperationStridedLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class CsyrkLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal FillModeOperationStridedLoader()
+            internal CsyrkLoader()
             {
             }
 
@@ -93,9 +93,9 @@ namespace Alea.cuBLAS
         /// Same eleven-parameter shape, resolved under another pooled name.
         /// </summary>
         [Serializable]
-        internal class FillModeOperationBatchLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class ZsyrkLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal FillModeOperationBatchLoader()
+            internal ZsyrkLoader()
             {
             }
 
@@ -114,9 +114,9 @@ namespace Alea.cuBLAS
         /// Same eleven-parameter shape, resolved under another pooled name.
         /// </summary>
         [Serializable]
-        internal class FillModeOperationWideLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class CherkLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal FillModeOperationWideLoader()
+            internal CherkLoader()
             {
             }
 
@@ -135,9 +135,9 @@ namespace Alea.cuBLAS
         /// Same eleven-parameter shape, resolved under another pooled name.
         /// </summary>
         [Serializable]
-        internal class FillModeOperationExtendedLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class ZherkLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal FillModeOperationExtendedLoader()
+            internal ZherkLoader()
             {
             }
 
@@ -159,9 +159,9 @@ namespace Alea.cuBLAS
         // SYR2K
 
         [Serializable]
-        internal class FillModeOperationPairLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal class Ssyr2kLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
-            internal FillModeOperationPairLoader()
+            internal Ssyr2kLoader()
             {
             }
 
@@ -183,13 +183,13 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal partial class FillModeEmptyLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+        internal partial class Dsyr2kLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, Operation, int, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
         {
             /// <summary>
             /// Only a constructor is shown here. The type is partial, so any Invoke override for it
             /// is declared in another part of the class.
             /// </summary>
-            internal FillModeEmptyLoader()
+            internal Dsyr2kLoader()
             {
             }
         }

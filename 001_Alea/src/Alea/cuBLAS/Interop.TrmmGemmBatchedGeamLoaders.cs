@@ -6,7 +6,7 @@ namespace Alea.cuBLAS
 {
     public static partial class Interop
     {
-        internal partial class SideFillOperationDiagLoaderFour : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+        internal partial class ZtrsmLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// The Unit argument carries no data. Each call performs a full lookup and delegate
@@ -60,14 +60,14 @@ namespace Alea.cuBLAS
         /// be serialized with the objects that hold them. No instance state exists to save.
         /// </summary>
         [Serializable]
-        internal class TrsmBatchedLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr,
+        internal class StrmmLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr,
             IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
             /// <summary>
             /// This constructor is internal, so only code in this assembly creates the loader. It
             /// keeps no state, so every instance binds the same routine.
             /// </summary>
-            internal TrsmBatchedLoader()
+            internal StrmmLoader()
             {
             }
 
@@ -110,10 +110,10 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class TrsmStridedBatchedLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr,
+        internal class DtrmmLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr,
             IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal TrsmStridedBatchedLoader()
+            internal DtrmmLoader()
             {
             }
 
@@ -152,10 +152,10 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class TrsmBatchedExLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr,
+        internal class CtrmmLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr,
             IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal TrsmBatchedExLoader()
+            internal CtrmmLoader()
             {
             }
 
@@ -191,10 +191,10 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class TrsmBatchedV2Loader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr,
+        internal class ZtrmmLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr,
             IntPtr, int, IntPtr, int, IntPtr, int, Status>>
         {
-            internal TrsmBatchedV2Loader()
+            internal ZtrmmLoader()
             {
             }
 
@@ -234,10 +234,10 @@ namespace Alea.cuBLAS
         /// modes, three sizes and device pointers, and returns Status.
         /// </summary>
         [Serializable]
-        internal class GemmLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int,
+        internal class SgemmBatchedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int,
             IntPtr, int, IntPtr, IntPtr, int, int, Status>>
         {
-            internal GemmLoader()
+            internal SgemmBatchedLoader()
             {
             }
 
@@ -276,10 +276,10 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class GemmBatchedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int,
+        internal class DgemmBatchedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int,
             IntPtr, int, IntPtr, IntPtr, int, int, Status>>
         {
-            internal GemmBatchedLoader()
+            internal DgemmBatchedLoader()
             {
             }
 
@@ -318,10 +318,10 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class GemmStridedBatchedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int,
+        internal class CgemmBatchedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int,
             IntPtr, int, IntPtr, IntPtr, int, int, Status>>
         {
-            internal GemmStridedBatchedLoader()
+            internal CgemmBatchedLoader()
             {
             }
 
@@ -357,11 +357,11 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class GemmExLoader
+        internal class ZgemmBatchedLoader
             : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, int, IntPtr, IntPtr, int, IntPtr, int,
                 IntPtr, IntPtr, int, int, Status>>
         {
-            internal GemmExLoader()
+            internal ZgemmBatchedLoader()
             {
             }
 
@@ -402,11 +402,11 @@ namespace Alea.cuBLAS
         /// thirteen inputs and a Status result.
         /// </summary>
         [Serializable]
-        internal class GeamLoader
+        internal class SgeamLoader
             : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr, IntPtr, int,
                 IntPtr, int, Status>>
         {
-            internal GeamLoader()
+            internal SgeamLoader()
             {
             }
 
@@ -443,10 +443,10 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal partial class GeamVariantLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr,
+        internal partial class DgeamLoader : FSharpFunc<Unit, Func<IntPtr, Operation, Operation, int, int, IntPtr, IntPtr, int, IntPtr,
             IntPtr, int, IntPtr, int, Status>>
         {
-            internal GeamVariantLoader()
+            internal DgeamLoader()
             {
             }
         }

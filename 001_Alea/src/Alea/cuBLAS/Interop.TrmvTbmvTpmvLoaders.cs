@@ -4,7 +4,7 @@ namespace Alea.cuBLAS
 {
     public static partial class Interop
     {
-        internal partial class FillModeDiagStatusLoaderBase : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
+        internal partial class DtrmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
         {
             /// <summary>
             /// The Unit argument carries no data. Each call looks the routine up again and returns
@@ -47,12 +47,12 @@ namespace Alea.cuBLAS
         /// only in the pooled name it reads.
         /// </summary>
         [System.Serializable]
-        internal class TriangularSolveVariantFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
+        internal class CtrmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
         {
             /// <summary>
             /// The constructor is internal, so instances can only be created inside this assembly.
             /// </summary>
-            internal TriangularSolveVariantFactory() { }
+            internal CtrmvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -75,13 +75,13 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// This uses the same nine-parameter shape as TriangularSolveVariantFactory. Only the
+        /// This uses the same nine-parameter shape as CtrmvLoader. Only the
         /// pooled name differs, so the two can be told apart only by the routine they bind.
         /// </summary>
         [System.Serializable]
-        internal class TriangularSolveBatchFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
+        internal class ZtrmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
         {
-            internal TriangularSolveBatchFactory() { }
+            internal ZtrmvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -108,9 +108,9 @@ namespace Alea.cuBLAS
         /// fill mode, operation, diagonal type, int, int, then two pointer-and-int pairs.
         /// </summary>
         [System.Serializable]
-        internal class TriangularSolveOffsetFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>
+        internal class StbmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>
         {
-            internal TriangularSolveOffsetFactory() { }
+            internal StbmvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -137,13 +137,13 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// This loader has the same ten-parameter shape as TriangularSolveOffsetFactory and binds
+        /// This loader has the same ten-parameter shape as StbmvLoader and binds
         /// the routine under its own pooled name.
         /// </summary>
         [System.Serializable]
-        internal class TriangularSolveStrideFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>
+        internal class DtbmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>
         {
-            internal TriangularSolveStrideFactory() { }
+            internal DtbmvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -170,9 +170,9 @@ namespace Alea.cuBLAS
         /// type.
         /// </summary>
         [System.Serializable]
-        internal class TriangularSolveWideFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>
+        internal class CtbmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>
         {
-            internal TriangularSolveWideFactory() { }
+            internal CtbmvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -200,9 +200,9 @@ namespace Alea.cuBLAS
         /// given by the Func type.
         /// </summary>
         [System.Serializable]
-        internal class TriangularSolveComplexFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>
+        internal class ZtbmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status>>
         {
-            internal TriangularSolveComplexFactory() { }
+            internal ZtbmvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -230,9 +230,9 @@ namespace Alea.cuBLAS
         /// two pointers in a row, then a final int. There is no int between the two pointers.
         /// </summary>
         [System.Serializable]
-        internal class TriangularMultiplyFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status>>
+        internal class StpmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status>>
         {
-            internal TriangularMultiplyFactory() { }
+            internal StpmvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -256,13 +256,13 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// This loader has the same eight-parameter shape as TriangularMultiplyFactory and a
+        /// This loader has the same eight-parameter shape as StpmvLoader and a
         /// different pooled name.
         /// </summary>
         [System.Serializable]
-        internal class TriangularMultiplyBatchFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status>>
+        internal class DtpmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status>>
         {
-            internal TriangularMultiplyBatchFactory() { }
+            internal DtpmvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -287,9 +287,9 @@ namespace Alea.cuBLAS
         /// differ.
         /// </summary>
         [System.Serializable]
-        internal class TriangularMultiplyStrideFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status>>
+        internal class CtpmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status>>
         {
-            internal TriangularMultiplyStrideFactory() { }
+            internal CtpmvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -314,9 +314,9 @@ namespace Alea.cuBLAS
         /// final int.
         /// </summary>
         [System.Serializable]
-        internal class TriangularMultiplyWideFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status>>
+        internal class ZtpmvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status>>
         {
-            internal TriangularMultiplyWideFactory() { }
+            internal ZtpmvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -341,9 +341,9 @@ namespace Alea.cuBLAS
         /// int, then two pointer-and-int pairs.
         /// </summary>
         [System.Serializable]
-        internal class SymmetricUpdateFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
+        internal class StrsvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
         {
-            internal SymmetricUpdateFactory() { }
+            internal StrsvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -365,13 +365,13 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// This loader has the same nine-parameter shape as SymmetricUpdateFactory and its own
+        /// This loader has the same nine-parameter shape as StrsvLoader and its own
         /// pooled name.
         /// </summary>
         [System.Serializable]
-        internal class SymmetricUpdateBatchFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
+        internal class DtrsvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
         {
-            internal SymmetricUpdateBatchFactory() { }
+            internal DtrsvLoader() { }
             public override System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 Alea.InteropUtil util = Alea.InteropUtil.Instance;
@@ -394,13 +394,13 @@ namespace Alea.cuBLAS
         }
 
         [System.Serializable]
-        internal partial class LoadFillOpDiagFuncA : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
+        internal partial class CtrsvLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<System.IntPtr, FillMode, Operation, DiagType, int, System.IntPtr, int, System.IntPtr, int, Status>>
         {
             /// <summary>
             /// The class only declares an internal constructor. It is partial, so Invoke must come
             /// from another part of the class before instances can be used.
             /// </summary>
-            internal LoadFillOpDiagFuncA() { }
+            internal CtrsvLoader() { }
         }
     }
 }

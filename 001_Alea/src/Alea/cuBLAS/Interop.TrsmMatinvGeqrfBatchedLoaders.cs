@@ -6,7 +6,7 @@ namespace Alea.cuBLAS
 {
   public static partial class Interop
   {
-    internal partial class MixedOpsLoaderC : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+    internal partial class CgetrsBatchedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
     {
       /// <summary>
       /// Builds the delegate for one native routine when the F# function is applied to unit. Each
@@ -48,17 +48,17 @@ namespace Alea.cuBLAS
     /// no fields, so nothing beyond the type itself is carried.
     /// </summary>
     [Serializable]
-    internal class OperationLoaderB : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
+    internal class ZgetrsBatchedLoader : FSharpFunc<Unit, Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
     {
       /// <summary>
       /// Internal, parameterless constructor: instances are created only inside this assembly, and
       /// the loader has no state to set up.
       /// </summary>
-      internal OperationLoaderB()
+      internal ZgetrsBatchedLoader()
       {
       }
       /// <summary>
-      /// Same signature as MixedOpsLoaderC; only the pooled routine name differs, so the two are
+      /// Same signature as CgetrsBatchedLoader; only the pooled routine name differs, so the two are
       /// told apart solely by that number.
       /// </summary>
       public override Func<IntPtr, Operation, int, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
@@ -85,9 +85,9 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class SideFillDiagLoaderA : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>
+    internal class StrsmBatchedLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>
     {
-      internal SideFillDiagLoaderA()
+      internal StrsmBatchedLoader()
       {
       }
       /// <summary>
@@ -122,13 +122,13 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class SideFillDiagLoaderB : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>
+    internal class DtrsmBatchedLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>
     {
-      internal SideFillDiagLoaderB()
+      internal DtrsmBatchedLoader()
       {
       }
       /// <summary>
-      /// Shares SideFillDiagLoaderA's exact signature; only the pooled name differs.
+      /// Shares StrsmBatchedLoader's exact signature; only the pooled name differs.
       /// </summary>
       public override Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status> Invoke(Unit _arg1)
       {
@@ -156,13 +156,13 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class SideFillDiagLoaderC : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>
+    internal class CtrsmBatchedLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>
     {
-      internal SideFillDiagLoaderC()
+      internal CtrsmBatchedLoader()
       {
       }
       /// <summary>
-      /// Shares SideFillDiagLoaderA's exact signature; only the pooled name differs.
+      /// Shares StrsmBatchedLoader's exact signature; only the pooled name differs.
       /// </summary>
       public override Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status> Invoke(Unit _arg1)
       {
@@ -190,13 +190,13 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class SideFillDiagLoaderD : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>
+    internal class ZtrsmBatchedLoader : FSharpFunc<Unit, Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status>>
     {
-      internal SideFillDiagLoaderD()
+      internal ZtrsmBatchedLoader()
       {
       }
       /// <summary>
-      /// Shares SideFillDiagLoaderA's exact signature; only the pooled name differs.
+      /// Shares StrsmBatchedLoader's exact signature; only the pooled name differs.
       /// </summary>
       public override Func<IntPtr, SideMode, FillMode, Operation, DiagType, int, int, IntPtr, IntPtr, int, IntPtr, int, int, Status> Invoke(Unit _arg1)
       {
@@ -224,9 +224,9 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class IntPointerLoaderA : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+    internal class SmatinvBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
     {
-      internal IntPointerLoaderA()
+      internal SmatinvBatchedLoader()
       {
       }
       /// <summary>
@@ -254,13 +254,13 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class IntPointerLoaderB : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+    internal class DmatinvBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
     {
-      internal IntPointerLoaderB()
+      internal DmatinvBatchedLoader()
       {
       }
       /// <summary>
-      /// Same alternating IntPtr and int signature as IntPointerLoaderA, bound under a different
+      /// Same alternating IntPtr and int signature as SmatinvBatchedLoader, bound under a different
       /// pooled name.
       /// </summary>
       public override Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
@@ -284,13 +284,13 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class IntPointerLoaderC : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+    internal class CmatinvBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
     {
-      internal IntPointerLoaderC()
+      internal CmatinvBatchedLoader()
       {
       }
       /// <summary>
-      /// Same alternating IntPtr and int signature as IntPointerLoaderA, bound under a different
+      /// Same alternating IntPtr and int signature as SmatinvBatchedLoader, bound under a different
       /// pooled name.
       /// </summary>
       public override Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
@@ -314,13 +314,13 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class IntPointerLoaderD : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
+    internal class ZmatinvBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
     {
-      internal IntPointerLoaderD()
+      internal ZmatinvBatchedLoader()
       {
       }
       /// <summary>
-      /// Same alternating IntPtr and int signature as IntPointerLoaderA, bound under a different
+      /// Same alternating IntPtr and int signature as SmatinvBatchedLoader, bound under a different
       /// pooled name.
       /// </summary>
       public override Func<IntPtr, int, IntPtr, int, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
@@ -344,9 +344,9 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class IntIntPointerLoaderA : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    internal class SgeqrfBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
     {
-      internal IntIntPointerLoaderA()
+      internal SgeqrfBatchedLoader()
       {
       }
       /// <summary>
@@ -375,13 +375,13 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class IntIntPointerLoaderB : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    internal class DgeqrfBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
     {
-      internal IntIntPointerLoaderB()
+      internal DgeqrfBatchedLoader()
       {
       }
       /// <summary>
-      /// Same signature as IntIntPointerLoaderA; only the pooled name differs.
+      /// Same signature as SgeqrfBatchedLoader; only the pooled name differs.
       /// </summary>
       public override Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
@@ -404,13 +404,13 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal class IntIntPointerLoaderC : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    internal class CgeqrfBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
     {
-      internal IntIntPointerLoaderC()
+      internal CgeqrfBatchedLoader()
       {
       }
       /// <summary>
-      /// Same signature as IntIntPointerLoaderA; only the pooled name differs.
+      /// Same signature as SgeqrfBatchedLoader; only the pooled name differs.
       /// </summary>
       public override Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status> Invoke(Unit _arg1)
       {
@@ -433,13 +433,13 @@ namespace Alea.cuBLAS
     }
     
     [Serializable]
-    internal partial class IntIntPointerLoaderD : FSharpFunc<Unit, Func<nint, int, int, nint, int, nint, nint, int, Status>>
+    internal partial class ZgeqrfBatchedLoader : FSharpFunc<Unit, Func<nint, int, int, nint, int, nint, nint, int, Status>>
     {
       /// <summary>
       /// This class is partial, so its Invoke override lives in another part of the class and is
       /// not shown here.
       /// </summary>
-      internal IntIntPointerLoaderD()
+      internal ZgeqrfBatchedLoader()
       {
       }
     }

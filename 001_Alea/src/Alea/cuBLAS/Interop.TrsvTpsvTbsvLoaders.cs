@@ -7,7 +7,7 @@ namespace Alea.cuBLAS
   public static partial class Interop
   {
 
-    internal partial class LoadFillOpDiagFuncA : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
+    internal partial class CtrsvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
     {
 
       /// <summary>
@@ -39,14 +39,14 @@ namespace Alea.cuBLAS
     /// class has no fields, so only its type is carried.
     /// </summary>
     [Serializable]
-    internal class LoadFillOpDiagFuncB : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
+    internal class ZtrsvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, int, IntPtr, int, Status>>
     {
 
       /// <summary>
       /// The constructor is internal and empty, so instances are made only inside this assembly and
       /// hold no state.
       /// </summary>
-      internal LoadFillOpDiagFuncB()
+      internal ZtrsvLoader()
       {
 
       }
@@ -62,10 +62,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillOpDiagPtrFuncA : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
+    internal class StpsvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
     {
 
-      internal LoadFillOpDiagPtrFuncA()
+      internal StpsvLoader()
       {
 
       }
@@ -84,10 +84,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillOpDiagPtrFuncB : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
+    internal class DtpsvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
     {
 
-      internal LoadFillOpDiagPtrFuncB()
+      internal DtpsvLoader()
       {
 
       }
@@ -102,10 +102,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillOpDiagPtrFuncC : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
+    internal class CtpsvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
     {
 
-      internal LoadFillOpDiagPtrFuncC()
+      internal CtpsvLoader()
       {
 
       }
@@ -120,10 +120,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillOpDiagPtrFuncD : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
+    internal class ZtpsvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, IntPtr, IntPtr, int, Status>>
     {
 
-      internal LoadFillOpDiagPtrFuncD()
+      internal ZtpsvLoader()
       {
 
       }
@@ -138,10 +138,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillOpDiagIntIntFuncA : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
+    internal class StbsvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
     {
 
-      internal LoadFillOpDiagIntIntFuncA()
+      internal StbsvLoader()
       {
 
       }
@@ -160,10 +160,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillOpDiagIntIntFuncB : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
+    internal class DtbsvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
     {
 
-      internal LoadFillOpDiagIntIntFuncB()
+      internal DtbsvLoader()
       {
 
       }
@@ -178,10 +178,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillOpDiagIntIntFuncC : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
+    internal class CtbsvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
     {
 
-      internal LoadFillOpDiagIntIntFuncC()
+      internal CtbsvLoader()
       {
 
       }
@@ -196,10 +196,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillOpDiagIntIntFuncD : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
+    internal class ZtbsvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, Operation, DiagType, int, int, IntPtr, int, IntPtr, int, Status>>
     {
 
-      internal LoadFillOpDiagIntIntFuncD()
+      internal ZtbsvLoader()
       {
 
       }
@@ -214,10 +214,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillModeIntPtrFuncA : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    internal class SsymvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
     {
 
-      internal LoadFillModeIntPtrFuncA()
+      internal SsymvLoader()
       {
 
       }
@@ -237,10 +237,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillModeIntPtrFuncB : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    internal class DsymvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
     {
 
-      internal LoadFillModeIntPtrFuncB()
+      internal DsymvLoader()
       {
 
       }
@@ -255,10 +255,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal class LoadFillModeIntPtrFuncC : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
+    internal class CsymvLoader : FSharpFunc<Unit, System.Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
     {
 
-      internal LoadFillModeIntPtrFuncC()
+      internal CsymvLoader()
       {
 
       }
@@ -273,10 +273,10 @@ namespace Alea.cuBLAS
     }
 
     [Serializable]
-    internal partial class EmptyFuncLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>
+    internal partial class ZsymvLoader : FSharpFunc<Unit, Func<nint, FillMode, int, nint, nint, int, nint, int, nint, nint, int, Status>>
     {
 
-      internal EmptyFuncLoader()
+      internal ZsymvLoader()
       {
 
       }

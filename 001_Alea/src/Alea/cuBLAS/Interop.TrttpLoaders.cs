@@ -10,9 +10,9 @@ namespace Alea.cuBLAS
         /// holds it.
         /// </summary>
         [Serializable]
-        internal class LoadFillModeRoutineA : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>
+        internal class DtrttpLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>
         {
-            internal LoadFillModeRoutineA()
+            internal DtrttpLoader()
             {
             }
 
@@ -45,9 +45,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadFillModeRoutineB : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>
+        internal class CtrttpLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>
         {
-            internal LoadFillModeRoutineB()
+            internal CtrttpLoader()
             {
             }
 
@@ -68,9 +68,9 @@ namespace Alea.cuBLAS
         }
 
         [Serializable]
-        internal class LoadFillModeRoutineC : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>
+        internal class ZtrttpLoader : FSharpFunc<Unit, Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>>
         {
-            internal LoadFillModeRoutineC()
+            internal ZtrttpLoader()
             {
             }
 
