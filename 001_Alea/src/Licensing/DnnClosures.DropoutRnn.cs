@@ -80,7 +80,7 @@ namespace Licensing {
             /// </summary>
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint WorkspaceSizeValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.TensorSetupFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&WorkspaceSizeValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNWorkspaceSize.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&WorkspaceSizeValue)));
                 this.WorkspaceSize.contents = WorkspaceSizeValue;
                 return null;
             }
@@ -105,7 +105,7 @@ namespace Licensing {
             /// </summary>
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint ReserveSizeValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.TensorSetupAltFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&ReserveSizeValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNTrainingReserveSize.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&ReserveSizeValue)));
                 this.ReserveSize.contents = ReserveSizeValue;
                 return null;
             }
@@ -130,7 +130,7 @@ namespace Licensing {
             /// </summary>
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint StateSizeValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.TensorDescriptorFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.xDesc.Handle, new System.IntPtr(&StateSizeValue), this.dataType));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNParamsSize.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.xDesc.Handle, new System.IntPtr(&StateSizeValue), this.dataType));
                 this.StateSize.contents = StateSizeValue;
                 return null;
             }

@@ -263,7 +263,7 @@ namespace Licensing
 			/// </summary>
 			public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
 			    nint retValue = default(nint);
-			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.ConvolutionForwardFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.layer, this.xDesc.Handle, this.wDesc.Handle, this.w.handle, this.linLayerId, this.linLayerMatDesc.Handle, new System.IntPtr(&retValue)));
+			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNLinLayerMatrixParams.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.layer, this.xDesc.Handle, this.wDesc.Handle, this.w.handle, this.linLayerId, this.linLayerMatDesc.Handle, new System.IntPtr(&retValue)));
 			    this.ret.contents = retValue;
 			    return null;
 			}
@@ -312,7 +312,7 @@ namespace Licensing
 			/// </summary>
 			public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
 			    nint retValue = default(nint);
-			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.ConvolutionBackwardFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.layer, this.xDesc.Handle, this.wDesc.Handle, this.w.handle, this.linLayerId, this.linLayerBiasDesc.Handle, new System.IntPtr(&retValue)));
+			    Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNLinLayerBiasParams.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.layer, this.xDesc.Handle, this.wDesc.Handle, this.w.handle, this.linLayerId, this.linLayerBiasDesc.Handle, new System.IntPtr(&retValue)));
 			    this.ret.contents = retValue;
 			    return null;
 			}

@@ -45,7 +45,7 @@ namespace Licensing {
             /// The scale factors are read by the library from host memory, pinned for the call.
             /// </summary>
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.LrnBackwardFunction.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.lrnMode, scalars[0], this.yDesc.Handle, this.y.handle, this.dyDesc.Handle, this.dy.handle, this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.LRNCrossChannelBackward.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.lrnMode, scalars[0], this.yDesc.Handle, this.y.handle, this.dyDesc.Handle, this.dy.handle, this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
                 return null;
             }
         }
@@ -88,7 +88,7 @@ namespace Licensing {
             /// The scale factors are read by the library from host memory, pinned for the call.
             /// </summary>
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.DivNormForwardFunction.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.mode, scalars[0], this.xDesc.Handle, this.x.handle, this.means.handle, this.temp.handle, this.temp2.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.DivisiveNormalizationForward.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.mode, scalars[0], this.xDesc.Handle, this.x.handle, this.means.handle, this.temp.handle, this.temp2.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
                 return null;
             }
         }
@@ -134,7 +134,7 @@ namespace Licensing {
             /// The scale factors are read by the library from host memory, pinned for the call.
             /// </summary>
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.DivNormBackwardFunction.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.mode, scalars[0], this.xDesc.Handle, this.x.handle, this.means.handle, this.dy.handle, this.temp.handle, this.temp2.handle, scalars[1], this.dXdMeansDesc.Handle, this.dx.handle, this.dMeans.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.DivisiveNormalizationBackward.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.mode, scalars[0], this.xDesc.Handle, this.x.handle, this.means.handle, this.dy.handle, this.temp.handle, this.temp2.handle, scalars[1], this.dXdMeansDesc.Handle, this.dx.handle, this.dMeans.handle), this.alpha, this.beta);
                 return null;
             }
         }
@@ -193,7 +193,7 @@ namespace Licensing {
             /// The scale factors are read by the library from host memory, pinned for the call.
             /// </summary>
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BatchNormTrainingFunction.Value.Invoke(this.@this.handle, this.mode, scalars[0], scalars[1], this.xDesc.Handle, this.x.handle, this.yDesc.Handle, this.y.handle, this.bnScaleBiasMeanVarDesc.Handle, this.bnScale.handle, this.bnBias.handle, this.exponentialAverageFactor, this.resultRunningMean.handle, this.resultRunningVariance.handle, this.epsilon, this.resultSaveMean.handle, this.resultSaveInvVariance.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BatchNormalizationForwardTraining.Value.Invoke(this.@this.handle, this.mode, scalars[0], scalars[1], this.xDesc.Handle, this.x.handle, this.yDesc.Handle, this.y.handle, this.bnScaleBiasMeanVarDesc.Handle, this.bnScale.handle, this.bnBias.handle, this.exponentialAverageFactor, this.resultRunningMean.handle, this.resultRunningVariance.handle, this.epsilon, this.resultSaveMean.handle, this.resultSaveInvVariance.handle), this.alpha, this.beta);
                 return null;
             }
         }
@@ -239,7 +239,7 @@ namespace Licensing {
             /// The scale factors are read by the library from host memory, pinned for the call.
             /// </summary>
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BatchNormScalarFunction.Value.Invoke(this.@this.handle, this.mode, scalars[0], scalars[1], this.xDesc.Handle, this.x.handle, this.yDesc.Handle, this.y.handle, this.bnScaleBiasMeanVarDesc.Handle, this.bnScale.handle, this.bnBias.handle, this.estimatedMean.handle, this.estimatedVariance.handle, this.epsilon), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BatchNormalizationForwardInference.Value.Invoke(this.@this.handle, this.mode, scalars[0], scalars[1], this.xDesc.Handle, this.x.handle, this.yDesc.Handle, this.y.handle, this.bnScaleBiasMeanVarDesc.Handle, this.bnScale.handle, this.bnBias.handle, this.estimatedMean.handle, this.estimatedVariance.handle, this.epsilon), this.alpha, this.beta);
                 return null;
             }
         }
@@ -300,7 +300,7 @@ namespace Licensing {
             /// The scale factors are read by the library from host memory, pinned for the call.
             /// </summary>
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BatchNormBackwardFunction.Value.Invoke(this.@this.handle, this.mode, scalars[0], scalars[1], scalars[2], scalars[3], this.xDesc.Handle, this.x.handle, this.dyDesc.Handle, this.dy.handle, this.dxDesc.Handle, this.dx.handle, this.dBnScaleBiasDesc.Handle, this.bnScale.handle, this.dBnScaleResult.handle, this.dBnBiasResult.handle, this.epsilon, this.savedMean.handle, this.savedInvVariance.handle), this.alphaDataDiff, this.betaDataDiff, this.alphaParamDiff, this.betaParamDiff);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.BatchNormalizationBackward.Value.Invoke(this.@this.handle, this.mode, scalars[0], scalars[1], scalars[2], scalars[3], this.xDesc.Handle, this.x.handle, this.dyDesc.Handle, this.dy.handle, this.dxDesc.Handle, this.dx.handle, this.dBnScaleBiasDesc.Handle, this.bnScale.handle, this.dBnScaleResult.handle, this.dBnBiasResult.handle, this.epsilon, this.savedMean.handle, this.savedInvVariance.handle), this.alphaDataDiff, this.betaDataDiff, this.alphaParamDiff, this.betaParamDiff);
                 return null;
             }
         }
@@ -336,7 +336,7 @@ namespace Licensing {
                 // cudnnSafeCall turns a non-success status into an exception, so nothing is
                 // returned on failure and any partially written grid memory is left as the native
                 // call left it.
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.HandleTripleFunction.Value.Invoke(dnnHandle, descriptor, x, dx));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.SpatialTfGridGeneratorForward.Value.Invoke(dnnHandle, descriptor, x, dx));
                 // F# represents the Unit value as null, so returning null is the normal completion
                 // value for an FSharpFunc from Unit to Unit.
                 return null;
@@ -368,7 +368,7 @@ namespace Licensing {
                 System.IntPtr dx = this.dtheta.handle;
                 // A failing status raises through cudnnSafeCall, so the caller never sees Unit for
                 // a call that did not succeed.
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.HandleQuadFunction.Value.Invoke(dnnHandle, descriptor, dy, dx));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.SpatialTfGridGeneratorBackward.Value.Invoke(dnnHandle, descriptor, dy, dx));
                 return null;
             }
         }
@@ -404,7 +404,7 @@ namespace Licensing {
             /// The scale factors are read by the library from host memory, pinned for the call.
             /// </summary>
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.NineHandleFunction.Value.Invoke(this.@this.handle, this.stDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, this.grid.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.SpatialTfSamplerForward.Value.Invoke(this.@this.handle, this.stDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, this.grid.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
                 return null;
             }
         }
@@ -450,7 +450,7 @@ namespace Licensing {
             /// The scale factors are read by the library from host memory, pinned for the call.
             /// </summary>
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.FourteenHandleFunction.Value.Invoke(this.@this.handle, this.stDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle, scalars[2], this.dyDesc.Handle, this.dy.handle, this.grid.handle, scalars[3], this.dgrid.handle), this.alpha, this.beta, this.alphaDgrid, this.betaDgrid);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.SpatialTfSamplerBackward.Value.Invoke(this.@this.handle, this.stDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle, scalars[2], this.dyDesc.Handle, this.dy.handle, this.grid.handle, scalars[3], this.dgrid.handle), this.alpha, this.beta, this.alphaDgrid, this.betaDgrid);
                 return null;
             }
         }
@@ -473,7 +473,7 @@ namespace Licensing {
             /// </summary>
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint handleRefValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.HandlePairFunction.Value.Invoke(this.@this.handle, new System.IntPtr(&handleRefValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.DropoutGetStatesSize.Value.Invoke(this.@this.handle, new System.IntPtr(&handleRefValue)));
                 this.handleRef.contents = handleRefValue;
                 return null;
             }
@@ -871,7 +871,7 @@ namespace Licensing {
                 this.beta = beta;
             }
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.OctoHandleStatusFunction.Value.Invoke(this.@this.handle, this.activationDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.ActivationForward.Value.Invoke(this.@this.handle, this.activationDesc.Handle, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
                 return null;
             }
         }
@@ -908,7 +908,7 @@ namespace Licensing {
                 this.beta = beta;
             }
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.DodecaHandleStatusFunction.Value.Invoke(this.@this.handle, this.activationDesc.Handle, scalars[0], this.yDesc.Handle, this.y.handle, this.dyDesc.Handle, this.dy.handle, this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.ActivationBackward.Value.Invoke(this.@this.handle, this.activationDesc.Handle, scalars[0], this.yDesc.Handle, this.y.handle, this.dyDesc.Handle, this.dy.handle, this.xDesc.Handle, this.x.handle, scalars[1], this.dxDesc.Handle, this.dx.handle), this.alpha, this.beta);
                 return null;
             }
         }
@@ -939,7 +939,7 @@ namespace Licensing {
                 this.beta = beta;
             }
             public override Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
-                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.LrnForwardFunction.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.lrnMode, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
+                DnnClosures.CallWithScalars<T>(scalars => Alea.cuDNN.Interop.LRNCrossChannelForward.Value.Invoke(this.@this.handle, this.normDesc.Handle, this.lrnMode, scalars[0], this.xDesc.Handle, this.x.handle, scalars[1], this.yDesc.Handle, this.y.handle), this.alpha, this.beta);
                 return null;
             }
         }

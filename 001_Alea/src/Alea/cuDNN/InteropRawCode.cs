@@ -37,7 +37,7 @@ namespace Alea.cuDNN
         /// as nint, so a wrong count is not caught at compile time.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>> OctoHandleStatusFunction
+        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>> ActivationForward
         {
             get
             {
@@ -46,7 +46,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> DodecaHandleStatusFunction
+        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> ActivationBackward
         {
             get
             {
@@ -95,7 +95,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, LRNMode, nint, nint, nint, nint, nint, nint, Status>> LrnForwardFunction
+        internal static Lazy<Func<nint, nint, LRNMode, nint, nint, nint, nint, nint, nint, Status>> LRNCrossChannelForward
         {
             get
             {
@@ -104,7 +104,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> LrnBackwardFunction
+        internal static Lazy<Func<nint, nint, LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> LRNCrossChannelBackward
         {
             get
             {
@@ -113,7 +113,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> DivNormForwardFunction
+        internal static Lazy<Func<nint, nint, DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> DivisiveNormalizationForward
         {
             get
             {
@@ -122,7 +122,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> DivNormBackwardFunction
+        internal static Lazy<Func<nint, nint, DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> DivisiveNormalizationBackward
         {
             get
             {
@@ -144,7 +144,7 @@ namespace Alea.cuDNN
         /// two double arguments sit at fixed positions among the pointers.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<FuncEx<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Status>> BatchNormTrainingFunction
+        internal static Lazy<FuncEx<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Status>> BatchNormalizationForwardTraining
         {
             get
             {
@@ -153,7 +153,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Status>> BatchNormScalarFunction
+        internal static Lazy<Func<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Status>> BatchNormalizationForwardInference
         {
             get
             {
@@ -165,7 +165,7 @@ namespace Alea.cuDNN
         /// FuncEx again, for nineteen arguments, with the single double near the end of the list.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<FuncEx<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, Status>> BatchNormBackwardFunction
+        internal static Lazy<FuncEx<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, Status>> BatchNormalizationBackward
         {
             get
             {
@@ -201,7 +201,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, Status>> HandleTripleFunction
+        internal static Lazy<Func<nint, nint, nint, nint, Status>> SpatialTfGridGeneratorForward
         {
             get
             {
@@ -210,7 +210,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, Status>> HandleQuadFunction
+        internal static Lazy<Func<nint, nint, nint, nint, Status>> SpatialTfGridGeneratorBackward
         {
             get
             {
@@ -219,7 +219,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> NineHandleFunction
+        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> SpatialTfSamplerForward
         {
             get
             {
@@ -228,7 +228,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> FourteenHandleFunction
+        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> SpatialTfSamplerBackward
         {
             get
             {
@@ -255,7 +255,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, Status>> HandlePairFunction
+        internal static Lazy<Func<nint, nint, Status>> DropoutGetStatesSize
         {
             get
             {
@@ -335,7 +335,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, int, nint, nint, Status>> TensorSetupFunction
+        internal static Lazy<Func<nint, nint, int, nint, nint, Status>> GetRNNWorkspaceSize
         {
             get
             {
@@ -344,7 +344,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, int, nint, nint, Status>> TensorSetupAltFunction
+        internal static Lazy<Func<nint, nint, int, nint, nint, Status>> GetRNNTrainingReserveSize
         {
             get
             {
@@ -353,7 +353,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, DataType, Status>> TensorDescriptorFunction
+        internal static Lazy<Func<nint, nint, nint, nint, DataType, Status>> GetRNNParamsSize
         {
             get
             {
@@ -362,7 +362,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, int, nint, nint, nint, int, nint, nint, Status>> ConvolutionForwardFunction
+        internal static Lazy<Func<nint, nint, int, nint, nint, nint, int, nint, nint, Status>> GetRNNLinLayerMatrixParams
         {
             get
             {
@@ -371,7 +371,7 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, int, nint, nint, nint, int, nint, nint, Status>> ConvolutionBackwardFunction
+        internal static Lazy<Func<nint, nint, int, nint, nint, nint, int, nint, nint, Status>> GetRNNLinLayerBiasParams
         {
             get
             {
