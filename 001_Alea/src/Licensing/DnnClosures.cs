@@ -30,7 +30,7 @@ namespace Licensing
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.Status>> GetStream;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyTensorDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateTensorDescriptor;
         /// <summary>
         /// Dimensions are int, which is always 32 bits, while descriptors and buffers are nint,
         /// which is 4 bytes in a 32-bit process and 8 in a 64-bit one. The type arguments fix the
@@ -41,166 +41,166 @@ namespace Licensing
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.TensorFormat, Alea.cuDNN.DataType, int, int, int, int, Alea.cuDNN.Status>> SetTensor4dDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, int, int, int, int, int, int, int, Alea.cuDNN.Status>> SetTensorNdDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, int, int, int, int, int, int, int, Alea.cuDNN.Status>> SetTensor4dDescriptorEx;
         /// <summary>
         /// Ten nint parameters and no int, so every argument follows the process width. Changing
         /// the count must match how the entry point is bound, parameter for parameter.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetTensorNdDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RunTenPointerOperation;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, nint, nint, Alea.cuDNN.Status>> SetReduceTensorDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, nint, nint, Alea.cuDNN.Status>> SetTensorNdDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> GetReduceWorkspaceSize;
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> ConfigureLayerBuffers;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyReduceTensorDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyTensorDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ReduceTensor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> TransformTensor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> AddTensor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyOpTensorDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateOpTensorDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.OpTensorOp, Alea.cuDNN.DataType, Alea.cuDNN.NanPropagation, Alea.cuDNN.Status>> SetOpTensorDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> OpTensor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> ScaleTensorBuffers;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyActivationDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyOpTensorDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationForward;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> OpTensor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationBackward;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> SetTensor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> SetActivationDescriptor;
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateActivationDescriptor;
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, int, int, int, Alea.cuDNN.Status>> SetFilter4dDescriptor;
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SetFilterNdDescriptor;
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, nint, Alea.cuDNN.Status>> GetFilterNdDescriptor;
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> GetFilter4dDescriptor;
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyFilterDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> ScaleTensor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateFilterDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, int, int, int, Alea.cuDNN.Status>> SetFilter4dDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RunSevenPointerPlanAlt;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, nint, Alea.cuDNN.Status>> SetFilterNdDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> SetActivationBuffers;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyFilterDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateConvolutionDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, int, int, int, int, int, int, Alea.cuDNN.ConvolutionMode, Alea.cuDNN.Status>> SetConvolution2dDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, int, int, int, int, int, Alea.cuDNN.ConvolutionMode, Alea.cuDNN.DataType, Alea.cuDNN.Status>> SetConvolutionNdDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, int, int, int, int, int, int, Alea.cuDNN.ConvolutionMode, Alea.cuDNN.DataType, Alea.cuDNN.Status>> SetConvolutionDescriptorWithType;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> CreateConvolutionDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RunEightPointerOperation;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DestroyConvolutionDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RunNinePointerOperation;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetConvolutionNdDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RunSevenPointerOperationAlt;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, Alea.cuDNN.ConvolutionMode, Alea.cuDNN.DataType, Alea.cuDNN.Status>> GetConvolutionForwardAlgorithm;
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, Alea.cuDNN.ConvolutionMode, Alea.cuDNN.DataType, Alea.cuDNN.Status>> SetConvolutionNdDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetConvolutionForwardAlgorithmMaxCount;
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RunSevenPointerPlanB;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, int, nint, Alea.cuDNN.Status>> GetConvolutionForwardWorkspaceSize;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, int, nint, Alea.cuDNN.Status>> GetConvolutionNdForwardOutputDim;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyConvolutionForwardAlgorithmPerf;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyConvolutionDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> ConvolutionForwardAlgorithmEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> RunEightPointerPlan;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> FindConvolutionForwardAlgorithmEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> RunThirteenPointerOperation;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionFwdPreference, nint, nint, Alea.cuDNN.Status>> GetConvolutionForwardAlgorithmLimited;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionFwdPreference, nint, nint, Alea.cuDNN.Status>> GetConvolutionForwardAlgorithm;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionFwdAlgo, nint, Alea.cuDNN.Status>> ConvolutionForwardAlgorithmSelect;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionFwdAlgo, nint, Alea.cuDNN.Status>> GetConvolutionForwardWorkspaceSize;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionForwardOutput;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionForward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardBias;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardFilterEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> ConvolutionForwardWorkspace;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> FindConvolutionBackwardFilterAlgorithmEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> RunThirteenPointerPlan;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdFilterPreference, nint, nint, Alea.cuDNN.Status>> GetConvolutionBackwardFilterAlgorithm;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdFilterAlgo, nint, Alea.cuDNN.Status>> ConvolutionBackwardFilterAlgorithm;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdFilterAlgo, nint, Alea.cuDNN.Status>> GetConvolutionBackwardFilterWorkspaceSize;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardFilterWorkspace;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardFilter;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardDataEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> BackwardFilterWorkspace;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> FindConvolutionBackwardDataAlgorithmEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> RunThirteenPointerPlanB;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdDataPreference, nint, nint, Alea.cuDNN.Status>> GetConvolutionBackwardDataAlgorithm;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdDataAlgo, nint, Alea.cuDNN.Status>> ConvolutionBackwardDataAlgorithm;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdDataAlgo, nint, Alea.cuDNN.Status>> GetConvolutionBackwardDataWorkspaceSize;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdDataAlgo, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardDataWorkspace;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.ConvolutionBwdDataAlgo, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardData;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ConvolutionBackwardData;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RunSixPointerOperation;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.SoftmaxAlgorithm, Alea.cuDNN.SoftmaxMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SoftmaxForward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.SoftmaxAlgorithm, Alea.cuDNN.SoftmaxMode, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SoftmaxBackward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyPoolingDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreatePoolingDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, Alea.cuDNN.NanPropagation, int, int, int, int, int, int, Alea.cuDNN.Status>> SetPooling2dDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> PoolingForward;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RunNinePointerPlanB;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, Alea.cuDNN.NanPropagation, int, nint, nint, nint, Alea.cuDNN.Status>> SetPoolingNdDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> PoolingBackward;
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetPoolingNdDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, Alea.cuDNN.Status>> GetPoolingNdDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, Alea.cuDNN.Status>> SetScalarBuffer;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> LrnCrossChannelForward;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RunSixPointerPlan;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyLrnDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyPoolingDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> LrnCrossChannelBackward;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> PoolingForward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DivisiveNormalizationForward;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> PoolingBackward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyDropoutDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateActivationDescriptor;
         /// <summary>
         /// The type arguments are the whole contract for this call. The order of the enum,
         /// NanPropagation and double arguments must stay exactly as declared when the entry point
         /// is bound.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.ActivationMode, Alea.cuDNN.NanPropagation, double, Alea.cuDNN.Status>> SetDropoutDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.ActivationMode, Alea.cuDNN.NanPropagation, double, Alea.cuDNN.Status>> SetActivationDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> DropoutForward;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> QuadHandleStatusFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateDropoutDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyActivationDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationForwardTraining;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationForward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationBackward;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationBackward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DeriveBnTensorDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateLRNDescriptor;
         /// <summary>
         /// uint is unsigned 32-bit. An int converted to it without a check wraps, so -1 arrives as
         /// 4294967295. The three doubles are 8 bytes each on every platform.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, uint, double, double, double, Alea.cuDNN.Status>> BatchNormalizationForwardInference;
+        internal static readonly System.Lazy<System.Func<nint, uint, double, double, double, Alea.cuDNN.Status>> SetLRNDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.Status>> TransformTensor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, Alea.cuDNN.Status>> FivePointerFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyRnnDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyLRNDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> LrnCrossChannelBackwardEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> LRNCrossChannelForward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DivisiveNormalizationBackward;
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> LRNCrossChannelBackward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DivisiveNormalizationBackwardEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DivisiveNormalizationForward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DivisiveNormalizationBackwardV2;
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DivisiveNormalizationBackward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.BatchNormMode, Alea.cuDNN.Status>> SetSpatialTransformerDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.BatchNormMode, Alea.cuDNN.Status>> DeriveBNTensorDescriptor;
         /// <summary>
         /// System.Func stops at 16 parameters plus a result, and this signature has 17: nint,
         /// BatchNormMode, nine nint, double, two nint, double, two nint. That count is why it uses
@@ -208,127 +208,127 @@ namespace Licensing
         /// Alea.FuncEx in the same way.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<Alea.FuncEx<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Alea.cuDNN.Status>> SpatialTransformerSamplerForward;
+        internal static readonly System.Lazy<Alea.FuncEx<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Alea.cuDNN.Status>> BatchNormalizationForwardTraining;
         /// <summary>
         /// This one stays under the 16-parameter limit of System.Func, so it keeps System.Func.
         /// Adding parameters can push it over that limit.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Alea.cuDNN.Status>> SpatialTransformerSamplerBackward;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Alea.cuDNN.Status>> BatchNormalizationForwardInference;
         /// <summary>
         /// This signature is past 16 parameters as well, which is why it uses Alea.FuncEx.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<Alea.FuncEx<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, Alea.cuDNN.Status>> SpatialTransformerGridForward;
+        internal static readonly System.Lazy<Alea.FuncEx<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, Alea.cuDNN.Status>> BatchNormalizationBackward;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateSpatialTransformerDescriptor;
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.SamplerType, Alea.cuDNN.DataType, int, nint, Alea.cuDNN.Status>> SetSpatialTransformerNdDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroySpatialTransformerDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.SamplerType, Alea.cuDNN.DataType, int, nint, Alea.cuDNN.Status>> SetSamplerDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> SpatialTfGridGeneratorForward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroySamplerDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> SpatialTfGridGeneratorBackward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> CreateSpatialTransformerDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SpatialTfSamplerForward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.Status>> SpatialTransformerGridBackward;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SpatialTfSamplerBackward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> CreateRnnDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateDropoutDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnForwardTraining;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyDropoutDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyPersistentRnnPlan;
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.Status>> DropoutGetStatesSize;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> GetRnnWorkspaceSize;
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.Status>> SetRnnDescriptor;
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.Status>> GetRnnParamsSize;
+        internal static readonly System.Lazy<System.Func<nint, nint, Alea.cuDNN.Status>> HandlePairSyncFunction;
         /// <summary>
         /// float is a 4-byte single and ulong is 8 bytes in both 32-bit and 64-bit processes,
         /// unlike the nint arguments beside them. A double value must be narrowed explicitly to fit
         /// the float parameter.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, float, nint, nint, ulong, Alea.cuDNN.Status>> DropoutGetStatesSize;
+        internal static readonly System.Lazy<System.Func<nint, nint, float, nint, nint, ulong, Alea.cuDNN.Status>> SetDropoutDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnBackwardData;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DropoutForward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnBackwardWeights;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> DropoutBackward;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> GetRnnTrainingReserveSize;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> CreateRNNDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyRnnDataDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.Status>> DestroyRNNDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, int, nint, Alea.cuDNN.RNNInputMode, Alea.cuDNN.DirectionMode, Alea.cuDNN.RNNMode, Alea.cuDNN.DataType, Alea.cuDNN.Status>> SetRnnDescriptorV5;
+        internal static readonly System.Lazy<System.Func<nint, int, int, nint, Alea.cuDNN.RNNInputMode, Alea.cuDNN.DirectionMode, Alea.cuDNN.RNNMode, Alea.cuDNN.DataType, Alea.cuDNN.Status>> SetRNNDescriptor;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, Alea.cuDNN.Status>> SetRnnProjectionLayers;
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, Alea.cuDNN.Status>> GetRNNWorkspaceSize;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, Alea.cuDNN.Status>> GetRnnLinLayerMatrixParams;
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, Alea.cuDNN.Status>> GetRNNTrainingReserveSize;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.DataType, Alea.cuDNN.Status>> GetRnnLinLayerBiasParams;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, Alea.cuDNN.DataType, Alea.cuDNN.Status>> GetRNNParamsSize;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> RnnForwardInference;
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> GetRNNLinLayerMatrixParams;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> RnnForwardInferenceEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, nint, int, nint, nint, Alea.cuDNN.Status>> GetRNNLinLayerBiasParams;
         /// <summary>
         /// More than 16 parameters, so this uses Alea.FuncEx rather than System.Func.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<Alea.FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnBackwardDataEx;
+        internal static readonly System.Lazy<Alea.FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RNNForwardInference;
         /// <summary>
         /// More than 16 parameters, so this uses Alea.FuncEx rather than System.Func.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<Alea.FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnBackwardWeightsEx;
+        internal static readonly System.Lazy<Alea.FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RNNForwardTraining;
         /// <summary>
         /// This is the longest signature here and well past 16 parameters, so it uses Alea.FuncEx.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<Alea.FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RnnForwardTrainingEx;
+        internal static readonly System.Lazy<Alea.FuncEx<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RNNBackwardData;
         /// <summary>
         /// This stays within System.Func's 16 parameters and keeps System.Func.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetRnnDataDescriptorSize;
+        internal static readonly System.Lazy<System.Func<nint, nint, int, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> RNNBackwardWeights;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, int, int, int, Alea.cuDNN.Status>> SetTensorNdDescriptorEx;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, int, int, int, Alea.cuDNN.Status>> FilterDescriptorFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, int, int, int, Alea.cuDNN.Status>> SetRnnDataDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, int, int, int, Alea.cuDNN.Status>> FilterFormatFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SetCtcLossDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> TransformFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> GetCtcLossWorkspaceSize;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SevenHandleFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, nint, Alea.cuDNN.Status>> SetTensorAddress;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, int, nint, Alea.cuDNN.Status>> TensorFillFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, nint, Alea.cuDNN.Status>> CreateCtcLossDescriptor;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.DataType, Alea.cuDNN.TensorFormat, int, nint, Alea.cuDNN.Status>> TensorFormatFillFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, Alea.cuDNN.Status>> GetBatchNormWorkspaceSize;
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, Alea.cuDNN.Status>> PoolingSetupFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> GetBatchNormTrainingReserveSize;
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, Alea.cuDNN.Status>> PoolingSetupAltFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, int, int, int, int, int, int, Alea.cuDNN.Status>> GetPoolingForwardOutputDim;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, int, int, int, int, int, int, Alea.cuDNN.Status>> PoolingDescriptorFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, Alea.cuDNN.NanPropagation, int, int, int, int, int, int, Alea.cuDNN.Status>> GetPooling2dForwardOutputDim;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, Alea.cuDNN.NanPropagation, int, int, int, int, int, int, Alea.cuDNN.Status>> NanPoolingDescriptorFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> CtcLoss;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationSetupFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> CtcLossWorkspace;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationSetupAltFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, int, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationForwardTrainingEx;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, int, nint, nint, nint, Alea.cuDNN.Status>> PoolingForwardFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, Alea.cuDNN.NanPropagation, int, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationBackwardEx;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.PoolingMode, Alea.cuDNN.NanPropagation, int, nint, nint, nint, Alea.cuDNN.Status>> NanPoolingForwardFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationBackwardExLegacy;
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ReductionSetupFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> BatchNormalizationForwardInferenceEx;
+        internal static readonly System.Lazy<System.Func<nint, int, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ReductionSetupAltFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.ActivationMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationForwardEx;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.ActivationMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationForwardFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationBackwardEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationBackwardFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.ActivationMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SoftmaxBackwardEx;
+        internal static readonly System.Lazy<System.Func<nint, Alea.cuDNN.ActivationMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationWideFunction;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> SoftmaxForwardEx;
+        internal static readonly System.Lazy<System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>> ActivationWideAltFunction;
         /// <summary>
         /// This field is neither readonly nor lazy, so it can change at any time. A single int read
         /// or write is atomic, but ++ is a separate read, add and write. If delegates are created

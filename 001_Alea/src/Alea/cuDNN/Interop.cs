@@ -66,7 +66,7 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, Status>> CreateTensorDescriptor
         {
-            get { return DnnClosures.DestroyTensorDescriptor; }
+            get { return DnnClosures.CreateTensorDescriptor; }
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace Alea.cuDNN
         /// </summary>
         internal static Lazy<Func<IntPtr, DataType, int, int, int, int, int, int, int, int, Status>> SetTensor4dDescriptorEx
         {
-            get { return DnnClosures.SetTensorNdDescriptor; }
+            get { return DnnClosures.SetTensor4dDescriptorEx; }
         }
 
         /// <summary>
@@ -93,27 +93,27 @@ namespace Alea.cuDNN
         /// </summary>
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunTenPointerOperation
         {
-            get { return DnnClosures.GetTensorNdDescriptor; }
+            get { return DnnClosures.RunTenPointerOperation; }
         }
 
         internal static Lazy<Func<IntPtr, DataType, int, IntPtr, IntPtr, Status>> SetTensorNdDescriptor
         {
-            get { return DnnClosures.SetReduceTensorDescriptor; }
+            get { return DnnClosures.SetTensorNdDescriptor; }
         }
 
         internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConfigureLayerBuffers
         {
-            get { return DnnClosures.GetReduceWorkspaceSize; }
+            get { return DnnClosures.ConfigureLayerBuffers; }
         }
 
         internal static Lazy<Func<IntPtr, Status>> DestroyTensorDescriptor
         {
-            get { return DnnClosures.DestroyReduceTensorDescriptor; }
+            get { return DnnClosures.DestroyTensorDescriptor; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> TransformTensor
         {
-            get { return DnnClosures.ReduceTensor; }
+            get { return DnnClosures.TransformTensor; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> AddTensor
@@ -123,7 +123,7 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, Status>> CreateOpTensorDescriptor
         {
-            get { return DnnClosures.DestroyOpTensorDescriptor; }
+            get { return DnnClosures.CreateOpTensorDescriptor; }
         }
 
         internal static Lazy<Func<IntPtr, OpTensorOp, DataType, NanPropagation, Status>> SetOpTensorDescriptor
@@ -133,32 +133,32 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, Status>> ScaleTensorBuffers
         {
-            get { return DnnClosures.OpTensor; }
+            get { return DnnClosures.ScaleTensorBuffers; }
         }
 
         internal static Lazy<Func<IntPtr, Status>> DestroyOpTensorDescriptor
         {
-            get { return DnnClosures.DestroyActivationDescriptor; }
+            get { return DnnClosures.DestroyOpTensorDescriptor; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> OpTensor
         {
-            get { return DnnClosures.ActivationForward; }
+            get { return DnnClosures.OpTensor; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, Status>> SetTensor
         {
-            get { return DnnClosures.ActivationBackward; }
+            get { return DnnClosures.SetTensor; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, Status>> ScaleTensor
         {
-            get { return DnnClosures.SetActivationDescriptor; }
+            get { return DnnClosures.ScaleTensor; }
         }
 
         internal static Lazy<Func<IntPtr, Status>> CreateFilterDescriptor
         {
-            get { return DnnClosures.CreateActivationDescriptor; }
+            get { return DnnClosures.CreateFilterDescriptor; }
         }
 
         internal static Lazy<Func<IntPtr, DataType, TensorFormat, int, int, int, int, Status>> SetFilter4dDescriptor
@@ -168,17 +168,17 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerPlanAlt
         {
-            get { return DnnClosures.SetFilterNdDescriptor; }
+            get { return DnnClosures.RunSevenPointerPlanAlt; }
         }
 
         internal static Lazy<Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status>> SetFilterNdDescriptor
         {
-            get { return DnnClosures.GetFilterNdDescriptor; }
+            get { return DnnClosures.SetFilterNdDescriptor; }
         }
 
         internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>> SetActivationBuffers
         {
-            get { return DnnClosures.GetFilter4dDescriptor; }
+            get { return DnnClosures.SetActivationBuffers; }
         }
 
         internal static Lazy<Func<IntPtr, Status>> DestroyFilterDescriptor
@@ -188,7 +188,7 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, Status>> CreateConvolutionDescriptor
         {
-            get { return DnnClosures.CreateFilterDescriptor; }
+            get { return DnnClosures.CreateConvolutionDescriptor; }
         }
 
         /// <summary>
@@ -206,47 +206,47 @@ namespace Alea.cuDNN
         /// </summary>
         internal static Lazy<Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, DataType, Status>> SetConvolutionDescriptorWithType
         {
-            get { return DnnClosures.SetConvolutionNdDescriptor; }
+            get { return DnnClosures.SetConvolutionDescriptorWithType; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunEightPointerOperation
         {
-            get { return DnnClosures.CreateConvolutionDescriptor; }
+            get { return DnnClosures.RunEightPointerOperation; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunNinePointerOperation
         {
-            get { return DnnClosures.DestroyConvolutionDescriptor; }
+            get { return DnnClosures.RunNinePointerOperation; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerOperationAlt
         {
-            get { return DnnClosures.GetConvolutionNdDescriptor; }
+            get { return DnnClosures.RunSevenPointerOperationAlt; }
         }
 
         internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>> SetConvolutionNdDescriptor
         {
-            get { return DnnClosures.GetConvolutionForwardAlgorithm; }
+            get { return DnnClosures.SetConvolutionNdDescriptor; }
         }
 
         internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSevenPointerPlanB
         {
-            get { return DnnClosures.GetConvolutionForwardAlgorithmMaxCount; }
+            get { return DnnClosures.RunSevenPointerPlanB; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>> GetConvolutionNdForwardOutputDim
         {
-            get { return DnnClosures.GetConvolutionForwardWorkspaceSize; }
+            get { return DnnClosures.GetConvolutionNdForwardOutputDim; }
         }
 
         internal static Lazy<Func<IntPtr, Status>> DestroyConvolutionDescriptor
         {
-            get { return DnnClosures.DestroyConvolutionForwardAlgorithmPerf; }
+            get { return DnnClosures.DestroyConvolutionDescriptor; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>> RunEightPointerPlan
         {
-            get { return DnnClosures.ConvolutionForwardAlgorithmEx; }
+            get { return DnnClosures.RunEightPointerPlan; }
         }
 
         /// <summary>
@@ -255,22 +255,22 @@ namespace Alea.cuDNN
         /// </summary>
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunThirteenPointerOperation
         {
-            get { return DnnClosures.FindConvolutionForwardAlgorithmEx; }
+            get { return DnnClosures.RunThirteenPointerOperation; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdPreference, IntPtr, IntPtr, Status>> GetConvolutionForwardAlgorithm
         {
-            get { return DnnClosures.GetConvolutionForwardAlgorithmLimited; }
+            get { return DnnClosures.GetConvolutionForwardAlgorithm; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdAlgo, IntPtr, Status>> GetConvolutionForwardWorkspaceSize
         {
-            get { return DnnClosures.ConvolutionForwardAlgorithmSelect; }
+            get { return DnnClosures.GetConvolutionForwardWorkspaceSize; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConvolutionForward
         {
-            get { return DnnClosures.ConvolutionForwardOutput; }
+            get { return DnnClosures.ConvolutionForward; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConvolutionBackwardBias
@@ -280,12 +280,12 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>> ConvolutionForwardWorkspace
         {
-            get { return DnnClosures.ConvolutionBackwardFilterEx; }
+            get { return DnnClosures.ConvolutionForwardWorkspace; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunThirteenPointerPlan
         {
-            get { return DnnClosures.FindConvolutionBackwardFilterAlgorithmEx; }
+            get { return DnnClosures.RunThirteenPointerPlan; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterPreference, IntPtr, IntPtr, Status>> GetConvolutionBackwardFilterAlgorithm
@@ -295,22 +295,22 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterAlgo, IntPtr, Status>> GetConvolutionBackwardFilterWorkspaceSize
         {
-            get { return DnnClosures.ConvolutionBackwardFilterAlgorithm; }
+            get { return DnnClosures.GetConvolutionBackwardFilterWorkspaceSize; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdFilterAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConvolutionBackwardFilter
         {
-            get { return DnnClosures.ConvolutionBackwardFilterWorkspace; }
+            get { return DnnClosures.ConvolutionBackwardFilter; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>> BackwardFilterWorkspace
         {
-            get { return DnnClosures.ConvolutionBackwardDataEx; }
+            get { return DnnClosures.BackwardFilterWorkspace; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunThirteenPointerPlanB
         {
-            get { return DnnClosures.FindConvolutionBackwardDataAlgorithmEx; }
+            get { return DnnClosures.RunThirteenPointerPlanB; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataPreference, IntPtr, IntPtr, Status>> GetConvolutionBackwardDataAlgorithm
@@ -320,17 +320,17 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataAlgo, IntPtr, Status>> GetConvolutionBackwardDataWorkspaceSize
         {
-            get { return DnnClosures.ConvolutionBackwardDataAlgorithm; }
+            get { return DnnClosures.GetConvolutionBackwardDataWorkspaceSize; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionBwdDataAlgo, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> ConvolutionBackwardData
         {
-            get { return DnnClosures.ConvolutionBackwardDataWorkspace; }
+            get { return DnnClosures.ConvolutionBackwardData; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSixPointerOperation
         {
-            get { return DnnClosures.ConvolutionBackwardData; }
+            get { return DnnClosures.RunSixPointerOperation; }
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, Status>> CreatePoolingDescriptor
         {
-            get { return DnnClosures.DestroyPoolingDescriptor; }
+            get { return DnnClosures.CreatePoolingDescriptor; }
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunNinePointerPlanB
         {
-            get { return DnnClosures.PoolingForward; }
+            get { return DnnClosures.RunNinePointerPlanB; }
         }
 
         internal static Lazy<Func<IntPtr, PoolingMode, NanPropagation, int, IntPtr, IntPtr, IntPtr, Status>> SetPoolingNdDescriptor
@@ -377,37 +377,37 @@ namespace Alea.cuDNN
 
         internal static Lazy<Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> GetPoolingNdDescriptor
         {
-            get { return DnnClosures.PoolingBackward; }
+            get { return DnnClosures.GetPoolingNdDescriptor; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, int, IntPtr, Status>> SetScalarBuffer
         {
-            get { return DnnClosures.GetPoolingNdDescriptor; }
+            get { return DnnClosures.SetScalarBuffer; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> RunSixPointerPlan
         {
-            get { return DnnClosures.LrnCrossChannelForward; }
+            get { return DnnClosures.RunSixPointerPlan; }
         }
 
         internal static Lazy<Func<IntPtr, Status>> DestroyPoolingDescriptor
         {
-            get { return DnnClosures.DestroyLrnDescriptor; }
+            get { return DnnClosures.DestroyPoolingDescriptor; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> PoolingForward
         {
-            get { return DnnClosures.LrnCrossChannelBackward; }
+            get { return DnnClosures.PoolingForward; }
         }
 
         internal static Lazy<Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>> PoolingBackward
         {
-            get { return DnnClosures.DivisiveNormalizationForward; }
+            get { return DnnClosures.PoolingBackward; }
         }
 
         internal static Lazy<Func<IntPtr, Status>> CreateActivationDescriptor
         {
-            get { return DnnClosures.DestroyDropoutDescriptor; }
+            get { return DnnClosures.CreateActivationDescriptor; }
         }
 
         /// <summary>
@@ -416,7 +416,7 @@ namespace Alea.cuDNN
         /// </summary>
         internal static Lazy<Func<IntPtr, ActivationMode, NanPropagation, double, Status>> SetActivationDescriptor
         {
-            get { return DnnClosures.SetDropoutDescriptor; }
+            get { return DnnClosures.SetActivationDescriptor; }
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Alea.cuDNN
             // missing native entry point surfaces at first use rather than at type initialisation.
             get
             {
-                return DnnClosures.DropoutForward;
+                return DnnClosures.QuadHandleStatusFunction;
             }
         }
 
@@ -28,7 +28,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.CreateDropoutDescriptor;
+                return DnnClosures.DestroyActivationDescriptor;
             }
         }
 
@@ -41,7 +41,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationForwardTraining;
+                return DnnClosures.ActivationForward;
             }
         }
 
@@ -50,7 +50,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationBackward;
+                return DnnClosures.ActivationBackward;
             }
         }
 
@@ -59,7 +59,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DeriveBnTensorDescriptor;
+                return DnnClosures.CreateLRNDescriptor;
             }
         }
 
@@ -72,7 +72,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationForwardInference;
+                return DnnClosures.SetLRNDescriptor;
             }
         }
 
@@ -81,7 +81,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.TransformTensor;
+                return DnnClosures.FivePointerFunction;
             }
         }
 
@@ -90,7 +90,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DestroyRnnDescriptor;
+                return DnnClosures.DestroyLRNDescriptor;
             }
         }
 
@@ -99,7 +99,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.LrnCrossChannelBackwardEx;
+                return DnnClosures.LRNCrossChannelForward;
             }
         }
 
@@ -108,7 +108,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DivisiveNormalizationBackward;
+                return DnnClosures.LRNCrossChannelBackward;
             }
         }
 
@@ -117,7 +117,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DivisiveNormalizationBackwardEx;
+                return DnnClosures.DivisiveNormalizationForward;
             }
         }
 
@@ -126,7 +126,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DivisiveNormalizationBackwardV2;
+                return DnnClosures.DivisiveNormalizationBackward;
             }
         }
 
@@ -135,7 +135,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetSpatialTransformerDescriptor;
+                return DnnClosures.DeriveBNTensorDescriptor;
             }
         }
 
@@ -148,7 +148,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SpatialTransformerSamplerForward;
+                return DnnClosures.BatchNormalizationForwardTraining;
             }
         }
 
@@ -157,7 +157,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SpatialTransformerSamplerBackward;
+                return DnnClosures.BatchNormalizationForwardInference;
             }
         }
 
@@ -169,7 +169,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SpatialTransformerGridForward;
+                return DnnClosures.BatchNormalizationBackward;
             }
         }
 
@@ -178,7 +178,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DestroySpatialTransformerDescriptor;
+                return DnnClosures.CreateSpatialTransformerDescriptor;
             }
         }
 
@@ -187,7 +187,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetSamplerDescriptor;
+                return DnnClosures.SetSpatialTransformerNdDescriptor;
             }
         }
 
@@ -196,7 +196,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DestroySamplerDescriptor;
+                return DnnClosures.DestroySpatialTransformerDescriptor;
             }
         }
 
@@ -205,7 +205,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.CreateSpatialTransformerDescriptor;
+                return DnnClosures.SpatialTfGridGeneratorForward;
             }
         }
 
@@ -214,7 +214,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SpatialTransformerGridBackward;
+                return DnnClosures.SpatialTfGridGeneratorBackward;
             }
         }
 
@@ -223,7 +223,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.CreateRnnDescriptor;
+                return DnnClosures.SpatialTfSamplerForward;
             }
         }
 
@@ -232,7 +232,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnForwardTraining;
+                return DnnClosures.SpatialTfSamplerBackward;
             }
         }
 
@@ -241,7 +241,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DestroyPersistentRnnPlan;
+                return DnnClosures.CreateDropoutDescriptor;
             }
         }
 
@@ -250,7 +250,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetRnnWorkspaceSize;
+                return DnnClosures.DestroyDropoutDescriptor;
             }
         }
 
@@ -259,7 +259,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetRnnDescriptor;
+                return DnnClosures.DropoutGetStatesSize;
             }
         }
 
@@ -268,7 +268,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetRnnParamsSize;
+                return DnnClosures.HandlePairSyncFunction;
             }
         }
 
@@ -281,7 +281,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DropoutGetStatesSize;
+                return DnnClosures.SetDropoutDescriptor;
             }
         }
 
@@ -290,7 +290,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnBackwardData;
+                return DnnClosures.DropoutForward;
             }
         }
 
@@ -299,7 +299,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnBackwardWeights;
+                return DnnClosures.DropoutBackward;
             }
         }
 
@@ -308,7 +308,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetRnnTrainingReserveSize;
+                return DnnClosures.CreateRNNDescriptor;
             }
         }
 
@@ -317,7 +317,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DestroyRnnDataDescriptor;
+                return DnnClosures.DestroyRNNDescriptor;
             }
         }
 
@@ -330,7 +330,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetRnnDescriptorV5;
+                return DnnClosures.SetRNNDescriptor;
             }
         }
 
@@ -339,7 +339,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetRnnProjectionLayers;
+                return DnnClosures.GetRNNWorkspaceSize;
             }
         }
 
@@ -348,7 +348,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetRnnLinLayerMatrixParams;
+                return DnnClosures.GetRNNTrainingReserveSize;
             }
         }
 
@@ -357,7 +357,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetRnnLinLayerBiasParams;
+                return DnnClosures.GetRNNParamsSize;
             }
         }
 
@@ -366,7 +366,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnForwardInference;
+                return DnnClosures.GetRNNLinLayerMatrixParams;
             }
         }
 
@@ -375,7 +375,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnForwardInferenceEx;
+                return DnnClosures.GetRNNLinLayerBiasParams;
             }
         }
 
@@ -389,7 +389,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnBackwardDataEx;
+                return DnnClosures.RNNForwardInference;
             }
         }
 
@@ -398,7 +398,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnBackwardWeightsEx;
+                return DnnClosures.RNNForwardTraining;
             }
         }
 
@@ -407,7 +407,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnForwardTrainingEx;
+                return DnnClosures.RNNBackwardData;
             }
         }
 
@@ -416,7 +416,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetRnnDataDescriptorSize;
+                return DnnClosures.RNNBackwardWeights;
             }
         }
 
@@ -429,7 +429,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetTensorNdDescriptorEx;
+                return DnnClosures.FilterDescriptorFunction;
             }
         }
 
@@ -438,7 +438,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetRnnDataDescriptor;
+                return DnnClosures.FilterFormatFunction;
             }
         }
 
@@ -447,7 +447,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetCtcLossDescriptor;
+                return DnnClosures.TransformFunction;
             }
         }
 
@@ -456,7 +456,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetCtcLossWorkspaceSize;
+                return DnnClosures.SevenHandleFunction;
             }
         }
 
@@ -465,7 +465,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetTensorAddress;
+                return DnnClosures.TensorFillFunction;
             }
         }
 
@@ -474,7 +474,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.CreateCtcLossDescriptor;
+                return DnnClosures.TensorFormatFillFunction;
             }
         }
 
@@ -483,7 +483,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetBatchNormWorkspaceSize;
+                return DnnClosures.PoolingSetupFunction;
             }
         }
 
@@ -492,7 +492,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetBatchNormTrainingReserveSize;
+                return DnnClosures.PoolingSetupAltFunction;
             }
         }
 
@@ -505,7 +505,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetPoolingForwardOutputDim;
+                return DnnClosures.PoolingDescriptorFunction;
             }
         }
 
@@ -514,7 +514,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetPooling2dForwardOutputDim;
+                return DnnClosures.NanPoolingDescriptorFunction;
             }
         }
 
@@ -523,7 +523,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.CtcLoss;
+                return DnnClosures.ActivationSetupFunction;
             }
         }
 
@@ -532,7 +532,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.CtcLossWorkspace;
+                return DnnClosures.ActivationSetupAltFunction;
             }
         }
 
@@ -541,7 +541,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationForwardTrainingEx;
+                return DnnClosures.PoolingForwardFunction;
             }
         }
 
@@ -554,7 +554,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationBackwardEx;
+                return DnnClosures.NanPoolingForwardFunction;
             }
         }
 
@@ -563,7 +563,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationBackwardExLegacy;
+                return DnnClosures.ReductionSetupFunction;
             }
         }
 
@@ -572,7 +572,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationForwardInferenceEx;
+                return DnnClosures.ReductionSetupAltFunction;
             }
         }
 
@@ -585,7 +585,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.ActivationForwardEx;
+                return DnnClosures.ActivationForwardFunction;
             }
         }
 
@@ -594,7 +594,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.ActivationBackwardEx;
+                return DnnClosures.ActivationBackwardFunction;
             }
         }
 
@@ -607,7 +607,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SoftmaxBackwardEx;
+                return DnnClosures.ActivationWideFunction;
             }
         }
 
@@ -616,7 +616,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SoftmaxForwardEx;
+                return DnnClosures.ActivationWideAltFunction;
             }
         }
 
