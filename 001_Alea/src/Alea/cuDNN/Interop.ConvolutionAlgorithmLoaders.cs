@@ -5,7 +5,7 @@ namespace Alea.cuDNN
 {
 	public static partial class Interop
 	{
-		internal partial class ConvolutionForwardLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdPreference, IntPtr, IntPtr, Status>>
+		internal partial class GetConvolutionForwardAlgorithmLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdPreference, IntPtr, IntPtr, Status>>
 		{
 			/// <summary>
 			/// Runs when the lazy value is first forced; the Unit argument carries nothing and is
@@ -35,13 +35,13 @@ namespace Alea.cuDNN
 		/// the type has no fields, so there is no state to serialize.
 		/// </summary>
 		[Serializable]
-		internal class ForwardWorkspaceSizeFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, Status>>
+		internal class GetConvolutionForwardWorkspaceSizeLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, Status>>
 		{
 			/// <summary>
 			/// Internal so only this assembly creates the thunk; nothing needs to be set up before
 			/// Invoke.
 			/// </summary>
-			internal ForwardWorkspaceSizeFactory()
+			internal GetConvolutionForwardWorkspaceSizeLoader()
 			{
 			}
 			/// <summary>
@@ -65,9 +65,9 @@ namespace Alea.cuDNN
 			}
 		}
 		[Serializable]
-		internal class ForwardConvolutionFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Status>>
+		internal class ConvolutionForwardLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionFwdAlgo, nint, nint, nint, nint, nint, Status>>
 		{
-			internal ForwardConvolutionFactory()
+			internal ConvolutionForwardLoader()
 			{
 			}
 			/// <summary>
@@ -95,9 +95,9 @@ namespace Alea.cuDNN
 			}
 		}
 		[Serializable]
-		internal class DescriptorSetupFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, Status>>
+		internal class ConvolutionBackwardBiasLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, Status>>
 		{
-			internal DescriptorSetupFactory()
+			internal ConvolutionBackwardBiasLoader()
 			{
 			}
 			/// <summary>
@@ -150,7 +150,7 @@ namespace Alea.cuDNN
 			}
 			/// <summary>
 			/// The eighth argument is nint and the ninth is int here, whereas
-			/// ForwardConvolutionFactory uses ConvolutionFwdAlgo and nint in those slots.
+			/// ConvolutionForwardLoader uses ConvolutionFwdAlgo and nint in those slots.
 			/// </summary>
 			public override Func<nint, nint, nint, nint, nint, nint, nint, nint, int, nint, nint, nint, nint, Status> Invoke(Unit _arg1)
 			{
@@ -173,9 +173,9 @@ namespace Alea.cuDNN
 			}
 		}
 		[Serializable]
-		internal class BackwardFilterPreferenceFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterPreference, nint, nint, Status>>
+		internal class GetConvolutionBackwardFilterAlgorithmLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterPreference, nint, nint, Status>>
 		{
-			internal BackwardFilterPreferenceFactory()
+			internal GetConvolutionBackwardFilterAlgorithmLoader()
 			{
 			}
 			/// <summary>
@@ -198,9 +198,9 @@ namespace Alea.cuDNN
 			}
 		}
 		[Serializable]
-		internal class BackwardFilterAlgoFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, Status>>
+		internal class GetConvolutionBackwardFilterWorkspaceSizeLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, Status>>
 		{
-			internal BackwardFilterAlgoFactory()
+			internal GetConvolutionBackwardFilterWorkspaceSizeLoader()
 			{
 			}
 			/// <summary>
@@ -222,9 +222,9 @@ namespace Alea.cuDNN
 			}
 		}
 		[Serializable]
-		internal class BackwardFilterConvolutionFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Status>>
+		internal class ConvolutionBackwardFilterLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdFilterAlgo, nint, nint, nint, nint, nint, Status>>
 		{
-			internal BackwardFilterConvolutionFactory()
+			internal ConvolutionBackwardFilterLoader()
 			{
 			}
 			/// <summary>
@@ -306,9 +306,9 @@ namespace Alea.cuDNN
 			}
 		}
 		[Serializable]
-		internal class BackwardDataPreferenceFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdDataPreference, nint, nint, Status>>
+		internal class GetConvolutionBackwardDataAlgorithmLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdDataPreference, nint, nint, Status>>
 		{
-			internal BackwardDataPreferenceFactory()
+			internal GetConvolutionBackwardDataAlgorithmLoader()
 			{
 			}
 			/// <summary>
@@ -331,9 +331,9 @@ namespace Alea.cuDNN
 			}
 		}
 		[Serializable]
-		internal class BackwardDataAlgoFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, Status>>
+		internal class GetConvolutionBackwardDataWorkspaceSizeLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, Status>>
 		{
-			internal BackwardDataAlgoFactory()
+			internal GetConvolutionBackwardDataWorkspaceSizeLoader()
 			{
 			}
 			/// <summary>
@@ -354,12 +354,12 @@ namespace Alea.cuDNN
 			}
 		}
 		[Serializable]
-		internal partial class BackwardDataConvolutionFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, nint, nint, nint, nint, Status>>
+		internal partial class ConvolutionBackwardDataLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, nint, nint, nint, nint, Status>>
 		{
 			/// <summary>
 			/// Only the constructor is declared in this file; the class is partial.
 			/// </summary>
-			internal BackwardDataConvolutionFactory()
+			internal ConvolutionBackwardDataLoader()
 			{
 			}
 		}

@@ -33,12 +33,12 @@ namespace Alea.cuDNN
         /// serialized. It has no fields, so nothing beyond its type is carried.
         /// </summary>
         [System.Serializable]
-        internal class TensorDescriptorSetLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status>>
+        internal class SetFilterNdDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status>>
         {
             /// <summary>
             /// The constructor is empty; all the work happens in Invoke.
             /// </summary>
-            internal TensorDescriptorSetLoader()
+            internal SetFilterNdDescriptorLoader()
             { }
             public override System.Func<IntPtr, DataType, TensorFormat, int, IntPtr, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
@@ -71,9 +71,9 @@ namespace Alea.cuDNN
             }
         }
         [System.Serializable]
-        internal class SingleHandleLoaderOne : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, Status>>
+        internal class DestroyFilterDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, Status>>
         {
-            internal SingleHandleLoaderOne()
+            internal DestroyFilterDescriptorLoader()
             { }
             public override System.Func<IntPtr, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
@@ -87,14 +87,14 @@ namespace Alea.cuDNN
             }
         }
         [System.Serializable]
-        internal class SingleHandleLoaderTwo : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, Status>>
+        internal class CreateConvolutionDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, Status>>
         {
-            internal SingleHandleLoaderTwo()
+            internal CreateConvolutionDescriptorLoader()
             { }
             public override System.Func<IntPtr, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
                 var util = InteropUtil.Instance;
-                // This has the same shape as SingleHandleLoaderOne but a different symbol. The two
+                // This has the same shape as DestroyFilterDescriptorLoader but a different symbol. The two
                 // loaders differ only in this string.
                 var name = (string)"cudnnCreateConvolutionDescriptor";
                 var ret = typeof(Status);
@@ -103,9 +103,9 @@ namespace Alea.cuDNN
             }
         }
         [System.Serializable]
-        internal class ConvolutionDescriptorSetLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, Status>>
+        internal class SetConvolution2dDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, Status>>
         {
-            internal ConvolutionDescriptorSetLoader()
+            internal SetConvolution2dDescriptorLoader()
             { }
             public override System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
@@ -131,7 +131,7 @@ namespace Alea.cuDNN
                 // loader because the signatures differ.
                 var name = (string)"cudnnSetConvolution2dDescriptor_v5";
                 var ret = typeof(Status);
-                // This is the same as ConvolutionDescriptorSetLoader's list plus a final DataType.
+                // This is the same as SetConvolution2dDescriptorLoader's list plus a final DataType.
                 // Keep that entry last to match the Func type.
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(ConvolutionMode), typeof(DataType) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, DataType, Status>>(name, ret, args);
@@ -186,9 +186,9 @@ namespace Alea.cuDNN
             }
         }
         [System.Serializable]
-        internal class IntHandleConvolutionTypedLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>>
+        internal class SetConvolutionNdDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>>
         {
-            internal IntHandleConvolutionTypedLoader()
+            internal SetConvolutionNdDescriptorLoader()
             { }
             public override System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
@@ -218,9 +218,9 @@ namespace Alea.cuDNN
             }
         }
         [System.Serializable]
-        internal class HandleIntHandleLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>>
+        internal class GetConvolutionNdForwardOutputDimLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>>
         {
-            internal HandleIntHandleLoader()
+            internal GetConvolutionNdForwardOutputDimLoader()
             { }
             public override System.Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
@@ -234,9 +234,9 @@ namespace Alea.cuDNN
             }
         }
         [System.Serializable]
-        internal class SingleHandleLoaderThree : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, Status>>
+        internal class DestroyConvolutionDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, Status>>
         {
-            internal SingleHandleLoaderThree()
+            internal DestroyConvolutionDescriptorLoader()
             { }
             public override System.Func<IntPtr, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
@@ -284,13 +284,13 @@ namespace Alea.cuDNN
             }
         }
         [System.Serializable]
-        internal partial class ConvolutionForwardLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdPreference, IntPtr, IntPtr, Status>>
+        internal partial class GetConvolutionForwardAlgorithmLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, ConvolutionFwdPreference, IntPtr, IntPtr, Status>>
         {
             /// <summary>
             /// Only the constructor is given here. Invoke for this partial class lives in another
             /// part, and its signature uses ConvolutionFwdPreference in the sixth position.
             /// </summary>
-            internal ConvolutionForwardLoader()
+            internal GetConvolutionForwardAlgorithmLoader()
             { }
         }
     }

@@ -1,4 +1,4 @@
-// cuDNN loaders of the DnnClosures table (positions 104-113) and the Invoke of HandleIntFunctionLoaderTwo:
+// cuDNN loaders of the DnnClosures table (positions 104-113) and the Invoke of GetRNNTrainingReserveSizeLoader:
 // each binds the cudnn.h entry point that stands at its place in the header's order and has its
 // delegate's shape.
 using System;
@@ -8,7 +8,7 @@ namespace Alea.cuDNN
 {
     public static partial class Interop
     {
-        internal partial class HandleIntFunctionLoaderTwo
+        internal partial class GetRNNTrainingReserveSizeLoader
         {
             public override Func<IntPtr, IntPtr, int, IntPtr, IntPtr, Status> Invoke(Unit _arg1)
             {
@@ -24,9 +24,9 @@ namespace Alea.cuDNN
         }
 
         [Serializable]
-        internal class NativeFuncLoader5ArgsDataType : FSharpFunc<Unit, Func<IntPtr, IntPtr, IntPtr, IntPtr, DataType, Status>>
+        internal class GetRNNParamsSizeLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, IntPtr, IntPtr, DataType, Status>>
         {
-            internal NativeFuncLoader5ArgsDataType()
+            internal GetRNNParamsSizeLoader()
             {
             }
 
@@ -44,9 +44,9 @@ namespace Alea.cuDNN
         }
 
         [Serializable]
-        internal class NativeFuncLoader9ArgsA : FSharpFunc<Unit, Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>
+        internal class GetRNNLinLayerMatrixParamsLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>
         {
-            internal NativeFuncLoader9ArgsA()
+            internal GetRNNLinLayerMatrixParamsLoader()
             {
             }
 
@@ -68,9 +68,9 @@ namespace Alea.cuDNN
         }
 
         [Serializable]
-        internal class NativeFuncLoader9ArgsB : FSharpFunc<Unit, Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>
+        internal class GetRNNLinLayerBiasParamsLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>
         {
-            internal NativeFuncLoader9ArgsB()
+            internal GetRNNLinLayerBiasParamsLoader()
             {
             }
 
@@ -92,9 +92,9 @@ namespace Alea.cuDNN
         }
 
         [Serializable]
-        internal class NativeFuncLoader19Args : FSharpFunc<Unit, FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        internal class RNNForwardInferenceLoader : FSharpFunc<Unit, FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
         {
-            internal NativeFuncLoader19Args()
+            internal RNNForwardInferenceLoader()
             {
             }
 
@@ -126,9 +126,9 @@ namespace Alea.cuDNN
         }
 
         [Serializable]
-        internal class NativeFuncLoader21Args : FSharpFunc<Unit, FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        internal class RNNForwardTrainingLoader : FSharpFunc<Unit, FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
         {
-            internal NativeFuncLoader21Args()
+            internal RNNForwardTrainingLoader()
             {
             }
 
@@ -162,9 +162,9 @@ namespace Alea.cuDNN
         }
 
         [Serializable]
-        internal class NativeFuncLoader27Args : FSharpFunc<Unit, FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        internal class RNNBackwardDataLoader : FSharpFunc<Unit, FuncEx<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
         {
-            internal NativeFuncLoader27Args()
+            internal RNNBackwardDataLoader()
             {
             }
 
@@ -204,9 +204,9 @@ namespace Alea.cuDNN
         }
 
         [Serializable]
-        internal class NativeFuncLoader15Args : FSharpFunc<Unit, Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
+        internal class RNNBackwardWeightsLoader : FSharpFunc<Unit, Func<IntPtr, IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>
         {
-            internal NativeFuncLoader15Args()
+            internal RNNBackwardWeightsLoader()
             {
             }
 

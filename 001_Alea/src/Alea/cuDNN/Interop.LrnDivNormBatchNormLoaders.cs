@@ -26,12 +26,12 @@ namespace Alea.cuDNN
         /// no fields, so only its type is recorded.
         /// </summary>
         [System.Serializable]
-        internal class SinglePointerStatusFunc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, Alea.cuDNN.Status>>
+        internal class DestroyActivationDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, Alea.cuDNN.Status>>
         {
             /// <summary>
             /// Internal parameterless constructor, so only this assembly creates loader instances.
             /// </summary>
-            internal SinglePointerStatusFunc()
+            internal DestroyActivationDescriptorLoader()
             {
             }
 
@@ -44,9 +44,9 @@ namespace Alea.cuDNN
         }
 
         [System.Serializable]
-        internal class OctoPointerStatusFunc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
+        internal class ActivationForwardLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
         {
-            internal OctoPointerStatusFunc()
+            internal ActivationForwardLoader()
             {
             }
 
@@ -59,9 +59,9 @@ namespace Alea.cuDNN
         }
 
         [System.Serializable]
-        internal class DodecaPointerStatusFunc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
+        internal class ActivationBackwardLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
         {
-            internal DodecaPointerStatusFunc()
+            internal ActivationBackwardLoader()
             {
             }
 
@@ -74,23 +74,23 @@ namespace Alea.cuDNN
         }
 
         [System.Serializable]
-        internal class SinglePointerStatusFunc2 : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, Alea.cuDNN.Status>>
+        internal class CreateLRNDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, Alea.cuDNN.Status>>
         {
-            internal SinglePointerStatusFunc2()
+            internal CreateLRNDescriptorLoader()
             {
             }
 
             public override System.Func<nint, Status> Invoke(Microsoft.FSharp.Core.Unit _arg1)
             {
-                // Same single-nint shape as SinglePointerStatusFunc, bound to a different export.
+                // Same single-nint shape as DestroyActivationDescriptorLoader, bound to a different export.
                 return InteropUtil.Instance.readCUDNNDllMethod<System.Func<nint, Alea.cuDNN.Status>>("cudnnCreateLRNDescriptor", typeof(Alea.cuDNN.Status), new [] {typeof(nint)});
             }
         }
 
         [System.Serializable]
-        internal class PointerUintDoubleStatusFunc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, uint, double, double, double, Alea.cuDNN.Status>>
+        internal class SetLRNDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, uint, double, double, double, Alea.cuDNN.Status>>
         {
-            internal PointerUintDoubleStatusFunc()
+            internal SetLRNDescriptorLoader()
             {
             }
 
@@ -122,9 +122,9 @@ namespace Alea.cuDNN
         }
 
         [System.Serializable]
-        internal class SinglePointerStatusFunc3 : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, Alea.cuDNN.Status>>
+        internal class DestroyLRNDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, Alea.cuDNN.Status>>
         {
-            internal SinglePointerStatusFunc3()
+            internal DestroyLRNDescriptorLoader()
             {
             }
 
@@ -137,9 +137,9 @@ namespace Alea.cuDNN
         }
 
         [System.Serializable]
-        internal class LrnForwardStatusFunc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
+        internal class LRNCrossChannelForwardLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
         {
-            internal LrnForwardStatusFunc()
+            internal LRNCrossChannelForwardLoader()
             {
             }
 
@@ -152,9 +152,9 @@ namespace Alea.cuDNN
         }
 
         [System.Serializable]
-        internal class LrnBackwardStatusFunc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
+        internal class LRNCrossChannelBackwardLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, Alea.cuDNN.LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
         {
-            internal LrnBackwardStatusFunc()
+            internal LRNCrossChannelBackwardLoader()
             {
             }
 
@@ -167,9 +167,9 @@ namespace Alea.cuDNN
         }
 
         [System.Serializable]
-        internal class DivNormForwardStatusFunc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
+        internal class DivisiveNormalizationForwardLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
         {
-            internal DivNormForwardStatusFunc()
+            internal DivisiveNormalizationForwardLoader()
             {
             }
 
@@ -182,9 +182,9 @@ namespace Alea.cuDNN
         }
 
         [System.Serializable]
-        internal class DivNormBackwardStatusFunc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
+        internal class DivisiveNormalizationBackwardLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, Alea.cuDNN.DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Alea.cuDNN.Status>>
         {
-            internal DivNormBackwardStatusFunc()
+            internal DivisiveNormalizationBackwardLoader()
             {
             }
 
@@ -197,9 +197,9 @@ namespace Alea.cuDNN
         }
 
         [System.Serializable]
-        internal class BatchNormSetupStatusFunc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, Alea.cuDNN.BatchNormMode, Alea.cuDNN.Status>>
+        internal class DeriveBNTensorDescriptorLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, nint, Alea.cuDNN.BatchNormMode, Alea.cuDNN.Status>>
         {
-            internal BatchNormSetupStatusFunc()
+            internal DeriveBNTensorDescriptorLoader()
             {
             }
 
@@ -216,9 +216,9 @@ namespace Alea.cuDNN
         /// it binds only when Invoke is called with unit.
         /// </summary>
         [System.Serializable]
-        internal class BatchNormForwardFuncEx : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, FuncEx<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Alea.cuDNN.Status>>
+        internal class BatchNormalizationForwardTrainingLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, FuncEx<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Alea.cuDNN.Status>>
         {
-            internal BatchNormForwardFuncEx()
+            internal BatchNormalizationForwardTrainingLoader()
             {
             }
 
@@ -233,9 +233,9 @@ namespace Alea.cuDNN
         }
 
         [System.Serializable]
-        internal class BatchNormBackwardStatusFunc : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Alea.cuDNN.Status>>
+        internal class BatchNormalizationForwardInferenceLoader : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, System.Func<nint, Alea.cuDNN.BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Alea.cuDNN.Status>>
         {
-            internal BatchNormBackwardStatusFunc()
+            internal BatchNormalizationForwardInferenceLoader()
             {
             }
 

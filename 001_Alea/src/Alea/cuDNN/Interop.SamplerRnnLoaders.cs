@@ -10,9 +10,9 @@ namespace Alea.cuDNN
         /// would not fail to compile but would pass arguments into the wrong native slots.
         /// </summary>
         [global::System.Serializable]
-        internal class BatchNormFunctionLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,Alea.FuncEx<System.IntPtr,Alea.cuDNN.BatchNormMode,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,double,System.IntPtr,System.IntPtr,Alea.cuDNN.Status>>
+        internal class BatchNormalizationBackwardLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,Alea.FuncEx<System.IntPtr,Alea.cuDNN.BatchNormMode,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,double,System.IntPtr,System.IntPtr,Alea.cuDNN.Status>>
         {
-            internal BatchNormFunctionLoader()
+            internal BatchNormalizationBackwardLoader()
                 : base()
             {
             }
@@ -70,9 +70,9 @@ namespace Alea.cuDNN
         /// the index alone decides which native function is bound.
         /// </summary>
         [global::System.Serializable]
-        internal class HandleFunctionLoaderOne : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
+        internal class CreateSpatialTransformerDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
         {
-            internal HandleFunctionLoaderOne()
+            internal CreateSpatialTransformerDescriptorLoader()
                 : base()
             {
             }
@@ -99,9 +99,9 @@ namespace Alea.cuDNN
         /// passed by value, so their declared types fix how many bytes each one takes in the call.
         /// </summary>
         [global::System.Serializable]
-        internal class SamplerFunctionLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,SamplerType,DataType,int,System.IntPtr,Status>>
+        internal class SetSpatialTransformerNdDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,SamplerType,DataType,int,System.IntPtr,Status>>
         {
-            internal SamplerFunctionLoader()
+            internal SetSpatialTransformerNdDescriptorLoader()
                 : base()
             {
             }
@@ -124,13 +124,13 @@ namespace Alea.cuDNN
         }
 
         /// <summary>
-        /// Same one-pointer shape as HandleFunctionLoaderOne. Only the index on the next line
+        /// Same one-pointer shape as CreateSpatialTransformerDescriptorLoader. Only the index on the next line
         /// distinguishes which entry point it resolves.
         /// </summary>
         [global::System.Serializable]
-        internal class HandleFunctionLoaderTwo : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
+        internal class DestroySpatialTransformerDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
         {
-            internal HandleFunctionLoaderTwo()
+            internal DestroySpatialTransformerDescriptorLoader()
                 : base()
             {
             }
@@ -154,9 +154,9 @@ namespace Alea.cuDNN
         /// pointer refers to.
         /// </summary>
         [global::System.Serializable]
-        internal class QuadHandleLoaderOne : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
+        internal class SpatialTfGridGeneratorForwardLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
         {
-            internal QuadHandleLoaderOne()
+            internal SpatialTfGridGeneratorForwardLoader()
                 : base()
             {
             }
@@ -178,13 +178,13 @@ namespace Alea.cuDNN
         }
 
         /// <summary>
-        /// Same four-pointer signature as QuadHandleLoaderOne, bound to a different name through
+        /// Same four-pointer signature as SpatialTfGridGeneratorForwardLoader, bound to a different name through
         /// index 32296.
         /// </summary>
         [global::System.Serializable]
-        internal class QuadHandleLoaderTwo : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
+        internal class SpatialTfGridGeneratorBackwardLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
         {
-            internal QuadHandleLoaderTwo()
+            internal SpatialTfGridGeneratorBackwardLoader()
                 : base()
             {
             }
@@ -210,9 +210,9 @@ namespace Alea.cuDNN
         /// the only shape this binding enforces.
         /// </summary>
         [global::System.Serializable]
-        internal class NineHandleLoader3 : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
+        internal class SpatialTfSamplerForwardLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
         {
-            internal NineHandleLoader3()
+            internal SpatialTfSamplerForwardLoader()
                 : base()
             {
             }
@@ -243,9 +243,9 @@ namespace Alea.cuDNN
         /// argument passed one position off would not be caught at compile time or at bind time.
         /// </summary>
         [global::System.Serializable]
-        internal class FourteenHandleLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
+        internal class SpatialTfSamplerBackwardLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
         {
-            internal FourteenHandleLoader()
+            internal SpatialTfSamplerBackwardLoader()
                 : base()
             {
             }
@@ -280,9 +280,9 @@ namespace Alea.cuDNN
         /// One-pointer loader, resolved through index 32483.
         /// </summary>
         [global::System.Serializable]
-        internal class HandleFunctionLoaderThree : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
+        internal class CreateDropoutDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
         {
-            internal HandleFunctionLoaderThree()
+            internal CreateDropoutDescriptorLoader()
                 : base()
             {
             }
@@ -304,9 +304,9 @@ namespace Alea.cuDNN
         /// One-pointer loader, resolved through index 32540.
         /// </summary>
         [global::System.Serializable]
-        internal class HandleFunctionLoaderFour : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
+        internal class DestroyDropoutDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
         {
-            internal HandleFunctionLoaderFour()
+            internal DestroyDropoutDescriptorLoader()
                 : base()
             {
             }
@@ -328,9 +328,9 @@ namespace Alea.cuDNN
         /// Loader for a two-pointer entry point, resolved through index 32599.
         /// </summary>
         [global::System.Serializable]
-        internal class PairHandleLoaderOne : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,Status>>
+        internal class DropoutGetStatesSizeLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,Status>>
         {
-            internal PairHandleLoaderOne()
+            internal DropoutGetStatesSizeLoader()
                 : base()
             {
             }
@@ -350,7 +350,7 @@ namespace Alea.cuDNN
         }
         
         /// <summary>
-        /// Second two-pointer loader. It has the same signature as PairHandleLoaderOne and a
+        /// Second two-pointer loader. It has the same signature as DropoutGetStatesSizeLoader and a
         /// different string-pool index.
         /// </summary>
         [global::System.Serializable]
@@ -381,9 +381,9 @@ namespace Alea.cuDNN
         /// UInt64.
         /// </summary>
         [global::System.Serializable]
-        internal class ScaledPairHandleLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,float,System.IntPtr,System.IntPtr,System.UInt64,Status>>
+        internal class SetDropoutDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,float,System.IntPtr,System.IntPtr,System.UInt64,Status>>
         {
-            internal ScaledPairHandleLoader()
+            internal SetDropoutDescriptorLoader()
                 : base()
             {
             }
@@ -410,9 +410,9 @@ namespace Alea.cuDNN
         /// Loader for an eight-pointer entry point, resolved through index 32764.
         /// </summary>
         [global::System.Serializable]
-        internal class EightHandleLoaderOne : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
+        internal class DropoutForwardLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
         {
-            internal EightHandleLoaderOne()
+            internal DropoutForwardLoader()
                 : base()
             {
             }
@@ -438,13 +438,13 @@ namespace Alea.cuDNN
         }
         
         /// <summary>
-        /// Second eight-pointer loader. It has the same shape as EightHandleLoaderOne and differs
+        /// Second eight-pointer loader. It has the same shape as DropoutForwardLoader and differs
         /// only by index 32803.
         /// </summary>
         [global::System.Serializable]
-        internal class EightHandleLoaderTwo : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
+        internal class DropoutBackwardLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,System.IntPtr,Status>>
         {
-            internal EightHandleLoaderTwo()
+            internal DropoutBackwardLoader()
                 : base()
             {
             }
@@ -473,9 +473,9 @@ namespace Alea.cuDNN
         /// One-pointer loader, resolved through index 32844.
         /// </summary>
         [global::System.Serializable]
-        internal class HandleFunctionLoaderFive : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
+        internal class CreateRNNDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
         {
-            internal HandleFunctionLoaderFive()
+            internal CreateRNNDescriptorLoader()
                 : base()
             {
             }
@@ -497,9 +497,9 @@ namespace Alea.cuDNN
         /// One-pointer loader, resolved through index 32893.
         /// </summary>
         [global::System.Serializable]
-        internal class HandleFunctionLoaderSix : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
+        internal class DestroyRNNDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,Status>>
         {
-            internal HandleFunctionLoaderSix()
+            internal DestroyRNNDescriptorLoader()
                 : base()
             {
             }
@@ -523,9 +523,9 @@ namespace Alea.cuDNN
         /// RNNMode and DataType.
         /// </summary>
         [global::System.Serializable]
-        internal class RnnFunctionLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,int,int,System.IntPtr,RNNInputMode,DirectionMode,RNNMode,DataType,Status>>
+        internal class SetRNNDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,int,int,System.IntPtr,RNNInputMode,DirectionMode,RNNMode,DataType,Status>>
         {
-            internal RnnFunctionLoader()
+            internal SetRNNDescriptorLoader()
                 : base()
             {
             }
@@ -558,9 +558,9 @@ namespace Alea.cuDNN
         /// 32987.
         /// </summary>
         [global::System.Serializable]
-        internal class HandleIntFunctionLoaderOne : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,int,System.IntPtr,System.IntPtr,Status>>
+        internal class GetRNNWorkspaceSizeLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,int,System.IntPtr,System.IntPtr,Status>>
         {
-            internal HandleIntFunctionLoaderOne()
+            internal GetRNNWorkspaceSizeLoader()
                 : base()
             {
             }
@@ -583,14 +583,14 @@ namespace Alea.cuDNN
         }
         
         [global::System.Serializable]
-        internal partial class HandleIntFunctionLoaderTwo : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,int,System.IntPtr,System.IntPtr,Status>>
+        internal partial class GetRNNTrainingReserveSizeLoader : global::Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit,global::System.Func<System.IntPtr,System.IntPtr,int,System.IntPtr,System.IntPtr,Status>>
         {
             /// <summary>
-            /// HandleIntFunctionLoaderTwo has the same signature as HandleIntFunctionLoaderOne. The
+            /// GetRNNTrainingReserveSizeLoader has the same signature as GetRNNWorkspaceSizeLoader. The
             /// class is partial, so its Invoke override and string-pool index are defined elsewhere
             /// in the class.
             /// </summary>
-            internal HandleIntFunctionLoaderTwo()
+            internal GetRNNTrainingReserveSizeLoader()
                 : base()
             {
             }

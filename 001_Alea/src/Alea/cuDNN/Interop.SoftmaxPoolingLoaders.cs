@@ -9,7 +9,7 @@ namespace Alea.cuDNN
     /// </summary>
     public static partial class Interop
     {
-        internal partial class BackwardDataConvolutionFactory : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, nint, nint, nint, nint, Status>>
+        internal partial class ConvolutionBackwardDataLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, ConvolutionBwdDataAlgo, nint, nint, nint, nint, nint, Status>>
         {
             /// <summary>
             /// The Unit argument carries no data and is ignored. This class exists so the lookup
@@ -81,9 +81,9 @@ namespace Alea.cuDNN
         }
         
         [Serializable]
-        internal class DestroyHandleLoader : FSharpFunc<Unit, Func<nint, Status>>
+        internal class CreatePoolingDescriptorLoader : FSharpFunc<Unit, Func<nint, Status>>
         {
-            internal DestroyHandleLoader()
+            internal CreatePoolingDescriptorLoader()
             {
             }
 
@@ -97,9 +97,9 @@ namespace Alea.cuDNN
         }
         
         [Serializable]
-        internal class PoolingForwardLoader : FSharpFunc<Unit, Func<nint, PoolingMode, NanPropagation, int, int, int, int, int, int, Status>>
+        internal class SetPooling2dDescriptorLoader : FSharpFunc<Unit, Func<nint, PoolingMode, NanPropagation, int, int, int, int, int, int, Status>>
         {
-            internal PoolingForwardLoader()
+            internal SetPooling2dDescriptorLoader()
             {
             }
 
@@ -126,9 +126,9 @@ namespace Alea.cuDNN
         }
         
         [Serializable]
-        internal class PoolingOperationLoader : FSharpFunc<Unit, Func<nint, PoolingMode, NanPropagation, int, nint, nint, nint, Status>>
+        internal class SetPoolingNdDescriptorLoader : FSharpFunc<Unit, Func<nint, PoolingMode, NanPropagation, int, nint, nint, nint, Status>>
         {
-            internal PoolingOperationLoader()
+            internal SetPoolingNdDescriptorLoader()
             {
             }
 
@@ -185,9 +185,9 @@ namespace Alea.cuDNN
         }
         
         [Serializable]
-        internal class SingleHandleQueryLoader : FSharpFunc<Unit, Func<nint, Status>>
+        internal class DestroyPoolingDescriptorLoader : FSharpFunc<Unit, Func<nint, Status>>
         {
-            internal SingleHandleQueryLoader()
+            internal DestroyPoolingDescriptorLoader()
             {
             }
 
@@ -198,9 +198,9 @@ namespace Alea.cuDNN
         }
         
         [Serializable]
-        internal class EightHandleLoader2 : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>>
+        internal class PoolingForwardLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>>
         {
-            internal EightHandleLoader2()
+            internal PoolingForwardLoader()
             {
             }
 
@@ -211,9 +211,9 @@ namespace Alea.cuDNN
         }
         
         [Serializable]
-        internal class TwelveHandleLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>
+        internal class PoolingBackwardLoader : FSharpFunc<Unit, Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>
         {
-            internal TwelveHandleLoader()
+            internal PoolingBackwardLoader()
             {
             }
 
@@ -226,9 +226,9 @@ namespace Alea.cuDNN
         }
         
         [Serializable]
-        internal class HandleReleaseLoader : FSharpFunc<Unit, Func<nint, Status>>
+        internal class CreateActivationDescriptorLoader : FSharpFunc<Unit, Func<nint, Status>>
         {
-            internal HandleReleaseLoader()
+            internal CreateActivationDescriptorLoader()
             {
             }
 
@@ -239,9 +239,9 @@ namespace Alea.cuDNN
         }
         
         [Serializable]
-        internal class ActivationForwardLoader : FSharpFunc<Unit, Func<nint, ActivationMode, NanPropagation, double, Status>>
+        internal class SetActivationDescriptorLoader : FSharpFunc<Unit, Func<nint, ActivationMode, NanPropagation, double, Status>>
         {
-            internal ActivationForwardLoader()
+            internal SetActivationDescriptorLoader()
             {
             }
 

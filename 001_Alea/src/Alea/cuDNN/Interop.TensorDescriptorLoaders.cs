@@ -4,7 +4,7 @@ namespace Alea.cuDNN
 {
     public static partial class Interop
     {
-        internal partial class BinaryHandleLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, Status>>
+        internal partial class SetStreamLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, Status>>
         {
             /// <summary>
             /// The Unit argument carries no data and is ignored; each call asks
@@ -34,16 +34,16 @@ namespace Alea.cuDNN
             internal BinaryHandleStatusLoader() {}
             public override global::System.Func<nint, nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
-                // Same signature as BinaryHandleLoader but a different pooled name, so the two
+                // Same signature as SetStreamLoader but a different pooled name, so the two
                 // loaders bind different native routines despite matching types.
                 return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, Status>>(global::Licensing.StringPool.ReadString(27282), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint) });
             }
         }
 
         [global::System.Serializable]
-        internal class UnaryHandleStatusBinder : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, Status>>
+        internal class CreateTensorDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, Status>>
         {
-            internal UnaryHandleStatusBinder() {}
+            internal CreateTensorDescriptorLoader() {}
             public override global::System.Func<nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // One handle in, Status out; several loaders in this class share this shape, each
@@ -53,12 +53,12 @@ namespace Alea.cuDNN
         }
 
         [global::System.Serializable]
-        internal class TensorDescriptorSetBinder : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, TensorFormat, DataType, int, int, int, int, Status>>
+        internal class SetTensor4dDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, TensorFormat, DataType, int, int, int, int, Status>>
         {
-            internal TensorDescriptorSetBinder() {}
+            internal SetTensor4dDescriptorLoader() {}
             public override global::System.Func<nint, TensorFormat, DataType, int, int, int, int, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
-                // TensorFormat comes before DataType here, while TensorFormatDescriptorBinder
+                // TensorFormat comes before DataType here, while SetFilter4dDescriptorLoader
                 // takes DataType first; the two loaders bind different native names, so swapping
                 // either order breaks the call it binds to.
                 return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, TensorFormat, DataType, int, int, int, int, Status>>(global::Licensing.StringPool.ReadString(27366), typeof(Status), new global::System.Type[] { typeof(nint), typeof(TensorFormat), typeof(DataType), typeof(int), typeof(int), typeof(int), typeof(int) });
@@ -66,9 +66,9 @@ namespace Alea.cuDNN
         }
 
         [global::System.Serializable]
-        internal class TensorDescriptorStrideBinder : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, DataType, int, int, int, int, int, int, int, int, Status>>
+        internal class SetTensor4dDescriptorExLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, DataType, int, int, int, int, int, int, int, int, Status>>
         {
-            internal TensorDescriptorStrideBinder() {}
+            internal SetTensor4dDescriptorExLoader() {}
             public override global::System.Func<nint, DataType, int, int, int, int, int, int, int, int, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Eight int values follow the handle and DataType, and the type array lists
@@ -91,9 +91,9 @@ namespace Alea.cuDNN
             }
         }
         [global::System.Serializable]
-        internal class DataTypeHandlePairBinder : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, DataType, int, nint, nint, Status>>
+        internal class SetTensorNdDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, DataType, int, nint, nint, Status>>
         {
-            internal DataTypeHandlePairBinder() {}
+            internal SetTensorNdDescriptorLoader() {}
             public override global::System.Func<nint, DataType, int, nint, nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // The int sits between DataType and the two trailing handles; this order is fixed
@@ -114,9 +114,9 @@ namespace Alea.cuDNN
             }
         }
         [global::System.Serializable]
-        internal class HandleStatusBinder : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, Status>>
+        internal class DestroyTensorDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, Status>>
         {
-            internal HandleStatusBinder() {}
+            internal DestroyTensorDescriptorLoader() {}
             public override global::System.Func<nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Single-handle loader; its name index is distinct from the other single-handle
@@ -126,12 +126,12 @@ namespace Alea.cuDNN
         }
 
         [global::System.Serializable]
-        internal class SevenHandleStatusBinder : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>
+        internal class TransformTensorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>
         {
-            internal SevenHandleStatusBinder() {}
+            internal TransformTensorLoader() {}
             public override global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
-                // Shares its signature with SevenHandleStatusLoader and SevenHandleLoaderFirst;
+                // Shares its signature with AddTensorLoader and SevenHandleLoaderFirst;
                 // only the pooled name tells them apart, so check the name index when copying one
                 // loader into another.
                 return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27692), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
@@ -139,20 +139,20 @@ namespace Alea.cuDNN
         }
 
         [global::System.Serializable]
-        internal class SevenHandleStatusLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>
+        internal class AddTensorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>
         {
-            internal SevenHandleStatusLoader() {}
+            internal AddTensorLoader() {}
             public override global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
-                // Same seven-handle shape as SevenHandleStatusBinder, bound under a different
+                // Same seven-handle shape as TransformTensorLoader, bound under a different
                 // pooled name.
                 return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, nint, nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(27733), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         [global::System.Serializable]
-        internal class HandleStatusLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, Status>>
+        internal class CreateOpTensorDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, Status>>
         {
-            internal HandleStatusLoader() {}
+            internal CreateOpTensorDescriptorLoader() {}
             public override global::System.Func<nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Single-handle loader bound under its own pooled name.
@@ -160,9 +160,9 @@ namespace Alea.cuDNN
             }
         }
         [global::System.Serializable]
-        internal class OpTensorBinder : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, OpTensorOp, DataType, NanPropagation, Status>>
+        internal class SetOpTensorDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, OpTensorOp, DataType, NanPropagation, Status>>
         {
-            internal OpTensorBinder() {}
+            internal SetOpTensorDescriptorLoader() {}
             public override global::System.Func<nint, OpTensorOp, DataType, NanPropagation, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Enum arguments are declared by their enum types, not as int, so the delegate's
@@ -182,9 +182,9 @@ namespace Alea.cuDNN
             }
         }
         [global::System.Serializable]
-        internal class HandleStatusProbe : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, Status>>
+        internal class DestroyOpTensorDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, Status>>
         {
-            internal HandleStatusProbe() {}
+            internal DestroyOpTensorDescriptorLoader() {}
             public override global::System.Func<nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Single-handle loader; the signature is the same as the other one-argument
@@ -194,9 +194,9 @@ namespace Alea.cuDNN
         }
 
         [global::System.Serializable]
-        internal class ElevenHandleStatusBinder : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>
+        internal class OpTensorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>>
         {
-            internal ElevenHandleStatusBinder() {}
+            internal OpTensorLoader() {}
             public override global::System.Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Eleven nint parameters; keep the count in the type array equal to the Func's,
@@ -205,20 +205,20 @@ namespace Alea.cuDNN
             }
         }
         [global::System.Serializable]
-        internal class QuadHandleStatusLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, Status>>
+        internal class SetTensorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, Status>>
         {
-            internal QuadHandleStatusLoader() {}
+            internal SetTensorLoader() {}
             public override global::System.Func<nint, nint, nint, nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
-                // Same four-handle shape as QuadHandleStatusBinder and QuadHandleStatusProbe; the
+                // Same four-handle shape as QuadHandleStatusBinder and ScaleTensorLoader; the
                 // pooled name alone selects the routine.
                 return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, nint, nint, nint, Status>>(global::Licensing.StringPool.ReadString(28015), typeof(Status), new global::System.Type[] { typeof(nint), typeof(nint), typeof(nint), typeof(nint) });
             }
         }
         [global::System.Serializable]
-        internal class QuadHandleStatusProbe : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, Status>>
+        internal class ScaleTensorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, nint, nint, nint, Status>>
         {
-            internal QuadHandleStatusProbe() {}
+            internal ScaleTensorLoader() {}
             public override global::System.Func<nint, nint, nint, nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Four-handle loader with its own pooled name, separate from the other four-handle
@@ -227,9 +227,9 @@ namespace Alea.cuDNN
             }
         }
         [global::System.Serializable]
-        internal class HandleStatusResolver : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, Status>>
+        internal class CreateFilterDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, Status>>
         {
-            internal HandleStatusResolver() {}
+            internal CreateFilterDescriptorLoader() {}
             public override global::System.Func<nint, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // Single-handle loader bound under its own pooled name.
@@ -237,13 +237,13 @@ namespace Alea.cuDNN
             }
         }
         [global::System.Serializable]
-        internal class TensorFormatDescriptorBinder : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, DataType, TensorFormat, int, int, int, int, Status>>
+        internal class SetFilter4dDescriptorLoader : global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.Unit, global::System.Func<nint, DataType, TensorFormat, int, int, int, int, Status>>
         {
-            internal TensorFormatDescriptorBinder() {}
+            internal SetFilter4dDescriptorLoader() {}
             public override global::System.Func<nint, DataType, TensorFormat, int, int, int, int, Status> Invoke(global::Microsoft.FSharp.Core.Unit _arg1)
             {
                 // DataType comes before TensorFormat here, the reverse of
-                // TensorDescriptorSetBinder; keep each order matched to its own native name, not
+                // SetTensor4dDescriptorLoader; keep each order matched to its own native name, not
                 // to the other loader.
                 return InteropUtil.Instance.readCUDNNDllMethod<global::System.Func<nint, DataType, TensorFormat, int, int, int, int, Status>>(global::Licensing.StringPool.ReadString(28132), typeof(Status), new global::System.Type[] { typeof(nint), typeof(DataType), typeof(TensorFormat), typeof(int), typeof(int), typeof(int), typeof(int) });
             }

@@ -657,9 +657,9 @@ namespace Alea.cuDNN
         /// lookup, which is the work a Lazy defers.
         /// </summary>
         [Serializable]
-        internal class IntPtrFactoryLoader : FSharpFunc<Unit, Func<nint>>
+        internal class GetVersionLoader : FSharpFunc<Unit, Func<nint>>
         {
-            internal IntPtrFactoryLoader()
+            internal GetVersionLoader()
             {
             }
 
@@ -710,15 +710,15 @@ namespace Alea.cuDNN
             }
         }
         [Serializable]
-        internal class IntPtrToStatusLoader : FSharpFunc<Unit, Func<nint, Status>>
+        internal class CreateHandleLoader : FSharpFunc<Unit, Func<nint, Status>>
         {
-            internal IntPtrToStatusLoader()
+            internal CreateHandleLoader()
             {
             }
 
             /// <summary>
             /// Binds a native function taking one pointer-sized handle and returning a Status. This
-            /// loader and PointerToStatusLoader differ only in the name and the embedded-data
+            /// loader and DestroyHandleLoader differ only in the name and the embedded-data
             /// offsets they read.
             /// </summary>
             public override Func<nint, Status> Invoke(Unit _arg1)
@@ -736,14 +736,14 @@ namespace Alea.cuDNN
             }
         }
         [Serializable]
-        internal class PointerToStatusLoader : FSharpFunc<Unit, Func<nint, Status>>
+        internal class DestroyHandleLoader : FSharpFunc<Unit, Func<nint, Status>>
         {
-            internal PointerToStatusLoader()
+            internal DestroyHandleLoader()
             {
             }
 
             /// <summary>
-            /// Same shape as IntPtrToStatusLoader: one nint in, Status out. Only the entry-point
+            /// Same shape as CreateHandleLoader: one nint in, Status out. Only the entry-point
             /// name and the embedded-data offsets differ.
             /// </summary>
             public override Func<nint, Status> Invoke(Unit _arg1)
@@ -758,9 +758,9 @@ namespace Alea.cuDNN
             }
         }
         [Serializable]
-        internal partial class BinaryHandleLoader : FSharpFunc<Unit, Func<nint, nint, Status>>
+        internal partial class SetStreamLoader : FSharpFunc<Unit, Func<nint, nint, Status>>
         {
-            internal BinaryHandleLoader()
+            internal SetStreamLoader()
             {
             }
         }
