@@ -55,7 +55,7 @@ namespace Licensing
             public override unsafe Unit Invoke(Unit unitArg)
             {
                 // The native routine reads alpha from the buffer slot, so this write must come
-                // before the call. The slot index here and the offset read in step 57 must name
+                // before the call. The slot index here and the offset read below must name
                 // the same element, or the routine reads a stale value.
                 this.@this.hostScalarBufferComplexF.Value[EmbeddedData.ReadInt32(44172)] = this.alpha.contents;
                 // The handle's pointer mode decides how cuBLAS interprets the alpha pointer, so it
@@ -66,7 +66,7 @@ namespace Licensing
                 nint handle = this.@this.handle;
                 int rows = this.Rows;
                 int columns = this.Columns;
-                // The pointer is taken from the same buffer written in step 52. It is only valid
+                // The pointer is taken from the same buffer written above. It is only valid
                 // while that buffer stays alive and is not overwritten by another call on this
                 // Blas object.
                 deviceptr<float2> alphaPtr = ((Alea.Memory<float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44180));
@@ -187,7 +187,7 @@ namespace Licensing
                 nint handle = this.@this.handle;
                 int rows = this.Rows;
                 int columns = this.Columns;
-                // This offset must select the same slot written in step 147.
+                // This offset must select the same slot written above.
                 deviceptr<float2> alphaPtr = ((Alea.Memory<float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44196));
                 Interop.cublasSafeCall(Interop.cublasCgerc(handle, rows, columns, (float2*)alphaPtr.handle, (float2*)this.VectorX.handle, this.incx, (float2*)this.VectorY.handle, this.incy, (float2*)this.Matrix.handle, this.LeadingDim));
                 return null;
@@ -287,13 +287,13 @@ namespace Licensing
             public override unsafe Unit Invoke(Unit unitArg)
             {
                 // Must precede the call; the native routine reads alpha only through the buffer
-                // pointer taken in step 247.
+                // pointer taken below.
                 this.@this.hostScalarBufferComplexD.Value[EmbeddedData.ReadInt32(44204)] = this.alpha.contents;
                 this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(44208));
                 nint handle = this.@this.handle;
                 int rows = this.Rows;
                 int columns = this.Columns;
-                // Same slot as step 242. The value is only good until the next staged call on this
+                // Same slot as written above. The value is only good until the next staged call on this
                 // Blas object overwrites it.
                 deviceptr<double2> alphaPtr = ((Alea.Memory<double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44212));
                 Interop.cublasSafeCall(Interop.cublasZgeru(handle, rows, columns, (double2*)alphaPtr.handle, (double2*)this.VectorX.handle, this.incx, (double2*)this.VectorY.handle, this.incy, (double2*)this.Matrix.handle, this.LeadingDim));
@@ -392,7 +392,7 @@ namespace Licensing
 
             public override unsafe Unit Invoke(Unit unitArg)
             {
-                // Stage alpha first; the pointer taken in step 342 must refer to this same slot.
+                // Stage alpha first; the pointer taken below must refer to this same slot.
                 this.@this.hostScalarBufferComplexD.Value[EmbeddedData.ReadInt32(44220)] = this.alpha.contents;
                 this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(44224));
                 nint handle = this.@this.handle;
