@@ -177,7 +177,7 @@ namespace Licensing
         var streamHandle = stream.Handle;
         // Passes the raw stream handle, so the Stream object must stay alive for as long as the
         // library handle uses it.
-        Interop.cublasSafeCall(Interop.GetStream.Value.Invoke(handle, streamHandle));
+        Interop.cublasSafeCall(Interop.SetStream.Value.Invoke(handle, streamHandle));
         // The stream is recorded only after the interop call returns, so a call that throws leaves
         // the previous default stream in place.
         @this.defaultStream = FSharpOption<Stream>.Some(stream);
@@ -204,7 +204,7 @@ namespace Licensing
         var handle = @this.handle;
         // Binds the handle to a stream whose handle is built from an embedded 64-bit value rather
         // than from a Stream object. The recorded default stream is then cleared to match.
-        Interop.cublasSafeCall(Interop.GetStream.Value.Invoke(handle, new IntPtr(EmbeddedData.ReadInt64(43296))));
+        Interop.cublasSafeCall(Interop.SetStream.Value.Invoke(handle, new IntPtr(EmbeddedData.ReadInt64(43296))));
         @this.defaultStream = null;
         return null;
       }

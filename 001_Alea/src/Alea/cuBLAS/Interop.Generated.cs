@@ -13,19 +13,19 @@ namespace Alea.cuBLAS
         /// selects the routine.
         /// </summary>
         internal static Lazy<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
-            AxpyRoutine
+            DgeqrfBatched
         {
             get { return Licensing.BlasClosures.cublasDgeqrfBatched; }
         }
 
         internal static Lazy<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
-            CopyRoutine
+            CgeqrfBatched
         {
             get { return Licensing.BlasClosures.cublasCgeqrfBatched; }
         }
 
         internal static Lazy<Func<IntPtr, int, int, IntPtr, int, IntPtr, IntPtr, int, Status>>
-            DotRoutine
+            ZgeqrfBatched
         {
             get { return Licensing.BlasClosures.cublasZgeqrfBatched; }
         }
@@ -63,25 +63,25 @@ namespace Alea.cuBLAS
         /// Variants A to D share this shape, so only the property name selects the routine.
         /// </summary>
         internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
-            SideModeRoutineA
+            Sdgmm
         {
             get { return Licensing.BlasClosures.cublasSdgmm; }
         }
 
         internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
-            SideModeRoutineB
+            Ddgmm
         {
             get { return Licensing.BlasClosures.cublasDdgmm; }
         }
 
         internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
-            SideModeRoutineC
+            Cdgmm
         {
             get { return Licensing.BlasClosures.cublasCdgmm; }
         }
 
         internal static Lazy<Func<IntPtr, SideMode, int, int, IntPtr, int, IntPtr, int, IntPtr, int, Status>>
-            SideModeRoutineD
+            Zdgmm
         {
             get { return Licensing.BlasClosures.cublasZdgmm; }
         }
@@ -90,22 +90,22 @@ namespace Alea.cuBLAS
         /// The last two parameters are IntPtr then int, the reverse of the FillModeStridedRoutine
         /// family. Variants A to D share this shape.
         /// </summary>
-        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineA
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> Stpttr
         {
             get { return Licensing.BlasClosures.cublasStpttr; }
         }
 
-        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineB
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> Dtpttr
         {
             get { return Licensing.BlasClosures.cublasDtpttr; }
         }
 
-        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineC
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> Ctpttr
         {
             get { return Licensing.BlasClosures.cublasCtpttr; }
         }
 
-        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> FillModeRoutineD
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, IntPtr, int, Status>> Ztpttr
         {
             get { return Licensing.BlasClosures.cublasZtpttr; }
         }
@@ -115,22 +115,22 @@ namespace Alea.cuBLAS
         /// rather than IntPtr then int. Keep each family's own argument order when moving a call
         /// from one to the other.
         /// </summary>
-        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineA
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> Strttp
         {
             get { return Licensing.BlasClosures.cublasStrttp; }
         }
 
-        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineB
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> Dtrttp
         {
             get { return Licensing.BlasClosures.cublasDtrttp; }
         }
 
-        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineC
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> Ctrttp
         {
             get { return Licensing.BlasClosures.cublasCtrttp; }
         }
 
-        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> FillModeStridedRoutineD
+        internal static Lazy<Func<IntPtr, FillMode, int, IntPtr, int, IntPtr, Status>> Ztrttp
         {
             get { return Licensing.BlasClosures.cublasZtrttp; }
         }

@@ -37,11 +37,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// SetStream, GetStream, GetVersion, SetWorkspace and GetPointerMode share one signature.
+        /// GetVersion, SetStream, GetStream, GetPointerMode and GetAtomicsMode share one signature.
         /// The compiler cannot catch a mixed-up binding among them.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,Status>> SetStream
+        internal static Lazy<Func<IntPtr,IntPtr,Status>> GetVersion
         {
             get
             {
@@ -54,7 +54,7 @@ namespace Alea.cuBLAS
         /// second IntPtr. The caller must pass a location that stays valid for the whole call.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,Status>> GetStream
+        internal static Lazy<Func<IntPtr,IntPtr,Status>> SetStream
         {
             get
             {
@@ -63,7 +63,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,Status>> GetVersion
+        internal static Lazy<Func<IntPtr,IntPtr,Status>> GetStream
         {
             get
             {
@@ -72,7 +72,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,Status>> SetWorkspace
+        internal static Lazy<Func<IntPtr,IntPtr,Status>> GetPointerMode
         {
             get
             {
@@ -94,7 +94,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,Status>> GetPointerMode
+        internal static Lazy<Func<IntPtr,IntPtr,Status>> GetAtomicsMode
         {
             get
             {
@@ -112,11 +112,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// SetVectorAsync and GetVectorAsync have identical signatures. Swapping them compiles and
+        /// SetVector and GetVector have identical signatures. Swapping them compiles and
         /// reverses the direction of the transfer.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<Int32,Int32,IntPtr,Int32,IntPtr,Int32,Status>> SetVectorAsync
+        internal static Lazy<Func<Int32,Int32,IntPtr,Int32,IntPtr,Int32,Status>> SetVector
         {
             get
             {
@@ -125,7 +125,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<Int32,Int32,IntPtr,Int32,IntPtr,Int32,Status>> GetVectorAsync
+        internal static Lazy<Func<Int32,Int32,IntPtr,Int32,IntPtr,Int32,Status>> GetVector
         {
             get
             {
@@ -134,11 +134,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// SetMatrixAsync and GetMatrixAsync have identical signatures. Swapping them compiles and
+        /// SetMatrix and GetMatrix have identical signatures. Swapping them compiles and
         /// reverses the direction of the transfer.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<Int32,Int32,Int32,IntPtr,Int32,IntPtr,Int32,Status>> SetMatrixAsync
+        internal static Lazy<Func<Int32,Int32,Int32,IntPtr,Int32,IntPtr,Int32,Status>> SetMatrix
         {
             get
             {
@@ -147,7 +147,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<Int32,Int32,Int32,IntPtr,Int32,IntPtr,Int32,Status>> GetMatrixAsync
+        internal static Lazy<Func<Int32,Int32,Int32,IntPtr,Int32,IntPtr,Int32,Status>> GetMatrix
         {
             get
             {
@@ -156,11 +156,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// AxpyBatched and ScalBatched share one delegate type. Only the backing member's name
+        /// SetVectorAsync and GetVectorAsync share one delegate type. Only the backing member's name
         /// tells them apart.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<Int32,Int32,IntPtr,Int32,IntPtr,Int32,IntPtr,Status>> AxpyBatched
+        internal static Lazy<Func<Int32,Int32,IntPtr,Int32,IntPtr,Int32,IntPtr,Status>> SetVectorAsync
         {
             get
             {
@@ -169,7 +169,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<Int32,Int32,IntPtr,Int32,IntPtr,Int32,IntPtr,Status>> ScalBatched
+        internal static Lazy<Func<Int32,Int32,IntPtr,Int32,IntPtr,Int32,IntPtr,Status>> GetVectorAsync
         {
             get
             {
@@ -178,11 +178,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// GemvBatched and GemmBatched share one delegate type. A wrong binding between them would
+        /// SetMatrixAsync and GetMatrixAsync share one delegate type. A wrong binding between them would
         /// still compile.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<Int32,Int32,Int32,IntPtr,Int32,IntPtr,Int32,IntPtr,Status>> GemvBatched
+        internal static Lazy<Func<Int32,Int32,Int32,IntPtr,Int32,IntPtr,Int32,IntPtr,Status>> SetMatrixAsync
         {
             get
             {
@@ -191,7 +191,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<Int32,Int32,Int32,IntPtr,Int32,IntPtr,Int32,IntPtr,Status>> GemmBatched
+        internal static Lazy<Func<Int32,Int32,Int32,IntPtr,Int32,IntPtr,Int32,IntPtr,Status>> GetMatrixAsync
         {
             get
             {
@@ -204,7 +204,7 @@ namespace Alea.cuBLAS
         /// failure inside it cannot be seen through the return value.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Action<string,int>> LogMessage
+        internal static Lazy<Action<string,int>> Xerbla
         {
             get
             {
@@ -217,7 +217,7 @@ namespace Alea.cuBLAS
         /// change how arguments are passed.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,Int32,IntPtr,Status>> DotProduct
+        internal static Lazy<Func<IntPtr,int,IntPtr,Int32,IntPtr,Status>> Snrm2
         {
             get
             {
@@ -226,7 +226,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Nrm2Norm
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Dnrm2
         {
             get
             {
@@ -235,7 +235,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,Int32,IntPtr,Status>> AsumSum
+        internal static Lazy<Func<IntPtr,int,IntPtr,Int32,IntPtr,Status>> Scnrm2
         {
             get
             {
@@ -244,7 +244,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,Int32,IntPtr,Status>> IamaxIndex
+        internal static Lazy<Func<IntPtr,int,IntPtr,Int32,IntPtr,Status>> Dznrm2
         {
             get
             {
@@ -253,11 +253,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// RotgRotation through ScaleVector all use the same seven-argument shape. Reordering
+        /// Sdot through Zdotc all use the same seven-argument shape. Reordering
         /// arguments or bindings inside this group is never caught at compile time.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> RotgRotation
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> Sdot
         {
             get
             {
@@ -266,7 +266,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> RotmRotation
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> Ddot
         {
             get
             {
@@ -275,7 +275,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> RotmgRotation
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> Cdotu
         {
             get
             {
@@ -284,7 +284,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> SwapVectors
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> Cdotc
         {
             get
             {
@@ -293,7 +293,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> CopyVectors
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> Zdotu
         {
             get
             {
@@ -302,7 +302,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> ScaleVector
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> Zdotc
         {
             get
             {
@@ -311,11 +311,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// SymvSymmetric through TrsvSolve share one five-argument shape. Keep each name tied to
+        /// Sscal through Zdscal share one five-argument shape. Keep each name tied to
         /// its own backing member.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> SymvSymmetric
+        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> Sscal
         {
             get
             {
@@ -324,7 +324,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> HemvHermitian
+        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> Dscal
         {
             get
             {
@@ -333,7 +333,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> SbmvBand
+        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> Cscal
         {
             get
             {
@@ -342,7 +342,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> SpmvPacked
+        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> Csscal
         {
             get
             {
@@ -351,7 +351,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> TrmvTriangular
+        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> Zscal
         {
             get
             {
@@ -360,7 +360,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> TrsvSolve
+        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,Status>> Zdscal
         {
             get
             {
@@ -369,11 +369,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// GerRankOne, SyrRankUpdate, HerRankUpdate and Syr2Update share one signature. A mismatch
+        /// Saxpy, Daxpy, Caxpy and Zaxpy share one signature. A mismatch
         /// between them cannot be seen by the compiler.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,IntPtr,Int32,Status>> GerRankOne
+        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,IntPtr,Int32,Status>> Saxpy
         {
             get
             {
@@ -382,7 +382,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,IntPtr,Int32,Status>> SyrRankUpdate
+        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,IntPtr,Int32,Status>> Daxpy
         {
             get
             {
@@ -391,7 +391,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,IntPtr,Int32,Status>> HerRankUpdate
+        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,IntPtr,Int32,Status>> Caxpy
         {
             get
             {
@@ -400,7 +400,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,IntPtr,Int32,Status>> Syr2Update
+        internal static Lazy<Func<IntPtr,int,IntPtr,IntPtr,Int32,IntPtr,Int32,Status>> Zaxpy
         {
             get
             {
@@ -409,11 +409,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// GemmStrided through HerkUpdate all use one six-argument shape. The backing member's name
+        /// Scopy through Zswap all use one six-argument shape. The backing member's name
         /// is the only check that the right routine is bound.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> GemmStrided
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> Scopy
         {
             get
             {
@@ -422,7 +422,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> TrmmMultiply
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> Dcopy
         {
             get
             {
@@ -431,7 +431,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> TrsmSolve
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> Ccopy
         {
             get
             {
@@ -440,7 +440,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> SymmMultiply
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> Zcopy
         {
             get
             {
@@ -449,7 +449,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> SyrkUpdate
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> Sswap
         {
             get
             {
@@ -458,7 +458,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> Syr2kUpdate
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> Dswap
         {
             get
             {
@@ -467,7 +467,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> HemmMultiply
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> Cswap
         {
             get
             {
@@ -476,7 +476,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> HerkUpdate
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,Status>> Zswap
         {
             get
             {
@@ -485,11 +485,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// DgmmScale through Swap2 share one five-argument shape. Keep each name tied to its own
+        /// Isamax through Dzasum share one five-argument shape. Keep each name tied to its own
         /// backing member when adding or moving entries.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> DgmmScale
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Isamax
         {
             get
             {
@@ -498,7 +498,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> GeamAdd
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Idamax
         {
             get
             {
@@ -507,7 +507,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Gemv2
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Icamax
         {
             get
             {
@@ -516,7 +516,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Gemm2
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Izamax
         {
             get
             {
@@ -525,7 +525,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Trsm2
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Isamin
         {
             get
             {
@@ -534,7 +534,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> GetSetVector
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Idamin
         {
             get
             {
@@ -543,7 +543,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Nrm2Batched
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Icamin
         {
             get
             {
@@ -552,7 +552,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> DotBatched
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Izamin
         {
             get
             {
@@ -561,7 +561,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Dot2
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Sasum
         {
             get
             {
@@ -570,7 +570,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Axpy2
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Dasum
         {
             get
             {
@@ -579,7 +579,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Copy2
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Scasum
         {
             get
             {
@@ -588,7 +588,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Swap2
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,Status>> Dzasum
         {
             get
             {
@@ -601,7 +601,7 @@ namespace Alea.cuBLAS
         /// last, so argument order has to be kept by hand.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> GemmEx
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> Srot
         {
             get
             {
@@ -610,7 +610,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> GemmExBatched
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> Drot
         {
             get
             {
@@ -619,7 +619,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> TrsmBatchedEx
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> Crot
         {
             get
             {
@@ -628,7 +628,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> SyrkEx
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> Csrot
         {
             get
             {
@@ -637,7 +637,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> HerkEx
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> Zrot
         {
             get
             {
@@ -646,7 +646,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> Gemm3mEx
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,IntPtr,Status>> Zdrot
         {
             get
             {
@@ -655,12 +655,12 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// GetLastError, ResetDevice, SetFlags and ReleaseLibrary all share one signature. Pointing
+        /// Srotg, Drotg, Crotg and Zrotg all share one signature. Pointing
         /// one of them at the wrong backing member would still compile and would run a different
         /// operation, so the backing member's name is the only guard.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> GetLastError
+        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> Srotg
         {
             get
             {
@@ -669,7 +669,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> ResetDevice
+        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> Drotg
         {
             get
             {
@@ -678,7 +678,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> SetFlags
+        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> Crotg
         {
             get
             {
@@ -687,7 +687,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> ReleaseLibrary
+        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> Zrotg
         {
             get
             {
@@ -696,11 +696,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// RotgEx and RotmEx use the same seven-argument shape as the rotation group above. A
+        /// Srotm and Drotm use the same seven-argument shape as the rotation group above. A
         /// mix-up between any of them still compiles.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> RotgEx
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> Srotm
         {
             get
             {
@@ -709,7 +709,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> RotmEx
+        internal static Lazy<Func<IntPtr,int,IntPtr,int,IntPtr,int,IntPtr,Status>> Drotm
         {
             get
             {
@@ -718,11 +718,11 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// DotEx and NrmEx take only IntPtr arguments. Every value, including any counts, goes
+        /// Srotmg and Drotmg take only IntPtr arguments. Every value, including any counts, goes
         /// through pointers that must stay valid for the whole call.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> DotEx
+        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> Srotmg
         {
             get
             {
@@ -731,7 +731,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> NrmEx
+        internal static Lazy<Func<IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,IntPtr,Status>> Drotmg
         {
             get
             {
@@ -744,7 +744,7 @@ namespace Alea.cuBLAS
         /// twelve-argument shape, so a swapped binding is not caught at compile time.
         /// </summary>
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,Operation,int,int,IntPtr,IntPtr,int,IntPtr,int,IntPtr,IntPtr,int,Status>> GemmComplexEx
+        internal static Lazy<Func<IntPtr,Operation,int,int,IntPtr,IntPtr,int,IntPtr,int,IntPtr,IntPtr,int,Status>> Sgemv
         {
             get
             {
@@ -753,7 +753,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,Operation,int,int,IntPtr,IntPtr,int,IntPtr,int,IntPtr,IntPtr,int,Status>> GemmComplexBatched
+        internal static Lazy<Func<IntPtr,Operation,int,int,IntPtr,IntPtr,int,IntPtr,int,IntPtr,IntPtr,int,Status>> Dgemv
         {
             get
             {
@@ -762,7 +762,7 @@ namespace Alea.cuBLAS
         }
 
         [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Value)]
-        internal static Lazy<Func<IntPtr,Operation,int,int,IntPtr,IntPtr,int,IntPtr,int,IntPtr,IntPtr,int,Status>> Trsm3Ex
+        internal static Lazy<Func<IntPtr,Operation,int,int,IntPtr,IntPtr,int,IntPtr,int,IntPtr,IntPtr,int,Status>> Cgemv
         {
             get
             {
