@@ -244,7 +244,7 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader01 : FSharpFunc<Unit, int> {
+        internal partial class PciDomainIdReader : FSharpFunc<Unit, int> {
             /// <summary>
             /// Holds the attributes object that the reader uses when invoked; it is kept out of the
             /// debugger view.
@@ -252,7 +252,7 @@ namespace Licensing {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader01(DeviceAttributes attributes) : base() {
+            internal PciDomainIdReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -262,11 +262,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader02 : FSharpFunc<Unit, int> {
+        internal partial class TexturePitchAlignmentReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader02(DeviceAttributes attributes) : base() {
+            internal TexturePitchAlignmentReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -276,11 +276,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader03 : FSharpFunc<Unit, int> {
+        internal partial class MaximumTexturecubemapWidthReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader03(DeviceAttributes attributes) : base() {
+            internal MaximumTexturecubemapWidthReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -290,11 +290,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader04 : FSharpFunc<Unit, int> {
+        internal partial class MaximumTexturecubemapLayeredWidthReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader04(DeviceAttributes attributes) : base() {
+            internal MaximumTexturecubemapLayeredWidthReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -304,11 +304,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader05 : FSharpFunc<Unit, int> {
+        internal partial class MaximumTexturecubemapLayeredLayersReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader05(DeviceAttributes attributes) : base() {
+            internal MaximumTexturecubemapLayeredLayersReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -318,11 +318,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader06 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface1dWidthReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader06(DeviceAttributes attributes) : base() {
+            internal MaximumSurface1dWidthReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -332,11 +332,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader07 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface2dWidthReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader07(DeviceAttributes attributes) : base() {
+            internal MaximumSurface2dWidthReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -346,11 +346,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader08 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface2dHeightReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader08(DeviceAttributes attributes) : base() {
+            internal MaximumSurface2dHeightReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -360,11 +360,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader09 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface3dWidthReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader09(DeviceAttributes attributes) : base() {
+            internal MaximumSurface3dWidthReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -374,11 +374,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader10 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface3dHeightReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader10(DeviceAttributes attributes) : base() {
+            internal MaximumSurface3dHeightReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -388,11 +388,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader11 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface3dDepthReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader11(DeviceAttributes attributes) : base() {
+            internal MaximumSurface3dDepthReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -402,11 +402,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader12 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface1dLayeredWidthReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader12(DeviceAttributes attributes) : base() {
+            internal MaximumSurface1dLayeredWidthReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -416,11 +416,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader13 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface1dLayeredLayersReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader13(DeviceAttributes attributes) : base() {
+            internal MaximumSurface1dLayeredLayersReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -430,11 +430,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader14 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface2dLayeredWidthReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader14(DeviceAttributes attributes) : base() {
+            internal MaximumSurface2dLayeredWidthReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -444,11 +444,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader15 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface2dLayeredHeightReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader15(DeviceAttributes attributes) : base() {
+            internal MaximumSurface2dLayeredHeightReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -458,11 +458,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader16 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurface2dLayeredLayersReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader16(DeviceAttributes attributes) : base() {
+            internal MaximumSurface2dLayeredLayersReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -472,11 +472,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader17 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurfacecubemapWidthReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader17(DeviceAttributes attributes) : base() {
+            internal MaximumSurfacecubemapWidthReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -486,11 +486,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader18 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurfacecubemapLayeredWidthReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader18(DeviceAttributes attributes) : base() {
+            internal MaximumSurfacecubemapLayeredWidthReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
@@ -500,11 +500,11 @@ namespace Licensing {
         }
         
         [Serializable]
-        internal partial class DeviceAttributeReader19 : FSharpFunc<Unit, int> {
+        internal partial class MaximumSurfacecubemapLayeredLayersReader : FSharpFunc<Unit, int> {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public DeviceAttributes @this;
             
-            internal DeviceAttributeReader19(DeviceAttributes attributes) : base() {
+            internal MaximumSurfacecubemapLayeredLayersReader(DeviceAttributes attributes) : base() {
                 this.@this = attributes;
             }
 
