@@ -196,24 +196,24 @@ namespace Alea {
             this.lazyMaximumSurfacecubemapWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.MaximumSurfacecubemapWidthReader(this));
             this.lazyMaximumSurfacecubemapLayeredWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.MaximumSurfacecubemapLayeredWidthReader(this));
             this.lazyMaximumSurfacecubemapLayeredLayers = LazyExtensions.Create(new Licensing.ClosureHelpers.MaximumSurfacecubemapLayeredLayersReader(this));
-            this.lazyMaximumTexture1dLinearWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderA(this));
-            this.lazyMaximumTexture2dLinearWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderB(this));
-            this.lazyMaximumTexture2dLinearHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderC(this));
-            this.lazyMaximumTexture2dLinearPitch = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderD(this));
-            this.lazyMaximumTexture2dMipmappedWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderE(this));
-            this.lazyMaximumTexture2dMipmappedHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderF(this));
-            this.lazyComputeCapabilityMajor = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderG(this));
-            this.lazyComputeCapabilityMinor = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderH(this));
-            this.lazyMaximumTexture1dMipmappedWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderI(this));
-            this.lazyStreamPrioritiesSupported = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderJ(this));
-            this.lazyGlobalL1CacheSupported = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderK(this));
-            this.lazyLocalL1CacheSupported = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderL(this));
-            this.lazyMaxSharedMemoryPerMultiprocessor = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderM(this));
-            this.lazyMaxRegistersPerMultiprocessor = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderN(this));
-            this.lazyManagedMemory = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderO(this));
-            this.lazyMultiGpuBoard = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderP(this));
-            this.lazyMultiGpuBoardGroupId = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderQ(this));
-            this.lazyMax = LazyExtensions.Create(new Licensing.ClosureHelpers.AttributeIntLoaderR(this));
+            this.lazyMaximumTexture1dLinearWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.MaximumTexture1dLinearWidthReader(this));
+            this.lazyMaximumTexture2dLinearWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.MaximumTexture2dLinearWidthReader(this));
+            this.lazyMaximumTexture2dLinearHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.MaximumTexture2dLinearHeightReader(this));
+            this.lazyMaximumTexture2dLinearPitch = LazyExtensions.Create(new Licensing.ClosureHelpers.MaximumTexture2dLinearPitchReader(this));
+            this.lazyMaximumTexture2dMipmappedWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.MaximumTexture2dMipmappedWidthReader(this));
+            this.lazyMaximumTexture2dMipmappedHeight = LazyExtensions.Create(new Licensing.ClosureHelpers.MaximumTexture2dMipmappedHeightReader(this));
+            this.lazyComputeCapabilityMajor = LazyExtensions.Create(new Licensing.ClosureHelpers.ComputeCapabilityMajorReader(this));
+            this.lazyComputeCapabilityMinor = LazyExtensions.Create(new Licensing.ClosureHelpers.ComputeCapabilityMinorReader(this));
+            this.lazyMaximumTexture1dMipmappedWidth = LazyExtensions.Create(new Licensing.ClosureHelpers.MaximumTexture1dMipmappedWidthReader(this));
+            this.lazyStreamPrioritiesSupported = LazyExtensions.Create(new Licensing.ClosureHelpers.StreamPrioritiesSupportedReader(this));
+            this.lazyGlobalL1CacheSupported = LazyExtensions.Create(new Licensing.ClosureHelpers.GlobalL1CacheSupportedReader(this));
+            this.lazyLocalL1CacheSupported = LazyExtensions.Create(new Licensing.ClosureHelpers.LocalL1CacheSupportedReader(this));
+            this.lazyMaxSharedMemoryPerMultiprocessor = LazyExtensions.Create(new Licensing.ClosureHelpers.MaxSharedMemoryPerMultiprocessorReader(this));
+            this.lazyMaxRegistersPerMultiprocessor = LazyExtensions.Create(new Licensing.ClosureHelpers.MaxRegistersPerMultiprocessorReader(this));
+            this.lazyManagedMemory = LazyExtensions.Create(new Licensing.ClosureHelpers.ManagedMemoryReader(this));
+            this.lazyMultiGpuBoard = LazyExtensions.Create(new Licensing.ClosureHelpers.MultiGpuBoardReader(this));
+            this.lazyMultiGpuBoardGroupId = LazyExtensions.Create(new Licensing.ClosureHelpers.MultiGpuBoardGroupIdReader(this));
+            this.lazyMax = LazyExtensions.Create(new Licensing.ClosureHelpers.MaxReader(this));
         }
 
         public int MaxThreadsPerBlock { get { return lazyMaxThreadsPerBlock.Value; } }

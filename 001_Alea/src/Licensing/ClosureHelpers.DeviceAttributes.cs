@@ -11,14 +11,14 @@ namespace Licensing
 
     internal static partial class ClosureHelpers
     {
-        internal partial class AttributeIntLoaderA : FSharpFunc<Unit, int>
+        internal partial class MaximumTexture1dLinearWidthReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
             /// <summary>
             /// Keeps a reference to the attributes object that this loader reads from when invoked.
             /// </summary>
-            internal AttributeIntLoaderA(DeviceAttributes attributes)
+            internal MaximumTexture1dLinearWidthReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -30,7 +30,7 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderB : FSharpFunc<Unit, int>
+        internal class MaximumTexture2dLinearWidthReader : FSharpFunc<Unit, int>
         {
             /// <summary>
             /// Marked hidden from the debugger so inspecting the closure does not expand the whole
@@ -38,7 +38,7 @@ namespace Licensing
             /// </summary>
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderB(DeviceAttributes attributes)
+            internal MaximumTexture2dLinearWidthReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -50,11 +50,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderC : FSharpFunc<Unit, int>
+        internal class MaximumTexture2dLinearHeightReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderC(DeviceAttributes attributes)
+            internal MaximumTexture2dLinearHeightReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -66,11 +66,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderD : FSharpFunc<Unit, int>
+        internal class MaximumTexture2dLinearPitchReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderD(DeviceAttributes attributes)
+            internal MaximumTexture2dLinearPitchReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -82,11 +82,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderE : FSharpFunc<Unit, int>
+        internal class MaximumTexture2dMipmappedWidthReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderE(DeviceAttributes attributes)
+            internal MaximumTexture2dMipmappedWidthReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -98,11 +98,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderF : FSharpFunc<Unit, int>
+        internal class MaximumTexture2dMipmappedHeightReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderF(DeviceAttributes attributes)
+            internal MaximumTexture2dMipmappedHeightReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -114,11 +114,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderG : FSharpFunc<Unit, int>
+        internal class ComputeCapabilityMajorReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderG(DeviceAttributes attributes)
+            internal ComputeCapabilityMajorReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -130,11 +130,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderH : FSharpFunc<Unit, int>
+        internal class ComputeCapabilityMinorReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderH(DeviceAttributes attributes)
+            internal ComputeCapabilityMinorReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -146,11 +146,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderI : FSharpFunc<Unit, int>
+        internal class MaximumTexture1dMipmappedWidthReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderI(DeviceAttributes attributes)
+            internal MaximumTexture1dMipmappedWidthReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -162,11 +162,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderJ : FSharpFunc<Unit, int>
+        internal class StreamPrioritiesSupportedReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderJ(DeviceAttributes attributes)
+            internal StreamPrioritiesSupportedReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -178,11 +178,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderK : FSharpFunc<Unit, int>
+        internal class GlobalL1CacheSupportedReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderK(DeviceAttributes attributes)
+            internal GlobalL1CacheSupportedReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -194,11 +194,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderL : FSharpFunc<Unit, int>
+        internal class LocalL1CacheSupportedReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderL(DeviceAttributes attributes)
+            internal LocalL1CacheSupportedReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -210,11 +210,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderM : FSharpFunc<Unit, int>
+        internal class MaxSharedMemoryPerMultiprocessorReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderM(DeviceAttributes attributes)
+            internal MaxSharedMemoryPerMultiprocessorReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -226,11 +226,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderN : FSharpFunc<Unit, int>
+        internal class MaxRegistersPerMultiprocessorReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderN(DeviceAttributes attributes)
+            internal MaxRegistersPerMultiprocessorReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -242,11 +242,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderO : FSharpFunc<Unit, int>
+        internal class ManagedMemoryReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderO(DeviceAttributes attributes)
+            internal ManagedMemoryReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -258,11 +258,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderP : FSharpFunc<Unit, int>
+        internal class MultiGpuBoardReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderP(DeviceAttributes attributes)
+            internal MultiGpuBoardReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -274,11 +274,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderQ : FSharpFunc<Unit, int>
+        internal class MultiGpuBoardGroupIdReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderQ(DeviceAttributes attributes)
+            internal MultiGpuBoardGroupIdReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
@@ -290,11 +290,11 @@ namespace Licensing
         }
         
         [Serializable]
-        internal class AttributeIntLoaderR : FSharpFunc<Unit, int>
+        internal class MaxReader : FSharpFunc<Unit, int>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)] public DeviceAttributes @this;
 
-            internal AttributeIntLoaderR(DeviceAttributes attributes)
+            internal MaxReader(DeviceAttributes attributes)
             {
                 @this = attributes;
             }
