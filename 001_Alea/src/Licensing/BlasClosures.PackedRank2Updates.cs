@@ -4,10 +4,10 @@ namespace Licensing {
     internal static partial class BlasClosures
     {
         
-        internal partial class Zher2Closure2 : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit>
+        internal partial class Zher2ScalarClosure : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit>
         {
             
-            internal Zher2Closure2(Alea.cuBLAS.Blas blas, Alea.cuBLAS.FillMode uplo, int n, Alea.deviceptr<Alea.double2> x, int incx, Alea.deviceptr<Alea.double2> y, int incy, Alea.deviceptr<Alea.double2> matrixA, int lda, Microsoft.FSharp.Core.FSharpRef<Alea.double2> alpha) : 
+            internal Zher2ScalarClosure(Alea.cuBLAS.Blas blas, Alea.cuBLAS.FillMode uplo, int n, Alea.deviceptr<Alea.double2> x, int incx, Alea.deviceptr<Alea.double2> y, int incy, Alea.deviceptr<Alea.double2> matrixA, int lda, Microsoft.FSharp.Core.FSharpRef<Alea.double2> alpha) : 
                     base()
             {
                 this.@this = blas;

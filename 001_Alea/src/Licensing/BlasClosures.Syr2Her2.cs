@@ -441,7 +441,7 @@ namespace Licensing {
       }
     }
     [Serializable]
-    internal partial class Zher2Closure2 : FSharpFunc<Unit, Unit>
+    internal partial class Zher2ScalarClosure : FSharpFunc<Unit, Unit>
     {
       public Blas @this;
       public FillMode uplo;

@@ -1,12 +1,12 @@
 namespace Licensing {
     internal static partial class DnnClosures {
-        internal partial class DropoutForward2<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+        internal partial class DropoutForwardClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
             /// <summary>
             /// Captures everything the dropout forward call needs so it can run later with no
             /// arguments. Unlike the other closures here it is not marked serializable and keeps
             /// its state in fields declared elsewhere.
             /// </summary>
-            internal DropoutForward2(Alea.cuDNN.Dnn dnn, Alea.cuDNN.DropoutDescriptor dropoutDesc, Alea.cuDNN.TensorDescriptor xdesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor ydesc, Alea.deviceptr<T> y, Alea.deviceptr<byte> reserveSpace, nint reserveSpaceSizeInBytes) {
+            internal DropoutForwardClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.DropoutDescriptor dropoutDesc, Alea.cuDNN.TensorDescriptor xdesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor ydesc, Alea.deviceptr<T> y, Alea.deviceptr<byte> reserveSpace, nint reserveSpaceSizeInBytes) {
                 this.@this = dnn;
                 this.dropoutDesc = dropoutDesc;
                 this.xdesc = xdesc;

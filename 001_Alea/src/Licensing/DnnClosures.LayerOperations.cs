@@ -480,7 +480,7 @@ namespace Licensing {
         }
         
         [System.SerializableAttribute()]
-        internal partial class DropoutForward2<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+        internal partial class DropoutForwardClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
             public Alea.cuDNN.Dnn @this;
             public Alea.cuDNN.DropoutDescriptor dropoutDesc;
             public Alea.cuDNN.TensorDescriptor xdesc;

@@ -239,10 +239,10 @@ namespace Alea.cuBLAS
         public void Her2(FillMode uplo, int n, double2 alpha, deviceptr<double2> x, int incx, deviceptr<double2> y, int incy, deviceptr<double2> _A, int lda)
         {
             FSharpRef<double2> alphaRef = new FSharpRef<double2>(alpha);
-            // This complex-double host-alpha Her2 overload builds a Zher2Closure2, while the
+            // This complex-double host-alpha Her2 overload builds a Zher2ScalarClosure, while the
             // device-pointer overload above builds Zher2Closure; the two closure types are not
             // interchangeable, so keep the pairing when editing either overload.
-            this.Invoke<Unit>(new BlasClosures.Zher2Closure2(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
+            this.Invoke<Unit>(new BlasClosures.Zher2ScalarClosure(this, uplo, n, x, incx, y, incy, _A, lda, alphaRef));
         }
 
         /// <summary>

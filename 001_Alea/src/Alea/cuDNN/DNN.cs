@@ -567,7 +567,7 @@ namespace Alea.cuDNN
         {
             Dnn dnn = this;
 
-            dnn.EvalGpu<Unit>(new DnnClosures.DropoutForward2<T>(this, dropoutDesc, xdesc, x, ydesc, y, reserveSpace, reserveSpaceSizeInBytes));
+            dnn.EvalGpu<Unit>(new DnnClosures.DropoutForwardClosure<T>(this, dropoutDesc, xdesc, x, ydesc, y, reserveSpace, reserveSpaceSizeInBytes));
         }
 
         [GpuManagedHostAccess(false, false)]
