@@ -1,12 +1,12 @@
 namespace Licensing {
     internal static partial class DnnClosures {
-        internal partial class DropoutForward2<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
+        internal partial class DropoutForwardClosure<T> : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit> {
             /// <summary>
             /// Captures everything the dropout forward call needs so it can run later with no
             /// arguments. Unlike the other closures here it is not marked serializable and keeps
             /// its state in fields declared elsewhere.
             /// </summary>
-            internal DropoutForward2(Alea.cuDNN.Dnn dnn, Alea.cuDNN.DropoutDescriptor dropoutDesc, Alea.cuDNN.TensorDescriptor xdesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor ydesc, Alea.deviceptr<T> y, Alea.deviceptr<byte> reserveSpace, nint reserveSpaceSizeInBytes) {
+            internal DropoutForwardClosure(Alea.cuDNN.Dnn dnn, Alea.cuDNN.DropoutDescriptor dropoutDesc, Alea.cuDNN.TensorDescriptor xdesc, Alea.deviceptr<T> x, Alea.cuDNN.TensorDescriptor ydesc, Alea.deviceptr<T> y, Alea.deviceptr<byte> reserveSpace, nint reserveSpaceSizeInBytes) {
                 this.@this = dnn;
                 this.dropoutDesc = dropoutDesc;
                 this.xdesc = xdesc;
@@ -80,7 +80,7 @@ namespace Licensing {
             /// </summary>
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint WorkspaceSizeValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.TensorSetupFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&WorkspaceSizeValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNWorkspaceSize.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&WorkspaceSizeValue)));
                 this.WorkspaceSize.contents = WorkspaceSizeValue;
                 return null;
             }
@@ -105,7 +105,7 @@ namespace Licensing {
             /// </summary>
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint ReserveSizeValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.TensorSetupAltFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&ReserveSizeValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNTrainingReserveSize.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&ReserveSizeValue)));
                 this.ReserveSize.contents = ReserveSizeValue;
                 return null;
             }
@@ -130,7 +130,7 @@ namespace Licensing {
             /// </summary>
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint StateSizeValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.TensorDescriptorFunction.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.xDesc.Handle, new System.IntPtr(&StateSizeValue), this.dataType));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNParamsSize.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.xDesc.Handle, new System.IntPtr(&StateSizeValue), this.dataType));
                 this.StateSize.contents = StateSizeValue;
                 return null;
             }

@@ -19,7 +19,7 @@ namespace Alea.cuDNN
             // missing native entry point surfaces at first use rather than at type initialisation.
             get
             {
-                return DnnClosures.DropoutForward;
+                return DnnClosures.QuadHandleStatusFunction;
             }
         }
 
@@ -28,7 +28,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.CreateDropoutDescriptor;
+                return DnnClosures.DestroyActivationDescriptor;
             }
         }
 
@@ -37,20 +37,20 @@ namespace Alea.cuDNN
         /// as nint, so a wrong count is not caught at compile time.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>> OctoHandleStatusFunction
+        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, Status>> ActivationForward
         {
             get
             {
-                return DnnClosures.BatchNormalizationForwardTraining;
+                return DnnClosures.ActivationForward;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> DodecaHandleStatusFunction
+        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> ActivationBackward
         {
             get
             {
-                return DnnClosures.BatchNormalizationBackward;
+                return DnnClosures.ActivationBackward;
             }
         }
 
@@ -59,7 +59,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DeriveBnTensorDescriptor;
+                return DnnClosures.CreateLRNDescriptor;
             }
         }
 
@@ -72,7 +72,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationForwardInference;
+                return DnnClosures.SetLRNDescriptor;
             }
         }
 
@@ -81,7 +81,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.TransformTensor;
+                return DnnClosures.FivePointerFunction;
             }
         }
 
@@ -90,21 +90,39 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DestroyRnnDescriptor;
+                return DnnClosures.DestroyLRNDescriptor;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, LRNMode, nint, nint, nint, nint, nint, nint, Status>> LrnForwardFunction
+        internal static Lazy<Func<nint, nint, LRNMode, nint, nint, nint, nint, nint, nint, Status>> LRNCrossChannelForward
         {
             get
             {
-                return DnnClosures.LrnCrossChannelBackwardEx;
+                return DnnClosures.LRNCrossChannelForward;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> LrnBackwardFunction
+        internal static Lazy<Func<nint, nint, LRNMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> LRNCrossChannelBackward
+        {
+            get
+            {
+                return DnnClosures.LRNCrossChannelBackward;
+            }
+        }
+
+        [CompilationMapping(SourceConstructFlags.Value)]
+        internal static Lazy<Func<nint, nint, DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> DivisiveNormalizationForward
+        {
+            get
+            {
+                return DnnClosures.DivisiveNormalizationForward;
+            }
+        }
+
+        [CompilationMapping(SourceConstructFlags.Value)]
+        internal static Lazy<Func<nint, nint, DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> DivisiveNormalizationBackward
         {
             get
             {
@@ -113,29 +131,11 @@ namespace Alea.cuDNN
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> DivNormForwardFunction
-        {
-            get
-            {
-                return DnnClosures.DivisiveNormalizationBackwardEx;
-            }
-        }
-
-        [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, DivNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> DivNormBackwardFunction
-        {
-            get
-            {
-                return DnnClosures.DivisiveNormalizationBackwardV2;
-            }
-        }
-
-        [CompilationMapping(SourceConstructFlags.Value)]
         internal static Lazy<Func<nint, nint, BatchNormMode, Status>> DeriveBNTensorDescriptor
         {
             get
             {
-                return DnnClosures.SetSpatialTransformerDescriptor;
+                return DnnClosures.DeriveBNTensorDescriptor;
             }
         }
 
@@ -144,20 +144,20 @@ namespace Alea.cuDNN
         /// two double arguments sit at fixed positions among the pointers.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<FuncEx<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Status>> BatchNormTrainingFunction
+        internal static Lazy<FuncEx<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, double, nint, nint, Status>> BatchNormalizationForwardTraining
         {
             get
             {
-                return DnnClosures.SpatialTransformerSamplerForward;
+                return DnnClosures.BatchNormalizationForwardTraining;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Status>> BatchNormScalarFunction
+        internal static Lazy<Func<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, Status>> BatchNormalizationForwardInference
         {
             get
             {
-                return DnnClosures.SpatialTransformerSamplerBackward;
+                return DnnClosures.BatchNormalizationForwardInference;
             }
         }
 
@@ -165,11 +165,11 @@ namespace Alea.cuDNN
         /// FuncEx again, for nineteen arguments, with the single double near the end of the list.
         /// </summary>
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<FuncEx<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, Status>> BatchNormBackwardFunction
+        internal static Lazy<FuncEx<nint, BatchNormMode, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, double, nint, nint, Status>> BatchNormalizationBackward
         {
             get
             {
-                return DnnClosures.SpatialTransformerGridForward;
+                return DnnClosures.BatchNormalizationBackward;
             }
         }
 
@@ -178,7 +178,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DestroySpatialTransformerDescriptor;
+                return DnnClosures.CreateSpatialTransformerDescriptor;
             }
         }
 
@@ -187,7 +187,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetSamplerDescriptor;
+                return DnnClosures.SetSpatialTransformerNdDescriptor;
             }
         }
 
@@ -196,43 +196,43 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DestroySamplerDescriptor;
+                return DnnClosures.DestroySpatialTransformerDescriptor;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, Status>> HandleTripleFunction
+        internal static Lazy<Func<nint, nint, nint, nint, Status>> SpatialTfGridGeneratorForward
         {
             get
             {
-                return DnnClosures.CreateSpatialTransformerDescriptor;
+                return DnnClosures.SpatialTfGridGeneratorForward;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, Status>> HandleQuadFunction
+        internal static Lazy<Func<nint, nint, nint, nint, Status>> SpatialTfGridGeneratorBackward
         {
             get
             {
-                return DnnClosures.SpatialTransformerGridBackward;
+                return DnnClosures.SpatialTfGridGeneratorBackward;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> NineHandleFunction
+        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> SpatialTfSamplerForward
         {
             get
             {
-                return DnnClosures.CreateRnnDescriptor;
+                return DnnClosures.SpatialTfSamplerForward;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> FourteenHandleFunction
+        internal static Lazy<Func<nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, nint, Status>> SpatialTfSamplerBackward
         {
             get
             {
-                return DnnClosures.RnnForwardTraining;
+                return DnnClosures.SpatialTfSamplerBackward;
             }
         }
 
@@ -241,7 +241,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DestroyPersistentRnnPlan;
+                return DnnClosures.CreateDropoutDescriptor;
             }
         }
 
@@ -250,16 +250,16 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetRnnWorkspaceSize;
+                return DnnClosures.DestroyDropoutDescriptor;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, Status>> HandlePairFunction
+        internal static Lazy<Func<nint, nint, Status>> DropoutGetStatesSize
         {
             get
             {
-                return DnnClosures.SetRnnDescriptor;
+                return DnnClosures.DropoutGetStatesSize;
             }
         }
 
@@ -268,7 +268,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetRnnParamsSize;
+                return DnnClosures.HandlePairSyncFunction;
             }
         }
 
@@ -281,7 +281,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DropoutGetStatesSize;
+                return DnnClosures.SetDropoutDescriptor;
             }
         }
 
@@ -290,7 +290,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnBackwardData;
+                return DnnClosures.DropoutForward;
             }
         }
 
@@ -299,7 +299,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnBackwardWeights;
+                return DnnClosures.DropoutBackward;
             }
         }
 
@@ -308,7 +308,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetRnnTrainingReserveSize;
+                return DnnClosures.CreateRNNDescriptor;
             }
         }
 
@@ -317,7 +317,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.DestroyRnnDataDescriptor;
+                return DnnClosures.DestroyRNNDescriptor;
             }
         }
 
@@ -330,52 +330,52 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetRnnDescriptorV5;
+                return DnnClosures.SetRNNDescriptor;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, int, nint, nint, Status>> TensorSetupFunction
+        internal static Lazy<Func<nint, nint, int, nint, nint, Status>> GetRNNWorkspaceSize
         {
             get
             {
-                return DnnClosures.SetRnnProjectionLayers;
+                return DnnClosures.GetRNNWorkspaceSize;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, int, nint, nint, Status>> TensorSetupAltFunction
+        internal static Lazy<Func<nint, nint, int, nint, nint, Status>> GetRNNTrainingReserveSize
         {
             get
             {
-                return DnnClosures.GetRnnLinLayerMatrixParams;
+                return DnnClosures.GetRNNTrainingReserveSize;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, nint, nint, DataType, Status>> TensorDescriptorFunction
+        internal static Lazy<Func<nint, nint, nint, nint, DataType, Status>> GetRNNParamsSize
         {
             get
             {
-                return DnnClosures.GetRnnLinLayerBiasParams;
+                return DnnClosures.GetRNNParamsSize;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, int, nint, nint, nint, int, nint, nint, Status>> ConvolutionForwardFunction
+        internal static Lazy<Func<nint, nint, int, nint, nint, nint, int, nint, nint, Status>> GetRNNLinLayerMatrixParams
         {
             get
             {
-                return DnnClosures.RnnForwardInference;
+                return DnnClosures.GetRNNLinLayerMatrixParams;
             }
         }
 
         [CompilationMapping(SourceConstructFlags.Value)]
-        internal static Lazy<Func<nint, nint, int, nint, nint, nint, int, nint, nint, Status>> ConvolutionBackwardFunction
+        internal static Lazy<Func<nint, nint, int, nint, nint, nint, int, nint, nint, Status>> GetRNNLinLayerBiasParams
         {
             get
             {
-                return DnnClosures.RnnForwardInferenceEx;
+                return DnnClosures.GetRNNLinLayerBiasParams;
             }
         }
 
@@ -389,7 +389,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnBackwardDataEx;
+                return DnnClosures.RNNForwardInference;
             }
         }
 
@@ -398,7 +398,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnBackwardWeightsEx;
+                return DnnClosures.RNNForwardTraining;
             }
         }
 
@@ -407,7 +407,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.RnnForwardTrainingEx;
+                return DnnClosures.RNNBackwardData;
             }
         }
 
@@ -416,7 +416,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetRnnDataDescriptorSize;
+                return DnnClosures.RNNBackwardWeights;
             }
         }
 
@@ -429,7 +429,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetTensorNdDescriptorEx;
+                return DnnClosures.FilterDescriptorFunction;
             }
         }
 
@@ -438,7 +438,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetRnnDataDescriptor;
+                return DnnClosures.FilterFormatFunction;
             }
         }
 
@@ -447,7 +447,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetCtcLossDescriptor;
+                return DnnClosures.TransformFunction;
             }
         }
 
@@ -456,7 +456,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetCtcLossWorkspaceSize;
+                return DnnClosures.SevenHandleFunction;
             }
         }
 
@@ -465,7 +465,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SetTensorAddress;
+                return DnnClosures.TensorFillFunction;
             }
         }
 
@@ -474,7 +474,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.CreateCtcLossDescriptor;
+                return DnnClosures.TensorFormatFillFunction;
             }
         }
 
@@ -483,7 +483,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetBatchNormWorkspaceSize;
+                return DnnClosures.PoolingSetupFunction;
             }
         }
 
@@ -492,7 +492,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetBatchNormTrainingReserveSize;
+                return DnnClosures.PoolingSetupAltFunction;
             }
         }
 
@@ -505,7 +505,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetPoolingForwardOutputDim;
+                return DnnClosures.PoolingDescriptorFunction;
             }
         }
 
@@ -514,7 +514,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.GetPooling2dForwardOutputDim;
+                return DnnClosures.NanPoolingDescriptorFunction;
             }
         }
 
@@ -523,7 +523,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.CtcLoss;
+                return DnnClosures.ActivationSetupFunction;
             }
         }
 
@@ -532,7 +532,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.CtcLossWorkspace;
+                return DnnClosures.ActivationSetupAltFunction;
             }
         }
 
@@ -541,7 +541,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationForwardTrainingEx;
+                return DnnClosures.PoolingForwardFunction;
             }
         }
 
@@ -554,7 +554,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationBackwardEx;
+                return DnnClosures.NanPoolingForwardFunction;
             }
         }
 
@@ -563,7 +563,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationBackwardExLegacy;
+                return DnnClosures.ReductionSetupFunction;
             }
         }
 
@@ -572,7 +572,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.BatchNormalizationForwardInferenceEx;
+                return DnnClosures.ReductionSetupAltFunction;
             }
         }
 
@@ -585,7 +585,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.ActivationForwardEx;
+                return DnnClosures.ActivationForwardFunction;
             }
         }
 
@@ -594,7 +594,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.ActivationBackwardEx;
+                return DnnClosures.ActivationBackwardFunction;
             }
         }
 
@@ -607,7 +607,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SoftmaxBackwardEx;
+                return DnnClosures.ActivationWideFunction;
             }
         }
 
@@ -616,7 +616,7 @@ namespace Alea.cuDNN
         {
             get
             {
-                return DnnClosures.SoftmaxForwardEx;
+                return DnnClosures.ActivationWideAltFunction;
             }
         }
 
@@ -657,9 +657,9 @@ namespace Alea.cuDNN
         /// lookup, which is the work a Lazy defers.
         /// </summary>
         [Serializable]
-        internal class IntPtrFactoryLoader : FSharpFunc<Unit, Func<nint>>
+        internal class GetVersionLoader : FSharpFunc<Unit, Func<nint>>
         {
-            internal IntPtrFactoryLoader()
+            internal GetVersionLoader()
             {
             }
 
@@ -710,15 +710,15 @@ namespace Alea.cuDNN
             }
         }
         [Serializable]
-        internal class IntPtrToStatusLoader : FSharpFunc<Unit, Func<nint, Status>>
+        internal class CreateHandleLoader : FSharpFunc<Unit, Func<nint, Status>>
         {
-            internal IntPtrToStatusLoader()
+            internal CreateHandleLoader()
             {
             }
 
             /// <summary>
             /// Binds a native function taking one pointer-sized handle and returning a Status. This
-            /// loader and PointerToStatusLoader differ only in the name and the embedded-data
+            /// loader and DestroyHandleLoader differ only in the name and the embedded-data
             /// offsets they read.
             /// </summary>
             public override Func<nint, Status> Invoke(Unit _arg1)
@@ -736,14 +736,14 @@ namespace Alea.cuDNN
             }
         }
         [Serializable]
-        internal class PointerToStatusLoader : FSharpFunc<Unit, Func<nint, Status>>
+        internal class DestroyHandleLoader : FSharpFunc<Unit, Func<nint, Status>>
         {
-            internal PointerToStatusLoader()
+            internal DestroyHandleLoader()
             {
             }
 
             /// <summary>
-            /// Same shape as IntPtrToStatusLoader: one nint in, Status out. Only the entry-point
+            /// Same shape as CreateHandleLoader: one nint in, Status out. Only the entry-point
             /// name and the embedded-data offsets differ.
             /// </summary>
             public override Func<nint, Status> Invoke(Unit _arg1)
@@ -758,9 +758,9 @@ namespace Alea.cuDNN
             }
         }
         [Serializable]
-        internal partial class BinaryHandleLoader : FSharpFunc<Unit, Func<nint, nint, Status>>
+        internal partial class SetStreamLoader : FSharpFunc<Unit, Func<nint, nint, Status>>
         {
-            internal BinaryHandleLoader()
+            internal SetStreamLoader()
             {
             }
         }
