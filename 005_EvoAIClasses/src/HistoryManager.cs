@@ -191,7 +191,7 @@ namespace EvoAI.Classes
 
             if (tmpExists & tmpFoundStart)
             {
-                symbol.days = (int)Math.Round(((double)(symbol.end.Ticks - symbol.start.Ticks)) / 10000.0 / 1000.0 / 60.0 / 60.0 / 24.0);
+                symbol.days = (int)Math.Round((symbol.end.Ticks - symbol.start.Ticks) / 10000.0 / 1000.0 / 60.0 / 60.0 / 24.0);
             }
 
             symbol.OnInitialised += SymbolInitialised;

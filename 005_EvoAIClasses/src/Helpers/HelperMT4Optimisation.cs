@@ -367,7 +367,7 @@ namespace EvoAI.Classes.Helpers
                 case "TWO_STAGE_80_20":
                     if(_stage == 1)
                     {
-                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((double)(_end.Ticks - _start.Ticks) * 0.8))))); 
+                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((_end.Ticks - _start.Ticks) * 0.8))))); 
                     }else if(_stage == 2)
                     {
                         ret = new DateTime(_end.Ticks);
@@ -378,7 +378,7 @@ namespace EvoAI.Classes.Helpers
                 case "TWO_STAGE_60_40":
                     if (_stage == 1)
                     {
-                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((double)(_end.Ticks - _start.Ticks) * 0.6)))));
+                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((_end.Ticks - _start.Ticks) * 0.6)))));
                     }
                     else if (_stage == 2)
                     {
@@ -389,7 +389,7 @@ namespace EvoAI.Classes.Helpers
                 case "TWO_STAGE_25_75":
                     if (_stage == 1)
                     {
-                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((double)(_end.Ticks - _start.Ticks) * 0.25)))));
+                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((_end.Ticks - _start.Ticks) * 0.25)))));
                     }
                     else if (_stage == 2)
                     {
@@ -400,11 +400,11 @@ namespace EvoAI.Classes.Helpers
                 case "THREE_STAGE_40_40_20":
                     if (_stage == 1)
                     {
-                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((double)(_end.Ticks - _start.Ticks) * 0.4)))));
+                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((_end.Ticks - _start.Ticks) * 0.4)))));
                     }
                     else if (_stage == 2)
                     {
-                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((double)(_end.Ticks - _start.Ticks) * 0.8)))));
+                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((_end.Ticks - _start.Ticks) * 0.8)))));
                     }else if (_stage == 3)
                     {
                         ret = new DateTime(_end.Ticks);
@@ -414,11 +414,11 @@ namespace EvoAI.Classes.Helpers
                 case "THREE_STAGE_20_60_20":
                     if (_stage == 1)
                     {
-                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((double)(_end.Ticks - _start.Ticks) * 0.2)))));
+                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((_end.Ticks - _start.Ticks) * 0.2)))));
                     }
                     else if (_stage == 2)
                     {
-                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((double)(_end.Ticks - _start.Ticks) * 0.8)))));
+                        ret = new DateTime((long)(Math.Round((double)(_start.Ticks + ((_end.Ticks - _start.Ticks) * 0.8)))));
                     }
                     else if (_stage == 3)
                     {
