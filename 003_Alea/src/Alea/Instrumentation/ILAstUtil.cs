@@ -14,8 +14,7 @@ namespace Alea.Instrumentation
     {
         internal static ILBlock create(MethodDefinition methodDefinition)
         {
-            var module = methodDefinition.Module;
-            var decompilerContext = new ICSharpCode.Decompiler.DecompilerContext(module);
+            var decompilerContext = new ICSharpCode.Decompiler.DecompilerContext(methodDefinition.Module);
             var instrAstBuilder = new ILAstBuilder();
             var instrAstOptimizer = new ILAstOptimizer();
             var instrAst = new ILBlock();
@@ -55,18 +54,15 @@ namespace Alea.Instrumentation
                     // %O renders the ILCode value through its ToString.
                     string code = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ILCode, string>>(new CodeFormatter(), new PrintfFormat<FSharpFunc<ILCode, string>, Unit, string, string, ILCode>("%O")).Invoke(expr.Code);
                     object operand = expr.Operand;
-                    List<ILRange> ilRanges = expr.ILRanges;
-                    IEnumerable<string> list = SeqModule.Map<ILRange, string>(new RangeFormatter(), ilRanges);
+                    IEnumerable<string> list = SeqModule.Map<ILRange, string>(new RangeFormatter(), expr.ILRanges);
                     string str1 = string.Join(",", SeqModule.ToArray<string>(list));
                     // An expression with no IL ranges gets "N/A" in place of an empty field, so
                     // the bracketed part always has three fields.
                     string ilRangesString = string.Equals(str1, "") ? "N/A" : str1;
-                    TypeReference expectedType = expr.ExpectedType;
                     // The expected and inferred types may be null. In that case "N/A" is printed,
                     // and otherwise only the short Name of the type.
-                    string expectedTypeString = !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<TypeReference>(expectedType, null) ? PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new TypeNameFormatter(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%s")).Invoke(expr.ExpectedType.Name) : "N/A";
-                    TypeReference inferredType = expr.InferredType;
-                    string inferredTypeString = !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<TypeReference>(inferredType, null) ? PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new InferredTypeFormatter(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%s")).Invoke(expr.InferredType.Name) : "N/A";
+                    string expectedTypeString = !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<TypeReference>(expr.ExpectedType, null) ? PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new TypeNameFormatter(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%s")).Invoke(expr.ExpectedType.Name) : "N/A";
+                    string inferredTypeString = !Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<TypeReference>(expr.InferredType, null) ? PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new InferredTypeFormatter(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%s")).Invoke(expr.InferredType.Name) : "N/A";
                     // Produces "<code> <operand>    [<ranges>,<expected>,<inferred>]". The operand
                     // is rendered with %O, so a null operand still prints. The ranges are joined
                     // by commas, which means a comma in that field does not always mark the start
@@ -81,80 +77,65 @@ namespace Alea.Instrumentation
                 } else {
                     ILLabel localILNode = node as ILLabel;
                     if (localILNode != null) {
-                        ILLabel ilLabel = localILNode;
-                        ILAstUtil.WriteIndented(output, indent, PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new LabelFormatter(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("[%s]")).Invoke(ilLabel.Name));
+                        ILAstUtil.WriteIndented(output, indent, PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(new LabelFormatter(), new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("[%s]")).Invoke(localILNode.Name));
                     } else {
                         ILWhileLoop localILNode2 = node as ILWhileLoop;
                         if (localILNode2 != null) {
                             ILWhileLoop whileLoop = localILNode2;
                             ILAstUtil.WriteIndented(output, indent, "loop (");
-                            ILExpression condition = whileLoop.Condition;
                             // The condition and the body are both written one level deeper. The
                             // closing parenthesis is written at the loop's own indent.
-                            ILAstUtil.WriteNode(output, depth + 1, condition);
-                            ILBlock bodyBlock = whileLoop.BodyBlock;
-                            ILAstUtil.WriteNode(output, depth + 1, bodyBlock);
+                            ILAstUtil.WriteNode(output, depth + 1, whileLoop.Condition);
+                            ILAstUtil.WriteNode(output, depth + 1, whileLoop.BodyBlock);
                             ILAstUtil.WriteIndented(output, indent, ")");
                         } else {
                             ILBlock localILNode3 = node as ILBlock;
                             if (localILNode3 != null) {
                                 ILBlock ilBlock = localILNode3;
                                 ILAstUtil.WriteIndented(output, indent, "block {");
-                                ILExpression entryGoto = ilBlock.EntryGoto;
                                 // EntryGoto is optional. The "entrygoto" section appears only when
                                 // it is set.
-                                if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<ILExpression>(entryGoto, null)) {
+                                if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<ILExpression>(ilBlock.EntryGoto, null)) {
                                     ILAstUtil.WriteIndented(output, indent, "entrygoto (");
-                                    ILExpression unit = ilBlock.EntryGoto;
-                                    ILAstUtil.WriteNode(output, depth + 1, unit);
+                                    ILAstUtil.WriteNode(output, depth + 1, ilBlock.EntryGoto);
                                     ILAstUtil.WriteIndented(output, indent, ")");
                                 }
-                                List<ILNode> body = ilBlock.Body;
-                                SeqModule.Iterate<ILNode>(iterateNode, body);
+                                SeqModule.Iterate<ILNode>(iterateNode, ilBlock.Body);
                                 ILAstUtil.WriteIndented(output, indent, "}");
                             } else {
                                 ILCondition localILNode4 = node as ILCondition;
                                 if (localILNode4 != null) {
                                     ILCondition ilCondition = localILNode4;
                                     ILAstUtil.WriteIndented(output, indent, "if (");
-                                    ILExpression condition = ilCondition.Condition;
-                                    ILAstUtil.WriteNode(output, depth + 1, condition);
+                                    ILAstUtil.WriteNode(output, depth + 1, ilCondition.Condition);
                                     ILAstUtil.WriteIndented(output, indent, ") then {");
-                                    ILBlock trueBlock = ilCondition.TrueBlock;
                                     // Both branches are always written, even when the false block
                                     // is null. A null block shows up as "*NULL*" rather than being
                                     // left out.
-                                    ILAstUtil.WriteNode(output, depth + 1, trueBlock);
+                                    ILAstUtil.WriteNode(output, depth + 1, ilCondition.TrueBlock);
                                     ILAstUtil.WriteIndented(output, indent, "} else {");
-                                    ILBlock falseBlock = ilCondition.FalseBlock;
-                                    ILAstUtil.WriteNode(output, depth + 1, falseBlock);
+                                    ILAstUtil.WriteNode(output, depth + 1, ilCondition.FalseBlock);
                                     ILAstUtil.WriteIndented(output, indent, "}");
                                 } else {
                                     ILTryCatchBlock localILNode5 = node as ILTryCatchBlock;
                                     if (localILNode5 != null) {
                                         ILTryCatchBlock tryCatch = localILNode5;
                                         ILAstUtil.WriteIndented(output, indent, "try {");
-                                        ILBlock tryBlock = tryCatch.TryBlock;
-                                        ILAstUtil.WriteNode(output, depth + 1, tryBlock);
-                                        List<ILTryCatchBlock.CatchBlock> catchBlocks = tryCatch.CatchBlocks;
+                                        ILAstUtil.WriteNode(output, depth + 1, tryCatch.TryBlock);
                                         // Each catch clause writes its own "} catch (Type) {"
                                         // header at this node's indent, so the headers line up
                                         // with "try {".
-                                        SeqModule.Iterate<ILTryCatchBlock.CatchBlock>(new CatchBlockWriter(output, depth, indent), catchBlocks);
-                                        ILBlock faultBlock = tryCatch.FaultBlock;
+                                        SeqModule.Iterate<ILTryCatchBlock.CatchBlock>(new CatchBlockWriter(output, depth, indent), tryCatch.CatchBlocks);
                                         // The fault and finally sections are printed only when
                                         // present. The single closing brace at the end closes
                                         // whichever section came last.
-                                        if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<ILBlock>(faultBlock, null)) {
+                                        if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<ILBlock>(tryCatch.FaultBlock, null)) {
                                             ILAstUtil.WriteIndented(output, indent, "} fault {");
-                                            ILBlock unit = tryCatch.FaultBlock;
-                                            ILAstUtil.WriteNode(output, depth + 1, unit);
+                                            ILAstUtil.WriteNode(output, depth + 1, tryCatch.FaultBlock);
                                         }
-                                        ILBlock finallyBlock = tryCatch.FinallyBlock;
-                                        if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<ILBlock>(finallyBlock, null)) {
+                                        if (!Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<ILBlock>(tryCatch.FinallyBlock, null)) {
                                             ILAstUtil.WriteIndented(output, indent, "} finally {");
-                                            ILBlock unit = tryCatch.FinallyBlock;
-                                            ILAstUtil.WriteNode(output, depth + 1, unit);
+                                            ILAstUtil.WriteNode(output, depth + 1, tryCatch.FinallyBlock);
                                         }
                                         ILAstUtil.WriteIndented(output, indent, "}");
                                     } else
@@ -225,9 +206,8 @@ namespace Alea.Instrumentation
                                 // type is an array.
                                 bool isGeneratedArray = localVariable.IsGenerated ? localVariable.Type.IsArray : false;
                                 if (isGeneratedArray) {
-                                    ILVariable ilVariable = localVariable;
                                     ILExpression index = expr.Arguments[0];
-                                    string name = ilVariable.Name;
+                                    string name = localVariable.Name;
                                     return FSharpOption<Tuple<string, ILExpression>>.Some(new Tuple<string, ILExpression>(name, index));
                                 }
                             }
@@ -250,11 +230,9 @@ namespace Alea.Instrumentation
                 // afterwards.
                 bool isCall = ILAstUtil.ilCodesCall.Contains(expr.Code);
                 if (isCall) {
-                    object operand = expr.Operand;
-                    MethodReference localMethodReference = operand as MethodReference;
+                    MethodReference localMethodReference = expr.Operand as MethodReference;
                     if (localMethodReference != null) {
-                        MethodReference methodRef = localMethodReference;
-                        return FSharpOption<Tuple<MethodReference, List<ILExpression>>>.Some(new Tuple<MethodReference, List<ILExpression>>(methodRef, expr.Arguments));
+                        return FSharpOption<Tuple<MethodReference, List<ILExpression>>>.Some(new Tuple<MethodReference, List<ILExpression>>(localMethodReference, expr.Arguments));
                     }
 
                     // A call code whose operand is not a MethodReference is treated as
@@ -273,12 +251,10 @@ namespace Alea.Instrumentation
         /// </summary>
         internal static FSharpOption<Tuple<int, ILExpression, ILExpression[]>> TryGetArrayGet(ILExpression expr, Unit unitVar)
         {
-            object operand = expr.Operand;
-            MethodReference localMethodReference = operand as MethodReference;
+            MethodReference localMethodReference = expr.Operand as MethodReference;
             if (localMethodReference != null) {
                 MethodReference mRef = localMethodReference;
-                string methodName = mRef.Name;
-                bool isGet = string.Equals(methodName, "Get");
+                bool isGet = string.Equals(mRef.Name, "Get");
                 if (isGet) {
                     // At least one index is required, so Count must be greater than 1. With Count
                     // equal to 1, Get is not treated as an array read.
@@ -308,12 +284,10 @@ namespace Alea.Instrumentation
         /// </summary>
         internal static FSharpOption<Tuple<int, ILExpression, ILExpression[], ILExpression>> TryGetArraySet(ILExpression expr, Unit unitVar)
         {
-            object operand = expr.Operand;
-            MethodReference localMethodReference = operand as MethodReference;
+            MethodReference localMethodReference = expr.Operand as MethodReference;
             if (localMethodReference != null) {
                 MethodReference mRef = localMethodReference;
-                string methodName = mRef.Name;
-                bool isSet = string.Equals(methodName, "Set");
+                bool isSet = string.Equals(mRef.Name, "Set");
                 if (isSet) {
                     // One index plus the value must follow the array, so Count must be greater
                     // than 2.
@@ -432,8 +406,7 @@ namespace Alea.Instrumentation
             /// </summary>
             public override FSharpFunc<string, string> Invoke(string arg10)
             {
-                FSharpFunc<string, string> clo2 = this.Inner.Invoke(arg10);
-                return new ILAstUtil.PartialStringApplication(clo2);
+                return new ILAstUtil.PartialStringApplication(this.Inner.Invoke(arg10));
             }
         }
 
@@ -569,8 +542,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<string, string> Invoke(string arg40)
             {
-                FSharpFunc<string, string> clo5 = this.Inner.Invoke(arg40);
-                return new ILAstUtil.PartialStringThenFormatter(clo5);
+                return new ILAstUtil.PartialStringThenFormatter(this.Inner.Invoke(arg40));
             }
         }
 
@@ -587,8 +559,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<string, FSharpFunc<string, string>> Invoke(string arg30)
             {
-                FSharpFunc<string, FSharpFunc<string, string>> clo4 = this.Inner.Invoke(arg30);
-                return new ILAstUtil.CurriedStringThenFormatter(clo4);
+                return new ILAstUtil.CurriedStringThenFormatter(this.Inner.Invoke(arg30));
             }
         }
 
@@ -611,8 +582,7 @@ namespace Alea.Instrumentation
             public override FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>> Invoke(
               object arg20)
             {
-                FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>> clo3 = this.Inner.Invoke(arg20);
-                return new ILAstUtil.CurriedStringTripleFormatter(clo3);
+                return new ILAstUtil.CurriedStringTripleFormatter(this.Inner.Invoke(arg20));
             }
         }
 
@@ -631,8 +601,7 @@ namespace Alea.Instrumentation
             public override FSharpFunc<object, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>> Invoke(
               string arg10)
             {
-                FSharpFunc<object, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>>> clo2 = this.Inner.Invoke(arg10);
-                return new ILAstUtil.ObjectFormatter(clo2);
+                return new ILAstUtil.ObjectFormatter(this.Inner.Invoke(arg10));
             }
         }
 
