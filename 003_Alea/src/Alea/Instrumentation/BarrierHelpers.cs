@@ -342,8 +342,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<string, string> Invoke(string value)
             {
-                FSharpFunc<string, string> next = this.Inner.Invoke(value);
-                return new BarrierHelpers.StringFuncAdapter(next);
+                return new BarrierHelpers.StringFuncAdapter(this.Inner.Invoke(value));
             }
         }
         [System.Serializable]
@@ -357,8 +356,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<string, FSharpFunc<string, string>> Invoke(Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression> symbols)
             {
-                FSharpFunc<string, FSharpFunc<string, string>> next = this.Inner.Invoke(symbols);
-                return new BarrierHelpers.CurriedStringFunc(next);
+                return new BarrierHelpers.CurriedStringFunc(this.Inner.Invoke(symbols));
             }
         }
         /// <summary>
@@ -376,8 +374,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, FSharpFunc<string, string>>> Invoke(int offset)
             {
-                FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, FSharpFunc<string, string>>> next = this.Inner.Invoke(offset);
-                return new BarrierHelpers.SymbolTableStringFunc(next);
+                return new BarrierHelpers.SymbolTableStringFunc(this.Inner.Invoke(offset));
             }
         }
         [System.Serializable]
@@ -420,8 +417,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<string, string> Invoke(string value)
             {
-                FSharpFunc<string, string> next = this.Inner.Invoke(value);
-                return new BarrierHelpers.StringFuncWrapper(next);
+                return new BarrierHelpers.StringFuncWrapper(this.Inner.Invoke(value));
             }
         }
         [System.Serializable]
@@ -435,8 +431,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<string, FSharpFunc<string, string>> Invoke(Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression> symbols)
             {
-                FSharpFunc<string, FSharpFunc<string, string>> next = this.Inner.Invoke(symbols);
-                return new BarrierHelpers.CurriedStringFuncWrapper(next);
+                return new BarrierHelpers.CurriedStringFuncWrapper(this.Inner.Invoke(symbols));
             }
         }
         [System.Serializable]
@@ -450,8 +445,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, FSharpFunc<string, string>>> Invoke(int offset)
             {
-                FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, FSharpFunc<string, string>>> next = this.Inner.Invoke(offset);
-                return new BarrierHelpers.SymbolTableCurriedWrapper(next);
+                return new BarrierHelpers.SymbolTableCurriedWrapper(this.Inner.Invoke(offset));
             }
         }
         [System.Serializable]
@@ -494,8 +488,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<string, string> Invoke(Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression> symbols)
             {
-                FSharpFunc<string, string> next = this.Inner.Invoke(symbols);
-                return new BarrierHelpers.StringFuncForwarder(next);
+                return new BarrierHelpers.StringFuncForwarder(this.Inner.Invoke(symbols));
             }
         }
         [System.Serializable]
@@ -509,8 +502,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, string>> Invoke(int offset)
             {
-                FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, string>> next = this.Inner.Invoke(offset);
-                return new BarrierHelpers.SymbolTableStringForwarder(next);
+                return new BarrierHelpers.SymbolTableStringForwarder(this.Inner.Invoke(offset));
             }
         }
         [System.Serializable]

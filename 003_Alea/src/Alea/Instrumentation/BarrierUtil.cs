@@ -631,9 +631,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<string, string> Invoke(string first)
             {
-                FSharpFunc<string, string> applied;
-                applied = this.InnerFunc.Invoke(first);
-                return new BarrierUtil.StringApplier(applied);
+                return new BarrierUtil.StringApplier(this.InnerFunc.Invoke(first));
             }
         }
 
@@ -711,9 +709,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<string, string> Invoke(string first)
             {
-                FSharpFunc<string, string> applied;
-                applied = this.InnerFunc.Invoke(first);
-                return new BarrierUtil.ComposedStringApplier(applied);
+                return new BarrierUtil.ComposedStringApplier(this.InnerFunc.Invoke(first));
             }
         }
 
@@ -771,9 +767,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<ILExpression, BarrierNode> Invoke(bool newScope)
             {
-                FSharpFunc<ILNode, BarrierNode> applied;
-                applied = this.InnerFunc.Invoke(newScope);
-                return new BarrierUtil.ExpressionNodeWrapper(applied);
+                return new BarrierUtil.ExpressionNodeWrapper(this.InnerFunc.Invoke(newScope));
             }
         }
 
@@ -791,9 +785,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<bool, FSharpFunc<ILExpression, BarrierNode>> Invoke(Symbol symbolTable)
             {
-                FSharpFunc<bool, FSharpFunc<ILNode, BarrierNode>> applied;
-                applied = this.InnerFunc.Invoke(symbolTable);
-                return new BarrierUtil.BoolToExpressionBarrierFunc(applied);
+                return new BarrierUtil.BoolToExpressionBarrierFunc(this.InnerFunc.Invoke(symbolTable));
             }
         }
 
@@ -816,9 +808,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<Symbol, FSharpFunc<bool, FSharpFunc<ILExpression, BarrierNode>>> Invoke(string hint)
             {
-                FSharpFunc<Symbol, FSharpFunc<bool, FSharpFunc<ILNode, BarrierNode>>> applied;
-                applied = this.transform.Invoke(hint);
-                return new BarrierUtil.ScopeToBoolExpressionFunc(applied);
+                return new BarrierUtil.ScopeToBoolExpressionFunc(this.transform.Invoke(hint));
             }
         }
 
@@ -854,9 +844,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<ILBlock, BarrierNode> Invoke(bool newScope)
             {
-                FSharpFunc<ILNode, BarrierNode> applied;
-                applied = this.InnerFunc.Invoke(newScope);
-                return new BarrierUtil.BlockNodeWrapper(applied);
+                return new BarrierUtil.BlockNodeWrapper(this.InnerFunc.Invoke(newScope));
             }
         }
 
@@ -874,9 +862,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<bool, FSharpFunc<ILBlock, BarrierNode>> Invoke(Symbol symbolTable)
             {
-                FSharpFunc<bool, FSharpFunc<ILNode, BarrierNode>> applied;
-                applied = this.InnerFunc.Invoke(symbolTable);
-                return new BarrierUtil.BoolToBlockBarrierFunc(applied);
+                return new BarrierUtil.BoolToBlockBarrierFunc(this.InnerFunc.Invoke(symbolTable));
             }
         }
 
@@ -894,9 +880,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<Symbol, FSharpFunc<bool, FSharpFunc<ILBlock, BarrierNode>>> Invoke(string hint)
             {
-                FSharpFunc<Symbol, FSharpFunc<bool, FSharpFunc<ILNode, BarrierNode>>> applied;
-                applied = this.transform.Invoke(hint);
-                return new BarrierUtil.ScopeToBoolBlockFunc(applied);
+                return new BarrierUtil.ScopeToBoolBlockFunc(this.transform.Invoke(hint));
             }
         }
 
@@ -1054,9 +1038,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<ILExpression, BarrierNode> Invoke(bool newScope)
             {
-                FSharpFunc<ILNode, BarrierNode> applied;
-                applied = this.InnerFunc.Invoke(newScope);
-                return new BarrierUtil.ExpressionBarrierWrapper(applied);
+                return new BarrierUtil.ExpressionBarrierWrapper(this.InnerFunc.Invoke(newScope));
             }
         }
 
@@ -1074,9 +1056,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<bool, FSharpFunc<ILExpression, BarrierNode>> Invoke(Symbol symbolTable)
             {
-                FSharpFunc<bool, FSharpFunc<ILNode, BarrierNode>> applied;
-                applied = this.InnerFunc.Invoke(symbolTable);
-                return new BarrierUtil.BoolToExpressionNodeFunc(applied);
+                return new BarrierUtil.BoolToExpressionNodeFunc(this.InnerFunc.Invoke(symbolTable));
             }
         }
 
@@ -1093,9 +1073,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<Symbol, FSharpFunc<bool, FSharpFunc<ILExpression, BarrierNode>>> Invoke(string hint)
             {
-                FSharpFunc<Symbol, FSharpFunc<bool, FSharpFunc<ILNode, BarrierNode>>> applied;
-                applied = this.transform.Invoke(hint);
-                return new BarrierUtil.ScopeToExpressionNodeFunc(applied);
+                return new BarrierUtil.ScopeToExpressionNodeFunc(this.transform.Invoke(hint));
             }
         }
 
@@ -1183,9 +1161,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<ILTryCatchBlock.CatchBlock, BarrierNode> Invoke(bool newScope)
             {
-                FSharpFunc<ILNode, BarrierNode> applied;
-                applied = this.InnerFunc.Invoke(newScope);
-                return new BarrierUtil.CatchBlockNodeWrapper(applied);
+                return new BarrierUtil.CatchBlockNodeWrapper(this.InnerFunc.Invoke(newScope));
             }
         }
 
@@ -1203,9 +1179,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<bool, FSharpFunc<ILTryCatchBlock.CatchBlock, BarrierNode>> Invoke(Symbol symbolTable)
             {
-                FSharpFunc<bool, FSharpFunc<ILNode, BarrierNode>> applied;
-                applied = this.Inner.Invoke(symbolTable);
-                return new BarrierUtil.BoolCatchBlockFunc(applied);
+                return new BarrierUtil.BoolCatchBlockFunc(this.Inner.Invoke(symbolTable));
             }
         }
 
@@ -1222,9 +1196,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<Symbol, FSharpFunc<bool, FSharpFunc<ILTryCatchBlock.CatchBlock, BarrierNode>>> Invoke(string hint)
             {
-                FSharpFunc<Symbol, FSharpFunc<bool, FSharpFunc<ILNode, BarrierNode>>> applied;
-                applied = this.transform.Invoke(hint);
-                return new BarrierUtil.ScopeCatchBlockFunc(applied);
+                return new BarrierUtil.ScopeCatchBlockFunc(this.transform.Invoke(hint));
             }
         }
 
@@ -1303,10 +1275,9 @@ namespace Alea.Instrumentation
                         FSharpOption<Tuple<MethodReference, List<ILExpression>>> hostCall = ILAstUtil.ls(expression);
                         if (hostCall != null)
                         {
-                            MethodReference methodReference = hostCall.Value.Item1;
                             // getMethodAccess is called once per range when the sequence is
                             // forced, not here. Its pair becomes that barrier's access.
-                            ownSequence = SeqModule.Map<ILRange, Barrier>(new BarrierUtil.RangeToHostBarrierAll(this.getMethodAccess, this.symbolTable, expression, methodReference), expression.ILRanges);
+                            ownSequence = SeqModule.Map<ILRange, Barrier>(new BarrierUtil.RangeToHostBarrierAll(this.getMethodAccess, this.symbolTable, expression, hostCall.Value.Item1), expression.ILRanges);
                         }
                         else if (ILAstUtil.lt(expression) != null)
                         {
@@ -1445,9 +1416,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<ILBlock, BarrierNode> Invoke(bool newScope)
             {
-                FSharpFunc<ILNode, BarrierNode> applied;
-                applied = this.InnerFunc.Invoke(newScope);
-                return new BarrierUtil.BlockNodeWrapper2(applied);
+                return new BarrierUtil.BlockNodeWrapper2(this.InnerFunc.Invoke(newScope));
             }
         }
 
@@ -1465,9 +1434,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<bool, FSharpFunc<ILBlock, BarrierNode>> Invoke(Symbol symbolTable)
             {
-                FSharpFunc<bool, FSharpFunc<ILNode, BarrierNode>> applied;
-                applied = this.InnerFunc.Invoke(symbolTable);
-                return new BarrierUtil.BoolBlockNodeFunc(applied);
+                return new BarrierUtil.BoolBlockNodeFunc(this.InnerFunc.Invoke(symbolTable));
             }
         }
 
@@ -1484,9 +1451,7 @@ namespace Alea.Instrumentation
 
             public override FSharpFunc<Symbol, FSharpFunc<bool, FSharpFunc<ILBlock, BarrierNode>>> Invoke(string hint)
             {
-                FSharpFunc<Symbol, FSharpFunc<bool, FSharpFunc<ILNode, BarrierNode>>> applied;
-                applied = this.transform.Invoke(hint);
-                return new BarrierUtil.ScopeBlockNodeFunc(applied);
+                return new BarrierUtil.ScopeBlockNodeFunc(this.transform.Invoke(hint));
             }
         }
 
