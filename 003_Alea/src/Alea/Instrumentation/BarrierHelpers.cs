@@ -46,14 +46,12 @@ namespace Alea.Instrumentation
                 num = 1;
                 int num2 = -1640531527;
                 Tuple<bool, bool> _access = hostBarrierAll._access;
-                bool item = _access.Item1;
-                bool item2 = _access.Item2;
-                int num3 = item ? 1 : 0;
+                int num3 = _access.Item1 ? 1 : 0;
                 // The access pair is packed as ((read << 5) + read) ^ write, so (false,false)=0,
                 // (false,true)=1, (true,false)=33, (true,true)=32, and this value is mixed in
                 // before the symbols. For example, with seed 1 and access (true,false): 0x9E3779B9
                 // + 33 + (64 + 0) gives the next h.
-                num = num2 + (((num3 << 5) + num3 ^ (item2 ? 1 : 0)) + ((num << 6) + (num >> 2)));
+                num = num2 + (((num3 << 5) + num3 ^ (_access.Item2 ? 1 : 0)) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>>(comp, hostBarrierAll._symbols) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Ast.ILExpression>(comp, hostBarrierAll._expr) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (hostBarrierAll._offset + ((num << 6) + (num >> 2)));
@@ -67,10 +65,8 @@ namespace Alea.Instrumentation
                 num = 0;
                 int num2 = -1640531527;
                 Tuple<bool, bool> _access = hostBarrierOne._access;
-                bool item = _access.Item1;
-                bool item2 = _access.Item2;
-                int num3 = item ? 1 : 0;
-                num = num2 + (((num3 << 5) + num3 ^ (item2 ? 1 : 0)) + ((num << 6) + (num >> 2)));
+                int num3 = _access.Item1 ? 1 : 0;
+                num = num2 + (((num3 << 5) + num3 ^ (_access.Item2 ? 1 : 0)) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>>(comp, hostBarrierOne._symbols) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Ast.ILExpression>(comp, hostBarrierOne._expr) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (hostBarrierOne._offset + ((num << 6) + (num >> 2)));
