@@ -73,9 +73,8 @@ namespace Alea.Instrumentation
         {
             if (attribute.HasConstructorArguments)
             {
-                int count = attribute.ConstructorArguments.Count;
                 // With 2 arguments, index 1 is read, while index 2 falls through to the default.
-                if (count > index)
+                if (attribute.ConstructorArguments.Count > index)
                 {
                     global::Mono.Cecil.CustomAttributeArgument arg = attribute.ConstructorArguments[index];
                     return global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<T>(arg.Value);
@@ -84,8 +83,7 @@ namespace Alea.Instrumentation
             }
             // An attribute without any constructor arguments is handled the same way as a
             // too-short argument list.
-            T defaultResult = global::Alea.Instrumentation.Common.GetAttributeArgumentOrDefault<T>(attribute, index, defaultValueOpt, null);
-            return defaultResult;
+            return global::Alea.Instrumentation.Common.GetAttributeArgumentOrDefault<T>(attribute, index, defaultValueOpt, null);
         }
     
         /// <summary>
@@ -556,10 +554,7 @@ namespace Alea.Instrumentation
                 global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit> format = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::System.Tuple<int, string, string>>("#.%d: %s => %s");
                 printer = global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.FSharpFunc<int, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.FSharpFunc<string, global::Microsoft.FSharp.Core.Unit>>>>(global::System.Console.Out, format);
                 global::Alea.Instrumentation.Common.IndexedLogAdapter adapter = new global::Alea.Instrumentation.Common.IndexedLogAdapter(printer);
-                int n = Index;
-                string key = pair.Key;
-                T value = pair.Value;
-                return global::Microsoft.FSharp.Core.FSharpFunc<int, string>.InvokeFast<string, global::Microsoft.FSharp.Core.Unit>(adapter, n, key, value.ToString());
+                return global::Microsoft.FSharp.Core.FSharpFunc<int, string>.InvokeFast<string, global::Microsoft.FSharp.Core.Unit>(adapter, Index, pair.Key, pair.Value.ToString());
             }
         }
     
@@ -673,8 +668,7 @@ namespace Alea.Instrumentation
             }
             public override bool Invoke(global::Mono.Cecil.AssemblyNameReference reference)
             {
-                byte[] publicKeyToken = reference.PublicKeyToken;
-                return !global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<byte[]>(publicKeyToken, null);
+                return !global::Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<byte[]>(reference.PublicKeyToken, null);
             }
         }
     

@@ -502,8 +502,7 @@ namespace Alea.Instrumentation
             
             public override FSharpFunc<Version , AssemblyNameReference> Invoke(int value)
             {
-                FSharpFunc<Version , AssemblyNameReference> versionFunc = this.innerFunc.Invoke(value);
-                return new VersionAssemblyFunc(versionFunc);
+                return new VersionAssemblyFunc(this.innerFunc.Invoke(value));
             }
         }
         
@@ -900,8 +899,7 @@ namespace Alea.Instrumentation
             
             public override FSharpFunc<string , string> Invoke(int value)
             {
-                FSharpFunc<string , string> stringFunc = this.innerFunc.Invoke(value);
-                return new ComposedStringFuncB(stringFunc);
+                return new ComposedStringFuncB(this.innerFunc.Invoke(value));
             }
         }
         
@@ -924,9 +922,7 @@ namespace Alea.Instrumentation
             
             public override Tuple<bool , bool> Invoke(Tuple<bool , bool> tupledArg)
             {
-                bool a = tupledArg.Item1;
-                bool item = tupledArg.Item2;
-                return InstrumentationHelpers.CombineAccess(new Tuple<bool , bool>(this.firstAccess, this.secondAccess), new Tuple<bool , bool>(a, item));
+                return InstrumentationHelpers.CombineAccess(new Tuple<bool , bool>(this.firstAccess, this.secondAccess), new Tuple<bool , bool>(tupledArg.Item1, tupledArg.Item2));
             }
         }
         
@@ -939,9 +935,7 @@ namespace Alea.Instrumentation
             
             public override FSharpFunc<Tuple<bool , bool> , Tuple<bool , bool>> Invoke(Tuple<bool , bool> tupledArg)
             {
-                bool a = tupledArg.Item1;
-                bool item = tupledArg.Item2;
-                return new AccessCombiner(a, item);
+                return new AccessCombiner(tupledArg.Item1, tupledArg.Item2);
             }
         }
         
@@ -1112,8 +1106,7 @@ namespace Alea.Instrumentation
             
             public override Unit Invoke(TypeDefinition typeDefinition)
             {
-                var properties = typeDefinition.Properties;
-                SeqModule.Iterate<PropertyDefinition>(new GpuManagedPropertyApplier(), properties);
+                SeqModule.Iterate<PropertyDefinition>(new GpuManagedPropertyApplier(), typeDefinition.Properties);
                 return null;
             }
         }
@@ -1156,15 +1149,13 @@ namespace Alea.Instrumentation
             
             public override Unit Invoke(PropertyDefinition propertyDefinition)
             {
-                MethodDefinition getMethod = propertyDefinition.GetMethod;
-                if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<MethodDefinition>(getMethod, null)) {
+                if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<MethodDefinition>(propertyDefinition.GetMethod, null)) {
                     FSharpOption<CustomAttribute> getAttribute = Common.FindMethodAttribute(attributeName, propertyDefinition.GetMethod);
                     if (getAttribute == null) {
                         propertyDefinition.GetMethod.CustomAttributes.Add(attribute);
                     }
                 }
-                MethodDefinition setMethod = propertyDefinition.SetMethod;
-                if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<MethodDefinition>(setMethod, null)) {
+                if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<MethodDefinition>(propertyDefinition.SetMethod, null)) {
                     FSharpOption<CustomAttribute> setAttribute = Common.FindMethodAttribute(attributeName, propertyDefinition.SetMethod);
                     if (setAttribute == null) {
                         propertyDefinition.SetMethod.CustomAttributes.Add(attribute);
@@ -1230,8 +1221,7 @@ namespace Alea.Instrumentation
             
             public override IEnumerable<MethodDefinition> Invoke(TypeDefinition typeDefinition)
             {
-                var methods = typeDefinition.Methods;
-                return SeqModule.Filter<MethodDefinition>(new MethodParamAccessMatcher(), methods);
+                return SeqModule.Filter<MethodDefinition>(new MethodParamAccessMatcher(), typeDefinition.Methods);
             }
         }
         
@@ -1389,8 +1379,7 @@ namespace Alea.Instrumentation
             /// </summary>
             public override FSharpOption<Tuple<FSharpOption<SequencePoint> , FSharpFunc<MethodBuildingContext , Unit>>> Invoke(Instruction instruction)
             {
-                SequencePoint sequencePoint = instruction.SequencePoint;
-                if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<SequencePoint>(sequencePoint, null)) {
+                if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<SequencePoint>(instruction.SequencePoint, null)) {
                     currentSequencePointOpt.contents = FSharpOption<SequencePoint>.Some(instruction.SequencePoint);
                 }
                 FSharpOption<Tuple<FSharpOption<SequencePoint> , FSharpFunc<MethodBuildingContext , Unit>>> result;
@@ -1431,8 +1420,7 @@ namespace Alea.Instrumentation
             {
                 switch (this.state) {
                     case 0:
-                        IEnumerable<VariableDefinition> cacheVars = this.@this.localObjectCacheVars;
-                        this.@enum = cacheVars.GetEnumerator();
+                        this.@enum = this.@this.localObjectCacheVars.GetEnumerator();
                         this.state = 1;
                         return this.NextCacheVar();
                     case 1:
@@ -1667,8 +1655,7 @@ namespace Alea.Instrumentation
             
             public override FSharpFunc<FSharpList<object> , string> Invoke(string value)
             {
-                FSharpFunc<FSharpList<object> , string> argsFunc = this.innerFunc.Invoke(value);
-                return new FormatArgsCurried(argsFunc);
+                return new FormatArgsCurried(this.innerFunc.Invoke(value));
             }
         }
         
@@ -1699,11 +1686,9 @@ namespace Alea.Instrumentation
             {
                 if (attribute.HasConstructorArguments) {
                     FSharpList<object> arguments;
-                    var constructorArguments = attribute.ConstructorArguments;
-                    arguments = SeqModule.ToList<object>(SeqModule.Map<CustomAttributeArgument , object>(new ArgumentValueSelector(), constructorArguments));
-                    Context context = this.@this.context;
+                    arguments = SeqModule.ToList<object>(SeqModule.Map<CustomAttributeArgument , object>(new ArgumentValueSelector(), attribute.ConstructorArguments));
                     FSharpFunc<string , FSharpFunc<FSharpList<object> , string>> format = PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , FSharpFunc<FSharpList<object> , string>>>(new AttributeWithArgumentsLogText(), new PrintfFormat<FSharpFunc<string , FSharpFunc<FSharpList<object> , string>> , Unit , string , string , Tuple<string , FSharpList<object>>>("%s : %A"));
-                    context.LogInfo(FSharpFunc<string , FSharpList<object>>.InvokeFast<string>(new FormatArgsCurriedOuter(format), attribute.AttributeType.Name, arguments));
+                    this.@this.context.LogInfo(FSharpFunc<string , FSharpList<object>>.InvokeFast<string>(new FormatArgsCurriedOuter(format), attribute.AttributeType.Name, arguments));
                     return null;
                 }
                 else {
@@ -1767,8 +1752,7 @@ namespace Alea.Instrumentation
             
             public override FSharpFunc<TypeReference , string> Invoke(string value)
             {
-                FSharpFunc<TypeReference , string> typeFunc = this.innerFunc.Invoke(value);
-                return new TypeRefFormatFunc(typeFunc);
+                return new TypeRefFormatFunc(this.innerFunc.Invoke(value));
             }
         }
         
@@ -1784,9 +1768,8 @@ namespace Alea.Instrumentation
 
             public override Unit Invoke(VariableDefinition variableDefinition)
             {
-                Context context = this.@this.context;
                 FSharpFunc<string , FSharpFunc<TypeReference , string>> format = PrintfModule.PrintFormatToStringThen<string , FSharpFunc<string , FSharpFunc<TypeReference , string>>>(new VariableLogText(), new PrintfFormat<FSharpFunc<string , FSharpFunc<TypeReference , string>> , Unit , string , string , Tuple<string , TypeReference>>("%s : %O"));
-                context.LogInfo(FSharpFunc<string , TypeReference>.InvokeFast<string>(new TypeRefFormatCurried(format), variableDefinition.Name, variableDefinition.VariableType));
+                this.@this.context.LogInfo(FSharpFunc<string , TypeReference>.InvokeFast<string>(new TypeRefFormatCurried(format), variableDefinition.Name, variableDefinition.VariableType));
                 return null;
             }
         }
@@ -2092,8 +2075,7 @@ namespace Alea.Instrumentation
             
             public override FSharpFunc<ILCode , TResult> Invoke(Type value)
             {
-                FSharpFunc<ILCode , TResult> codeFunc = this.innerFunc.Invoke(value);
-                return new IlCodeCurried<TResult>(codeFunc);
+                return new IlCodeCurried<TResult>(this.innerFunc.Invoke(value));
             }
         }
         
@@ -2109,8 +2091,7 @@ namespace Alea.Instrumentation
             
             public override FSharpFunc<Type , FSharpFunc<ILCode , TResult>> Invoke(ILExpression value)
             {
-                FSharpFunc<Type , FSharpFunc<ILCode , TResult>> typeFunc = this.innerFunc.Invoke(value);
-                return new TypeCurried<TResult>(typeFunc);
+                return new TypeCurried<TResult>(this.innerFunc.Invoke(value));
             }
         }
         
@@ -2626,9 +2607,7 @@ namespace Alea.Instrumentation
             public override Unit Invoke(Unit unit)
             {
                 if (doBuild) {
-                    VariableDefinition flagVar = flagVarOpt.Value;
-                    Instruction instructionBarrierMethod = instructionBarrierMethodOpt.Value;
-                    ctx.ReplaceInstruction(instruction, new FlagCheckSequence(instruction, flagVar, instructionBarrierMethod, 0, null));
+                    ctx.ReplaceInstruction(instruction, new FlagCheckSequence(instruction, flagVarOpt.Value, instructionBarrierMethodOpt.Value, 0, null));
                     return null;
                 }
                 else {
@@ -2902,8 +2881,7 @@ namespace Alea.Instrumentation
             public override Unit Invoke(Instruction instruction)
             {
                 if (ctx.instructionMapIgnores.Contains(instruction) == false) {
-                    object operand = instruction.Operand;
-                    if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(operand, null)) {
+                    if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(instruction.Operand, null)) {
                         Instruction target = instruction.Operand as Instruction;
                         if (target != null) {
                             if (ctx.instructionDictBegin.ContainsKey(target)) {
