@@ -125,8 +125,7 @@ namespace Alea.IL.Assembler
         {
             using (var disassembler = new Disassembler(method))
             {
-                var result = disassembler.Disassemble();
-                return result;
+                return disassembler.Disassemble();
             }
         }
 
