@@ -72,9 +72,7 @@ public static partial class Program
         int all_Bytes = Math.Abs(bitmapData.Stride) * bitmapData.Height;
         byte[] imgBytes = new byte[all_Bytes];
 
-        FSharpFunc<Unit, Unit> readScan0 = new BitmapCopier(bitmapData, all_Bytes, imgBytes);
-
-        readScan0.Invoke(null);
+        new BitmapCopier(bitmapData, all_Bytes, imgBytes).Invoke(null);
 
         // The bitmap is returned still locked. The caller owns the job of copying the bytes back
         // and calling UnlockBits on the same BitmapData.
@@ -93,8 +91,7 @@ public static partial class Program
         BitmapData bitmapData = imageData.Item3;
         int all_Bytes = imageData.Item4;
 
-        FSharpFunc<Unit, Unit> update = new ContrastAdjuster(imageBytes, image, bitmapData);
-        update.Invoke(null);
+        new ContrastAdjuster(imageBytes, image, bitmapData).Invoke(null);
 
         // The adjusted bytes have to be copied back into the locked bitmap before UnlockBits.
         // After unlocking, Scan0 is no longer valid, and Save would write the unmodified pixels.
@@ -184,8 +181,7 @@ public static partial class Program
             // The kernel definition is applied to the loaded program to obtain a launchable
             // instance. That instance is bundled with the program's worker so that both travel
             // together.
-            KernelInstance appliedKernel = program.Apply<KernelSignature>(kernel);
-            return new KernelRunner(worker, appliedKernel);
+            return new KernelRunner(worker, program.Apply<KernelSignature>(kernel));
         }
     }
 
