@@ -445,7 +445,7 @@ namespace EvoAI.Classes
                 }
                 if (_settings.mt4TesterTimeFrame == 0)
                 {
-                    _settings.mt4TesterTimeFrame = 5;
+                    _settings.mt4TesterTimeFrame = TimeFrameTypes.M5;
                 }
                 if (_settings.accountCurrency == null)
                 {
@@ -478,7 +478,7 @@ namespace EvoAI.Classes
                 _settings.mt4TesterStartDate = tmpYesterday;
                 _settings.mt4TesterEndDate = tmpYesterday;
                 _settings.mt4TesterSymbol = "EURUSD";
-                _settings.mt4TesterTimeFrame = 5;
+                _settings.mt4TesterTimeFrame = TimeFrameTypes.M5;
                 _settings.mt4TesterRequiresInitialisation = true;
                 _settings.accountCurrency = "USD";
                 _settings.accountMargin = 500;
