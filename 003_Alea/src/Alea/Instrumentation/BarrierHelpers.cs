@@ -46,14 +46,12 @@ namespace Alea.Instrumentation
                 num = 1;
                 int num2 = -1640531527;
                 Tuple<bool, bool> _access = hostBarrierAll._access;
-                bool item = _access.Item1;
-                bool item2 = _access.Item2;
-                int num3 = item ? 1 : 0;
+                int num3 = _access.Item1 ? 1 : 0;
                 // The access pair is packed as ((read << 5) + read) ^ write, so (false,false)=0,
                 // (false,true)=1, (true,false)=33, (true,true)=32, and this value is mixed in
                 // before the symbols. For example, with seed 1 and access (true,false): 0x9E3779B9
                 // + 33 + (64 + 0) gives the next h.
-                num = num2 + (((num3 << 5) + num3 ^ (item2 ? 1 : 0)) + ((num << 6) + (num >> 2)));
+                num = num2 + (((num3 << 5) + num3 ^ (_access.Item2 ? 1 : 0)) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>>(comp, hostBarrierAll._symbols) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Ast.ILExpression>(comp, hostBarrierAll._expr) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (hostBarrierAll._offset + ((num << 6) + (num >> 2)));
@@ -67,10 +65,8 @@ namespace Alea.Instrumentation
                 num = 0;
                 int num2 = -1640531527;
                 Tuple<bool, bool> _access = hostBarrierOne._access;
-                bool item = _access.Item1;
-                bool item2 = _access.Item2;
-                int num3 = item ? 1 : 0;
-                num = num2 + (((num3 << 5) + num3 ^ (item2 ? 1 : 0)) + ((num << 6) + (num >> 2)));
+                int num3 = _access.Item1 ? 1 : 0;
+                num = num2 + (((num3 << 5) + num3 ^ (_access.Item2 ? 1 : 0)) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>>(comp, hostBarrierOne._symbols) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic<Ast.ILExpression>(comp, hostBarrierOne._expr) + ((num << 6) + (num >> 2)));
                 num = -1640531527 + (hostBarrierOne._offset + ((num << 6) + (num >> 2)));
@@ -342,8 +338,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<string, string> Invoke(string value)
             {
-                FSharpFunc<string, string> next = this.Inner.Invoke(value);
-                return new BarrierHelpers.StringFuncAdapter(next);
+                return new BarrierHelpers.StringFuncAdapter(this.Inner.Invoke(value));
             }
         }
         [System.Serializable]
@@ -357,8 +352,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<string, FSharpFunc<string, string>> Invoke(Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression> symbols)
             {
-                FSharpFunc<string, FSharpFunc<string, string>> next = this.Inner.Invoke(symbols);
-                return new BarrierHelpers.CurriedStringFunc(next);
+                return new BarrierHelpers.CurriedStringFunc(this.Inner.Invoke(symbols));
             }
         }
         /// <summary>
@@ -376,8 +370,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, FSharpFunc<string, string>>> Invoke(int offset)
             {
-                FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, FSharpFunc<string, string>>> next = this.Inner.Invoke(offset);
-                return new BarrierHelpers.SymbolTableStringFunc(next);
+                return new BarrierHelpers.SymbolTableStringFunc(this.Inner.Invoke(offset));
             }
         }
         [System.Serializable]
@@ -420,8 +413,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<string, string> Invoke(string value)
             {
-                FSharpFunc<string, string> next = this.Inner.Invoke(value);
-                return new BarrierHelpers.StringFuncWrapper(next);
+                return new BarrierHelpers.StringFuncWrapper(this.Inner.Invoke(value));
             }
         }
         [System.Serializable]
@@ -435,8 +427,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<string, FSharpFunc<string, string>> Invoke(Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression> symbols)
             {
-                FSharpFunc<string, FSharpFunc<string, string>> next = this.Inner.Invoke(symbols);
-                return new BarrierHelpers.CurriedStringFuncWrapper(next);
+                return new BarrierHelpers.CurriedStringFuncWrapper(this.Inner.Invoke(symbols));
             }
         }
         [System.Serializable]
@@ -450,8 +441,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, FSharpFunc<string, string>>> Invoke(int offset)
             {
-                FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, FSharpFunc<string, string>>> next = this.Inner.Invoke(offset);
-                return new BarrierHelpers.SymbolTableCurriedWrapper(next);
+                return new BarrierHelpers.SymbolTableCurriedWrapper(this.Inner.Invoke(offset));
             }
         }
         [System.Serializable]
@@ -494,8 +484,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<string, string> Invoke(Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression> symbols)
             {
-                FSharpFunc<string, string> next = this.Inner.Invoke(symbols);
-                return new BarrierHelpers.StringFuncForwarder(next);
+                return new BarrierHelpers.StringFuncForwarder(this.Inner.Invoke(symbols));
             }
         }
         [System.Serializable]
@@ -509,8 +498,7 @@ namespace Alea.Instrumentation
             }
             public override FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, string>> Invoke(int offset)
             {
-                FSharpFunc<Alea.Instrumentation.Common.SymbolTable<Ast.ILExpression>, FSharpFunc<string, string>> next = this.Inner.Invoke(offset);
-                return new BarrierHelpers.SymbolTableStringForwarder(next);
+                return new BarrierHelpers.SymbolTableStringForwarder(this.Inner.Invoke(offset));
             }
         }
         [System.Serializable]
