@@ -64,20 +64,20 @@ namespace Alea.CUDA
             // throws through its format callback, so only the first mismatch is reported.
             if (inputElementType.SizeInfo.size != outputElementType.SizeInfo.size)
             {
-                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new FormatErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret array of type %A to type %A because their sizes are different."));
-                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new CurriedTypeForwarder(errorFormat), inputElementType, outputElementType);
+                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new ArraySizeErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret array of type %A to type %A because their sizes are different."));
+                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new ArraySizeCurriedTypeForwarder(errorFormat), inputElementType, outputElementType);
             }
             if (inputElementType.SizeInfo.alignment != outputElementType.SizeInfo.alignment)
             {
-                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new FormatErrorThrowerTwo(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret array of type %A to type %A because their alignments are different."));
-                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new CurriedTypeForwarderTwo(errorFormat), inputElementType, outputElementType);
+                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new ArrayAlignmentErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret array of type %A to type %A because their alignments are different."));
+                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new ArrayAlignmentCurriedTypeForwarder(errorFormat), inputElementType, outputElementType);
             }
             // The natural alignment must match too; if it differs, one element of one type would
             // overlap more than one element of the other, as the error message states.
             if (inputElementType.SizeInfo.naturalAlignment != outputElementType.SizeInfo.naturalAlignment)
             {
-                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new FormatErrorThrowerThree(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret array of type %A to type %A because their natural alignments are different.\nThis means, one element of one type overlaps multiple ones of the other."));
-                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new CurriedTypeForwarderThree(errorFormat), inputElementType, outputElementType);
+                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new ArrayNaturalAlignmentErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret array of type %A to type %A because their natural alignments are different.\nThis means, one element of one type overlaps multiple ones of the other."));
+                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new ArrayNaturalAlignmentCurriedTypeForwarder(errorFormat), inputElementType, outputElementType);
             }
             // A new array type with the same length and the target element type; the pointer to
             // the input is bitcast to it, so no data is copied or converted.
@@ -102,18 +102,18 @@ namespace Alea.CUDA
             // and stops compilation of the call.
             if (voutput.SizeInfo.size != coutput.SizeInfo.size)
             {
-                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new FormatErrorThrowerFour(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret object of type %A to type %A because their sizes are different."));
-                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new CurriedTypeForwarderFour(errorFormat), voutput, coutput);
+                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new ValueSizeErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret object of type %A to type %A because their sizes are different."));
+                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new ValueSizeCurriedTypeForwarder(errorFormat), voutput, coutput);
             }
             if (voutput.SizeInfo.alignment != coutput.SizeInfo.alignment)
             {
-                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new FormatErrorThrowerFive(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret object of type %A to type %A because their alignments are different."));
-                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new CurriedTypeForwarderFive(errorFormat), voutput, coutput);
+                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new ValueAlignmentErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret object of type %A to type %A because their alignments are different."));
+                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new ValueAlignmentCurriedTypeForwarder(errorFormat), voutput, coutput);
             }
             if (voutput.SizeInfo.naturalAlignment != coutput.SizeInfo.naturalAlignment)
             {
-                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new FormatErrorThrowerSix(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret object of type %A to type %A because their natural alignments are different.\nThis means, one element of one type overlaps multiple ones of the other."));
-                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new CurriedTypeForwarderSix(errorFormat), voutput, coutput);
+                var errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>>(new ValueNaturalAlignmentErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>, Microsoft.FSharp.Core.Unit, string, Microsoft.FSharp.Core.Unit, Tuple<Constructs.IRType, Constructs.IRType>>("Cannot reinterpret object of type %A to type %A because their natural alignments are different.\nThis means, one element of one type overlaps multiple ones of the other."));
+                Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Constructs.IRType>.InvokeFast<Microsoft.FSharp.Core.Unit>(new ValueNaturalAlignmentCurriedTypeForwarder(errorFormat), voutput, coutput);
             }
             // The value must be held by reference; its pointer is bitcast to the return type and
             // rewrapped, so both views share the same storage.
@@ -511,10 +511,10 @@ namespace Alea.CUDA
         /// size mismatch error.
         /// </summary>
         [System.Serializable]
-        internal class FormatErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+        internal class ArraySizeErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FormatErrorThrower()
+            internal ArraySizeErrorThrower()
             {
             }
 
@@ -526,13 +526,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class TypeActionForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
+        internal class ArraySizeTypeActionForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> wrappedFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal TypeActionForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
+            internal ArraySizeTypeActionForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
             {
                 this.wrappedFunc = clo2;
             }
@@ -548,13 +548,13 @@ namespace Alea.CUDA
         /// Applies the two type arguments one at a time for the curried format function.
         /// </summary>
         [System.Serializable]
-        internal class CurriedTypeForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+        internal class ArraySizeCurriedTypeForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> wrappedCurried;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal CurriedTypeForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
+            internal ArraySizeCurriedTypeForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
             {
                 this.wrappedCurried = clo1;
             }
@@ -563,7 +563,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(Constructs.IRType inputElementType)
             {
                 var applied = wrappedCurried.Invoke(inputElementType);
-                return new TypeActionForwarder(applied);
+                return new ArraySizeTypeActionForwarder(applied);
             }
         }
 
@@ -571,10 +571,10 @@ namespace Alea.CUDA
         /// Printf continuation that throws with the formatted alignment mismatch message.
         /// </summary>
         [System.Serializable]
-        internal class FormatErrorThrowerTwo : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+        internal class ArrayAlignmentErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FormatErrorThrowerTwo()
+            internal ArrayAlignmentErrorThrower()
             {
             }
 
@@ -586,13 +586,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class TypeActionForwarderTwo : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
+        internal class ArrayAlignmentTypeActionForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> wrappedFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal TypeActionForwarderTwo(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
+            internal ArrayAlignmentTypeActionForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
             {
                 this.wrappedFunc = clo2;
             }
@@ -605,13 +605,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class CurriedTypeForwarderTwo : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+        internal class ArrayAlignmentCurriedTypeForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> wrappedCurried;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal CurriedTypeForwarderTwo(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
+            internal ArrayAlignmentCurriedTypeForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
             {
                 this.wrappedCurried = clo1;
             }
@@ -620,7 +620,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(Constructs.IRType inputElementType)
             {
                 var applied = wrappedCurried.Invoke(inputElementType);
-                return new TypeActionForwarderTwo(applied);
+                return new ArrayAlignmentTypeActionForwarder(applied);
             }
         }
 
@@ -628,10 +628,10 @@ namespace Alea.CUDA
         /// Printf continuation that throws with the formatted natural alignment mismatch message.
         /// </summary>
         [System.Serializable]
-        internal class FormatErrorThrowerThree : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+        internal class ArrayNaturalAlignmentErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FormatErrorThrowerThree()
+            internal ArrayNaturalAlignmentErrorThrower()
             {
             }
 
@@ -643,13 +643,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class TypeActionForwarderThree : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
+        internal class ArrayNaturalAlignmentTypeActionForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> wrappedFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal TypeActionForwarderThree(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
+            internal ArrayNaturalAlignmentTypeActionForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
             {
                 this.wrappedFunc = clo2;
             }
@@ -662,13 +662,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class CurriedTypeForwarderThree : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+        internal class ArrayNaturalAlignmentCurriedTypeForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> wrappedCurried;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal CurriedTypeForwarderThree(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
+            internal ArrayNaturalAlignmentCurriedTypeForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
             {
                 this.wrappedCurried = clo1;
             }
@@ -677,7 +677,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(Constructs.IRType inputElementType)
             {
                 var applied = wrappedCurried.Invoke(inputElementType);
-                return new TypeActionForwarderThree(applied);
+                return new ArrayNaturalAlignmentTypeActionForwarder(applied);
             }
         }
 
@@ -685,10 +685,10 @@ namespace Alea.CUDA
         /// Printf continuation for the object size mismatch error; it always throws.
         /// </summary>
         [System.Serializable]
-        internal class FormatErrorThrowerFour : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+        internal class ValueSizeErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FormatErrorThrowerFour()
+            internal ValueSizeErrorThrower()
             {
             }
 
@@ -700,13 +700,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class TypeActionForwarderFour : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
+        internal class ValueSizeTypeActionForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> wrappedFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal TypeActionForwarderFour(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
+            internal ValueSizeTypeActionForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
             {
                 this.wrappedFunc = clo2;
             }
@@ -719,13 +719,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class CurriedTypeForwarderFour : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+        internal class ValueSizeCurriedTypeForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> wrappedCurried;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal CurriedTypeForwarderFour(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
+            internal ValueSizeCurriedTypeForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
             {
                 this.wrappedCurried = clo1;
             }
@@ -734,7 +734,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(Constructs.IRType inputElementType)
             {
                 var applied = wrappedCurried.Invoke(inputElementType);
-                return new TypeActionForwarderFour(applied);
+                return new ValueSizeTypeActionForwarder(applied);
             }
         }
 
@@ -742,10 +742,10 @@ namespace Alea.CUDA
         /// Printf continuation for the object alignment mismatch error; it always throws.
         /// </summary>
         [System.Serializable]
-        internal class FormatErrorThrowerFive : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+        internal class ValueAlignmentErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FormatErrorThrowerFive()
+            internal ValueAlignmentErrorThrower()
             {
             }
 
@@ -757,13 +757,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class TypeActionForwarderFive : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
+        internal class ValueAlignmentTypeActionForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> wrappedFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal TypeActionForwarderFive(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
+            internal ValueAlignmentTypeActionForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
             {
                 this.wrappedFunc = clo2;
             }
@@ -776,13 +776,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class CurriedTypeForwarderFive : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+        internal class ValueAlignmentCurriedTypeForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> wrappedCurried;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal CurriedTypeForwarderFive(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
+            internal ValueAlignmentCurriedTypeForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
             {
                 this.wrappedCurried = clo1;
             }
@@ -791,7 +791,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(Constructs.IRType inputElementType)
             {
                 var applied = wrappedCurried.Invoke(inputElementType);
-                return new TypeActionForwarderFive(applied);
+                return new ValueAlignmentTypeActionForwarder(applied);
             }
         }
 
@@ -799,10 +799,10 @@ namespace Alea.CUDA
         /// Printf continuation for the object natural alignment mismatch error; it always throws.
         /// </summary>
         [System.Serializable]
-        internal class FormatErrorThrowerSix : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
+        internal class ValueNaturalAlignmentErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FormatErrorThrowerSix()
+            internal ValueNaturalAlignmentErrorThrower()
             {
             }
 
@@ -814,13 +814,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class TypeActionForwarderSix : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
+        internal class ValueNaturalAlignmentTypeActionForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> wrappedFunc;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal TypeActionForwarderSix(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
+            internal ValueNaturalAlignmentTypeActionForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> clo2)
             {
                 this.wrappedFunc = clo2;
             }
@@ -833,13 +833,13 @@ namespace Alea.CUDA
         }
 
         [System.Serializable]
-        internal class CurriedTypeForwarderSix : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
+        internal class ValueNaturalAlignmentCurriedTypeForwarder : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>>
         {
             [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> wrappedCurried;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal CurriedTypeForwarderSix(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
+            internal ValueNaturalAlignmentCurriedTypeForwarder(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit>> clo1)
             {
                 this.wrappedCurried = clo1;
             }
@@ -848,7 +848,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Constructs.IRType, Microsoft.FSharp.Core.Unit> Invoke(Constructs.IRType inputElementType)
             {
                 var applied = wrappedCurried.Invoke(inputElementType);
-                return new TypeActionForwarderSix(applied);
+                return new ValueNaturalAlignmentTypeActionForwarder(applied);
             }
         }
 
