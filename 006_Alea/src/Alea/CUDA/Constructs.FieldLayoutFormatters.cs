@@ -2,12 +2,12 @@ namespace Alea.CUDA
 {
     public static partial class Constructs
     {
-        internal partial class LayoutMapperPartial : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
+        internal partial class AlignmentLayoutMapperPartial : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> Inner;
 
-            internal LayoutMapperPartial(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> inner)
+            internal AlignmentLayoutMapperPartial(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> inner)
             {
                 this.Inner = inner;
             }
@@ -35,10 +35,10 @@ namespace Alea.CUDA
         /// different column formatters.
         /// </summary>
         [System.Serializable]
-        internal class LayoutMapperFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<string>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>>
+        internal class AlignmentLayoutMapperFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<string>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutMapperFactory() : base()
+            internal AlignmentLayoutMapperFactory() : base()
             {
             }
 
@@ -52,7 +52,7 @@ namespace Alea.CUDA
                 // The generic formatter works over IEnumerable, which is why a later adapter is
                 // needed to accept IRStructFieldLayout[].
                 Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> formatterFactory = Constructs.CreateTitledFormatter<Constructs.IRStructFieldLayout>(title);
-                return new Constructs.LayoutMapperPartial(formatterFactory);
+                return new Constructs.AlignmentLayoutMapperPartial(formatterFactory);
             }
         }
 
@@ -60,10 +60,10 @@ namespace Alea.CUDA
         /// Column formatter for the alignment of a field.
         /// </summary>
         [System.Serializable]
-        internal class FieldValueFormatter : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>
+        internal class FieldAlignmentFormatter : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FieldValueFormatter() : base()
+            internal FieldAlignmentFormatter() : base()
             {
             }
 
@@ -114,17 +114,17 @@ namespace Alea.CUDA
         }
 
         /// <summary>
-        /// Same shape as LayoutMapperPartial, but it takes the sequence formatter factory as a
+        /// Same shape as AlignmentLayoutMapperPartial, but it takes the sequence formatter factory as a
         /// constructor argument rather than an inherited field.
         /// </summary>
         [System.Serializable]
-        internal class LayoutMapperPartialB : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
+        internal class NaturalAlignmentLayoutMapperPartial : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> ItemFormatter;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutMapperPartialB(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> itemFormatter) : base()
+            internal NaturalAlignmentLayoutMapperPartial(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> itemFormatter) : base()
             {
                 this.ItemFormatter = itemFormatter;
             }
@@ -147,10 +147,10 @@ namespace Alea.CUDA
         /// Title stage for the natural-alignment column chain.
         /// </summary>
         [System.Serializable]
-        internal class LayoutMapperFactoryB : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<string>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>>
+        internal class NaturalAlignmentLayoutMapperFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<string>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutMapperFactoryB() : base()
+            internal NaturalAlignmentLayoutMapperFactory() : base()
             {
             }
 
@@ -160,7 +160,7 @@ namespace Alea.CUDA
                 // The title option goes straight into the generic factory, and its result is
                 // closed over by the next stage.
                 Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> formatterFactory = Constructs.CreateTitledFormatter<Constructs.IRStructFieldLayout>(title);
-                return new Constructs.LayoutMapperPartialB(formatterFactory);
+                return new Constructs.NaturalAlignmentLayoutMapperPartial(formatterFactory);
             }
         }
 
@@ -168,10 +168,10 @@ namespace Alea.CUDA
         /// Column formatter for the natural alignment of a field.
         /// </summary>
         [System.Serializable]
-        internal class FieldValueFormatterB : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>
+        internal class FieldNaturalAlignmentFormatter : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FieldValueFormatterB() : base()
+            internal FieldNaturalAlignmentFormatter() : base()
             {
             }
 
@@ -187,17 +187,17 @@ namespace Alea.CUDA
         }
 
         /// <summary>
-        /// Array adapter used by LayoutMapperPartialC. It behaves identically to the other
+        /// Array adapter used by ByteOffsetLayoutMapperPartial. It behaves identically to the other
         /// adapters.
         /// </summary>
         [System.Serializable]
-        internal class LayoutArrayAdapterB : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>
+        internal class ByteOffsetLayoutArrayAdapter : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> SequenceFormatter;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutArrayAdapterB(Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter) : base()
+            internal ByteOffsetLayoutArrayAdapter(Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter) : base()
             {
                 this.SequenceFormatter = sequenceFormatter;
             }
@@ -216,13 +216,13 @@ namespace Alea.CUDA
         /// Item-formatter stage of the byte-offset column chain.
         /// </summary>
         [System.Serializable]
-        internal class LayoutMapperPartialC : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
+        internal class ByteOffsetLayoutMapperPartial : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> ItemFormatter;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutMapperPartialC(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> itemFormatter) : base()
+            internal ByteOffsetLayoutMapperPartial(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> itemFormatter) : base()
             {
                 this.ItemFormatter = itemFormatter;
             }
@@ -234,7 +234,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]> Invoke(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string> itemFormatter)
             {
                 Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter = this.ItemFormatter.Invoke(itemFormatter);
-                return new Constructs.LayoutArrayAdapterB(sequenceFormatter);
+                return new Constructs.ByteOffsetLayoutArrayAdapter(sequenceFormatter);
             }
         }
 
@@ -242,10 +242,10 @@ namespace Alea.CUDA
         /// Title stage for the byte-offset column chain.
         /// </summary>
         [System.Serializable]
-        internal class LayoutMapperFactoryC : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<string>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>>
+        internal class ByteOffsetLayoutMapperFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<string>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutMapperFactoryC() : base()
+            internal ByteOffsetLayoutMapperFactory() : base()
             {
             }
 
@@ -253,7 +253,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>> Invoke(Microsoft.FSharp.Core.FSharpOption<string> title)
             {
                 Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> formatterFactory = Constructs.CreateTitledFormatter<Constructs.IRStructFieldLayout>(title);
-                return new Constructs.LayoutMapperPartialC(formatterFactory);
+                return new Constructs.ByteOffsetLayoutMapperPartial(formatterFactory);
             }
         }
 
@@ -261,10 +261,10 @@ namespace Alea.CUDA
         /// Column formatter for the byte offset of a field within its structure.
         /// </summary>
         [System.Serializable]
-        internal class FieldValueFormatterC : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>
+        internal class FieldByteOffsetFormatter : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FieldValueFormatterC() : base()
+            internal FieldByteOffsetFormatter() : base()
             {
             }
 
@@ -280,16 +280,16 @@ namespace Alea.CUDA
         }
 
         /// <summary>
-        /// Array adapter used by LayoutMapperPartialD.
+        /// Array adapter used by ByteSizeLayoutMapperPartial.
         /// </summary>
         [System.Serializable]
-        internal class LayoutArrayAdapterC : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>
+        internal class ByteSizeLayoutArrayAdapter : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> SequenceFormatter;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutArrayAdapterC(Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter) : base()
+            internal ByteSizeLayoutArrayAdapter(Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter) : base()
             {
                 this.SequenceFormatter = sequenceFormatter;
             }
@@ -308,13 +308,13 @@ namespace Alea.CUDA
         /// Item-formatter stage of the byte-size column chain.
         /// </summary>
         [System.Serializable]
-        internal class LayoutMapperPartialD : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
+        internal class ByteSizeLayoutMapperPartial : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> ItemFormatter;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutMapperPartialD(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> itemFormatter) : base()
+            internal ByteSizeLayoutMapperPartial(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> itemFormatter) : base()
             {
                 this.ItemFormatter = itemFormatter;
             }
@@ -326,7 +326,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]> Invoke(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string> itemFormatter)
             {
                 Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter = this.ItemFormatter.Invoke(itemFormatter);
-                return new Constructs.LayoutArrayAdapterC(sequenceFormatter);
+                return new Constructs.ByteSizeLayoutArrayAdapter(sequenceFormatter);
             }
         }
 
@@ -334,10 +334,10 @@ namespace Alea.CUDA
         /// Title stage for the byte-size column chain.
         /// </summary>
         [System.Serializable]
-        internal class LayoutAlignMapper : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<string>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>>
+        internal class ByteSizeLayoutMapperFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<string>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutAlignMapper() : base()
+            internal ByteSizeLayoutMapperFactory() : base()
             {
             }
 
@@ -345,7 +345,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>> Invoke(Microsoft.FSharp.Core.FSharpOption<string> title)
             {
                 Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> formatterFactory = Constructs.CreateTitledFormatter<Constructs.IRStructFieldLayout>(title);
-                return new Constructs.LayoutMapperPartialD(formatterFactory);
+                return new Constructs.ByteSizeLayoutMapperPartial(formatterFactory);
             }
         }
 
@@ -353,10 +353,10 @@ namespace Alea.CUDA
         /// Column formatter for the byte size of a field.
         /// </summary>
         [System.Serializable]
-        internal class FieldValueFormatterD : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>
+        internal class FieldByteSizeFormatter : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FieldValueFormatterD() : base()
+            internal FieldByteSizeFormatter() : base()
             {
             }
 
@@ -371,16 +371,16 @@ namespace Alea.CUDA
         }
 
         /// <summary>
-        /// Array adapter used by LayoutMapperPartialE.
+        /// Array adapter used by PaddingLayoutMapperPartial.
         /// </summary>
         [System.Serializable]
-        internal class LayoutArrayAdapterD : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>
+        internal class PaddingLayoutArrayAdapter : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> SequenceFormatter;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutArrayAdapterD(Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter) : base()
+            internal PaddingLayoutArrayAdapter(Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter) : base()
             {
                 this.SequenceFormatter = sequenceFormatter;
             }
@@ -399,13 +399,13 @@ namespace Alea.CUDA
         /// Item-formatter stage of the padding column chain.
         /// </summary>
         [System.Serializable]
-        internal class LayoutMapperPartialE : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
+        internal class PaddingLayoutMapperPartial : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> ItemFormatter;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutMapperPartialE(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> itemFormatter) : base()
+            internal PaddingLayoutMapperPartial(Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> itemFormatter) : base()
             {
                 this.ItemFormatter = itemFormatter;
             }
@@ -417,7 +417,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]> Invoke(Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string> itemFormatter)
             {
                 Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter = this.ItemFormatter.Invoke(itemFormatter);
-                return new Constructs.LayoutArrayAdapterD(sequenceFormatter);
+                return new Constructs.PaddingLayoutArrayAdapter(sequenceFormatter);
             }
         }
 
@@ -425,10 +425,10 @@ namespace Alea.CUDA
         /// Title stage for the padding column chain.
         /// </summary>
         [System.Serializable]
-        internal class LayoutMapperFactoryE : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<string>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>>
+        internal class PaddingLayoutMapperFactory : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpOption<string>, Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>>>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutMapperFactoryE() : base()
+            internal PaddingLayoutMapperFactory() : base()
             {
             }
 
@@ -436,7 +436,7 @@ namespace Alea.CUDA
             public override Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>> Invoke(Microsoft.FSharp.Core.FSharpOption<string> title)
             {
                 Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> formatterFactory = Constructs.CreateTitledFormatter<Constructs.IRStructFieldLayout>(title);
-                return new Constructs.LayoutMapperPartialE(formatterFactory);
+                return new Constructs.PaddingLayoutMapperPartial(formatterFactory);
             }
         }
 
@@ -444,10 +444,10 @@ namespace Alea.CUDA
         /// Column formatter for the padding bytes of a field.
         /// </summary>
         [System.Serializable]
-        internal class FieldValueFormatterE : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>
+        internal class FieldPaddingFormatter : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal FieldValueFormatterE() : base()
+            internal FieldPaddingFormatter() : base()
             {
             }
 
@@ -466,13 +466,13 @@ namespace Alea.CUDA
         /// Array adapter with the same forwarding behaviour as the others.
         /// </summary>
         [System.Serializable]
-        internal class LayoutArrayAdapterE : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>
+        internal class NaturalPaddingLayoutArrayAdapter : Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout[], string[]>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> SequenceFormatter;
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal LayoutArrayAdapterE(Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter) : base()
+            internal NaturalPaddingLayoutArrayAdapter(Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]> sequenceFormatter) : base()
             {
                 this.SequenceFormatter = sequenceFormatter;
             }
@@ -492,7 +492,7 @@ namespace Alea.CUDA
         {
             /// <summary>
             /// Holds the titled sequence formatter factory, in the same role as ItemFormatter in
-            /// the lettered partial stages.
+            /// the other partial stages.
             /// </summary>
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
             public Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Core.FSharpFunc<Constructs.IRStructFieldLayout, string>, Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.IEnumerable<Constructs.IRStructFieldLayout>, string[]>> ItemFormatter;

@@ -59,7 +59,7 @@ namespace Alea.CUDA
 		        // The field formatter is applied once, at build time. The returned function wraps
 		        // the resulting sequence formatter, so every array formatted later shares it.
 		        FSharpFunc<IEnumerable<IRStructFieldLayout>, string[]> sequenceFormatter = this.ItemFormatter.Invoke(fieldFormatter);
-		        return new Constructs.LayoutArrayAdapterE(sequenceFormatter);
+		        return new Constructs.NaturalPaddingLayoutArrayAdapter(sequenceFormatter);
 	        }
         }
 
@@ -84,10 +84,10 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal class CanFieldFormatter : FSharpFunc<IRStructFieldLayout, string>
+        internal class FieldNaturalPaddingFormatter : FSharpFunc<IRStructFieldLayout, string>
         {
 	        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	        internal CanFieldFormatter()
+	        internal FieldNaturalPaddingFormatter()
 	        {
 		        // Runtime setup is required even though this formatter stores no state.
 		        RuntimeSupport.RuntimeInitializer.EnsureInitialized();
