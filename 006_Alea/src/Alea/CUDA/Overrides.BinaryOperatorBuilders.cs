@@ -20,7 +20,7 @@ namespace Alea.CUDA
             [global::System.Serializable]
             [global::System.Runtime.CompilerServices.SpecialName]
             [CompilationMapping(SourceConstructFlags.Closure)]
-            internal sealed class ReversedOperandCallBuilderG : Builders.ICustomCallBuilder
+            internal sealed class LessThanOrEqualCallBuilder : Builders.ICustomCallBuilder
             {
                 /// <summary>
                 /// NoInlining keeps this a separate frame. Every builder in this class carries it,
@@ -133,7 +133,7 @@ namespace Alea.CUDA
             [global::System.Serializable]
             [global::System.Runtime.CompilerServices.SpecialName]
             [CompilationMapping(SourceConstructFlags.Closure)]
-            internal sealed class ReversedOperandCallBuilderF : Builders.ICustomCallBuilder
+            internal sealed class LessThanCallBuilder : Builders.ICustomCallBuilder
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext builder,
@@ -172,7 +172,7 @@ namespace Alea.CUDA
             [global::System.Serializable]
             [global::System.Runtime.CompilerServices.SpecialName]
             [CompilationMapping(SourceConstructFlags.Closure)]
-            internal sealed class ReversedOperandCallBuilderE : Builders.ICustomCallBuilder
+            internal sealed class GreaterThanOrEqualCallBuilder : Builders.ICustomCallBuilder
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext builder,
@@ -213,7 +213,7 @@ namespace Alea.CUDA
             [global::System.Serializable]
             [global::System.Runtime.CompilerServices.SpecialName]
             [CompilationMapping(SourceConstructFlags.Closure)]
-            internal sealed class ReversedOperandCallBuilder : Builders.ICustomCallBuilder
+            internal sealed class DivisionCallBuilder : Builders.ICustomCallBuilder
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext builder,
@@ -254,7 +254,7 @@ namespace Alea.CUDA
             [global::System.Serializable]
             [global::System.Runtime.CompilerServices.SpecialName]
             [CompilationMapping(SourceConstructFlags.Closure)]
-            internal sealed class ReversedOperandCallBuilderC : Builders.ICustomCallBuilder
+            internal sealed class InequalityCallBuilder : Builders.ICustomCallBuilder
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext builder,
@@ -292,7 +292,7 @@ namespace Alea.CUDA
             [global::System.Serializable]
             [global::System.Runtime.CompilerServices.SpecialName]
             [CompilationMapping(SourceConstructFlags.Closure)]
-            internal sealed class ReversedOperandCallBuilderD : Builders.ICustomCallBuilder
+            internal sealed class GreaterThanCallBuilder : Builders.ICustomCallBuilder
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext builder,
@@ -330,7 +330,7 @@ namespace Alea.CUDA
             [global::System.Serializable]
             [global::System.Runtime.CompilerServices.SpecialName]
             [CompilationMapping(SourceConstructFlags.Closure)]
-            internal sealed class ReversedOperandCallBuilderB : Builders.ICustomCallBuilder
+            internal sealed class EqualityCallBuilder : Builders.ICustomCallBuilder
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext builder,
@@ -369,7 +369,7 @@ namespace Alea.CUDA
             [global::System.Serializable]
             [global::System.Runtime.CompilerServices.SpecialName]
             [CompilationMapping(SourceConstructFlags.Closure)]
-            internal sealed class ReversedOperandCallBuilderAlt : Builders.ICustomCallBuilder
+            internal sealed class ModulusCallBuilder : Builders.ICustomCallBuilder
             {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 FSharpOption<Constructs.IRValue> Builders.ICustomCallBuilder.Build(Contexts.IRModuleBuildingContext builder,
