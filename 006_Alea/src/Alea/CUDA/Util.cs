@@ -13,9 +13,9 @@ namespace Alea.CUDA
     [CompilationMapping(SourceConstructFlags.Module)]
     public static partial class Util
     {
-        public static Assembly assemblyFSharpCore { get { return w.ad.CUDA.Util.ModuleAssembly; } }
+        public static Assembly assemblyFSharpCore { get { return w.ad.CUDA.Util.FSharpCoreAssembly; } }
 
-        public static Type moduleMicrosoftFSharpCoreOperators { get { return w.ad.CUDA.Util.CoreTypeOne; } }
+        public static Type moduleMicrosoftFSharpCoreOperators { get { return w.ad.CUDA.Util.FSharpCoreOperatorsModule; } }
 
         /// <summary>
         /// The alignments a device array or variable may ask for.

@@ -23,9 +23,9 @@ namespace w.ad.CUDA {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal static readonly Lazy<Unit> LazyInitC;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal static readonly Assembly ModuleAssembly;
+    internal static readonly Assembly FSharpCoreAssembly;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    internal static readonly Type CoreTypeOne;
+    internal static readonly Type FSharpCoreOperatorsModule;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     internal static readonly Type CoreTypeTwo;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -51,10 +51,10 @@ namespace w.ad.CUDA {
       // Set right after the lazy instance is assigned, so the guard never marks the loader ready
       // before it exists.
       Alea.CUDA.Util.DllLoader.initGuard = 1;
-      Util.ModuleAssembly = typeof(FSharpFunc<,>).Assembly;
+      Util.FSharpCoreAssembly = typeof(FSharpFunc<,>).Assembly;
       // These lookups return null rather than throwing if the named type is absent from
       // FSharp.Core.
-      Util.CoreTypeOne = Alea.CUDA.Util.assemblyFSharpCore.GetType(Resources2.StringTable.GetString2(12236));
+      Util.FSharpCoreOperatorsModule = Alea.CUDA.Util.assemblyFSharpCore.GetType(Resources2.StringTable.GetString2(12236));
       Util.CoreTypeTwo = Alea.CUDA.Util.assemblyFSharpCore.GetType(Resources2.StringTable.GetString2(12302));
       Util.CoreTypeThree = Alea.CUDA.Util.assemblyFSharpCore.GetType(Resources2.StringTable.GetString2(12386));
       Util.CoreTypeFour = Alea.CUDA.Util.assemblyFSharpCore.GetType(Resources2.StringTable.GetString2(12508));
