@@ -14,12 +14,12 @@ namespace Alea.CUDA
         /// instead of building an intermediate function per argument.
         /// </summary>
         [Serializable]
-        internal class FieldGetClosure : OptimizedClosures.FSharpFunc<Contexts.IRModuleBuildingContext, FSharpOption<Constructs.IRValue>, FieldInfo, FSharpOption<Constructs.IRValue>>
+        internal class FieldAttributeGetClosure : OptimizedClosures.FSharpFunc<Contexts.IRModuleBuildingContext, FSharpOption<Constructs.IRValue>, FieldInfo, FSharpOption<Constructs.IRValue>>
         {
             public FSharpFunc<FSharpExpr, Constructs.IRValue> ExprToValueFunc;
             public IRFieldGetBuilder FieldGetBuilder;
 
-            internal FieldGetClosure(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValueFunc, IRFieldGetBuilder fieldGetBuilder)
+            internal FieldAttributeGetClosure(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValueFunc, IRFieldGetBuilder fieldGetBuilder)
             {
                 ExprToValueFunc = exprToValueFunc;
                 FieldGetBuilder = fieldGetBuilder;
@@ -40,11 +40,11 @@ namespace Alea.CUDA
         /// valid argument for the untyped FieldFunc.
         /// </summary>
         [Serializable]
-        internal class FieldInfoInvoker<TField> : FSharpFunc<TField, FSharpOption<Constructs.IRValue>> where TField : FieldInfo
+        internal class FieldAttributeInvoker<TField> : FSharpFunc<TField, FSharpOption<Constructs.IRValue>> where TField : FieldInfo
         {
             public FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> FieldFunc;
 
-            internal FieldInfoInvoker(FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> fieldFunc)
+            internal FieldAttributeInvoker(FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> fieldFunc)
             {
                 FieldFunc = fieldFunc;
             }
@@ -60,11 +60,11 @@ namespace Alea.CUDA
         /// be None, and wraps the resulting field function so it accepts TField.
         /// </summary>
         [Serializable]
-        internal class OptionToFieldFunc<TField> : FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>> where TField : FieldInfo
+        internal class FieldAttributeOptionToFieldFunc<TField> : FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>> where TField : FieldInfo
         {
             public FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> OptionFunc;
 
-            internal OptionToFieldFunc(FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> optionFunc)
+            internal FieldAttributeOptionToFieldFunc(FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> optionFunc)
             {
                 OptionFunc = optionFunc;
             }
@@ -75,7 +75,7 @@ namespace Alea.CUDA
             public override FSharpFunc<TField, FSharpOption<Constructs.IRValue>> Invoke(FSharpOption<Constructs.IRValue> irObject)
             {
                 FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> fieldFunc = OptionFunc.Invoke(irObject);
-                return new FieldInfoInvoker<TField>(fieldFunc);
+                return new FieldAttributeInvoker<TField>(fieldFunc);
             }
         }
 
@@ -84,11 +84,11 @@ namespace Alea.CUDA
         /// to take TField.
         /// </summary>
         [Serializable]
-        internal class ContextToOptionFunc<TContext, TField> : FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>> where TContext : Contexts.IRModuleBuildingContext where TField : FieldInfo
+        internal class FieldAttributeContextToOptionFunc<TContext, TField> : FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>> where TContext : Contexts.IRModuleBuildingContext where TField : FieldInfo
         {
             public FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> ContextFunc;
 
-            internal ContextToOptionFunc(FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc)
+            internal FieldAttributeContextToOptionFunc(FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc)
             {
                 ContextFunc = contextFunc;
             }
@@ -99,7 +99,7 @@ namespace Alea.CUDA
             public override FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>> Invoke(TContext context)
             {
                 FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> optionFunc = ContextFunc.Invoke(context);
-                return new OptionToFieldFunc<TField>(optionFunc);
+                return new FieldAttributeOptionToFieldFunc<TField>(optionFunc);
             }
         }
 
@@ -121,24 +121,24 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValueFunc)
             {
-                // FieldGetClosure is made once per exprToValueFunc, and the result is shared
+                // FieldAttributeGetClosure is made once per exprToValueFunc, and the result is shared
                 // by every context, object and field later applied through the returned chain.
-                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc = new FieldGetClosure(exprToValueFunc, Builder);
-                return new ContextToOptionFunc<TContext, TField>(contextFunc);
+                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc = new FieldAttributeGetClosure(exprToValueFunc, Builder);
+                return new FieldAttributeContextToOptionFunc<TContext, TField>(contextFunc);
             }
         }
 
         /// <summary>
         /// Three-argument closure for the declaring-type-attribute strategy. It has the same shape
-        /// as FieldGetClosure but a different builder method.
+        /// as FieldAttributeGetClosure but a different builder method.
         /// </summary>
         [Serializable]
-        internal class FieldGetClosureTwo : OptimizedClosures.FSharpFunc<Contexts.IRModuleBuildingContext, FSharpOption<Constructs.IRValue>, FieldInfo, FSharpOption<Constructs.IRValue>>
+        internal class DeclaringTypeGetClosure : OptimizedClosures.FSharpFunc<Contexts.IRModuleBuildingContext, FSharpOption<Constructs.IRValue>, FieldInfo, FSharpOption<Constructs.IRValue>>
         {
             public FSharpFunc<FSharpExpr, Constructs.IRValue> ExprToValueFunc;
             public IRFieldGetBuilder FieldGetBuilder;
 
-            internal FieldGetClosureTwo(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValueFunc, IRFieldGetBuilder fieldGetBuilder)
+            internal DeclaringTypeGetClosure(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValueFunc, IRFieldGetBuilder fieldGetBuilder)
             {
                 ExprToValueFunc = exprToValueFunc;
                 FieldGetBuilder = fieldGetBuilder;
@@ -155,14 +155,14 @@ namespace Alea.CUDA
         }
 
         /// <summary>
-        /// Final stage of the declaring-type chain, with the same behavior as FieldInfoInvoker.
+        /// Final stage of the declaring-type chain, with the same behavior as FieldAttributeInvoker.
         /// </summary>
         [Serializable]
-        internal class FieldInfoInvokerTwo<TField> : FSharpFunc<TField, FSharpOption<Constructs.IRValue>> where TField : FieldInfo
+        internal class DeclaringTypeInvoker<TField> : FSharpFunc<TField, FSharpOption<Constructs.IRValue>> where TField : FieldInfo
         {
             public FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> FieldFunc;
 
-            internal FieldInfoInvokerTwo(FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> fieldFunc)
+            internal DeclaringTypeInvoker(FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> fieldFunc)
             {
                 FieldFunc = fieldFunc;
             }
@@ -178,11 +178,11 @@ namespace Alea.CUDA
         /// unchanged.
         /// </summary>
         [Serializable]
-        internal class OptionToFieldFuncTwo<TField> : FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>> where TField : FieldInfo
+        internal class DeclaringTypeOptionToFieldFunc<TField> : FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>> where TField : FieldInfo
         {
             public FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> OptionFunc;
 
-            internal OptionToFieldFuncTwo(FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> optionFunc)
+            internal DeclaringTypeOptionToFieldFunc(FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> optionFunc)
             {
                 OptionFunc = optionFunc;
             }
@@ -190,7 +190,7 @@ namespace Alea.CUDA
             public override FSharpFunc<TField, FSharpOption<Constructs.IRValue>> Invoke(FSharpOption<Constructs.IRValue> irObject)
             {
                 FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> fieldFunc = OptionFunc.Invoke(irObject);
-                return new FieldInfoInvokerTwo<TField>(fieldFunc);
+                return new DeclaringTypeInvoker<TField>(fieldFunc);
             }
         }
 
@@ -198,11 +198,11 @@ namespace Alea.CUDA
         /// First stage of the declaring-type chain, which applies the context.
         /// </summary>
         [Serializable]
-        internal class ContextToOptionFuncTwo<TContext, TField> : FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>> where TContext : Contexts.IRModuleBuildingContext where TField : FieldInfo
+        internal class DeclaringTypeContextToOptionFunc<TContext, TField> : FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>> where TContext : Contexts.IRModuleBuildingContext where TField : FieldInfo
         {
             public FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> ContextFunc;
 
-            internal ContextToOptionFuncTwo(FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc)
+            internal DeclaringTypeContextToOptionFunc(FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc)
             {
                 ContextFunc = contextFunc;
             }
@@ -210,7 +210,7 @@ namespace Alea.CUDA
             public override FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>> Invoke(TContext context)
             {
                 FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> optionFunc = ContextFunc.Invoke(context);
-                return new OptionToFieldFuncTwo<TField>(optionFunc);
+                return new DeclaringTypeOptionToFieldFunc<TField>(optionFunc);
             }
         }
 
@@ -231,11 +231,11 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>> Invoke(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValueFunc)
             {
-                // FieldGetClosureTwo is made once per exprToValueFunc, and the result is
+                // DeclaringTypeGetClosure is made once per exprToValueFunc, and the result is
                 // shared by every context, object and field later applied through the returned
                 // chain.
-                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc = new FieldGetClosureTwo(exprToValueFunc, Builder);
-                return new ContextToOptionFuncTwo<TContext, TField>(contextFunc);
+                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc = new DeclaringTypeGetClosure(exprToValueFunc, Builder);
+                return new DeclaringTypeContextToOptionFunc<TContext, TField>(contextFunc);
             }
         }
 
@@ -243,12 +243,12 @@ namespace Alea.CUDA
         /// Three-argument closure for reading a field as a plain struct field.
         /// </summary>
         [Serializable]
-        internal class FieldGetClosureThree : OptimizedClosures.FSharpFunc<Contexts.IRModuleBuildingContext, FSharpOption<Constructs.IRValue>, FieldInfo, FSharpOption<Constructs.IRValue>>
+        internal class StructFieldGetClosure : OptimizedClosures.FSharpFunc<Contexts.IRModuleBuildingContext, FSharpOption<Constructs.IRValue>, FieldInfo, FSharpOption<Constructs.IRValue>>
         {
             public FSharpFunc<FSharpExpr, Constructs.IRValue> ExprToValueFunc;
             public IRFieldGetBuilder Builder;
 
-            internal FieldGetClosureThree(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValueFunc, IRFieldGetBuilder builder)
+            internal StructFieldGetClosure(FSharpFunc<FSharpExpr, Constructs.IRValue> exprToValueFunc, IRFieldGetBuilder builder)
             {
                 ExprToValueFunc = exprToValueFunc;
                 Builder = builder;
@@ -268,11 +268,11 @@ namespace Alea.CUDA
         /// Final stage of the struct-field chain.
         /// </summary>
         [Serializable]
-        internal class FieldInfoInvokerThree<TField> : FSharpFunc<TField, FSharpOption<Constructs.IRValue>> where TField : FieldInfo
+        internal class StructFieldInvoker<TField> : FSharpFunc<TField, FSharpOption<Constructs.IRValue>> where TField : FieldInfo
         {
             public FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> FieldFunc;
 
-            internal FieldInfoInvokerThree(FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> fieldFunc)
+            internal StructFieldInvoker(FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> fieldFunc)
             {
                 FieldFunc = fieldFunc;
             }
@@ -288,11 +288,11 @@ namespace Alea.CUDA
         /// unchanged.
         /// </summary>
         [Serializable]
-        internal class OptionToFieldFuncThree<TField> : FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>> where TField : FieldInfo
+        internal class StructFieldOptionToFieldFunc<TField> : FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>> where TField : FieldInfo
         {
             public FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> OptionFunc;
 
-            internal OptionToFieldFuncThree(FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> optionFunc)
+            internal StructFieldOptionToFieldFunc(FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> optionFunc)
             {
                 OptionFunc = optionFunc;
             }
@@ -300,7 +300,7 @@ namespace Alea.CUDA
             public override FSharpFunc<TField, FSharpOption<Constructs.IRValue>> Invoke(FSharpOption<Constructs.IRValue> irObject)
             {
                 FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>> fieldFunc = OptionFunc.Invoke(irObject);
-                return new FieldInfoInvokerThree<TField>(fieldFunc);
+                return new StructFieldInvoker<TField>(fieldFunc);
             }
         }
 
@@ -308,11 +308,11 @@ namespace Alea.CUDA
         /// First stage of the struct-field chain, which applies the context.
         /// </summary>
         [Serializable]
-        internal class ContextToOptionFuncThree<TContext, TField> : FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>> where TContext : Contexts.IRModuleBuildingContext where TField : FieldInfo
+        internal class StructFieldContextToOptionFunc<TContext, TField> : FSharpFunc<TContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>>> where TContext : Contexts.IRModuleBuildingContext where TField : FieldInfo
         {
             public FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> ContextFunc;
 
-            internal ContextToOptionFuncThree(FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc)
+            internal StructFieldContextToOptionFunc(FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> contextFunc)
             {
                 ContextFunc = contextFunc;
             }
@@ -320,7 +320,7 @@ namespace Alea.CUDA
             public override FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<TField, FSharpOption<Constructs.IRValue>>> Invoke(TContext context)
             {
                 FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>> optionFunc = ContextFunc.Invoke(context);
-                return new OptionToFieldFuncThree<TField>(optionFunc);
+                return new StructFieldOptionToFieldFunc<TField>(optionFunc);
             }
         }
     }

@@ -29,8 +29,8 @@ namespace Alea.CUDA
                 // Adapts the field-get builder to the concrete context and field types; the
                 // resulting function is wrapped so it can be called with the narrower TContext and
                 // TField.
-                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> c = new Builders.FieldGetClosureThree(buildExpr, this.FieldGetBuilder);
-                return new Builders.ContextToOptionFuncThree<TContext, TField>(c);
+                FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpOption<Constructs.IRValue>>>> c = new Builders.StructFieldGetClosure(buildExpr, this.FieldGetBuilder);
+                return new Builders.StructFieldContextToOptionFunc<TContext, TField>(c);
             }
         }
 
