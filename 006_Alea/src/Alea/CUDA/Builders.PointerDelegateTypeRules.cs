@@ -14,12 +14,12 @@ namespace Alea.CUDA
         /// curried. It returns None when the type does not fit this rule.
         /// </summary>
         [Serializable]
-        internal class TypeBuildInvoker : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, Type, FSharpOption<IRType>>
+        internal class ElementTypeBuildInvoker : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, Type, FSharpOption<IRType>>
         {
             public FSharpFunc<Type, IRType> ResolveType;
             public IRTypeBuilder TypeBuilder;
 
-            internal TypeBuildInvoker(FSharpFunc<Type, IRType> resolveType, IRTypeBuilder typeBuilder)
+            internal ElementTypeBuildInvoker(FSharpFunc<Type, IRType> resolveType, IRTypeBuilder typeBuilder)
             {
                 ResolveType = resolveType;
                 TypeBuilder = typeBuilder;
@@ -91,21 +91,21 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> resolveType)
             {
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = new TypeBuildInvoker(resolveType, TypeBuilder);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = new ElementTypeBuildInvoker(resolveType, TypeBuilder);
                 return new ContextTypeResolverClosure<TContext, TType>(contextFunc);
             }
         }
 
         /// <summary>
-        /// Same shape as TypeBuildInvoker, but it delegates to BuildStructType.
+        /// Same shape as ElementTypeBuildInvoker, but it delegates to BuildStructType.
         /// </summary>
         [Serializable]
-        internal class TypeBuildInvokerAlt : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, Type, FSharpOption<IRType>>
+        internal class StructTypeBuildInvoker : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, Type, FSharpOption<IRType>>
         {
             public FSharpFunc<Type, IRType> ResolveType;
             public IRTypeBuilder TypeBuilder;
 
-            internal TypeBuildInvokerAlt(FSharpFunc<Type, IRType> resolveType, IRTypeBuilder typeBuilder)
+            internal StructTypeBuildInvoker(FSharpFunc<Type, IRType> resolveType, IRTypeBuilder typeBuilder)
             {
                 ResolveType = resolveType;
                 TypeBuilder = typeBuilder;
@@ -170,21 +170,21 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> resolveType)
             {
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = new TypeBuildInvokerAlt(resolveType, TypeBuilder);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = new StructTypeBuildInvoker(resolveType, TypeBuilder);
                 return new ContextTypeAdapterClosure<TContext, TType>(contextFunc);
             }
         }
 
         /// <summary>
-        /// Same shape as TypeBuildInvoker, but it delegates to BuildClrObjectType.
+        /// Same shape as ElementTypeBuildInvoker, but it delegates to BuildClrObjectType.
         /// </summary>
         [Serializable]
-        internal class TypeBuildInvokerSecond : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, Type, FSharpOption<IRType>>
+        internal class ClrObjectTypeBuildInvoker : OptimizedClosures.FSharpFunc<IRModuleBuildingContext, Type, FSharpOption<IRType>>
         {
             public FSharpFunc<Type, IRType> ResolveType;
             public IRTypeBuilder TypeBuilder;
 
-            internal TypeBuildInvokerSecond(FSharpFunc<Type, IRType> resolveType, IRTypeBuilder typeBuilder)
+            internal ClrObjectTypeBuildInvoker(FSharpFunc<Type, IRType> resolveType, IRTypeBuilder typeBuilder)
             {
                 ResolveType = resolveType;
                 TypeBuilder = typeBuilder;
@@ -249,7 +249,7 @@ namespace Alea.CUDA
 
             public override FSharpFunc<TContext, FSharpFunc<TType, FSharpOption<IRType>>> Invoke(FSharpFunc<Type, IRType> resolveType)
             {
-                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = new TypeBuildInvokerSecond(resolveType, TypeBuilder);
+                FSharpFunc<IRModuleBuildingContext, FSharpFunc<Type, FSharpOption<IRType>>> contextFunc = new ClrObjectTypeBuildInvoker(resolveType, TypeBuilder);
                 return new ContextTypeResolverWrapper<TContext, TType>(contextFunc);
             }
         }
