@@ -126,7 +126,7 @@ public static partial class Overrides
     /// Builds the constant of one tuple field, read through reflection
     /// </summary>
     [Serializable]
-    internal class ReflectivePropertyConstantFunc : FSharpFunc<IRStructFieldInfo, IRValue>
+    internal class LongTupleItemConstantFunc : FSharpFunc<IRStructFieldInfo, IRValue>
     {
       /// <summary>
       /// Hidden from the debugger view. The context is captured so that Invoke can build each
@@ -141,7 +141,7 @@ public static partial class Overrides
       public Object Target;
 
       [MethodImpl(MethodImplOptions.NoInlining)]
-      internal ReflectivePropertyConstantFunc(IRModuleBuildingContext context, Object obj)
+      internal LongTupleItemConstantFunc(IRModuleBuildingContext context, Object obj)
       {
         // The context and target are captured once. Invoke can then be passed as a function over
         // the struct's field infos.
@@ -168,7 +168,7 @@ public static partial class Overrides
     /// Builds the constant of one tuple field, read through reflection
     /// </summary>
     [Serializable]
-    internal class ReflectivePropertyConstantFuncAlt : FSharpFunc<IRStructFieldInfo, IRValue>
+    internal class ShortTupleItemConstantFunc : FSharpFunc<IRStructFieldInfo, IRValue>
     {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public IRModuleBuildingContext Context;
@@ -176,7 +176,7 @@ public static partial class Overrides
       public Object Target;
 
       [MethodImpl(MethodImplOptions.NoInlining)]
-      internal ReflectivePropertyConstantFuncAlt(IRModuleBuildingContext context, Object obj)
+      internal ShortTupleItemConstantFunc(IRModuleBuildingContext context, Object obj)
       {
         // The context and target are captured once. Invoke can then be passed as a function over
         // the struct's field infos.

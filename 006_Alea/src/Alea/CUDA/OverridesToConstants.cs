@@ -241,31 +241,31 @@ namespace Alea.CUDA
                                                         // give 7 values here plus 3 from the nested tuple.
                                                         // The constant's runtime type must have a Rest
                                                         // property.
-                                                        return Operators.op_Append<IRValue>(ListModule.Map<IRStructFieldInfo, IRValue>(new ReflectivePropertyConstantFunc(moduleContext, constant), FSharpList<IRStructFieldInfo>.Cons(info0, FSharpList<IRStructFieldInfo>.Cons(info1, FSharpList<IRStructFieldInfo>.Cons(info2, FSharpList<IRStructFieldInfo>.Cons(info3, FSharpList<IRStructFieldInfo>.Cons(info4, FSharpList<IRStructFieldInfo>.Cons(info5, FSharpList<IRStructFieldInfo>.Cons(info6, FSharpList<IRStructFieldInfo>.Empty)))))))), BuildStructConstants(moduleContext, info7.fieldType, constant.GetType().GetProperty("Rest").GetGetMethod().Invoke(constant, new object[0])));
+                                                        return Operators.op_Append<IRValue>(ListModule.Map<IRStructFieldInfo, IRValue>(new LongTupleItemConstantFunc(moduleContext, constant), FSharpList<IRStructFieldInfo>.Cons(info0, FSharpList<IRStructFieldInfo>.Cons(info1, FSharpList<IRStructFieldInfo>.Cons(info2, FSharpList<IRStructFieldInfo>.Cons(info3, FSharpList<IRStructFieldInfo>.Cons(info4, FSharpList<IRStructFieldInfo>.Cons(info5, FSharpList<IRStructFieldInfo>.Cons(info6, FSharpList<IRStructFieldInfo>.Empty)))))))), BuildStructConstants(moduleContext, info7.fieldType, constant.GetType().GetProperty("Rest").GetGetMethod().Invoke(constant, new object[0])));
                                                     }
                                                     else
                                                         throw new Exception("tuple must me <= 7 elements");
                                                 }
                                                 else
-                                                    return ListModule.Map<IRStructFieldInfo, IRValue>(new ReflectivePropertyConstantFuncAlt(moduleContext, constant), fieldInfos);
+                                                    return ListModule.Map<IRStructFieldInfo, IRValue>(new ShortTupleItemConstantFunc(moduleContext, constant), fieldInfos);
                                             }
                                             else
-                                                return ListModule.Map<IRStructFieldInfo, IRValue>(new ReflectivePropertyConstantFuncAlt(moduleContext, constant), fieldInfos);
+                                                return ListModule.Map<IRStructFieldInfo, IRValue>(new ShortTupleItemConstantFunc(moduleContext, constant), fieldInfos);
                                         }
                                         else
-                                            return ListModule.Map<IRStructFieldInfo, IRValue>(new ReflectivePropertyConstantFuncAlt(moduleContext, constant), fieldInfos);
+                                            return ListModule.Map<IRStructFieldInfo, IRValue>(new ShortTupleItemConstantFunc(moduleContext, constant), fieldInfos);
                                     }
                                     else
-                                        return ListModule.Map<IRStructFieldInfo, IRValue>(new ReflectivePropertyConstantFuncAlt(moduleContext, constant), fieldInfos);
+                                        return ListModule.Map<IRStructFieldInfo, IRValue>(new ShortTupleItemConstantFunc(moduleContext, constant), fieldInfos);
                                 }
                                 else
-                                    return ListModule.Map<IRStructFieldInfo, IRValue>(new ReflectivePropertyConstantFuncAlt(moduleContext, constant), fieldInfos);
+                                    return ListModule.Map<IRStructFieldInfo, IRValue>(new ShortTupleItemConstantFunc(moduleContext, constant), fieldInfos);
                             }
                             else
-                                return ListModule.Map<IRStructFieldInfo, IRValue>(new ReflectivePropertyConstantFuncAlt(moduleContext, constant), fieldInfos);
+                                return ListModule.Map<IRStructFieldInfo, IRValue>(new ShortTupleItemConstantFunc(moduleContext, constant), fieldInfos);
                         }
                         else
-                            return ListModule.Map<IRStructFieldInfo, IRValue>(new ReflectivePropertyConstantFuncAlt(moduleContext, constant), fieldInfos);
+                            return ListModule.Map<IRStructFieldInfo, IRValue>(new ShortTupleItemConstantFunc(moduleContext, constant), fieldInfos);
                     }
                 }
                 else
