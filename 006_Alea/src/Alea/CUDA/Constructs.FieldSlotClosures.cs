@@ -251,13 +251,13 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal class StringPartialApplicationB : FSharpFunc<string, string>
+        internal class PairFormatterRest : FSharpFunc<string, string>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> SecondFunction;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal StringPartialApplicationB(FSharpFunc<string, string> secondFunction)
+            internal PairFormatterRest(FSharpFunc<string, string> secondFunction)
             {
                 this.SecondFunction = secondFunction;
             }
@@ -287,18 +287,18 @@ namespace Alea.CUDA
                 // Only the first argument is applied here. The result is wrapped so the second
                 // string arrives in a later call.
                 FSharpFunc<string, string> clo = this.FirstFunction.Invoke(arg10);
-                return new Constructs.StringPartialApplicationB(clo);
+                return new Constructs.PairFormatterRest(clo);
             }
         }
 
         [Serializable]
-        internal class StringFunctionForwarderA : FSharpFunc<string, string>
+        internal class TypeStringFormatterRest : FSharpFunc<string, string>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> SecondFunction;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal StringFunctionForwarderA(FSharpFunc<string, string> secondFunction)
+            internal TypeStringFormatterRest(FSharpFunc<string, string> secondFunction)
             {
                 this.SecondFunction = secondFunction;
             }
@@ -326,18 +326,18 @@ namespace Alea.CUDA
                 // The type is applied first; the returned function still waits for the string part
                 // of the name.
                 FSharpFunc<string, string> clo = this.FirstFunction.Invoke(arg10);
-                return new Constructs.StringFunctionForwarderA(clo);
+                return new Constructs.TypeStringFormatterRest(clo);
             }
         }
 
         [Serializable]
-        internal class StringFunctionForwarderB : FSharpFunc<string, string>
+        internal class PointeeFormatterRest : FSharpFunc<string, string>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> SecondFunction;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal StringFunctionForwarderB(FSharpFunc<string, string> secondFunction)
+            internal PointeeFormatterRest(FSharpFunc<string, string> secondFunction)
             {
                 this.SecondFunction = secondFunction;
             }
@@ -364,18 +364,18 @@ namespace Alea.CUDA
             {
                 // Same staging as above, used when formatting a pointee.
                 FSharpFunc<string, string> clo = this.FirstFunction.Invoke(arg10);
-                return new Constructs.StringFunctionForwarderB(clo);
+                return new Constructs.PointeeFormatterRest(clo);
             }
         }
 
         [Serializable]
-        internal class StringFunctionForwarderC : FSharpFunc<string, string>
+        internal class ByRefSlotFormatterLast : FSharpFunc<string, string>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> ThirdFunction;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal StringFunctionForwarderC(FSharpFunc<string, string> thirdFunction)
+            internal ByRefSlotFormatterLast(FSharpFunc<string, string> thirdFunction)
             {
                 this.ThirdFunction = thirdFunction;
             }
@@ -387,13 +387,13 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal class StringPartialApplicationC : FSharpFunc<string, FSharpFunc<string, string>>
+        internal class ByRefSlotFormatterRest : FSharpFunc<string, FSharpFunc<string, string>>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<string, FSharpFunc<string, string>> SecondFunction;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal StringPartialApplicationC(FSharpFunc<string, FSharpFunc<string, string>> secondFunction)
+            internal ByRefSlotFormatterRest(FSharpFunc<string, FSharpFunc<string, string>> secondFunction)
             {
                 this.SecondFunction = secondFunction;
             }
@@ -402,7 +402,7 @@ namespace Alea.CUDA
             {
                 // This applies the second argument and leaves the third for the forwarder.
                 FSharpFunc<string, string> clo = this.SecondFunction.Invoke(arg20);
-                return new Constructs.StringFunctionForwarderC(clo);
+                return new Constructs.ByRefSlotFormatterLast(clo);
             }
         }
 
@@ -423,18 +423,18 @@ namespace Alea.CUDA
                 // The three-argument formatter is applied to the type, then wrapped twice so the
                 // two strings can follow one at a time.
                 FSharpFunc<string, FSharpFunc<string, string>> clo = this.FirstFunction.Invoke(arg10);
-                return new Constructs.StringPartialApplicationC(clo);
+                return new Constructs.ByRefSlotFormatterRest(clo);
             }
         }
 
         [Serializable]
-        internal class StringFunctionForwarderD : FSharpFunc<string, string>
+        internal class ByRefNameFormatterRest : FSharpFunc<string, string>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> SecondFunction;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal StringFunctionForwarderD(FSharpFunc<string, string> secondFunction)
+            internal ByRefNameFormatterRest(FSharpFunc<string, string> secondFunction)
             {
                 this.SecondFunction = secondFunction;
             }
@@ -462,18 +462,18 @@ namespace Alea.CUDA
                 // The type is applied, and the name string is supplied later through the
                 // forwarder.
                 FSharpFunc<string, string> clo = this.FirstFunction.Invoke(arg10);
-                return new Constructs.StringFunctionForwarderD(clo);
+                return new Constructs.ByRefNameFormatterRest(clo);
             }
         }
 
         [Serializable]
-        internal class StringFunctionForwarderE : FSharpFunc<string, string>
+        internal class ByRefQualifiedFormatterRest : FSharpFunc<string, string>
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
             public FSharpFunc<string, string> SecondFunction;
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            internal StringFunctionForwarderE(FSharpFunc<string, string> secondFunction)
+            internal ByRefQualifiedFormatterRest(FSharpFunc<string, string> secondFunction)
             {
                 this.SecondFunction = secondFunction;
             }
@@ -500,7 +500,7 @@ namespace Alea.CUDA
             {
                 // This applies the type for the qualified form; the string is supplied later.
                 FSharpFunc<string, string> clo = this.FirstFunction.Invoke(arg10);
-                return new Constructs.StringFunctionForwarderE(clo);
+                return new Constructs.ByRefQualifiedFormatterRest(clo);
             }
         }
 
