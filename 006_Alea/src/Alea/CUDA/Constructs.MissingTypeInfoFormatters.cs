@@ -583,14 +583,14 @@ namespace Alea.CUDA
         }
 
         [Serializable]
-        internal class StringFuncForwarderAlt : FSharpFunc<string, string>
+        internal class LeftPadFormatRest : FSharpFunc<string, string>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public FSharpFunc
                 <string, string> Inner;
 
             [System.Runtime.CompilerServices.MethodImpl(
                 System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal StringFuncForwarderAlt(FSharpFunc<string, string> inner)
+            internal LeftPadFormatRest(FSharpFunc<string, string> inner)
             {
                 this.Inner = inner;
             }
@@ -608,14 +608,14 @@ namespace Alea.CUDA
         /// and the second is the text.
         /// </summary>
         [Serializable]
-        internal class StringFuncCurriedForwarderAlt : FSharpFunc<string, FSharpFunc<string, string>>
+        internal class LeftPadFormat : FSharpFunc<string, FSharpFunc<string, string>>
         {
             [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] public FSharpFunc
                 <string, FSharpFunc<string, string>> Outer;
 
             [System.Runtime.CompilerServices.MethodImpl(
                 System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            internal StringFuncCurriedForwarderAlt(FSharpFunc<string, FSharpFunc<string, string>> outer)
+            internal LeftPadFormat(FSharpFunc<string, FSharpFunc<string, string>> outer)
             {
                 this.Outer = outer;
             }
@@ -625,7 +625,7 @@ namespace Alea.CUDA
             public override FSharpFunc<string, string> Invoke(string arg10)
             {
                 FSharpFunc<string, string> inner = this.Outer.Invoke(arg10);
-                return new Constructs.StringFuncForwarderAlt(inner);
+                return new Constructs.LeftPadFormatRest(inner);
             }
         }
 
@@ -718,7 +718,7 @@ namespace Alea.CUDA
                 // ArgumentException, so callers must pass a length no smaller than any string they
                 // pad.
                 return FSharpFunc<string, string>.InvokeFast(
-                    new Constructs.StringFuncCurriedForwarderAlt(format), StringModule.Replicate(this.length - str.Length,
+                    new Constructs.LeftPadFormat(format), StringModule.Replicate(this.length - str.Length,
                         Resources2.StringTable.GetString2(271494)), str);
             }
         }
