@@ -419,14 +419,13 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Constructs.IRValue Build(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, MethodInfo info, FSharpList<Constructs.IRValue> irParams)
             {
-                var this_ = this;
                 // Build fails through FailInit until this instance has passed its constructor, so
                 // a call made during construction cannot reach a half-built builder.
                 if (initState < 1)
                 {
                     LanguagePrimitives.IntrinsicFunctions.FailInit();
                 }
-                return this_.BuildCore(buildExpr, ctx, irObject, info, irParams);
+                return this.BuildCore(buildExpr, ctx, irObject, info, irParams);
             }
         }
     }

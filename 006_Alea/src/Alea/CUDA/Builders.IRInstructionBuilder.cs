@@ -78,33 +78,30 @@ namespace Alea.CUDA
             [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
             internal IRValue BuildTernaryInstruction(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpExpr, IRValue>> build, IRModuleBuildingContext a, FSharpExpr b, FSharpExpr c, FSharpExpr d)
             {
-                var setOfKeys = this;
                 // The whole branch is built inside one scope, so every variable bound while
                 // building it is dropped when the branch finishes.
-                return setOfKeys.WithScope<IRValue>(a, new Builders.BranchValueThunk(this, build, a, b, c, d));
+                return this.WithScope<IRValue>(a, new Builders.BranchValueThunk(this, build, a, b, c, d));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             [CompilationArgumentCounts(new int[] { 1, 1, 1, 1 })]
             internal IRValue BuildBinaryInstruction(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpExpr, IRValue>> build, IRModuleBuildingContext a, FSharpExpr b, FSharpExpr c)
             {
-                var setOfKeys = this;
                 // The short-circuit form gets its own scope too, so bindings from the second
                 // operand are not visible after the expression.
-                return setOfKeys.WithScope<IRValue>(a, new Builders.ShortCircuitBranchBuilder(this, build, a, b, c));
+                return this.WithScope<IRValue>(a, new Builders.ShortCircuitBranchBuilder(this, build, a, b, c));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1, 1 })]
             internal IRValue BuildLetInstruction(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpExpr, IRValue>> build, IRModuleBuildingContext a, FSharpVar b, FSharpExpr c, FSharpExpr d, FSharpExpr e)
             {
-                var setOfKeys = this;
                 // The loop variable is re-created with the same name and type but with the third
                 // argument set to Some(true), and it is this copy, not b itself, that the loop
                 // body is built against.
                 FSharpVar fSharpVar0 =
                    new FSharpVar(b.Name, b.Type, FSharpOption<bool>.Some(true));
-                return setOfKeys.WithScope<IRValue>(a, new Builders.ForLoopBuilder(this, build, a, c, d, e, fSharpVar0));
+                return this.WithScope<IRValue>(a, new Builders.ForLoopBuilder(this, build, a, c, d, e, fSharpVar0));
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -54,18 +54,17 @@ namespace Alea.CUDA
       [MethodImpl(MethodImplOptions.NoInlining)]
       internal IRValue BuildNewObject(FSharpFunc<FSharpExpr, IRValue> build, IRModuleBuildingContext context, IRType irType, ConstructorInfo ci, FSharpList<IRValue> irParams)
       { 
-        var _this = this;
         // The self reference must be initialized before any builder runs, since the builders
         // capture this instance and call back into it.
-        LanguagePrimitives.IntrinsicFunctions.CheckThis(_this.SelfRef.contents).CheckActivation();
+        LanguagePrimitives.IntrinsicFunctions.CheckThis(this.SelfRef.contents).CheckActivation();
         // The three builders are tried in list order and the first Some wins, so an earlier
         // builder takes precedence over any later one that could also handle this constructor;
         // reordering the list changes which translation is produced.
-        var result = ListModule.TryPick<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>, IRValue>(new PhaseInvocationFunc(build, context, irType, ci, irParams), _this.GetConstructorBuilders<IRModuleBuildingContext, IRType, ConstructorInfo>());
+        var result = ListModule.TryPick<FSharpFunc<FSharpFunc<FSharpExpr, IRValue>, FSharpFunc<IRModuleBuildingContext, FSharpFunc<IRType, FSharpFunc<ConstructorInfo, FSharpFunc<FSharpList<IRValue>, FSharpOption<IRValue>>>>>>, IRValue>(new PhaseInvocationFunc(build, context, irType, ci, irParams), this.GetConstructorBuilders<IRModuleBuildingContext, IRType, ConstructorInfo>());
         // TryPick yields None, represented here as null, only when every builder declined, so a
         // null result falls through to the compile error rather than returning a missing value.
         if (result != null) { return result.Value; }
-        return _this.FailUnsupportedConstructor<IRValue>(context, irType, ci, irParams);
+        return this.FailUnsupportedConstructor<IRValue>(context, irType, ci, irParams);
       }
     }
 

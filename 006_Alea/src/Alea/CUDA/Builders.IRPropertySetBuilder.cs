@@ -29,7 +29,6 @@ namespace Alea.CUDA
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public Constructs.IRValue Build(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, PropertyInfo info, FSharpList<Constructs.IRValue> irParams, Constructs.IRValue irValue)
             {
-                var builder = this;
                 // A builder used before its own initialization has finished fails here instead of
                 // running the rules.
                 if (this.Ordinal < 1)
@@ -37,7 +36,7 @@ namespace Alea.CUDA
                     LanguagePrimitives.IntrinsicFunctions.FailInit();
                 }
 
-                return builder.BuildPropertySet(buildExpr, ctx, irObject, info, irParams, irValue);
+                return this.BuildPropertySet(buildExpr, ctx, irObject, info, irParams, irValue);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -164,7 +163,6 @@ namespace Alea.CUDA
             [CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1, 1 })]
             internal Constructs.IRValue BuildPropertySet(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, PropertyInfo info, FSharpList<Constructs.IRValue> irParams, Constructs.IRValue irValue)
             {
-                var builder = this;
                 // Activation is checked before any rule runs, so an inactive builder never emits
                 // code.
                 LanguagePrimitives.IntrinsicFunctions.CheckThis<Builders.IRPropertySetBuilder>(this.SelfReference.contents).CheckActivation();
@@ -172,10 +170,10 @@ namespace Alea.CUDA
                 // Some wins; a later rule never runs once an earlier one matches. If every rule
                 // returns None, BuildUnsupportedSet raises a compile error instead of returning a
                 // value.
-                var picked = ListModule.TryPick<FSharpFunc<FSharpFunc<FSharpExpr, Constructs.IRValue>, FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>>>, Constructs.IRValue>(new Builders.PhaseInvocationClosure(buildExpr, ctx, irObject, info, irParams, irValue), builder.GetRules<Contexts.IRModuleBuildingContext, PropertyInfo, Constructs.IRValue>());
+                var picked = ListModule.TryPick<FSharpFunc<FSharpFunc<FSharpExpr, Constructs.IRValue>, FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<PropertyInfo, FSharpFunc<FSharpList<Constructs.IRValue>, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>>>, Constructs.IRValue>(new Builders.PhaseInvocationClosure(buildExpr, ctx, irObject, info, irParams, irValue), this.GetRules<Contexts.IRModuleBuildingContext, PropertyInfo, Constructs.IRValue>());
                 // This is the only place where a failed lookup becomes an error. Every rule before
                 // it has to report "not applicable" by returning None, not by throwing.
-                var result = picked == null ? builder.BuildUnsupportedSet<Constructs.IRValue>(ctx, irObject, info, irParams, irValue) : picked.Value;
+                var result = picked == null ? this.BuildUnsupportedSet<Constructs.IRValue>(ctx, irObject, info, irParams, irValue) : picked.Value;
                 return result;
             }
         }

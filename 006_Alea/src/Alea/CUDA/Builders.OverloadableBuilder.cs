@@ -224,11 +224,10 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void CheckActivation()
             {
-                var builder = this;
                 // The first build fills the shared registry with the default builders, which
                 // activates every builder.
-                if (!builder.Activated) Compilation.BuilderRegistry.Instance.Reset();
-                if (!builder.Activated)
+                if (!this.Activated) Compilation.BuilderRegistry.Instance.Reset();
+                if (!this.Activated)
                 {
                     // Use before Activate is rejected here.
                     throw new Exception(Resources2.StringTable.GetString2(261460));
@@ -380,9 +379,8 @@ namespace Alea.CUDA
             [CompilationArgumentCounts(new int[] { 1, 1, 1 })]
             internal IRType ResolveFieldType(FSharpFunc<Type, IRType> nestedBuild, IRModuleBuildingContext ctx, System.Reflection.FieldInfo info)
             {
-                var builder = this;
                 // The rules are tried in list order until one gives a type.
-                FSharpOption<IRType> tmpResult = ListModule.TryPick<FSharpFunc<IRModuleBuildingContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>, IRType>(new FieldTypeRuleApplier(ctx, info), builder.GetFieldTypeRules<IRModuleBuildingContext, System.Reflection.FieldInfo>());
+                FSharpOption<IRType> tmpResult = ListModule.TryPick<FSharpFunc<IRModuleBuildingContext, FSharpFunc<FieldInfo, FSharpOption<IRType>>>, IRType>(new FieldTypeRuleApplier(ctx, info), this.GetFieldTypeRules<IRModuleBuildingContext, System.Reflection.FieldInfo>());
                 if (tmpResult == null)
                 {
                     // If no rule applies, the field's declared CLR type is built through

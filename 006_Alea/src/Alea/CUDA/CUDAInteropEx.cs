@@ -111,10 +111,9 @@ namespace Alea.CUDA
             public override bool Equals(object obj)
             {
                 // Non-Exception objects and null are rejected before the typed overload runs.
-                var b = this;
                 var a = obj as Exception;
                 
-                return (a != null) && b.Equals(a);
+                return (a != null) && this.Equals(a);
                 
             }
         }

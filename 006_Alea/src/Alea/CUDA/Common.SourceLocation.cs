@@ -49,10 +49,9 @@ namespace Alea.CUDA
             [DebuggerNonUserCode]
             get
             {
-                var _this = this;
                 // The tag numbers must match the UnionCase indices on the factory members, because
                 // CompareTo and the hashing depend on them.
-                return _this is SourceLocation.Quotation ? 2 : _this is SourceLocation.Description ? 1 : 0;
+                return this is SourceLocation.Quotation ? 2 : this is SourceLocation.Description ? 1 : 0;
             }
         }
         [SpecialName]

@@ -311,10 +311,9 @@ namespace Alea.CUDA
                 [DebuggerNonUserCode]
                 get
                 {
-                    var _this = this;
                     // This matches the case numbers in the UnionCase mappings: Success is 0 and
                     // Failure is 1. Any case that is not Failure reports 0.
-                    var result = _this is Failure ? 1 : 0;
+                    var result = this is Failure ? 1 : 0;
                     return result;
                 }
             }

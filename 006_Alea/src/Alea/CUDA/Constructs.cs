@@ -112,8 +112,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override void Dispose(bool disposing)
             {
-                var context = this;
-                OptionModule.Iterate<IntPtr>(new ContextDisposer(), context.TryLLVM);
+                OptionModule.Iterate<IntPtr>(new ContextDisposer(), this.TryLLVM);
                 base.Dispose(disposing);
             }
         }
@@ -148,10 +147,9 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void SetDataLayout(string dataLayout)
             {
-                var irModule = this;
                 OptionModule.Iterate<IntPtr>(
                     FSharpFunc<IntPtr, Unit>.FromConverter(new Converter<IntPtr, Unit>((IntPtr llvm) =>
-                    { LLVMInterop.LLVMSetDataLayout(llvm, dataLayout); return null; })), irModule.TryLLVM);
+                    { LLVMInterop.LLVMSetDataLayout(llvm, dataLayout); return null; })), this.TryLLVM);
             }
         }
 

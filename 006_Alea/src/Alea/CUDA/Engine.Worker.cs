@@ -483,24 +483,22 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void Scatter(T[] host)
             {
-                var self = this;
                 var th = thread;
-                var devicePtr = self.Ptr;
+                var devicePtr = this.Ptr;
                 // Copies only as many elements as both sides can hold. A host array of 10 into
                 // device memory of length 8 copies 8 elements, and a host array of 5 fills only
                 // the first 5 slots, leaving the rest unchanged.
-                var count = (host.Length < self.Length) ? host.Length : self.Length;
+                var count = (host.Length < this.Length) ? host.Length : this.Length;
                 MemoryUtil.scatter(th, host, devicePtr, 0, count);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public T[] Gather()
             {
-                var self = this;
                 // A zeroed host array of the full device length. The whole buffer is copied back,
                 // whatever was scattered into it.
                 var host = ArrayModule.ZeroCreate<T>(length);
-                MemoryUtil.gather(self.thread, self.Ptr, host, 0, length);
+                MemoryUtil.gather(this.thread, this.Ptr, host, 0, length);
                 return host;
             }
         }
