@@ -477,11 +477,7 @@ namespace Alea.CUDA
           if (tmp != null)
           {
             Common.AddressSpace obj2 = tmp;
-            bool equalsCore = false;
-            int tag1 = this._tag;
-            int tag2 = obj2._tag;
-            equalsCore = tag1 == tag2;
-            return equalsCore;
+            return this._tag == obj2._tag;
           }
           return false;
         }
@@ -501,11 +497,7 @@ namespace Alea.CUDA
         {
           if (obj != null)
           {
-            bool equalsCore = false;
-            int tag1 = this._tag;
-            int tag2 = obj._tag;
-            equalsCore = tag1 == tag2;
-            return equalsCore;
+            return this._tag == obj._tag;
           }
           return false;
         }
@@ -799,11 +791,7 @@ namespace Alea.CUDA
                 if (tmp != null)
                 {
                     Common.AddressSize obj2 = tmp;
-                    bool equalsCore = false;
-                    int tag1 = this._tag;
-                    int tag2 = obj2._tag;
-                    equalsCore = tag1 == tag2;
-                    return equalsCore;
+                    return this._tag == obj2._tag;
                 }
                 return false;
             }
@@ -817,11 +805,7 @@ namespace Alea.CUDA
             {
                 if (obj != null)
                 {
-                    bool equalsCore = false;
-                    int tag1 = this._tag;
-                    int tag2 = obj._tag;
-                    equalsCore = tag1 == tag2;
-                    return equalsCore;
+                    return this._tag == obj._tag;
                 }
                 return false;
             }

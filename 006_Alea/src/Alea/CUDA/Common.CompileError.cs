@@ -76,7 +76,7 @@ namespace Alea.CUDA
             // The tag set by each case constructor (0 to 6) is compared first, so errors of
             // different cases are never equal and the field-by-field comparison only runs on
             // matching cases.
-            int tag1 = _tag; int tag2 = obj._tag; if (tag1 == tag2) { return CompileErrorEqualsDefault(this, obj, null); }
+            if (_tag == obj._tag) { return CompileErrorEqualsDefault(this, obj, null); }
             else { return false; }
           }
           else

@@ -273,7 +273,7 @@ namespace Alea.CUDA
             /// two values of the same case, and values of different cases are unequal without
             /// looking at their fields.
             /// </summary>
-            public bool Equals(Object obj, IEqualityComparer comp) { if (!object.ReferenceEquals(this, null)) { Common.CompileError tmp = obj as Common.CompileError; if (!object.ReferenceEquals(tmp, null)) { int tag1 = this._tag; int tag2 = tmp._tag; if (tag1 == tag2) { return Common.CompileErrorEquals(this, tmp, comp, null); } else { return false; } } else { return false; } } else { return object.ReferenceEquals(obj, null); } }
+            public bool Equals(Object obj, IEqualityComparer comp) { if (!object.ReferenceEquals(this, null)) { Common.CompileError tmp = obj as Common.CompileError; if (!object.ReferenceEquals(tmp, null)) { if (this._tag == tmp._tag) { return Common.CompileErrorEquals(this, tmp, comp, null); } else { return false; } } else { return false; } } else { return object.ReferenceEquals(obj, null); } }
 
             private static string FormatValue(object value)
             {

@@ -412,9 +412,7 @@ namespace Alea.CUDA
                 if (this != null) {
                     FloatingPointKind a = obj as FloatingPointKind;
                     if (a != null) {
-                        int tag = this._tag;
-                        int tag2 = a._tag;
-                        return tag == tag2;
+                        return this._tag == a._tag;
                     }
                     return false;
                 }

@@ -501,9 +501,7 @@ namespace Alea.CUDA
           global::Alea.CUDA.Compilation.CustomBuilder other = obj as global::Alea.CUDA.Compilation.CustomBuilder;
           if (other != null)
           {
-            int thisTag = this.tag;
-            int otherTag = other.tag;
-            if (thisTag == otherTag)
+            if (this.tag == other.tag)
             {
               return global::Alea.CUDA.Compilation.EqualCustomBuildersWithComparer(this, other, comp, null);
             }
@@ -531,9 +529,7 @@ namespace Alea.CUDA
         {
           if (obj != null)
           {
-            int thisTag = this.tag;
-            int otherTag = obj.tag;
-            if (thisTag == otherTag)
+            if (this.tag == obj.tag)
             {
               return global::Alea.CUDA.Compilation.EqualCustomBuildersDefault(this, obj, null);
             }
