@@ -193,7 +193,6 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)][CompilationArgumentCounts(new int[] { 1, 1, 1, 1, 1 })]
             internal Constructs.IRValue BuildFieldSet(FSharpFunc<FSharpExpr, Constructs.IRValue> buildExpr, Contexts.IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, FieldInfo field, Constructs.IRValue value)
             {
-                Builders.IRFieldSetBuilder self = this;
                 // Runs only after the constructor has filled selfReference; calling this from
                 // inside construction fails with an initialization error instead of using a
                 // half-built builder.
@@ -201,7 +200,7 @@ namespace Alea.CUDA
                 // Phases are tried in list order and the first Some wins: custom attribute
                 // builders, then the attribute closure phase, then the fallback phase. Reordering
                 // the list changes which builder handles a field that more than one phase accepts.
-                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> result = Microsoft.FSharp.Collections.ListModule.TryPick<FSharpFunc<FSharpFunc<FSharpExpr, Constructs.IRValue>, FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>>, Constructs.IRValue>(new Builders.BuildPhaseInvoker(buildExpr, ctx, irObject, field, value), self.GetFieldSetPhases<Contexts.IRModuleBuildingContext, FieldInfo, Constructs.IRValue>());
+                Microsoft.FSharp.Core.FSharpOption<Constructs.IRValue> result = Microsoft.FSharp.Collections.ListModule.TryPick<FSharpFunc<FSharpFunc<FSharpExpr, Constructs.IRValue>, FSharpFunc<Contexts.IRModuleBuildingContext, FSharpFunc<FSharpOption<Constructs.IRValue>, FSharpFunc<FieldInfo, FSharpFunc<Constructs.IRValue, FSharpOption<Constructs.IRValue>>>>>>, Constructs.IRValue>(new Builders.BuildPhaseInvoker(buildExpr, ctx, irObject, field, value), this.GetFieldSetPhases<Contexts.IRModuleBuildingContext, FieldInfo, Constructs.IRValue>());
                 // None means no phase produced a value; ReportNoFieldSetMatch never returns
                 // normally, so a caller of BuildFieldSet always gets a value or an exception.
                 if (result == null)

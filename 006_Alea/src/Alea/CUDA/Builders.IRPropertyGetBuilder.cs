@@ -105,18 +105,17 @@ namespace Alea.CUDA
             [FSharp.Core.CompilationArgumentCounts(new int[] {1, 1, 1, 1, 1})]
             internal Constructs.IRValue ResolveGet(FSharp.Core.FSharpFunc<FSharp.Quotations.FSharpExpr, Constructs.IRValue> buildExpr, Contexts.IRModuleBuildingContext context, FSharp.Core.FSharpOption<Constructs.IRValue> irObject, System.Reflection.PropertyInfo property, FSharp.Collections.FSharpList<Constructs.IRValue> irParams)
             {
-                Builders.IRPropertyGetBuilder builder = this;
                 // Checks that the shared builder instance has finished initializing before any
                 // rule uses it.
                 Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis<Builders.IRPropertyGetBuilder>(instanceRef.contents).CheckActivation();
                 // TryPick stops at the first rule that returns Some, so the order in
                 // DefaultGetRules decides which rule wins when several could handle the same read.
-                FSharp.Core.FSharpOption<Constructs.IRValue> picked = FSharp.Collections.ListModule.TryPick<FSharp.Core.FSharpFunc<FSharp.Core.FSharpFunc<FSharp.Quotations.FSharpExpr, Constructs.IRValue>, FSharp.Core.FSharpFunc<Contexts.IRModuleBuildingContext, FSharp.Core.FSharpFunc<FSharp.Core.FSharpOption<Constructs.IRValue>, FSharp.Core.FSharpFunc<System.Reflection.PropertyInfo, FSharp.Core.FSharpFunc<FSharp.Collections.FSharpList<Constructs.IRValue>, FSharp.Core.FSharpOption<Constructs.IRValue>>>>>>, Constructs.IRValue>(new Builders.PropertyGetBuilderClosure(buildExpr, context, irObject, property, irParams), builder.DefaultGetRules<Contexts.IRModuleBuildingContext, System.Reflection.PropertyInfo>());
+                FSharp.Core.FSharpOption<Constructs.IRValue> picked = FSharp.Collections.ListModule.TryPick<FSharp.Core.FSharpFunc<FSharp.Core.FSharpFunc<FSharp.Quotations.FSharpExpr, Constructs.IRValue>, FSharp.Core.FSharpFunc<Contexts.IRModuleBuildingContext, FSharp.Core.FSharpFunc<FSharp.Core.FSharpOption<Constructs.IRValue>, FSharp.Core.FSharpFunc<System.Reflection.PropertyInfo, FSharp.Core.FSharpFunc<FSharp.Collections.FSharpList<Constructs.IRValue>, FSharp.Core.FSharpOption<Constructs.IRValue>>>>>>, Constructs.IRValue>(new Builders.PropertyGetBuilderClosure(buildExpr, context, irObject, property, irParams), this.DefaultGetRules<Contexts.IRModuleBuildingContext, System.Reflection.PropertyInfo>());
                 // No rule matched, so the read becomes a compile error instead of producing a
                 // value.
                 if (picked == null)
                 {
-                    return builder.FailUnsupportedGet<Constructs.IRValue>(context, irObject, property, irParams);
+                    return this.FailUnsupportedGet<Constructs.IRValue>(context, irObject, property, irParams);
                 }
                 return picked.Value;
             }

@@ -22,7 +22,6 @@ namespace Alea.CUDA
             {
                 // Keeps a typed reference to this builder for the rule list and the failure
                 // report.
-                ToUnmanagedMarshaler f = this;
                 // A null value stays null rather than being replaced. Rules receive it as given
                 // and must handle null themselves.
                 object d = null;
@@ -36,11 +35,11 @@ namespace Alea.CUDA
                 // TryPick stops at the first rule that returns Some, so rule order decides which
                 // marshaler wins when several could apply. None means no rule matched, and only
                 // then is the type reported.
-                if (ListModule.TryPick<FSharpFunc<FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, Unit>>>, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, FSharpOption<Unit>>>>>, Unit>(new PhaseApplier(this, a, c, d), f.BuildMarshalRules<IRType, object>()) == null)
+                if (ListModule.TryPick<FSharpFunc<FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, Unit>>>, FSharpFunc<IRType, FSharpFunc<object, FSharpFunc<IntPtr, FSharpOption<Unit>>>>>, Unit>(new PhaseApplier(this, a, c, d), this.BuildMarshalRules<IRType, object>()) == null)
                 {
                     // Reached only when every rule declined. The type and value go to
                     // FormatTypeName so the failure names the type that has no marshaling rule.
-                    f.FormatTypeName<Unit>(a, d);
+                    this.FormatTypeName<Unit>(a, d);
                 }
             }
         }

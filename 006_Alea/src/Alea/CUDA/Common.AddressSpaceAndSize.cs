@@ -279,8 +279,7 @@ namespace Alea.CUDA
         get
         {
           uint result = default(uint);
-          Common.AddressSpace _this = this;
-          result = (uint)_this.Int;
+          result = (uint)this.Int;
           return result;
         }
       }
@@ -291,12 +290,11 @@ namespace Alea.CUDA
         get
         {
           global::Microsoft.FSharp.Core.FSharpOption<string> result = default(global::Microsoft.FSharp.Core.FSharpOption<string>);
-          Common.AddressSpace _this = this;
           // Generic is the only case with no description and yields None (a null FSharpOption);
           // every other case wraps its ToString name, so callers must handle the missing value.
-          if (_this.Tag != 1)
+          if (this.Tag != 1)
           {
-            result = new global::Microsoft.FSharp.Core.FSharpOption<string>(_this.ToString());
+            result = new global::Microsoft.FSharp.Core.FSharpOption<string>(this.ToString());
           }
           else
           {
@@ -507,12 +505,11 @@ namespace Alea.CUDA
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public sealed override bool Equals(object obj)
       {
-        Common.Array2DStorageOrder _this = this;
         // Any object that is not an Array2DStorageOrder, including null, is unequal.
         Common.Array2DStorageOrder _that = obj as Common.Array2DStorageOrder;
         if (_that != null)
         {
-          return _this.Equals(_that);
+          return this.Equals(_that);
         }
         return false;
       }

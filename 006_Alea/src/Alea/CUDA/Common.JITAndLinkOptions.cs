@@ -790,8 +790,7 @@ namespace Alea.CUDA
             {
                 // The command line is rebuilt on every call by joining OptionStrings with single
                 // spaces, so it always matches the current field values.
-                LinkOptions obj = this;
-                string[] a = obj.OptionStrings;
+                string[] a = this.OptionStrings;
                 IEnumerable<string> b = a;
                 return string.Join(" ", SeqModule.ToArray<string>(b));
             }

@@ -255,21 +255,19 @@ namespace Alea.CUDA
             {
                 // The registry keeps no state of its own; both Reset overloads act on the shared
                 // builder instances.
-                BuilderRegistry Instance = this;
-                Instance.ClearBuilders();
+                this.ClearBuilders();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void Reset(FSharpList<CustomBuilder> builders)
             {
-                BuilderRegistry Instance = this;
                 // Clearing first restores the default overrides, so the given builders are applied
                 // on top of them and can only add to or replace defaults, never start from a state
                 // left by an earlier call.
-                Instance.ClearBuilders();
+                this.ClearBuilders();
                 // An empty list leaves only the default overrides in place, the same as the
                 // parameterless Reset.
-                Instance.RegisterBuilders(builders);
+                this.RegisterBuilders(builders);
             }
 
             /// <summary>

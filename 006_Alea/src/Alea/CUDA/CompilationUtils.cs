@@ -382,10 +382,9 @@ namespace Alea.CUDA
                 if (!(null != other))
                     return false;
 
-                LinkResult<T> _this = this;
                 // The case tags are compared first, so the casts below cannot fail. A Success
                 // never equals a Failure.
-                if ((_this is Failure ? 1 : 0) != (other is Failure ? 1 : 0))
+                if ((this is Failure ? 1 : 0) != (other is Failure ? 1 : 0))
                     return false;
 
                 if (this is Success)

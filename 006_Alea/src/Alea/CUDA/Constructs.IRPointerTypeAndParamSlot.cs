@@ -240,8 +240,7 @@ namespace Alea.CUDA
                 [DebuggerHidden]
                 get
                 {
-                    IRFunctionParamSlot _unionEqualsTestValue = this;
-                    return _unionEqualsTestValue is ByVal;
+                    return this is ByVal;
                 }
             }
 
@@ -255,8 +254,7 @@ namespace Alea.CUDA
                 [DebuggerHidden]
                 get
                 {
-                    IRFunctionParamSlot _unionEqualsTestValue = this;
-                    return _unionEqualsTestValue is ByRef;
+                    return this is ByRef;
                 }
             }
 
@@ -265,10 +263,9 @@ namespace Alea.CUDA
                 [DebuggerHidden]
                 get
                 {
-                    IRFunctionParamSlot _unitTaggedValue = this;
                     // The tag is 0 for ByVal and 1 for ByRef. Equals and GetHashCode rely on the
                     // same numbering.
-                    return _unitTaggedValue is ByRef ? 1 : 0;
+                    return this is ByRef ? 1 : 0;
                 }
             }
 

@@ -794,13 +794,12 @@ namespace Alea.CUDA
         else
         {
           int acc = 0;
-          Constructs.IRStructFieldSlot _unionEqualityComparer_2 = this;
           Constructs.IRStructFieldSlot.Field _fields_11 = null;
-          if (!(_unionEqualityComparer_2 is Constructs.IRStructFieldSlot.Field))
+          if (!(this is Constructs.IRStructFieldSlot.Field))
           {
             // Only two cases exist, so anything that is not Field is cast straight to Padding;
             // adding a third case would make this cast throw.
-            Constructs.IRStructFieldSlot.Padding _fields_16 = (Constructs.IRStructFieldSlot.Padding)_unionEqualityComparer_2;
+            Constructs.IRStructFieldSlot.Padding _fields_16 = (Constructs.IRStructFieldSlot.Padding)this;
             acc = 1;
             // Padding case: acc starts at its tag 1, so Padding(n) and a Field whose folded hash
             // happens to match still mix in a different seed. Example: Padding(4) gives
@@ -810,7 +809,7 @@ namespace Alea.CUDA
           }
           else
           {
-            _fields_11 = (Constructs.IRStructFieldSlot.Field)_unionEqualityComparer_2;
+            _fields_11 = (Constructs.IRStructFieldSlot.Field)this;
             // Field case seeds with tag 0, then folds type, name and index in reverse order; a
             // null name hashes as 0 and the name uses its own GetHashCode, not the comparer.
             acc = 0;

@@ -82,12 +82,11 @@ namespace Alea.CUDA
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    IRType self = this;
                     // This is the reference-type counterpart of IsValStruct. A non-struct
                     // reference type reports false.
                     if (this.TryStruct != null)
                     {
-                        return self.IsRefType;
+                        return this.IsRefType;
                     }
                     return false;
                 }

@@ -402,7 +402,6 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
             public override string ToString()
             {
-                IRLambdaValue _arg10 = this;
                 if (this.InitState < 1)
                 {
                     IntrinsicFunctions.FailInit();
@@ -413,7 +412,7 @@ namespace Alea.CUDA
 
                 // Shows the lambda's type; reading Type throws when the lambda was created without
                 // one.
-                return _arg10.ToString(PrintfModule.PrintFormatToStringThen<FSharpFunc<IRType, string>>(new PrintfFormat<FSharpFunc<IRType, string>, Unit, string, string, IRType>(Resources2.StringTable.GetString2(271888))).Invoke(_arg10.Type));
+                return this.ToString(PrintfModule.PrintFormatToStringThen<FSharpFunc<IRType, string>>(new PrintfFormat<FSharpFunc<IRType, string>, Unit, string, string, IRType>(Resources2.StringTable.GetString2(271888))).Invoke(this.Type));
             }
 
             /// <summary>
@@ -522,8 +521,7 @@ namespace Alea.CUDA
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    IRReferenceValue _arg10 = this;
-                    if (_arg10.InitState < 1)
+                    if (this.InitState < 1)
                     {
                         IntrinsicFunctions.FailInit();
                     }
@@ -533,7 +531,7 @@ namespace Alea.CUDA
 
                     // Pointer is recomputed from level and base pointer on each access rather than
                     // stored.
-                    return _arg10.getPointer(_arg10.level, _arg10.basePointer);
+                    return this.getPointer(this.level, this.basePointer);
                 }
             }
             internal int level;
@@ -605,8 +603,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public IRValue Dereference()
             {
-                IRReferenceValue _arg10 = this;
-                if (_arg10.InitState < 1)
+                if (this.InitState < 1)
                 {
                     IntrinsicFunctions.FailInit();
                 }
@@ -617,17 +614,17 @@ namespace Alea.CUDA
                 // Only a const base pointer has its dereference cached, since the pointee cannot
                 // change through it; a mutable or volatile pointer is re-dereferenced on every
                 // call so later stores stay visible.
-                if (_arg10.IsConst)
+                if (this.IsConst)
                 {
-                    FSharpOption<IRValue> dereferenceCache = _arg10.dereferenceCache;
+                    FSharpOption<IRValue> dereferenceCache = this.dereferenceCache;
 
                     // The cache is filled on first use and then reused for the life of this
                     // object; a null option here means no dereference has run yet, not that the
                     // result was empty.
                     if (dereferenceCache == null)
                     {
-                        IRValue v = _arg10.dereference();
-                        _arg10.dereferenceCache = FSharpOption<IRValue>.Some(v);
+                        IRValue v = this.dereference();
+                        this.dereferenceCache = FSharpOption<IRValue>.Some(v);
                         return v;
                     }
                     else
@@ -637,15 +634,14 @@ namespace Alea.CUDA
                 }
                 else
                 {
-                    return _arg10.dereference();
+                    return this.dereference();
                 }
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             public IRValue Value()
             {
-                IRReferenceValue _arg10 = this;
-                if (_arg10.InitState < 1)
+                if (this.InitState < 1)
                 {
                     IntrinsicFunctions.FailInit();
                 }
@@ -655,15 +651,14 @@ namespace Alea.CUDA
 
                 // Value loads through Pointer, which resolves all pointer levels, rather than
                 // through Dereference, so it skips the dereference cache and always issues a load.
-                return _arg10.load.Invoke(_arg10.Pointer);
+                return this.load.Invoke(this.Pointer);
             }
             public override FSharpOption<nint> TryLLVM
             {
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    IRReferenceValue _arg10 = this;
-                    if (_arg10.InitState < 1)
+                    if (this.InitState < 1)
                     {
                         IntrinsicFunctions.FailInit();
                     }
@@ -674,7 +669,7 @@ namespace Alea.CUDA
                     // A reference has no native handle of its own; it reports the handle of its
                     // dereferenced value, so asking for it may perform a load and, when const,
                     // fill the cache.
-                    return _arg10.Dereference().TryLLVM;
+                    return this.Dereference().TryLLVM;
                 }
             }
             internal IRValue basePointer;
@@ -775,8 +770,7 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal IRValue dereference()
             {
-                IRReferenceValue _arg10 = this;
-                int matchValue = _arg10.level;
+                int matchValue = this.level;
 
                 // Level counts how many pointer hops remain. At level 1 one load yields the final
                 // value; above 1 the load yields another pointer, wrapped in a new reference one
@@ -785,13 +779,13 @@ namespace Alea.CUDA
                 switch (matchValue - 1)
                 {
                     case 0:
-                        return _arg10.load.Invoke(_arg10.basePointer);
+                        return this.load.Invoke(this.basePointer);
 
                     default:
                         // The same load function is passed down so every level is read the same
                         // way. The result is a fresh object with its own empty cache, so only the
                         // outer const reference caches it.
-                        return new IRReferenceValue(_arg10.load.Invoke(_arg10.basePointer), matchValue - 1, _arg10.load);
+                        return new IRReferenceValue(this.load.Invoke(this.basePointer), matchValue - 1, this.load);
                 }
             }
         }
@@ -986,8 +980,7 @@ namespace Alea.CUDA
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    IRValue _arg10 = this;
-                    IRValueProperties matchValue = _arg10.Properties;
+                    IRValueProperties matchValue = this.Properties;
                     {
                         IRValueProperties _Lresult10 = matchValue;
 
@@ -1038,8 +1031,7 @@ namespace Alea.CUDA
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    IRValue _arg10 = this;
-                    IRValueProperties matchValue = _arg10.Properties;
+                    IRValueProperties matchValue = this.Properties;
                     {
                         IRValueProperties _Lresult10 = matchValue;
 

@@ -497,10 +497,9 @@ namespace Alea.CUDA
       {
         // Reads Description through a local copy of this. When no description exists, the fixed
         // text "<lambda>" is returned instead.
-        Constructs.IRLambdaType this0 = this;
         if (this.initState < 1)
           LanguagePrimitives.IntrinsicFunctions.FailInit();
-        FSharpOption<string> option = this0.@Description;
+        FSharpOption<string> option = this.@Description;
         if (option == null)
           return @"<lambda>";
         else

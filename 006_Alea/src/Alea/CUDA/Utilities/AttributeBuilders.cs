@@ -518,7 +518,6 @@ namespace Alea.CUDA.Utilities
             [MethodImpl(MethodImplOptions.NoInlining)]
             FSharpOption<IRType> ICustomTypeBuilder.Build(IRModuleBuildingContext ctx, Type clrType)
             {
-                RecordAttribute t = this;
                 object[] attrs = clrType.GetCustomAttributes(typeof(AlignAttribute), true);
                 IRStructOrUnionAlignmentKind align;
                 if (attrs != null && attrs.Length == 1)
@@ -540,7 +539,7 @@ namespace Alea.CUDA.Utilities
                     align = IRStructOrUnionAlignmentKind.Natural;
                 }
                 
-                FieldInfo[] clrFields = t.clrFieldInfos(clrType);
+                FieldInfo[] clrFields = this.clrFieldInfos(clrType);
                 // The flag starts as true and BuildRecordFieldEntry clears it. The record only
                 // stays immutable if no field cleared it.
                 FSharpRef<bool> isImmutable = new FSharpRef<bool>(true);

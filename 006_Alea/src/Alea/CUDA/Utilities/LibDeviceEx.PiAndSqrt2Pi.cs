@@ -20,8 +20,7 @@ namespace Alea.CUDA.Utilities
           public int CompareTo(object obj, IComparer comp)
           {
             LibDeviceEx.PiHost piHost = (LibDeviceEx.PiHost) obj;
-            LibDeviceEx.PiHost piHost1 = this;
-            if (piHost1 != null)
+            if (this != null)
             {
               if ((LibDeviceEx.PiHost) obj != null)
                 return 0;
@@ -50,8 +49,7 @@ namespace Alea.CUDA.Utilities
           [MethodImpl(MethodImplOptions.NoInlining)]
           public int GetHashCode(IEqualityComparer comp)
           {
-            LibDeviceEx.PiHost piHost = this;
-            if (piHost != null)
+            if (this != null)
             {
               int num = 0;
               num = 0;
@@ -69,8 +67,7 @@ namespace Alea.CUDA.Utilities
           [MethodImpl(MethodImplOptions.NoInlining)]
           public bool Equals(object obj, IEqualityComparer comp)
           {
-            LibDeviceEx.PiHost piHost = this;
-            if (piHost != null)
+            if (this != null)
             {
               if (obj is LibDeviceEx.PiHost)
                 return true;
@@ -99,8 +96,7 @@ namespace Alea.CUDA.Utilities
           [MethodImpl(MethodImplOptions.NoInlining)]
           public bool Equals(LibDeviceEx.PiHost obj)
           {
-            LibDeviceEx.PiHost piHost = this;
-            if (piHost != null)
+            if (this != null)
               return obj != null;
             return obj == null;
           }
@@ -209,8 +205,7 @@ namespace Alea.CUDA.Utilities
           [MethodImpl(MethodImplOptions.NoInlining)]
           public int CompareTo(LibDeviceEx.Sqrt2PiHost obj)
           {
-            LibDeviceEx.Sqrt2PiHost sqrt2PiHost = this;
-            if (sqrt2PiHost != null)
+            if (this != null)
             {
               if (obj != null)
                 return 0;
@@ -234,8 +229,7 @@ namespace Alea.CUDA.Utilities
           public int CompareTo(object obj, IComparer comp)
           {
             LibDeviceEx.Sqrt2PiHost sqrt2PiHost = (LibDeviceEx.Sqrt2PiHost) obj;
-            LibDeviceEx.Sqrt2PiHost sqrt2PiHost1 = this;
-            if (sqrt2PiHost1 != null)
+            if (this != null)
             {
               if ((LibDeviceEx.Sqrt2PiHost) obj != null)
                 return 0;
@@ -252,8 +246,7 @@ namespace Alea.CUDA.Utilities
           [MethodImpl(MethodImplOptions.NoInlining)]
           public int GetHashCode(IEqualityComparer comp)
           {
-            LibDeviceEx.Sqrt2PiHost sqrt2PiHost = this;
-            if (sqrt2PiHost != null)
+            if (this != null)
             {
               int num = 0;
               num = 0;
@@ -271,8 +264,7 @@ namespace Alea.CUDA.Utilities
           [MethodImpl(MethodImplOptions.NoInlining)]
           public bool Equals(object obj, IEqualityComparer comp)
           {
-            LibDeviceEx.Sqrt2PiHost sqrt2PiHost = this;
-            if (sqrt2PiHost != null)
+            if (this != null)
             {
               if (obj is LibDeviceEx.Sqrt2PiHost)
                 return true;
@@ -285,8 +277,7 @@ namespace Alea.CUDA.Utilities
           [MethodImpl(MethodImplOptions.NoInlining)]
           public bool Equals(LibDeviceEx.Sqrt2PiHost obj)
           {
-            LibDeviceEx.Sqrt2PiHost sqrt2PiHost = this;
-            if (sqrt2PiHost != null)
+            if (this != null)
               return obj != null;
             return obj == null;
           }
