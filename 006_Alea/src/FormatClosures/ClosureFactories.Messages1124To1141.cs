@@ -75,8 +75,7 @@ namespace FormatClosures
       {
         // Reads the field once into a local so the call uses a single reference even if Inner is
         // reassigned during the call.
-        FSharpFunc<string, FSharpFunc<string, string>> inner = this.Inner;
-        FSharpFunc<string, string> inner_1 = inner.Invoke(a);
+        FSharpFunc<string, string> inner_1 = this.Inner.Invoke(a);
         // Wraps the partial result instead of returning it, so both curried steps are instances of
         // these serializable types.
         return new StringFuncAdapter3(inner_1);
@@ -159,10 +158,9 @@ namespace FormatClosures
       [global::System.Runtime.CompilerServices.MethodImpl((global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining))]
       public override FSharpFunc<string, string> Invoke(string a)
       {
-        FSharpFunc<string, FSharpFunc<string, string>> inner = this.Inner;
         // The first string is fixed here; the returned function still needs the second before any
         // text is produced.
-        FSharpFunc<string, string> inner_1 = inner.Invoke(a);
+        FSharpFunc<string, string> inner_1 = this.Inner.Invoke(a);
         return new StringFuncForwarder3(inner_1);
       }
 

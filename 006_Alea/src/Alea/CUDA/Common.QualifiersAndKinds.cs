@@ -182,10 +182,8 @@ namespace Alea.CUDA
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override int GetHashCode() {
-                bool a = this.isConst;
-                int num = a.GetHashCode();
-                bool isVolatile = this.isVolatile;
-                return num ^ isVolatile.GetHashCode();
+                int num = this.isConst.GetHashCode();
+                return num ^ this.isVolatile.GetHashCode();
             }
 
             /// <summary>

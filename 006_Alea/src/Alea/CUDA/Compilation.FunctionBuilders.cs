@@ -544,8 +544,7 @@ namespace Alea.CUDA
 
             public override FSharpFunc<nint, FSharpFunc<nint, T>> Invoke(FSharpFunc<FSharpFunc<Unit, Unit>, Unit> eval, nint handle, dim3 gridDim, dim3 blockDim, int sharedMemorySize)
             {
-                var kernel = this.kernel;
-                return new KernelArgumentsClosure<T>(kernel, eval, handle, gridDim, blockDim, sharedMemorySize);
+                return new KernelArgumentsClosure<T>(this.kernel, eval, handle, gridDim, blockDim, sharedMemorySize);
             }
         }
 

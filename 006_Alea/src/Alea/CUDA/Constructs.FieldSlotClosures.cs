@@ -242,11 +242,9 @@ namespace Alea.CUDA
             {
                 // The context argument is not used. The pointer type comes from the pointee's own
                 // low-level type.
-                IntPtr llvm = this.@this.pointeeType.LLVM;
-                Common.AddressSpace addressSpace = this.@this.addressSpace;
                 // The address space number is passed as an unsigned value. A pointer to the same
                 // pointee in a different space is a different type.
-                return LLVMInterop.LLVMPointerType(llvm, (uint)addressSpace.Int);
+                return LLVMInterop.LLVMPointerType(this.@this.pointeeType.LLVM, (uint)this.@this.addressSpace.Int);
             }
         }
 

@@ -134,8 +134,7 @@ namespace Alea.CUDA
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    var sizeInfo = this.SizeInfo;
-                    return sizeInfo.size;
+                    return this.SizeInfo.size;
                 }
             }
 
@@ -144,8 +143,7 @@ namespace Alea.CUDA
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    var sizeInfo = this.SizeInfo;
-                    return sizeInfo.alignment;
+                    return this.SizeInfo.alignment;
                 }
             }
 
@@ -154,8 +152,7 @@ namespace Alea.CUDA
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    var sizeInfo = this.SizeInfo;
-                    return sizeInfo.naturalAlignment;
+                    return this.SizeInfo.naturalAlignment;
                 }
             }
 

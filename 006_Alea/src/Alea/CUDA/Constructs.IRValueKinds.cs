@@ -113,11 +113,10 @@ namespace Alea.CUDA
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    FSharpOption<object> tryObject = this.ObjectOption;
 
                     // In F# a None option is represented as null, so a non-null option always
                     // means a value is present.
-                    if (tryObject != null)
+                    if (this.ObjectOption != null)
                     {
                         return true;
                     }
@@ -161,9 +160,8 @@ namespace Alea.CUDA
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    FSharpOption<FSharpExpr> tryExpr = this.ExprOption;
 
-                    if (tryExpr != null)
+                    if (this.ExprOption != null)
                     {
                         return true;
                     }
@@ -203,9 +201,8 @@ namespace Alea.CUDA
                 [MethodImpl(MethodImplOptions.NoInlining)]
                 get
                 {
-                    FSharpOption<object> tryExtra = this.ExtraOption;
 
-                    if (tryExtra != null)
+                    if (this.ExtraOption != null)
                     {
                         return true;
                     }

@@ -183,9 +183,8 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Program<T> LoadProgram<T>(IRModule<Entry<T>> irm)
             {
-                var device = this.Device;
                 // ReSharper disable once AccessToStaticMemberViaDerivedType
-                var result = Compiler.Link(irm, device.lazyArch.Value);
+                var result = Compiler.Link(irm, this.Device.lazyArch.Value);
                 if (result is LinkResult<Entry<T>>.Success)
                     return LoadProgram(result.PTXModule);
                 // On link failure the whole result is printed with %A to the console before
@@ -199,9 +198,8 @@ namespace Alea.CUDA
             [MethodImpl(MethodImplOptions.NoInlining)]
             public Program<T> LoadProgram<T>(IRModule<Entry<T>> irm, FSharpList<IRModule> libraries)
             {
-                var device = this.Device;
                 // ReSharper disable once AccessToStaticMemberViaDerivedType
-                var result = Compiler.Link(irm, libraries, device.lazyArch.Value);
+                var result = Compiler.Link(irm, libraries, this.Device.lazyArch.Value);
                 if (result is LinkResult<Entry<T>>.Success)
                     return LoadProgram(result.PTXModule);
                 PrintfModule.PrintFormatLineToTextWriter(Console.Out,
