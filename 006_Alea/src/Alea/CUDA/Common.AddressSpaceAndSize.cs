@@ -279,8 +279,7 @@ namespace Alea.CUDA
         get
         {
           uint result = default(uint);
-          Common.AddressSpace _this = this;
-          result = (uint)_this.Int;
+          result = (uint)this.Int;
           return result;
         }
       }
@@ -291,12 +290,11 @@ namespace Alea.CUDA
         get
         {
           global::Microsoft.FSharp.Core.FSharpOption<string> result = default(global::Microsoft.FSharp.Core.FSharpOption<string>);
-          Common.AddressSpace _this = this;
           // Generic is the only case with no description and yields None (a null FSharpOption);
           // every other case wraps its ToString name, so callers must handle the missing value.
-          if (_this.Tag != 1)
+          if (this.Tag != 1)
           {
-            result = new global::Microsoft.FSharp.Core.FSharpOption<string>(_this.ToString());
+            result = new global::Microsoft.FSharp.Core.FSharpOption<string>(this.ToString());
           }
           else
           {
@@ -477,11 +475,7 @@ namespace Alea.CUDA
           if (tmp != null)
           {
             Common.AddressSpace obj2 = tmp;
-            bool equalsCore = false;
-            int tag1 = this._tag;
-            int tag2 = obj2._tag;
-            equalsCore = tag1 == tag2;
-            return equalsCore;
+            return this._tag == obj2._tag;
           }
           return false;
         }
@@ -501,11 +495,7 @@ namespace Alea.CUDA
         {
           if (obj != null)
           {
-            bool equalsCore = false;
-            int tag1 = this._tag;
-            int tag2 = obj._tag;
-            equalsCore = tag1 == tag2;
-            return equalsCore;
+            return this._tag == obj._tag;
           }
           return false;
         }
@@ -515,12 +505,11 @@ namespace Alea.CUDA
       [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
       public sealed override bool Equals(object obj)
       {
-        Common.Array2DStorageOrder _this = this;
         // Any object that is not an Array2DStorageOrder, including null, is unequal.
         Common.Array2DStorageOrder _that = obj as Common.Array2DStorageOrder;
         if (_that != null)
         {
-          return _this.Equals(_that);
+          return this.Equals(_that);
         }
         return false;
       }
@@ -799,11 +788,7 @@ namespace Alea.CUDA
                 if (tmp != null)
                 {
                     Common.AddressSize obj2 = tmp;
-                    bool equalsCore = false;
-                    int tag1 = this._tag;
-                    int tag2 = obj2._tag;
-                    equalsCore = tag1 == tag2;
-                    return equalsCore;
+                    return this._tag == obj2._tag;
                 }
                 return false;
             }
@@ -817,11 +802,7 @@ namespace Alea.CUDA
             {
                 if (obj != null)
                 {
-                    bool equalsCore = false;
-                    int tag1 = this._tag;
-                    int tag2 = obj._tag;
-                    equalsCore = tag1 == tag2;
-                    return equalsCore;
+                    return this._tag == obj._tag;
                 }
                 return false;
             }

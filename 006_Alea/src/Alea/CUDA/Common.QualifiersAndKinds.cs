@@ -182,10 +182,8 @@ namespace Alea.CUDA
             /// </summary>
             [MethodImpl(MethodImplOptions.NoInlining)]
             public override int GetHashCode() {
-                bool a = this.isConst;
-                int num = a.GetHashCode();
-                bool isVolatile = this.isVolatile;
-                return num ^ isVolatile.GetHashCode();
+                int num = this.isConst.GetHashCode();
+                return num ^ this.isVolatile.GetHashCode();
             }
 
             /// <summary>
@@ -412,9 +410,7 @@ namespace Alea.CUDA
                 if (this != null) {
                     FloatingPointKind a = obj as FloatingPointKind;
                     if (a != null) {
-                        int tag = this._tag;
-                        int tag2 = a._tag;
-                        return tag == tag2;
+                        return this._tag == a._tag;
                     }
                     return false;
                 }

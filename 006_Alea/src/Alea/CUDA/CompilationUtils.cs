@@ -311,10 +311,9 @@ namespace Alea.CUDA
                 [DebuggerNonUserCode]
                 get
                 {
-                    var _this = this;
                     // This matches the case numbers in the UnionCase mappings: Success is 0 and
                     // Failure is 1. Any case that is not Failure reports 0.
-                    var result = _this is Failure ? 1 : 0;
+                    var result = this is Failure ? 1 : 0;
                     return result;
                 }
             }
@@ -383,10 +382,9 @@ namespace Alea.CUDA
                 if (!(null != other))
                     return false;
 
-                LinkResult<T> _this = this;
                 // The case tags are compared first, so the casts below cannot fail. A Success
                 // never equals a Failure.
-                if ((_this is Failure ? 1 : 0) != (other is Failure ? 1 : 0))
+                if ((this is Failure ? 1 : 0) != (other is Failure ? 1 : 0))
                     return false;
 
                 if (this is Success)
