@@ -80,7 +80,7 @@ namespace Licensing {
             /// </summary>
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint WorkspaceSizeValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNWorkspaceSize.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&WorkspaceSizeValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNWorkspaceSize.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, this.xDescPinned.Ptr, new System.IntPtr(&WorkspaceSizeValue)));
                 this.WorkspaceSize.contents = WorkspaceSizeValue;
                 return null;
             }
@@ -105,7 +105,7 @@ namespace Licensing {
             /// </summary>
             public override unsafe Microsoft.FSharp.Core.Unit Invoke(Microsoft.FSharp.Core.Unit unit) {
                 nint ReserveSizeValue = default(nint);
-                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNTrainingReserveSize.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, (System.IntPtr)this.xDescPinned.Ptr, new System.IntPtr(&ReserveSizeValue)));
+                Alea.cuDNN.Interop.cudnnSafeCall(Alea.cuDNN.Interop.GetRNNTrainingReserveSize.Value.Invoke(this.@this.handle, this.rnnDesc.Handle, this.seqLength, this.xDescPinned.Ptr, new System.IntPtr(&ReserveSizeValue)));
                 this.ReserveSize.contents = ReserveSizeValue;
                 return null;
             }

@@ -16,7 +16,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // This string is the exported native symbol name and must match it exactly,
                 // including case. Renaming the class does not change which entry point is bound.
-                var name = (string)"cudnnGetFilter4dDescriptor";
+                var name = "cudnnGetFilter4dDescriptor";
                 var ret = typeof(Status);
                 // The entries must match the delegate's type parameters in count, order and type.
                 // Seven IntPtr entries here go with the seven IntPtr parameters of the Func. If
@@ -45,7 +45,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // This loader binds cudnnSetFilterNdDescriptor. The class name does not decide the
                 // entry point; this string does.
-                var name = (string)"cudnnSetFilterNdDescriptor";
+                var name = "cudnnSetFilterNdDescriptor";
                 var ret = typeof(Status);
                 // The DataType and TensorFormat entries must sit in the same positions as in the
                 // Func type. Both the native call and the delegate take them by value, in that
@@ -64,7 +64,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // The int in the second position is passed by value. The four IntPtr entries after
                 // it are handles or pointers supplied by the caller.
-                var name = (string)"cudnnGetFilterNdDescriptor";
+                var name = "cudnnGetFilterNdDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
@@ -80,7 +80,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Only the single handle argument is declared. A native signature with more
                 // parameters would not be described by this one-entry array.
-                var name = (string)"cudnnDestroyFilterDescriptor";
+                var name = "cudnnDestroyFilterDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
@@ -96,7 +96,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // This has the same shape as DestroyFilterDescriptorLoader but a different symbol. The two
                 // loaders differ only in this string.
-                var name = (string)"cudnnCreateConvolutionDescriptor";
+                var name = "cudnnCreateConvolutionDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
@@ -112,7 +112,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Six ints follow the handle, then the ConvolutionMode. Their order is fixed by
                 // the args array below and the Func type, not by any names.
-                var name = (string)"cudnnSetConvolution2dDescriptor";
+                var name = "cudnnSetConvolution2dDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(int), typeof(ConvolutionMode) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, int, int, int, int, int, int, ConvolutionMode, Status>>(name, ret, args);
@@ -129,7 +129,7 @@ namespace Alea.cuDNN
                 // The _v5 suffix names a separate exported symbol with one more trailing DataType
                 // parameter than cudnnSetConvolution2dDescriptor. Each variant needs its own
                 // loader because the signatures differ.
-                var name = (string)"cudnnSetConvolution2dDescriptor_v5";
+                var name = "cudnnSetConvolution2dDescriptor_v5";
                 var ret = typeof(Status);
                 // This is the same as SetConvolution2dDescriptorLoader's list plus a final DataType.
                 // Keep that entry last to match the Func type.
@@ -147,7 +147,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Eight IntPtr entries: the descriptor handle, then seven more IntPtr entries
                 // supplied by the caller.
-                var name = (string)"cudnnGetConvolution2dDescriptor";
+                var name = "cudnnGetConvolution2dDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
@@ -163,7 +163,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // The _v5 variant takes nine IntPtr arguments, one more than the plain symbol, so
                 // it gets a distinct Func shape.
-                var name = (string)"cudnnGetConvolution2dDescriptor_v5";
+                var name = "cudnnGetConvolution2dDescriptor_v5";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
@@ -179,7 +179,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // This has the same seven-IntPtr shape as SevenHandleLoaderFirst, bound to a
                 // different symbol.
-                var name = (string)"cudnnGetConvolution2dForwardOutputDim";
+                var name = "cudnnGetConvolution2dForwardOutputDim";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
@@ -195,7 +195,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Here the ConvolutionMode and DataType come last, after the handle, an int and
                 // three IntPtr arguments. The order matches the Func type.
-                var name = (string)"cudnnSetConvolutionNdDescriptor";
+                var name = "cudnnSetConvolutionNdDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(ConvolutionMode), typeof(DataType) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, ConvolutionMode, DataType, Status>>(name, ret, args);
@@ -211,7 +211,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // An int in the second position followed by six IntPtr arguments, eight entries in
                 // all.
-                var name = (string)"cudnnGetConvolutionNdDescriptor";
+                var name = "cudnnGetConvolutionNdDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, int, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, Status>>(name, ret, args);
@@ -227,7 +227,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // Five entries, with the int fourth. This array and the Func type must agree on
                 // that position.
-                var name = (string)"cudnnGetConvolutionNdForwardOutputDim";
+                var name = "cudnnGetConvolutionNdForwardOutputDim";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, int, IntPtr, Status>>(name, ret, args);
@@ -242,7 +242,7 @@ namespace Alea.cuDNN
             {
                 var util = InteropUtil.Instance;
                 // This takes a single handle, the same shape as the other single-handle loaders.
-                var name = (string)"cudnnDestroyConvolutionDescriptor";
+                var name = "cudnnDestroyConvolutionDescriptor";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, Status>>(name, ret, args);
@@ -258,7 +258,7 @@ namespace Alea.cuDNN
                 var util = InteropUtil.Instance;
                 // The int is sixth, after five IntPtr arguments, and two IntPtr arguments follow
                 // it.
-                var name = (string)"cudnnFindConvolutionForwardAlgorithm";
+                var name = "cudnnFindConvolutionForwardAlgorithm";
                 var ret = typeof(Status);
                 var args = new System.Type[] { typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(IntPtr), typeof(int), typeof(IntPtr), typeof(IntPtr) };
                 return util.readCUDNNDllMethod<System.Func<IntPtr, IntPtr, IntPtr, IntPtr, IntPtr, int, IntPtr, IntPtr, Status>>(name, ret, args);
@@ -275,7 +275,7 @@ namespace Alea.cuDNN
                 // Thirteen arguments, with the only int ninth. This is the widest Func shape in
                 // this file, and the element count of the args array must stay at thirteen to
                 // match it.
-                var name = (string)"cudnnFindConvolutionForwardAlgorithmEx";
+                var name = "cudnnFindConvolutionForwardAlgorithmEx";
                 var ret = typeof(Status);
                 // Any miscount in this long list shifts every later argument. Count the entries
                 // against the Func type when editing.
