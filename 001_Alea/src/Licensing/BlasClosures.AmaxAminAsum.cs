@@ -11,7 +11,7 @@ namespace Licensing {
       public override unsafe Unit Invoke(Unit unit)
       {
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasZswap(this.@this.handle, n, (double2*)x.handle, incx, (double2*)y.handle, incy));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -41,7 +41,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43528));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasIsamax(this.@this.handle, n, (float*)x.handle, incx, (int*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -108,7 +108,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43536));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasIdamax(this.@this.handle, n, (double*)x.handle, incx, (int*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -175,7 +175,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43544));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasIcamax(this.@this.handle, n, (float2*)x.handle, incx, (int*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -242,7 +242,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43552));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasIzamax(this.@this.handle, n, (double2*)x.handle, incx, (int*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -309,7 +309,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43560));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasIsamin(this.@this.handle, n, (float*)x.handle, incx, (int*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -376,7 +376,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43568));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasIdamin(this.@this.handle, n, (double*)x.handle, incx, (int*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -443,7 +443,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43576));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasIcamin(this.@this.handle, n, (float2*)x.handle, incx, (int*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -510,7 +510,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43584));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasIzamin(this.@this.handle, n, (double2*)x.handle, incx, (int*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -577,7 +577,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43592));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasSasum(this.@this.handle, n, (float*)x.handle, incx, (float*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -644,7 +644,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43600));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasDasum(this.@this.handle, n, (double*)x.handle, incx, (double*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 
@@ -711,7 +711,7 @@ namespace Licensing {
       {
         this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43608));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasScasum(this.@this.handle, n, (float2*)x.handle, incx, (float*)result.handle));
-        return (Unit)null;
+        return null;
       }
     }
 

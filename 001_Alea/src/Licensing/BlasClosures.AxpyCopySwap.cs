@@ -278,7 +278,7 @@ namespace Licensing
                 // The slot was just filled with alpha, and its address is what the library reads
                 // as alpha. The buffer belongs to the handle, so every host-alpha call on this
                 // handle writes the same slot.
-                Interop.cublasSafeCall(Interop.cublasCaxpy(this.@this.handle, this.n, (float2*)(((Alea.Memory<float2>)this.@this.hostScalarBufferComplexF.Value).Ptr).Ptr(EmbeddedData.ReadInt32(43508)).handle, (float2*)this.x.handle, this.incx, (float2*)this.y.handle, this.incy));
+                Interop.cublasSafeCall(Interop.cublasCaxpy(this.@this.handle, this.n, (float2*)(this.@this.hostScalarBufferComplexF.Value.Ptr).Ptr(EmbeddedData.ReadInt32(43508)).handle, (float2*)this.x.handle, this.incx, (float2*)this.y.handle, this.incy));
                 return null;
             }
         }
@@ -350,7 +350,7 @@ namespace Licensing
                 // Passes the address of the slot written above. The slot is shared by every
                 // host-alpha call on this handle, so it has to hold this call's alpha when the
                 // library reads it.
-                Interop.cublasSafeCall(Interop.cublasZaxpy(this.@this.handle, this.n, (double2*)(((Alea.Memory<double2>)this.@this.hostScalarBufferComplexD.Value).Ptr).Ptr(EmbeddedData.ReadInt32(43524)).handle, (double2*)this.x.handle, this.incx, (double2*)this.y.handle, this.incy));
+                Interop.cublasSafeCall(Interop.cublasZaxpy(this.@this.handle, this.n, (double2*)(this.@this.hostScalarBufferComplexD.Value.Ptr).Ptr(EmbeddedData.ReadInt32(43524)).handle, (double2*)this.x.handle, this.incx, (double2*)this.y.handle, this.incy));
                 return null;
             }
         }

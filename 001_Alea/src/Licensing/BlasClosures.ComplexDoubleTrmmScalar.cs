@@ -46,7 +46,7 @@ namespace Licensing
           var ldb = this.LeadingDimB;
           var C = this.MatrixC;
           var ldc = this.LeadingDimC;
-          var A_2 = ((global::Alea.Memory<global::Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr;
+          var A_2 = this.@this.hostScalarBufferComplexD.Value.Ptr;
           // This pointer must address the same buffer slot that alpha was written to above.
           var alpha_3 = (global::Alea.double2*)(A_2.Ptr(EmbeddedData.ReadInt32(44812))).handle;
           var A_4 = (global::Alea.double2*)A.handle;

@@ -73,7 +73,7 @@ namespace Licensing {
         // Alpha and beta come from two slots of the handle's complex-double scalar buffer, and the
         // slot indices must match the ones just written. If another closure on the same handle
         // writes the buffer before this routine has read it, the scalars here would change.
-        Cublas.Interop.cublasSafeCall(Cublas.Interop.cublasZgemv(this.@this.handle,this.trans,this.m,this.n,((Gpu.double2*)((Gpu.Memory<Gpu.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(43840)).handle),((Gpu.double2*)this._A.handle),this.lda,((Gpu.double2*)this.x.handle),this.incx,((Gpu.double2*)((Gpu.Memory<Gpu.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(43844)).handle),((Gpu.double2*)this.y.handle),this.incy));
+        Cublas.Interop.cublasSafeCall(Cublas.Interop.cublasZgemv(this.@this.handle,this.trans,this.m,this.n,((Gpu.double2*)this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(43840)).handle),((Gpu.double2*)this._A.handle),this.lda,((Gpu.double2*)this.x.handle),this.incx,((Gpu.double2*)this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(43844)).handle),((Gpu.double2*)this.y.handle),this.incy));
         return null;
       }
     }
@@ -379,7 +379,7 @@ namespace Licensing {
         this.@this.SetPointerMode((Cublas.PointerMode)EmbeddedData.ReadInt32(43876));
         // The slot offsets passed here must name the same slots written above. Because the buffer
         // belongs to the handle, wrappers that share the handle also share these slots.
-        Cublas.Interop.cublasSafeCall(Cublas.Interop.cublasCgbmv(this.@this.handle,this.trans,this.m,this.n,this.kl,this.ku,((Gpu.float2*)((Gpu.Memory<Gpu.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(43880)).handle),((Gpu.float2*)this._A.handle),this.lda,((Gpu.float2*)this.x.handle),this.incx,((Gpu.float2*)((Gpu.Memory<Gpu.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(43884)).handle),((Gpu.float2*)this.y.handle),this.incy));
+        Cublas.Interop.cublasSafeCall(Cublas.Interop.cublasCgbmv(this.@this.handle,this.trans,this.m,this.n,this.kl,this.ku,((Gpu.float2*)this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(43880)).handle),((Gpu.float2*)this._A.handle),this.lda,((Gpu.float2*)this.x.handle),this.incx,((Gpu.float2*)this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(43884)).handle),((Gpu.float2*)this.y.handle),this.incy));
         return null;
       }
     }

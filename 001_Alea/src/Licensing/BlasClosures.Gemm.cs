@@ -183,8 +183,8 @@ namespace Licensing
         @this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(44484));
         // alpha and beta come from the same buffer at separate indices; if both indices were
         // equal, beta would overwrite alpha and the routine would receive the same scalar twice.
-        deviceptr<float2> alphaPtr = ((Alea.Memory<float2>)@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44488));
-        deviceptr<float2> betaPtr = ((Alea.Memory<float2>)@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44492));
+        deviceptr<float2> alphaPtr = @this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44488));
+        deviceptr<float2> betaPtr = @this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44492));
         Interop.cublasSafeCall(Interop.cublasCgemm(@this.handle, transa, transb, Rows, Cols, Depth, (float2*)alphaPtr.handle, (float2*)MatrixA.handle, LeadA, (float2*)MatrixB.handle, LeadB, (float2*)betaPtr.handle, (float2*)MatrixC.handle, LeadC));
         return null;
       }
@@ -291,8 +291,8 @@ namespace Licensing
         // The element pointers are taken after the writes and passed straight to the call; the
         // buffer must stay alive and unchanged until cuBLAS has read the scalars, so nothing may
         // write into it between here and the native call.
-        deviceptr<double2> alphaPtr = ((Alea.Memory<double2>)@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44512));
-        deviceptr<double2> betaPtr = ((Alea.Memory<double2>)@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44516));
+        deviceptr<double2> alphaPtr = @this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44512));
+        deviceptr<double2> betaPtr = @this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44516));
         Interop.cublasSafeCall(Interop.cublasZgemm(@this.handle, transa, transb, Rows, Cols, Depth, (double2*)alphaPtr.handle, (double2*)MatrixA.handle, LeadA, (double2*)MatrixB.handle, LeadB, (double2*)betaPtr.handle, (double2*)MatrixC.handle, LeadC));
         return null;
       }

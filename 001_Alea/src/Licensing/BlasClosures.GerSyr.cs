@@ -69,7 +69,7 @@ namespace Licensing
                 // The pointer is taken from the same buffer written above. It is only valid
                 // while that buffer stays alive and is not overwritten by another call on this
                 // Blas object.
-                deviceptr<float2> alphaPtr = ((Alea.Memory<float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44180));
+                deviceptr<float2> alphaPtr = this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44180));
                 // rows and columns fix the operand sizes. x has Rows elements, y has Columns
                 // elements, and LeadingDim must be at least Rows. For example, Rows = 3 and
                 // Columns = 2 with incx = 1 touches x[0..2], y[0..1], and a column-major matrix
@@ -188,7 +188,7 @@ namespace Licensing
                 int rows = this.Rows;
                 int columns = this.Columns;
                 // This offset must select the same slot written above.
-                deviceptr<float2> alphaPtr = ((Alea.Memory<float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44196));
+                deviceptr<float2> alphaPtr = this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44196));
                 Interop.cublasSafeCall(Interop.cublasCgerc(handle, rows, columns, (float2*)alphaPtr.handle, (float2*)this.VectorX.handle, this.incx, (float2*)this.VectorY.handle, this.incy, (float2*)this.Matrix.handle, this.LeadingDim));
                 return null;
             }
@@ -295,7 +295,7 @@ namespace Licensing
                 int columns = this.Columns;
                 // Same slot as written above. The value is only good until the next staged call on this
                 // Blas object overwrites it.
-                deviceptr<double2> alphaPtr = ((Alea.Memory<double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44212));
+                deviceptr<double2> alphaPtr = this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44212));
                 Interop.cublasSafeCall(Interop.cublasZgeru(handle, rows, columns, (double2*)alphaPtr.handle, (double2*)this.VectorX.handle, this.incx, (double2*)this.VectorY.handle, this.incy, (double2*)this.Matrix.handle, this.LeadingDim));
                 return null;
             }
@@ -398,7 +398,7 @@ namespace Licensing
                 nint handle = this.@this.handle;
                 int rows = this.Rows;
                 int columns = this.Columns;
-                deviceptr<double2> alphaPtr = ((Alea.Memory<double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44228));
+                deviceptr<double2> alphaPtr = this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44228));
                 Interop.cublasSafeCall(Interop.cublasZgerc(handle, rows, columns, (double2*)alphaPtr.handle, (double2*)this.VectorX.handle, this.incx, (double2*)this.VectorY.handle, this.incy, (double2*)this.Matrix.handle, this.LeadingDim));
                 return null;
             }

@@ -47,7 +47,7 @@ namespace Licensing
         global::Alea.deviceptr<global::Alea.float2> scalarPtr;
         // The buffer pointer is read after the values are written, so the address handed to cuBLAS
         // is the one holding this call's alpha and beta.
-        global::Alea.deviceptr<global::Alea.float2> bufferPtr = ((global::Alea.Memory<global::Alea.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr;
+        global::Alea.deviceptr<global::Alea.float2> bufferPtr = this.@this.hostScalarBufferComplexF.Value.Ptr;
         // Alpha's address is taken at the slot it was written to, so the index used here must
         // match the one used when storing alpha.
         scalarPtr = bufferPtr.Ptr(global::Licensing.EmbeddedData.ReadInt32(44688));
@@ -58,7 +58,7 @@ namespace Licensing
         int leadingDimB = this.LeadingDimB;
         // The buffer pointer is read again to form beta's address, and that slot must match the
         // one used when storing beta.
-        bufferPtr = ((global::Alea.Memory<global::Alea.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr;
+        bufferPtr = this.@this.hostScalarBufferComplexF.Value.Ptr;
         scalarPtr = bufferPtr.Ptr(global::Licensing.EmbeddedData.ReadInt32(44692));
         // Beta is passed straight from the second scalar pointer, so it must still point at the
         // beta slot when the call is made. cublasSafeCall turns a failing status into an
@@ -174,7 +174,7 @@ namespace Licensing
         int rows = this.Rows;
         int columns = this.Columns;
         global::Alea.deviceptr<global::Alea.double2> scalarPtr;
-        global::Alea.deviceptr<global::Alea.double2> bufferPtr = ((global::Alea.Memory<global::Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr;
+        global::Alea.deviceptr<global::Alea.double2> bufferPtr = this.@this.hostScalarBufferComplexD.Value.Ptr;
         // Alpha's slot index has to agree with the one written above, or cuBLAS would scale by
         // beta instead.
         scalarPtr = bufferPtr.Ptr(global::Licensing.EmbeddedData.ReadInt32(44712));
@@ -185,7 +185,7 @@ namespace Licensing
         int leadingDimB = this.LeadingDimB;
         // Beta's address comes from a fresh read of the same buffer, and its slot index has to
         // agree with the one beta was written to.
-        bufferPtr = ((global::Alea.Memory<global::Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr;
+        bufferPtr = this.@this.hostScalarBufferComplexD.Value.Ptr;
         scalarPtr = bufferPtr.Ptr(global::Licensing.EmbeddedData.ReadInt32(44716));
         // The matrices stay device pointers while only the scalars come from the buffer. A
         // non-success status becomes an exception.
@@ -481,7 +481,7 @@ namespace Licensing
         int rows = this.Rows;
         int columns = this.Columns;
         global::Alea.deviceptr<global::Alea.float2> scalarPtr;
-        global::Alea.deviceptr<global::Alea.float2> bufferPtr = ((global::Alea.Memory<global::Alea.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr;
+        global::Alea.deviceptr<global::Alea.float2> bufferPtr = this.@this.hostScalarBufferComplexF.Value.Ptr;
         // This slot index has to match the one alpha was written to above.
         scalarPtr = bufferPtr.Ptr(global::Licensing.EmbeddedData.ReadInt32(44748));
         // B receives the solution in place, and a failing status is raised as an exception.

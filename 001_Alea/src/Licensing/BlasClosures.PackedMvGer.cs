@@ -257,7 +257,7 @@ internal static partial class BlasClosures
 			// Alpha and beta are passed as addresses inside the host scalar buffer, at the slots
 			// just written above. The indices used here must match the ones written to, or the
 			// product runs with stale scalars.
-			Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasChpmv(this.@this.handle, this.uplo, this.n, (Alea.float2*)((Alea.Memory<Alea.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44120)).handle, (Alea.float2*)this._AP.handle, (Alea.float2*)this.x.handle, this.incx, (Alea.float2*)((Alea.Memory<Alea.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44124)).handle, (Alea.float2*)this.y.handle, this.incy));
+			Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasChpmv(this.@this.handle, this.uplo, this.n, (Alea.float2*)this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44120)).handle, (Alea.float2*)this._AP.handle, (Alea.float2*)this.x.handle, this.incx, (Alea.float2*)this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44124)).handle, (Alea.float2*)this.y.handle, this.incy));
 			return null;
 		}
 	}
@@ -360,7 +360,7 @@ internal static partial class BlasClosures
 			this.@this.SetPointerMode((Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44140));
 			// Both scalar pointers come from the pinned host buffer, so they are valid only while
 			// that buffer stays allocated on the Blas instance.
-			Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasZhpmv(this.@this.handle, this.uplo, this.n, (Alea.double2*)((Alea.Memory<Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44144)).handle, (Alea.double2*)this._AP.handle, (Alea.double2*)this.x.handle, this.incx, (Alea.double2*)((Alea.Memory<Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44148)).handle, (Alea.double2*)this.y.handle, this.incy));
+			Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasZhpmv(this.@this.handle, this.uplo, this.n, (Alea.double2*)this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44144)).handle, (Alea.double2*)this._AP.handle, (Alea.double2*)this.x.handle, this.incx, (Alea.double2*)this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44148)).handle, (Alea.double2*)this.y.handle, this.incy));
 			return null;
 		}
 	}

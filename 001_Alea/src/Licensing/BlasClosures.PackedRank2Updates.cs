@@ -46,7 +46,7 @@ namespace Licensing {
                 // The scalar pointer is taken from the same buffer that alpha was just written
                 // into. The slot offset read below is expected to match the index used for the
                 // write, otherwise the routine reads a value other than alpha.
-                Alea.deviceptr<Alea.double2> bufferPtr = ((Alea.Memory<Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr;
+                Alea.deviceptr<Alea.double2> bufferPtr = this.@this.hostScalarBufferComplexD.Value.Ptr;
                 scalarPtr = bufferPtr.Ptr(EmbeddedData.ReadInt32(44404));
                 // cublasSafeCall checks the returned status, so a failing native call surfaces
                 // here rather than being ignored. The matrix is updated in place on the device,
@@ -368,7 +368,7 @@ namespace Licensing {
                 Alea.cuBLAS.FillMode fillMode = this.uplo;
                 int count = this.n;
                 Alea.deviceptr<Alea.float2> scalarPtr;
-                Alea.deviceptr<Alea.float2> bufferPtr = ((Alea.Memory<Alea.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr;
+                Alea.deviceptr<Alea.float2> bufferPtr = this.@this.hostScalarBufferComplexF.Value.Ptr;
                 // The offset into the buffer is expected to address the same slot written above.
                 scalarPtr = bufferPtr.Ptr(EmbeddedData.ReadInt32(44436));
                 // The status of the native call is checked, and the packed matrix is updated in
@@ -478,7 +478,7 @@ namespace Licensing {
                 Alea.cuBLAS.FillMode fillMode = this.uplo;
                 int count = this.n;
                 Alea.deviceptr<Alea.double2> scalarPtr;
-                Alea.deviceptr<Alea.double2> bufferPtr = ((Alea.Memory<Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr;
+                Alea.deviceptr<Alea.double2> bufferPtr = this.@this.hostScalarBufferComplexD.Value.Ptr;
                 scalarPtr = bufferPtr.Ptr(EmbeddedData.ReadInt32(44452));
                 Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasZhpr2(handle, fillMode, count, ((Alea.double2*)scalarPtr.handle), ((Alea.double2*)this.x.handle), this.incx, ((Alea.double2*)this.y.handle), this.incy, ((Alea.double2*)this.PackedA.handle)));
                 return null;

@@ -30,13 +30,13 @@ namespace Licensing
                     int _arg3 = n;
                     // This index must be the slot that received alpha above. A different slot
                     // would feed a stale or unrelated scalar into the product.
-                    global::System.IntPtr _arg4 = ((global::Alea.Memory<global::Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44016)).handle;
+                    global::System.IntPtr _arg4 = this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44016)).handle;
                     global::System.IntPtr _arg5 = _A.handle;
                     int _arg6 = lda;
                     global::System.IntPtr _arg7 = x.handle;
                     int _arg8 = incx;
                     // This index must be the slot that received beta above.
-                    global::System.IntPtr _arg9 = ((global::Alea.Memory<global::Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44020)).handle;
+                    global::System.IntPtr _arg9 = this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44020)).handle;
                     global::System.IntPtr _arg10 = y.handle;
                     int _arg11 = incy;
                     // cublasSafeCall turns a non-success status into an exception, so a failed
@@ -402,13 +402,13 @@ namespace Licensing
                     int _arg3 = n;
                     int _arg4 = k;
                     // This offset must be the slot that alpha was written to above.
-                    global::System.IntPtr _arg5 = ((global::Alea.Memory<global::Alea.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44056)).handle;
+                    global::System.IntPtr _arg5 = this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44056)).handle;
                     global::System.IntPtr _arg6 = _A.handle;
                     int _arg7 = lda;
                     global::System.IntPtr _arg8 = x.handle;
                     int _arg9 = incx;
                     // This offset must be the slot that beta was written to above.
-                    global::System.IntPtr _arg10 = ((global::Alea.Memory<global::Alea.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44060)).handle;
+                    global::System.IntPtr _arg10 = this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44060)).handle;
                     global::System.IntPtr _arg11 = y.handle;
                     int _arg12 = incy;
                     // This is the same Chbmv entry point as the device-scalar form. Only the
@@ -527,13 +527,13 @@ namespace Licensing
                     int _arg3 = n;
                     int _arg4 = k;
                     // This index must match the slot written for alpha.
-                    global::System.IntPtr _arg5 = ((global::Alea.Memory<global::Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44080)).handle;
+                    global::System.IntPtr _arg5 = this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44080)).handle;
                     global::System.IntPtr _arg6 = _A.handle;
                     int _arg7 = lda;
                     global::System.IntPtr _arg8 = x.handle;
                     int _arg9 = incx;
                     // This index must match the slot written for beta.
-                    global::System.IntPtr _arg10 = ((global::Alea.Memory<global::Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(44084)).handle;
+                    global::System.IntPtr _arg10 = this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(44084)).handle;
                     global::System.IntPtr _arg11 = y.handle;
                     int _arg12 = incy;
                     global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZhbmv(_arg1, _arg2, _arg3, _arg4, ((global::Alea.double2*)(_arg5)), ((global::Alea.double2*)(_arg6)), _arg7, ((global::Alea.double2*)(_arg8)), _arg9, ((global::Alea.double2*)(_arg10)), ((global::Alea.double2*)(_arg11)), _arg12));

@@ -293,7 +293,7 @@ namespace Licensing
          this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)global::Licensing.EmbeddedData.ReadInt32(44636));
          // The buffer's base pointer is taken from the Memory view of the scalar buffer, so
          // alphaPtr and betaPtr point into the same storage the two writes above just filled.
-         global::Alea.deviceptr<global::Alea.float2> scalars = ((global::Alea.Memory<global::Alea.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr;
+         global::Alea.deviceptr<global::Alea.float2> scalars = this.@this.hostScalarBufferComplexF.Value.Ptr;
          // The offsets used here must match the indices used when writing alpha and beta above; if
          // they drift apart, the routine reads a stale or wrong scalar with no error raised.
          global::Alea.deviceptr<global::Alea.float2> alphaPtr = scalars.Ptr(global::Licensing.EmbeddedData.ReadInt32(44640));
@@ -398,7 +398,7 @@ namespace Licensing
          // afterwards; any later call on the same handle that relies on a different mode has to
          // set its own.
          this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)global::Licensing.EmbeddedData.ReadInt32(44660));
-         global::Alea.deviceptr<global::Alea.double2> scalars = ((global::Alea.Memory<global::Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr;
+         global::Alea.deviceptr<global::Alea.double2> scalars = this.@this.hostScalarBufferComplexD.Value.Ptr;
          // These offsets must agree with the indices written above for alpha and beta, since both
          // pointers are derived from the same base buffer.
          global::Alea.deviceptr<global::Alea.double2> alphaPtr = scalars.Ptr(global::Licensing.EmbeddedData.ReadInt32(44664));

@@ -221,8 +221,8 @@ namespace Licensing
                 // Alpha and beta are passed as pointers into the scalar buffer, so the index read
                 // here has to address the same element that was written for alpha above; a
                 // mismatch would hand the routine a stale or wrong scalar.
-                deviceptr<float2> alphaPtr = ((Alea.Memory<float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(43944));
-                deviceptr<float2> betaPtr = ((Alea.Memory<float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(43948));
+                deviceptr<float2> alphaPtr = this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(43944));
+                deviceptr<float2> betaPtr = this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(43948));
                 Interop.cublasSafeCall(Interop.cublasCsymv(this.@this.handle, this.uplo, this.n, (float2*)alphaPtr.handle, (float2*)this._A.handle, this.lda, (float2*)this.x.handle, this.incx, (float2*)betaPtr.handle, (float2*)this.y.handle, this.incy));
                 return null;
             }
@@ -333,8 +333,8 @@ namespace Licensing
                 this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43964));
                 // The element index must match the slot written for alpha; beta follows the same
                 // rule on the next line.
-                deviceptr<double2> alphaPtr = ((Alea.Memory<double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(43968));
-                deviceptr<double2> betaPtr = ((Alea.Memory<double2>)this.@this.hostScalarBufferComplexD.Value).Ptr.Ptr(EmbeddedData.ReadInt32(43972));
+                deviceptr<double2> alphaPtr = this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(43968));
+                deviceptr<double2> betaPtr = this.@this.hostScalarBufferComplexD.Value.Ptr.Ptr(EmbeddedData.ReadInt32(43972));
                 Interop.cublasSafeCall(Interop.cublasZsymv(this.@this.handle, this.uplo, this.n, (double2*)alphaPtr.handle, (double2*)this._A.handle, this.lda, (double2*)this.x.handle, this.incx, (double2*)betaPtr.handle, (double2*)this.y.handle, this.incy));
                 return null;
             }
@@ -443,8 +443,8 @@ namespace Licensing
                 this.@this.hostScalarBufferComplexF.Value[EmbeddedData.ReadInt32(43980)] = this.alpha.contents;
                 this.@this.hostScalarBufferComplexF.Value[EmbeddedData.ReadInt32(43984)] = this.beta.contents;
                 this.@this.SetPointerMode((PointerMode)EmbeddedData.ReadInt32(43988));
-                deviceptr<float2> alphaPtr = ((Alea.Memory<float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(43992));
-                deviceptr<float2> betaPtr = ((Alea.Memory<float2>)this.@this.hostScalarBufferComplexF.Value).Ptr.Ptr(EmbeddedData.ReadInt32(43996));
+                deviceptr<float2> alphaPtr = this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(43992));
+                deviceptr<float2> betaPtr = this.@this.hostScalarBufferComplexF.Value.Ptr.Ptr(EmbeddedData.ReadInt32(43996));
                 Interop.cublasSafeCall(Interop.cublasChemv(this.@this.handle, this.uplo, this.n, (float2*)alphaPtr.handle, (float2*)this._A.handle, this.lda, (float2*)this.x.handle, this.incx, (float2*)betaPtr.handle, (float2*)this.y.handle, this.incy));
                 return null;
             }

@@ -27,7 +27,7 @@ namespace Licensing
                 int order = this.Order;
                 // The buffer is cast to Memory before its Ptr is taken, so the address comes from
                 // the same buffer the scalar was just written into.
-                global::Alea.deviceptr<global::Alea.float2> scalarBuffer = ((global::Alea.Memory<global::Alea.float2>)this.@this.hostScalarBufferComplexF.Value).Ptr;
+                global::Alea.deviceptr<global::Alea.float2> scalarBuffer = this.@this.hostScalarBufferComplexF.Value.Ptr;
                 // The alpha pointer is offset into the scalar buffer. This offset has to name the
                 // same slot as the index written above, or the routine reads a stale value.
                 global::Alea.deviceptr<global::Alea.float2> alphaPtr = scalarBuffer.Ptr(EmbeddedData.ReadInt32(44260));
@@ -36,7 +36,7 @@ namespace Licensing
                 global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasCsyr(handle,fillMode,order,(global::Alea.float2 *)alphaPtr.handle,(global::Alea.float2 *)this.VectorX.handle,this.incx,(global::Alea.float2 *)this.Matrix.handle,this.LeadingDim));
                 // F# represents Unit as null in compiled code, so returning null is the normal
                 // completion of a Unit-returning function.
-                return ((global::Microsoft.FSharp.Core.Unit)null);
+                return null;
             }
         }
         
@@ -65,7 +65,7 @@ namespace Licensing
                 // Every pointer argument is a raw device handle that is not copied. Callers must
                 // keep x and the matrix allocated until the call has completed.
                 global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZsyr(this.@this.handle,this.uplo,this.n,(global::Alea.double2 *)this.alpha.handle,(global::Alea.double2 *)this.x.handle,this.incx,(global::Alea.double2 *)this.Matrix.handle,this.lda));
-                return ((global::Microsoft.FSharp.Core.Unit)null);
+                return null;
             }
         }
         
@@ -96,10 +96,10 @@ namespace Licensing
                 // The local is named order, but it carries n, the matrix dimension passed to
                 // cublasZsyr.
                 int order = this.n;
-                global::Alea.deviceptr<global::Alea.double2> scalarBuffer = ((global::Alea.Memory<global::Alea.double2>)this.@this.hostScalarBufferComplexD.Value).Ptr;
+                global::Alea.deviceptr<global::Alea.double2> scalarBuffer = this.@this.hostScalarBufferComplexD.Value.Ptr;
                 global::Alea.deviceptr<global::Alea.double2> alphaPtr = scalarBuffer.Ptr(EmbeddedData.ReadInt32(44276));
                 global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZsyr(handle,fillMode,order,(global::Alea.double2 *)alphaPtr.handle,(global::Alea.double2 *)this.x.handle,this.incx,(global::Alea.double2 *)this.Matrix.handle,this.lda));
-                return ((global::Microsoft.FSharp.Core.Unit)null);
+                return null;
             }
         }
         
@@ -125,7 +125,7 @@ namespace Licensing
                 // The alpha handle is cast to a float pointer, not float2, which matches the
                 // real-valued scalar the Hermitian routine expects.
                 global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasCher(this.@this.handle,this.uplo,this.n,(float *)this.alpha.handle,(global::Alea.float2 *)this.x.handle,this.incx,(global::Alea.float2 *)this.Matrix.handle,this.lda));
-                return ((global::Microsoft.FSharp.Core.Unit)null);
+                return null;
             }
         }
         
@@ -179,7 +179,7 @@ namespace Licensing
             {
                 this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44288));
                 global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZher(this.@this.handle,this.uplo,this.n,(double *)this.alpha.handle,(global::Alea.double2 *)this.x.handle,this.incx,(global::Alea.double2 *)this.Matrix.handle,this.lda));
-                return ((global::Microsoft.FSharp.Core.Unit)null);
+                return null;
             }
         }
         
@@ -238,7 +238,7 @@ namespace Licensing
                 // The packed routine updates PackedMatrix in place, so its earlier contents are
                 // part of the result.
                 global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSspr(this.@this.handle,this.uplo,this.n,(float *)this.alpha.handle,(float *)this.x.handle,this.incx,(float *)this.PackedMatrix.handle));
-                return ((global::Microsoft.FSharp.Core.Unit)null);
+                return null;
             }
         }
         
@@ -285,7 +285,7 @@ namespace Licensing
             {
                 this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44304));
                 global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDspr(this.@this.handle,this.uplo,this.n,(double *)this.alpha.handle,(double *)this.x.handle,this.incx,(double *)this.PackedMatrix.handle));
-                return ((global::Microsoft.FSharp.Core.Unit)null);
+                return null;
             }
         }
         
@@ -335,7 +335,7 @@ namespace Licensing
                 // Alpha is cast to a float pointer because the packed Hermitian update takes a
                 // real scalar.
                 global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasChpr(this.@this.handle,this.uplo,this.n,(float *)this.alpha.handle,(global::Alea.float2 *)this.x.handle,this.incx,(global::Alea.float2 *)this.PackedMatrix.handle));
-                return ((global::Microsoft.FSharp.Core.Unit)null);
+                return null;
             }
         }
         
@@ -383,7 +383,7 @@ namespace Licensing
             {
                 this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44320));
                 global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZhpr(this.@this.handle,this.uplo,this.n,(double *)this.alpha.handle,(global::Alea.double2 *)this.x.handle,this.incx,(global::Alea.double2 *)this.PackedMatrix.handle));
-                return ((global::Microsoft.FSharp.Core.Unit)null);
+                return null;
             }
         }
         

@@ -200,8 +200,8 @@ namespace Licensing
         this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44556));
         // Pointers into the scalar buffer are taken after the values are stored; the offsets here
         // must equal the indices used for the stores above.
-        deviceptr<float2> alphaPtr = ((global::Alea.Memory<float2>)scalarBuffer).Ptr.Ptr(EmbeddedData.ReadInt32(44560));
-        deviceptr<float2> betaPtr = ((global::Alea.Memory<float2>)scalarBuffer).Ptr.Ptr(EmbeddedData.ReadInt32(44564));
+        deviceptr<float2> alphaPtr = scalarBuffer.Ptr.Ptr(EmbeddedData.ReadInt32(44560));
+        deviceptr<float2> betaPtr = scalarBuffer.Ptr.Ptr(EmbeddedData.ReadInt32(44564));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasCsyrk(this.@this.handle, uplo, trans, n, k, (Alea.float2*)alphaPtr.handle, (Alea.float2*)matrixA.handle, lda, (Alea.float2*)betaPtr.handle, (Alea.float2*)matrixC.handle, ldc));
         return null;
       }
@@ -295,8 +295,8 @@ namespace Licensing
         // The handle's pointer mode is reset here for the same reason: another call may have
         // changed it since the last invocation.
         this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44580));
-        deviceptr<double2> alphaPtr = ((global::Alea.Memory<double2>)scalarBuffer).Ptr.Ptr(EmbeddedData.ReadInt32(44584));
-        deviceptr<double2> betaPtr = ((global::Alea.Memory<double2>)scalarBuffer).Ptr.Ptr(EmbeddedData.ReadInt32(44588));
+        deviceptr<double2> alphaPtr = scalarBuffer.Ptr.Ptr(EmbeddedData.ReadInt32(44584));
+        deviceptr<double2> betaPtr = scalarBuffer.Ptr.Ptr(EmbeddedData.ReadInt32(44588));
         Alea.cuBLAS.Interop.cublasSafeCall(Alea.cuBLAS.Interop.cublasZsyrk(this.@this.handle, uplo, trans, n, k, (Alea.double2*)alphaPtr.handle, (Alea.double2*)matrixA.handle, lda, (Alea.double2*)betaPtr.handle, (Alea.double2*)matrixC.handle, ldc));
         return null;
       }

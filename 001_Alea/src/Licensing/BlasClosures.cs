@@ -148,7 +148,7 @@ namespace Licensing
       internal Blas CreateBlas(int deviceId)
       {
         // The instance starts with no default stream.
-        return new Blas(gpu, (FSharpOption<Stream>)null);
+        return new Blas(gpu, null);
       }
     }
 
@@ -699,7 +699,7 @@ namespace Licensing
         // Writes the result into the pinned host scratch buffer instead of a caller-supplied
         // device pointer, so this action depends on the lazy buffer being created from the Blas
         // context.
-        deviceptr<float2> buffer = ((Alea.Memory<float2>)@this.hostScalarBufferComplexF.Value).Ptr;
+        deviceptr<float2> buffer = @this.hostScalarBufferComplexF.Value.Ptr;
         // Offset of the result slot inside the scratch buffer.
         deviceptr<float2> resultPtr = buffer.Ptr(EmbeddedData.ReadInt32(43360));
         Interop.cublasSafeCall(Interop.cublasCdotu(@this.handle, n, (float2*)x.handle.ToPointer(), incx, (float2*)y.handle.ToPointer(), incy, (float2*)resultPtr.handle.ToPointer()));
