@@ -55,7 +55,7 @@ namespace Licensing {
       internal DisposeMemory () {
       }
       public override global::Microsoft.FSharp.Core.Unit Invoke(global::Alea.Memory m) {
-        ((global::Alea.DisposableObject) m).Dispose (Licensing.EmbeddedData.ReadInt32 (48471) != 0);
+        m.Dispose (Licensing.EmbeddedData.ReadInt32 (48471) != 0);
         // The finalizer is suppressed after the explicit Dispose so that finalization does not run
         // the release a second time.
         global::System.GC.SuppressFinalize (m);

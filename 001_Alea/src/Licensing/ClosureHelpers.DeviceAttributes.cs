@@ -494,7 +494,7 @@ namespace Licensing
                 {
                     // Some means the name was found and null means it was not; callers test only
                     // for null.
-                    return FSharpOption<Unit>.Some((Unit)null);
+                    return FSharpOption<Unit>.Some(null);
                 }
                 return null;
             }

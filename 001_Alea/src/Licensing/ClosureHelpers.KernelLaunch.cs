@@ -41,7 +41,7 @@ namespace Licensing
                 Context context = Context.TryGetCurrent().Value;
                 this.tracker.DeviceReadWriteBarrier(obj, context);
                 Array array = obj as Array;
-                if (((object) array) != null)
+                if (array != null)
                 {
                     // For arrays, the tracker is also told about device barriers, on top of the
                     // barrier for the object itself.
@@ -85,7 +85,7 @@ namespace Licensing
                 // lands at paramBuffer + 24.
                 nint slotAddress = this.@this.paramBuffer + i * this.@this.paramBufferSlotSize;
                 ToUnmanagedMarshaler.Instance.Marshal<object>(this.MarshalContext, this.@this.irParamTypes[i], param, slotAddress);
-                return (Unit) null;
+                return null;
             }
         }
 
@@ -120,7 +120,7 @@ namespace Licensing
             /// </summary>
             public override unsafe Unit Invoke(Unit _arg54)
             {
-                ListModule.IterateIndexed<object>((FSharpFunc<int, FSharpFunc<object, Unit>>) new ClosureHelpers.ParamMarshaler(this.@this, this.MarshalContext), this.kernelParams);
+                ListModule.IterateIndexed<object>(new ClosureHelpers.ParamMarshaler(this.@this, this.MarshalContext), this.kernelParams);
                 dim3 gridDim = this.LaunchParameters.gridDim;
                 int gridSize = gridDim.x * gridDim.y * gridDim.z;
                 dim3 blockDim = this.LaunchParameters.blockDim;
@@ -138,8 +138,8 @@ namespace Licensing
                         if (this.LaunchParameters.blockSizeLimit > EmbeddedData.ReadInt32(48787))
                             some = FSharpOption<int>.Some(this.LaunchParameters.blockSizeLimit);
                         else
-                            some = (FSharpOption<int>) null;
-                        OccupancyMaxPotentialSize occupancyMaxPotentialSize = this.@this.ComputeMaxPotentialBlockSize(blockSizeToSMemSize, some, (FSharpOption<OccupancyFlag>) null);
+                            some = null;
+                        OccupancyMaxPotentialSize occupancyMaxPotentialSize = this.@this.ComputeMaxPotentialBlockSize(blockSizeToSMemSize, some, null);
                         // Grid and block are one-dimensional here, taken from the minimum grid
                         // size and block size that give the best occupancy.
                         dim3 minGridDim = new dim3(occupancyMaxPotentialSize.minGridSize);
@@ -179,7 +179,7 @@ namespace Licensing
                 // negative value turns into a large unsigned one. cuSafeCall turns a failed driver
                 // result into an exception.
                 CUDAInterop.cuSafeCall(CUDAInterop.cuLaunchKernel(this.@this.handle, (uint) launchGrid.x, (uint) launchGrid.y, (uint) launchGrid.z, (uint) launchBlock.x, (uint) launchBlock.y, (uint) launchBlock.z, (uint) sharedMemBytes, this.LaunchParameters.StreamHandle, (nint*) this.@this.paramPointerBuffer, (nint*) (nint) EmbeddedData.ReadInt64(48791)));
-                return (Unit) null;
+                return null;
             }
         }
 
@@ -197,7 +197,7 @@ namespace Licensing
             public override Unit Invoke(object arg00)
             {
                 GlobalImplicitMemoryTracker.HostReadWriteBarrier(arg00);
-                return (Unit) null;
+                return null;
             }
         }
 
@@ -301,7 +301,7 @@ namespace Licensing
                 // as having none.
                 if (entry.IsUpToDate)
                     return FSharpOption<Memory>.Some(entry.Memory);
-                return (FSharpOption<Memory>) null;
+                return null;
             }
         }
 
@@ -329,7 +329,7 @@ namespace Licensing
             public override Unit Invoke(GCHandle handle)
             {
                 object target = handle.Target;
-                if ((LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(target, (object) null) ? 1 : 0) == EmbeddedData.ReadInt32(48823))
+                if ((LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(target, null) ? 1 : 0) == EmbeddedData.ReadInt32(48823))
                 {
                     target = handle.Target;
                     ImplicitMemoryTrackerEntry entry;
@@ -339,9 +339,9 @@ namespace Licensing
                     ImplicitMemoryTrackerEntry trackedEntry = entry;
                     if (found)
                         return FSharpFunc<object, ImplicitMemoryTrackerEntry>.InvokeFast<Unit>(this.Continuation, target, trackedEntry);
-                    return (Unit) null;
+                    return null;
                 }
-                return (Unit) null;
+                return null;
             }
         }
 
@@ -359,9 +359,9 @@ namespace Licensing
             public override FSharpOption<object> Invoke(GCHandle handle)
             {
                 object target = handle.Target;
-                if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(target, (object) null))
+                if (!LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(target, null))
                     return FSharpOption<object>.Some(target);
-                return (FSharpOption<object>) null;
+                return null;
             }
         }
 
@@ -448,7 +448,7 @@ namespace Licensing
                         LanguagePrimitives.IntrinsicFunctions.CheckThis<ImplicitMemoryTracker>(this.@this.@this.contents).HostWriteBarrier(obj);
                     return FSharpOption<OfUnmanagedMarshalResult>.Some(OfUnmanagedMarshalResult.MarshaledInplace);
                 }
-                return (FSharpOption<OfUnmanagedMarshalResult>) null;
+                return null;
             }
         }
 
@@ -483,7 +483,7 @@ namespace Licensing
                 Type type = tupledArg.Item1;
                 ICustomToUnmanagedMarshaler marshaler = tupledArg.Item2;
                 this.objectArg.Register(type, marshaler);
-                return (Unit) null;
+                return null;
             }
         }
 
@@ -504,7 +504,7 @@ namespace Licensing
                 Type type = tupledArg.Item1;
                 ICustomOfUnmanagedMarshaler marshaler = tupledArg.Item2;
                 this.objectArg.Register(type, marshaler);
-                return (Unit) null;
+                return null;
             }
         }
 
@@ -525,7 +525,7 @@ namespace Licensing
                 Type type = tupledArg.Item1;
                 ICustomToUnmanagedMarshaler marshaler = tupledArg.Item2;
                 this.objectArg.Register(type, marshaler);
-                return (Unit) null;
+                return null;
             }
         }
 
@@ -546,7 +546,7 @@ namespace Licensing
                 Type type = tupledArg.Item1;
                 ICustomOfUnmanagedMarshaler marshaler = tupledArg.Item2;
                 this.objectArg.Register(type, marshaler);
-                return (Unit) null;
+                return null;
             }
         }
 
@@ -570,13 +570,13 @@ namespace Licensing
                     ICustomOfUnmanagedMarshaler ofMarshaler = ofUnmanaged.item2;
                     Type ofType = ofUnmanaged.item1;
                     OfUnmanagedMarshaler.Instance.Register(ofType, ofMarshaler);
-                    return (Unit) null;
+                    return null;
                 }
                 CustomMarshaler.CustomToUnmanagedMarshaler toUnmanaged = (CustomMarshaler.CustomToUnmanagedMarshaler) _arg16;
                 ICustomToUnmanagedMarshaler toMarshaler = toUnmanaged.item2;
                 Type toType = toUnmanaged.item1;
                 ToUnmanagedMarshaler.Instance.Register(toType, toMarshaler);
-                return (Unit) null;
+                return null;
             }
         }
 
@@ -596,8 +596,8 @@ namespace Licensing
             /// </summary>
             public override Unit Invoke(LaunchParam lp, FSharpList<object> args)
             {
-                LanguagePrimitives.IntrinsicFunctions.CheckThis<Kernel<T>>(this.@this.contents).LaunchRaw(lp, (FSharpOption<object>) null, args);
-                return (Unit) null;
+                LanguagePrimitives.IntrinsicFunctions.CheckThis<Kernel<T>>(this.@this.contents).LaunchRaw(lp, null, args);
+                return null;
             }
         }
 
@@ -646,7 +646,7 @@ namespace Licensing
             /// </summary>
             public override FSharpList<FSharpVar> Invoke(FSharpExpr<T> arg10)
             {
-                return this.Inner.Invoke((FSharpExpr) arg10);
+                return this.Inner.Invoke(arg10);
             }
         }
 
@@ -665,7 +665,7 @@ namespace Licensing
               int arg00)
             {
                 FSharpFunc<FSharpExpr, FSharpList<FSharpVar>> f = this.paramVars.Invoke(arg00);
-                return (FSharpFunc<FSharpExpr<T>, FSharpList<FSharpVar>>) new ClosureHelpers.TypedParamVarsClosure<T>(f);
+                return new ClosureHelpers.TypedParamVarsClosure<T>(f);
             }
         }
 

@@ -129,7 +129,7 @@ namespace Licensing
                 {
                     // If the kernel is still missing after loading, the failure formatter raises
                     // an error naming the method and its reflected type.
-                    KernelErrorFunc error = PrintfModule.PrintFormatToStringThen((FSharpFunc<string, Alea.Kernel>)new KernelFormatterError(), new KernelErrorFormat(StringPool.ReadString(43889)));
+                    KernelErrorFunc error = PrintfModule.PrintFormatToStringThen(new KernelFormatterError(), new KernelErrorFormat(StringPool.ReadString(43889)));
                     return FSharpFunc<MethodInfo, Type>.InvokeFast<Alea.Kernel>(new KernelResolver(error), method, method.ReflectedType);
                 }
                 return loaded.Value;
@@ -202,7 +202,7 @@ namespace Licensing
             }
             // Values that are not arrays are not copied. They go to a formatter that builds an
             // error message from the value.
-            return PrintfModule.PrintFormatToStringThen((FSharpFunc<string, object>)new ObjectFormatter2(), new ObjectErrorFormat(StringPool.ReadString(43950))).Invoke(value);
+            return PrintfModule.PrintFormatToStringThen(new ObjectFormatter2(), new ObjectErrorFormat(StringPool.ReadString(43950))).Invoke(value);
         }
 
         internal static void CopyGlobalVariable<T>(Alea.Gpu gpu, T value, Alea.GlobalVariableSymbol<T> symbol, Unit unit)
@@ -215,7 +215,7 @@ namespace Licensing
         {
             // The typed array symbol is cast to the untyped base, so the non-generic copy overload
             // is used.
-            gpu.entities.Copy(null, values, (Alea.GlobalArraySymbol)symbol);
+            gpu.entities.Copy(null, values, symbol);
         }
 
         internal static unsafe long ReadLongElement(IntPtr header, int index)

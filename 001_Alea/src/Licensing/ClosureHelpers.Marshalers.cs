@@ -447,7 +447,7 @@ namespace Licensing
                         nint trackedHandle;
                         // The callback must run before the lengths are read. It registers the
                         // array and returns the native handle that later goes into the struct.
-                        trackedHandle = someTrack.Value.Invoke((object)array);
+                        trackedHandle = someTrack.Value.Invoke(array);
                         rank = array.Rank;
                         // Rank is checked against a lower bound before it sizes the lengths
                         // buffer. A rank below that bound raises ArgumentException instead of
@@ -511,7 +511,7 @@ namespace Licensing
                             index = index + EmbeddedData.ReadInt32(48743);
                         } while (index != last + EmbeddedData.ReadInt32(48747));
                     }
-                    return FSharpOption<Unit>.Some((Unit)null);
+                    return FSharpOption<Unit>.Some(null);
                 }
                 else
                 {
@@ -546,7 +546,7 @@ namespace Licensing
                         // The in-place path runs only when the null test on the target matches the
                         // embedded flag value. Any other outcome falls through to allocating a new
                         // array.
-                        if ((LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(target, (object)null) ? 1 : 0) == 
+                        if ((LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(target, null) ? 1 : 0) == 
                         EmbeddedData.ReadInt32(48751))
                         {
                             target = someInplace.Value;
@@ -570,7 +570,7 @@ namespace Licensing
                                 FSharpFunc<object, FSharpOption<OfUnmanagedMarshalResult>> trackFunc;
                                 trackFunc = someTrack.Value;
                                 FSharpOption<OfUnmanagedMarshalResult> result;
-                                result = trackFunc.Invoke((object)array);
+                                result = trackFunc.Invoke(array);
                                 // A callback that yields None is treated as an error. The result
                                 // it does return is re-wrapped in a new Some.
                                 if (result == null)

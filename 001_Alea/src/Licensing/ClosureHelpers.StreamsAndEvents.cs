@@ -29,7 +29,7 @@ namespace Licensing
         // The unbox cast (short)(object)value succeeds only when T is exactly Int16; any other T
         // throws InvalidCastException at the cast, before any memory is touched.
         Marshal.WriteInt16(this.handle + this.elementSize * idx, (short) (object) value);
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -53,7 +53,7 @@ namespace Licensing
       public override Unit Invoke(int idx, T value)
       {
         Marshal.WriteByte(this.handle + this.elementSize * idx, (byte) (object) value);
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -78,7 +78,7 @@ namespace Licensing
       public override Unit Invoke(int idx, T value)
       {
         Marshal.WriteIntPtr(this.handle + this.elementSize * idx, (IntPtr) (object) value);
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -112,7 +112,7 @@ namespace Licensing
         IntPtr destination = ptr;
         int length = (int) EmbeddedData.ReadInt32(48255);
         Marshal.Copy(source, startIndex, destination, length);
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -145,7 +145,7 @@ namespace Licensing
         IntPtr destination = ptr;
         int length = (int) EmbeddedData.ReadInt32(48271);
         Marshal.Copy(source, startIndex, destination, length);
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -198,7 +198,7 @@ namespace Licensing
         T obj = value;
         IntPtr ptr = this.handle + this.elementSize * idx;
         instance.Marshal<T>(tomctx, irElementType, obj, ptr);
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -238,7 +238,7 @@ namespace Licensing
       {
         IntPtr handle = this.@this.handle;
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeH4.Value.Invoke(handle));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -259,7 +259,7 @@ namespace Licensing
       {
         IntPtr handle = this.@this.handle;
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeH5.Value.Invoke(handle));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -299,7 +299,7 @@ namespace Licensing
       {
         IntPtr handle = this.@this.handle;
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeH8.Value.Invoke(handle));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -324,7 +324,7 @@ namespace Licensing
         IntPtr handle1 = this.@this.handle;
         IntPtr handle2 = this.stream.Handle;
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeHH10.Value.Invoke(handle1, handle2));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -346,7 +346,7 @@ namespace Licensing
         IntPtr handle = this.@this.handle;
         IntPtr num = (IntPtr) EmbeddedData.ReadInt64(48299);
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeHH10.Value.Invoke(handle, num));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -368,7 +368,7 @@ namespace Licensing
       {
         IntPtr handle = this.@this.handle;
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeH7.Value.Invoke(handle));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -672,7 +672,7 @@ namespace Licensing
       {
         FSharpFunc<int, string> inner = this.FirstStage.Invoke(arg10);
         ClosureHelpers.PartialStringFunc partialStringFunc = new ClosureHelpers.PartialStringFunc(inner);
-        return (FSharpFunc<int, string>) partialStringFunc;
+        return partialStringFunc;
       }
     }
 
@@ -699,7 +699,7 @@ namespace Licensing
         IntPtr handle = this.@this.handle;
         CUDAInterop.CUfunc_cache_enum config = CacheConfigAttribute.ToConfigEnum(this.config);
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeHFuncCache.Value.Invoke(handle, config));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -726,7 +726,7 @@ namespace Licensing
         IntPtr handle = this.@this.handle;
         CUDAInterop.CUsharedconfig_enum config = SharedMemConfigAttribute.ToConfigEnum(this.config);
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeHSharedConfig.Value.Invoke(handle, config));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -747,7 +747,7 @@ namespace Licensing
       /// </summary>
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48323));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48323));
       }
     }
 
@@ -764,7 +764,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48327));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48327));
       }
     }
 
@@ -781,7 +781,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48331));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48331));
       }
     }
 
@@ -798,7 +798,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48335));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48335));
       }
     }
 
@@ -815,7 +815,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48339));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48339));
       }
     }
 
@@ -832,7 +832,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48343));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48343));
       }
     }
 
@@ -849,7 +849,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48347));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48347));
       }
     }
 
@@ -951,7 +951,7 @@ namespace Licensing
       {
         IntPtr handle = this.@this.handle;
         CUDAInterop.cuSafeCall(CUDAInterop.ErrorFromPtrJ.Value.Invoke(handle));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -968,9 +968,9 @@ namespace Licensing
       /// </summary>
       public override Unit Invoke(ImplicitMemoryTrackerDeviceEntry deviceEntry)
       {
-        ((DisposableObject) deviceEntry).Dispose(EmbeddedData.ReadInt32(48355) != 0);
-        GC.SuppressFinalize((object) deviceEntry);
-        return (Unit) null;
+        deviceEntry.Dispose(EmbeddedData.ReadInt32(48355) != 0);
+        GC.SuppressFinalize(deviceEntry);
+        return null;
       }
     }
 

@@ -376,7 +376,7 @@ namespace Licensing {
             // Host data is brought back before the entry is disposed, so it is still readable
             // after device memory is released.
             entry.SyncHostIfStale(new DisposeHandler(tracker), target);
-            ((Alea.DisposableObject) entry).Dispose(EmbeddedData.ReadInt32(45436) != 0);
+            entry.Dispose(EmbeddedData.ReadInt32(45436) != 0);
             // Suppressing finalization after an explicit dispose keeps the finalizer from
             // releasing the entry a second time.
             System.GC.SuppressFinalize(entry);
@@ -389,7 +389,7 @@ namespace Licensing {
                 entry.SyncHostIfStale(new DisposeTrackerAction(tracker), target);
             }
 
-            ((Alea.DisposableObject) entry).Dispose(EmbeddedData.ReadInt32(45440) != 0);
+            entry.Dispose(EmbeddedData.ReadInt32(45440) != 0);
             System.GC.SuppressFinalize(entry);
         }
 
