@@ -588,8 +588,7 @@ namespace Alea.cuDNN
 		/// </summary>
 		public void SetND(DataType dataType, int[] dimA, int[] strideA)
 		{
-			global::Alea.cuDNN.TensorDescriptor tensorDesc = this;
-			tensorDesc.SetND(dataType, dimA.Length, dimA, strideA);
+			this.SetND(dataType, dimA.Length, dimA, strideA);
 		}
 		/// <summary>
 		/// Explicit-rank form: nbDims entries of dimA and strideA are read.

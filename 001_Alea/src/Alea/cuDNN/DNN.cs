@@ -130,8 +130,7 @@ namespace Alea.cuDNN
         {
             IntPtr derivedBnDesc1 = derivedBnDesc.Handle;
             IntPtr xDesc1 = xDesc.Handle;
-            BatchNormMode mode1 = mode;
-            Interop.cudnnSafeCall(Interop.DeriveBNTensorDescriptor.Value(derivedBnDesc1, xDesc1, mode1));
+            Interop.cudnnSafeCall(Interop.DeriveBNTensorDescriptor.Value(derivedBnDesc1, xDesc1, mode));
         }
 
         /// <summary>
@@ -140,12 +139,11 @@ namespace Alea.cuDNN
         /// </summary>
         public void GetRNNLinLayerMatrixParams<T>(RNNDescriptor rnnDesc, int layer, TensorDescriptor xDesc, FilterDescriptor wDesc, deviceptr<T> w, int linLayerId, FilterDescriptor linLayerMatDesc, out deviceptr<T> linLayerMat)
         {
-            Dnn dnn = this;
             // The closure writes the native pointer into this cell; it starts at zero and is read
             // only after EvalGpu returns.
             FSharpRef<IntPtr> pLinLayerMat = new FSharpRef<IntPtr>(default(IntPtr));
 
-            dnn.EvalGpu<Unit>(new DnnClosures.RnnLinLayerMatrixClosure<T>(this, rnnDesc, layer, xDesc, wDesc, w, linLayerId, linLayerMatDesc, pLinLayerMat));
+            this.EvalGpu<Unit>(new DnnClosures.RnnLinLayerMatrixClosure<T>(this, rnnDesc, layer, xDesc, wDesc, w, linLayerId, linLayerMatDesc, pLinLayerMat));
 
             // Wraps the raw address in a typed pointer without copying device memory.
             linLayerMat = new deviceptr<T>(pLinLayerMat.contents);
@@ -157,12 +155,11 @@ namespace Alea.cuDNN
         /// </summary>
         public void GetRNNLinLayerBiasParams<T>(RNNDescriptor rnnDesc, int layer, TensorDescriptor xDesc, FilterDescriptor wDesc, deviceptr<T> w, int linLayerId, FilterDescriptor linLayerBiasDesc, out deviceptr<T> linLayerBias)
         {
-            Dnn dnn = this;
             // Starts at zero and is filled by the closure; it is read only after EvalGpu has
             // returned.
             FSharpRef<IntPtr> pLinLayerBias = new FSharpRef<IntPtr>(default(IntPtr));
 
-            dnn.EvalGpu<Unit>(new DnnClosures.RnnLinLayerBiasClosure<T>(this, rnnDesc, layer, xDesc, wDesc, w, linLayerId, linLayerBiasDesc, pLinLayerBias));
+            this.EvalGpu<Unit>(new DnnClosures.RnnLinLayerBiasClosure<T>(this, rnnDesc, layer, xDesc, wDesc, w, linLayerId, linLayerBiasDesc, pLinLayerBias));
 
             linLayerBias = new deviceptr<T>(pLinLayerBias.contents);
         }
@@ -174,22 +171,20 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void TransformTensor<T>(T alpha, TensorDescriptor xDesc, deviceptr<T> x, T beta, TensorDescriptor yDesc, deviceptr<T> y)
         {
-            Dnn dnn = this;
             // Each scalar gets its own cell, so alpha and beta stay separate even when equal.
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.TransformTensorClosure<T>(this, xDesc, x, yDesc, y, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.TransformTensorClosure<T>(this, xDesc, x, yDesc, y, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void AddTensor<T>(T alpha, TensorDescriptor aDesc, deviceptr<T> A, T beta, TensorDescriptor cDesc, deviceptr<T> C)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.AddTensorClosure<T>(this, aDesc, A, cDesc, C, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.AddTensorClosure<T>(this, aDesc, A, cDesc, C, alpha1, beta1));
         }
 
         /// <summary>
@@ -199,12 +194,11 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void OpTensor<T>(OpTensorDescriptor opTensorDesc, T alpha1, TensorDescriptor aDesc, deviceptr<T> A, T alpha2, TensorDescriptor bDesc, deviceptr<T> B, T beta, TensorDescriptor cDesc, deviceptr<T> C)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha11 = new FSharpRef<T>(alpha1);
             FSharpRef<T> alpha21 = new FSharpRef<T>(alpha2);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.OpTensorClosure<T>(this, opTensorDesc, aDesc, A, bDesc, B, cDesc, C, alpha11, alpha21, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.OpTensorClosure<T>(this, opTensorDesc, aDesc, A, bDesc, B, cDesc, C, alpha11, alpha21, beta1));
         }
 
         /// <summary>
@@ -214,19 +208,17 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void SetTensor<T>(TensorDescriptor yDesc, deviceptr<T> y, T valuePtr)
         {
-            Dnn dnn = this;
             FSharpRef<T> valuePtr1 = new FSharpRef<T>(valuePtr);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.SetTensorClosure<T>(this, yDesc, y, valuePtr1));
+            this.EvalGpu<Unit>(new DnnClosures.SetTensorClosure<T>(this, yDesc, y, valuePtr1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void ScaleTensor<T>(TensorDescriptor yDesc, deviceptr<T> y, T alpha)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ScaleTensorClosure<T>(this, yDesc, y, alpha1));
+            this.EvalGpu<Unit>(new DnnClosures.ScaleTensorClosure<T>(this, yDesc, y, alpha1));
         }
 
         /// <summary>
@@ -236,10 +228,9 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void GetConvolutionForwardAlgorithm(TensorDescriptor xDesc, FilterDescriptor wDesc, ConvolutionDescriptor convDesc, TensorDescriptor yDesc, ConvolutionFwdPreference preference, IntPtr memoryLimitInBytes, out ConvolutionFwdAlgo algo)
         {
-            Dnn dnn = this;
             // Holds the default enum value until the closure stores the chosen algorithm.
             FSharpRef<ConvolutionFwdAlgo> pAlgo = new FSharpRef<ConvolutionFwdAlgo>(default(ConvolutionFwdAlgo));
-            dnn.EvalGpu<Unit>(new DnnClosures.ConvolutionAlgorithmClosure(this, xDesc, wDesc, convDesc, yDesc, preference, memoryLimitInBytes, pAlgo));
+            this.EvalGpu<Unit>(new DnnClosures.ConvolutionAlgorithmClosure(this, xDesc, wDesc, convDesc, yDesc, preference, memoryLimitInBytes, pAlgo));
             algo = pAlgo.contents;
         }
 
@@ -249,10 +240,9 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void GetConvolutionForwardWorkspaceSize(TensorDescriptor xDesc, FilterDescriptor wDesc, ConvolutionDescriptor convDesc, TensorDescriptor yDesc, ConvolutionFwdAlgo algo, out IntPtr sizeInBytes)
         {
-            Dnn dnn = this;
             FSharpRef<IntPtr> pSizeInBytes = new FSharpRef<IntPtr>(default(IntPtr));
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ConvolutionWorkspaceSizeClosure(this, xDesc, wDesc, convDesc, yDesc, algo, pSizeInBytes));
+            this.EvalGpu<Unit>(new DnnClosures.ConvolutionWorkspaceSizeClosure(this, xDesc, wDesc, convDesc, yDesc, algo, pSizeInBytes));
 
             sizeInBytes = pSizeInBytes.contents;
         }
@@ -264,21 +254,19 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void ConvolutionForward<T>(T alpha, TensorDescriptor xDesc, deviceptr<T> x, FilterDescriptor wDesc, deviceptr<T> w, ConvolutionDescriptor convDesc, ConvolutionFwdAlgo algo, deviceptr<byte> workSpace, IntPtr workSpaceSizeInBytes, T beta, TensorDescriptor yDesc, deviceptr<T> y)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ConvolutionForwardClosure<T>(this, xDesc, x, wDesc, w, convDesc, algo, workSpace, workSpaceSizeInBytes, yDesc, y, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.ConvolutionForwardClosure<T>(this, xDesc, x, wDesc, w, convDesc, algo, workSpace, workSpaceSizeInBytes, yDesc, y, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void ConvolutionBackwardBias<T>(T alpha, TensorDescriptor dyDesc, deviceptr<T> dy, T beta, TensorDescriptor dbDesc, deviceptr<T> db)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ConvolutionBackwardBiasClosure<T>(this, dyDesc, dy, dbDesc, db, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.ConvolutionBackwardBiasClosure<T>(this, dyDesc, dy, dbDesc, db, alpha1, beta1));
         }
 
         /// <summary>
@@ -288,10 +276,9 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void GetConvolutionBackwardFilterAlgorithm(TensorDescriptor xDesc, TensorDescriptor dyDesc, ConvolutionDescriptor convDesc, FilterDescriptor dwDesc, ConvolutionBwdFilterPreference preference, IntPtr memoryLimitInBytes, out ConvolutionBwdFilterAlgo algo)
         {
-            Dnn dnn = this;
             FSharpRef<ConvolutionBwdFilterAlgo> pAlgo = new FSharpRef<ConvolutionBwdFilterAlgo>(default(ConvolutionBwdFilterAlgo));
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ConvBwdFilterPreferenceClosure(this, xDesc, dyDesc, convDesc, dwDesc, preference, memoryLimitInBytes, pAlgo));
+            this.EvalGpu<Unit>(new DnnClosures.ConvBwdFilterPreferenceClosure(this, xDesc, dyDesc, convDesc, dwDesc, preference, memoryLimitInBytes, pAlgo));
 
             algo = pAlgo.contents;
         }
@@ -299,10 +286,9 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void GetConvolutionBackwardFilterWorkspaceSize(TensorDescriptor xDesc, TensorDescriptor dyDesc, ConvolutionDescriptor convDesc, FilterDescriptor gradDesc, ConvolutionBwdFilterAlgo algo, out IntPtr sizeInBytes)
         {
-            Dnn dnn = this;
             FSharpRef<IntPtr> pSizeInBytes = new FSharpRef<IntPtr>(default(IntPtr));
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ConvBwdFilterWorkSpaceSizeClosure(this, xDesc, dyDesc, convDesc, gradDesc, algo, pSizeInBytes));
+            this.EvalGpu<Unit>(new DnnClosures.ConvBwdFilterWorkSpaceSizeClosure(this, xDesc, dyDesc, convDesc, gradDesc, algo, pSizeInBytes));
 
             sizeInBytes = pSizeInBytes.contents;
         }
@@ -314,11 +300,10 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void ConvolutionBackwardFilter<T>(T alpha, TensorDescriptor xDesc, deviceptr<T> x, TensorDescriptor dyDesc, deviceptr<T> dy, ConvolutionDescriptor convDesc, ConvolutionBwdFilterAlgo algo, deviceptr<byte> workSpace, IntPtr workSpaceSizeInBytes, T beta, FilterDescriptor dwDesc, deviceptr<T> dw)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ConvBwdFilterExecClosure<T>(this, xDesc, x, dyDesc, dy, convDesc, algo, workSpace, workSpaceSizeInBytes, dwDesc, dw, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.ConvBwdFilterExecClosure<T>(this, xDesc, x, dyDesc, dy, convDesc, algo, workSpace, workSpaceSizeInBytes, dwDesc, dw, alpha1, beta1));
         }
 
         /// <summary>
@@ -328,10 +313,9 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void GetConvolutionBackwardDataAlgorithm(FilterDescriptor wDesc, TensorDescriptor dyDesc, ConvolutionDescriptor convDesc, TensorDescriptor dxDesc, ConvolutionBwdDataPreference preference, IntPtr memoryLimitInBytes, out ConvolutionBwdDataAlgo algo)
         {
-            Dnn dnn = this;
             FSharpRef<ConvolutionBwdDataAlgo> pAlgo = new FSharpRef<ConvolutionBwdDataAlgo>(default(ConvolutionBwdDataAlgo));
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ConvBwdDataPreferenceClosure(this, wDesc, dyDesc, convDesc, dxDesc, preference, memoryLimitInBytes, pAlgo));
+            this.EvalGpu<Unit>(new DnnClosures.ConvBwdDataPreferenceClosure(this, wDesc, dyDesc, convDesc, dxDesc, preference, memoryLimitInBytes, pAlgo));
 
             algo = pAlgo.contents;
         }
@@ -339,10 +323,9 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void GetConvolutionBackwardDataWorkspaceSize(FilterDescriptor wDesc, TensorDescriptor dyDesc, ConvolutionDescriptor convDesc, TensorDescriptor dxDesc, ConvolutionBwdDataAlgo algo, out IntPtr sizeInBytes)
         {
-            Dnn dnn = this;
             FSharpRef<IntPtr> pSizeInBytes = new FSharpRef<IntPtr>(default(IntPtr));
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ConvBwdDataWorkSpaceSizeClosure(this, wDesc, dyDesc, convDesc, dxDesc, algo, pSizeInBytes));
+            this.EvalGpu<Unit>(new DnnClosures.ConvBwdDataWorkSpaceSizeClosure(this, wDesc, dyDesc, convDesc, dxDesc, algo, pSizeInBytes));
 
             sizeInBytes = pSizeInBytes.contents;
         }
@@ -354,111 +337,100 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void ConvolutionBackwardData<T>(T alpha, FilterDescriptor wDesc, deviceptr<T> w, TensorDescriptor dyDesc, deviceptr<T> dy, ConvolutionDescriptor convDesc, ConvolutionBwdDataAlgo algo, deviceptr<byte> workSpace, IntPtr workSpaceSizeInBytes, T beta, TensorDescriptor dxDesc, deviceptr<T> dx)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ConvBwdDataExecClosure<T>(this, wDesc, w, dyDesc, dy, convDesc, algo, workSpace, workSpaceSizeInBytes, dxDesc, dx, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.ConvBwdDataExecClosure<T>(this, wDesc, w, dyDesc, dy, convDesc, algo, workSpace, workSpaceSizeInBytes, dxDesc, dx, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void SoftmaxForward<T>(SoftmaxAlgorithm algo, SoftmaxMode mode, T alpha, TensorDescriptor xDesc, deviceptr<T> x, T beta, TensorDescriptor yDesc, deviceptr<T> y)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.SoftmaxForwardClosure<T>(this, algo, mode, xDesc, x, yDesc, y, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.SoftmaxForwardClosure<T>(this, algo, mode, xDesc, x, yDesc, y, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void SoftmaxBackward<T>(SoftmaxAlgorithm algo, SoftmaxMode mode, T alpha, TensorDescriptor yDesc, deviceptr<T> y, TensorDescriptor dyDesc, deviceptr<T> dy, T beta, TensorDescriptor dxDesc, deviceptr<T> dx)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.SoftmaxBackwardClosure<T>(this, algo, mode, yDesc, y, dyDesc, dy, dxDesc, dx, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.SoftmaxBackwardClosure<T>(this, algo, mode, yDesc, y, dyDesc, dy, dxDesc, dx, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void PoolingForward<T>(PoolingDescriptor poolingDesc, T alpha, TensorDescriptor xDesc, deviceptr<T> x, T beta, TensorDescriptor yDesc, deviceptr<T> y)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.PoolingForwardClosure<T>(this, poolingDesc, xDesc, x, yDesc, y, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.PoolingForwardClosure<T>(this, poolingDesc, xDesc, x, yDesc, y, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void PoolingBackward<T>(PoolingDescriptor poolingDesc, T alpha, TensorDescriptor yDesc, deviceptr<T> y, TensorDescriptor dyDesc, deviceptr<T> dy, TensorDescriptor xDesc, deviceptr<T> x, T beta, TensorDescriptor dxDesc, deviceptr<T> dx)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.PoolingBackwardClosure<T>(this, poolingDesc, yDesc, y, dyDesc, dy, xDesc, x, dxDesc, dx, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.PoolingBackwardClosure<T>(this, poolingDesc, yDesc, y, dyDesc, dy, xDesc, x, dxDesc, dx, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void ActivationForward<T>(ActivationDescriptor activationDesc, T alpha, TensorDescriptor xDesc, deviceptr<T> x, T beta, TensorDescriptor yDesc, deviceptr<T> y)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ActivationForwardClosure<T>(this, activationDesc, xDesc, x, yDesc, y, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.ActivationForwardClosure<T>(this, activationDesc, xDesc, x, yDesc, y, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void ActivationBackward<T>(ActivationDescriptor activationDesc, T alpha, TensorDescriptor yDesc, deviceptr<T> y, TensorDescriptor dyDesc, deviceptr<T> dy, TensorDescriptor xDesc, deviceptr<T> x, T beta, TensorDescriptor dxDesc, deviceptr<T> dx)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.ActivationBackwardClosure<T>(this, activationDesc, yDesc, y, dyDesc, dy, xDesc, x, dxDesc, dx, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.ActivationBackwardClosure<T>(this, activationDesc, yDesc, y, dyDesc, dy, xDesc, x, dxDesc, dx, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void LRNCrossChannelForward<T>(LRNDescriptor normDesc, LRNMode lrnMode, T alpha, TensorDescriptor xDesc, deviceptr<T> x, T beta, TensorDescriptor yDesc, deviceptr<T> y)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.LrnForwardClosure<T>(this, normDesc, lrnMode, xDesc, x, yDesc, y, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.LrnForwardClosure<T>(this, normDesc, lrnMode, xDesc, x, yDesc, y, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void LRNCrossChannelBackward<T>(LRNDescriptor normDesc, LRNMode lrnMode, T alpha, TensorDescriptor yDesc, deviceptr<T> y, TensorDescriptor dyDesc, deviceptr<T> dy, TensorDescriptor xDesc, deviceptr<T> x, T beta, TensorDescriptor dxDesc, deviceptr<T> dx)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.LrnBackward<T>(this, normDesc, lrnMode, yDesc, y, dyDesc, dy, xDesc, x, dxDesc, dx, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.LrnBackward<T>(this, normDesc, lrnMode, yDesc, y, dyDesc, dy, xDesc, x, dxDesc, dx, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void DivisiveNormalizationForward<T>(LRNDescriptor normDesc, DivNormMode mode, T alpha, TensorDescriptor xDesc, deviceptr<T> x, deviceptr<T> means, deviceptr<T> temp, deviceptr<T> temp2, T beta, TensorDescriptor yDesc, deviceptr<T> y)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.DivNormForward<T>(this, normDesc, mode, xDesc, x, means, temp, temp2, yDesc, y, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.DivNormForward<T>(this, normDesc, mode, xDesc, x, means, temp, temp2, yDesc, y, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void DivisiveNormalizationBackward<T>(LRNDescriptor normDesc, DivNormMode mode, T alpha, TensorDescriptor xDesc, deviceptr<T> x, deviceptr<T> means, deviceptr<T> dy, deviceptr<T> temp, deviceptr<T> temp2, T beta, TensorDescriptor dXdMeansDesc, deviceptr<T> dx, deviceptr<T> dMeans)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.DivNormBackward<T>(this, normDesc, mode, xDesc, x, means, dy, temp, temp2, dXdMeansDesc, dx, dMeans, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.DivNormBackward<T>(this, normDesc, mode, xDesc, x, means, dy, temp, temp2, dXdMeansDesc, dx, dMeans, alpha1, beta1));
         }
 
         /// <summary>
@@ -468,21 +440,19 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void BatchNormalizationForwardTraining<T>(BatchNormMode mode, T alpha, T beta, TensorDescriptor xDesc, deviceptr<T> x, TensorDescriptor yDesc, deviceptr<T> y, TensorDescriptor bnScaleBiasMeanVarDesc, deviceptr<T> bnScale, deviceptr<T> bnBias, double exponentialAverageFactor, deviceptr<T> resultRunningMean, deviceptr<T> resultRunningVariance, double epsilon, deviceptr<T> resultSaveMean, deviceptr<T> resultSaveInvVariance)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.BatchNormForwardTraining<T>(this, mode, xDesc, x, yDesc, y, bnScaleBiasMeanVarDesc, bnScale, bnBias, exponentialAverageFactor, resultRunningMean, resultRunningVariance, epsilon, resultSaveMean, resultSaveInvVariance, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.BatchNormForwardTraining<T>(this, mode, xDesc, x, yDesc, y, bnScaleBiasMeanVarDesc, bnScale, bnBias, exponentialAverageFactor, resultRunningMean, resultRunningVariance, epsilon, resultSaveMean, resultSaveInvVariance, alpha1, beta1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void BatchNormalizationForwardInference<T>(BatchNormMode mode, T alpha, T beta, TensorDescriptor xDesc, deviceptr<T> x, TensorDescriptor yDesc, deviceptr<T> y, TensorDescriptor bnScaleBiasMeanVarDesc, deviceptr<T> bnScale, deviceptr<T> bnBias, deviceptr<T> estimatedMean, deviceptr<T> estimatedVariance, double epsilon)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.BatchNormForwardInference<T>(this, mode, xDesc, x, yDesc, y, bnScaleBiasMeanVarDesc, bnScale, bnBias, estimatedMean, estimatedVariance, epsilon, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.BatchNormForwardInference<T>(this, mode, xDesc, x, yDesc, y, bnScaleBiasMeanVarDesc, bnScale, bnBias, estimatedMean, estimatedVariance, epsilon, alpha1, beta1));
         }
 
         /// <summary>
@@ -492,39 +462,35 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void BatchNormalizationBackward<T>(BatchNormMode mode, T alphaDataDiff, T betaDataDiff, T alphaParamDiff, T betaParamDiff, TensorDescriptor xDesc, deviceptr<T> x, TensorDescriptor dyDesc, deviceptr<T> dy, TensorDescriptor dxDesc, deviceptr<T> dx, TensorDescriptor dBnScaleBiasDesc, deviceptr<T> bnScale, deviceptr<T> dBnScaleResult, deviceptr<T> dBnBiasResult, double epsilon, deviceptr<T> savedMean, deviceptr<T> savedInvVariance)
         {
-            Dnn dnn = this;
             FSharpRef<T> alphaDataDiff1 = new FSharpRef<T>(alphaDataDiff);
             FSharpRef<T> betaDataDiff1 = new FSharpRef<T>(betaDataDiff);
             FSharpRef<T> alphaParamDiff1 = new FSharpRef<T>(alphaParamDiff);
             FSharpRef<T> betaParamDiff1 = new FSharpRef<T>(betaParamDiff);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.BatchNormBackwardOp<T>(this, mode, xDesc, x, dyDesc, dy, dxDesc, dx, dBnScaleBiasDesc, bnScale, dBnScaleResult, dBnBiasResult, epsilon, savedMean, savedInvVariance, alphaDataDiff1, betaDataDiff1, alphaParamDiff1, betaParamDiff1));
+            this.EvalGpu<Unit>(new DnnClosures.BatchNormBackwardOp<T>(this, mode, xDesc, x, dyDesc, dy, dxDesc, dx, dBnScaleBiasDesc, bnScale, dBnScaleResult, dBnBiasResult, epsilon, savedMean, savedInvVariance, alphaDataDiff1, betaDataDiff1, alphaParamDiff1, betaParamDiff1));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void SpatialTfGridGeneratorForward<T>(SpatialTransformerDescriptor stDesc, deviceptr<T> theta, deviceptr<T> grid)
         {
-            Dnn dnn = this;
 
-            dnn.EvalGpu<Unit>(new DnnClosures.SpatialGridForward<T>(this, stDesc, theta, grid));
+            this.EvalGpu<Unit>(new DnnClosures.SpatialGridForward<T>(this, stDesc, theta, grid));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void SpatialTfGridGeneratorBackward<T>(SpatialTransformerDescriptor stDesc, deviceptr<T> dgrid, deviceptr<T> dtheta)
         {
-            Dnn dnn = this;
 
-            dnn.EvalGpu<Unit>(new DnnClosures.SpatialGridBackward<T>(this, stDesc, dgrid, dtheta));
+            this.EvalGpu<Unit>(new DnnClosures.SpatialGridBackward<T>(this, stDesc, dgrid, dtheta));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void SpatialTfSamplerForward<T>(SpatialTransformerDescriptor stDesc, T alpha, TensorDescriptor xDesc, deviceptr<T> x, deviceptr<T> grid, T beta, TensorDescriptor yDesc, deviceptr<T> y)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.SpatialSamplerForward<T>(this, stDesc, xDesc, x, grid, yDesc, y, alpha1, beta1));
+            this.EvalGpu<Unit>(new DnnClosures.SpatialSamplerForward<T>(this, stDesc, xDesc, x, grid, yDesc, y, alpha1, beta1));
         }
 
         /// <summary>
@@ -534,13 +500,12 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void SpatialTfSamplerBackward<T>(SpatialTransformerDescriptor stDesc, T alpha, TensorDescriptor xDesc, deviceptr<T> x, T beta, TensorDescriptor dxDesc, deviceptr<T> dx, T alphaDgrid, TensorDescriptor dyDesc, deviceptr<T> dy, deviceptr<T> grid, T betaDgrid, deviceptr<T> dgrid)
         {
-            Dnn dnn = this;
             FSharpRef<T> alpha1 = new FSharpRef<T>(alpha);
             FSharpRef<T> beta1 = new FSharpRef<T>(beta);
             FSharpRef<T> alphaDgrid1 = new FSharpRef<T>(alphaDgrid);
             FSharpRef<T> betaDgrid1 = new FSharpRef<T>(betaDgrid);
 
-            dnn.EvalGpu<Unit>(new DnnClosures.SpatialSamplerBackward<T>(this, stDesc, xDesc, x, dxDesc, dx, dyDesc, dy, grid, dgrid, alpha1, beta1, alphaDgrid1, betaDgrid1));
+            this.EvalGpu<Unit>(new DnnClosures.SpatialSamplerBackward<T>(this, stDesc, xDesc, x, dxDesc, dx, dyDesc, dy, grid, dgrid, alpha1, beta1, alphaDgrid1, betaDgrid1));
         }
 
         /// <summary>
@@ -550,10 +515,9 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void DropoutGetStatesSize(out IntPtr sizeInBytes)
         {
-            Dnn dnn = this;
             FSharpRef<IntPtr> pSizeInBytes = new FSharpRef<IntPtr>(default(IntPtr));
 
-            dnn.EvalGpu<Unit>(new DnnClosures.HandleHolder(this, pSizeInBytes));
+            this.EvalGpu<Unit>(new DnnClosures.HandleHolder(this, pSizeInBytes));
 
             sizeInBytes = pSizeInBytes.contents;
         }
@@ -565,17 +529,15 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void DropoutForward<T>(DropoutDescriptor dropoutDesc, TensorDescriptor xdesc, deviceptr<T> x, TensorDescriptor ydesc, deviceptr<T> y, deviceptr<byte> reserveSpace, IntPtr reserveSpaceSizeInBytes)
         {
-            Dnn dnn = this;
 
-            dnn.EvalGpu<Unit>(new DnnClosures.DropoutForwardClosure<T>(this, dropoutDesc, xdesc, x, ydesc, y, reserveSpace, reserveSpaceSizeInBytes));
+            this.EvalGpu<Unit>(new DnnClosures.DropoutForwardClosure<T>(this, dropoutDesc, xdesc, x, ydesc, y, reserveSpace, reserveSpaceSizeInBytes));
         }
 
         [GpuManagedHostAccess(false, false)]
         public void DropoutBackward<T>(DropoutDescriptor dropoutDesc, TensorDescriptor dydesc, deviceptr<T> dy, TensorDescriptor dxdesc, deviceptr<T> dx, deviceptr<byte> reserveSpace, IntPtr reserveSpaceSizeInBytes)
         {
-            Dnn dnn = this;
 
-            dnn.EvalGpu<Unit>(new DnnClosures.DropoutBackwardClosure<T>(this, dropoutDesc, dydesc, dy, dxdesc, dx, reserveSpace, reserveSpaceSizeInBytes));
+            this.EvalGpu<Unit>(new DnnClosures.DropoutBackwardClosure<T>(this, dropoutDesc, dydesc, dy, dxdesc, dx, reserveSpace, reserveSpaceSizeInBytes));
         }
 
         /// <summary>
@@ -585,10 +547,9 @@ namespace Alea.cuDNN
         [GpuManagedHostAccess(false, false)]
         public void GetRNNParamsSize(RNNDescriptor rnnDesc, TensorDescriptor xDesc, out IntPtr sizeInBytes, DataType dataType)
         {
-            Dnn dnn = this;
             FSharpRef<IntPtr> pSizeInBytes = new FSharpRef<IntPtr>(default(IntPtr));
 
-            dnn.EvalGpu<Unit>(new DnnClosures.RnnStateSizeClosure(this, rnnDesc, xDesc, dataType, pSizeInBytes));
+            this.EvalGpu<Unit>(new DnnClosures.RnnStateSizeClosure(this, rnnDesc, xDesc, dataType, pSizeInBytes));
 
             sizeInBytes = pSizeInBytes.contents;
         }
