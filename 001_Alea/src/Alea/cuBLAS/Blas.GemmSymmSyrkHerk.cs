@@ -28,11 +28,9 @@ namespace Alea.cuBLAS
             deviceptr<float> _B, int ldb, float beta,
             deviceptr<float> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
             // The scalars go to the closure in reference cells; the library reads them from host
             // memory with the pointer mode set to host.
-            this.Invoke<Unit>(new BlasClosures.SgemmRefClosure(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float>(hostAlpha), new FSharpRef<float>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.SgemmRefClosure(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float>(alpha), new FSharpRef<float>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -50,9 +48,7 @@ namespace Alea.cuBLAS
             deviceptr<double> _B, int ldb, double beta,
             deviceptr<double> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.DgemmWithScalarRefs(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double>(hostAlpha), new FSharpRef<double>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.DgemmWithScalarRefs(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double>(alpha), new FSharpRef<double>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -72,9 +68,7 @@ namespace Alea.cuBLAS
             deviceptr<float2> _B, int ldb, float2 beta,
             deviceptr<float2> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.CgemmWithHostScalars(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float2>(hostAlpha), new FSharpRef<float2>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.CgemmWithHostScalars(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float2>(alpha), new FSharpRef<float2>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -94,9 +88,7 @@ namespace Alea.cuBLAS
             deviceptr<double2> _B, int ldb, double2 beta,
             deviceptr<double2> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.ZgemmWithHostScalars(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double2>(hostAlpha), new FSharpRef<double2>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.ZgemmWithHostScalars(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double2>(alpha), new FSharpRef<double2>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -117,11 +109,9 @@ namespace Alea.cuBLAS
             deviceptr<ushort1> _B, int ldb, ushort1 beta,
             deviceptr<ushort1> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
             // As with the other host overloads, the half-precision scalars go to the closure in
             // reference cells.
-            this.Invoke<Unit>(new BlasClosures.HgemmWithScalarRefs(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<ushort1>(hostAlpha), new FSharpRef<ushort1>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.HgemmWithScalarRefs(this, transa, transb, m, n, k, _A, lda, _B, ldb, _C, ldc, new FSharpRef<ushort1>(alpha), new FSharpRef<ushort1>(beta)));
         }
 
         // symmetric matrix-matrix multiplication
@@ -136,9 +126,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Symm(SideMode side, FillMode uplo, int m, int n, float alpha, deviceptr<float> _A, int lda, deviceptr<float> _B, int ldb, float beta, deviceptr<float> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.SsymmFloatScalarState(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float>(hostAlpha), new FSharpRef<float>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.SsymmFloatScalarState(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float>(alpha), new FSharpRef<float>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -150,9 +138,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Symm(SideMode side, FillMode uplo, int m, int n, double alpha, deviceptr<double> _A, int lda, deviceptr<double> _B, int ldb, double beta, deviceptr<double> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.SsymmDoubleScalarState(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double>(hostAlpha), new FSharpRef<double>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.SsymmDoubleScalarState(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double>(alpha), new FSharpRef<double>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -166,9 +152,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Symm(SideMode side, FillMode uplo, int m, int n, float2 alpha, deviceptr<float2> _A, int lda, deviceptr<float2> _B, int ldb, float2 beta, deviceptr<float2> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.CsymmComplexFloatScalarCall(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float2>(hostAlpha), new FSharpRef<float2>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.CsymmComplexFloatScalarCall(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<float2>(alpha), new FSharpRef<float2>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -180,9 +164,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Symm(SideMode side, FillMode uplo, int m, int n, double2 alpha, deviceptr<double2> _A, int lda, deviceptr<double2> _B, int ldb, double2 beta, deviceptr<double2> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.ZsymmComplexDoubleScalarCall(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double2>(hostAlpha), new FSharpRef<double2>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.ZsymmComplexDoubleScalarCall(this, side, uplo, m, n, _A, lda, _B, ldb, _C, ldc, new FSharpRef<double2>(alpha), new FSharpRef<double2>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -205,9 +187,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Syrk(FillMode uplo, Operation trans, int n, int k, float alpha, deviceptr<float> _A, int lda, float beta, deviceptr<float> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.SsyrkWithScalarRefs(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<float>(hostAlpha), new FSharpRef<float>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.SsyrkWithScalarRefs(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<float>(alpha), new FSharpRef<float>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -219,9 +199,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Syrk(FillMode uplo, Operation trans, int n, int k, double alpha, deviceptr<double> _A, int lda, double beta, deviceptr<double> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.DoubleSyrkState(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<double>(hostAlpha), new FSharpRef<double>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.DoubleSyrkState(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<double>(alpha), new FSharpRef<double>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -235,9 +213,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Syrk(FillMode uplo, Operation trans, int n, int k, float2 alpha, deviceptr<float2> _A, int lda, float2 beta, deviceptr<float2> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.SingleComplexSyrkHostCall(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<float2>(hostAlpha), new FSharpRef<float2>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.SingleComplexSyrkHostCall(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<float2>(alpha), new FSharpRef<float2>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -249,9 +225,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Syrk(FillMode uplo, Operation trans, int n, int k, double2 alpha, deviceptr<double2> _A, int lda, double2 beta, deviceptr<double2> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.DoubleComplexSyrkHostCall(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<double2>(hostAlpha), new FSharpRef<double2>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.DoubleComplexSyrkHostCall(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<double2>(alpha), new FSharpRef<double2>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -265,12 +239,10 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Herk(FillMode uplo, Operation trans, int n, int k, float alpha, deviceptr<float2> _A, int lda, float beta, deviceptr<float2> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
             // Herk takes real alpha and beta while A and C are complex. For a Hermitian rank-k
             // update, C = alpha*op(A)*op(A)^H + beta*C, the diagonal of C stays real only if the
             // scalars are real.
-            this.Invoke<Unit>(new BlasClosures.SingleComplexHerkState(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<float>(hostAlpha), new FSharpRef<float>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.SingleComplexHerkState(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<float>(alpha), new FSharpRef<float>(beta)));
         }
 
         [GpuManagedHostAccess(false, false)]
@@ -284,9 +256,7 @@ namespace Alea.cuBLAS
         [GpuManagedHostAccess(false, false)]
         public void Herk(FillMode uplo, Operation trans, int n, int k, double alpha, deviceptr<double2> _A, int lda, double beta, deviceptr<double2> _C, int ldc)
         {
-            var hostAlpha = alpha;
-            var hostBeta = beta;
-            this.Invoke<Unit>(new BlasClosures.DoubleComplexHerkState(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<double>(hostAlpha), new FSharpRef<double>(hostBeta)));
+            this.Invoke<Unit>(new BlasClosures.DoubleComplexHerkState(this, uplo, trans, n, k, _A, lda, _C, ldc, new FSharpRef<double>(alpha), new FSharpRef<double>(beta)));
         }
     }
 }
