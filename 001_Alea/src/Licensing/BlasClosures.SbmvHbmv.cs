@@ -106,22 +106,10 @@ namespace Licensing
                 // cuBLAS would read alpha and beta from the wrong address space.
                 this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44024));
                 {
-                    global::System.IntPtr _arg1 = this.@this.handle;
-                    global::Alea.cuBLAS.FillMode _arg2 = uplo;
-                    int _arg3 = n;
-                    int _arg4 = k;
-                    global::System.IntPtr _arg5 = alpha.handle;
-                    global::System.IntPtr _arg6 = _A.handle;
-                    int _arg7 = lda;
-                    global::System.IntPtr _arg8 = x.handle;
-                    int _arg9 = incx;
-                    global::System.IntPtr _arg10 = beta.handle;
-                    global::System.IntPtr _arg11 = y.handle;
-                    int _arg12 = incy;
                     // Argument order follows the cuBLAS Ssbmv signature: handle, uplo, n, k,
                     // alpha, A, lda, x, incx, beta, y, incy. Swapping any pair of same-typed
                     // arguments would still compile.
-                    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSsbmv(_arg1, _arg2, _arg3, _arg4, ((float*)(_arg5)), ((float*)(_arg6)), _arg7, ((float*)(_arg8)), _arg9, ((float*)(_arg10)), ((float*)(_arg11)), _arg12));
+                    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSsbmv(this.@this.handle, uplo, n, k, ((float*)(alpha.handle)), ((float*)(_A.handle)), lda, ((float*)(x.handle)), incx, ((float*)(beta.handle)), ((float*)(y.handle)), incy));
                 };
                 return null;
             }
@@ -222,21 +210,9 @@ namespace Licensing
                 // handle is shared with the host-scalar closures.
                 this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44032));
                 {
-                    global::System.IntPtr _arg1 = this.@this.handle;
-                    global::Alea.cuBLAS.FillMode _arg2 = uplo;
-                    int _arg3 = n;
-                    int _arg4 = k;
-                    global::System.IntPtr _arg5 = alpha.handle;
-                    global::System.IntPtr _arg6 = _A.handle;
-                    int _arg7 = lda;
-                    global::System.IntPtr _arg8 = x.handle;
-                    int _arg9 = incx;
-                    global::System.IntPtr _arg10 = beta.handle;
-                    global::System.IntPtr _arg11 = y.handle;
-                    int _arg12 = incy;
                     // cublasSafeCall raises on a non-success status, so Invoke returns only after
                     // the call has been issued successfully.
-                    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDsbmv(_arg1, _arg2, _arg3, _arg4, ((double*)(_arg5)), ((double*)(_arg6)), _arg7, ((double*)(_arg8)), _arg9, ((double*)(_arg10)), ((double*)(_arg11)), _arg12));
+                    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasDsbmv(this.@this.handle, uplo, n, k, ((double*)(alpha.handle)), ((double*)(_A.handle)), lda, ((double*)(x.handle)), incx, ((double*)(beta.handle)), ((double*)(y.handle)), incy));
                 };
                 return null;
             }
@@ -331,19 +307,7 @@ namespace Licensing
                 // below.
                 this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44040));
                 {
-                    global::System.IntPtr _arg1 = this.@this.handle;
-                    global::Alea.cuBLAS.FillMode _arg2 = uplo;
-                    int _arg3 = n;
-                    int _arg4 = k;
-                    global::System.IntPtr _arg5 = alpha.handle;
-                    global::System.IntPtr _arg6 = _A.handle;
-                    int _arg7 = lda;
-                    global::System.IntPtr _arg8 = x.handle;
-                    int _arg9 = incx;
-                    global::System.IntPtr _arg10 = beta.handle;
-                    global::System.IntPtr _arg11 = y.handle;
-                    int _arg12 = incy;
-                    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasChbmv(_arg1, _arg2, _arg3, _arg4, ((global::Alea.float2*)(_arg5)), ((global::Alea.float2*)(_arg6)), _arg7, ((global::Alea.float2*)(_arg8)), _arg9, ((global::Alea.float2*)(_arg10)), ((global::Alea.float2*)(_arg11)), _arg12));
+                    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasChbmv(this.@this.handle, uplo, n, k, ((global::Alea.float2*)(alpha.handle)), ((global::Alea.float2*)(_A.handle)), lda, ((global::Alea.float2*)(x.handle)), incx, ((global::Alea.float2*)(beta.handle)), ((global::Alea.float2*)(y.handle)), incy));
                 };
                 return null;
             }
@@ -459,19 +423,7 @@ namespace Licensing
                 // the call.
                 this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44064));
                 {
-                    global::System.IntPtr _arg1 = this.@this.handle;
-                    global::Alea.cuBLAS.FillMode _arg2 = uplo;
-                    int _arg3 = n;
-                    int _arg4 = k;
-                    global::System.IntPtr _arg5 = alpha.handle;
-                    global::System.IntPtr _arg6 = _A.handle;
-                    int _arg7 = lda;
-                    global::System.IntPtr _arg8 = x.handle;
-                    int _arg9 = incx;
-                    global::System.IntPtr _arg10 = beta.handle;
-                    global::System.IntPtr _arg11 = y.handle;
-                    int _arg12 = incy;
-                    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZhbmv(_arg1, _arg2, _arg3, _arg4, ((global::Alea.double2*)(_arg5)), ((global::Alea.double2*)(_arg6)), _arg7, ((global::Alea.double2*)(_arg8)), _arg9, ((global::Alea.double2*)(_arg10)), ((global::Alea.double2*)(_arg11)), _arg12));
+                    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasZhbmv(this.@this.handle, uplo, n, k, ((global::Alea.double2*)(alpha.handle)), ((global::Alea.double2*)(_A.handle)), lda, ((global::Alea.double2*)(x.handle)), incx, ((global::Alea.double2*)(beta.handle)), ((global::Alea.double2*)(y.handle)), incy));
                 };
                 return null;
             }
@@ -579,19 +531,9 @@ namespace Licensing
                 // shared.
                 this.@this.SetPointerMode((global::Alea.cuBLAS.PointerMode)EmbeddedData.ReadInt32(44088));
                 {
-                    global::System.IntPtr _arg1 = this.@this.handle;
-                    global::Alea.cuBLAS.FillMode _arg2 = uplo;
-                    int _arg3 = n;
-                    global::System.IntPtr _arg4 = alpha.handle;
-                    global::System.IntPtr _arg5 = _AP.handle;
-                    global::System.IntPtr _arg6 = x.handle;
-                    int _arg7 = incx;
-                    global::System.IntPtr _arg8 = beta.handle;
-                    global::System.IntPtr _arg9 = y.handle;
-                    int _arg10 = incy;
                     // Argument order follows the cuBLAS Sspmv signature. The packed matrix comes
                     // right after alpha, and there is no leading-dimension argument.
-                    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSspmv(_arg1, _arg2, _arg3, ((float*)(_arg4)), ((float*)(_arg5)), ((float*)(_arg6)), _arg7, ((float*)(_arg8)), ((float*)(_arg9)), _arg10));
+                    global::Alea.cuBLAS.Interop.cublasSafeCall(global::Alea.cuBLAS.Interop.cublasSspmv(this.@this.handle, uplo, n, ((float*)(alpha.handle)), ((float*)(_AP.handle)), ((float*)(x.handle)), incx, ((float*)(beta.handle)), ((float*)(y.handle)), incy));
                 };
                 return null;
             }
