@@ -155,9 +155,8 @@ namespace Licensing
                             // the device. For example, 4 active blocks per multiprocessor on 20
                             // multiprocessors gives a 1D grid of 80 blocks.
                             case 0:
-                                Kernel kernel = this.@this;
                                 blockDim = this.LaunchParameters.blockDim;
-                                int activeBlocksPerMultiprocessor = kernel.EvalMaxActiveBlocks(blockDim.x * blockDim.y * blockDim.z, this.LaunchParameters.blockSizeToSMemSize.Invoke(this.LaunchParameters.blockDim));
+                                int activeBlocksPerMultiprocessor = this.@this.EvalMaxActiveBlocks(blockDim.x * blockDim.y * blockDim.z, this.LaunchParameters.blockSizeToSMemSize.Invoke(this.LaunchParameters.blockDim));
                                 Device device = this.@this.context.Device;
                                 DeviceAttributes attributes = device.lazyAttributes.Value;
                                 int multiprocessorCount = attributes.lazyMultiprocessorCount.Value;
@@ -336,9 +335,8 @@ namespace Licensing
                     // The target is read again, and whether it is tracked is checked with
                     // TryGetValue, so untracked objects are skipped quietly.
                     bool found = this.@this.tracker.TryGetValue(target, out entry);
-                    ImplicitMemoryTrackerEntry trackedEntry = entry;
                     if (found)
-                        return FSharpFunc<object, ImplicitMemoryTrackerEntry>.InvokeFast<Unit>(this.Continuation, target, trackedEntry);
+                        return FSharpFunc<object, ImplicitMemoryTrackerEntry>.InvokeFast<Unit>(this.Continuation, target, entry);
                     return null;
                 }
                 return null;

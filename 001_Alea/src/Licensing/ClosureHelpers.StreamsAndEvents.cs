@@ -107,11 +107,9 @@ namespace Licensing
         // the slot index must lie inside the array or the store throws IndexOutOfRangeException.
         float[] numArray = new float[EmbeddedData.ReadInt32(48243)];
         numArray[(int) EmbeddedData.ReadInt32(48247)] = (float) (object) value;
-        float[] source = numArray;
         int startIndex = (int) EmbeddedData.ReadInt32(48251);
-        IntPtr destination = ptr;
         int length = (int) EmbeddedData.ReadInt32(48255);
-        Marshal.Copy(source, startIndex, destination, length);
+        Marshal.Copy(numArray, startIndex, ptr, length);
         return null;
       }
     }
@@ -140,11 +138,9 @@ namespace Licensing
         // at ptr.
         double[] numArray = new double[EmbeddedData.ReadInt32(48259)];
         numArray[(int) EmbeddedData.ReadInt32(48263)] = (double) (object) value;
-        double[] source = numArray;
         int startIndex = (int) EmbeddedData.ReadInt32(48267);
-        IntPtr destination = ptr;
         int length = (int) EmbeddedData.ReadInt32(48271);
-        Marshal.Copy(source, startIndex, destination, length);
+        Marshal.Copy(numArray, startIndex, ptr, length);
         return null;
       }
     }
@@ -195,9 +191,8 @@ namespace Licensing
         ToUnmanagedMarshaler instance = ToUnmanagedMarshaler.Instance;
         ToUnmanagedMarshalContext tomctx = this.tomctx;
         IRType irElementType = this.irElementType;
-        T obj = value;
         IntPtr ptr = this.handle + this.elementSize * idx;
-        instance.Marshal<T>(tomctx, irElementType, obj, ptr);
+        instance.Marshal<T>(tomctx, irElementType, value, ptr);
         return null;
       }
     }
