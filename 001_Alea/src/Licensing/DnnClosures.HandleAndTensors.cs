@@ -209,7 +209,7 @@ namespace Licensing
 				nint handle = @this.handle;
 				Status status = Interop.DestroyHandle.Value.Invoke(handle);
 				// A nonzero status is written to Console.Out and is never raised as an exception.
-				if (status != 0)
+				if (status != Status.Success)
 				{
 					// The print returns Unit, so this branch yields the same result as the success
 					// path.

@@ -498,7 +498,7 @@ namespace Alea.cuDNN
 					// A non-zero status is printed to the console, not thrown, so disposal always
 					// reaches base.Dispose.
 					Status status = global::Alea.cuDNN.Interop.DestroyOpTensorDescriptor.Value.Invoke(handle);
-					if (status != 0)
+					if (status != Status.Success)
 					{
 						global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.cuDNN.Status, global::Microsoft.FSharp.Core.Unit>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::Alea.cuDNN.Status> arg = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.cuDNN.Status, global::Microsoft.FSharp.Core.Unit>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::Alea.cuDNN.Status>("%A");
 						global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.cuDNN.Status, global::Microsoft.FSharp.Core.Unit>>(global::System.Console.Out, arg).Invoke(status);
@@ -548,7 +548,7 @@ namespace Alea.cuDNN
 				{
 					// Failure here is only printed; the handle field is not cleared afterwards.
 					Status status = global::Alea.cuDNN.Interop.DestroyTensorDescriptor.Value.Invoke(handle);
-					if (status != 0)
+					if (status != Status.Success)
 					{
 						global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.cuDNN.Status, global::Microsoft.FSharp.Core.Unit>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::Alea.cuDNN.Status> arg = new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.cuDNN.Status, global::Microsoft.FSharp.Core.Unit>, global::System.IO.TextWriter, global::Microsoft.FSharp.Core.Unit, global::Microsoft.FSharp.Core.Unit, global::Alea.cuDNN.Status>("%A");
 						global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.cuDNN.Status, global::Microsoft.FSharp.Core.Unit>>(global::System.Console.Out, arg).Invoke(status);
