@@ -29,7 +29,7 @@ namespace Licensing
         // The unbox cast (short)(object)value succeeds only when T is exactly Int16; any other T
         // throws InvalidCastException at the cast, before any memory is touched.
         Marshal.WriteInt16(this.handle + this.elementSize * idx, (short) (object) value);
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -53,7 +53,7 @@ namespace Licensing
       public override Unit Invoke(int idx, T value)
       {
         Marshal.WriteByte(this.handle + this.elementSize * idx, (byte) (object) value);
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -78,7 +78,7 @@ namespace Licensing
       public override Unit Invoke(int idx, T value)
       {
         Marshal.WriteIntPtr(this.handle + this.elementSize * idx, (IntPtr) (object) value);
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -107,12 +107,10 @@ namespace Licensing
         // the slot index must lie inside the array or the store throws IndexOutOfRangeException.
         float[] numArray = new float[EmbeddedData.ReadInt32(48243)];
         numArray[(int) EmbeddedData.ReadInt32(48247)] = (float) (object) value;
-        float[] source = numArray;
         int startIndex = (int) EmbeddedData.ReadInt32(48251);
-        IntPtr destination = ptr;
         int length = (int) EmbeddedData.ReadInt32(48255);
-        Marshal.Copy(source, startIndex, destination, length);
-        return (Unit) null;
+        Marshal.Copy(numArray, startIndex, ptr, length);
+        return null;
       }
     }
 
@@ -140,12 +138,10 @@ namespace Licensing
         // at ptr.
         double[] numArray = new double[EmbeddedData.ReadInt32(48259)];
         numArray[(int) EmbeddedData.ReadInt32(48263)] = (double) (object) value;
-        double[] source = numArray;
         int startIndex = (int) EmbeddedData.ReadInt32(48267);
-        IntPtr destination = ptr;
         int length = (int) EmbeddedData.ReadInt32(48271);
-        Marshal.Copy(source, startIndex, destination, length);
-        return (Unit) null;
+        Marshal.Copy(numArray, startIndex, ptr, length);
+        return null;
       }
     }
 
@@ -195,10 +191,9 @@ namespace Licensing
         ToUnmanagedMarshaler instance = ToUnmanagedMarshaler.Instance;
         ToUnmanagedMarshalContext tomctx = this.tomctx;
         IRType irElementType = this.irElementType;
-        T obj = value;
         IntPtr ptr = this.handle + this.elementSize * idx;
-        instance.Marshal<T>(tomctx, irElementType, obj, ptr);
-        return (Unit) null;
+        instance.Marshal<T>(tomctx, irElementType, value, ptr);
+        return null;
       }
     }
 
@@ -238,7 +233,7 @@ namespace Licensing
       {
         IntPtr handle = this.@this.handle;
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeH4.Value.Invoke(handle));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -259,7 +254,7 @@ namespace Licensing
       {
         IntPtr handle = this.@this.handle;
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeH5.Value.Invoke(handle));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -299,7 +294,7 @@ namespace Licensing
       {
         IntPtr handle = this.@this.handle;
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeH8.Value.Invoke(handle));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -324,7 +319,7 @@ namespace Licensing
         IntPtr handle1 = this.@this.handle;
         IntPtr handle2 = this.stream.Handle;
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeHH10.Value.Invoke(handle1, handle2));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -346,7 +341,7 @@ namespace Licensing
         IntPtr handle = this.@this.handle;
         IntPtr num = (IntPtr) EmbeddedData.ReadInt64(48299);
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeHH10.Value.Invoke(handle, num));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -368,7 +363,7 @@ namespace Licensing
       {
         IntPtr handle = this.@this.handle;
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeH7.Value.Invoke(handle));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -672,7 +667,7 @@ namespace Licensing
       {
         FSharpFunc<int, string> inner = this.FirstStage.Invoke(arg10);
         ClosureHelpers.PartialStringFunc partialStringFunc = new ClosureHelpers.PartialStringFunc(inner);
-        return (FSharpFunc<int, string>) partialStringFunc;
+        return partialStringFunc;
       }
     }
 
@@ -699,7 +694,7 @@ namespace Licensing
         IntPtr handle = this.@this.handle;
         CUDAInterop.CUfunc_cache_enum config = CacheConfigAttribute.ToConfigEnum(this.config);
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeHFuncCache.Value.Invoke(handle, config));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -726,7 +721,7 @@ namespace Licensing
         IntPtr handle = this.@this.handle;
         CUDAInterop.CUsharedconfig_enum config = SharedMemConfigAttribute.ToConfigEnum(this.config);
         CUDAInterop.cuSafeCall(CUDAInterop.InvokeHSharedConfig.Value.Invoke(handle, config));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -747,7 +742,7 @@ namespace Licensing
       /// </summary>
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48323));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48323));
       }
     }
 
@@ -764,7 +759,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48327));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48327));
       }
     }
 
@@ -781,7 +776,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48331));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48331));
       }
     }
 
@@ -798,7 +793,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48335));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48335));
       }
     }
 
@@ -815,7 +810,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48339));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48339));
       }
     }
 
@@ -832,7 +827,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48343));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48343));
       }
     }
 
@@ -849,7 +844,7 @@ namespace Licensing
 
       public override int Invoke(Unit unitVar)
       {
-        return (int) this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48347));
+        return this.@this.GetAttribute((CUDAInterop.CUfunction_attribute_enum) EmbeddedData.ReadInt32(48347));
       }
     }
 
@@ -951,7 +946,7 @@ namespace Licensing
       {
         IntPtr handle = this.@this.handle;
         CUDAInterop.cuSafeCall(CUDAInterop.ErrorFromPtrJ.Value.Invoke(handle));
-        return (Unit) null;
+        return null;
       }
     }
 
@@ -968,9 +963,9 @@ namespace Licensing
       /// </summary>
       public override Unit Invoke(ImplicitMemoryTrackerDeviceEntry deviceEntry)
       {
-        ((DisposableObject) deviceEntry).Dispose(EmbeddedData.ReadInt32(48355) != 0);
-        GC.SuppressFinalize((object) deviceEntry);
-        return (Unit) null;
+        deviceEntry.Dispose(EmbeddedData.ReadInt32(48355) != 0);
+        GC.SuppressFinalize(deviceEntry);
+        return null;
       }
     }
 
