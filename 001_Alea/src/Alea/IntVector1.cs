@@ -100,7 +100,7 @@ namespace Alea
         {
             var pf =
                 PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(
-                    new SourceComparers.IdentityStringFunc25(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("(%d, 0, 0)"));
+                    new SourceComparers.IntVector1FormatIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("(%d, 0, 0)"));
             return pf.Invoke(this.x);
         }
 

@@ -509,7 +509,7 @@ namespace Alea
                 }
 
                 // Only LinkageOpt tag 1 gives "-opt=1"; every other tag gives "-opt=0".
-                list.Add(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new SourceComparers.IdentityStringFunc7(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("-opt=%d")).Invoke(((this.optLevel.Tag == 1) ? 1 : 0)));
+                list.Add(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new SourceComparers.OptLevelFlagFormatIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("-opt=%d")).Invoke(((this.optLevel.Tag == 1) ? 1 : 0)));
                 var ptxArch = self.PTXArch;
                 var major = ptxArch.major;
                 var minor = ptxArch.minor;

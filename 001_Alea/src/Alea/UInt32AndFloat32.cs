@@ -103,7 +103,7 @@ namespace Alea
         /// </summary>
         public override string ToString()
         {
-            FSharpFunc<uint, FSharpFunc<float, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<uint, FSharpFunc<float, string>>>(new SourceComparers.IdentityStringFunc43(), new PrintfFormat<FSharpFunc<uint, FSharpFunc<float, string>>, Unit, string, string, Tuple<uint, float>>(StringPool.ReadString(4142)));
+            FSharpFunc<uint, FSharpFunc<float, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<uint, FSharpFunc<float, string>>>(new SourceComparers.UInt32AndFloat32FormatIdentity(), new PrintfFormat<FSharpFunc<uint, FSharpFunc<float, string>>, Unit, string, string, Tuple<uint, float>>(StringPool.ReadString(4142)));
             return FSharpFunc<uint, float>.InvokeFast<string>(new SourceComparers.UIntFloatToStringWrapper(format), this.uint32, this.float32);
         }
         /// <summary>

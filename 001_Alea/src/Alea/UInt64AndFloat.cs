@@ -98,7 +98,7 @@ namespace Alea
         /// </summary>
         public override string ToString()
         {
-            FSharpFunc<ulong, FSharpFunc<double, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, FSharpFunc<double, string>>>(new SourceComparers.IdentityStringFunc44(), new PrintfFormat<FSharpFunc<ulong, FSharpFunc<double, string>>, Unit, string, string, Tuple<ulong, double>>(StringPool.ReadString(4142)));
+            FSharpFunc<ulong, FSharpFunc<double, string>> format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, FSharpFunc<double, string>>>(new SourceComparers.UInt64AndFloatFormatIdentity(), new PrintfFormat<FSharpFunc<ulong, FSharpFunc<double, string>>, Unit, string, string, Tuple<ulong, double>>(StringPool.ReadString(4142)));
             return FSharpFunc<ulong, double>.InvokeFast<string>(new SourceComparers.ULongDoubleToStringWrapper(format), this.uint64, this.@float);
         }
         /// <summary>

@@ -46,7 +46,7 @@ namespace Alea
             // The table format must take exactly two ints, matching the curried function type and
             // the Tuple<int, int> argument here.
             FSharpFunc<int, FSharpFunc<int, string>> printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, string>>>(
-                new Licensing.SourceComparers.IdentityStringFunc1(),
+                new Licensing.SourceComparers.IntVectorFormatIdentity(),
                 new PrintfFormat<FSharpFunc<int, FSharpFunc<int, string>>, Unit, string, string, Tuple<int, int>>(Licensing.StringPool.GetString(3996)));
             return FSharpFunc<int, int>.InvokeFast<string>(new Licensing.SourceComparers.IntIntToStringWrapper1(printer), x, y);
         }

@@ -54,7 +54,7 @@ namespace Alea
             // The table format must take exactly three ints, matching the curried function type
             // and the Tuple<int, int, int> argument.
             FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>> printer = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>(
-                new Licensing.SourceComparers.IdentityStringFunc1(),
+                new Licensing.SourceComparers.IntVectorFormatIdentity(),
                 new PrintfFormat<FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>, Unit, string, string, Tuple<int, int, int>>(Licensing.StringPool.GetString(4011)));
             return FSharpFunc<int, int>.InvokeFast<int, string>(new Licensing.SourceComparers.IntIntIntToStringWrapper1(printer), x, y, z);
         }

@@ -92,7 +92,7 @@ namespace Alea
 
         public override string ToString()
         {
-            return PrintfModule.@PrintFormatToStringThen<string, FSharpFunc<long, string>>(new SourceComparers.IdentityStringFunc33(), new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>("(%d)")).Invoke(x);
+            return PrintfModule.@PrintFormatToStringThen<string, FSharpFunc<long, string>>(new SourceComparers.Long1FormatIdentity(), new PrintfFormat<FSharpFunc<long, string>, Unit, string, string, long>("(%d)")).Invoke(x);
         }
 
         public bool Equals(long1 obj)

@@ -148,7 +148,7 @@ namespace Alea
         public override string ToString()
         {
             FSharpFunc<long, FSharpFunc<long, string>> a;
-            a = PrintfModule.@PrintFormatToStringThen<string, FSharpFunc<long, FSharpFunc<long, string>>>(new SourceComparers.IdentityStringFunc34(), new PrintfFormat<FSharpFunc<long, FSharpFunc<long, string>>, Unit, string, string, Tuple<long, long>>("(%d, %d)"));
+            a = PrintfModule.@PrintFormatToStringThen<string, FSharpFunc<long, FSharpFunc<long, string>>>(new SourceComparers.Long2FormatIdentity(), new PrintfFormat<FSharpFunc<long, FSharpFunc<long, string>>, Unit, string, string, Tuple<long, long>>("(%d, %d)"));
             return FSharpFunc<long, long>.InvokeFast<string>(new SourceComparers.LongLongToStringWrapper1(a), x, y);
         }
 

@@ -172,7 +172,7 @@ namespace Alea
         {
             // The format string comes from the pooled string table. Its placeholders must take
             // four shorts in x, y, z, w order to match the curried formatter type.
-            FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, string>>>> formatter = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, string>>>>>(new SourceComparers.IdentityStringFunc20(), new PrintfFormat<FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, string>>>>, Unit, string, string, Tuple<short, short, short, short>>(StringPool.ReadString(4032)));
+            FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, string>>>> formatter = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, string>>>>>(new SourceComparers.Short4FormatIdentity(), new PrintfFormat<FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, FSharpFunc<short, string>>>>, Unit, string, string, Tuple<short, short, short, short>>(StringPool.ReadString(4032)));
             // InvokeFast applies all four arguments in one call instead of four nested Invoke
             // calls.
             return FSharpFunc<short, short>.InvokeFast<short, short, string>(new SourceComparers.ShortShortShortShortToStringWrapper(formatter), x, y, z, w);
@@ -285,7 +285,7 @@ namespace Alea
         public override string ToString()
         {
             // The pooled format takes one ushort.
-            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, string>>(new SourceComparers.IdentityStringFunc21(), new PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string, ushort>(StringPool.ReadString(3987))).Invoke(x);
+            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, string>>(new SourceComparers.UShort1FormatIdentity(), new PrintfFormat<FSharpFunc<ushort, string>, Unit, string, string, ushort>(StringPool.ReadString(3987))).Invoke(x);
         }
 
         public bool Equals(ushort1 obj)
@@ -413,7 +413,7 @@ namespace Alea
         public override string ToString()
         {
             // The pooled format must take two ushorts, in x then y order.
-            FSharpFunc<ushort, FSharpFunc<ushort, string>> formatter = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, FSharpFunc<ushort, string>>>(new SourceComparers.IdentityStringFunc22(), new PrintfFormat<FSharpFunc<ushort, FSharpFunc<ushort, string>>, Unit, string, string, Tuple<ushort, ushort>>(StringPool.ReadString(3996)));
+            FSharpFunc<ushort, FSharpFunc<ushort, string>> formatter = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, FSharpFunc<ushort, string>>>(new SourceComparers.UShort2FormatIdentity(), new PrintfFormat<FSharpFunc<ushort, FSharpFunc<ushort, string>>, Unit, string, string, Tuple<ushort, ushort>>(StringPool.ReadString(3996)));
             return FSharpFunc<ushort, ushort>.InvokeFast<string>(new SourceComparers.UShortUShortToStringWrapper1(formatter), x, y);
         }
 

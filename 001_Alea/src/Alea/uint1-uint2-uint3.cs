@@ -140,7 +140,7 @@ namespace Alea
         /// Formats through F# printf with "%A", so the text matches what F# code prints for the
         /// same value.
         /// </summary>
-        public override string ToString() { return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string,Microsoft.FSharp.Core.FSharpFunc<uint,string>>(new Licensing.SourceComparers.IdentityStringFunc29(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<uint,string>,Microsoft.FSharp.Core.Unit,string,string,uint>("%A"))
+        public override string ToString() { return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string,Microsoft.FSharp.Core.FSharpFunc<uint,string>>(new Licensing.SourceComparers.UInt1FormatIdentity(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<uint,string>,Microsoft.FSharp.Core.Unit,string,string,uint>("%A"))
             .Invoke(this.x); }
 
         #endregion
@@ -314,7 +314,7 @@ namespace Alea
         /// <summary>
         /// Passes the fields one at a time through the curried printf function, x first and then y.
         /// </summary>
-        public override string ToString() { return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string,Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,string>>>(new Licensing.SourceComparers.IdentityStringFunc30(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,string>>,Microsoft.FSharp.Core.Unit,string,string,Tuple<uint,uint>>("%A"))
+        public override string ToString() { return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string,Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,string>>>(new Licensing.SourceComparers.UInt2FormatIdentity(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,string>>,Microsoft.FSharp.Core.Unit,string,string,Tuple<uint,uint>>("%A"))
             .Invoke(this.x)
             .Invoke(this.y); }
 
@@ -497,7 +497,7 @@ namespace Alea
         /// <summary>
         /// Applies the curried printf function to x, y and z in that order.
         /// </summary>
-        public override string ToString() { return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string,Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,string>>>>(new Licensing.SourceComparers.IdentityStringFunc31(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,string>>>,Microsoft.FSharp.Core.Unit,string,string,Tuple<uint,uint,uint>>("%A"))
+        public override string ToString() { return Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<string,Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,string>>>>(new Licensing.SourceComparers.UInt3FormatIdentity(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,Microsoft.FSharp.Core.FSharpFunc<uint,string>>>,Microsoft.FSharp.Core.Unit,string,string,Tuple<uint,uint,uint>>("%A"))
             .Invoke(this.x)
             .Invoke(this.y)
             .Invoke(this.z); }

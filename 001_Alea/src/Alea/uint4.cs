@@ -220,7 +220,7 @@ namespace Alea
         public override string ToString()
         {
             FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, string>>>> a;
-            a = PrintfModule.@PrintFormatToStringThen<string, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, string>>>>>(new SourceComparers.IdentityStringFunc32(), new PrintfFormat<FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, string>>>>, Unit, string, string, Tuple<uint, uint, uint, uint>>("(%d, %d, %d, %d)"));
+            a = PrintfModule.@PrintFormatToStringThen<string, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, string>>>>>(new SourceComparers.UInt4FormatIdentity(), new PrintfFormat<FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, FSharpFunc<uint, string>>>>, Unit, string, string, Tuple<uint, uint, uint, uint>>("(%d, %d, %d, %d)"));
             return FSharpFunc<uint, uint>.InvokeFast<uint, uint, string>(new SourceComparers.UIntUIntUIntUIntToStringWrapper(a), x, y, z, w);
         }
 

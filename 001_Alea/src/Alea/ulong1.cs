@@ -92,7 +92,7 @@ namespace Alea
 
         public override string ToString()
         {
-            return PrintfModule.@PrintFormatToStringThen<string, FSharpFunc<ulong, string>>(new SourceComparers.IdentityStringFunc35(), new PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string, ulong>("(%d)")).Invoke(x);
+            return PrintfModule.@PrintFormatToStringThen<string, FSharpFunc<ulong, string>>(new SourceComparers.ULong1FormatIdentity(), new PrintfFormat<FSharpFunc<ulong, string>, Unit, string, string, ulong>("(%d)")).Invoke(x);
         }
 
         public bool Equals(ulong1 obj)

@@ -146,7 +146,7 @@ namespace Alea
         {
             // F# printf formatting gives output such as "(3,7)". The formatter is built again on
             // every call.
-            FSharpFunc<ulong, FSharpFunc<ulong, string>> formatter = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, FSharpFunc<ulong, string>>>(new SourceComparers.IdentityStringFunc36(), new PrintfFormat<FSharpFunc<ulong, FSharpFunc<ulong, string>>, Unit, string, string, Tuple<ulong, ulong>>("(%d,%d)"));
+            FSharpFunc<ulong, FSharpFunc<ulong, string>> formatter = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ulong, FSharpFunc<ulong, string>>>(new SourceComparers.ULong2FormatIdentity(), new PrintfFormat<FSharpFunc<ulong, FSharpFunc<ulong, string>>, Unit, string, string, Tuple<ulong, ulong>>("(%d,%d)"));
             return FSharpFunc<ulong, ulong>.InvokeFast<string>(new SourceComparers.ULongULongToStringWrapper1(formatter), this.x, this.y);
         }
 
@@ -267,7 +267,7 @@ namespace Alea
         {
             // The format string has one %g slot for the one argument, so the result is the
             // formatted string.
-            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<float, string>>(new SourceComparers.IdentityStringFunc37(), new PrintfFormat<FSharpFunc<float, string>, Unit, string, string, float>("(%g)")).Invoke(this.x);
+            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<float, string>>(new SourceComparers.Float1FormatIdentity(), new PrintfFormat<FSharpFunc<float, string>, Unit, string, string, float>("(%g)")).Invoke(this.x);
         }
 
         public bool Equals(float1 obj)
@@ -565,7 +565,7 @@ namespace Alea
 
         public override string ToString()
         {
-            FSharpFunc<float, FSharpFunc<float, string>> formatter = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<float, FSharpFunc<float, string>>>(new SourceComparers.IdentityStringFunc38(), new PrintfFormat<FSharpFunc<float, FSharpFunc<float, string>>, Unit, string, string, Tuple<float, float>>("(%g,%g)"));
+            FSharpFunc<float, FSharpFunc<float, string>> formatter = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<float, FSharpFunc<float, string>>>(new SourceComparers.Float2FormatIdentity(), new PrintfFormat<FSharpFunc<float, FSharpFunc<float, string>>, Unit, string, string, Tuple<float, float>>("(%g,%g)"));
             return FSharpFunc<float, float>.InvokeFast<string>(new SourceComparers.FloatFloatToStringWrapper1(formatter), this.x, this.y);
         }
 

@@ -202,7 +202,7 @@ namespace Alea
             // the field names.
             var pf =
                 PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, FSharpFunc<ushort, FSharpFunc<ushort, string>>>>(
-                    new SourceComparers.IdentityStringFunc23(),
+                    new SourceComparers.UShort3FormatIdentity(),
                     new PrintfFormat<FSharpFunc<ushort, FSharpFunc<ushort, FSharpFunc<ushort, string>>>, Unit, string, string, Tuple<ushort, ushort, ushort>>("(%A, %A℅°y, %Az)"));
             return new SourceComparers.UShortUShortUShortToStringWrapper1(pf).Invoke(this.x).Invoke(this.y).Invoke(this.z);
         }

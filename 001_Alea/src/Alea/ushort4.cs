@@ -246,7 +246,7 @@ namespace Alea
             // formatter built from this format string.
             var pf =
                 PrintfModule.PrintFormatToStringThen<string, FSharpFunc<ushort, FSharpFunc<ushort, FSharpFunc<ushort, FSharpFunc<ushort, string>>>>>(
-                    new SourceComparers.IdentityStringFunc24(),
+                    new SourceComparers.UShort4FormatIdentity(),
                     new PrintfFormat<FSharpFunc<ushort, FSharpFunc<ushort, FSharpFunc<ushort, FSharpFunc<ushort, string>>>>, Unit, string, string, Tuple<ushort, ushort, ushort, ushort>>("(%A, %A℅°y, %Az, %Aw)"));
             return new SourceComparers.UShortUShortUShortUShortToStringWrapper(pf).Invoke(this.x).Invoke(this.y).Invoke(this.z).Invoke(this.w);
         }

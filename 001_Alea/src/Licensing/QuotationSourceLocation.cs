@@ -481,7 +481,7 @@ namespace Alea {
             }
             FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>> format;
             format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>>>(
-                new SourceComparers.IdentityStringFunc2(),
+                new SourceComparers.SourceLocationFormatIdentity(),
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, FSharpFunc<int, string>>>>>, Unit, string, string, Tuple<string, int, int, int, int>>(StringPool.ReadString(2859)));
             return FSharpFunc<string, int>.InvokeFast<int, int, int, string>(
                 new SourceComparers.StringInt4ToStringWrapper(format),

@@ -345,8 +345,8 @@ namespace Licensing {
             Microsoft.FSharp.Collections.SeqModule.Iterate<System.Collections.Generic.KeyValuePair<string, T>>(((new SourceComparers.DictionaryEntryPrinter<T>(index))), dict);
         }
         [System.Serializable]
-        internal class IdentityStringFunc1 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc1() {
+        internal class IntVectorFormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal IntVectorFormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -384,8 +384,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc2 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc2() {
+        internal class SourceLocationFormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal SourceLocationFormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -773,8 +773,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc7 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc7() {
+        internal class OptLevelFlagFormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal OptLevelFlagFormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1311,8 +1311,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc20 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc20() {
+        internal class Short4FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal Short4FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1366,16 +1366,16 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc21 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc21() {
+        internal class UShort1FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal UShort1FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc22 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc22() {
+        internal class UShort2FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal UShort2FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1405,8 +1405,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc23 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc23() {
+        internal class UShort3FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal UShort3FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1448,8 +1448,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc24 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc24() {
+        internal class UShort4FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal UShort4FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1503,8 +1503,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc25 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc25() {
+        internal class IntVector1FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal IntVector1FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1640,16 +1640,16 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc29 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc29() {
+        internal class UInt1FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal UInt1FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc30 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc30() {
+        internal class UInt2FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal UInt2FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1679,8 +1679,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc31 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc31() {
+        internal class UInt3FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal UInt3FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1722,8 +1722,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc32 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc32() {
+        internal class UInt4FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal UInt4FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1777,16 +1777,16 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc33 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc33() {
+        internal class Long1FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal Long1FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc34 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc34() {
+        internal class Long2FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal Long2FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1816,16 +1816,16 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc35 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc35() {
+        internal class ULong1FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal ULong1FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc36 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc36() {
+        internal class ULong2FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal ULong2FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -1855,16 +1855,16 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc37 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc37() {
+        internal class Float1FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal Float1FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc38 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc38() {
+        internal class Float2FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal Float2FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -2031,8 +2031,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc43 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc43() {
+        internal class UInt32AndFloat32FormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal UInt32AndFloat32FormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
@@ -2062,8 +2062,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class IdentityStringFunc44 : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-            internal IdentityStringFunc44() {
+        internal class UInt64AndFloatFormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+            internal UInt64AndFloatFormatIdentity() {
             }
             public override string Invoke(string x) {
                 return x;
