@@ -58,7 +58,7 @@ namespace Alea
                 if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(value, null))
                 {
                     message = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(
-                        new MemberAccessBuilders.StringIdentityFuncCopy(),
+                        new MemberAccessBuilders.NullInstanceFieldFormatIdentity(),
                         new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(11676))).Invoke(field.Name);
                     // A null field value goes to the accessor builder with an error message, since
                     // a null cannot become a constant.
@@ -77,7 +77,7 @@ namespace Alea
                 if (!field.IsInitOnly)
                 {
                     message = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(
-                        new MemberAccessBuilders.StringIdentityFuncSecond(),
+                        new MemberAccessBuilders.MutableStaticFieldFormatIdentity(),
                         new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(11840))).Invoke(field.Name);
                     MemberAccessBuilders.BuildFieldAccessor<Unit>(instance, field, message);
                 }
@@ -85,7 +85,7 @@ namespace Alea
                 if (LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<object>(value, null))
                 {
                     message = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(
-                        new MemberAccessBuilders.StringIdentityFuncThird(),
+                        new MemberAccessBuilders.NullStaticFieldFormatIdentity(),
                         new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(12048))).Invoke(field.Name);
                     MemberAccessBuilders.BuildFieldAccessor<Unit>(instance, field, message);
                 }
@@ -95,7 +95,7 @@ namespace Alea
             // Reached for static fields called through an instance, or instance fields without a
             // known object.
             message = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, string>>(
-                new MemberAccessBuilders.StringIdentityFunc(),
+                new MemberAccessBuilders.UnreadableFieldFormatIdentity(),
                 new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(11605))).Invoke(field.Name);
             return MemberAccessBuilders.BuildFieldAccessor<FSharpOption<IRValue>>(instance, field, message);
         }

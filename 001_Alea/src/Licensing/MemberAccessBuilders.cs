@@ -181,16 +181,16 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class StringIdentityFunc : FSharpFunc<string, string> {
-      internal StringIdentityFunc() {
+    internal class UnreadableFieldFormatIdentity : FSharpFunc<string, string> {
+      internal UnreadableFieldFormatIdentity() {
       }
       public override string Invoke(string x) {
         return Operators.Identity<string>(x);
       }
     }
     [Serializable]
-    internal class StringIdentityFuncCopy : FSharpFunc<string, string> {
-      internal StringIdentityFuncCopy() {
+    internal class NullInstanceFieldFormatIdentity : FSharpFunc<string, string> {
+      internal NullInstanceFieldFormatIdentity() {
       }
       public override string Invoke(string x) {
         return Operators.Identity<string>(x);
@@ -207,16 +207,16 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class StringIdentityFuncSecond : FSharpFunc<string, string> {
-      internal StringIdentityFuncSecond() {
+    internal class MutableStaticFieldFormatIdentity : FSharpFunc<string, string> {
+      internal MutableStaticFieldFormatIdentity() {
       }
       public override string Invoke(string x) {
         return Operators.Identity<string>(x);
       }
     }
     [Serializable]
-    internal class StringIdentityFuncThird : FSharpFunc<string, string> {
-      internal StringIdentityFuncThird() {
+    internal class NullStaticFieldFormatIdentity : FSharpFunc<string, string> {
+      internal NullStaticFieldFormatIdentity() {
       }
       public override string Invoke(string x) {
         return Operators.Identity<string>(x);
