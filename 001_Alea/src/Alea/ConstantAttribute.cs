@@ -66,7 +66,7 @@ namespace Alea
                 }
                 // The value is handed to the type builder lazily, so the resulting IR type can be
                 // shaped by the actual object.
-                type = IRTypeBuilder.Instance.Build(ctx, field.FieldType, LazyExtensions.Create<FSharpOption<object>>(new MemberAccessBuilders.ConstantOptionFunc(value)));
+                type = IRTypeBuilder.Instance.Build(ctx, field.FieldType, LazyExtensions.Create<FSharpOption<object>>(new MemberAccessBuilders.InstanceFieldConstantFunc(value)));
                 return FSharpOption<IRValue>.Some(IRConstantBuilder.Instance.Build<object>(ctx, type, value));
             }
             // Static fields are read with a null target, and only when no instance was supplied.
@@ -89,7 +89,7 @@ namespace Alea
                         new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>(StringPool.ReadString(12048))).Invoke(field.Name);
                     MemberAccessBuilders.BuildFieldAccessor<Unit>(instance, field, message);
                 }
-                type = IRTypeBuilder.Instance.Build(ctx, field.FieldType, LazyExtensions.Create<FSharpOption<object>>(new MemberAccessBuilders.ConstantOptionFuncCopy(value)));
+                type = IRTypeBuilder.Instance.Build(ctx, field.FieldType, LazyExtensions.Create<FSharpOption<object>>(new MemberAccessBuilders.StaticFieldConstantFunc(value)));
                 return FSharpOption<IRValue>.Some(IRConstantBuilder.Instance.Build<object>(ctx, type, value));
             }
             // Reached for static fields called through an instance, or instance fields without a
@@ -115,13 +115,13 @@ namespace Alea
                 // Any exception thrown by the invoked method surfaces during the build, wrapped by
                 // reflection.
                 result = method.Invoke(target.Properties3.Object, MemberAccessBuilders.MapArgumentsToObjects(args, instance, method, null));
-                type = IRTypeBuilder.Instance.Build(ctx, method.ReturnType, LazyExtensions.Create<FSharpOption<object>>(new MemberAccessBuilders.ObjectConstantFuncCopy(result)));
+                type = IRTypeBuilder.Instance.Build(ctx, method.ReturnType, LazyExtensions.Create<FSharpOption<object>>(new MemberAccessBuilders.InstanceCallResultConstantFunc(result)));
                 return FSharpOption<IRValue>.Some(IRConstantBuilder.Instance.Build<object>(ctx, type, result));
             }
             if (instance == null && isStatic)
             {
                 result = method.Invoke(null, MemberAccessBuilders.MapArgumentsToObjects(args, instance, method, null));
-                type = IRTypeBuilder.Instance.Build(ctx, method.ReturnType, LazyExtensions.Create<FSharpOption<object>>(new MemberAccessBuilders.ObjectConstantFunc(result)));
+                type = IRTypeBuilder.Instance.Build(ctx, method.ReturnType, LazyExtensions.Create<FSharpOption<object>>(new MemberAccessBuilders.StaticCallResultConstantFunc(result)));
                 return FSharpOption<IRValue>.Some(IRConstantBuilder.Instance.Build<object>(ctx, type, result));
             }
             // Any other mix of instance and static is handed to the call builder with an error

@@ -197,9 +197,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class ConstantOptionFunc : FSharpFunc<Unit, FSharpOption<object>> {
+    internal class InstanceFieldConstantFunc : FSharpFunc<Unit, FSharpOption<object>> {
       public object constant;
-      internal ConstantOptionFunc(object constant) {
+      internal InstanceFieldConstantFunc(object constant) {
         this.constant = constant;
       }
       public override FSharpOption<object> Invoke(Unit unitVar) {
@@ -223,9 +223,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class ConstantOptionFuncCopy : FSharpFunc<Unit, FSharpOption<object>> {
+    internal class StaticFieldConstantFunc : FSharpFunc<Unit, FSharpOption<object>> {
       public object constant;
-      internal ConstantOptionFuncCopy(object constant) {
+      internal StaticFieldConstantFunc(object constant) {
         this.constant = constant;
       }
       public override FSharpOption<object> Invoke(Unit unitVar) {
@@ -337,9 +337,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class ObjectConstantFunc : FSharpFunc<Unit, FSharpOption<object>> {
+    internal class StaticCallResultConstantFunc : FSharpFunc<Unit, FSharpOption<object>> {
       public object obj;
-      internal ObjectConstantFunc(object obj) {
+      internal StaticCallResultConstantFunc(object obj) {
         this.obj = obj;
       }
       public override FSharpOption<object> Invoke(Unit unitVar) {
@@ -347,9 +347,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class ObjectConstantFuncCopy : FSharpFunc<Unit, FSharpOption<object>> {
+    internal class InstanceCallResultConstantFunc : FSharpFunc<Unit, FSharpOption<object>> {
       public object obj;
-      internal ObjectConstantFuncCopy(object obj) {
+      internal InstanceCallResultConstantFunc(object obj) {
         this.obj = obj;
       }
       public override FSharpOption<object> Invoke(Unit unitVar) {
