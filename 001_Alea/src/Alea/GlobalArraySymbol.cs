@@ -81,7 +81,7 @@ namespace Alea
 				{
 					var idx = args.HeadOrDefault;
 
-					var ptr = GetPointer(irmod, this, new MemberAccessBuilders.GlobalArrayNameFunc(this));
+					var ptr = GetPointer(irmod, this, new MemberAccessBuilders.GlobalArrayItemNameFunc(this));
 					// The array pointer is dereferenced first, then the element at idx is read
 					// from the array value.
 					var deref = IRCommonInstructionBuilder.Instance.BuildReference(irmod, ptr, null);
@@ -90,7 +90,7 @@ namespace Alea
 			}
 			else if (name.Equals("Ptr") && args.TailOrNull == null)
 			{
-				var ptr = GetPointer(irmod, this, new MemberAccessBuilders.GlobalArrayNameFuncCopy(this));
+				var ptr = GetPointer(irmod, this, new MemberAccessBuilders.GlobalArrayPtrNameFunc(this));
 				// Ptr is recast from pointer-to-array to pointer-to-element, so it can be indexed
 				// like a deviceptr of the element type.
 				var elemType = ptr.Type.Pointer.PointeeType.Array.ElementType;

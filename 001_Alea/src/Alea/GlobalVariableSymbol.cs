@@ -75,7 +75,7 @@ namespace Alea
 			// list.
 			if (name.Equals("Value") && args.TailOrNull == null)
 			{
-				var ptr = GetPointer(irmod, this, new MemberAccessBuilders.GlobalVariableNameFunc(this));
+				var ptr = GetPointer(irmod, this, new MemberAccessBuilders.GlobalVariableValueNameFunc(this));
 				// Value is a dereference of the variable's pointer, while Ptr and Ref return the
 				// pointer itself.
 				return FSharpOption<IRValue>.Some(IRCommonInstructionBuilder.Instance.BuildReference(irmod, ptr, null));
@@ -83,13 +83,13 @@ namespace Alea
 
 			if (name.Equals("Ptr") && args.TailOrNull == null)
 			{
-				var ptr = GetPointer(irmod, this, new MemberAccessBuilders.GlobalVariableNameFuncSecond(this));
+				var ptr = GetPointer(irmod, this, new MemberAccessBuilders.GlobalVariablePtrNameFunc(this));
 				return FSharpOption<IRValue>.Some(ptr);
 			}
 
 			if (name.Equals("Ref") && args.TailOrNull == null)
 			{
-				var ptr = GetPointer(irmod, this, new MemberAccessBuilders.GlobalVariableNameFuncCopy(this));
+				var ptr = GetPointer(irmod, this, new MemberAccessBuilders.GlobalVariableRefNameFunc(this));
 				return FSharpOption<IRValue>.Some(ptr);
 			}
 

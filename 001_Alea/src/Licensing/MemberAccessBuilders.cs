@@ -426,9 +426,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class GlobalVariableNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
+    internal class GlobalVariableValueNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
       public Alea.GlobalVariableSymbol @this;
-      internal GlobalVariableNameFunc(Alea.GlobalVariableSymbol symbol) {
+      internal GlobalVariableValueNameFunc(Alea.GlobalVariableSymbol symbol) {
         this.@this = symbol;
       }
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
@@ -438,9 +438,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class GlobalVariableNameFuncCopy : FSharpFunc<Alea.IRModuleBuildingContext, string> {
+    internal class GlobalVariableRefNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
       public Alea.GlobalVariableSymbol @this;
-      internal GlobalVariableNameFuncCopy(Alea.GlobalVariableSymbol symbol) {
+      internal GlobalVariableRefNameFunc(Alea.GlobalVariableSymbol symbol) {
         this.@this = symbol;
       }
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
@@ -450,9 +450,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class GlobalVariableNameFuncSecond : FSharpFunc<Alea.IRModuleBuildingContext, string> {
+    internal class GlobalVariablePtrNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
       public Alea.GlobalVariableSymbol @this;
-      internal GlobalVariableNameFuncSecond(Alea.GlobalVariableSymbol symbol) {
+      internal GlobalVariablePtrNameFunc(Alea.GlobalVariableSymbol symbol) {
         this.@this = symbol;
       }
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
@@ -565,9 +565,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class GlobalArrayNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
+    internal class GlobalArrayItemNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
       public Alea.GlobalArraySymbol @this;
-      internal GlobalArrayNameFunc(Alea.GlobalArraySymbol symbol) {
+      internal GlobalArrayItemNameFunc(Alea.GlobalArraySymbol symbol) {
         this.@this = symbol;
       }
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
@@ -575,9 +575,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class GlobalArrayNameFuncCopy : FSharpFunc<Alea.IRModuleBuildingContext, string> {
+    internal class GlobalArrayPtrNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
       public Alea.GlobalArraySymbol @this;
-      internal GlobalArrayNameFuncCopy(Alea.GlobalArraySymbol symbol) {
+      internal GlobalArrayPtrNameFunc(Alea.GlobalArraySymbol symbol) {
         this.@this = symbol;
       }
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
