@@ -4,8 +4,8 @@ using System;
 namespace Licensing {
 	internal static class FunctionClosures2 {
 		[global::System.Serializable]
-		internal class IRTypeOptionLookup : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRType>> {
-			internal IRTypeOptionLookup() {
+		internal class HostOnlyTypeFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRType>> {
+			internal HostOnlyTypeFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRType> Invoke(string message) {
@@ -13,8 +13,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupA : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupA() {
+		internal class HostOnlyNewObjectFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyNewObjectFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -22,8 +22,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class UnitOptionLookup : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>> {
-			internal UnitOptionLookup() {
+		internal class HostOnlyToUnmanagedFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>> {
+			internal HostOnlyToUnmanagedFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit> Invoke(string message) {
@@ -31,8 +31,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class MarshalResultOptionLookup : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.OfUnmanagedMarshalResult>> {
-			internal MarshalResultOptionLookup() {
+		internal class HostOnlyOfUnmanagedFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.OfUnmanagedMarshalResult>> {
+			internal HostOnlyOfUnmanagedFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.OfUnmanagedMarshalResult> Invoke(string message) {
@@ -40,8 +40,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupB : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupB() {
+		internal class HostOnlyCallFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyCallFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -49,8 +49,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupC : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupC() {
+		internal class HostOnlyPropertyGetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyPropertyGetFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -58,8 +58,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupD : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupD() {
+		internal class HostOnlyPropertySetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyPropertySetFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -67,8 +67,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupE : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupE() {
+		internal class HostOnlyFieldGetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyFieldGetFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -76,8 +76,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupF : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupF() {
+		internal class HostOnlyFieldSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyFieldSetFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
