@@ -60,7 +60,7 @@ namespace Alea
             // builder handles it.
             if (instance == null && args.TailOrNull == null)
             {
-                var format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(new FunctionClosures2.StringIdentity(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(StringPool.ReadString(6524)));
+                var format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(new FunctionClosures2.SRegFunctionNameFormatIdentity(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(StringPool.ReadString(6524)));
                 // The device function name is built from two parts: first the category set on the
                 // attribute, then the property name. Renaming x, y or z changes the function that
                 // gets declared.
@@ -98,19 +98,19 @@ namespace Alea
             // attribute's getter builder can replace it. If it were inlined, the host body would
             // be compiled in its place.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupA(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6620)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.ThreadIdxXHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6620)); }
         }
         
         public static int y
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupB(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6643)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.ThreadIdxYHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6643)); }
         }
 
         public static int z
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupC(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6666)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.ThreadIdxZHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6666)); }
         }
 
     }
@@ -130,19 +130,19 @@ namespace Alea
             // NoInlining is needed here for the same reason as in threadIdx; all three getters
             // keep it.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupD(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6689)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.BlockDimXHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6689)); }
         }
 
         public static int y
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupE(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6710)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.BlockDimYHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6710)); }
         }
 
         public static int z
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupF(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6731)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.BlockDimZHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6731)); }
         }
 
     }

@@ -85,8 +85,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class StringIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-			internal StringIdentity() {
+		internal class SRegFunctionNameFormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+			internal SRegFunctionNameFormatIdentity() {
 			}
 			/// <summary>
 			/// The argument is returned as given, so null and the empty string pass through
@@ -128,8 +128,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupA : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupA() {
+		internal class ThreadIdxXHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal ThreadIdxXHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -137,8 +137,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupB : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupB() {
+		internal class ThreadIdxYHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal ThreadIdxYHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -146,8 +146,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupC : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupC() {
+		internal class ThreadIdxZHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal ThreadIdxZHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -155,8 +155,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupD : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupD() {
+		internal class BlockDimXHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal BlockDimXHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -164,8 +164,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupE : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupE() {
+		internal class BlockDimYHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal BlockDimYHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -173,8 +173,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupF : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupF() {
+		internal class BlockDimZHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal BlockDimZHostFailure() {
 			}
 
 			public override int Invoke(string message) {
