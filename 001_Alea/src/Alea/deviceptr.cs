@@ -95,49 +95,49 @@ namespace Alea
             // On the host this always fails with a message built from the format string. Every
             // accessor below, through VolatileDereference, follows the same pattern with its own
             // message.
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericA<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6894));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.DevicePtrGetFailure<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6894));
         }
 
         public T LongGet(long idx)
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericB<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6925));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.DevicePtrLongGetFailure<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6925));
         }
 
         public void Set(int idx, T value)
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitA(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6964));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.DevicePtrSetFailure(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6964));
         }
 
         public void LongSet(long idx, T value)
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitB(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6995));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.DevicePtrLongSetFailure(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6995));
         }
 
         public T this[int idx]
         {
             get
             {
-                return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericC<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7034));
+                return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.DevicePtrItemGetFailure<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7034));
             }
             set
             {
-                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitC(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7067));
+                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.DevicePtrItemSetFailure(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7067));
             }
         }
 
         public T Dereference()
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericD<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7100));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.DevicePtrDereferenceFailure<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7100));
         }
 
         public FSharpRef<T> Ref(int idx)
         {
-            return PrintfModule.PrintFormatToStringThen<FSharpRef<T>, FSharpFunc<string, FSharpRef<T>>>(new FunctionClosures2.FailWithRefA<T>(), new PrintfFormat<FSharpFunc<string, FSharpRef<T>>, Unit, string, FSharpRef<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7143));
+            return PrintfModule.PrintFormatToStringThen<FSharpRef<T>, FSharpFunc<string, FSharpRef<T>>>(new FunctionClosures2.DevicePtrRefFailure<T>(), new PrintfFormat<FSharpFunc<string, FSharpRef<T>>, Unit, string, FSharpRef<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7143));
         }
 
         public FSharpRef<T> LongRef(long idx)
         {
-            return PrintfModule.PrintFormatToStringThen<FSharpRef<T>, FSharpFunc<string, FSharpRef<T>>>(new FunctionClosures2.FailWithRefB<T>(), new PrintfFormat<FSharpFunc<string, FSharpRef<T>>, Unit, string, FSharpRef<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7170));
+            return PrintfModule.PrintFormatToStringThen<FSharpRef<T>, FSharpFunc<string, FSharpRef<T>>>(new FunctionClosures2.DevicePtrLongRefFailure<T>(), new PrintfFormat<FSharpFunc<string, FSharpRef<T>>, Unit, string, FSharpRef<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7170));
         }
 
         public deviceptr<T> Ptr(int idx)
@@ -160,37 +160,37 @@ namespace Alea
 
         public volatile_deviceptr<T> Volatile()
         {
-            return PrintfModule.PrintFormatToStringThen<volatile_deviceptr<T>, FSharpFunc<string, volatile_deviceptr<T>>>(new FunctionClosures2.FailWithDevicePtr<T>(), new PrintfFormat<FSharpFunc<string, volatile_deviceptr<T>>, Unit, string, volatile_deviceptr<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7205));
+            return PrintfModule.PrintFormatToStringThen<volatile_deviceptr<T>, FSharpFunc<string, volatile_deviceptr<T>>>(new FunctionClosures2.DevicePtrVolatileFailure<T>(), new PrintfFormat<FSharpFunc<string, volatile_deviceptr<T>>, Unit, string, volatile_deviceptr<T>, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7205));
         }
 
         public void VolatileSet(int idx, T value)
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitD(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7242));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.DevicePtrVolatileSetFailure(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7242));
         }
 
         public void VolatileLongSet(long idx, T value)
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitE(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7289));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.DevicePtrVolatileLongSetFailure(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7289));
         }
 
         public T VolatileGet(int idx)
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericE<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7344));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.DevicePtrVolatileGetFailure<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7344));
         }
 
         public T VolatileLongGet(long idx)
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericF<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7391));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.DevicePtrVolatileLongGetFailure<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7391));
         }
 
         public void VolatileSet(T value)
         {
-            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.FailWithUnitF(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7242));
+            PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new FunctionClosures2.DevicePtrVolatileSetValueFailure(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7242));
         }
 
         public T VolatileDereference()
         {
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.FailWithGenericG<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7344));
+            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FunctionClosures2.DevicePtrVolatileDereferenceFailure<T>(), new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(7344));
         }
 
         public deviceptr<U> Reinterpret<U>()
@@ -202,7 +202,7 @@ namespace Alea
 
         public override string ToString()
         {
-            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<IntPtr, string>>(new FunctionClosures2.StringIdentityB(), new PrintfFormat<FSharpFunc<IntPtr, string>, Unit, string, string, IntPtr>(StringPool.ReadString(7446))).Invoke(this.handle);
+            return PrintfModule.PrintFormatToStringThen<string, FSharpFunc<IntPtr, string>>(new FunctionClosures2.DevicePtrFormatIdentity(), new PrintfFormat<FSharpFunc<IntPtr, string>, Unit, string, string, IntPtr>(StringPool.ReadString(7446))).Invoke(this.handle);
         }
 
         /// <summary>

@@ -236,8 +236,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericA<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericA() {
+		internal class DevicePtrGetFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrGetFailure() {
 			}
 			/// <summary>
 			/// Operators.FailWith throws an Exception with this message and never returns. The
@@ -248,16 +248,16 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericB<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericB() {
+		internal class DevicePtrLongGetFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrLongGetFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitA : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitA() {
+		internal class DevicePtrSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrSetFailure() {
 			}
 			/// <summary>
 			/// The same FailWith call is used here with the result fixed to Unit, for places that
@@ -268,40 +268,40 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitB : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitB() {
+		internal class DevicePtrLongSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrLongSetFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.Unit>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericC<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericC() {
+		internal class DevicePtrItemGetFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrItemGetFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitC : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitC() {
+		internal class DevicePtrItemSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrItemSetFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.Unit>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericD<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericD() {
+		internal class DevicePtrDereferenceFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrDereferenceFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithRefA<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal FailWithRefA() {
+		internal class DevicePtrRefFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal DevicePtrRefFailure() {
 			}
 			/// <summary>
 			/// The result is fixed to a ref cell type, although FailWith still throws before any
@@ -312,16 +312,16 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithRefB<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal FailWithRefB() {
+		internal class DevicePtrLongRefFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal DevicePtrLongRefFailure() {
 			}
 			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpRef<T>>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithDevicePtr<T> : Microsoft.FSharp.Core.FSharpFunc<string, Alea.volatile_deviceptr<T>> {
-			internal FailWithDevicePtr() {
+		internal class DevicePtrVolatileFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Alea.volatile_deviceptr<T>> {
+			internal DevicePtrVolatileFailure() {
 			}
 			/// <summary>
 			/// The result is fixed to a volatile device pointer, and as with the other FailWith
@@ -332,56 +332,56 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitD : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitD() {
+		internal class DevicePtrVolatileSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrVolatileSetFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.Unit>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitE : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitE() {
+		internal class DevicePtrVolatileLongSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrVolatileLongSetFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.Unit>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericE<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericE() {
+		internal class DevicePtrVolatileGetFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrVolatileGetFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericF<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericF() {
+		internal class DevicePtrVolatileLongGetFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrVolatileLongGetFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitF : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitF() {
+		internal class DevicePtrVolatileSetValueFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrVolatileSetValueFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.Unit>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericG<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericG() {
+		internal class DevicePtrVolatileDereferenceFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrVolatileDereferenceFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class StringIdentityB : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-			internal StringIdentityB() {
+		internal class DevicePtrFormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+			internal DevicePtrFormatIdentity() {
 			}
 			public override string Invoke(string x) {
 				return x;
