@@ -103,7 +103,7 @@ namespace Alea
             // real meaning comes from the attribute, which lowers the call when a kernel is
             // compiled.
             return PrintfModule.PrintFormatToStringThen<T[], FSharpFunc<string, T[]>>(
-                new FunctionClosures2.EmptyArrayFactoryC<T>(),
+                new FunctionClosures2.SharedArrayHostFailure<T>(),
                 new PrintfFormat<FSharpFunc<string, T[]>, Unit, string, T[], string>(StringPool.ReadString(6583)))
                 .Invoke(StringPool.ReadString(9600));
         }
@@ -119,7 +119,7 @@ namespace Alea
         public static T[] Array<T>(int length, int alignment)
         {
             return PrintfModule.PrintFormatToStringThen<T[], FSharpFunc<string, T[]>>(
-                new FunctionClosures2.EmptyArrayFactoryD<T>(),
+                new FunctionClosures2.SharedAlignedArrayHostFailure<T>(),
                 new PrintfFormat<FSharpFunc<string, T[]>, Unit, string, T[], string>(StringPool.ReadString(6583)))
                 .Invoke(StringPool.ReadString(9649));
         }
@@ -135,7 +135,7 @@ namespace Alea
         public static T[,] Array2D<T>(int rows, int cols)
         {
             return PrintfModule.PrintFormatToStringThen<T[,], FSharpFunc<string, T[,]>>(
-                new FunctionClosures2.EmptyArray2DFactoryB<T>(),
+                new FunctionClosures2.SharedArray2DHostFailure<T>(),
                 new PrintfFormat<FSharpFunc<string, T[,]>, Unit, string, T[,], string>(StringPool.ReadString(6583)))
                 .Invoke(StringPool.ReadString(9720));
         }
@@ -150,7 +150,7 @@ namespace Alea
         {
             // The extern form takes no length, so its size is not fixed at this call.
             return PrintfModule.PrintFormatToStringThen<T[], FSharpFunc<string, T[]>>(
-                new FunctionClosures2.EmptyArrayFactoryE<T>(),
+                new FunctionClosures2.SharedExternArrayHostFailure<T>(),
                 new PrintfFormat<FSharpFunc<string, T[]>, Unit, string, T[], string>(StringPool.ReadString(6583)))
                 .Invoke(StringPool.ReadString(9781));
         }
@@ -165,7 +165,7 @@ namespace Alea
         public static T[] ExternArray<T>(int alignment)
         {
             return PrintfModule.PrintFormatToStringThen<T[], FSharpFunc<string, T[]>>(
-                new FunctionClosures2.EmptyArrayFactoryF<T>(),
+                new FunctionClosures2.SharedAlignedExternArrayHostFailure<T>(),
                 new PrintfFormat<FSharpFunc<string, T[]>, Unit, string, T[], string>(StringPool.ReadString(6583)))
                 .Invoke(StringPool.ReadString(9830));
         }
@@ -182,7 +182,7 @@ namespace Alea
             // Like the other placeholders, this body only runs outside kernel compilation and
             // never returns a usable reference.
             return PrintfModule.PrintFormatToStringThen<FSharpRef<T>, FSharpFunc<string, FSharpRef<T>>>(
-                new FunctionClosures2.EmptyRefFactoryC<T>(),
+                new FunctionClosures2.SharedVariableHostFailure<T>(),
                 new PrintfFormat<FSharpFunc<string, FSharpRef<T>>, Unit, string, FSharpRef<T>, string>(StringPool.ReadString(6583)))
                 .Invoke(StringPool.ReadString(9897));
         }
@@ -197,7 +197,7 @@ namespace Alea
         public static FSharpRef<T> Variable<T>(T initValue)
         {
             return PrintfModule.PrintFormatToStringThen<FSharpRef<T>, FSharpFunc<string, FSharpRef<T>>>(
-                new FunctionClosures2.EmptyRefFactoryD<T>(),
+                new FunctionClosures2.SharedInitVariableHostFailure<T>(),
                 new PrintfFormat<FSharpFunc<string, FSharpRef<T>>, Unit, string, FSharpRef<T>, string>(StringPool.ReadString(6583)))
                 .Invoke(StringPool.ReadString(9940));
         }

@@ -938,8 +938,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryA<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryA() {
+		internal class LocalArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal LocalArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -947,8 +947,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryB<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryB() {
+		internal class LocalAlignedArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal LocalAlignedArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -956,8 +956,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArray2DFactoryA<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[,]> {
-			internal EmptyArray2DFactoryA() {
+		internal class LocalArray2DHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[,]> {
+			internal LocalArray2DHostFailure() {
 			}
 
 			public override T[,] Invoke(string message) {
@@ -965,8 +965,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyRefFactoryA<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal EmptyRefFactoryA() {
+		internal class LocalVariableHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal LocalVariableHostFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
@@ -974,8 +974,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyRefFactoryB<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal EmptyRefFactoryB() {
+		internal class LocalInitVariableHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal LocalInitVariableHostFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
@@ -1069,8 +1069,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryC<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryC() {
+		internal class SharedArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal SharedArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -1078,8 +1078,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryD<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryD() {
+		internal class SharedAlignedArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal SharedAlignedArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -1087,8 +1087,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArray2DFactoryB<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[,]> {
-			internal EmptyArray2DFactoryB() {
+		internal class SharedArray2DHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[,]> {
+			internal SharedArray2DHostFailure() {
 			}
 
 			public override T[,] Invoke(string message) {
@@ -1096,8 +1096,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryE<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryE() {
+		internal class SharedExternArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal SharedExternArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -1105,8 +1105,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryF<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryF() {
+		internal class SharedAlignedExternArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal SharedAlignedExternArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -1114,8 +1114,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyRefFactoryC<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal EmptyRefFactoryC() {
+		internal class SharedVariableHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal SharedVariableHostFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
@@ -1123,8 +1123,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyRefFactoryD<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal EmptyRefFactoryD() {
+		internal class SharedInitVariableHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal SharedInitVariableHostFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
