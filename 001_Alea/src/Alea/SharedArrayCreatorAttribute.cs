@@ -67,7 +67,7 @@ namespace Alea
                         var align = (int)LLVMInterop.ConstIntGetZExtValue.Value(arg2Ptr);
                         // The requested alignment must be one of the reserved codes. Any other
                         // value goes to the throwing format closure.
-                        if (!PlatformInterop.ReservedCodes.Contains(align)) PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, Unit>>(new FunctionClosures2.ThrowingUnitC(), new PrintfFormat<FSharpFunc<int, Unit>, Unit, string, Unit, int>(StringPool.ReadString(8835))).Invoke(align);
+                        if (!PlatformInterop.ReservedCodes.Contains(align)) PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, Unit>>(new FunctionClosures2.SharedArrayAlignmentCodeFailure(), new PrintfFormat<FSharpFunc<int, Unit>, Unit, string, Unit, int>(StringPool.ReadString(8835))).Invoke(align);
 
                         // validate aligment
                         if (align < typeIR.SizeInfo.alignment)
@@ -75,7 +75,7 @@ namespace Alea
                             // An alignment weaker than the element's natural one is rejected. For
                             // example, 4 on an element that needs 8 throws with both numbers in
                             // the message.
-                            var format = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, FSharpFunc<int, Unit>>>(new FunctionClosures2.ThrowingUnitD(), new PrintfFormat<FSharpFunc<int, FSharpFunc<int, Unit>>, Unit, string, Unit, Tuple<int, int>>(StringPool.ReadString(8892)));
+                            var format = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, FSharpFunc<int, Unit>>>(new FunctionClosures2.SharedArrayWeakAlignmentFailure(), new PrintfFormat<FSharpFunc<int, FSharpFunc<int, Unit>>, Unit, string, Unit, Tuple<int, int>>(StringPool.ReadString(8892)));
                             FSharpFunc<int, int>.InvokeFast<Unit>(new FunctionClosures2.CurriedIntWrapperB(format), align, typeIR.SizeInfo.alignment);
                         }
 

@@ -52,14 +52,14 @@ namespace Alea
                         var align = (int)LLVMInterop.ConstIntGetZExtValue.Value(arg1Ptr);
                         // As with fixed-size arrays, the alignment must be one of the reserved
                         // codes or the call throws.
-                        if (!PlatformInterop.ReservedCodes.Contains(align)) PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, Unit>>(new FunctionClosures2.ThrowingUnitE(), new PrintfFormat<FSharpFunc<int, Unit>, Unit, string, Unit, int>(StringPool.ReadString(8835))).Invoke(align);
+                        if (!PlatformInterop.ReservedCodes.Contains(align)) PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, Unit>>(new FunctionClosures2.SharedExternArrayAlignmentCodeFailure(), new PrintfFormat<FSharpFunc<int, Unit>, Unit, string, Unit, int>(StringPool.ReadString(8835))).Invoke(align);
 
                         // validate aligment
                         if (align < typeIR.SizeInfo.alignment)
                         {
                             // A requested alignment below the element's natural alignment is
                             // rejected, reporting both values.
-                            var format = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, FSharpFunc<int, Unit>>>(new FunctionClosures2.ThrowingUnitF(), new PrintfFormat<FSharpFunc<int, FSharpFunc<int, Unit>>, Unit, string, Unit, Tuple<int, int>>(StringPool.ReadString(8892)));
+                            var format = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<int, FSharpFunc<int, Unit>>>(new FunctionClosures2.SharedExternArrayWeakAlignmentFailure(), new PrintfFormat<FSharpFunc<int, FSharpFunc<int, Unit>>, Unit, string, Unit, Tuple<int, int>>(StringPool.ReadString(8892)));
                             FSharpFunc<int, int>.InvokeFast<Unit>(new FunctionClosures2.CurriedIntWrapperC(format), align, typeIR.SizeInfo.alignment);
                         }
 

@@ -68,7 +68,7 @@ namespace Alea
                     if (!initValue.IsConstantLLVM)
                     {
                         PrintfModule.PrintFormatToStringThen<Unit, Unit>(
-                            new FunctionClosures2.ThrowingUnitG(),
+                            new FunctionClosures2.SharedInitValueNotConstantFailure(),
                             new PrintfFormat<Unit, Unit, string, Unit, Unit>(StringPool.ReadString(9470)));
                     }
                     var alloca = LLVMInterop.AddGlobalInAddressSpace.Value.Invoke(ctx.IRModule.LLVM, TIR.LLVM, StringPool.ReadString(9126), (uint)addressSpace.Int);

@@ -983,16 +983,16 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class ThrowingUnitC : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal ThrowingUnitC() {
+		internal class SharedArrayAlignmentCodeFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal SharedArrayAlignmentCodeFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				throw new global::System.Exception(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class ThrowingUnitD : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal ThrowingUnitD() {
+		internal class SharedArrayWeakAlignmentFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal SharedArrayWeakAlignmentFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				throw new global::System.Exception(message);
@@ -1022,16 +1022,16 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class ThrowingUnitE : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal ThrowingUnitE() {
+		internal class SharedExternArrayAlignmentCodeFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal SharedExternArrayAlignmentCodeFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				throw new global::System.Exception(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class ThrowingUnitF : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal ThrowingUnitF() {
+		internal class SharedExternArrayWeakAlignmentFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal SharedExternArrayWeakAlignmentFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				throw new global::System.Exception(message);
@@ -1061,8 +1061,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class ThrowingUnitG : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal ThrowingUnitG() {
+		internal class SharedInitValueNotConstantFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal SharedInitValueNotConstantFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				throw new global::System.Exception(message);
