@@ -7,7 +7,7 @@ namespace Alea
       /// <summary>
       /// Writes the diagnostics for a field write that no handler accepted to Console.Out, then
       /// builds the failure message from the field. T is generic so the call can end any builder,
-      /// whatever its return type; the result is whatever FailWithMessage2 yields for that text.
+      /// whatever its return type; the result is whatever FieldSetFailure yields for that text.
       /// </summary>
       internal T ReportFailedFieldSet<T>(global::Alea.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject, global::System.Reflection.FieldInfo info, global::Alea.Constructs.IRValue irValue) {
              // This format takes no arguments, so the first line printed never depends on the
@@ -27,7 +27,7 @@ namespace Alea
        global::Microsoft.FSharp.Core.PrintfModule.PrintFormatLineToTextWriter<global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue,global::Microsoft.FSharp.Core.Unit>>(global::System.Console.Out, valueformat).Invoke(irValue);
        // Only the field goes into the final message. The object, type and value reach only the
        // console lines above.
-       return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T,global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,T>>(new global::Alea.Builders.FailWithMessage2<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,T>,global::Microsoft.FSharp.Core.Unit,string,T, global::System.Reflection.FieldInfo>(global::Licensing.StringPool.ReadString(74009))).Invoke(info);
+       return global::Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<T,global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,T>>(new global::Alea.Builders.FieldSetFailure<T>(), new global::Microsoft.FSharp.Core.PrintfFormat<global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo,T>,global::Microsoft.FSharp.Core.Unit,string,T, global::System.Reflection.FieldInfo>(global::Licensing.StringPool.ReadString(74009))).Invoke(info);
       }
       #pragma warning restore 1204
       /// <summary>

@@ -185,9 +185,9 @@ namespace Alea
         /// stand wherever any TResult is expected.
         /// </summary>
         [Serializable()]
-        internal class FailWithMessage2<TResult> : Microsoft.FSharp.Core.FSharpFunc<string, TResult>
+        internal class FieldSetFailure<TResult> : Microsoft.FSharp.Core.FSharpFunc<string, TResult>
         {
-            internal FailWithMessage2()
+            internal FieldSetFailure()
             {
                 return;
             }
