@@ -458,9 +458,9 @@ namespace Alea
     }
 
     [Serializable]
-    internal class IdentityStringFuncE : FSharpFunc<string, string>
+    internal class StaticInfoLineFormatIdentity : FSharpFunc<string, string>
     {
-      internal IdentityStringFuncE() { }
+      internal StaticInfoLineFormatIdentity() { }
 
       public override string Invoke(string x)
       {
@@ -483,7 +483,7 @@ namespace Alea
       {
         var sb = this.Output.AppendLine(
           PrintfModule.PrintFormatToStringThen<string, FSharpFunc<Constructs.IRTypeStaticInfo, string>>(
-             new Constructs.IdentityStringFuncE(
+             new Constructs.StaticInfoLineFormatIdentity(
             ),
              new PrintfFormat<FSharpFunc<Constructs.IRTypeStaticInfo, string>, Unit, string, string, Constructs.IRTypeStaticInfo>(
               "  %A")).Invoke(arg));
