@@ -435,7 +435,7 @@ namespace Alea
                 // A requested arch below the compile options' minimum is rejected. The format
                 // string comes from the string pool and takes the requested arch and the minimum,
                 // in that order.
-                var fail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>>(new SourceComparers.ThrowingUnitFunc1(), new PrintfFormat<FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>, Unit, string, Unit, Tuple<DeviceArch, DeviceArch>>(StringPool.ReadString(3335)));
+                var fail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>>(new SourceComparers.ArchBelowMinimumFailure(), new PrintfFormat<FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>, Unit, string, Unit, Tuple<DeviceArch, DeviceArch>>(StringPool.ReadString(3335)));
                 // The two arguments are applied to the formatter here, so the message is produced
                 // only after both are supplied.
                 FSharpFunc<DeviceArch, DeviceArch>.InvokeFast<Unit>(new SourceComparers.DeviceArchPairUnitWrapper(fail), arch_arch, compileOptions.MinimalArchValue);
@@ -525,7 +525,7 @@ namespace Alea
                             // Any other minor under major 3 goes to the "failed compiling for"
                             // formatter with the arch.
                             default:
-                                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ThrowingUnitFunc2(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
+                                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ArchCompileFailure(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
                                 break;
                         }
                         break;
@@ -544,7 +544,7 @@ namespace Alea
                                         list.Add("-ptx50");
                                         break;
                                     default:
-                                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ThrowingUnitFunc2(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
+                                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ArchCompileFailure(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
                                         break;
                                 }
                                 break;
@@ -552,7 +552,7 @@ namespace Alea
                         break;
                     // Any major other than 3 or 4 goes to the "failed compiling for" formatter.
                     default:
-                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ThrowingUnitFunc2(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
+                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ArchCompileFailure(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
                         break;
                 }
                 // The precision flags follow the arch flag. Flush-to-zero is emitted only when on,

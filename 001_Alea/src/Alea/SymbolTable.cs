@@ -104,7 +104,7 @@ namespace Alea
                 // continuation. The return only satisfies the compiler.
                 if (null == scopes.TailOrNull)
                 {
-                    PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new SourceComparers.ThrowingUnitFunc3(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(3703))).Invoke(name);
+                    PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new SourceComparers.NoOpenScopeFailure(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>(StringPool.ReadString(3703))).Invoke(name);
                     return;
                 }
                 // Writes only to the innermost scope. This adds a new entry there or shadows an

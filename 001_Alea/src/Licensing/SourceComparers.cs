@@ -734,8 +734,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class ThrowingUnitFunc1 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-            internal ThrowingUnitFunc1() {
+        internal class ArchBelowMinimumFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+            internal ArchBelowMinimumFailure() {
             }
             public override Microsoft.FSharp.Core.Unit Invoke(string message) {
                 throw new System.Exception(message);
@@ -781,8 +781,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class ThrowingUnitFunc2 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-            internal ThrowingUnitFunc2() {
+        internal class ArchCompileFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+            internal ArchCompileFailure() {
             }
             public override Microsoft.FSharp.Core.Unit Invoke(string message) {
                 throw new System.Exception(message);
@@ -819,8 +819,8 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class ThrowingUnitFunc3 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-            internal ThrowingUnitFunc3() {
+        internal class NoOpenScopeFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+            internal NoOpenScopeFailure() {
             }
             public override Microsoft.FSharp.Core.Unit Invoke(string message) {
                 throw new System.Exception(message);
