@@ -64,7 +64,7 @@ namespace Alea
         public bool HasSymbol(string name)
         {
             // True if any open scope defines the name, whether inner or outer.
-            return ListModule.Exists<Dictionary<string, T>>(new SourceComparers.KeyPresenceTest1<T>(name), scopeStack);
+            return ListModule.Exists<Dictionary<string, T>>(new SourceComparers.HasSymbolScopeTest<T>(name), scopeStack);
         }
 
         public FSharpOption<T> TryGetSymbol(string name)
@@ -72,7 +72,7 @@ namespace Alea
             FSharpOption<Dictionary<string, T>> found;
             // TryFind stops at the first scope that holds the name, starting from the innermost.
             // An inner definition therefore shadows an outer one.
-            found = ListModule.TryFind<Dictionary<string, T>>(new SourceComparers.KeyPresenceTest2<T>(name), scopeStack);
+            found = ListModule.TryFind<Dictionary<string, T>>(new SourceComparers.TryGetSymbolScopeTest<T>(name), scopeStack);
             if (null != found)
             {
                 Dictionary<string, T> x = found.Value;

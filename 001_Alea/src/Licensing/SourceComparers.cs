@@ -789,9 +789,9 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class KeyPresenceTest1<T> : Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.Dictionary<string, T>, bool> {
+        internal class HasSymbolScopeTest<T> : Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.Dictionary<string, T>, bool> {
             public string name;
-            internal KeyPresenceTest1(string name) {
+            internal HasSymbolScopeTest(string name) {
                 this.name = name;
             }
             public override bool Invoke(System.Collections.Generic.Dictionary<string, T> dict) {
@@ -801,9 +801,9 @@ namespace Licensing {
             }
         }
         [System.Serializable]
-        internal class KeyPresenceTest2<T> : Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.Dictionary<string, T>, bool> {
+        internal class TryGetSymbolScopeTest<T> : Microsoft.FSharp.Core.FSharpFunc<System.Collections.Generic.Dictionary<string, T>, bool> {
             public string name;
-            internal KeyPresenceTest2(string name) {
+            internal TryGetSymbolScopeTest(string name) {
                 this.name = name;
             }
             public override bool Invoke(System.Collections.Generic.Dictionary<string, T> dict) {
