@@ -199,8 +199,7 @@ namespace Alea
             {
                 // Non-CLS exceptions arrive wrapped; unwrapping gives the original message to the
                 // report.
-                var exn_ = (exn is System.Runtime.CompilerServices.RuntimeWrappedException) ? (Exception)((System.Runtime.CompilerServices.RuntimeWrappedException)exn).WrappedException : exn;
-                var ex = exn_;
+                var ex = (exn is System.Runtime.CompilerServices.RuntimeWrappedException) ? (Exception)((System.Runtime.CompilerServices.RuntimeWrappedException)exn).WrappedException : exn;
                 // Splits the message into lines and drops empty ones; a message with no text
                 // becomes "<empty message>".
                 var exnMsgs = ArrayModule.Filter(
@@ -274,8 +273,7 @@ namespace Alea
             }
             catch (Exception exn)
             {
-                var exn_ = (exn is System.Runtime.CompilerServices.RuntimeWrappedException) ? (Exception)((System.Runtime.CompilerServices.RuntimeWrappedException)exn).WrappedException : exn;
-                var ex = exn_;
+                var ex = (exn is System.Runtime.CompilerServices.RuntimeWrappedException) ? (Exception)((System.Runtime.CompilerServices.RuntimeWrappedException)exn).WrappedException : exn;
                 var exnMsgs = ArrayModule.Filter(
                     FSharpFunc<string, bool>.FromConverter(m => m != null && m.Length > 0),
                     Regex.Split(ex.Message, "\\n"));
