@@ -37,11 +37,9 @@ namespace Alea
                 // CurrentIRFunctionBuildingContext, which is the context just pushed. Without a
                 // push first they would land on the enclosing function.
                 var cacheConfigAttributeOpt = PlatformInterop.ReflectionUtil.TryGetAttribute<CacheConfigAttribute>(methodInfo, EmbeddedData.ReadInt32(50639) != 0);
-                FSharpOption<CacheConfigAttribute> fscacheConfigAttributeOpt_ = cacheConfigAttributeOpt;
-                if (fscacheConfigAttributeOpt_ != null)
+                if (cacheConfigAttributeOpt != null)
                 {
-                    FSharpOption<CacheConfigAttribute> fscacheConfigAttributeOpt = fscacheConfigAttributeOpt_;
-                    CacheConfigAttribute cacheConfigAttribute = fscacheConfigAttributeOpt.Value;
+                    CacheConfigAttribute cacheConfigAttribute = cacheConfigAttributeOpt.Value;
 
                     ctx.CurrentIRFunctionBuildingContext.CacheConfigOpt = FSharpOption<CacheConfig>.Some(cacheConfigAttribute.Config);
                 }
@@ -49,11 +47,9 @@ namespace Alea
                 // Same pattern as the cache setting; an absent attribute leaves SharedMemConfigOpt
                 // untouched.
                 var sharedMemConfigAttributeOpt = PlatformInterop.ReflectionUtil.TryGetAttribute<SharedMemConfigAttribute>(methodInfo, EmbeddedData.ReadInt32(50643) != 0);
-                FSharpOption<SharedMemConfigAttribute> fssharedMemConfigAttributeOpt_ = sharedMemConfigAttributeOpt;
-                if (fssharedMemConfigAttributeOpt_ != null)
+                if (sharedMemConfigAttributeOpt != null)
                 {
-                    FSharpOption<SharedMemConfigAttribute> fssharedMemConfigAttributeOpt = fssharedMemConfigAttributeOpt_;
-                    SharedMemConfigAttribute sharedMemConfigAttribute = fssharedMemConfigAttributeOpt.Value;
+                    SharedMemConfigAttribute sharedMemConfigAttribute = sharedMemConfigAttributeOpt.Value;
                     ctx.CurrentIRFunctionBuildingContext.SharedMemConfigOpt = FSharpOption<SharedMemConfig>.Some(sharedMemConfigAttribute.Config);
                 }
 
