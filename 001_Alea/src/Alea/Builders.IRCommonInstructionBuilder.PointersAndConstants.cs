@@ -277,9 +277,8 @@ namespace Alea
           var irNopLLVM = LLVMInterop.AddFunction.Value(ctx.IRModule.LLVM, ProgramStructure.NopFunName, irNopType.LLVM);
           // The nop function is referenced through a pointer in the code address space.
           var irNopPointerType = Constructs.IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irNopType, new TypeQualifier(false, true), FSharpOption<AddressSpace>.Some(AddressSpace.Code), null);
-          var irNopValue_ = new IRValue(irNopLLVM, irNopPointerType);
-          ctx.IRResources.Add(ProgramStructure.NopFunName, irNopValue_);
-          irNopValue = irNopValue_;
+          irNopValue = new IRValue(irNopLLVM, irNopPointerType);
+          ctx.IRResources.Add(ProgramStructure.NopFunName, irNopValue);
         }
 
         // The nop takes no arguments, so a null argument array with a count of zero is passed.
@@ -294,8 +293,7 @@ namespace Alea
       /// </summary>
       public FSharpOption<IRValue> TryBuildNop(IRModuleBuildingContext ctx)
       {
-        var self = this;
-        if (ctx.CompileOptions.DiagnosticInfo.IsDebugInfo) return FSharpOption<IRValue>.Some(self.BuildNop(ctx));
+        if (ctx.CompileOptions.DiagnosticInfo.IsDebugInfo) return FSharpOption<IRValue>.Some(this.BuildNop(ctx));
         else return null;
       }
 
