@@ -26,8 +26,7 @@ namespace Alea
         /// </summary>
         internal void RegisterBuilders(global::System.Collections.Generic.IEnumerable<Alea.CustomBuilder> builders)
         {
-            var registry = this;
-            registry.ApplyBuilders(builders);
+            this.ApplyBuilders(builders);
         }
 
         internal static int InitStage;

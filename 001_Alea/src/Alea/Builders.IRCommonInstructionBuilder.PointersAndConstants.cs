@@ -302,8 +302,7 @@ namespace Alea
       /// </summary>
       public IRValue BuildConstant(IRModuleBuildingContext ctx, Unit clrValue)
       {
-        var self = this;
-        return self.BuildNop(ctx);
+        return this.BuildNop(ctx);
       }
 
       public IRValue BuildConstant(IRModuleBuildingContext ctx, bool clrValue)

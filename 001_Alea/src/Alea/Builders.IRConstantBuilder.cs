@@ -262,8 +262,7 @@ namespace Alea
         if (Volatile.Read(ref initState) < Licensing.EmbeddedData.ReadInt32(116327))
           LanguagePrimitives.IntrinsicFunctions.FailInit();
 
-        var __ = this;
-        return __.BuildCall2(a, ctx, irObject, info, irParams);
+        return this.BuildCall2(a, ctx, irObject, info, irParams);
       }
 
       public FSharpOption<Constructs.IRValue> TryBuild(FSharpFunc<FSharpExpr, Constructs.IRValue> a, IRModuleBuildingContext ctx, FSharpOption<Constructs.IRValue> irObject, MethodInfo info, FSharpList<Constructs.IRValue> irParams)
@@ -271,8 +270,7 @@ namespace Alea
         if (Volatile.Read(ref initState) < Licensing.EmbeddedData.ReadInt32(116331))
           LanguagePrimitives.IntrinsicFunctions.FailInit();
 
-        var __ = this;
-        return __.TryBuildCall(a, ctx, irObject, info, irParams);
+        return this.TryBuildCall(a, ctx, irObject, info, irParams);
       }
     }
   }

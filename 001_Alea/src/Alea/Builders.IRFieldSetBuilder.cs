@@ -45,12 +45,11 @@ namespace Alea
       /// returns a value.
       /// </summary>
       internal global::Alea.Constructs.IRValue BuildFieldSet(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue> buildExpr, global::Alea.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject, global::System.Reflection.FieldInfo info, global::Alea.Constructs.IRValue irValue) {
-        var self = this;
           // CheckThis fails if the self reference is still unset, that is, if the builder is used
           // before its construction has completed.
           global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis(this.@this.contents).CheckActivation();
           // Handlers run in chain order and later ones are not called once one returns Some.
-          global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> picked = global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>>, global::Alea.Constructs.IRValue>(new global::Alea.Builders.FieldSetPhaseInvoker(buildExpr, ctx, irObject, info, irValue), self.CreateFieldSetChain<global::System.Reflection.FieldInfo,global::Alea.Constructs.IRValue>());
+          global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> picked = global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>>, global::Alea.Constructs.IRValue>(new global::Alea.Builders.FieldSetPhaseInvoker(buildExpr, ctx, irObject, info, irValue), this.CreateFieldSetChain<global::System.Reflection.FieldInfo,global::Alea.Constructs.IRValue>());
           // None means every handler declined. This is the only path that prints diagnostics.
           if (picked == null) { return ReportFailedFieldSet<global::Alea.Constructs.IRValue>(ctx, irObject, info, irValue); }
           return picked.Value;
@@ -60,9 +59,8 @@ namespace Alea
       /// and nothing is printed.
       /// </summary>
       internal global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> TryBuildFieldSet(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue> buildExpr, global::Alea.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject, global::System.Reflection.FieldInfo info, global::Alea.Constructs.IRValue irValue) {
-        var self = this;
           global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.CheckThis(this.@this.contents).CheckActivation();
-          return global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>>, global::Alea.Constructs.IRValue>(new global::Alea.Builders.FieldSetPhaseRunner(buildExpr, ctx, irObject, info, irValue), self.CreateFieldSetChain<global::System.Reflection.FieldInfo,global::Alea.Constructs.IRValue>());
+          return global::Microsoft.FSharp.Collections.ListModule.TryPick<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.IRModuleBuildingContext, global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>, global::Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.FieldInfo, global::Microsoft.FSharp.Core.FSharpFunc<global::Alea.Constructs.IRValue, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue>>>>>>, global::Alea.Constructs.IRValue>(new global::Alea.Builders.FieldSetPhaseRunner(buildExpr, ctx, irObject, info, irValue), this.CreateFieldSetChain<global::System.Reflection.FieldInfo,global::Alea.Constructs.IRValue>());
       }
     }
     [global::System.SerializableAttribute()]
@@ -107,11 +105,10 @@ namespace Alea
               return BuildValue(a, ctx, irObject, info, irParams);
             }
       public global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> TryBuild(global::Microsoft.FSharp.Core.FSharpFunc<global::Microsoft.FSharp.Quotations.FSharpExpr, global::Alea.Constructs.IRValue> a, global::Alea.IRModuleBuildingContext ctx, global::Microsoft.FSharp.Core.FSharpOption<global::Alea.Constructs.IRValue> irObject, global::System.Reflection.PropertyInfo info, global::Microsoft.FSharp.Collections.FSharpList<global::Alea.Constructs.IRValue> irParams) {
-        var self = this;
               // Same initialization guard as Build. This path returns None instead of failing when
               // no builder applies.
               if (global::System.Threading.Interlocked.CompareExchange(ref this.initState, 0, 0) < global::Licensing.EmbeddedData.ReadInt32(116699)) { Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.FailInit(); } else { }
-              return self.TryBuildFromBuilders(a, ctx, irObject, info, irParams);
+              return this.TryBuildFromBuilders(a, ctx, irObject, info, irParams);
             }
       /// <summary>
       /// Applies only when an object is given, it carries a CLR object, and that object implements

@@ -14,17 +14,15 @@ namespace Alea
     {
         internal IRValue EmitRangeLoop(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpExpr, IRValue>> recur, IRModuleBuildingContext context, FSharpVar irLoopVar, FSharpExpr irStart, FSharpExpr irEnd, FSharpExpr irBody)
         {
-            var builder = this;
             // A fresh variable with the same name and type is used as the loop index, leaving the
             // caller's variable untouched.
             FSharpVar itVar = new FSharpVar(irLoopVar.Name, irLoopVar.Type, FSharpOption<bool>.Some(Licensing.EmbeddedData.GetValue(116847) != 0));
 
-            return builder.InScopedBlock<IRValue>(context, new ForLoopBuilder(this, recur, context, irStart, irEnd, irBody, itVar));
+            return this.InScopedBlock<IRValue>(context, new ForLoopBuilder(this, recur, context, irStart, irEnd, irBody, itVar));
         }
 
         internal IRValue EmitCountedLoop(FSharpFunc<IRModuleBuildingContext, FSharpFunc<FSharpExpr, IRValue>> recur, IRModuleBuildingContext context, FSharpVar irLoopVar, FSharpExpr irStart, FSharpExpr irEnd, FSharpExpr irBody)
         {
-            var builder = this;
             FSharpVar itVar = new FSharpVar(irLoopVar.Name, irLoopVar.Type, FSharpOption<bool>.Some(Licensing.EmbeddedData.GetValue(116851) != 0));
 
             IRValue irStartEval = FSharpFunc<IRModuleBuildingContext, FSharpExpr>.InvokeFast<IRValue>(recur, context, irStart);
@@ -54,7 +52,7 @@ namespace Alea
                 {
                     // Each copy gets its own scoped block, so bindings made in one copy of the
                     // body are not visible in the next.
-                    builder.InScopedBlock<Unit>(context, new ForLoopIterationThunk(recur, context, irBody, itVar, i));
+                    this.InScopedBlock<Unit>(context, new ForLoopIterationThunk(recur, context, irBody, itVar, i));
                     i = i + Licensing.EmbeddedData.GetValue(116863);
                 } while (i != irEndValue + Licensing.EmbeddedData.GetValue(116867));
             }

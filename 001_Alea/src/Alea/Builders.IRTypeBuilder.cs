@@ -46,12 +46,11 @@ namespace Alea
                 IRTypeBuilderContext typeBuilderCtx,
                 FieldInfo field)
             {
-                var b = this;
                 // Runs the custom builders in list order and keeps the first one that yields Some.
                 // If they all yield None, TryPick returns None, which appears here as null.
                 var irTypeOpt = ListModule.TryPick(
                     new FallbackFieldTypeBuilder(parentBuild, ctx, typeBuilderCtx, field),
-                    b.customTypeBuilders<FieldInfo>());
+                    this.customTypeBuilders<FieldInfo>());
                 // Fallback: when no custom builder claims the field, the field's declared type is
                 // built with the parent build function in the same type builder context.
                 return irTypeOpt == null ? FSharpFunc<IRTypeBuilderContext, Type>.InvokeFast(parentBuild, typeBuilderCtx, field.FieldType) : irTypeOpt.Value;
@@ -118,10 +117,9 @@ namespace Alea
             /// </summary>
             public IRType Build(IRModuleBuildingContext ctx, Type clrType)
             {
-                var b = this;
                 // Each top-level build gets a new context: an empty object option and a new, empty
                 // closure set. Nothing carries over between separate Build calls.
-                return b.BuildType(ctx, new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>(null), new HashSet<object>()), clrType);
+                return this.BuildType(ctx, new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>(null), new HashSet<object>()), clrType);
             }
 
             /// <summary>
@@ -135,11 +133,10 @@ namespace Alea
             /// </remarks>
             public IRType Build(IRModuleBuildingContext ctx, Type clrType, Lazy<FSharpOption<object>> clrObjectOpt)
             {
-                var b = this;
                 // The closure set comes from a fresh context whose object option is empty. So only
                 // the caller's clrObjectOpt differs from the plain Build overload, and the set
                 // still starts empty on every call.
-                return b.BuildType(ctx, new IRTypeBuilderContext(clrObjectOpt, new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>(null), new HashSet<object>()).closureSet), clrType);
+                return this.BuildType(ctx, new IRTypeBuilderContext(clrObjectOpt, new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>(null), new HashSet<object>()).closureSet), clrType);
             }
 
             /// <summary>
@@ -147,8 +144,7 @@ namespace Alea
             /// </summary>
             public IRType Build32(Type clrType)
             {
-                var b = this;
-                return b.BuildType(b.RuntimeContext32, new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>(null), new HashSet<object>()), clrType);
+                return this.BuildType(this.RuntimeContext32, new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>(null), new HashSet<object>()), clrType);
             }
 
             /// <summary>
@@ -156,8 +152,7 @@ namespace Alea
             /// </summary>
             public IRType Build64(Type clrType)
             {
-                var b = this;
-                return b.BuildType(b.RuntimeContext64, new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>(null), new HashSet<object>()), clrType);
+                return this.BuildType(this.RuntimeContext64, new IRTypeBuilderContext(LazyExtensions.CreateFromValue<FSharpOption<object>>(null), new HashSet<object>()), clrType);
             }
 
             /// <summary>
@@ -187,8 +182,7 @@ namespace Alea
             /// </summary>
             public int SizeOf(IRModuleBuildingContext ctx, Type clrType)
             {
-                var b = this;
-                var t = b.Build(ctx, clrType);
+                var t = this.Build(ctx, clrType);
                 // The type is built in full first, and only its size is read. Each SizeOf call
                 // repeats the whole build.
                 return t.SizeInfo.size;
@@ -199,8 +193,7 @@ namespace Alea
             /// </summary>
             public int SizeOf32(Type clrType)
             {
-                var b = this;
-                var t = b.Build32(clrType);
+                var t = this.Build32(clrType);
                 return t.SizeInfo.size;
             }
 
@@ -209,8 +202,7 @@ namespace Alea
             /// </summary>
             public int SizeOf64(Type clrType)
             {
-                var b = this;
-                var t = b.Build64(clrType);
+                var t = this.Build64(clrType);
                 return t.SizeInfo.size;
             }
 
@@ -230,9 +222,8 @@ namespace Alea
             /// </summary>
             public int SizeOf<T>([OptionalArgument] FSharpOption<AddressSize> addressSize)
             {
-                var b = this;
                 var addressSize_ = Operators.DefaultArg(addressSize, PlatformUtil.Instance.processBitness);
-                return b.SizeOf(typeof(T), FSharpOption<AddressSize>.Some(addressSize_));
+                return this.SizeOf(typeof(T), FSharpOption<AddressSize>.Some(addressSize_));
             }
 
             /// <summary>
@@ -240,8 +231,7 @@ namespace Alea
             /// </summary>
             public int AlignOf(IRModuleBuildingContext ctx, Type clrType)
             {
-                var b = this;
-                var t = b.Build(ctx, clrType);
+                var t = this.Build(ctx, clrType);
                 // The whole type is built just to read its alignment, the same as in SizeOf.
                 return t.SizeInfo.alignment;
             }
@@ -251,8 +241,7 @@ namespace Alea
             /// </summary>
             public int AlignOf32(Type clrType)
             {
-                var b = this;
-                var t = b.Build32(clrType);
+                var t = this.Build32(clrType);
                 return t.SizeInfo.alignment;
             }
 
@@ -261,8 +250,7 @@ namespace Alea
             /// </summary>
             public int AlignOf64(Type clrType)
             {
-                var b = this;
-                var t = b.Build64(clrType);
+                var t = this.Build64(clrType);
                 return t.SizeInfo.alignment;
             }
 
@@ -281,9 +269,8 @@ namespace Alea
             /// </summary>
             public int AlignOf<T>([OptionalArgument] FSharpOption<AddressSize> addressSize)
             {
-                var b = this;
                 var addressSize_ = Operators.DefaultArg(addressSize, PlatformUtil.Instance.processBitness);
-                return b.AlignOf(typeof(T), FSharpOption<AddressSize>.Some(addressSize_));
+                return this.AlignOf(typeof(T), FSharpOption<AddressSize>.Some(addressSize_));
             }
 
             /// <summary>

@@ -50,7 +50,6 @@ namespace Alea
 
             public IRValue BuildConstant(IRModuleBuildingContext ctx, string clrValue)
             {
-                var builder = this;
 
                 var irI8Type = IRTypeBuilder.Instance.Build(ctx, typeof(byte));
                 var irI8ConstantArrayType = IRArrayType.Create(ctx.IRContext, irI8Type, clrValue.Length + 1, null);
@@ -71,11 +70,11 @@ namespace Alea
                 // add GEP(global, 0, 0) and convert it to a generic pointer
                 var irGloType = IRPointerType.Create(ctx.IRContext, ctx.CompileOptions.AddressSize, irI8ConstantArrayType, new TypeQualifier(true, false), FSharpOption<AddressSpace>.Some(AddressSpace.Constant), null);
                 var irGlobal = new IRValue(irGlo, irGloType);
-                var irZero = builder.BuildConstant(ctx, 0UL);
+                var irZero = this.BuildConstant(ctx, 0UL);
                 // The two zero indices step through the global pointer and then into the array,
                 // which yields a pointer to the first character, not to the array.
-                var irGepStr8 = builder.BuildGEP(ctx, irGlobal, ListModule.OfArray(new[] { irZero, irZero }));
-                var irConstStrI8Cast = builder.BuildPointerConvert(ctx, irGepStr8, AddressSpace.Generic);
+                var irGepStr8 = this.BuildGEP(ctx, irGlobal, ListModule.OfArray(new[] { irZero, irZero }));
+                var irConstStrI8Cast = this.BuildPointerConvert(ctx, irGepStr8, AddressSpace.Generic);
 
                 // copy with string pointer type to track the string value
                 var irConstStrI8Type = IRPointerType.CreateString(ctx.IRContext, ctx.CompileOptions.AddressSize, new TypeQualifier(false, false), FSharpOption<AddressSpace>.Some(AddressSpace.Generic));
@@ -102,7 +101,6 @@ namespace Alea
 
             public IRValue BuildPrint(IRModuleBuildingContext ctx, IRValue irFormat, IRValue irBuffer)
             {
-                var builder = this;
                 var funName = "vprintf";
 
                 IRValue irFun;
@@ -132,7 +130,7 @@ namespace Alea
                     irFun = ctx.IRResources[funName];
                 }
 
-                return builder.BuildCall(ctx, irFun, ListModule.OfArray(new[] { irFormat, irBuffer }));
+                return this.BuildCall(ctx, irFun, ListModule.OfArray(new[] { irFormat, irBuffer }));
             }
 
             /// <summary>
@@ -140,14 +138,13 @@ namespace Alea
             /// </summary>
             public IRValue BuildIntToPtr(IRModuleBuildingContext ctx, IRValue irSrcHandle, IRType irDstPointerType)
             {
-                var builder = this;
 
                 // The inttoptr is always emitted into the generic address space, and only then
                 // converted to the requested space, so the integer is read as a generic address.
                 var dstType = irDstPointerType.Pointer.NewWith(AddressSpace.Generic);
                 var irPtr = LLVMInterop.BuildIntToPtr.Value.Invoke(ctx.IRBuilder.LLVM, irSrcHandle.LLVM, dstType.LLVM, "");
                 var irCast = new IRValue(irPtr, dstType);
-                return builder.BuildPointerConvert(ctx, irCast, irDstPointerType.Pointer.AddressSpace);
+                return this.BuildPointerConvert(ctx, irCast, irDstPointerType.Pointer.AddressSpace);
             }
 
             /// <summary>
@@ -155,10 +152,9 @@ namespace Alea
             /// </summary>
             public IRValue BuildPtrToInt(IRModuleBuildingContext ctx, IRValue irSrcPointer, IRType irDstHandleType)
             {
-                var builder = this;
 
                 // first convert to the generic address space
-                var pointerConv = builder.BuildPointerConvert(ctx, irSrcPointer, AddressSpace.Generic);
+                var pointerConv = this.BuildPointerConvert(ctx, irSrcPointer, AddressSpace.Generic);
                 // Leaving the generic space first means the integer always holds a generic
                 // address, whatever space the source pointer was in, which keeps it symmetric with
                 // BuildIntToPtr.
