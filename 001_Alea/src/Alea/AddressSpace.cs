@@ -194,9 +194,8 @@ namespace Alea
         {
             get
             {
-                var t = this;
                 // The cast reinterprets the bits, so a negative Int would wrap to a large value.
-                return (uint)t.Int;
+                return (uint)this.Int;
             }
         }
 

@@ -337,12 +337,11 @@ namespace Alea
 
         public override void Dispose(bool disposing)
         {
-            var section = this;
             // The tracker is disposed only on explicit disposal. On the finalizer path the base
             // class alone runs.
             if (disposing)
             {
-                section.FreeAllResources();
+                this.FreeAllResources();
                 DisposableObject disposableTracker = tracker;
                 disposableTracker.Dispose(true);
                 GC.SuppressFinalize(disposableTracker);
@@ -451,8 +450,7 @@ namespace Alea
 
         public IDisposable AcquireTempDisposableObject(object tag, Func<IDisposable> createFunc)
         {
-            var section = this;
-            return section.AcquireTempDisposableObject(tag, createFunc, false);
+            return this.AcquireTempDisposableObject(tag, createFunc, false);
         }
 
         public Memory GetArrayMemory(Array array, bool readAccess, bool writeAccess)

@@ -53,11 +53,10 @@ namespace Alea
             /// </summary>
             public sealed override bool Equals(object obj)
             {
-                var _this = this;
                 DITypeBuildHelper buildHelper;
                 if ((buildHelper = obj as DITypeBuildHelper) != null)
                 {
-                    return _this.Equals(buildHelper);
+                    return this.Equals(buildHelper);
                 }
                 return false;
             }
@@ -140,17 +139,16 @@ namespace Alea
             {
                 get
                 {
-                    var _this = this;
 
-                    if (_this is IRTypeStaticInfo.DelegateInfo)
+                    if (this is IRTypeStaticInfo.DelegateInfo)
                     {
                         return EmbeddedData.ReadInt32(118495) != 0;
                     }
-                    if (_this is IRTypeStaticInfo.InstanceInfo)
+                    if (this is IRTypeStaticInfo.InstanceInfo)
                     {
                         return EmbeddedData.ReadInt32(118499) != 0;
                     }
-                    var composedInfo = _this as IRTypeStaticInfo.ComposedInfo;
+                    var composedInfo = this as IRTypeStaticInfo.ComposedInfo;
                     if (composedInfo == null)
                     {
                         return EmbeddedData.ReadInt32(118491) != 0;
@@ -174,8 +172,7 @@ namespace Alea
             /// </summary>
             public IRTypeStaticInfo Reduce()
             {
-                var _this = this;
-                if (_this.CanCache)
+                if (this.CanCache)
                 {
                     return NoStaticInfo;
                 }
@@ -254,11 +251,10 @@ namespace Alea
             /// </summary>
             public sealed override bool Equals(object obj)
             {
-                var _this = this;
                 IRTypeStaticInfo irTypeStaticInfo;
                 if ((irTypeStaticInfo = obj as IRTypeStaticInfo) != null)
                 {
-                    return _this.Equals(irTypeStaticInfo);
+                    return this.Equals(irTypeStaticInfo);
                 }
                 return false;
             }
@@ -439,8 +435,7 @@ namespace Alea
             /// </summary>
             public sealed override int GetHashCode()
             {
-                var _this = this;
-                return _this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
+                return this.GetHashCode(LanguagePrimitives.GenericEqualityComparer);
             }
 
             [Serializable]

@@ -205,10 +205,9 @@ namespace Alea
 
             public void Dump()
             {
-                var _this = this;
                 if (Volatile.Read(ref initLevel) < 3) LanguagePrimitives.IntrinsicFunctions.FailInit();
 
-                _this.PrintLayout();
+                this.PrintLayout();
             }
 
             public bool HasField(string name)
@@ -317,7 +316,6 @@ namespace Alea
 
             public override IntPtr CreateDIType(DIBuilder diBuilder, DITypeBuildHelper diHelper)
             {
-                var _this = this;
                 if (Volatile.Read(ref initLevel) < 3) LanguagePrimitives.IntrinsicFunctions.FailInit();
 
                 var scope = diHelper.Identity;
@@ -336,8 +334,8 @@ namespace Alea
                 reserves[i++] = ConstantUnionFromUint(this, 0);
                 // Size and alignment are stored in bits. A 12-byte union with 4-byte alignment
                 // gives 96 and 32.
-                reserves[i++] = ConstantUnionFromUlong(this, (ulong)(_this.Size * 8));
-                reserves[i++] = ConstantUnionFromUlong(this, (ulong)(_this.Alignment * 8));
+                reserves[i++] = ConstantUnionFromUlong(this, (ulong)(this.Size * 8));
+                reserves[i++] = ConstantUnionFromUlong(this, (ulong)(this.Alignment * 8));
                 reserves[i++] = ConstantUnionFromUint(this, 0);
                 reserves[i++] = ConstantUnionFromUint(this, 0);
                 reserves[i++] = IntPtr.Zero;

@@ -186,11 +186,10 @@ namespace Alea
 
             public override void Dispose(bool disposing)
             {
-                var self = this;
                 // Subclasses run their native release action on the handle before calling
                 // base.Dispose, because the base call clears the handle and a later Iterate would
                 // do nothing.
-                OptionModule.Iterate(new LlvmDisposer(), self.TryLLVM);
+                OptionModule.Iterate(new LlvmDisposer(), this.TryLLVM);
                 base.Dispose(disposing);
             }
         }
@@ -205,38 +204,33 @@ namespace Alea
 
             public void SetDataLayout(string dataLayout)
             {
-                var self = this;
                 // Every setter here does nothing on a detached module, since Iterate on an empty
                 // option skips the action.
-                OptionModule.Iterate(new DataLayoutHolder(dataLayout), self.TryLLVM);
+                OptionModule.Iterate(new DataLayoutHolder(dataLayout), this.TryLLVM);
             }
 
             public void SetTarget(string triple)
             {
-                var self = this;
-                OptionModule.Iterate(new TargetTripleSetter(triple), self.TryLLVM);
+                OptionModule.Iterate(new TargetTripleSetter(triple), this.TryLLVM);
             }
 
             public void SetVersion(IRContext irContext, int major, int minor, int dmajor, int dminor)
             {
-                var self = this;
                 // The context is passed so that the flag metadata can be created in it; the four
                 // integers are forwarded unchanged.
-                OptionModule.Iterate(new ModuleVersionFlagsWriter(irContext, major, minor, dmajor, dminor), self.TryLLVM);
+                OptionModule.Iterate(new ModuleVersionFlagsWriter(irContext, major, minor, dmajor, dminor), this.TryLLVM);
             }
 
             public void SetDebugInfoModuleFlag(IRContext irContext)
             {
-                var self = this;
-                OptionModule.Iterate(new CompilerIdentWriter(irContext), self.TryLLVM);
+                OptionModule.Iterate(new CompilerIdentWriter(irContext), this.TryLLVM);
             }
 
             public override string ToString() { return string.Format("IRModule[{0}]", base.ToString()); }
 
             public override void Dispose(bool disposing)
             {
-                var self = this;
-                OptionModule.Iterate(new ContextInitAction(), self.TryLLVM);
+                OptionModule.Iterate(new ContextInitAction(), this.TryLLVM);
                 base.Dispose(disposing);
             }
         }
@@ -253,8 +247,7 @@ namespace Alea
 
             public override void Dispose(bool disposing)
             {
-                var self = this;
-                OptionModule.Iterate(new ContextFlushAction(), self.TryLLVM);
+                OptionModule.Iterate(new ContextFlushAction(), this.TryLLVM);
                 base.Dispose(disposing);
             }
         }
@@ -271,8 +264,7 @@ namespace Alea
 
             public override void Dispose(bool disposing)
             {
-                var self = this;
-                OptionModule.Iterate(new ContextDisposeAction(), self.TryLLVM);
+                OptionModule.Iterate(new ContextDisposeAction(), this.TryLLVM);
                 base.Dispose(disposing);
             }
         }

@@ -497,9 +497,8 @@ namespace Alea
                 [DebuggerNonUserCode]
                 get
                 {
-                    var self = this;
                     int tag;
-                    if (self is Padding)
+                    if (this is Padding)
                     {
                         tag = Licensing.EmbeddedData.ReadInt32(119687);
                     }
@@ -591,9 +590,8 @@ namespace Alea
                         int thisTag, otherTag;
                         Field thisField, otherField;
                         Padding thisPadding, otherPadding;
-                        var self = this;
                         int selfTag;
-                        if (self is Padding)
+                        if (this is Padding)
                         {
                             selfTag = Licensing.EmbeddedData.ReadInt32(119763);
                         }
@@ -678,9 +676,8 @@ namespace Alea
                         int thisTag, otherTag;
                         Field thisField, otherField;
                         Padding thisPadding, otherPadding;
-                        var self = this;
                         int selfTag;
-                        if (self is Padding)
+                        if (this is Padding)
                         {
                             selfTag = Licensing.EmbeddedData.ReadInt32(119799);
                         }

@@ -32,15 +32,14 @@ namespace Alea
                     {
                         int num;
                         int num2;
-                        var value = this;
                         // Each case is mapped to a tag number (Natural 0, Specified 1, Packed 2),
                         // so a mismatch of cases is found with one int comparison before any
                         // payload is read.
-                        if (value is IRStructOrUnionAlignmentKind._Packed)
+                        if (this is IRStructOrUnionAlignmentKind._Packed)
                         {
                             num = 2;
                         }
-                        else if (value is IRStructOrUnionAlignmentKind.Specified)
+                        else if (this is IRStructOrUnionAlignmentKind.Specified)
                         {
                             num = 1;
                         }
@@ -106,12 +105,11 @@ namespace Alea
                     {
                         int num;
                         int num2;
-                        var value = this;
-                        if (value is IRStructOrUnionAlignmentKind._Packed)
+                        if (this is IRStructOrUnionAlignmentKind._Packed)
                         {
                             num = 2;
                         }
-                        else if (value is IRStructOrUnionAlignmentKind.Specified)
+                        else if (this is IRStructOrUnionAlignmentKind.Specified)
                         {
                             num = 1;
                         }

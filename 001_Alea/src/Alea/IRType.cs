@@ -184,8 +184,7 @@ namespace Alea
 
             public override string ToString()
             {
-                var iRLambdaType = this;
-                var lambdaType = iRLambdaType.Description;
+                var lambdaType = this.Description;
                 return (lambdaType == null)
                     ? "lambda type"
                     : lambdaType.Value;
