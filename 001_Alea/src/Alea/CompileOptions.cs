@@ -277,47 +277,38 @@ namespace Alea
     public static string ExtensionKeyCustomCallBuilder { get { return "CustomCallBuilder"; } }
     public static string ExtensionKeyIRBitCodeTransform { get { return "IRBitCodeTransform"; } }
     public CompileOptions SetModuleName(string name) {
-      var clo146153 = this;
-      return new CompileOptions(name, clo146153.AddressSizeValue, clo146153.MinimalArchValue, clo146153.StickToMinimalArchFlag, clo146153.DiagnosticInfoValue, clo146153.LibDeviceModeValue, clo146153.LinkageGValue, clo146153.LinkageGenerateLineInfoValue, clo146153.LinkageOptValue, clo146153.LinkageFTZValue, clo146153.LinkagePrecSqrtValue, clo146153.LinkagePrecDivValue, clo146153.LinkageFMAValue, clo146153.JITMaxRegistersValue, clo146153.JITCacheModeValue, clo146153.ExtensionsValue, clo146153.TargetGPUsValue);
+      return new CompileOptions(name, this.AddressSizeValue, this.MinimalArchValue, this.StickToMinimalArchFlag, this.DiagnosticInfoValue, this.LibDeviceModeValue, this.LinkageGValue, this.LinkageGenerateLineInfoValue, this.LinkageOptValue, this.LinkageFTZValue, this.LinkagePrecSqrtValue, this.LinkagePrecDivValue, this.LinkageFMAValue, this.JITMaxRegistersValue, this.JITCacheModeValue, this.ExtensionsValue, this.TargetGPUsValue);
     }
     public CompileOptions SetAddressSize(AddressSize addressSize) {
-      var clo146154 = this;
-      return new CompileOptions(clo146154.ModuleNameValue, addressSize, clo146154.MinimalArchValue, clo146154.StickToMinimalArchFlag, clo146154.DiagnosticInfoValue, clo146154.LibDeviceModeValue, clo146154.LinkageGValue, clo146154.LinkageGenerateLineInfoValue, clo146154.LinkageOptValue, clo146154.LinkageFTZValue, clo146154.LinkagePrecSqrtValue, clo146154.LinkagePrecDivValue, clo146154.LinkageFMAValue, clo146154.JITMaxRegistersValue, clo146154.JITCacheModeValue, clo146154.ExtensionsValue, clo146154.TargetGPUsValue);
+      return new CompileOptions(this.ModuleNameValue, addressSize, this.MinimalArchValue, this.StickToMinimalArchFlag, this.DiagnosticInfoValue, this.LibDeviceModeValue, this.LinkageGValue, this.LinkageGenerateLineInfoValue, this.LinkageOptValue, this.LinkageFTZValue, this.LinkagePrecSqrtValue, this.LinkagePrecDivValue, this.LinkageFMAValue, this.JITMaxRegistersValue, this.JITCacheModeValue, this.ExtensionsValue, this.TargetGPUsValue);
     }
     public CompileOptions SetMinimalArch(DeviceArch arch) {
-      var clo146155 = this;
-      return new CompileOptions(clo146155.ModuleNameValue, clo146155.AddressSizeValue, arch, clo146155.StickToMinimalArchFlag, clo146155.DiagnosticInfoValue, clo146155.LibDeviceModeValue, clo146155.LinkageGValue, clo146155.LinkageGenerateLineInfoValue, clo146155.LinkageOptValue, clo146155.LinkageFTZValue, clo146155.LinkagePrecSqrtValue, clo146155.LinkagePrecDivValue, clo146155.LinkageFMAValue, clo146155.JITMaxRegistersValue, clo146155.JITCacheModeValue, clo146155.ExtensionsValue, clo146155.TargetGPUsValue);
+      return new CompileOptions(this.ModuleNameValue, this.AddressSizeValue, arch, this.StickToMinimalArchFlag, this.DiagnosticInfoValue, this.LibDeviceModeValue, this.LinkageGValue, this.LinkageGenerateLineInfoValue, this.LinkageOptValue, this.LinkageFTZValue, this.LinkagePrecSqrtValue, this.LinkagePrecDivValue, this.LinkageFMAValue, this.JITMaxRegistersValue, this.JITCacheModeValue, this.ExtensionsValue, this.TargetGPUsValue);
     }
     public CompileOptions SetStickToMinimalArch(bool @switch) {
-      var clo146156 = this;
-      return new CompileOptions(clo146156.ModuleNameValue, clo146156.AddressSizeValue, clo146156.MinimalArchValue, @switch, clo146156.DiagnosticInfoValue, clo146156.LibDeviceModeValue, clo146156.LinkageGValue, clo146156.LinkageGenerateLineInfoValue, clo146156.LinkageOptValue, clo146156.LinkageFTZValue, clo146156.LinkagePrecSqrtValue, clo146156.LinkagePrecDivValue, clo146156.LinkageFMAValue, clo146156.JITMaxRegistersValue, clo146156.JITCacheModeValue, clo146156.ExtensionsValue, clo146156.TargetGPUsValue);
+      return new CompileOptions(this.ModuleNameValue, this.AddressSizeValue, this.MinimalArchValue, @switch, this.DiagnosticInfoValue, this.LibDeviceModeValue, this.LinkageGValue, this.LinkageGenerateLineInfoValue, this.LinkageOptValue, this.LinkageFTZValue, this.LinkagePrecSqrtValue, this.LinkagePrecDivValue, this.LinkageFMAValue, this.JITMaxRegistersValue, this.JITCacheModeValue, this.ExtensionsValue, this.TargetGPUsValue);
     }
     public void InstallExtension(System.Tuple<string, object> extension) {
-      var clo146158 = this;
       (
-      clo146158.ExtensionsValue)[
+      this.ExtensionsValue)[
       extension.Item1] =
       extension.Item2;
       return;
     }
     public CompileOptions InstallExtensions(System.Collections.Generic.IEnumerable<System.Tuple<string, object>> extensions) {
-      var clo169545 = this;
       Microsoft.FSharp.Collections.SeqModule.Iterate(
-      new Licensing.SourceComparers.CompileOptionsSetter(clo169545),
+      new Licensing.SourceComparers.CompileOptionsSetter(this),
       extensions);
-      return clo169545;
+      return this;
     }
     public CompileOptions ToDiagnosticConfig() {
-      var clo159344 = this;
-      return new CompileOptions(clo159344.ModuleNameValue, clo159344.AddressSizeValue, clo159344.MinimalArchValue, clo159344.StickToMinimalArchFlag, DiagnosticInfo.DebugInfo, clo159344.LibDeviceModeValue, Licensing.EmbeddedData.ReadInt32(2564) != 0, Licensing.EmbeddedData.ReadInt32(2568) != 0, Alea.LinkageOpt.O0, clo159344.LinkageFTZValue, clo159344.LinkagePrecSqrtValue, clo159344.LinkagePrecDivValue, clo159344.LinkageFMAValue, clo159344.JITMaxRegistersValue, clo159344.JITCacheModeValue, clo159344.ExtensionsValue, clo159344.TargetGPUsValue);
+      return new CompileOptions(this.ModuleNameValue, this.AddressSizeValue, this.MinimalArchValue, this.StickToMinimalArchFlag, DiagnosticInfo.DebugInfo, this.LibDeviceModeValue, Licensing.EmbeddedData.ReadInt32(2564) != 0, Licensing.EmbeddedData.ReadInt32(2568) != 0, Alea.LinkageOpt.O0, this.LinkageFTZValue, this.LinkagePrecSqrtValue, this.LinkagePrecDivValue, this.LinkageFMAValue, this.JITMaxRegistersValue, this.JITCacheModeValue, this.ExtensionsValue, this.TargetGPUsValue);
     }
     public CompileOptions ToProfilingConfig() {
-      var clo159345 = this;
-      return new CompileOptions(clo159345.ModuleNameValue, clo159345.AddressSizeValue, clo159345.MinimalArchValue, clo159345.StickToMinimalArchFlag, DiagnosticInfo.LineInfo, clo159345.LibDeviceModeValue, Licensing.EmbeddedData.ReadInt32(2572) != 0, Licensing.EmbeddedData.ReadInt32(2576) != 0, Alea.LinkageOpt.O3, clo159345.LinkageFTZValue, clo159345.LinkagePrecSqrtValue, clo159345.LinkagePrecDivValue, clo159345.LinkageFMAValue, clo159345.JITMaxRegistersValue, clo159345.JITCacheModeValue, clo159345.ExtensionsValue, clo159345.TargetGPUsValue);
+      return new CompileOptions(this.ModuleNameValue, this.AddressSizeValue, this.MinimalArchValue, this.StickToMinimalArchFlag, DiagnosticInfo.LineInfo, this.LibDeviceModeValue, Licensing.EmbeddedData.ReadInt32(2572) != 0, Licensing.EmbeddedData.ReadInt32(2576) != 0, Alea.LinkageOpt.O3, this.LinkageFTZValue, this.LinkagePrecSqrtValue, this.LinkagePrecDivValue, this.LinkageFMAValue, this.JITMaxRegistersValue, this.JITCacheModeValue, this.ExtensionsValue, this.TargetGPUsValue);
     }
     public CompileOptions ToFastMathConfig() {
-      var clo159346 = this;
-      return new CompileOptions(clo159346.ModuleNameValue, clo159346.AddressSizeValue, clo159346.MinimalArchValue, clo159346.StickToMinimalArchFlag, clo159346.DiagnosticInfoValue, clo159346.LibDeviceModeValue, clo159346.LinkageGValue, clo159346.LinkageGenerateLineInfoValue, clo159346.LinkageOptValue, clo159346.LinkageFTZValue, Licensing.EmbeddedData.ReadInt32(2580) != 0, Licensing.EmbeddedData.ReadInt32(2584) != 0, clo159346.LinkageFMAValue, clo159346.JITMaxRegistersValue, clo159346.JITCacheModeValue, clo159346.ExtensionsValue, clo159346.TargetGPUsValue);
+      return new CompileOptions(this.ModuleNameValue, this.AddressSizeValue, this.MinimalArchValue, this.StickToMinimalArchFlag, this.DiagnosticInfoValue, this.LibDeviceModeValue, this.LinkageGValue, this.LinkageGenerateLineInfoValue, this.LinkageOptValue, this.LinkageFTZValue, Licensing.EmbeddedData.ReadInt32(2580) != 0, Licensing.EmbeddedData.ReadInt32(2584) != 0, this.LinkageFMAValue, this.JITMaxRegistersValue, this.JITCacheModeValue, this.ExtensionsValue, this.TargetGPUsValue);
     }
     public bool HasModuleName {
       get {

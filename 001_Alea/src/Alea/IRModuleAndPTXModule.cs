@@ -293,9 +293,8 @@ namespace Alea
       [DebuggerNonUserCode]
       get
       {
-        var obj = this;
         // Tag 0 is Success and 1 is Fail; anything not Fail counts as Success.
-        if (obj is PTXModuleBuildingResult.Fail) return 1;
+        if (this is PTXModuleBuildingResult.Fail) return 1;
 
         return 0;
       }

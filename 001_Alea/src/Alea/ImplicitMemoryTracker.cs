@@ -74,14 +74,13 @@ namespace Alea
         /// </summary>
         internal void CopyDeviceToHost(FSharpFunc<Memory, Unit> setMemory, object targetObject)
         {
-            var self = this;
-            Memory src = self.ResolveMemory(setMemory, null).Item1;
+            Memory src = this.ResolveMemory(setMemory, null).Item1;
             Memory dst = CreateManagedMemory(targetObject);
             setMemory.Invoke(dst);
             Memory.Copy(null, src, IntPtr.Zero, dst, IntPtr.Zero, dst.IntPtrLengthOpt);
             dst.Dispose(true);
             System.GC.SuppressFinalize(dst);
-            self.isHostStale = false;
+            this.isHostStale = false;
         }
 
         internal Memory GetDeviceMemory(Context context)
@@ -95,53 +94,47 @@ namespace Alea
 
         internal void CopyToDevice(FSharpFunc<Memory, Unit> setMemory, object targetObject, Context context)
         {
-            var self = this;
             // For a new entry the copy already happens inside GetOrAddDeviceEntry. That clears
             // IsStale, so this second call does nothing. The host stays current.
-            self.CopyHostToDevice(setMemory, targetObject, self.GetOrAddDeviceEntry(setMemory, targetObject, context, true));
+            this.CopyHostToDevice(setMemory, targetObject, this.GetOrAddDeviceEntry(setMemory, targetObject, context, true));
         }
 
         internal void BeginDeviceWrite(FSharpFunc<Memory, Unit> setMemory, object targetObject, Context context)
         {
-            var self = this;
             // Write-only access: no upload is needed, because the kernel overwrites the device
             // copy.
-            var entry = self.GetOrAddDeviceEntry(setMemory, targetObject, context, false);
-            self.MarkDeviceCurrent(context);
+            var entry = this.GetOrAddDeviceEntry(setMemory, targetObject, context, false);
+            this.MarkDeviceCurrent(context);
         }
 
         internal void BeginDeviceReadWrite(FSharpFunc<Memory, Unit> setMemory, object targetObject, Context context)
         {
-            var self = this;
-            var entry = self.GetOrAddDeviceEntry(setMemory, targetObject, context, false);
-            self.CopyHostToDevice(setMemory, targetObject, entry);
-            self.MarkDeviceCurrent(context);
+            var entry = this.GetOrAddDeviceEntry(setMemory, targetObject, context, false);
+            this.CopyHostToDevice(setMemory, targetObject, entry);
+            this.MarkDeviceCurrent(context);
         }
 
         internal void SyncHostIfStale(FSharpFunc<Memory, Unit> setMemory, object targetObject)
         {
-            var self = this;
-            if (self.isHostStale)
-                self.CopyDeviceToHost(setMemory, targetObject);
+            if (this.isHostStale)
+                this.CopyDeviceToHost(setMemory, targetObject);
         }
 
         internal void MarkHostOwnedWith<TSetMemory>(TSetMemory setMemory, object targetObject)
         {
-            var self = this;
             // The arguments are ignored; only the flags change.
-            self.MarkHostOwned();
+            this.MarkHostOwned();
         }
 
         internal void SyncHostThenMarkOwned(FSharpFunc<Memory, Unit> setMemory, object targetObject)
         {
-            var self = this;
             // The host must be refreshed before MarkHostOwned marks every device stale. In the
             // other order, the only current copy would be flagged stale before it was read back.
-            if (self.isHostStale)
+            if (this.isHostStale)
             {
-                self.CopyDeviceToHost(setMemory, targetObject);
+                this.CopyDeviceToHost(setMemory, targetObject);
             }
-            self.MarkHostOwned();
+            this.MarkHostOwned();
         }
 
         public override void Dispose(bool disposing)
@@ -191,7 +184,6 @@ namespace Alea
         [CompilationArgumentCounts(new int[] { 1, 1 })]
         internal Tuple<Memory, bool> ResolveMemory(FSharpFunc<Memory, Unit> setMemory, FSharpOption<object> targetObject)
         {
-            var self = this;
             var isHostStale_0 = isHostStale;
             // An F# None arrives as null. With None, or with a stale host, the source must be a
             // device copy.
@@ -203,7 +195,7 @@ namespace Alea
                 return new Tuple<Memory, bool>(memory, true);
             }
             FSharpOption<Memory> option;
-            var entries = self.deviceEntries.Values;
+            var entries = this.deviceEntries.Values;
             option = SeqModule.TryPick<ImplicitMemoryTrackerDeviceEntry, Memory>(new Licensing.ClosureHelpers.DeviceEntryMemoryFilter(), entries);
 
             // Neither the host nor any device entry can supply current data.
@@ -217,11 +209,10 @@ namespace Alea
             object targetObject, 
             ImplicitMemoryTrackerDeviceEntry entry)
         {
-            var self = this;
             if (entry.IsStale)
             {
                 var src = entry.Memory;
-                var hostCopyRes = self.ResolveMemory(setMemory, FSharpOption<object>.Some(targetObject));
+                var hostCopyRes = this.ResolveMemory(setMemory, FSharpOption<object>.Some(targetObject));
                 Memory dst = hostCopyRes.Item1;
                 var shouldDispose = hostCopyRes.Item2;
                 // The other side of the copy comes from ResolveMemory: a temporary wrapper over
@@ -238,7 +229,7 @@ namespace Alea
                 entry.IsStale = false;
                 // At least one device now holds current data, so MarkHostOwned must not take its
                 // early exit on the next call.
-                self.areAllDevicesStale = false;
+                this.areAllDevicesStale = false;
             }
         }
 

@@ -389,9 +389,8 @@ namespace Alea
             public int CompareTo(object obj) => CompareTo((GConv)obj);
             public int CompareTo(object obj, IComparer comp)
             {
-                var x = this;
                 var y = (GConv)obj;
-                if (x == null)
+                if (this == null)
                     if (y == null)
                         return 0;
                     else
@@ -405,8 +404,7 @@ namespace Alea
 
             public int GetHashCode(IEqualityComparer comp)
             {
-                var _this = this;
-                if (_this == null)
+                if (this == null)
                     return 0;
                 else
                 {

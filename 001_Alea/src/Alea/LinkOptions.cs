@@ -496,7 +496,6 @@ namespace Alea
         {
             get
             {
-                var self = this;
                 var list = new List<string>();
                 if (this.debugInfo)
                 {
@@ -510,7 +509,7 @@ namespace Alea
 
                 // Only LinkageOpt tag 1 gives "-opt=1"; every other tag gives "-opt=0".
                 list.Add(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new SourceComparers.OptLevelFlagFormatIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("-opt=%d")).Invoke(((this.optLevel.Tag == 1) ? 1 : 0)));
-                var ptxArch = self.PTXArch;
+                var ptxArch = this.PTXArch;
                 var major = ptxArch.major;
                 var minor = ptxArch.minor;
                 // Dispatch is on major minus 3, so case 0 means major 3 and case 1 means major 4.
@@ -585,10 +584,9 @@ namespace Alea
 
         public override string ToString()
         {
-            var self = this;
             // The text is the option strings joined by single spaces, for example "-g -opt=1
             // -ftz".
-            var vtemp = self.OptionStrings;
+            var vtemp = this.OptionStrings;
             var collection = (IEnumerable<string>)vtemp;
             return string.Join(" ", SeqModule.ToArray<string>(collection));
         }

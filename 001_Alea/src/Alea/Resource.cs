@@ -67,11 +67,10 @@ namespace Alea
       [System.Diagnostics.DebuggerNonUserCode]
       get
       {
-        var matchValue = this;
         // Tag order checks ByProperty, then ByField, and otherwise returns 0. The tag values must
         // match the UnionCase indices on the New* factories, because equality and hashing both
         // rely on them.
-        return ((matchValue) is GlobalResourceKey.ByProperty) ? 2 : ((matchValue) is GlobalResourceKey.ByField) ? 1 : 0;
+        return ((this) is GlobalResourceKey.ByProperty) ? 2 : ((this) is GlobalResourceKey.ByField) ? 1 : 0;
       }
     }
     [System.Diagnostics.DebuggerNonUserCode]
@@ -91,9 +90,8 @@ namespace Alea
       }
       else
       {
-        var matchValue = this;
         int ret;
-        if (matchValue is GlobalResourceKey.ByName)
+        if (this is GlobalResourceKey.ByName)
         {
           var x = ((GlobalResourceKey.ByName)this);
           ret = 0;
@@ -105,7 +103,7 @@ namespace Alea
         }
         else
         {
-          if (matchValue is GlobalResourceKey.ByField)
+          if (this is GlobalResourceKey.ByField)
           {
             var x = ((GlobalResourceKey.ByField)this);
             ret = 1;
@@ -146,15 +144,14 @@ namespace Alea
         if (matchValue is GlobalResourceKey)
         {
           var that = matchValue;
-          var matchValue_1 = this;
           int this_tag;
-          if (matchValue_1 is GlobalResourceKey.ByProperty)
+          if (this is GlobalResourceKey.ByProperty)
           {
             this_tag = 2;
           }
           else
           {
-            if (matchValue_1 is GlobalResourceKey.ByField)
+            if (this is GlobalResourceKey.ByField)
             {
               this_tag = 1;
             }
@@ -168,8 +165,7 @@ namespace Alea
           var that_tag = ((that) is GlobalResourceKey.ByProperty) ? 2 : ((that) is GlobalResourceKey.ByField) ? 1 : 0;
           if (this_tag == that_tag)
           {
-            var matchValue_2 = this;
-            if (matchValue_2 is GlobalResourceKey.ByName)
+            if (this is GlobalResourceKey.ByName)
             {
               // Ordinal string comparison. Null equals null, and a null name never equals a
               // non-null one.
@@ -177,7 +173,7 @@ namespace Alea
             }
             else
             {
-              if (matchValue_2 is GlobalResourceKey.ByField)
+              if (this is GlobalResourceKey.ByField)
               {
                 return Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, ((GlobalResourceKey.ByField)this).item, ((GlobalResourceKey.ByField)that).item);
               }
@@ -212,15 +208,14 @@ namespace Alea
         }
         else
         {
-          var matchValue = this;
           int this_tag;
-          if (matchValue is GlobalResourceKey.ByProperty)
+          if (this is GlobalResourceKey.ByProperty)
           {
             this_tag = 2;
           }
           else
           {
-            if (matchValue is GlobalResourceKey.ByField)
+            if (this is GlobalResourceKey.ByField)
             {
               this_tag = 1;
             }
@@ -232,14 +227,13 @@ namespace Alea
           var that_tag = ((obj) is GlobalResourceKey.ByProperty) ? 2 : ((obj) is GlobalResourceKey.ByField) ? 1 : 0;
           if (this_tag == that_tag)
           {
-            var matchValue_1 = this;
-            if (matchValue_1 is GlobalResourceKey.ByName)
+            if (this is GlobalResourceKey.ByName)
             {
               return System.String.Equals(((GlobalResourceKey.ByName)this).item, ((GlobalResourceKey.ByName)obj).item);
             }
             else
             {
-              if (matchValue_1 is GlobalResourceKey.ByField)
+              if (this is GlobalResourceKey.ByField)
               {
                 // ER equality is used here, while the comparer overload passes comp through. Both
                 // paths end in the reflection member's own Equals, so two separately obtained
