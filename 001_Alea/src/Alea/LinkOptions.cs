@@ -435,7 +435,7 @@ namespace Alea
                 // A requested arch below the compile options' minimum is rejected. The format
                 // string comes from the string pool and takes the requested arch and the minimum,
                 // in that order.
-                var fail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>>(new SourceComparers.ThrowingUnitFunc1(), new PrintfFormat<FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>, Unit, string, Unit, Tuple<DeviceArch, DeviceArch>>(StringPool.ReadString(3335)));
+                var fail = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>>(new SourceComparers.ArchBelowMinimumFailure(), new PrintfFormat<FSharpFunc<DeviceArch, FSharpFunc<DeviceArch, Unit>>, Unit, string, Unit, Tuple<DeviceArch, DeviceArch>>(StringPool.ReadString(3335)));
                 // The two arguments are applied to the formatter here, so the message is produced
                 // only after both are supplied.
                 FSharpFunc<DeviceArch, DeviceArch>.InvokeFast<Unit>(new SourceComparers.DeviceArchPairUnitWrapper(fail), arch_arch, compileOptions.MinimalArchValue);
@@ -496,7 +496,6 @@ namespace Alea
         {
             get
             {
-                var self = this;
                 var list = new List<string>();
                 if (this.debugInfo)
                 {
@@ -509,8 +508,8 @@ namespace Alea
                 }
 
                 // Only LinkageOpt tag 1 gives "-opt=1"; every other tag gives "-opt=0".
-                list.Add(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new SourceComparers.IdentityStringFunc7(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("-opt=%d")).Invoke(((this.optLevel.Tag == 1) ? 1 : 0)));
-                var ptxArch = self.PTXArch;
+                list.Add(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new SourceComparers.OptLevelFlagFormatIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("-opt=%d")).Invoke(((this.optLevel.Tag == 1) ? 1 : 0)));
+                var ptxArch = this.PTXArch;
                 var major = ptxArch.major;
                 var minor = ptxArch.minor;
                 // Dispatch is on major minus 3, so case 0 means major 3 and case 1 means major 4.
@@ -525,7 +524,7 @@ namespace Alea
                             // Any other minor under major 3 goes to the "failed compiling for"
                             // formatter with the arch.
                             default:
-                                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ThrowingUnitFunc2(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
+                                PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ArchCompileFailure(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
                                 break;
                         }
                         break;
@@ -544,7 +543,7 @@ namespace Alea
                                         list.Add("-ptx50");
                                         break;
                                     default:
-                                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ThrowingUnitFunc2(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
+                                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ArchCompileFailure(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
                                         break;
                                 }
                                 break;
@@ -552,7 +551,7 @@ namespace Alea
                         break;
                     // Any major other than 3 or 4 goes to the "failed compiling for" formatter.
                     default:
-                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ThrowingUnitFunc2(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
+                        PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<DeviceArch, Unit>>(new SourceComparers.ArchCompileFailure(), new PrintfFormat<FSharpFunc<DeviceArch, Unit>, Unit, string, Unit, DeviceArch>("failed compiling for %A")).Invoke(ptxArch);
                         break;
                 }
                 // The precision flags follow the arch flag. Flush-to-zero is emitted only when on,
@@ -585,10 +584,9 @@ namespace Alea
 
         public override string ToString()
         {
-            var self = this;
             // The text is the option strings joined by single spaces, for example "-g -opt=1
             // -ftz".
-            var vtemp = self.OptionStrings;
+            var vtemp = this.OptionStrings;
             var collection = (IEnumerable<string>)vtemp;
             return string.Join(" ", SeqModule.ToArray<string>(collection));
         }

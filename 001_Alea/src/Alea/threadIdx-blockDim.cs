@@ -27,15 +27,15 @@ namespace Alea
         /// Each hook reports only the reflected item or IR type; the context and the remaining
         /// arguments never appear in the message.
         /// </summary>
-        FSharpOption<IRType> ICustomTypeBuilder.Build(IRModuleBuildingContext context, IRTypeBuilderContext typeContext, Type type) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRType>, FSharpFunc<Type, FSharpOption<IRType>>>(new FunctionClosures2.IRTypeOptionLookup(), new PrintfFormat<FSharpFunc<Type, FSharpOption<IRType>>, Unit, string, FSharpOption<IRType>, Type>(StringPool.ReadString(5877))).Invoke(type); }
-        FSharpOption<IRValue> ICustomNewObjectBuilder.Build(IRModuleBuildingContext context, IRType irType, ConstructorInfo ctor, FSharpList<IRValue> args) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<ConstructorInfo, FSharpOption<IRValue>>>(new FunctionClosures2.IRValueOptionLookupA(), new PrintfFormat<FSharpFunc<ConstructorInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, ConstructorInfo>(StringPool.ReadString(5932))).Invoke(ctor); }
-        FSharpOption<Unit> ICustomToUnmanagedMarshaler.Marshal(ToUnmanagedMarshalContext context, IRType irType, Object value, IntPtr buffer) { return PrintfModule.PrintFormatToStringThen<FSharpOption<Unit>, FSharpFunc<IRType, FSharpOption<Unit>>>(new FunctionClosures2.UnitOptionLookup(), new PrintfFormat<FSharpFunc<IRType, FSharpOption<Unit>>, Unit, string, FSharpOption<Unit>, IRType>(StringPool.ReadString(6001))).Invoke(irType); }
-        FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context, IRType irType, Type type, IntPtr buffer) { return PrintfModule.PrintFormatToStringThen<FSharpOption<OfUnmanagedMarshalResult>, FSharpFunc<IRType, FSharpOption<OfUnmanagedMarshalResult>>>(new FunctionClosures2.MarshalResultOptionLookup(), new PrintfFormat<FSharpFunc<IRType, FSharpOption<OfUnmanagedMarshalResult>>, Unit, string, FSharpOption<OfUnmanagedMarshalResult>, IRType>(StringPool.ReadString(6092))).Invoke(irType); }
-        FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, MethodInfo method, FSharpList<IRValue> args) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<MethodInfo, FSharpOption<IRValue>>>(new FunctionClosures2.IRValueOptionLookupB(), new PrintfFormat<FSharpFunc<MethodInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, MethodInfo>(StringPool.ReadString(6183))).Invoke(method); }
-        FSharpOption<IRValue> ICustomPropertyGetBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, PropertyInfo property, FSharpList<IRValue> args) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpOption<IRValue>>>(new FunctionClosures2.IRValueOptionLookupC(), new PrintfFormat<FSharpFunc<PropertyInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, PropertyInfo>(StringPool.ReadString(6252))).Invoke(property); }
-        FSharpOption<IRValue> ICustomPropertySetBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, PropertyInfo property, FSharpList<IRValue> args, IRValue value) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpOption<IRValue>>>(new FunctionClosures2.IRValueOptionLookupD(), new PrintfFormat<FSharpFunc<PropertyInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, PropertyInfo>(StringPool.ReadString(6323))).Invoke(property); }
-        FSharpOption<IRValue> ICustomFieldGetBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, FieldInfo field) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>>(new FunctionClosures2.IRValueOptionLookupE(), new PrintfFormat<FSharpFunc<FieldInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, FieldInfo>(StringPool.ReadString(6394))).Invoke(field); }
-        FSharpOption<IRValue> ICustomFieldSetBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, FieldInfo field, IRValue value) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>>(new FunctionClosures2.IRValueOptionLookupF(), new PrintfFormat<FSharpFunc<FieldInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, FieldInfo>(StringPool.ReadString(6459))).Invoke(field); }
+        FSharpOption<IRType> ICustomTypeBuilder.Build(IRModuleBuildingContext context, IRTypeBuilderContext typeContext, Type type) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRType>, FSharpFunc<Type, FSharpOption<IRType>>>(new FunctionClosures2.HostOnlyTypeFailure(), new PrintfFormat<FSharpFunc<Type, FSharpOption<IRType>>, Unit, string, FSharpOption<IRType>, Type>(StringPool.ReadString(5877))).Invoke(type); }
+        FSharpOption<IRValue> ICustomNewObjectBuilder.Build(IRModuleBuildingContext context, IRType irType, ConstructorInfo ctor, FSharpList<IRValue> args) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<ConstructorInfo, FSharpOption<IRValue>>>(new FunctionClosures2.HostOnlyNewObjectFailure(), new PrintfFormat<FSharpFunc<ConstructorInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, ConstructorInfo>(StringPool.ReadString(5932))).Invoke(ctor); }
+        FSharpOption<Unit> ICustomToUnmanagedMarshaler.Marshal(ToUnmanagedMarshalContext context, IRType irType, Object value, IntPtr buffer) { return PrintfModule.PrintFormatToStringThen<FSharpOption<Unit>, FSharpFunc<IRType, FSharpOption<Unit>>>(new FunctionClosures2.HostOnlyToUnmanagedFailure(), new PrintfFormat<FSharpFunc<IRType, FSharpOption<Unit>>, Unit, string, FSharpOption<Unit>, IRType>(StringPool.ReadString(6001))).Invoke(irType); }
+        FSharpOption<OfUnmanagedMarshalResult> ICustomOfUnmanagedMarshaler.Marshal(OfUnmanagedMarshalContext context, IRType irType, Type type, IntPtr buffer) { return PrintfModule.PrintFormatToStringThen<FSharpOption<OfUnmanagedMarshalResult>, FSharpFunc<IRType, FSharpOption<OfUnmanagedMarshalResult>>>(new FunctionClosures2.HostOnlyOfUnmanagedFailure(), new PrintfFormat<FSharpFunc<IRType, FSharpOption<OfUnmanagedMarshalResult>>, Unit, string, FSharpOption<OfUnmanagedMarshalResult>, IRType>(StringPool.ReadString(6092))).Invoke(irType); }
+        FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, MethodInfo method, FSharpList<IRValue> args) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<MethodInfo, FSharpOption<IRValue>>>(new FunctionClosures2.HostOnlyCallFailure(), new PrintfFormat<FSharpFunc<MethodInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, MethodInfo>(StringPool.ReadString(6183))).Invoke(method); }
+        FSharpOption<IRValue> ICustomPropertyGetBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, PropertyInfo property, FSharpList<IRValue> args) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpOption<IRValue>>>(new FunctionClosures2.HostOnlyPropertyGetFailure(), new PrintfFormat<FSharpFunc<PropertyInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, PropertyInfo>(StringPool.ReadString(6252))).Invoke(property); }
+        FSharpOption<IRValue> ICustomPropertySetBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, PropertyInfo property, FSharpList<IRValue> args, IRValue value) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<PropertyInfo, FSharpOption<IRValue>>>(new FunctionClosures2.HostOnlyPropertySetFailure(), new PrintfFormat<FSharpFunc<PropertyInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, PropertyInfo>(StringPool.ReadString(6323))).Invoke(property); }
+        FSharpOption<IRValue> ICustomFieldGetBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, FieldInfo field) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>>(new FunctionClosures2.HostOnlyFieldGetFailure(), new PrintfFormat<FSharpFunc<FieldInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, FieldInfo>(StringPool.ReadString(6394))).Invoke(field); }
+        FSharpOption<IRValue> ICustomFieldSetBuilder.Build(IRModuleBuildingContext context, FSharpOption<IRValue> instance, FieldInfo field, IRValue value) { return PrintfModule.PrintFormatToStringThen<FSharpOption<IRValue>, FSharpFunc<FieldInfo, FSharpOption<IRValue>>>(new FunctionClosures2.HostOnlyFieldSetFailure(), new PrintfFormat<FSharpFunc<FieldInfo, FSharpOption<IRValue>>, Unit, string, FSharpOption<IRValue>, FieldInfo>(StringPool.ReadString(6459))).Invoke(field); }
     }
 
     [Serializable]
@@ -60,7 +60,7 @@ namespace Alea
             // builder handles it.
             if (instance == null && args.TailOrNull == null)
             {
-                var format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(new FunctionClosures2.StringIdentity(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(StringPool.ReadString(6524)));
+                var format = PrintfModule.PrintFormatToStringThen<string, FSharpFunc<string, FSharpFunc<string, string>>>(new FunctionClosures2.SRegFunctionNameFormatIdentity(), new PrintfFormat<FSharpFunc<string, FSharpFunc<string, string>>, Unit, string, string, Tuple<string, string>>(StringPool.ReadString(6524)));
                 // The device function name is built from two parts: first the category set on the
                 // attribute, then the property name. Renaming x, y or z changes the function that
                 // gets declared.
@@ -98,19 +98,19 @@ namespace Alea
             // attribute's getter builder can replace it. If it were inlined, the host body would
             // be compiled in its place.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupA(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6620)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.ThreadIdxXHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6620)); }
         }
         
         public static int y
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupB(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6643)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.ThreadIdxYHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6643)); }
         }
 
         public static int z
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupC(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6666)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.ThreadIdxZHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6666)); }
         }
 
     }
@@ -130,19 +130,19 @@ namespace Alea
             // NoInlining is needed here for the same reason as in threadIdx; all three getters
             // keep it.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupD(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6689)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.BlockDimXHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6689)); }
         }
 
         public static int y
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupE(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6710)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.BlockDimYHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6710)); }
         }
 
         public static int z
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.IntLookupF(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6731)); }
+            get { return PrintfModule.PrintFormatToStringThen<int, FSharpFunc<string, int>>(new FunctionClosures2.BlockDimZHostFailure(), new PrintfFormat<FSharpFunc<string, int>, Unit, string, int, string>(StringPool.ReadString(6583))).Invoke(StringPool.ReadString(6731)); }
         }
 
     }

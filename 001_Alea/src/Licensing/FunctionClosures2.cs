@@ -4,8 +4,8 @@ using System;
 namespace Licensing {
 	internal static class FunctionClosures2 {
 		[global::System.Serializable]
-		internal class IRTypeOptionLookup : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRType>> {
-			internal IRTypeOptionLookup() {
+		internal class HostOnlyTypeFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRType>> {
+			internal HostOnlyTypeFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRType> Invoke(string message) {
@@ -13,8 +13,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupA : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupA() {
+		internal class HostOnlyNewObjectFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyNewObjectFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -22,8 +22,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class UnitOptionLookup : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>> {
-			internal UnitOptionLookup() {
+		internal class HostOnlyToUnmanagedFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit>> {
+			internal HostOnlyToUnmanagedFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Microsoft.FSharp.Core.Unit> Invoke(string message) {
@@ -31,8 +31,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class MarshalResultOptionLookup : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.OfUnmanagedMarshalResult>> {
-			internal MarshalResultOptionLookup() {
+		internal class HostOnlyOfUnmanagedFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.OfUnmanagedMarshalResult>> {
+			internal HostOnlyOfUnmanagedFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.OfUnmanagedMarshalResult> Invoke(string message) {
@@ -40,8 +40,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupB : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupB() {
+		internal class HostOnlyCallFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyCallFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -49,8 +49,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupC : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupC() {
+		internal class HostOnlyPropertyGetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyPropertyGetFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -58,8 +58,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupD : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupD() {
+		internal class HostOnlyPropertySetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyPropertySetFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -67,8 +67,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupE : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupE() {
+		internal class HostOnlyFieldGetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyFieldGetFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -76,8 +76,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IRValueOptionLookupF : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
-			internal IRValueOptionLookupF() {
+		internal class HostOnlyFieldSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue>> {
+			internal HostOnlyFieldSetFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpOption<Alea.Constructs.IRValue> Invoke(string message) {
@@ -85,8 +85,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class StringIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-			internal StringIdentity() {
+		internal class SRegFunctionNameFormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+			internal SRegFunctionNameFormatIdentity() {
 			}
 			/// <summary>
 			/// The argument is returned as given, so null and the empty string pass through
@@ -128,8 +128,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupA : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupA() {
+		internal class ThreadIdxXHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal ThreadIdxXHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -137,8 +137,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupB : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupB() {
+		internal class ThreadIdxYHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal ThreadIdxYHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -146,8 +146,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupC : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupC() {
+		internal class ThreadIdxZHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal ThreadIdxZHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -155,8 +155,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupD : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupD() {
+		internal class BlockDimXHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal BlockDimXHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -164,8 +164,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupE : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupE() {
+		internal class BlockDimYHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal BlockDimYHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -173,8 +173,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class IntLookupF : Microsoft.FSharp.Core.FSharpFunc<string, int> {
-			internal IntLookupF() {
+		internal class BlockDimZHostFailure : Microsoft.FSharp.Core.FSharpFunc<string, int> {
+			internal BlockDimZHostFailure() {
 			}
 
 			public override int Invoke(string message) {
@@ -236,8 +236,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericA<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericA() {
+		internal class DevicePtrGetFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrGetFailure() {
 			}
 			/// <summary>
 			/// Operators.FailWith throws an Exception with this message and never returns. The
@@ -248,16 +248,16 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericB<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericB() {
+		internal class DevicePtrLongGetFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrLongGetFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitA : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitA() {
+		internal class DevicePtrSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrSetFailure() {
 			}
 			/// <summary>
 			/// The same FailWith call is used here with the result fixed to Unit, for places that
@@ -268,40 +268,40 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitB : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitB() {
+		internal class DevicePtrLongSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrLongSetFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.Unit>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericC<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericC() {
+		internal class DevicePtrItemGetFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrItemGetFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitC : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitC() {
+		internal class DevicePtrItemSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrItemSetFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.Unit>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericD<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericD() {
+		internal class DevicePtrDereferenceFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrDereferenceFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithRefA<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal FailWithRefA() {
+		internal class DevicePtrRefFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal DevicePtrRefFailure() {
 			}
 			/// <summary>
 			/// The result is fixed to a ref cell type, although FailWith still throws before any
@@ -312,16 +312,16 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithRefB<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal FailWithRefB() {
+		internal class DevicePtrLongRefFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal DevicePtrLongRefFailure() {
 			}
 			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.FSharpRef<T>>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithDevicePtr<T> : Microsoft.FSharp.Core.FSharpFunc<string, Alea.volatile_deviceptr<T>> {
-			internal FailWithDevicePtr() {
+		internal class DevicePtrVolatileFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Alea.volatile_deviceptr<T>> {
+			internal DevicePtrVolatileFailure() {
 			}
 			/// <summary>
 			/// The result is fixed to a volatile device pointer, and as with the other FailWith
@@ -332,56 +332,56 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitD : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitD() {
+		internal class DevicePtrVolatileSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrVolatileSetFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.Unit>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitE : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitE() {
+		internal class DevicePtrVolatileLongSetFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrVolatileLongSetFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.Unit>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericE<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericE() {
+		internal class DevicePtrVolatileGetFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrVolatileGetFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericF<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericF() {
+		internal class DevicePtrVolatileLongGetFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrVolatileLongGetFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithUnitF : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal FailWithUnitF() {
+		internal class DevicePtrVolatileSetValueFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal DevicePtrVolatileSetValueFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<Microsoft.FSharp.Core.Unit>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class FailWithGenericG<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
-			internal FailWithGenericG() {
+		internal class DevicePtrVolatileDereferenceFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T> {
+			internal DevicePtrVolatileDereferenceFailure() {
 			}
 			public override T Invoke(string message) {
 				return Microsoft.FSharp.Core.Operators.FailWith<T>(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class StringIdentityB : Microsoft.FSharp.Core.FSharpFunc<string, string> {
-			internal StringIdentityB() {
+		internal class DevicePtrFormatIdentity : Microsoft.FSharp.Core.FSharpFunc<string, string> {
+			internal DevicePtrFormatIdentity() {
 			}
 			public override string Invoke(string x) {
 				return x;
@@ -938,8 +938,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryA<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryA() {
+		internal class LocalArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal LocalArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -947,8 +947,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryB<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryB() {
+		internal class LocalAlignedArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal LocalAlignedArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -956,8 +956,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArray2DFactoryA<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[,]> {
-			internal EmptyArray2DFactoryA() {
+		internal class LocalArray2DHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[,]> {
+			internal LocalArray2DHostFailure() {
 			}
 
 			public override T[,] Invoke(string message) {
@@ -965,8 +965,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyRefFactoryA<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal EmptyRefFactoryA() {
+		internal class LocalVariableHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal LocalVariableHostFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
@@ -974,8 +974,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyRefFactoryB<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal EmptyRefFactoryB() {
+		internal class LocalInitVariableHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal LocalInitVariableHostFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
@@ -983,16 +983,16 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class ThrowingUnitC : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal ThrowingUnitC() {
+		internal class SharedArrayAlignmentCodeFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal SharedArrayAlignmentCodeFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				throw new global::System.Exception(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class ThrowingUnitD : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal ThrowingUnitD() {
+		internal class SharedArrayWeakAlignmentFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal SharedArrayWeakAlignmentFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				throw new global::System.Exception(message);
@@ -1022,16 +1022,16 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class ThrowingUnitE : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal ThrowingUnitE() {
+		internal class SharedExternArrayAlignmentCodeFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal SharedExternArrayAlignmentCodeFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				throw new global::System.Exception(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class ThrowingUnitF : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal ThrowingUnitF() {
+		internal class SharedExternArrayWeakAlignmentFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal SharedExternArrayWeakAlignmentFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				throw new global::System.Exception(message);
@@ -1061,16 +1061,16 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class ThrowingUnitG : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
-			internal ThrowingUnitG() {
+		internal class SharedInitValueNotConstantFailure : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.Unit> {
+			internal SharedInitValueNotConstantFailure() {
 			}
 			public override Microsoft.FSharp.Core.Unit Invoke(string message) {
 				throw new global::System.Exception(message);
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryC<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryC() {
+		internal class SharedArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal SharedArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -1078,8 +1078,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryD<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryD() {
+		internal class SharedAlignedArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal SharedAlignedArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -1087,8 +1087,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArray2DFactoryB<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[,]> {
-			internal EmptyArray2DFactoryB() {
+		internal class SharedArray2DHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[,]> {
+			internal SharedArray2DHostFailure() {
 			}
 
 			public override T[,] Invoke(string message) {
@@ -1096,8 +1096,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryE<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryE() {
+		internal class SharedExternArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal SharedExternArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -1105,8 +1105,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyArrayFactoryF<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
-			internal EmptyArrayFactoryF() {
+		internal class SharedAlignedExternArrayHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, T[]> {
+			internal SharedAlignedExternArrayHostFailure() {
 			}
 
 			public override T[] Invoke(string message) {
@@ -1114,8 +1114,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyRefFactoryC<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal EmptyRefFactoryC() {
+		internal class SharedVariableHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal SharedVariableHostFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {
@@ -1123,8 +1123,8 @@ namespace Licensing {
 			}
 		}
 		[global::System.Serializable]
-		internal class EmptyRefFactoryD<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
-			internal EmptyRefFactoryD() {
+		internal class SharedInitVariableHostFailure<T> : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpRef<T>> {
+			internal SharedInitVariableHostFailure() {
 			}
 
 			public override Microsoft.FSharp.Core.FSharpRef<T> Invoke(string message) {

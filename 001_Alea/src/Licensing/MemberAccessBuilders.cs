@@ -181,25 +181,25 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class StringIdentityFunc : FSharpFunc<string, string> {
-      internal StringIdentityFunc() {
+    internal class UnreadableFieldFormatIdentity : FSharpFunc<string, string> {
+      internal UnreadableFieldFormatIdentity() {
       }
       public override string Invoke(string x) {
         return Operators.Identity<string>(x);
       }
     }
     [Serializable]
-    internal class StringIdentityFuncCopy : FSharpFunc<string, string> {
-      internal StringIdentityFuncCopy() {
+    internal class NullInstanceFieldFormatIdentity : FSharpFunc<string, string> {
+      internal NullInstanceFieldFormatIdentity() {
       }
       public override string Invoke(string x) {
         return Operators.Identity<string>(x);
       }
     }
     [Serializable]
-    internal class ConstantOptionFunc : FSharpFunc<Unit, FSharpOption<object>> {
+    internal class InstanceFieldConstantFunc : FSharpFunc<Unit, FSharpOption<object>> {
       public object constant;
-      internal ConstantOptionFunc(object constant) {
+      internal InstanceFieldConstantFunc(object constant) {
         this.constant = constant;
       }
       public override FSharpOption<object> Invoke(Unit unitVar) {
@@ -207,25 +207,25 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class StringIdentityFuncSecond : FSharpFunc<string, string> {
-      internal StringIdentityFuncSecond() {
+    internal class MutableStaticFieldFormatIdentity : FSharpFunc<string, string> {
+      internal MutableStaticFieldFormatIdentity() {
       }
       public override string Invoke(string x) {
         return Operators.Identity<string>(x);
       }
     }
     [Serializable]
-    internal class StringIdentityFuncThird : FSharpFunc<string, string> {
-      internal StringIdentityFuncThird() {
+    internal class NullStaticFieldFormatIdentity : FSharpFunc<string, string> {
+      internal NullStaticFieldFormatIdentity() {
       }
       public override string Invoke(string x) {
         return Operators.Identity<string>(x);
       }
     }
     [Serializable]
-    internal class ConstantOptionFuncCopy : FSharpFunc<Unit, FSharpOption<object>> {
+    internal class StaticFieldConstantFunc : FSharpFunc<Unit, FSharpOption<object>> {
       public object constant;
-      internal ConstantOptionFuncCopy(object constant) {
+      internal StaticFieldConstantFunc(object constant) {
         this.constant = constant;
       }
       public override FSharpOption<object> Invoke(Unit unitVar) {
@@ -337,9 +337,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class ObjectConstantFunc : FSharpFunc<Unit, FSharpOption<object>> {
+    internal class StaticCallResultConstantFunc : FSharpFunc<Unit, FSharpOption<object>> {
       public object obj;
-      internal ObjectConstantFunc(object obj) {
+      internal StaticCallResultConstantFunc(object obj) {
         this.obj = obj;
       }
       public override FSharpOption<object> Invoke(Unit unitVar) {
@@ -347,9 +347,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class ObjectConstantFuncCopy : FSharpFunc<Unit, FSharpOption<object>> {
+    internal class InstanceCallResultConstantFunc : FSharpFunc<Unit, FSharpOption<object>> {
       public object obj;
-      internal ObjectConstantFuncCopy(object obj) {
+      internal InstanceCallResultConstantFunc(object obj) {
         this.obj = obj;
       }
       public override FSharpOption<object> Invoke(Unit unitVar) {
@@ -426,9 +426,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class GlobalVariableNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
+    internal class GlobalVariableValueNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
       public Alea.GlobalVariableSymbol @this;
-      internal GlobalVariableNameFunc(Alea.GlobalVariableSymbol symbol) {
+      internal GlobalVariableValueNameFunc(Alea.GlobalVariableSymbol symbol) {
         this.@this = symbol;
       }
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
@@ -438,9 +438,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class GlobalVariableNameFuncCopy : FSharpFunc<Alea.IRModuleBuildingContext, string> {
+    internal class GlobalVariableRefNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
       public Alea.GlobalVariableSymbol @this;
-      internal GlobalVariableNameFuncCopy(Alea.GlobalVariableSymbol symbol) {
+      internal GlobalVariableRefNameFunc(Alea.GlobalVariableSymbol symbol) {
         this.@this = symbol;
       }
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
@@ -450,9 +450,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class GlobalVariableNameFuncSecond : FSharpFunc<Alea.IRModuleBuildingContext, string> {
+    internal class GlobalVariablePtrNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
       public Alea.GlobalVariableSymbol @this;
-      internal GlobalVariableNameFuncSecond(Alea.GlobalVariableSymbol symbol) {
+      internal GlobalVariablePtrNameFunc(Alea.GlobalVariableSymbol symbol) {
         this.@this = symbol;
       }
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
@@ -565,9 +565,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class GlobalArrayNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
+    internal class GlobalArrayItemNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
       public Alea.GlobalArraySymbol @this;
-      internal GlobalArrayNameFunc(Alea.GlobalArraySymbol symbol) {
+      internal GlobalArrayItemNameFunc(Alea.GlobalArraySymbol symbol) {
         this.@this = symbol;
       }
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
@@ -575,9 +575,9 @@ namespace Licensing
       }
     }
     [Serializable]
-    internal class GlobalArrayNameFuncCopy : FSharpFunc<Alea.IRModuleBuildingContext, string> {
+    internal class GlobalArrayPtrNameFunc : FSharpFunc<Alea.IRModuleBuildingContext, string> {
       public Alea.GlobalArraySymbol @this;
-      internal GlobalArrayNameFuncCopy(Alea.GlobalArraySymbol symbol) {
+      internal GlobalArrayPtrNameFunc(Alea.GlobalArraySymbol symbol) {
         this.@this = symbol;
       }
       public override string Invoke(Alea.IRModuleBuildingContext ctx) {
