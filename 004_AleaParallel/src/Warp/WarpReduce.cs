@@ -53,12 +53,7 @@ namespace Alea.Parallel.Warp
 		{
 			// Log2 of WarpThreads, with offsets 1, 2, 4, ... up to half the warp; for 32 lanes
 			// this is 5 steps, matching 2^5 = 32.
-			get
-			{
-				var steps = 0;
-				while ((1 << steps) < WarpThreads.Value) steps++;
-				return Gpu.Constant(steps);
-			}
+			get { return Gpu.Constant(LibDeviceEx.findLog2(WarpThreads.Value, true)); }
 		}
 
 		/// <summary>
