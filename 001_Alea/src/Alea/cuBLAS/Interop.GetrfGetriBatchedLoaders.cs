@@ -121,7 +121,7 @@ namespace Alea.cuBLAS
         }
 
         /// <summary>
-        /// The StridedLoader classes share one delegate shape and differ only in the exported name
+        /// The getrf batched loaders share one delegate shape and differ only in the exported name
         /// they bind.
         /// </summary>
         [Serializable]
@@ -220,7 +220,7 @@ namespace Alea.cuBLAS
 
 
         /// <summary>
-        /// The StridedBatchLoader classes share one delegate shape.
+        /// The getri batched loaders share one delegate shape.
         /// </summary>
         [Serializable]
         internal class SgetriBatchedLoader : FSharpFunc<Unit, Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>
@@ -231,7 +231,7 @@ namespace Alea.cuBLAS
 
             public override Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status> Invoke(Unit _arg1)
             {
-                // This shape has nine parameter types, two more than the StridedLoader shape: a
+                // This shape has nine parameter types, two more than the getrf batched shape: a
                 // trailing pointer and int pair. Keep the array length at nine to match the Func.
                 return InteropUtil.Instance.readCUBLASDllMethod<Func<IntPtr, int, IntPtr, int, IntPtr, IntPtr, int, IntPtr, int, Status>>("cublasSgetriBatched", typeof (Status), new[]
                 {
@@ -325,7 +325,7 @@ namespace Alea.cuBLAS
 
 
         /// <summary>
-        /// The MixedOpsLoader classes share this 11-parameter shape and differ only in the exported
+        /// The getrs batched loaders share this 11-parameter shape and differ only in the exported
         /// name.
         /// </summary>
         [Serializable]
