@@ -23,13 +23,13 @@ namespace Alea.Parallel.LibRandom
             InitScratch(seed, subsequence, offset, ref state, matrix.AddressOfArray());
         }
 
-        public static void SkipAhead(ulong n, StateXorwow state)
+        public static void SkipAhead(ulong n, ref StateXorwow state)
         {
             var matrix = __local__.Array<uint>(PrecalcBlockSize * PrecalcMatrixSize + 10);
             SkipAheadScratch(n, ref state, matrix.AddressOfArray());
         }
 
-        public void SkipAheadSequence(ulong n, StateXorwow state)
+        public void SkipAheadSequence(ulong n, ref StateXorwow state)
         {
             var matrix = __local__.Array<uint>(PrecalcBlockSize * PrecalcMatrixSize + 10);
             SkipAheadSequenceScratch(n, ref state, matrix.AddressOfArray());
