@@ -885,9 +885,9 @@ namespace Alea.CUDA
                 if ((MinimalArch == 0))
                     MinimalArch = 200;
                 // The requirement is compared against the architecture number in the compile
-                // options; when the check trips, the error text is built from this attribute's
+                // options; when it is higher, the error text is built from this attribute's
                 // name and MinimalArch, e.g. "compute_200" for the default.
-                if ((MinimalArch < ctx.CompileOptions.MinimalArch.number))
+                if ((MinimalArch > ctx.CompileOptions.MinimalArch.number))
                 {
                     // The format callback always throws, so when this branch is taken, nothing
                     // below it runs and no declaration or call is emitted.

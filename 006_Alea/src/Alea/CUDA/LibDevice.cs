@@ -516,9 +516,9 @@ namespace Alea.CUDA
 
                 string name = info.Name;
                 int curCompute = ctx.CompileOptions.MinimalArch.number;
-                // Throws when MinimalArch is less than the compute number of the current compile
+                // Throws when MinimalArch is greater than the compute number of the current compile
                 // target.
-                if (MinimalArch < curCompute)
+                if (MinimalArch > curCompute)
                 {
                     FSharpFunc<string, FSharpFunc<int, string>> format = ExtraTopLevelOperators.PrintFormatToString(new PrintfFormat<FSharpFunc<string, FSharpFunc<int, string>>, Unit, string, string, Tuple<string, int>>("Error %s needs minimal architecture: compute_%d"));
                     throw new Exception(FSharpFunc<string, int>.InvokeFast(format, name, MinimalArch));
