@@ -422,7 +422,7 @@ namespace Alea.CUDA
         }
 
         /// <summary>
-        /// Predicate over struct field layouts. It returns true when padding is negative or larger
+        /// Predicate over struct field layouts. It returns true when padding is negative or smaller
         /// than naturalPadding.
         /// </summary>
         [Serializable]
@@ -445,11 +445,11 @@ namespace Alea.CUDA
                 }
                 else
                 {
-                    // Reached only when padding is zero or more, so false means padding lies
-                    // between zero and naturalPadding inclusive.
+                    // Reached only when padding is zero or more, so false means padding is at
+                    // least naturalPadding.
                     int value = layout.padding;
                     int y = layout.naturalPadding;
-                    // Flags the field when padding exceeds naturalPadding; padding equal to naturalPadding passes. With
+                    // Flags the field when padding falls short of naturalPadding; padding equal to naturalPadding passes. With
                     // padding 6 and naturalPadding 4, 6 - 4 = 2 is not below zero, so false; with padding 2
                     // and naturalPadding 4, 2 - 4 = -2, so true.
                     return value - y < 0;
