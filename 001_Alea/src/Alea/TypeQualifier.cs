@@ -71,7 +71,7 @@ namespace Alea
                 {
                     if (b2)
                     {
-                        return FSharpOption<string>.Some("const volatile");
+                        return FSharpOption<string>.Some("volatile");
                     }
                     else
                     {
@@ -84,12 +84,11 @@ namespace Alea
                 {
                     if (b2)
                     {
-                        // Both flags set throws here.
-                        throw new Exception("impossible");
+                        return FSharpOption<string>.Some("const volatile");
                     }
                     else
                     {
-                        return FSharpOption<string>.Some("volatile");
+                        return FSharpOption<string>.Some("const");
                     }
                 }
             }
@@ -103,10 +102,21 @@ namespace Alea
         /// </returns>
         public override string ToString()
         {
-            // b is true when isConst is false. Both flags set throws below, as in Description.
+            // b is true when isConst is false.
             var b = (isConst ? 1 : 0) == (1 ^ 1);
             var b2 = isVolatile;
             if (b)
+            {
+                if (b2)
+                {
+                    return "volatile";
+                }
+                else
+                {
+                    return "mutable";
+                }
+            }
+            else
             {
                 if (b2)
                 {
@@ -115,17 +125,6 @@ namespace Alea
                 else
                 {
                     return "const";
-                }
-            }
-            else
-            {
-                if (b2)
-                {
-                    throw new Exception("impossible");
-                }
-                else
-                {
-                    return "volatile";
                 }
             }
         }
