@@ -180,16 +180,17 @@ namespace Alea
         return EmbeddedData.ReadDouble(98708);
       }
       
-      // The value moves by one fixed stored step whatever the size of x. Its direction is set only
-      // by comparing x with y.
+      // The value moves to the adjacent representable value toward y: one step of its bit
+      // pattern, which away from zero grows the magnitude and toward zero shrinks it. From either
+      // zero it moves to the smallest subnormal of y's side.
       if (x > y)
       {
-        return x - EmbeddedData.ReadDouble(98716);
+        return x == 0 ? -double.Epsilon : BitConverter.Int64BitsToDouble(BitConverter.DoubleToInt64Bits(x) + (x > 0 ? -1 : 1));
       }
       
       if (x < y)
       {
-        return x + EmbeddedData.ReadDouble(98724);
+        return x == 0 ? double.Epsilon : BitConverter.Int64BitsToDouble(BitConverter.DoubleToInt64Bits(x) + (x > 0 ? 1 : -1));
       }
       
       // When x equals y, x itself is returned. This also covers +0 and -0, which compare as equal.
@@ -209,7 +210,7 @@ namespace Alea
     public static float __nv_nextafterf(float x, float y)
     {
       // The single-precision version keeps the same order of checks as the double version, using
-      // its own stored results and steps.
+      // its own stored results.
       if (float.IsPositiveInfinity(x))
       {
         return EmbeddedData.ReadSingle(98732);
@@ -222,12 +223,12 @@ namespace Alea
       
       if (x > y)
       {
-        return x - EmbeddedData.ReadSingle(98740);
+        return x == 0 ? -float.Epsilon : BitConverter.ToSingle(BitConverter.GetBytes(BitConverter.ToInt32(BitConverter.GetBytes(x), 0) + (x > 0 ? -1 : 1)), 0);
       }
       
       if (x < y)
       {
-        return x + EmbeddedData.ReadSingle(98744);
+        return x == 0 ? float.Epsilon : BitConverter.ToSingle(BitConverter.GetBytes(BitConverter.ToInt32(BitConverter.GetBytes(x), 0) + (x > 0 ? 1 : -1)), 0);
       }
       
       if (x == y)
