@@ -1,10 +1,14 @@
+using System;
+using System.Reflection;
+using Microsoft.FSharp.Collections;
 using Xunit;
 
 namespace Alea.Tests
 {
     /// <summary>
     /// The host forms of the directed-rounding conversions round the exact value, not the value
-    /// already rounded to nearest; nextafter gives the adjacent value.
+    /// already rounded to nearest; nextafter gives the adjacent value; ldexp's call goes to the device
+    /// library.
     /// </summary>
     public class LibDeviceTests
     {
@@ -25,6 +29,18 @@ namespace Alea.Tests
             Assert.Equal(-double.Epsilon, LibDevice.__nv_nextafter(0.0, -1.0));
             Assert.Equal(0.99999994f, LibDevice.__nv_nextafterf(1f, 0f));
             Assert.Equal(float.Epsilon, LibDevice.__nv_nextafterf(-0f, 1f));
+        }
+
+        [Fact]
+        public void AnLdexpCallOfAValueAndAnExponentIsBuiltAsADeviceLibraryCall()
+        {
+            var type = typeof(Overrides.CustomCallBuilders).GetNestedType("LdexpBuilder", BindingFlags.NonPublic);
+            var builder = (Builders.ICustomCallBuilder)Activator.CreateInstance(type, true);
+            var args = FSharpList<Constructs.IRValue>.Cons(null, FSharpList<Constructs.IRValue>.Cons(null, FSharpList<Constructs.IRValue>.Empty));
+            // Taken, the call stops at the hidden minimum arch of the device library call.
+            var e = Record.Exception(() => { builder.Build(null, null, null, args); });
+            Assert.NotNull(e);
+            Assert.Contains("LibDeviceFunctionAttribute.CreateCall", e.StackTrace);
         }
     }
 }

@@ -197,11 +197,11 @@ namespace Alea
             {
                 FSharpOption<IRValue> ICustomCallBuilder.Build(IRModuleBuildingContext moduleContext, FSharpOption<IRValue> thisArg, MethodInfo methodInfo, FSharpList<IRValue> args)
                 {
-                    // Accepts only a static call with exactly one argument; any other count
-                    // declines.
+                    // Accepts only a static call with exactly two arguments, the value and the
+                    // exponent; any other count declines.
                     if (thisArg == null)
                         if (false == args.IsEmpty)
-                            if (args.TailOrNull.IsEmpty)
+                            if (false == args.TailOrNull.IsEmpty && args.TailOrNull.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
                                 return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_ldexpf", typeof(float), args));
