@@ -459,7 +459,7 @@ namespace EvoAI.Classes
                 {
                     _settings.mt4AccountBalance = 10000;
                 }
-                if (_settings.accountCommission == 0)
+                if (_settings.accountCommission < 0)
                 {
                     _settings.accountCommission = 500;
                 }

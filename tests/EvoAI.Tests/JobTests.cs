@@ -52,6 +52,14 @@ namespace EvoAI.Tests
         }
 
         [Fact]
+        public void Settings_KeepASavedZeroCommission()
+        {
+            f.model.settings.accountCommission = 0;
+            try { Assert.Equal(0, new SettingsManager().accountCommission); }
+            finally { f.model.settings.accountCommission = 500; }
+        }
+
+        [Fact]
         public void History_IsDownloadedAndBuiltIntoBars()
         {
             f.Download();

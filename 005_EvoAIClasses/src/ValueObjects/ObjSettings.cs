@@ -34,7 +34,8 @@ namespace EvoAI.Classes.ValueObjects
         private bool _mt4TesterRequiresInitialisation;
         private int _mt4AccountBalance;
         private int _accountMargin;
-        private int _accountCommission;
+        // -1 until a saved value is read, so that a saved zero commission is told from a missing one.
+        private int _accountCommission = -1;
 
         public string mt4Path
         {
