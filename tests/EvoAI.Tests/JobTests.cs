@@ -190,6 +190,9 @@ namespace EvoAI.Tests
             Assert.Equal(new[] { "Lots=0.1&Period=10", "Lots=0.1&Period=15", "Lots=0.2&Period=10", "Lots=0.2&Period=15" },
                 optimisation.results.Select(r => r.param).OrderBy(p => p));
             Assert.All(optimisation.results, r => Assert.Equal("EURUSD", r.symbolStr));
+            // The tester is given each optimised parameter's range and flag as the EA's settings hold them.
+            string set = File.ReadAllText(GeneralUtils.GetDataPathForMT4(f.model.settings.dataFolder + "/threads/thread1") + "/tester/Test.set");
+            Assert.Contains("Lots,F=1\r\nLots,1=0.1\r\nLots,2=0.1\r\nLots,3=0.2\r\n", set);
         }
 
         [Fact]

@@ -184,8 +184,8 @@ namespace EvoAI.Classes.ValueObjects
             }
         }
         /// <summary>
-        /// Copies key, value, start and stop. The copy's type is unset when these are assigned, so
-        /// they are stored exactly as read.
+        /// Copies key, value, start, step, stop, type and optimise. The copy's type is unset when the
+        /// texts are assigned, so they are stored exactly as read.
         /// </summary>
         public ObjParameter Clone()
         {
@@ -193,7 +193,10 @@ namespace EvoAI.Classes.ValueObjects
             parameter.key = key;
             parameter.value = value;
             parameter.start = start;
+            parameter.step = step;
             parameter.stop = stop;
+            parameter.type = type;
+            parameter.optimise = optimise;
 
             return parameter;
         }
