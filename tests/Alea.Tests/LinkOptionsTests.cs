@@ -16,5 +16,11 @@ namespace Alea.Tests
             var options = new LinkOptions(false, false, LinkageOpt.O3, new DeviceArch(major, minor), false, true, true, true);
             Assert.Equal(text, options.ToString());
         }
+
+        [Fact]
+        public void TheO3CaseGivesLevelThree()
+        {
+            Assert.Equal(3, LinkageOpt.O3.Int);
+        }
     }
 }

@@ -165,7 +165,7 @@ namespace Alea
         }
 
         /// <summary>
-        /// Gives the numeric optimisation level flag: 0 for O0 and 1 for O3, not 3.
+        /// Gives the numeric optimisation level: 0 for O0 and 3 for O3.
         /// </summary>
         public int Int
         {
@@ -174,7 +174,7 @@ namespace Alea
                 if (this.Tag == 0)
                     return 0;
                 else
-                    return 1;
+                    return 3;
             }
         }
 
