@@ -62,9 +62,9 @@ namespace Alea
                 // add global i8 array constant in the constant address space
                 var irGlo = LLVMInterop.AddGlobalInAddressSpace.Value.Invoke(ctx.IRModule.LLVM, irI8ConstantArrayType.LLVM, "global", (uint) AddressSpace.Constant.Int);
                 LLVMInterop.SetInitializer.Value.Invoke(irGlo, irConstStrI8Handle);
-                // Link-once ODR linkage lets copies of the same global in several modules merge
-                // into one at link time instead of clashing.
-                LLVMInterop.SetLinkage.Value.Invoke(irGlo, LLVMInterop.__LLVMLinkage__.LLVMLinkOnceODRLinkage);
+                // Private linkage keeps each module's literal its own, so linking modules that
+                // hold different strings under the same name merges none of them.
+                LLVMInterop.SetLinkage.Value.Invoke(irGlo, LLVMInterop.__LLVMLinkage__.LLVMPrivateLinkage);
                 LLVMInterop.SetGlobalConstant.Value.Invoke(irGlo, 1);
 
                 // add GEP(global, 0, 0) and convert it to a generic pointer
