@@ -9,18 +9,12 @@ namespace Alea.Tests
     public class LinkOptionsTests
     {
         [Theory]
-        [InlineData(3, 5, "-opt=1 -ptx35")]
-        [InlineData(5, 2, "-opt=1 -ptx50")]
+        [InlineData(3, 5, "-opt=3 -ptx35")]
+        [InlineData(5, 2, "-opt=3 -ptx50")]
         public void TargetArchPicksItsIntermediateArchSwitch(int major, int minor, string text)
         {
             var options = new LinkOptions(false, false, LinkageOpt.O3, new DeviceArch(major, minor), false, true, true, true);
             Assert.Equal(text, options.ToString());
-        }
-
-        [Fact]
-        public void TheO3CaseGivesLevelThree()
-        {
-            Assert.Equal(3, LinkageOpt.O3.Int);
         }
     }
 }

@@ -507,8 +507,8 @@ namespace Alea
                     list.Add("-lineinfo");
                 }
 
-                // Only LinkageOpt tag 1 gives "-opt=1"; every other tag gives "-opt=0".
-                list.Add(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new SourceComparers.OptLevelFlagFormatIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("-opt=%d")).Invoke(((this.optLevel.Tag == 1) ? 1 : 0)));
+                // O0 gives "-opt=0" and O3 "-opt=3".
+                list.Add(PrintfModule.PrintFormatToStringThen<string, FSharpFunc<int, string>>(new SourceComparers.OptLevelFlagFormatIdentity(), new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>("-opt=%d")).Invoke(this.optLevel.Int));
                 var ptxArch = this.PTXArch;
                 var major = ptxArch.major;
                 var minor = ptxArch.minor;
@@ -584,7 +584,7 @@ namespace Alea
 
         public override string ToString()
         {
-            // The text is the option strings joined by single spaces, for example "-g -opt=1
+            // The text is the option strings joined by single spaces, for example "-g -opt=3
             // -ftz".
             var vtemp = this.OptionStrings;
             var collection = (IEnumerable<string>)vtemp;
