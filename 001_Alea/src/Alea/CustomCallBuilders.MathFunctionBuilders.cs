@@ -163,7 +163,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_isinff", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_isinff", typeof(int), args));
                             }
 
                     return null;
@@ -183,7 +183,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_isnanf", typeof(float), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_isnanf", typeof(int), args));
                             }
 
                     return null;
@@ -244,7 +244,7 @@ namespace Alea
                             if (args.TailOrNull.IsEmpty)
                             {
                                 IRValue x = args.HeadOrDefault;
-                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_llroundf", typeof(double), args));
+                                return FSharpOption<IRValue>.Some(Intrinsic.LibDeviceFunctionAttribute.CreateCall(moduleContext, "__nv_llroundf", typeof(long), args));
                             }
 
                     return null;
