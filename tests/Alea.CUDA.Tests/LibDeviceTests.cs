@@ -4,7 +4,7 @@ namespace Alea.CUDA.Tests
 {
     /// <summary>
     /// The host forms of the directed-rounding conversions round the exact value, not the value
-    /// already rounded to nearest.
+    /// already rounded to nearest; nextafter gives the adjacent value.
     /// </summary>
     public class LibDeviceTests
     {
@@ -15,6 +15,13 @@ namespace Alea.CUDA.Tests
             Assert.Equal(16777218f, LibDevice.__nv_uint2float_ru(16777217u));
             // 2^53 + 3 rounds to nearest at 2^53 + 4; rounded down it is 2^53 + 2.
             Assert.Equal(9007199254740994.0, LibDevice.__nv_ull2double_rd(9007199254740995UL));
+        }
+
+        [Fact]
+        public void NextAfterGivesTheAdjacentValueTowardY()
+        {
+            Assert.Equal(1.0000000000000002, LibDevice.__nv_nextafter(1.0, 2.0));
+            Assert.Equal(0.99999994f, LibDevice.__nv_nextafterf(1f, 0f));
         }
     }
 }
