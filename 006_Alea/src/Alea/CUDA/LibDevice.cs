@@ -104,9 +104,9 @@ namespace Alea.CUDA
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static double __nv_erf(double x)
         {
-            // Zero returns early, and both infinities return 1.0, the positive limit.
+            // Zero returns early, and each infinity returns its limit: 1.0 or -1.0.
             if (x == 0.0) return 0.0;
-            if (Double.IsInfinity(x)) return 1.0;
+            if (Double.IsInfinity(x)) return x > 0.0 ? 1.0 : -1.0;
             double s = x;
             // The approximation is evaluated on the magnitude, and the sign is restored
             // afterwards, using the odd symmetry of erf.
