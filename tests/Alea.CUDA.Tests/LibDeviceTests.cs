@@ -4,7 +4,7 @@ namespace Alea.CUDA.Tests
 {
     /// <summary>
     /// The host forms of the directed-rounding conversions round the exact value, not the value
-    /// already rounded to nearest; nextafter gives the adjacent value; erf keeps
+    /// already rounded to nearest; nextafter gives the adjacent value, or y when x equals y; erf keeps
     /// its odd symmetry at the infinities.
     /// </summary>
     public class LibDeviceTests
@@ -23,6 +23,13 @@ namespace Alea.CUDA.Tests
         {
             Assert.Equal(1.0000000000000002, LibDevice.__nv_nextafter(1.0, 2.0));
             Assert.Equal(0.99999994f, LibDevice.__nv_nextafterf(1f, 0f));
+        }
+
+        [Fact]
+        public void NextAfterOfEqualArgumentsGivesY()
+        {
+            Assert.Equal(1.0, LibDevice.__nv_nextafter(1.0, 1.0));
+            Assert.Equal(1f, LibDevice.__nv_nextafterf(1f, 1f));
         }
 
         [Fact]

@@ -357,12 +357,13 @@ namespace Alea.CUDA
         public static double __nv_nextafter(double x, double y)
         {
             // Infinities return unchanged. Otherwise the result moves to the adjacent representable
-            // value toward y, one step of its bit pattern (from zero, the smallest subnormal), and
-            // equal or unordered arguments fall through to the exception.
+            // value toward y, one step of its bit pattern (from zero, the smallest subnormal); equal
+            // arguments return y, and unordered ones fall through to the exception.
             if (Double.IsPositiveInfinity(x)) return Double.PositiveInfinity;
             else if (Double.IsNegativeInfinity(x)) return Double.NegativeInfinity;
             else if (x > y) return x == 0 ? -Double.Epsilon : BitConverter.Int64BitsToDouble(BitConverter.DoubleToInt64Bits(x) + (x > 0 ? -1 : 1));
             else if (x < y) return x == 0 ? Double.Epsilon : BitConverter.Int64BitsToDouble(BitConverter.DoubleToInt64Bits(x) + (x > 0 ? 1 : -1));
+            else if (x == y) return y;
             else throw new Exception("panic: bessel given non_finited parameter");
         }
 
@@ -374,6 +375,7 @@ namespace Alea.CUDA
             else if (Single.IsNegativeInfinity(x)) return Single.NegativeInfinity;
             else if (x > y) return x == 0 ? -Single.Epsilon : BitConverter.ToSingle(BitConverter.GetBytes(BitConverter.ToInt32(BitConverter.GetBytes(x), 0) + (x > 0 ? -1 : 1)), 0);
             else if (x < y) return x == 0 ? Single.Epsilon : BitConverter.ToSingle(BitConverter.GetBytes(BitConverter.ToInt32(BitConverter.GetBytes(x), 0) + (x > 0 ? 1 : -1)), 0);
+            else if (x == y) return y;
             else throw new Exception("panic: bessel given non_finited parameter");
         }
 
