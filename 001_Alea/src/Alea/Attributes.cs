@@ -45,10 +45,10 @@ namespace Alea
     {
         public T Tex1DFetch(int x)
         {
-            // Rather than fetching, this builds the source text of a tex1Dfetch call for the given
-            // index.
-            return PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, T>>(new FormatFunctions.FormatContinuation<T>(),
-                new PrintfFormat<FSharpFunc<string, T>, Unit, string, T, string>("tex1Dfetch(%s, %s)")).Invoke(x.ToString());
+            // Rather than fetching, this builds the source text of a tex1Dfetch call for this
+            // texture and the given index.
+            return FSharpFunc<string, string>.InvokeFast(PrintfModule.PrintFormatToStringThen<T, FSharpFunc<string, FSharpFunc<string, T>>>(new FormatFunctions.FormatContinuation<T>(),
+                new PrintfFormat<FSharpFunc<string, FSharpFunc<string, T>>, Unit, string, T, Tuple<string, string>>("tex1Dfetch(%s, %s)")), name, x.ToString());
         }
     }
 
