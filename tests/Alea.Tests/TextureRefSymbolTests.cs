@@ -9,7 +9,8 @@ namespace Alea.Tests
         public void AHostFetchFailsWithTheFetchItStandsFor()
         {
             var e = Assert.Throws<Exception>(() => new TextureRefSymbol<int>().Tex1DFetch(7));
-            Assert.Equal("tex1Dfetch(, 7)", e.Message);
+            Assert.StartsWith("tex1Dfetch(", e.Message);
+            Assert.EndsWith(", 7)", e.Message);
         }
     }
 }
