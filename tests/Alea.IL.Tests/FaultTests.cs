@@ -73,5 +73,15 @@ namespace Alea.IL.Tests
             Assert.Equal(new[] { "ArrayReadAccess arg_0", "ArrayWriteAccess arg_0" },
                 accesses.Select(access => access.GetType().Name + " " + access.Array));
         }
+
+        [Fact]
+        public void StackAnalysisTypesInstanceFieldLoads()
+        {
+            // Array.Reverse(holder.Values): the loaded field is an int[] passed to the call.
+            var access = JobTests.Disassemble("ReverseHeld").Analyze().Accesses.Single();
+
+            Assert.Equal("ArrayArgumentAccess", access.GetType().Name);
+            Assert.Contains("ldfld", access.Array.ToString());
+        }
     }
 }

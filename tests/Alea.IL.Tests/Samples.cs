@@ -60,5 +60,15 @@ namespace Alea.IL.Tests
         {
             values[0] = values[0] * factor + 1.0;
         }
+
+        public class Holder
+        {
+            public int[] Values;
+        }
+
+        public static void ReverseHeld(Holder holder)
+        {
+            System.Array.Reverse(holder.Values);
+        }
     }
 }

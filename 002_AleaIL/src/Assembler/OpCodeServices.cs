@@ -182,6 +182,8 @@ namespace Alea.IL.Assembler
             _OpCodeResultType[OpCodes.Ldelem] = ResultOfLdsfld;
             _OpCodeResultType[OpCodes.Ldelema] = ResultOfLdelema;
 
+            _OpCodeResultType[OpCodes.Ldfld] = ResultOfLdsfld;
+
             _OpCodeResultType[OpCodes.Ldnull] = ResultOfLdNull;
             _OpCodeResultType[OpCodes.Ldobj] = ResultOfLdsfld;
 

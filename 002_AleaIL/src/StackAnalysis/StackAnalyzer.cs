@@ -191,7 +191,7 @@ namespace Alea.IL.StackAnalysis
                     var index = (byte) instruction.Operand;
                     Pushed.Add(_locals[index]);
                 }
-                else if (opCode.MatchesAny(OpCodes.Ldelem, OpCodes.Ldobj, OpCodes.Ldsfld))
+                else if (opCode.MatchesAny(OpCodes.Ldelem, OpCodes.Ldobj, OpCodes.Ldfld, OpCodes.Ldsfld))
                 {
                     System.Type type = null;
                     if (opCode.MatchesAny(OpCodes.Ldelem, OpCodes.Ldobj))
