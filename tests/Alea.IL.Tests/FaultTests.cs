@@ -83,5 +83,15 @@ namespace Alea.IL.Tests
             Assert.Equal("ArrayArgumentAccess", access.GetType().Name);
             Assert.Contains("ldfld", access.Array.ToString());
         }
+
+        [Fact]
+        public void StackAnalysisTypesLongBitwiseAnd()
+        {
+            // values[0] = (values[0] & mask) + 1L: the and of two longs is a long.
+            var accesses = JobTests.Disassemble("Mask").Analyze().Accesses;
+
+            Assert.Equal(new[] { "ArrayReadAccess arg_0", "ArrayWriteAccess arg_0" },
+                accesses.Select(access => access.GetType().Name + " " + access.Array));
+        }
     }
 }

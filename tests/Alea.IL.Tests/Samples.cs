@@ -70,5 +70,10 @@ namespace Alea.IL.Tests
         {
             System.Array.Reverse(holder.Values);
         }
+
+        public static void Mask(long[] values, long mask)
+        {
+            values[0] = (values[0] & mask) + 1L;
+        }
     }
 }

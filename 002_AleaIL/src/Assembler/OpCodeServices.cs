@@ -201,11 +201,11 @@ namespace Alea.IL.Assembler
         }
 
         /// <summary>
-        /// Always Int32, whatever operand types are passed.
+        /// Int64 for two Int64 operands, otherwise Int32.
         /// </summary>
         private static Type ResultOfBoolOp(OpCode First, params Type[] Tail)
         {
-            return typeof(Int32);
+            return Tail.Length == 2 && Tail.All(type => typeof(Int64) == type) ? typeof(Int64) : typeof(Int32);
         }
 
         /// <summary>
