@@ -93,5 +93,14 @@ namespace Alea.IL.Tests
             Assert.Equal(new[] { "ArrayReadAccess arg_0", "ArrayWriteAccess arg_0" },
                 accesses.Select(access => access.GetType().Name + " " + access.Array));
         }
+
+        [Fact]
+        public void EmitsShortConstantsWithTheirSign()
+        {
+            var method = new DynamicMethod("MinusFive", typeof(int), Type.EmptyTypes);
+            method.GetILGenerator().ldc_i4_s(-5).Emit(OpCodes.Ret);
+
+            Assert.Equal(-5, ((Func<int>) method.CreateDelegate(typeof(Func<int>)))());
+        }
     }
 }

@@ -470,7 +470,7 @@ namespace Alea.IL.Assembler
         /// <param name="This">The instruction emitter.</param>
         /// <param name="Argument">The value to load on the stack.</param>
         /// <returns>The object itself.</returns>
-        public static ILGenerator ldc_i4_s(this ILGenerator This, byte Argument)
+        public static ILGenerator ldc_i4_s(this ILGenerator This, sbyte Argument)
         {
             This.Emit(OpCodes.Ldc_I4_S, Argument);
             return This;
