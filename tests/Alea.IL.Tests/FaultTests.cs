@@ -73,5 +73,34 @@ namespace Alea.IL.Tests
             Assert.Equal(new[] { "ArrayReadAccess arg_0", "ArrayWriteAccess arg_0" },
                 accesses.Select(access => access.GetType().Name + " " + access.Array));
         }
+
+        [Fact]
+        public void StackAnalysisTypesInstanceFieldLoads()
+        {
+            // Array.Reverse(holder.Values): the loaded field is an int[] passed to the call.
+            var access = JobTests.Disassemble("ReverseHeld").Analyze().Accesses.Single();
+
+            Assert.Equal("ArrayArgumentAccess", access.GetType().Name);
+            Assert.Contains("ldfld", access.Array.ToString());
+        }
+
+        [Fact]
+        public void StackAnalysisTypesLongBitwiseAnd()
+        {
+            // values[0] = (values[0] & mask) + 1L: the and of two longs is a long.
+            var accesses = JobTests.Disassemble("Mask").Analyze().Accesses;
+
+            Assert.Equal(new[] { "ArrayReadAccess arg_0", "ArrayWriteAccess arg_0" },
+                accesses.Select(access => access.GetType().Name + " " + access.Array));
+        }
+
+        [Fact]
+        public void EmitsShortConstantsWithTheirSign()
+        {
+            var method = new DynamicMethod("MinusFive", typeof(int), Type.EmptyTypes);
+            method.GetILGenerator().ldc_i4_s(-5).Emit(OpCodes.Ret);
+
+            Assert.Equal(-5, ((Func<int>) method.CreateDelegate(typeof(Func<int>)))());
+        }
     }
 }

@@ -60,5 +60,20 @@ namespace Alea.IL.Tests
         {
             values[0] = values[0] * factor + 1.0;
         }
+
+        public class Holder
+        {
+            public int[] Values;
+        }
+
+        public static void ReverseHeld(Holder holder)
+        {
+            System.Array.Reverse(holder.Values);
+        }
+
+        public static void Mask(long[] values, long mask)
+        {
+            values[0] = (values[0] & mask) + 1L;
+        }
     }
 }
