@@ -11,7 +11,8 @@ using Xunit;
 namespace EvoAI.Tests
 {
     /// <summary>
-    /// The rules that the jobs rest on: bars, the optimisation count and the streak totals.
+    /// The rules that the jobs rest on: bars and their GMT offset, MT4 initialisation, the optimisation
+    /// count, the streak totals and the update check.
     /// </summary>
     [Collection("EvoAI")]
     public class FaultTests
@@ -31,6 +32,20 @@ namespace EvoAI.Tests
             List<ObjTimeSeriesBar> bars = JobTests.LoadBars(f.model.history.GetSymbolByName("EURUSD"), TimeFrameTypes.H1, new DateTime(2020, 2, 9), new DateTime(2020, 2, 12));
             Assert.Equal(new DateTime(2020, 2, 10), bars[0].Time);
             Assert.Equal(72, bars.Count);
+        }
+
+        [Fact]
+        public void History_BarsAreShiftedOnceByTheGMTOffset()
+        {
+            f.Download();
+            // The loaders pass the configured offset, as the report loader does.
+            f.model.settings.gmtOffset = 2;
+            try
+            {
+                List<ObjTimeSeriesBar> bars = JobTests.LoadBars(f.model.history.GetSymbolByName("EURUSD"), TimeFrameTypes.H1, new DateTime(2020, 2, 10), new DateTime(2020, 2, 12), 2);
+                Assert.Equal(new DateTime(2020, 2, 10, 2, 0, 0), bars[0].Time);
+            }
+            finally { f.model.settings.gmtOffset = 0; }
         }
 
         [Fact]

@@ -26,10 +26,10 @@ namespace EvoAI.Tests
             f = fixture;
         }
 
-        internal static List<ObjTimeSeriesBar> LoadBars(ObjHistorySymbol symbol, int tf, DateTime start, DateTime end)
+        internal static List<ObjTimeSeriesBar> LoadBars(ObjHistorySymbol symbol, int tf, DateTime start, DateTime end, int offsetHours = 0)
         {
             HelperLoadTimeSeriesData helper = new HelperLoadTimeSeriesData();
-            helper.Execute(symbol, tf, start, end, 0);
+            helper.Execute(symbol, tf, start, end, offsetHours);
             EvoAIFixture.Wait(() => helper.complete, 60);
             return helper.GetData();
         }

@@ -30,7 +30,7 @@ namespace EvoAI.Classes.Helpers
 
         /// <summary>
         /// Returns at once while the work runs on a new thread. tf is in minutes, and offsetHours
-        /// shifts only each bar's stamped time, not how ticks are grouped into bars.
+        /// is the GMT offset added to each tick's time before ticks are grouped into bars.
         /// </summary>
         public void Execute(ObjHistorySymbol symbol, int tf, DateTime startDate, DateTime endDate, int offsetHours)
         {
@@ -112,9 +112,9 @@ namespace EvoAI.Classes.Helpers
 
                                     // The GMT offset is applied first, then an extra hour when the
                                     // shifted time falls in daylight saving.
-                                    if (_model.settings.gmtOffset != 0)
+                                    if (_offset != 0)
                                     {
-                                        tickTime = tickTime.AddHours(_model.settings.gmtOffset);
+                                        tickTime = tickTime.AddHours(_offset);
                                     }
                                     if (_model.settings.dayLightSavings != DayLightSavingTypes.NONE)
                                     {
@@ -133,7 +133,7 @@ namespace EvoAI.Classes.Helpers
                                         // real price of 0 is also treated as no tick.
                                         if (open != 0)
                                         {
-                                            lastHistBar = new ObjTimeSeriesBar(new DateTime(lastBarTime.Ticks).AddHours(_offset), open, close, high, low, askReal, bidReal);
+                                            lastHistBar = new ObjTimeSeriesBar(new DateTime(lastBarTime.Ticks), open, close, high, low, askReal, bidReal);
                                             _data.Add(lastHistBar);
                                             lastBarTime = lastBarTime.AddMinutes(_tf);
                                         }
@@ -149,7 +149,7 @@ namespace EvoAI.Classes.Helpers
                                         // bar, because lastHistBar is still null then.
                                         while (tickTime > lastBarTime.AddMinutes(_tf) && lastHistBar != null)
                                         {
-                                            _data.Add(new ObjTimeSeriesBar(new DateTime(lastBarTime.Ticks).AddHours(_offset), lastHistBar.Close, lastHistBar.Close, lastHistBar.Close, lastHistBar.Close, 0, 0));
+                                            _data.Add(new ObjTimeSeriesBar(new DateTime(lastBarTime.Ticks), lastHistBar.Close, lastHistBar.Close, lastHistBar.Close, lastHistBar.Close, 0, 0));
                                             lastBarTime = lastBarTime.AddMinutes(_tf);
                                         }
 
@@ -251,7 +251,7 @@ namespace EvoAI.Classes.Helpers
             // Adds the last partial bar, which no later tick closed.
             if (open != 0)
             {
-                _data.Add(new ObjTimeSeriesBar(new DateTime(lastBarTime.Ticks).AddHours(_offset), open, close, high, low, askReal, bidReal));
+                _data.Add(new ObjTimeSeriesBar(new DateTime(lastBarTime.Ticks), open, close, high, low, askReal, bidReal));
             }
 
             Complete();
