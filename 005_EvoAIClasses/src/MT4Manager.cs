@@ -37,6 +37,11 @@ namespace EvoAI.Classes
         private void HelperInitialiseCompleteHandler()
         {
             _model.settings.mt4TesterRequiresInitialisation = !_helperInitialise.WasSuccessful();
+            if (_helperInitialise.WasSuccessful())
+            {
+                _initialisedCPUs = _model.settings.mt4TesterCPUCores;
+                _initialisedMT4 = _model.settings.mt4Path;
+            }
             _helperInitialise.OnComplete -= HelperInitialiseCompleteHandler;
             _helperInitialise = null;
             InitialisationComplete();

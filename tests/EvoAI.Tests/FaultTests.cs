@@ -49,6 +49,13 @@ namespace EvoAI.Tests
         }
 
         [Fact]
+        public void MT4_InitialisationIsNotRequiredOnceDone()
+        {
+            f.Initialise();
+            Assert.False(f.mt4Manager.RequiresInitialisation());
+        }
+
+        [Fact]
         public void MT4Settings_CountEveryCombination()
         {
             List<ObjParameter> settings = new List<ObjParameter>
