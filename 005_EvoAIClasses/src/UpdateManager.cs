@@ -66,7 +66,7 @@ namespace EvoAI.Classes
 
                 if (tmpValidResponse)
                 {
-                    string response = BinaryUtils.BytesToString(tmpResponse);
+                    string response = BinaryUtils.BytesToString(tmpResponse).Trim();
                     if (response != null && response.Length > 0)
                     {
                         tmpUpdateVersion = response;

@@ -1,3 +1,4 @@
+using EvoAI.Classes;
 using EvoAI.Classes.Contants;
 using EvoAI.Classes.Helpers;
 using EvoAI.Classes.ValueObjects;
@@ -53,6 +54,15 @@ namespace EvoAI.Tests
         {
             f.Initialise();
             Assert.False(f.mt4Manager.RequiresInitialisation());
+        }
+
+        [Fact]
+        public void Update_IsNotOfferedForTheSameVersionEndingInANewline()
+        {
+            File.WriteAllText(Path.Combine(f.update, "version.txt"), f.model.version + "\r\n");
+            UpdateManager manager = new UpdateManager();
+            EvoAIFixture.Wait(() => manager.initialised, 30);
+            Assert.False(manager.updateRequired);
         }
 
         [Fact]
