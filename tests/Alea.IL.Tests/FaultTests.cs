@@ -64,11 +64,12 @@ namespace Alea.IL.Tests
             Assert.Equal(new[] { 1, 2, 3, 9 }.Select(Samples.Countdown), new[] { 1, 2, 3, 9 }.Select(countdown));
         }
 
-        [Fact]
-        public void StackAnalysisTypesDoubleArithmetic()
+        [Theory]
+        [InlineData("Scale")] // values[0] = values[0] * factor + 1.0
+        [InlineData("Mask")]  // values[0] = (values[0] & mask) + 1L: the and of two longs is a long.
+        public void StackAnalysisTypesArithmeticOperands(string sample)
         {
-            // values[0] = values[0] * factor + 1.0
-            var accesses = JobTests.Disassemble("Scale").Analyze().Accesses;
+            var accesses = JobTests.Disassemble(sample).Analyze().Accesses;
 
             Assert.Equal(new[] { "ArrayReadAccess arg_0", "ArrayWriteAccess arg_0" },
                 accesses.Select(access => access.GetType().Name + " " + access.Array));
@@ -82,16 +83,6 @@ namespace Alea.IL.Tests
 
             Assert.Equal("ArrayArgumentAccess", access.GetType().Name);
             Assert.Contains("ldfld", access.Array.ToString());
-        }
-
-        [Fact]
-        public void StackAnalysisTypesLongBitwiseAnd()
-        {
-            // values[0] = (values[0] & mask) + 1L: the and of two longs is a long.
-            var accesses = JobTests.Disassemble("Mask").Analyze().Accesses;
-
-            Assert.Equal(new[] { "ArrayReadAccess arg_0", "ArrayWriteAccess arg_0" },
-                accesses.Select(access => access.GetType().Name + " " + access.Array));
         }
 
         [Fact]
